@@ -1,0 +1,33 @@
+using System;
+
+namespace com.ibm.mq.ese.core
+{
+	internal sealed class IbmJceProbe : global::java.lang.Object, global::java.security.PrivilegedAction
+	{
+		internal IbmJceProbe()
+		{
+		}
+
+		public object run()
+		{
+			new com.ibm.crypto.provider.IBMJCE();
+			// Getting here means the provider class could be created, yet the action still always
+			// ends by throwing NoClassDefFoundError.
+			throw new global::java.lang.NoClassDefFoundError("com.ibm.crypto.provider.IBMJCE");
+		}
+	}
+
+	internal sealed class Pkcs11ModeReader : global::java.lang.Object, global::java.security.PrivilegedAction
+	{
+		internal Pkcs11ModeReader()
+		{
+		}
+
+		public object run()
+		{
+			// Run as a privileged action so the property can be read under a security manager;
+			// returns null when the property is unset.
+			return global::java.lang.System.getProperty("mqs.pkcs11.mode");
+		}
+	}
+}

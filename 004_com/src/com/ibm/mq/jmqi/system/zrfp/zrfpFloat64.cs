@@ -1,0 +1,274 @@
+using com.ibm.msg.client.commonservices.trace;
+using java.lang;
+using System;
+
+namespace com.ibm.mq.jmqi.system.zrfp
+{
+    /**
+     * This is a class that represents information about a 'Float64' type property.
+     *
+     * @see zrfPROP
+     * @see Trace
+     */
+    public sealed class zrfpFloat64 : zrfPROP
+    {
+        /// <summary>
+        /// Legal notice kept as a constant string; the encoding logic never reads it.
+        /// </summary>
+        internal const String copyright_notice =
+                          "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                " +
+                          "(c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. " +
+                          "US Government Users Restricted Rights - Use, duplication or disclosure restricted by " +
+                          "GSA ADP Schedule Contract with IBM Corp.";
+
+        //
+        // ------------------------------------------------------------------
+        // Field descriptions
+        // ------------------------------------------------------------------
+        //
+
+
+        /**
+         * Size.
+         */
+        private const int SIZEOF_SUPPORT = 4;
+        /// <summary>
+        /// The value field is eight bytes, so every field after it starts 8 bytes past the value
+        /// offset.
+        /// </summary>
+        private const int SIZEOF_VALUE = 8;
+        private const int SIZEOF_NAMELENGTH = 2;
+        private const int SIZEOF_COPYOPTIONS = 1;
+
+
+        /// <summary>
+        /// Name and value start unset until read or setNameValue supplies them.
+        /// </summary>
+        private String name;
+        private double value;
+
+        /// <summary>
+        /// Runs the shared zrfPROP setup before this class is first used, then traces the SCCS id.
+        /// </summary>
+        static zrfpFloat64()
+        {
+            zrfPROP.InitZrfProp();
+
+            if (Trace.isOn)
+            {
+                Trace.data("com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                           "static",
+                           "SCCS id",
+                           sccsid1);
+            } //if
+        } //static
+
+        /// <summary>
+        /// Empty on purpose: calling it forces the static constructor to run.
+        /// </summary>
+        public static void ForceFloat64StaticInit()
+        {
+        } //ForceFloat64StaticInit()
+
+        /// <summary>
+        /// The base class receives the value size along with the other base arguments.
+        /// </summary>
+        internal zrfpFloat64(JmqiEnvironment env, com.ibm.mq.jmqi.@internal.JmqiDC dc)
+            : base(env, dc, SIZEOF_VALUE, 19)
+        {
+            //
+            // Everything already done by the parent (zrfPROP) class.
+            //
+        } //zrfpFloat64(MQI.JmqiEnvironment,com.ibm.mq.jmqi.Internal.JmqiDC)
+
+        /// <summary>
+        /// Decodes one Float64 property starting at index and returns the offset just past its
+        /// padding. Fields are read in this order: 4-byte tag and flags, 4 skipped bytes, 8-byte
+        /// value, 2-byte name length, 1 skipped byte, name, padding. write must keep the same
+        /// order.
+        /// </summary>
+        internal override int read(byte[] inBuf,
+                                   int index,
+                                   bool bigEndianIntegers,
+                                   JmqiCodepage dcCodepage,
+                                   JmqiTls tls)
+        {
+            bool bigEndian = bigEndianIntegers;
+
+            if (Trace.isOn)
+            {
+                Trace.entry(this,
+                            "com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                            "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)",
+                            new Object[] { inBuf, Integer.valueOf(index), java.lang.Boolean.valueOf(bigEndian), dcCodepage, tls });
+            } //if
+
+            int i = index;
+
+            int[] ret = Utils.readU8U24(inBuf, i, bigEndian);
+
+            int tp = ret[0];
+
+            // A tag for another property type stops the parse here, before any field is assigned.
+            if (tp != TYPE)
+            {
+                JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (String[])null, 2, 2473, (Throwable)null);
+
+                if (Trace.isOn)
+                {
+                    Trace.throwing(this,
+                                   "com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                                   "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)",
+                                   e);
+                } //if
+
+                throw e;
+            } //if
+
+            flags = ret[1];
+            // Tag and flags share one 4-byte word.
+            i += 4;
+
+            i += 4;  // For the value type - MQCA_*.
+
+            // The double travels as its raw 64-bit pattern, so the same byte order applies as for
+            // integers.
+            long valTmp = dc.readI64(inBuf, i, bigEndian);
+
+            value = java.lang.Double.longBitsToDouble(valTmp);
+
+            i += 8;
+
+            int nameLength = dc.readU16(inBuf, i, bigEndian);
+            i += 2;
+
+            // The copy-options byte is skipped. Any value written there is ignored on read.
+            i++;  // copyOptions not currently used.
+
+            name = dc.readField(inBuf, i, nameLength, dcCodepage, tls);
+            i += nameLength;
+
+            // Padding depends only on the fixed header and the name length. For example, with a
+            // 5-byte name the end offset is index + 24 + padding.
+            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int paddingLen = dc.getPaddingLength(propertyLen);
+
+            i += paddingLen;
+
+            if (Trace.isOn)
+            {
+                Trace.exit(this,
+                            "com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                            "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)",
+                            Integer.valueOf(i));
+            } //if
+
+            // Callers chain reads by passing this offset on as the next index.
+            return i;
+        } //read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)
+
+        internal String getName()
+        {
+            return name;
+        } //getName()
+
+
+        internal double getValue()
+        {
+            return value;
+        } //getValue()
+
+
+        /// <summary>
+        /// Sets the fields used by the next write. The name is converted to bytes only when write
+        /// runs.
+        /// </summary>
+        internal void setNameValue(String name,
+                                   double value)
+        {
+            this.name = name;
+            this.value = (double)value;
+        } //setNameValue(String,double)
+
+        /// <summary>
+        /// Encodes this property at index and returns the offset after its padding. outBuf must
+        /// have room for the header, the converted name and the padding.
+        /// </summary>
+        internal override int write(byte[] outBuf,
+                                    int index,
+                                    bool bigEndianIntegers,
+                                    JmqiCodepage dcCodepage,
+                                    JmqiTls tls)
+        {
+            bool bigEndian = bigEndianIntegers;
+
+            if (Trace.isOn)
+            {
+                Trace.entry(this,
+                            "com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                            "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)",
+                            new Object[] { outBuf, Integer.valueOf(index), java.lang.Boolean.valueOf(bigEndian), dcCodepage, tls });
+            } //if
+
+            int i = index;
+
+            Utils.writeU8U24(TYPE, flags, outBuf, i, bigEndian);
+            i += 4;
+
+            // The 4 bytes that read skips are always written as 1 here.
+            dc.writeI32(1, outBuf, i, bigEndian);
+            i += 4;
+
+            // doubleToLongBits folds every NaN into one canonical pattern, so NaN payloads are not
+            // kept.
+            long lval = java.lang.Double.doubleToLongBits(value);
+
+            dc.writeI64(lval, outBuf, i, bigEndian);
+            i += 8;
+
+            // The name length counts bytes in the target codepage, not characters.
+            byte[] strBytes = dc.getStrBytes(name, dcCodepage);
+            int nameLength = strBytes.Length;
+
+            dc.writeU16(nameLength, outBuf, i, bigEndian);
+            i += 2;
+
+            // The copy-options byte is always written as 22.
+            Utils.writeU8(22, outBuf, i, bigEndian);
+            i++;
+
+            Array.Copy(strBytes, 0, outBuf, i, nameLength);
+            i += nameLength;
+
+            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int paddingLen = dc.getPaddingLength(propertyLen);
+
+            // Padding bytes are zeroed so that no stale buffer contents are sent.
+            for (int x = 0; x < paddingLen; x++)
+            {
+                outBuf[i + x] = 0;
+            } //for
+            i += paddingLen;
+
+            // For a 5-byte name this gives 5 + 8 = 13. It counts only the name and value bytes,
+            // not the header or padding.
+            propLen = nameLength + SIZEOF_VALUE;
+
+            if (Trace.isOn)
+            {
+                Trace.exit(this,
+                            "com.ibm.mq.jmqi.system.zrfp.zrfpFloat64",
+                            "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)",
+                            Integer.valueOf(i));
+            } //if
+
+            return i;
+        } //write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)
+
+        /**
+         * SCCS info for module.
+         */
+        internal new const String sccsid1 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi/src/com/ibm/mq/jmqi/system/zrfp/zrfpFloat64.java";
+
+    } //class zrfpFloat64
+} //namespace

@@ -1,0 +1,112 @@
+using System;
+using System.Runtime.CompilerServices;
+using Object = java.lang.Object;
+using ikvm.@internal;
+using IKVM.Attributes;
+using java.security;
+using java.util.logging;
+using com.ibm.msg.client.commonservices.j2se.trace;
+
+using java.io;
+using java.util;
+
+namespace com.ibm.msg.client.commonservices.j2se.trace
+{
+	[InnerClass(null, 0)]
+	[Implements(new string[]
+	{
+		"java.security.PrivilegedAction"
+	})]
+	[Signature("Ljava/lang/Object;Ljava/security/PrivilegedAction<Ljava/lang/Object;>;")]
+	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.DefaultTracer", "setTraceHandler", "(Lcom.ibm.msg.client.commonservices.trace.TraceHandler;)V")]
+	[SourceFile("DefaultTracer.java")]
+	[Modifiers(Modifiers.Super)]
+	internal sealed class ga : Object, PrivilegedAction
+	{
+		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
+		internal Handler TargetHandler;
+
+		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
+		internal DefaultTracer Tracer;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(557)]
+		internal ga(DefaultTracer tracer, Handler handler)
+		{
+			Tracer = tracer;
+			TargetHandler = handler;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(new byte[]
+		{
+			161, 188, 118, 109, 155
+		})]
+		public object run()
+		{
+			// Adding first means the root logger always has a handler between the two calls.
+			DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
+			Handler handler = DefaultTracer.setTraceHandler(Tracer);
+			// No previous handler on first install, so there is nothing to remove.
+			bool flag = handler != null;
+			if (flag)
+			{
+				DefaultTracer.setRootLogger(Tracer).removeHandler(handler);
+			}
+
+			return null;
+		}
+	}
+	[InnerClass(null, 0)]
+	[Implements(new string[]
+	{
+		"java.security.PrivilegedAction"
+	})]
+	[Signature("Ljava/lang/Object;Ljava/security/PrivilegedAction<Ljava/lang/Object;>;")]
+	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.DefaultTracer", "setTraceHandler", "(Ljava.util.logging.Handler;)V")]
+	[SourceFile("DefaultTracer.java")]
+	[Modifiers(Modifiers.Super)]
+	internal sealed class gb : Object, PrivilegedAction
+	{
+		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
+		internal Handler TargetHandler;
+
+		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
+		internal DefaultTracer Tracer;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(584)]
+		internal gb(DefaultTracer tracer, Handler handler)
+		{
+			Tracer = tracer;
+			TargetHandler = handler;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(new byte[]
+		{
+			161, 215, 115, 118, 155, 146, 109, 130, 150
+		})]
+		public object run()
+		{
+			// A handler different from the current one replaces it: add the new one, remove the
+			// old one, record the new one, then clear the stored text format.
+			bool flag = DefaultTracer.setTraceHandler(Tracer) != TargetHandler;
+			if (flag)
+			{
+				DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
+				DefaultTracer.setRootLogger(Tracer).removeHandler(DefaultTracer.setTraceHandler(Tracer));
+				DefaultTracer.setTraceHandler(Tracer, TargetHandler);
+				DefaultTracer.setTraceHandlerTextFormat(Tracer, null);
+			}
+			else
+			{
+				// When it is the same handler it is only added again and the stored format is left
+				// as it is.
+				DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
+			}
+
+			return null;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using com.ibm.msg.client.commonservices.commandmanager;
+using com.ibm.msg.client.commonservices.provider.commandmanager;
+namespace com.ibm.msg.client.commonservices.provider.commandmanager
+{
+    /// <summary>
+    /// Starts commands and receives their results through commandCompleted when they finish.
+    /// </summary>
+    public interface CommandInitiator {
+        const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-L82, 5724-L26 (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+	// External methods
+	void commandCompleted(Command command);
+	/// <summary>
+	/// Stops issuing commands; start may throw when it fails.
+	/// </summary>
+	void stop();
+	void start(); // throws Exception;
+
+    }
+}

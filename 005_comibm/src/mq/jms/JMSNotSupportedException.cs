@@ -1,0 +1,74 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using com.ibm.msg.client.commonservices.trace;
+using IKVM.Attributes;
+using IKVM.Runtime;
+using javax.jms;
+
+namespace com.ibm.mq.jms
+{
+	/// <summary>
+	/// Deprecated JMS exception for an operation this layer does not support; the caller supplies
+	/// the reason text.
+	/// </summary>
+	[Serializable]
+	[Obsolete]
+	public class JMSNotSupportedException : JMSException
+	{
+		/// <summary>
+		/// Fixed serialization version; changing it breaks deserialization of stored instances.
+		/// </summary>
+		private const long serialVersionUID = 5839921257247867961L;
+
+		internal const String copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+
+		/// <summary>
+		/// Creates an exception with explanatory text
+		///  </summary>
+		[LineNumberTable(new byte[]
+		{
+			36, 105, 103, 186, 103, 146
+		})]
+		public JMSNotSupportedException(String reason) : base(reason)
+		{
+			// The reason is passed to trace unchanged, even when null.
+			if (Trace.isOn)
+			{
+				Trace.entry(this, "com.ibm.mq.jms.JMSNotSupportedException", "<init>(String)", new Object[]
+				{
+					reason
+				});
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, "com.ibm.mq.jms.JMSNotSupportedException", "<init>(String)");
+			}
+		}
+
+
+		[LineNumberTable(new byte[]
+		{
+			8, 103, 187
+		})]
+		static JMSNotSupportedException()
+		{
+			// Runs once at type initialization and traces only if trace is already on.
+			if (Trace.isOn)
+			{
+				Trace.data("com.ibm.mq.jms.JMSNotSupportedException", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/JMSNotSupportedException.java");
+			}
+		}
+
+
+		/// <summary>
+		/// Deserialization constructor used by .NET serialization.
+		/// </summary>
+		[HideFromJava]
+		protected JMSNotSupportedException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+namespace com.ibm.msg.client.jms
+{
+	/// <summary>
+	/// Message consumer contract with property-context support added on top of
+	/// javax.jms.MessageConsumer.
+	/// </summary>
+	[Implements(new string[]
+	{
+		"com.ibm.msg.client.jms.JmsPropertyContext",
+		"javax.jms.MessageConsumer"
+	})]
+	public interface JmsMessageConsumer : JmsPropertyContext, JmsReadablePropertyContext, java.io.Serializable.__Interface, java.util.Map, javax.jms.MessageConsumer
+	{
+		public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsMessageConsumer.java";
+		// Mirror of the interface constants for .NET callers; keep both copies equal.
+		[HideFromJava]
+		public static class __Fields
+		{
+			public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+			public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsMessageConsumer.java";
+		}
+		// Reports whether this consumer was created with the noLocal option, and may throw
+		// JMSException just like the other JMS calls.
+		[Throws(new string[]
+		{
+			"javax.jms.JMSException"
+		})]
+		bool getNoLocal();
+	}
+}

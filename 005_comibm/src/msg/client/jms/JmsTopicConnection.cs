@@ -1,0 +1,24 @@
+namespace com.ibm.msg.client.jms
+{
+	using IKVM.Attributes;
+
+	/// <summary>
+	/// Topic-specific connection that keeps every capability of the client's generic connection.
+	/// </summary>
+	[Implements(new string[] { "com.ibm.msg.client.jms.JmsConnection", "javax.jms.TopicConnection" })]
+	public interface JmsTopicConnection
+		: JmsConnection, global::javax.jms.TopicConnection
+	{
+		public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsTopicConnection.java";
+
+		[HideFromJava]
+		public static class __Fields
+		{
+			public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+			public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsTopicConnection.java";
+		}
+	}
+}

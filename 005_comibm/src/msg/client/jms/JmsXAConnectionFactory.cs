@@ -1,0 +1,25 @@
+namespace com.ibm.msg.client.jms
+{
+	using IKVM.Attributes;
+
+	/// <summary>
+	/// Lists the property context explicitly as well as through the generic factory, so XA
+	/// factories are configured by named properties.
+	/// </summary>
+	[Implements(new string[] { "com.ibm.msg.client.jms.JmsPropertyContext", "javax.jms.XAConnectionFactory", "com.ibm.msg.client.jms.JmsConnectionFactory" })]
+	public interface JmsXAConnectionFactory
+		: JmsPropertyContext, global::javax.jms.XAConnectionFactory, JmsConnectionFactory
+	{
+		public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsXAConnectionFactory.java";
+
+		[HideFromJava]
+		public static class __Fields
+		{
+			public const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+			public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsXAConnectionFactory.java";
+		}
+	}
+}

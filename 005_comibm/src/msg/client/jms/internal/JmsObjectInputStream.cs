@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.CompilerServices;
+using com.ibm.msg.client.commonservices;
+using com.ibm.msg.client.commonservices.cssystem;
+using com.ibm.msg.client.commonservices.trace;
+using IKVM.Attributes;
+using java.io;
+using java.lang;
+using java.util;
+
+namespace com.ibm.msg.client.jms.@internal {
+    [Modifiers(Modifiers.Super)]
+    internal sealed class JmsObjectInputStream : ObjectInputStream {
+        internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
+
+        public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsObjectInputStream.java";
+
+        private static HashMap primitiveClasses;
+
+        [LineNumberTable(new byte[] { 159, 126, 101, 103, 249, 108, 170, 103, 143, 117, 117, 117, 117, 117, 117, 117, 117, 117, 103, 145 })]
+        static JmsObjectInputStream() {
+            if (Trace.isOn) {
+                Trace.data("com.ibm.msg.client.jms.internal.JmsObjectInputStream", "static", "SCCS id", sccsid);
+            }
+            primitiveClasses = new HashMap();
+            if (Trace.isOn) {
+                Trace.entry("com.ibm.msg.client.jms.internal.JmsObjectInputStream", "static()");
+            }
+            primitiveClasses.put("boolean", java.lang.Boolean.TYPE);
+            primitiveClasses.put("char", java.lang.Character.TYPE);
+            primitiveClasses.put("byte", java.lang.Byte.TYPE);
+            primitiveClasses.put("short", java.lang.Short.TYPE);
+            primitiveClasses.put("int", java.lang.Integer.TYPE);
+            primitiveClasses.put("long", java.lang.Long.TYPE);
+            primitiveClasses.put("float", java.lang.Float.TYPE);
+            primitiveClasses.put("double", java.lang.Double.TYPE);
+            primitiveClasses.put("void", java.lang.Void.TYPE);
+            if (Trace.isOn) {
+                Trace.exit("com.ibm.msg.client.jms.internal.JmsObjectInputStream", "static()");
+            }
+        }
+
+        [LineNumberTable(new byte[] { 43, 105, 103, 186, 103, 178 })]
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [Throws(new string[] { "java.io.IOException" })]
+        public JmsObjectInputStream(InputStream inputStream) : base(inputStream) {
+            if (Trace.isOn) {
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream", "<init>(InputStream)",
+                            new object[1] { inputStream });
+            }
+
+            if (Trace.isOn) {
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream", "<init>(InputStream)");
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
+        [LineNumberTable(new byte[] { 85, 103, 218, 167, 113, 99, 103, 178, 162, 110, 103, 178 })]
+        protected override Class resolveClass(ObjectStreamClass objectStreamClass) {
+            if (Trace.isOn) {
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream",
+                            "resolveClass(ObjectStreamClass)", new object[1] { objectStreamClass });
+            }
+
+            string name = objectStreamClass.getName();
+            Class @class = (Class)primitiveClasses.get((object)name);
+            Class result;
+            if (@class != null) {
+                if (Trace.isOn) {
+                    Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream",
+                               "resolveClass(ObjectStreamClass)", @class, 1);
+                }
+
+                result = @class;
+            }
+            else {
+                Class @class2 = CSSystem.dynamicLoadClass(name, ikvm.runtime.Util.getClassFromObject(this), false);
+                if (Trace.isOn) {
+                    Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream",
+                               "resolveClass(ObjectStreamClass)", @class2, 2);
+                }
+
+                result = @class2;
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,296 @@
+using System;
+using System.Runtime.CompilerServices;
+namespace com.ibm.disthub2.impl.formats.bridge
+{
+	
+	public sealed partial class SingleHopControl : Payload, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
+	{
+		
+		/// <summary>
+		/// Cursor-backed form: the body and track are read from the message data handle, and
+		/// topicCompatible stays null.
+		/// </summary>
+		internal SingleHopControl(int i, MessageDataHandle mdh, System.Object mhandler) : 
+				base(i, mdh, mhandler)
+		{
+		}
+		
+		/// <summary>
+		/// Wraps an existing NormalMessage. Track, mid, type and jgram are then delegated to that
+		/// message instead of the cursor.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal SingleHopControl(ControlMessageBody cmb, NormalMessage msg) : 
+				this(- 1, null, null)
+		{
+			// Level 32 traces method entry and level 64 traces exit, the same pattern used by
+			// every method here.
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "SingleHopControl", (System.Object) cmb, (System.Object) msg);
+			}
+			this.body = cmb;
+			this.topicCompatible = msg;
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "SingleHopControl");
+			}
+		}
+		
+		/// <summary>
+		/// Builds the body from the NormalMessage's own body, so construct must recognise that
+		/// body's type or it asserts.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SingleHopControl(NormalMessage msg) : 
+				this(- 1, null, null)
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "SingleHopControl", (System.Object) msg);
+			}
+			// The body is constructed with this wrapper as its owner, so getSingleHopControl on
+			// the body returns this object.
+			this.body = ControlMessageBody.construct(this, msg.getBody());
+			this.topicCompatible = msg;
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "SingleHopControl");
+			}
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public int getTrack()
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getTrack");
+			}
+			// Zero is returned when the cursor's track choice is not 1, meaning no track is
+			// encoded.
+			int track = 0;
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				track = this.topicCompatible.getTrack();
+			}
+			else
+			{
+				// Choice 161 selects whether a track value is present, and field 47 is read only
+				// in that case.
+				bool flag3 = this.cursor.getChoice(161) == 1;
+				if (flag3)
+				{
+					track = this.cursor.getInt(47);
+				}
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getTrack", (System.Object) new java.lang.Integer(track));
+			}
+			return track;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void setTrack(int track)
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setTrack", (System.Object) new java.lang.Integer(track));
+			}
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				this.topicCompatible.setTrack(track);
+			}
+			else
+			{
+				// A track of zero is stored by clearing choice 161 rather than writing 0, so
+				// getTrack then yields 0 through its default.
+				bool flag3 = track == 0;
+				if (flag3)
+				{
+					this.cursor.setChoice(161, 0);
+				}
+				else
+				{
+					this.cursor.setInt(47, track);
+				}
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setTrack");
+			}
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ControlMessageBody getBody()
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getBody");
+			}
+			// The body is built lazily on first access. Only the cursor-backed form can reach
+			// here, because the wrapping constructors always set the body.
+			bool flag2 = this.body == null;
+			if (flag2)
+			{
+				com.ibm.disthub2.impl.util.Assert.condition(this.topicCompatible == null);
+				this.body = ControlMessageBody.construct((int) this.cursor.getChoice(162), this.cursor, this);
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getBody", (System.Object) this.body);
+			}
+			return this.body;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ControlMessageBody setBody(int type)
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setBody", (System.Object) new java.lang.Integer(type));
+			}
+			// Changing the body type is allowed only on the cursor-backed form. The wrapped form's
+			// body comes from its NormalMessage.
+			com.ibm.disthub2.impl.util.Assert.condition(this.topicCompatible == null);
+			// The choice is written before construct so the new body reads the same type back from
+			// the cursor.
+			this.cursor.setChoice(162, type);
+			this.body = ControlMessageBody.construct((int) type, this.cursor, this);
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setBody", (System.Object) this.body);
+			}
+			return this.body;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public long getMid()
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getMid");
+			}
+			// The cursor-backed form has no message id, so -1 is always returned unless a
+			// NormalMessage is wrapped.
+			long mid = (long) (- 1);
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				mid = this.topicCompatible.getMid();
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getMid", (System.Object) new java.lang.Long(mid));
+			}
+			return mid;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void setMid(long mid)
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setMid", (System.Object) new java.lang.Long(mid));
+			}
+			// Without a wrapped NormalMessage the mid is silently dropped, and getMid keeps
+			// returning -1.
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				this.topicCompatible.setMid(mid);
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setMid");
+			}
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override int getType()
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getType");
+			}
+			int result;
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				result = this.topicCompatible.getType();
+			}
+			else
+			{
+				result = base.getType();
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getType", (System.Object) new java.lang.Integer(result));
+			}
+			return result;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public override System.Object getJgram()
+		{
+			bool flag = SingleHopControl.debug.debugIt(32);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getJgram");
+			}
+			System.Object result;
+			bool flag2 = this.topicCompatible != null;
+			if (flag2)
+			{
+				result = this.topicCompatible.getJgram();
+			}
+			else
+			{
+				result = base.getJgram();
+			}
+			flag = SingleHopControl.debug.debugIt(64);
+			if (flag)
+			{
+				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getJgram", result);
+			}
+			return result;
+		}
+		
+		private static new com.ibm.disthub2.impl.client.DebugObject debug;
+		
+		/// <summary>
+		/// Null until getBody or setBody is called on the cursor-backed form.
+		/// </summary>
+		private ControlMessageBody body;
+		
+		/// <summary>
+		/// Non-null selects the wrapped form, and every accessor branches on it.
+		/// </summary>
+		private NormalMessage topicCompatible;
+		
+		static SingleHopControl()
+		{
+			SingleHopControl.debug = new com.ibm.disthub2.impl.client.DebugObject("SingleHopControl");
+		}
+	}
+}

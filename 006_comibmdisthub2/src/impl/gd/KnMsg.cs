@@ -1,0 +1,78 @@
+using System;
+using ikvm.lang;
+namespace com.ibm.disthub2.impl.gd {
+    /// <summary>
+    /// A record covering stamps startstamp..endstamp, whose value is taken at valuestamp; value
+    /// null means silent, and the shared QVALUE object marks an open query.
+    /// </summary>
+    public class KnMsg : RangeObject {
+        internal static object gc;
+        public long valuestamp;
+        public object value;
+        public long fprefix;
+        public long lprefix;
+        public bool changed;
+        public KnMsg() {
+            this.changed = false;
+        }
+        /// <summary>
+        /// A clone failure is reported through Assert.failure, after which null is returned.
+        /// </summary>
+        override public Object clone() {
+            try {
+                return base.clone();
+            }
+            catch (java.lang.Exception) {
+                com.ibm.disthub2.impl.util.Assert.failure();
+                return null;
+            }
+        }
+        public static KnMsg createS(long l) {
+            KnMsg knMsg = new KnMsg();
+            knMsg.startstamp = l;
+            knMsg.endstamp = l;
+            knMsg.valuestamp = l;
+            knMsg.value = null;
+            return knMsg;
+        }
+        public static KnMsg createV(long l, Object obj) {
+            KnMsg knMsg = new KnMsg();
+            knMsg.startstamp = l;
+            knMsg.endstamp = l;
+            knMsg.valuestamp = l;
+            knMsg.value = obj;
+            return knMsg;
+        }
+        public static KnMsg createSrange(long l1, long l2) {
+            KnMsg knMsg = new KnMsg();
+            knMsg.startstamp = l1;
+            knMsg.endstamp = l2;
+            if (l1 > l2) com.ibm.disthub2.impl.util.Assert.failure("KnMsg.createFrange: startstamp:" + l1 + "> endstamp:" + l2);
+            // A silent range takes its value stamp at the end of the range.
+            knMsg.valuestamp = l2;
+            knMsg.value = null;
+            return knMsg;
+        }
+        public static KnMsg createSQS(long l1, long l2, long l3) {
+            KnMsg knMsg = new KnMsg();
+            knMsg.startstamp = l1;
+            knMsg.endstamp = l2;
+            knMsg.valuestamp = l3;
+            // The value stamp must lie within the range: startstamp <= valuestamp <= endstamp.
+            if (l1 > l3) com.ibm.disthub2.impl.util.Assert.failure("KnMsg.createSQS: startstamp:" + l1 + "> valuestamp:" + l3);
+            if (l3 > l2) com.ibm.disthub2.impl.util.Assert.failure("KnMsg.createFQF: valuestamp:" + l3 + "> endstamp:" + l2);
+            // The value is the shared marker object, so callers can test for a query by reference
+            // against QVALUE.
+            knMsg.value = gc;
+            return knMsg;
+        }
+        static KnMsg() {
+            gc = new java.lang.Object();
+        }
+        public static object QVALUE {
+            get {
+                return gc;
+            }
+        }
+    }
+}

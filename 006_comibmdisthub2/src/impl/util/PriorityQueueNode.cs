@@ -1,0 +1,25 @@
+namespace com.ibm.disthub2.impl.util
+{
+	using DebugObject = com.ibm.disthub2.impl.client.DebugObject;
+
+	/// <summary>
+	/// Heap entry; pos must track its index in the heap array for removal and re-prioritising to
+	/// work.
+	/// </summary>
+	public abstract class PriorityQueueNode : object
+	{
+		public long priority;
+		public int pos;
+		private static DebugObject debug;
+
+		public PriorityQueueNode(long l) : base()
+		{
+			priority = l;
+		}
+
+		static PriorityQueueNode()
+		{
+			debug = new DebugObject("PriorityQueueNode");
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace com.ibm.disthub2.spi
+{
+	using global::System;
+	using global::System.IO;
+
+	/// <summary>
+	/// Thrown when an operation needs the service to be started and it is not. Besides the empty
+	/// form and the message form, a serialization constructor rebuilds instances from serialized
+	/// data.
+	/// </summary>
+	[global::System.Serializable]
+	public class ServiceNotStartedException : global::java.lang.Exception
+	{
+		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 184, 104 })]
+		public ServiceNotStartedException()
+		 : base()
+		{
+		}
+
+		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 188, 105 })]
+		public ServiceNotStartedException(string str)
+		 : base(str)
+		{
+		}
+
+		[global::IKVM.Attributes.HideFromJava]
+		protected ServiceNotStartedException(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+		 : base(info, context)
+		{
+		}
+
+		private const string copyright = "Licensed Material - Property of Example Corp. All Rights Reserved.";
+	}
+}
