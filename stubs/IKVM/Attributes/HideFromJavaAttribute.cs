@@ -1,0 +1,18 @@
+// Stand-in for the converter's attribute surface (IKVM.Attributes): metadata the converted code carries; it has no effect at run time.
+using System;
+
+namespace IKVM.Attributes
+{
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class HideFromJavaAttribute : Attribute
+    {
+        public HideFromJavaAttribute() { }
+        public HideFromJavaAttribute(HideFromJavaFlags flags) { }
+    }
+
+    [Flags]
+    public enum HideFromJavaFlags
+    {
+        All = -1, Code = 1, Reflection = 2, StackWalk = 4, StackTrace = 8
+    }
+}

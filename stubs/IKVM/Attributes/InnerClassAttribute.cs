@@ -1,0 +1,13 @@
+// Stand-in for the converter's attribute surface (IKVM.Attributes): metadata the converted code carries; it has no effect at run time.
+using System;
+
+namespace IKVM.Attributes
+{
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Enum | AttributeTargets.Delegate)]
+    public sealed class InnerClassAttribute : Attribute
+    {
+        public InnerClassAttribute(string innerClassName, Modifiers modifiers) { InnerClassName = innerClassName; Modifiers = modifiers; }
+        public string InnerClassName { get; }
+        public Modifiers Modifiers { get; }
+    }
+}

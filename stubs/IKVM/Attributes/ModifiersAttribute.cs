@@ -1,0 +1,14 @@
+// Stand-in for the converter's attribute surface (IKVM.Attributes): metadata the converted code carries; it has no effect at run time.
+using System;
+
+namespace IKVM.Attributes
+{
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class ModifiersAttribute : Attribute
+    {
+        public ModifiersAttribute(Modifiers modifiers) { Modifiers = modifiers; }
+        public ModifiersAttribute(Modifiers modifiers, bool isInternal) { Modifiers = modifiers; IsInternal = isInternal; }
+        public Modifiers Modifiers { get; }
+        public bool IsInternal { get; }
+    }
+}
