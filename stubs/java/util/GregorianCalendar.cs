@@ -1,0 +1,24 @@
+// Stand-in for the Java class library (java.util.GregorianCalendar): members as the converted code calls them.
+namespace java.util
+{
+	[System.Serializable]
+	public class GregorianCalendar : Calendar
+	{
+		public const int BC = 0, AD = 1;
+
+		public GregorianCalendar() { }
+		public GregorianCalendar(TimeZone zone) : base(zone) { }
+		public GregorianCalendar(Locale locale) { }
+		public GregorianCalendar(TimeZone zone, Locale locale) : base(zone) { }
+		public GregorianCalendar(int year, int month, int dayOfMonth) : this(year, month, dayOfMonth, 0, 0, 0) { }
+		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute) : this(year, month, dayOfMonth, hourOfDay, minute, 0) { }
+
+		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute, int second)
+		{
+			clear();
+			set(year, month, dayOfMonth, hourOfDay, minute, second);
+		}
+
+		public virtual bool isLeapYear(int year) => System.DateTime.IsLeapYear(year);
+	}
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Java class library (java.util.ListIterator): members as the converted code calls them.
+namespace java.util
+{
+	public interface ListIterator : Iterator
+	{
+		bool hasPrevious();
+		object previous();
+		int nextIndex();
+		int previousIndex();
+		void set(object o);
+		void add(object o);
+	}
+}

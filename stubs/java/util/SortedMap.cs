@@ -1,0 +1,9 @@
+// Stand-in for the Java class library (java.util.SortedMap): members as the converted code calls them.
+namespace java.util
+{
+	public interface SortedMap : Map
+	{
+		object firstKey();
+		object lastKey();
+	}
+}
