@@ -1,0 +1,52 @@
+// Stand-in for the Java class library (java.util.logging.Level): members as the converted code calls them.
+namespace java.util.logging
+{
+	[System.Serializable]
+	public class Level : java.lang.Object, java.io.Serializable.__Interface
+	{
+		public static readonly Level OFF = new Level("OFF", int.MaxValue);
+		public static readonly Level SEVERE = new Level("SEVERE", 1000);
+		public static readonly Level WARNING = new Level("WARNING", 900);
+		public static readonly Level INFO = new Level("INFO", 800);
+		public static readonly Level CONFIG = new Level("CONFIG", 700);
+		public static readonly Level FINE = new Level("FINE", 500);
+		public static readonly Level FINER = new Level("FINER", 400);
+		public static readonly Level FINEST = new Level("FINEST", 300);
+		public static readonly Level ALL = new Level("ALL", int.MinValue);
+
+		private static readonly Level[] known = { OFF, SEVERE, WARNING, INFO, CONFIG, FINE, FINER, FINEST, ALL };
+
+		private readonly string name;
+		private readonly int value;
+		private readonly string resourceBundleName;
+
+		protected Level(string name, int value) : this(name, value, null) { }
+
+		protected Level(string name, int value, string resourceBundleName)
+		{
+			this.name = name ?? throw new java.lang.NullPointerException();
+			this.value = value;
+			this.resourceBundleName = resourceBundleName;
+		}
+
+		public virtual string getName() => name;
+		public virtual string getLocalizedName() => name;
+		public virtual string getResourceBundleName() => resourceBundleName;
+		public int intValue() => value;
+
+		public static Level parse(string name)
+		{
+			foreach (Level l in known) if (l.name == name) return l;
+			if (int.TryParse(name, out int v))
+			{
+				foreach (Level l in known) if (l.value == v) return l;
+				return new Level(name, v);
+			}
+			throw new java.lang.IllegalArgumentException("Bad level \"" + name + "\"");
+		}
+
+		public override string toString() => name;
+		public override bool equals(object o) => o is Level l && l.value == value;
+		public override int hashCode() => value;
+	}
+}
