@@ -1,8 +1,9 @@
 // Stand-in for the Java class library (java.util.Collection): members as the converted code calls them.
 namespace java.util
 {
-	public interface Collection : java.lang.Iterable
+	public interface Collection
 	{
+		Iterator iterator();
 		int size();
 		bool isEmpty();
 		bool contains(object o);
