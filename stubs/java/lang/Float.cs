@@ -1,0 +1,48 @@
+// Stand-in for the Java class library (java.lang.Float): the boxed float, with Java's text form and bit conversions.
+using System.Globalization;
+
+namespace java.lang
+{
+    [global::System.Serializable]
+    public sealed class Float : Number, Comparable
+    {
+        public const float MAX_VALUE = float.MaxValue;
+        public const float MIN_VALUE = float.Epsilon;
+        public const float POSITIVE_INFINITY = float.PositiveInfinity;
+        public const float NEGATIVE_INFINITY = float.NegativeInfinity;
+        public const float NaN = float.NaN;
+        public static readonly Class TYPE = Class.forType(typeof(float));
+        private readonly float value;
+
+        public Float(float value) { this.value = value; }
+        public Float(double value) { this.value = (float)value; }
+        public Float(string s) : this(parseFloat(s)) { }
+
+        public static Float valueOf(float f) => new Float(f);
+        public static Float valueOf(string s) => new Float(parseFloat(s));
+        public static float parseFloat(string s) => (float)Double.parseDouble(s);
+        public static bool isNaN(float f) => float.IsNaN(f);
+        public static bool isInfinite(float f) => float.IsInfinity(f);
+        public static int floatToIntBits(float f) => float.IsNaN(f) ? 0x7fc00000 : global::System.BitConverter.SingleToInt32Bits(f);
+        public static int floatToRawIntBits(float f) => global::System.BitConverter.SingleToInt32Bits(f);
+        public static float intBitsToFloat(int bits) => global::System.BitConverter.Int32BitsToSingle(bits);
+        public static int compare(float x, float y) => x < y ? -1 : x > y ? 1 : floatToIntBits(x).CompareTo(floatToIntBits(y));
+        public static string toString(float f) => Double.javaText(f.ToString("R", CultureInfo.InvariantCulture), float.IsNaN(f), float.IsInfinity(f));
+
+        public bool isNaN() => float.IsNaN(value);
+        public bool isInfinite() => float.IsInfinity(value);
+        public override int intValue() => IKVM.Runtime.ByteCodeHelper.f2i(value);
+        public override long longValue() => IKVM.Runtime.ByteCodeHelper.f2l(value);
+        public override float floatValue() => value;
+        public override double doubleValue() => value;
+        public override byte byteValue() => (byte)intValue();
+        public override short shortValue() => (short)intValue();
+
+        public override string toString() => toString(value);
+        public override bool equals(object obj) => obj is Float o && floatToIntBits(o.value) == floatToIntBits(value);
+        public override int hashCode() => floatToIntBits(value);
+        public int compareTo(Float other) => compare(value, other.value);
+        public int compareTo(object obj) => compareTo((Float)obj);
+        int global::System.IComparable.CompareTo(object obj) => compareTo(obj);
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Java class library (java.lang.NoSuchMethodError): a Java error type as a .NET exception class.
+namespace java.lang
+{
+    [global::System.Serializable]
+    public class NoSuchMethodError : IncompatibleClassChangeError
+    {
+        public NoSuchMethodError() { }
+        public NoSuchMethodError(string message) : base(message) { }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the Java class library (java.lang.ThreadGroup): a named group that threads belong to.
+namespace java.lang
+{
+    public class ThreadGroup : Object
+    {
+        internal static readonly ThreadGroup main = new ThreadGroup(null, "main", 0);
+        private readonly string name;
+        private readonly ThreadGroup parent;
+        private int maxPriority = Thread.MAX_PRIORITY;
+
+        private ThreadGroup(ThreadGroup parent, string name, int unused) { this.parent = parent; this.name = name; }
+        public ThreadGroup(string name) : this(Thread.currentThread().getThreadGroup(), name) { }
+        public ThreadGroup(ThreadGroup parent, string name) : this(parent ?? throw new NullPointerException(), name, 0) { maxPriority = parent.maxPriority; }
+
+        public string getName() => name;
+        public ThreadGroup getParent() => parent;
+        public int getMaxPriority() => maxPriority;
+        public void setMaxPriority(int pri) { if (pri >= Thread.MIN_PRIORITY && pri <= Thread.MAX_PRIORITY) maxPriority = parent == null ? pri : global::System.Math.Min(pri, parent.maxPriority); }
+        public bool parentOf(ThreadGroup g) { for (; g != null; g = g.parent) if (g == this) return true; return false; }
+        public override string toString() => Class.forType(GetType()).getName() + "[name=" + name + ",maxpri=" + maxPriority + "]";
+    }
+}

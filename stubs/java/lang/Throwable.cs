@@ -1,0 +1,139 @@
+// Stand-in for the Java class library (java.lang.Throwable): the root of Java exceptions as a .NET exception, with the instancehelper_* forms for any global::System.Exception.
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+namespace java.lang
+{
+    public class Throwable : global::System.Exception
+    {
+        private readonly string detailMessage;
+        private global::System.Exception cause;
+        private bool causeSet;
+        private StackTrace trace;
+        private StackTraceElement[] stackTrace;
+        private global::System.Collections.Generic.List<global::System.Exception> suppressed;
+
+        public Throwable() : this(null, null, false) { }
+        public Throwable(string message) : this(message, null, false) { }
+        public Throwable(string message, global::System.Exception cause) : this(message, cause, true) { }
+        public Throwable(global::System.Exception cause) : this(cause == null ? null : instancehelper_toString(cause), cause, true) { }
+
+        protected Throwable(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : this(message, cause, true) { }
+
+        private Throwable(string message, global::System.Exception cause, bool setCause) : base(message)
+        {
+            detailMessage = message;
+            this.cause = cause;
+            causeSet = setCause;
+            fillInStackTrace();
+        }
+
+        protected Throwable(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            detailMessage = base.Message;
+            cause = InnerException;
+            causeSet = cause != null;
+        }
+
+        public override string Message => getMessage();
+        public override string StackTrace => trace != null && base.StackTrace == null ? trace.ToString() : base.StackTrace;
+        public override string ToString() => toString();
+
+        public virtual string getMessage() => detailMessage;
+        public virtual string getLocalizedMessage() => getMessage();
+        public virtual global::System.Exception getCause() => cause;
+
+        public virtual global::System.Exception initCause(global::System.Exception cause)
+        {
+            if (causeSet) throw new IllegalStateException("Can't overwrite cause with " + (cause == null ? "a null" : instancehelper_toString(cause)), this);
+            if (cause == this) throw new IllegalArgumentException("Self-causation not permitted", this);
+            this.cause = cause;
+            causeSet = true;
+            return this;
+        }
+
+        public virtual string toString()
+        {
+            string name = Class.forType(GetType()).getName();
+            string message = getLocalizedMessage();
+            return message != null ? name + ": " + message : name;
+        }
+
+        public virtual global::System.Exception fillInStackTrace()
+        {
+            trace = new StackTrace(1, true);
+            stackTrace = null;
+            return this;
+        }
+
+        public virtual StackTraceElement[] getStackTrace() => (StackTraceElement[])ownStackTrace().Clone();
+
+        private StackTraceElement[] ownStackTrace()
+        {
+            if (stackTrace == null) stackTrace = StackTraceElement.fromTrace(base.StackTrace != null ? new StackTrace(this, true) : trace ?? new StackTrace(this, true));
+            return stackTrace;
+        }
+
+        public virtual void setStackTrace(StackTraceElement[] stackTrace)
+        {
+            if (stackTrace == null) throw new NullPointerException();
+            foreach (StackTraceElement e in stackTrace) if (e == null) throw new NullPointerException("stackTrace[i]");
+            this.stackTrace = (StackTraceElement[])stackTrace.Clone();
+        }
+
+        public void addSuppressed(global::System.Exception exception)
+        {
+            if (exception == this) throw new IllegalArgumentException("Self-suppression not permitted", exception);
+            if (exception == null) throw new NullPointerException("Cannot suppress a null exception.");
+            (suppressed ??= new global::System.Collections.Generic.List<global::System.Exception>()).Add(exception);
+        }
+
+        public global::System.Exception[] getSuppressed() => suppressed == null ? new global::System.Exception[0] : suppressed.ToArray();
+
+        public virtual void printStackTrace() => printStackTraceTo(global::System.Console.Error);
+
+        // Writes Java's form: the exception, its frames, then each cause as "Caused by: ...".
+        internal static void printStackTraceTo(object e, global::System.IO.TextWriter w)
+        {
+            var seen = new global::System.Collections.Generic.HashSet<object>(global::System.Collections.Generic.ReferenceEqualityComparer.Instance);
+            string prefix = "";
+            for (var x = (global::System.Exception)e; x != null && seen.Add(x); x = instancehelper_getCause(x))
+            {
+                w.WriteLine(prefix + instancehelper_toString(x));
+                foreach (StackTraceElement el in instancehelper_getStackTrace(x)) w.WriteLine("\tat " + el.toString());
+                prefix = "Caused by: ";
+            }
+            w.Flush();
+        }
+
+        private void printStackTraceTo(global::System.IO.TextWriter w) => printStackTraceTo(this, w);
+
+        // Java's report of an exception that ended a thread.
+        internal static void printUncaught(Thread t, global::System.Exception e)
+        {
+            global::System.Console.Error.Write("Exception in thread \"" + t.getName() + "\" ");
+            printStackTraceTo(e, global::System.Console.Error);
+        }
+
+        // Converter hooks: the first runs before a throw, the second hands back the exception to throw.
+        public static void __n350b49d78442d68bfb57f494() { }
+        public static global::System.Exception __nb13fd5996ee5e4f6b5d3ea20(global::System.Exception x) => x;
+
+        public static string instancehelper_getMessage(global::System.Exception e) => e is Throwable t ? t.getMessage() : e.Message;
+        public static string instancehelper_getLocalizedMessage(global::System.Exception e) => e is Throwable t ? t.getLocalizedMessage() : e.Message;
+        public static global::System.Exception instancehelper_getCause(global::System.Exception e) => e is Throwable t ? t.getCause() : e.InnerException;
+        public static global::System.Exception instancehelper_initCause(global::System.Exception e, global::System.Exception cause) => e is Throwable t ? t.initCause(cause) : throw new IllegalStateException("Can't overwrite cause", e);
+        public static global::System.Exception instancehelper_fillInStackTrace(global::System.Exception e) => e is Throwable t ? t.fillInStackTrace() : e;
+        public static StackTraceElement[] instancehelper_getStackTrace(global::System.Exception e) => e is Throwable t ? t.getStackTrace() : StackTraceElement.fromTrace(new StackTrace(e, true));
+        public static void instancehelper_setStackTrace(global::System.Exception e, StackTraceElement[] st) { if (e is Throwable t) t.setStackTrace(st); }
+        public static void instancehelper_printStackTrace(global::System.Exception e) { if (e is Throwable t) t.printStackTrace(); else printStackTraceTo(e, global::System.Console.Error); }
+        public static void instancehelper_addSuppressed(global::System.Exception e, global::System.Exception s) { if (e is Throwable t) t.addSuppressed(s); }
+        public static global::System.Exception[] instancehelper_getSuppressed(global::System.Exception e) => e is Throwable t ? t.getSuppressed() : new global::System.Exception[0];
+
+        public static string instancehelper_toString(global::System.Exception e)
+        {
+            if (e is Throwable t) return t.toString();
+            return e.Message != null ? Class.forType(e.GetType()).getName() + ": " + e.Message : Class.forType(e.GetType()).getName();
+        }
+    }
+}

@@ -1,0 +1,51 @@
+// Stand-in for the Java class library (java.lang.reflect.Method): a method found by reflection, invoked with Java's exception wrapping.
+using System.Reflection;
+
+namespace java.lang.reflect
+{
+    public sealed class Method : Object
+    {
+        private readonly MethodInfo method;
+
+        internal Method(MethodInfo method) { this.method = method; }
+
+        public string getName() => method.Name;
+        public Class getDeclaringClass() => Class.forType(method.DeclaringType);
+        public Class getReturnType() => Class.forType(method.ReturnType);
+
+        public Class[] getParameterTypes()
+        {
+            ParameterInfo[] ps = method.GetParameters();
+            var r = new Class[ps.Length];
+            for (int i = 0; i < r.Length; i++) r[i] = Class.forType(ps[i].ParameterType);
+            return r;
+        }
+
+        public int getModifiers() => (method.IsPublic ? 1 : 0) | (method.IsPrivate ? 2 : 0) | (method.IsFamily ? 4 : 0) | (method.IsStatic ? 8 : 0) | (method.IsFinal ? 0x10 : 0) | (method.IsAbstract ? 0x400 : 0);
+        public void setAccessible(bool flag) { }
+
+        public object invoke(object obj, object[] args) => invoke(obj, args, null);
+
+        public object invoke(object obj, object[] args, ikvm.@internal.CallerID callerID)
+        {
+            if (!method.IsStatic && obj == null) throw new NullPointerException();
+            if (!method.IsStatic && !method.DeclaringType.IsInstanceOfType(obj)) throw new IllegalArgumentException("object is not an instance of declaring class");
+            if ((args?.Length ?? 0) != method.GetParameters().Length) throw new IllegalArgumentException("wrong number of arguments");
+            try { return method.Invoke(method.IsStatic ? null : obj, unbox(args)); }
+            catch (TargetInvocationException e) { throw new InvocationTargetException(IKVM.Runtime.ByteCodeHelper.MapException<global::System.Exception>(e.InnerException, IKVM.Runtime.ByteCodeHelper.MapFlags.None)); }
+            catch (global::System.ArgumentException e) { throw new IllegalArgumentException(e.Message); }
+        }
+
+        // Java passes primitive arguments boxed (java.lang.Integer, ...); .NET wants the plain values.
+        internal static object[] unbox(object[] args)
+        {
+            if (args == null) return null;
+            var r = (object[])args.Clone();
+            for (int i = 0; i < r.Length; i++)
+                r[i] = r[i] switch { Integer v => v.intValue(), Long v => v.longValue(), Short v => v.shortValue(), Byte v => v.byteValue(), Boolean v => v.booleanValue(), Character v => v.charValue(), Float v => v.floatValue(), Double v => v.doubleValue(), var o => o };
+            return r;
+        }
+
+        public override string toString() => getReturnType().getName() + " " + getDeclaringClass().getName() + "." + method.Name + "(" + string.Join(",", global::System.Array.ConvertAll(getParameterTypes(), c => c.getName())) + ")";
+    }
+}
