@@ -1,0 +1,11 @@
+// Stand-in for the Java class library (java.io.FileWriter): members as the converted code calls them.
+namespace java.io
+{
+	public class FileWriter : OutputStreamWriter
+	{
+		public FileWriter(string fileName) : base(new FileOutputStream(fileName)) { }
+		public FileWriter(string fileName, bool append) : base(new FileOutputStream(fileName, append)) { }
+		public FileWriter(File file) : base(new FileOutputStream(file)) { }
+		public FileWriter(File file, bool append) : base(new FileOutputStream(file, append)) { }
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for the Java class library (java.io.IOException): members as the converted code calls them.
+namespace java.io
+{
+	public class IOException : java.lang.Exception
+	{
+		public IOException() { }
+		public IOException(string message) : base(message) { }
+		public IOException(string message, System.Exception cause) : base(message, cause) { }
+		public IOException(System.Exception cause) : base(cause) { }
+	}
+}

@@ -1,0 +1,96 @@
+// Stand-in for the Java class library (java.io.PrintStream): members as the converted code calls them; System.out/err are PrintStreams over the console streams.
+namespace java.io
+{
+	public class PrintStream : OutputStream
+	{
+		protected OutputStream @out;
+		private readonly bool autoFlush;
+		private readonly System.Text.Encoding encoding;
+		private bool error;
+
+		public PrintStream(OutputStream @out) : this(@out, false) { }
+		public PrintStream(OutputStream @out, bool autoFlush) : this(@out, autoFlush, new System.Text.UTF8Encoding(false)) { }
+		public PrintStream(OutputStream @out, bool autoFlush, string encoding) : this(@out, autoFlush, java.nio.charset.Charset.encodingFor(encoding)) { }
+		public PrintStream(string fileName) : this(new FileOutputStream(fileName)) { }
+		public PrintStream(File file) : this(new FileOutputStream(file)) { }
+
+		/// <summary>For java.lang.System: a PrintStream over a .NET stream (Console.OpenStandardOutput/Error), flushed at each line.</summary>
+		public PrintStream(System.IO.Stream stream) : this(new DotNetOutputStream(stream), true, new System.Text.UTF8Encoding(false)) { }
+
+		private PrintStream(OutputStream @out, bool autoFlush, System.Text.Encoding encoding)
+		{
+			if (@out == null) throw new java.lang.NullPointerException("Null output stream");
+			this.@out = @out;
+			this.autoFlush = autoFlush;
+			this.encoding = encoding;
+		}
+
+		public override void write(int b)
+		{
+			try
+			{
+				@out.write(b);
+				if (b == '\n' && autoFlush) @out.flush();
+			}
+			catch (IOException) { error = true; }
+		}
+
+		public override void write(byte[] b, int off, int len)
+		{
+			try
+			{
+				@out.write(b, off, len);
+				if (autoFlush) @out.flush();
+			}
+			catch (IOException) { error = true; }
+		}
+
+		public override void flush()
+		{
+			try { @out.flush(); } catch (IOException) { error = true; }
+		}
+
+		public override void close()
+		{
+			try { @out.close(); } catch (IOException) { error = true; }
+		}
+
+		public virtual bool checkError()
+		{
+			flush();
+			return error;
+		}
+
+		private void Text(string s, bool newline)
+		{
+			lock (this)
+			{
+				byte[] b = encoding.GetBytes(newline ? s + System.Environment.NewLine : s);
+				try
+				{
+					@out.write(b, 0, b.Length);
+					if (autoFlush && (newline || s.IndexOf('\n') >= 0)) @out.flush();
+				}
+				catch (IOException) { error = true; }
+			}
+		}
+
+		private static string Str(object o) => o == null ? "null" : java.lang.Object.instancehelper_toString(o);
+
+		public virtual void print(string s) => Text(s ?? "null", false);
+		public virtual void print(object o) => Text(Str(o), false);
+		public virtual void print(char c) => Text(c.ToString(), false);
+		public virtual void print(int i) => Text(i.ToString(System.Globalization.CultureInfo.InvariantCulture), false);
+		public virtual void print(long l) => Text(l.ToString(System.Globalization.CultureInfo.InvariantCulture), false);
+		public virtual void print(bool b) => Text(b ? "true" : "false", false);
+		public virtual void print(char[] s) => Text(new string(s), false);
+		public virtual void println() => Text("", true);
+		public virtual void println(string s) => Text(s ?? "null", true);
+		public virtual void println(object o) => Text(Str(o), true);
+		public virtual void println(char c) => Text(c.ToString(), true);
+		public virtual void println(int i) => Text(i.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+		public virtual void println(long l) => Text(l.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
+		public virtual void println(bool b) => Text(b ? "true" : "false", true);
+		public virtual void println(char[] s) => Text(new string(s), true);
+	}
+}
