@@ -46,8 +46,8 @@ namespace java.nio.charset
 
 		public virtual string name() => canonicalName;
 		public virtual string displayName() => canonicalName;
-		//TMP public virtual CharsetDecoder newDecoder() => new CharsetDecoder(this);
-		//TMP public virtual CharsetEncoder newEncoder() => new CharsetEncoder(this);
+		public virtual CharsetDecoder newDecoder() => new CharsetDecoder(this);
+		public virtual CharsetEncoder newEncoder() => new CharsetEncoder(this);
 		public override string toString() => canonicalName;
 		public override bool equals(object obj) => obj is Charset c && c.canonicalName == canonicalName;
 		public override int hashCode() => canonicalName.GetHashCode();

@@ -1,0 +1,116 @@
+// Stand-in for the Java class library (java.nio.CharBuffer): a heap char buffer.
+namespace java.nio
+{
+	public class CharBuffer : Buffer
+	{
+		internal readonly char[] hb;
+		internal readonly int offset;
+		private readonly bool readOnly;
+
+		internal CharBuffer(int mark, int pos, int lim, int cap, char[] hb, int offset, bool readOnly) : base(mark, pos, lim, cap)
+		{
+			this.hb = hb;
+			this.offset = offset;
+			this.readOnly = readOnly;
+		}
+
+		public static CharBuffer allocate(int capacity)
+		{
+			if (capacity < 0) throw new java.lang.IllegalArgumentException("capacity < 0: (" + capacity + " < 0)");
+			return new CharBuffer(-1, 0, capacity, capacity, new char[capacity], 0, false);
+		}
+
+		public static CharBuffer wrap(char[] array) => wrap(array, 0, array.Length);
+
+		public static CharBuffer wrap(char[] array, int offset, int length)
+		{
+			if (offset < 0 || length < 0 || offset > array.Length - length) throw new java.lang.IndexOutOfBoundsException();
+			return new CharBuffer(-1, offset, offset + length, array.Length, array, 0, false);
+		}
+
+		public static CharBuffer wrap(string s) => new CharBuffer(-1, 0, s.Length, s.Length, s.ToCharArray(), 0, true);
+
+		public virtual CharBuffer slice() => new CharBuffer(-1, 0, remaining(), remaining(), hb, offset + position(), readOnly);
+		public virtual CharBuffer duplicate() => new CharBuffer(markValue(), position(), limit(), capacity(), hb, offset, readOnly);
+
+		public override bool isReadOnly() => readOnly;
+		public override bool hasArray() => !readOnly;
+
+		public override char[] array()
+		{
+			if (readOnly) throw new ReadOnlyBufferException();
+			return hb;
+		}
+
+		public override int arrayOffset() { if (readOnly) throw new ReadOnlyBufferException(); return offset; }
+
+		public override CharBuffer position(int newPosition) { base.position(newPosition); return this; }
+		public override CharBuffer limit(int newLimit) { base.limit(newLimit); return this; }
+		public override CharBuffer mark() { base.mark(); return this; }
+		public override CharBuffer reset() { base.reset(); return this; }
+		public override CharBuffer clear() { base.clear(); return this; }
+		public override CharBuffer flip() { base.flip(); return this; }
+		public override CharBuffer rewind() { base.rewind(); return this; }
+
+		public virtual char get() => hb[offset + nextGetIndex()];
+		public virtual char get(int index) => hb[offset + checkIndex(index)];
+		public virtual CharBuffer get(char[] dst) => get(dst, 0, dst.Length);
+
+		public virtual CharBuffer get(char[] dst, int off, int length)
+		{
+			if (off < 0 || length < 0 || off > dst.Length - length) throw new java.lang.IndexOutOfBoundsException();
+			if (length > remaining()) throw new BufferUnderflowException();
+			System.Array.Copy(hb, offset + nextGetIndex(length), dst, off, length);
+			return this;
+		}
+
+		public virtual CharBuffer put(char c)
+		{
+			if (readOnly) throw new ReadOnlyBufferException();
+			hb[offset + nextPutIndex()] = c;
+			return this;
+		}
+
+		public virtual CharBuffer put(int index, char c)
+		{
+			if (readOnly) throw new ReadOnlyBufferException();
+			hb[offset + checkIndex(index)] = c;
+			return this;
+		}
+
+		public CharBuffer put(char[] src) => put(src, 0, src.Length);
+
+		public virtual CharBuffer put(char[] src, int off, int length)
+		{
+			if (off < 0 || length < 0 || off > src.Length - length) throw new java.lang.IndexOutOfBoundsException();
+			if (readOnly) throw new ReadOnlyBufferException();
+			if (length > remaining()) throw new BufferOverflowException();
+			System.Array.Copy(src, off, hb, offset + nextPutIndex(length), length);
+			return this;
+		}
+
+		public CharBuffer put(string src) => put(src.ToCharArray(), 0, src.Length);
+
+		public virtual CharBuffer compact()
+		{
+			if (readOnly) throw new ReadOnlyBufferException();
+			int n = remaining();
+			System.Array.Copy(hb, offset + position(), hb, offset, n);
+			base.limit(capacity());
+			base.position(n);
+			return this;
+		}
+
+		public int length() => remaining();
+		public char charAt(int index) => get(position() + checkIndex(index));
+
+		public virtual CharBuffer subSequence(int start, int end)
+		{
+			int pos = position();
+			if (start < 0 || end > remaining() || start > end) throw new java.lang.IndexOutOfBoundsException();
+			return new CharBuffer(-1, pos + start, pos + end, capacity(), hb, offset, readOnly);
+		}
+
+		public override string toString() => new string(hb, offset + position(), remaining());
+	}
+}
