@@ -1,0 +1,16 @@
+// Stand-in for the JMS API (javax.jms.DeliveryMode): the delivery mode constants.
+
+namespace javax.jms
+{
+    public interface DeliveryMode
+    {
+        const int NON_PERSISTENT = 1;
+        const int PERSISTENT = 2;
+
+        public static class __Fields
+        {
+            public const int NON_PERSISTENT = 1;
+            public const int PERSISTENT = 2;
+        }
+    }
+}

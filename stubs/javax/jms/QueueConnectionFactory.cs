@@ -1,0 +1,10 @@
+// Stand-in for the JMS API (javax.jms.QueueConnectionFactory): members as the converted code calls them.
+
+namespace javax.jms
+{
+    public interface QueueConnectionFactory : ConnectionFactory
+    {
+        QueueConnection createQueueConnection();
+        QueueConnection createQueueConnection(string userName, string password);
+    }
+}

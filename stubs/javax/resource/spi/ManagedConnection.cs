@@ -1,0 +1,16 @@
+// Stand-in for the connector API (javax.resource.spi.ManagedConnection): members as the converted code calls them.
+
+namespace javax.resource.spi
+{
+    public interface ManagedConnection
+    {
+        void destroy();
+        void cleanup();
+        void associateConnection(object connection);
+        void addConnectionEventListener(ConnectionEventListener listener);
+        void removeConnectionEventListener(ConnectionEventListener listener);
+        global::javax.transaction.xa.XAResource getXAResource();
+        LocalTransaction getLocalTransaction();
+        ManagedConnectionMetaData getMetaData();
+    }
+}

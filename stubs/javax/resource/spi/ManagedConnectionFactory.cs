@@ -1,0 +1,10 @@
+// Stand-in for the connector API (javax.resource.spi.ManagedConnectionFactory): members as the converted code calls them.
+
+namespace javax.resource.spi
+{
+    public interface ManagedConnectionFactory
+    {
+        object createConnectionFactory(ConnectionManager connectionManager);
+        object createConnectionFactory();
+    }
+}
