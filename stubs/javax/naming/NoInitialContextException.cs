@@ -1,0 +1,10 @@
+// Stand-in for the naming API (javax.naming.NoInitialContextException): a NamingException.
+
+namespace javax.naming
+{
+    public class NoInitialContextException : NamingException
+    {
+        public NoInitialContextException() { }
+        public NoInitialContextException(string explanation) : base(explanation) { }
+    }
+}

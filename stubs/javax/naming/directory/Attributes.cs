@@ -1,0 +1,9 @@
+// Stand-in for the naming API (javax.naming.directory.Attributes): members as the converted code calls them.
+
+namespace javax.naming.directory
+{
+    public interface Attributes
+    {
+        object put(string attrID, object val);
+    }
+}
