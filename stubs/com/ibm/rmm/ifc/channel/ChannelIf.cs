@@ -1,0 +1,12 @@
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.ifc.channel.ChannelIf): the control channel the transport sends its reports over.
+
+namespace com.ibm.rmm.ifc.channel
+{
+    public interface ChannelIf
+    {
+        void addReportListener(ReportListenerIf listener);
+        void removeReportListener(ReportListenerIf listener);
+        bool isOpen(global::com.ibm.rmm.util.RmmAddressIf address);
+        void sendReport(ReportIf report, global::com.ibm.rmm.util.RmmAddressIf address);
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.MessageListener): members as the converted code calls them.
+
+namespace com.ibm.rmm.receiver
+{
+    public interface MessageListener
+    {
+        void onMessage(byte[] message);
+        void onEvent(Event e);
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.StreamSelector): members as the converted code calls them.
+
+namespace com.ibm.rmm.receiver
+{
+    public interface StreamSelector
+    {
+        bool acceptStream(byte[] tag, int tagLength, long streamId, global::java.net.InetAddress source, int port);
+    }
+}

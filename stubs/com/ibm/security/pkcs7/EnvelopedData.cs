@@ -1,0 +1,8 @@
+// Stand-in for the vendor PKCS#7 library (com.ibm.security.pkcs7.EnvelopedData): the type only; the code names it in signatures of methods that never reach it.
+
+namespace com.ibm.security.pkcs7
+{
+    public class EnvelopedData : global::java.lang.Object
+    {
+    }
+}
