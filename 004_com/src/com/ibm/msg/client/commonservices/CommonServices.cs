@@ -38,6 +38,8 @@ namespace com.ibm.msg.client.commonservices
 
 		private static readonly System.Collections.Generic.List<CSIListener> listeners = new System.Collections.Generic.List<CSIListener>();
 
+		private static readonly System.Collections.Generic.List<@internal.CSIEventListener> eventListeners = new System.Collections.Generic.List<@internal.CSIEventListener>();
+
 		private static readonly bool[] modules = new bool[7];
 
 		private static java.util.Properties productization;
@@ -69,6 +71,22 @@ namespace com.ibm.msg.client.commonservices
 			lock (listeners)
 			{
 				listeners.Remove(listener);
+			}
+		}
+
+		public static void addCSIListener(@internal.CSIEventListener listener)
+		{
+			lock (listeners)
+			{
+				eventListeners.Add(listener);
+			}
+		}
+
+		public static void removeCSIListener(@internal.CSIEventListener listener)
+		{
+			lock (listeners)
+			{
+				eventListeners.Remove(listener);
 			}
 		}
 
@@ -115,13 +133,20 @@ namespace com.ibm.msg.client.commonservices
 				}
 			}
 			CSIListener[] waiting;
+			@internal.CSIEventListener[] watching;
 			lock (listeners)
 			{
 				waiting = listeners.ToArray();
+				watching = eventListeners.ToArray();
 			}
 			foreach (CSIListener listener in waiting)
 			{
 				listener.onCSIInitialize();
+			}
+			@internal.ConfigurationChangedEvent loaded = new @internal.ConfigurationChangedEvent("Common services initialized");
+			foreach (@internal.CSIEventListener listener in watching)
+			{
+				listener.configurationChanged(loaded);
 			}
 		}
 

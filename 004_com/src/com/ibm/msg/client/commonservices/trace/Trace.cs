@@ -111,6 +111,8 @@ namespace com.ibm.msg.client.commonservices.trace
 			com.ibm.msg.client.commonservices.propertystore.PropertyStore.register("com.ibm.msg.client.commonservices.trace.include", "");
 			com.ibm.msg.client.commonservices.propertystore.PropertyStore.register("com.ibm.msg.client.commonservices.trace.exclude", "");
 			TraceFilterListener listener = new TraceFilterListener();
+			com.ibm.msg.client.commonservices.propertystore.PropertyStore.addPropertyListener("com.ibm.msg.client.commonservices.trace.include", listener);
+			com.ibm.msg.client.commonservices.propertystore.PropertyStore.addPropertyListener("com.ibm.msg.client.commonservices.trace.exclude", listener);
 			listener.onUpdate("com.ibm.msg.client.commonservices.trace.include", com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty("com.ibm.msg.client.commonservices.trace.include"));
 			listener.onUpdate("com.ibm.msg.client.commonservices.trace.exclude", com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty("com.ibm.msg.client.commonservices.trace.exclude"));
 		}
