@@ -33,6 +33,9 @@ namespace com.ibm.msg.client.commonservices.trace
 
 		private static bool startupTrace;
 
+		/// <summary>The level last asked for, given also to a tracer that takes over later (-1: none).</summary>
+		private static int requestedLevel = -1;
+
 		private static ThreadLocalFlag inTrace;
 
 		private static PackageNode rootPackage;
@@ -85,6 +88,10 @@ namespace com.ibm.msg.client.commonservices.trace
 			{
 				CSPTrace newTracer = CommonServices.getTrace();
 				newTracer.initialize();
+				if (requestedLevel != -1)
+				{
+					newTracer.setTraceLevel(requestedLevel);
+				}
 				tracer = newTracer;
 				initializeTraceFiltering();
 			}
@@ -129,6 +136,7 @@ namespace com.ibm.msg.client.commonservices.trace
 
 		public static void setTraceLevel(int level)
 		{
+			requestedLevel = level;
 			tracer.setTraceLevel(level);
 		}
 
