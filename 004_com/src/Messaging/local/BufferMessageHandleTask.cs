@@ -1,6 +1,6 @@
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Hmsg;Lcom.ibm.mq.jmqi.MQBMHO;Lcom.ibm.mq.jmqi.MQMD;ILjava.nio.ByteBuffer;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.InnerClass(null, 0)]
@@ -15,7 +15,7 @@ namespace Messaging.local
 		}
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHconn ConnectionHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn ConnectionHandle;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
 		internal byte[] MessageOptionsBuffer;
@@ -51,11 +51,11 @@ namespace Messaging.local
 		internal global::com.ibm.mq.jmqi.system.JmqiTls TlsContext;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 		
 		[global::IKVM.Attributes.LineNumberTable(7493)]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal BufferMessageHandleTask(global::Messaging.local.LocalMQ owner, JmqiEnvironment environment, global::Messaging.local.LocalHconn connectionHandle, byte[] messageOptionsBuffer, byte[] descriptorBuffer, long messageHandle, byte[] dataBuffer, byte[] auxiliaryBuffer, int bufferOffset, byte[] resultBuffer, global::com.ibm.mq.jmqi.handles.Pint dataLength, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls tlsContext) : base(environment)
+		internal BufferMessageHandleTask(global::com.ibm.mq.jmqi.local.LocalMQ owner, JmqiEnvironment environment, global::com.ibm.mq.jmqi.local.LocalHconn connectionHandle, byte[] messageOptionsBuffer, byte[] descriptorBuffer, long messageHandle, byte[] dataBuffer, byte[] auxiliaryBuffer, int bufferOffset, byte[] resultBuffer, global::com.ibm.mq.jmqi.handles.Pint dataLength, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls tlsContext) : base(environment)
 		{
 			this.Owner = owner;
 			this.ConnectionHandle = connectionHandle;

@@ -6,7 +6,7 @@ using IKVM.Attributes;
 using java.lang;
 using com.ibm.mq.jmqi.handles;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQCB", "(Lcom.ibm.mq.jmqi.handles.Hconn;ILcom.ibm.mq.jmqi.MQCBD;Lcom.ibm.mq.jmqi.handles.Hobj;Lcom.ibm.mq.jmqi.MQMD;Lcom.ibm.mq.jmqi.MQGMO;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]

@@ -6,7 +6,7 @@ using IKVM.Attributes;
 using java.lang;
 using com.ibm.mq.jmqi.handles;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Phobj;ILcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]

@@ -5,7 +5,7 @@ using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one commit on a worker thread; results come back only through the shared CompletionCode

@@ -3,7 +3,7 @@ using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Worker-side body of an extended connect: the plain connect plus an extra byte buffer, with

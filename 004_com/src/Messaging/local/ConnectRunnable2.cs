@@ -6,7 +6,7 @@ using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one connect on a worker thread; the adapter fills in ConnectionHandle, CompletionCode

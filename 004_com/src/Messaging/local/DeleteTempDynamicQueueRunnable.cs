@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local {
+namespace com.ibm.mq.jmqi.local {
 
 using JmqiException = com.ibm.mq.jmqi.JmqiException;
 
@@ -24,7 +24,7 @@ internal sealed class DeleteTempDynamicQueueRunnable : com.ibm.mq.jmqi.system.Jm
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining), System.Runtime.CompilerServices.SpecialName] public static void InitializeStatics() {
 	}
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	internal DeleteTempDynamicQueueRunnable(LocalMQ owner, com.ibm.mq.jmqi.system.JmqiEnvironment env, LocalHconn connection, byte[] descriptor, byte[] options, long handle, byte[] buffer, byte[] data, com.ibm.mq.jmqi.handles.Pint completionCode, com.ibm.mq.jmqi.handles.Pint reasonCode, com.ibm.mq.jmqi.system.JmqiTls tls) : base(env) {
+	internal DeleteTempDynamicQueueRunnable(LocalMQ owner, com.ibm.mq.jmqi.JmqiEnvironment env, LocalHconn connection, byte[] descriptor, byte[] options, long handle, byte[] buffer, byte[] data, com.ibm.mq.jmqi.handles.Pint completionCode, com.ibm.mq.jmqi.handles.Pint reasonCode, com.ibm.mq.jmqi.system.JmqiTls tls) : base(env) {
 		Owner = owner;
 		Connection = connection;
 		Descriptor = descriptor;

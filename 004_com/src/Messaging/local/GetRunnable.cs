@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one message get against an open queue handle on whatever thread executes it. Results
@@ -12,13 +12,13 @@ namespace Messaging.local
 	internal sealed class GetRunnable : com.ibm.mq.jmqi.system.JmqiRunnable
 	{
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal Messaging.local.LocalHconn ConnectionHandle;
+		internal com.ibm.mq.jmqi.local.LocalHconn ConnectionHandle;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] MessageDescriptor;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] GetMessageOptions;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal Messaging.local.LocalHobj ObjectHandle;
+		internal com.ibm.mq.jmqi.local.LocalHobj ObjectHandle;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] SpiGetOptions;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
@@ -38,7 +38,7 @@ namespace Messaging.local
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal com.ibm.mq.jmqi.system.JmqiTls ThreadLocalStorage;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal Messaging.local.LocalMQ Provider;
+		internal com.ibm.mq.jmqi.local.LocalMQ Provider;
 		
 		[global::System.Runtime.CompilerServices.SpecialName, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void InitStatics()
@@ -51,7 +51,7 @@ namespace Messaging.local
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)9422)]
-		internal GetRunnable(Messaging.local.LocalMQ a, com.ibm.mq.jmqi.system.JmqiEnvironment b, Messaging.local.LocalHconn c, byte[] e, byte[] f, Messaging.local.LocalHobj h, byte[] i, byte[] l, byte[] o, int r, byte[] s, com.ibm.mq.jmqi.handles.Pint t, com.ibm.mq.jmqi.handles.Pint w, com.ibm.mq.jmqi.handles.Pint x, com.ibm.mq.jmqi.system.JmqiTls @as)
+		internal GetRunnable(com.ibm.mq.jmqi.local.LocalMQ a, com.ibm.mq.jmqi.JmqiEnvironment b, com.ibm.mq.jmqi.local.LocalHconn c, byte[] e, byte[] f, com.ibm.mq.jmqi.local.LocalHobj h, byte[] i, byte[] l, byte[] o, int r, byte[] s, com.ibm.mq.jmqi.handles.Pint t, com.ibm.mq.jmqi.handles.Pint w, com.ibm.mq.jmqi.handles.Pint x, com.ibm.mq.jmqi.system.JmqiTls @as)
 			 : base(b)
 		{
 			this.Provider = a;
@@ -93,7 +93,7 @@ namespace Messaging.local
 				// DataLengthResult receives the message length the native layer reports. Both
 				// handles are read at call time, so a handle changed between construction and run
 				// is the one used.
-				global::Messaging.local.@internal.@base.Native.spiGet(traceNative, this.ConnectionHandle.getValue(), this.MessageDescriptor, this.GetMessageOptions, this.ObjectHandle.getValue(), this.SpiGetOptions, this.MessageProperties, this.MessageContext, this.BufferLength, this.MessageBuffer, this.DataLengthResult, this.CompCodeResult, this.ReasonResult);
+				global::com.ibm.mq.jmqi.local.@internal.@base.Native.spiGet(traceNative, this.ConnectionHandle.getValue(), this.MessageDescriptor, this.GetMessageOptions, this.ObjectHandle.getValue(), this.SpiGetOptions, this.MessageProperties, this.MessageContext, this.BufferLength, this.MessageBuffer, this.DataLengthResult, this.CompCodeResult, this.ReasonResult);
 			}
 			catch (global::com.ibm.mq.jmqi.JmqiException exc)
 			{

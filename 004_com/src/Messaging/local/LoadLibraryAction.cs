@@ -8,7 +8,7 @@ using ikvm.extensions;
 using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 using HashMap = java.util.HashMap;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>Privileged action that loads the native library and records
 	/// any failure in the thread-local JMQI state.</summary>

@@ -1,7 +1,7 @@
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public class LocalClient : LocalMQ
 	{

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[Implements(new string[] { "com.ibm.mq.jmqi.handles.Hconn" })]
 	public class LocalHconn : JmqiObject, com.ibm.mq.jmqi.handles.Hconn

@@ -3,7 +3,7 @@ using System;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.local.@internal;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	using CMQC = com.ibm.mq.constants.CMQC;
 	using Phobj = com.ibm.mq.jmqi.handles.Phobj;

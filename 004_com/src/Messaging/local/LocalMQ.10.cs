@@ -7,7 +7,7 @@ using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
     {

@@ -14,7 +14,7 @@ using IKVM.Runtime;
 using java.io;
 using java.lang;
 using java.util;
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{

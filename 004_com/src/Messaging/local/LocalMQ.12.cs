@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : global::com.ibm.mq.jmqi.JmqiImplementation, global::com.ibm.mq.jmqi.JmqiMQ, global::com.ibm.mq.jmqi.system.JmqiSP, global::com.ibm.mq.jmqi.JmqiXA, global::com.ibm.mq.jmqi.system.JmqiComponent
 	{
@@ -22,7 +22,7 @@ namespace Messaging.local
 			}
 			// Each call returns a new LocalTls, so per-thread state is never shared between
 			// threads.
-			global::Messaging.local.LocalTls localTls = new global::Messaging.local.LocalTls();
+			global::com.ibm.mq.jmqi.local.LocalTls localTls = new global::com.ibm.mq.jmqi.local.LocalTls();
 			bool is_on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (is_on2)
 			{
@@ -352,9 +352,9 @@ namespace Messaging.local
 			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (is_on)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getPtrSize()", "getter", global::java.lang.Integer.valueOf(global::Messaging.local.LocalMQ.ptrSize));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getPtrSize()", "getter", global::java.lang.Integer.valueOf(global::com.ibm.mq.jmqi.local.LocalMQ.ptrSize));
 			}
-			return global::Messaging.local.LocalMQ.ptrSize;
+			return global::com.ibm.mq.jmqi.local.LocalMQ.ptrSize;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[]
@@ -369,9 +369,9 @@ namespace Messaging.local
 			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (is_on)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getSwap()", "getter", global::java.lang.Boolean.valueOf(global::Messaging.local.LocalMQ.swap));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getSwap()", "getter", global::java.lang.Boolean.valueOf(global::com.ibm.mq.jmqi.local.LocalMQ.swap));
 			}
-			return global::Messaging.local.LocalMQ.swap;
+			return global::com.ibm.mq.jmqi.local.LocalMQ.swap;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[]
@@ -386,9 +386,9 @@ namespace Messaging.local
 			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (is_on)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getCp()", "getter", global::Messaging.local.LocalMQ.nativeCp);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getCp()", "getter", global::com.ibm.mq.jmqi.local.LocalMQ.nativeCp);
 			}
-			return global::Messaging.local.LocalMQ.nativeCp;
+			return global::com.ibm.mq.jmqi.local.LocalMQ.nativeCp;
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[]

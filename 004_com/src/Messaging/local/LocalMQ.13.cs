@@ -1,7 +1,7 @@
 using System;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 
 	using com.ibm.mq.jmqi;

@@ -12,7 +12,7 @@ using IKVM.Runtime;
 using java.io;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{

@@ -1,7 +1,7 @@
 using System;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local {
+namespace com.ibm.mq.jmqi.local {
 	public abstract partial class LocalMQ : JmqiImplementation, com.ibm.mq.jmqi.JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, com.ibm.mq.jmqi.JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent {
 		/// <summary>
 		/// Starts, stops or suspends async delivery on hconn. The results are returned through

@@ -5,7 +5,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{

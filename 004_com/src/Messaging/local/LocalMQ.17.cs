@@ -1,7 +1,7 @@
 using System;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 #pragma warning disable 1591 // Disable warning for lack of XML doco comment.
 #pragma warning disable 1587 // Disable warning for lack of formed XML doco comment.
@@ -99,7 +99,7 @@ namespace Messaging.local
 					}
 					else
 					{
-						Messaging.local.@internal.adapters.Adapter adapter = getAdapter();
+						com.ibm.mq.jmqi.local.@internal.adapters.Adapter adapter = getAdapter();
 						rxpb = adapter.buildNewRxpb(env);
 						// The flags are saved before setRXPBFlags changes them, and they are put
 						// back after the call. Because of this, the RXPB does not keep flags set
@@ -148,7 +148,7 @@ namespace Messaging.local
 					}
 					else
 					{
-						Messaging.local.@internal.adapters.Adapter adapter = getAdapter();
+						com.ibm.mq.jmqi.local.@internal.adapters.Adapter adapter = getAdapter();
 						bool traceNative = com.ibm.msg.client.commonservices.trace.Trace.isOn && com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 						// The literal 2 is the first argument the adapter takes on this path.
 						adapter.connect(2, traceNative, qmNameBytes, rxpbBuffer, spiConnectOptsBuffer, connectOptsBuffer, localHconn, pCompCode, pReason);

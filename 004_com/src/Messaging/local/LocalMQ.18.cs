@@ -6,7 +6,7 @@ using com.ibm.mq.jmqi.system.zrfp;
 using IKVM.Attributes;
 using System.Runtime.CompilerServices;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{

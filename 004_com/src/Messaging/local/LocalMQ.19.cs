@@ -10,7 +10,7 @@ using Integer = java.lang.Integer;
 using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     /// <summary>
     /// Inner class for MQGET

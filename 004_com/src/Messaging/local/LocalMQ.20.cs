@@ -1,5 +1,5 @@
 using System;
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 
 

@@ -3,7 +3,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	using JmqiTools = com.ibm.mq.jmqi.@internal.JmqiTools;
 	using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;

@@ -8,7 +8,7 @@ using javax.transaction.xa;
 using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.local.@internal.@base;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{

@@ -3,7 +3,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{

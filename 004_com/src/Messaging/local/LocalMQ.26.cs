@@ -15,7 +15,7 @@ using javax.transaction;
 using javax.transaction.xa;
 using System.Runtime.CompilerServices;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{

@@ -3,11 +3,11 @@ using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
-using Messaging.local.@internal.@base;
+using com.ibm.mq.jmqi.local.@internal.@base;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
     {

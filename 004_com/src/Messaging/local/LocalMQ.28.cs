@@ -9,7 +9,7 @@ using com.ibm.mq.jmqi.local.@internal.@base;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 
 #pragma warning disable CS1591, CS0108

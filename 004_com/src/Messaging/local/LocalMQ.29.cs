@@ -12,7 +12,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using javax.transaction.xa;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{

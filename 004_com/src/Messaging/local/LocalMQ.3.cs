@@ -5,7 +5,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native create-message-handle call for one connection; failures come back through

@@ -11,7 +11,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using java.util;
 
-namespace Messaging.local {
+namespace com.ibm.mq.jmqi.local {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void authenticate_native(Hconn hconn, string userId, string password, Pint pCompCode, Pint pReason) {

@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ
     {
@@ -42,13 +42,13 @@ namespace Messaging.local
             }
             // Thread-local state supplies the reusable RXPB buffer and the lastException slot that
             // is set on failure.
-            global::Messaging.local.LocalTls localTls = (global::Messaging.local.LocalTls)this.sysenv.getComponentTls(global::Messaging.local.LocalMQ.jmqiCompId);
+            global::com.ibm.mq.jmqi.local.LocalTls localTls = (global::com.ibm.mq.jmqi.local.LocalTls)this.sysenv.getComponentTls(global::com.ibm.mq.jmqi.local.LocalMQ.jmqiCompId);
             global::com.ibm.mq.jmqi.system.JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-            global::Messaging.local.LocalHconn localHconnToLeave = null;
+            global::com.ibm.mq.jmqi.local.LocalHconn localHconnToLeave = null;
             global::com.ibm.mq.jmqi.@internal.JmqiDC jmqiDC = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)this.env).getDC();
             try
             {
-                global::Messaging.local.LocalHconn localHconn = this.getLocalHconn(hconn);
+                global::com.ibm.mq.jmqi.local.LocalHconn localHconn = this.getLocalHconn(hconn);
                 byte[] qMNameBytes = localHconn.getQMNameBytes();
                 byte[] buf;
                 // The RXPB block is built only on the zSeries platform. On every other platform
@@ -153,11 +153,11 @@ namespace Messaging.local
                 // pass the same arrays.
                 if ((this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn)))
                 {
-                    global::Messaging.local.LocalHconn syncHconn = localHconn;
+                    global::com.ibm.mq.jmqi.local.LocalHconn syncHconn = localHconn;
                     // The static setup for the runnable has to happen before it is constructed and
                     // handed to syncExec.
-                    global::Messaging.local.SpiDefineRunnable.InitStaticDefine();
-                    syncHconn.syncExec(new global::Messaging.local.SpiDefineRunnable(this, this.env, localHconn, qMNameBytes, buf, replacex != 0, selectorBytes, likeObjectBytes, SelectorCount, selectorsBytes, IntAttrCount, intAttrBytes, CharAttrLength, pCharAttrs, filterBytes, AttrErrorsCount, attrErrorBytes, pCompCode, pReason, jmqiTls));
+                    global::com.ibm.mq.jmqi.local.SpiDefineRunnable.InitStaticDefine();
+                    syncHconn.syncExec(new global::com.ibm.mq.jmqi.local.SpiDefineRunnable(this, this.env, localHconn, qMNameBytes, buf, replacex != 0, selectorBytes, likeObjectBytes, SelectorCount, selectorsBytes, IntAttrCount, intAttrBytes, CharAttrLength, pCharAttrs, filterBytes, AttrErrorsCount, attrErrorBytes, pCompCode, pReason, jmqiTls));
                 }
                 else
                 {

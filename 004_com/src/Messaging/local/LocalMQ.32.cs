@@ -8,7 +8,7 @@ using java.lang;
 using System.Runtime.CompilerServices;
 
 #nullable enable
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
   public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
   {

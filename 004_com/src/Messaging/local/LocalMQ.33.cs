@@ -7,7 +7,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.local.@internal.@base;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
     {

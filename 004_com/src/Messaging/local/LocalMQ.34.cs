@@ -12,7 +12,7 @@ using com.ibm.mq.jmqi.system;
 
 using com.ibm.mq.jmqi.local.@internal.@base;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 
     /**

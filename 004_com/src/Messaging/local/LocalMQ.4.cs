@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	// Generated from LocalMQ.java
 

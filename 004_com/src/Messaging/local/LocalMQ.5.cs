@@ -3,7 +3,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs MQBACK on the connection's bound thread and reports the outcome only through CompCode
@@ -50,7 +50,7 @@ namespace Messaging.local
 				// leaveCall, even when enterCall itself throws.
 				Connection.enterCall();
 				bool traced = Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
-				Messaging.local.@internal.@base.Native.MQBACK(traced, Connection.getValue(), InputBuffer, OutputBuffer, CompCode, Reason);
+				com.ibm.mq.jmqi.local.@internal.@base.Native.MQBACK(traced, Connection.getValue(), InputBuffer, OutputBuffer, CompCode, Reason);
 			}
 			catch (JmqiException ex)
 			{
@@ -152,7 +152,7 @@ namespace Messaging.local
 				bool traced = Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 				// The native return value is the XA code itself, so no separate reason holder is
 				// needed.
-				CompCode.x = Messaging.local.@internal.@base.Native.zstXAClose(traced, Xid, ResourceManagerId, Flags);
+				CompCode.x = com.ibm.mq.jmqi.local.@internal.@base.Native.zstXAClose(traced, Xid, ResourceManagerId, Flags);
 			}
 			catch (JmqiException ex)
 			{

@@ -5,7 +5,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.local.@internal.@base;
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native delete on a worker thread. Results come back only through CompCodeOut and

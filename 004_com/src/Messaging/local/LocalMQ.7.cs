@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     [global::IKVM.Attributes.Implements(new string[] {
         "com.ibm.mq.jmqi.JmqiMQ",

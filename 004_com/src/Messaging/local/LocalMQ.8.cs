@@ -1,6 +1,6 @@
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public abstract partial class LocalMQ : global::com.ibm.mq.jmqi.JmqiImplementation, global::com.ibm.mq.jmqi.JmqiMQ, global::com.ibm.mq.jmqi.system.JmqiSP, global::com.ibm.mq.jmqi.JmqiXA, global::com.ibm.mq.jmqi.system.JmqiComponent
     {

@@ -1,6 +1,6 @@
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native control call for a locally bound connection and reports the outcome only

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[Serializable]
 	internal sealed class LocalMqException : JmqiException

@@ -2,7 +2,7 @@ using System;
 using java.nio;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     public class LocalServer : LocalMQ
     {
@@ -234,7 +234,7 @@ namespace Messaging.local
         }
     }
 }
-namespace Messaging.local.@internal
+namespace com.ibm.mq.jmqi.local.@internal
 {
     /// <summary>
     /// Instances of this object represent the proxy invoked by the callback mechanism.  Its primary
@@ -343,7 +343,7 @@ namespace Messaging.local.@internal
                 com.ibm.mq.jmqi.system.JmqiSystemEnvironment obj = (com.ibm.mq.jmqi.system.JmqiSystemEnvironment)(object)env;
                 // The component TLS is per thread, so the MQMD and MQGMO cached on it below are
                 // reused only by deliveries that arrive on this same thread.
-                Messaging.local.LocalTls localTls = (Messaging.local.LocalTls)(object)obj.getComponentTls(compId);
+                com.ibm.mq.jmqi.local.LocalTls localTls = (com.ibm.mq.jmqi.local.LocalTls)(object)obj.getComponentTls(compId);
                 com.ibm.mq.jmqi.system.JmqiTls jmqiTls = obj.getJmqiTls(localTls);
                 // This marks the current thread as the async consume thread for this connection
                 // while the callback runs. It is cleared again only on the normal path further

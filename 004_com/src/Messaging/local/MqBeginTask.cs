@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using com.ibm.mq.jmqi;
 using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one begin of a unit of work on a worker. Results come back through CompletionCode and

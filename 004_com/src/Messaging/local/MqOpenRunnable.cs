@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one MQOPEN through the native library as a JmqiRunnable; results and failures come back

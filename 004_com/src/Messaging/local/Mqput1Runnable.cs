@@ -2,15 +2,15 @@ using System;
 using System.Runtime.CompilerServices;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
-using LocalHconn = Messaging.local.LocalHconn;
-using JmqiEnvironment = com.ibm.mq.jmqi.@internal.JmqiEnvironment;
+using LocalHconn = com.ibm.mq.jmqi.local.LocalHconn;
+using JmqiEnvironment = com.ibm.mq.jmqi.JmqiEnvironment;
 using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;
 using Pint = com.ibm.mq.jmqi.handles.Pint;
 using JmqiTls = com.ibm.mq.jmqi.system.JmqiTls;
 using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 using IKVM.Attributes;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Carries the arguments of one put-one-message call across to the thread that runs it. Results

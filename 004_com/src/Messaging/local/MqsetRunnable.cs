@@ -2,16 +2,16 @@ using System;
 using System.Runtime.CompilerServices;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
-using LocalHconn = Messaging.local.LocalHconn;
-using JmqiEnvironment = com.ibm.mq.jmqi.@internal.JmqiEnvironment;
+using LocalHconn = com.ibm.mq.jmqi.local.LocalHconn;
+using JmqiEnvironment = com.ibm.mq.jmqi.JmqiEnvironment;
 using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;
-using LocalHobj = Messaging.local.LocalHobj;
+using LocalHobj = com.ibm.mq.jmqi.local.LocalHobj;
 using Pint = com.ibm.mq.jmqi.handles.Pint;
 using JmqiTls = com.ibm.mq.jmqi.system.JmqiTls;
 using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 using IKVM.Attributes;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Holds the arguments of one set-attributes call so it can run on another thread. Outcomes are

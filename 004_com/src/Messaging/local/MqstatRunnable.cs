@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs MQSTAT on a worker thread. Results come back only through the shared CompletionCode and
@@ -8,7 +8,7 @@ namespace Messaging.local
 	/// </summary>
 	internal sealed class MqstatRunnable : global::com.ibm.mq.jmqi.system.JmqiRunnable
 	{
-		internal global::Messaging.local.LocalHconn Connection;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn Connection;
 		internal byte[] StatusStructure;
 		internal byte[] StatusBuffer;
 		internal int StatusType;
@@ -16,7 +16,7 @@ namespace Messaging.local
 		internal global::com.ibm.mq.jmqi.handles.Pint CompletionCode;
 		internal global::com.ibm.mq.jmqi.handles.Pint ReasonCode;
 		internal global::com.ibm.mq.jmqi.system.JmqiTls ThreadLocalStorage;
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 
 		public override void run()
 		{
@@ -101,7 +101,7 @@ namespace Messaging.local
 			global::com.ibm.mq.jmqi.system.JmqiRunnable.TriggerStaticInit();
 		}
 
-		internal MqstatRunnable(global::Messaging.local.LocalMQ owner, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::Messaging.local.LocalHconn connection, byte[] statusStructure, byte[] statusBuffer, int statusType, byte[] extraBuffer, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls threadLocalStorage)
+		internal MqstatRunnable(global::com.ibm.mq.jmqi.local.LocalMQ owner, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::com.ibm.mq.jmqi.local.LocalHconn connection, byte[] statusStructure, byte[] statusBuffer, int statusType, byte[] extraBuffer, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls threadLocalStorage)
 			: base(environment)
 		{
 			this.Owner = owner;

@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs MQSUB on a worker thread. It follows the same enter, call and leave pattern as the
@@ -9,16 +9,16 @@ namespace Messaging.local
 	/// </summary>
 	internal sealed class MqsubRunnable : global::com.ibm.mq.jmqi.system.JmqiRunnable
 	{
-		internal global::Messaging.local.LocalHconn Connection;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn Connection;
 		internal byte[] SubscriptionDescriptor;
 		internal byte[] ObjectDescriptor;
 		internal byte[] ResponseBuffer;
-		internal global::Messaging.local.LocalHobj SubscriptionHandle;
-		internal global::Messaging.local.LocalHobj DestinationHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHobj SubscriptionHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHobj DestinationHandle;
 		internal global::com.ibm.mq.jmqi.handles.Pint CompletionCode;
 		internal global::com.ibm.mq.jmqi.handles.Pint ReasonCode;
 		internal global::com.ibm.mq.jmqi.system.JmqiTls ThreadLocalStorage;
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 
 		public override void run()
 		{
@@ -103,7 +103,7 @@ namespace Messaging.local
 			global::com.ibm.mq.jmqi.system.JmqiRunnable.TriggerStaticInit();
 		}
 
-		internal MqsubRunnable(global::Messaging.local.LocalMQ owner, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::Messaging.local.LocalHconn connection, byte[] subscriptionDescriptor, byte[] objectDescriptor, byte[] responseBuffer, global::Messaging.local.LocalHobj subscriptionHandle, global::Messaging.local.LocalHobj destinationHandle, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls threadLocalStorage)
+		internal MqsubRunnable(global::com.ibm.mq.jmqi.local.LocalMQ owner, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::com.ibm.mq.jmqi.local.LocalHconn connection, byte[] subscriptionDescriptor, byte[] objectDescriptor, byte[] responseBuffer, global::com.ibm.mq.jmqi.local.LocalHobj subscriptionHandle, global::com.ibm.mq.jmqi.local.LocalHobj destinationHandle, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls threadLocalStorage)
 			: base(environment)
 		{
 			this.Owner = owner;

@@ -9,7 +9,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 using java.lang;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Worker that puts one message to a queue already opened through ObjectHandle. The native call

@@ -11,7 +11,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.local.@internal.@base;
 
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native notification registration on a worker thread, following the same busy, call,

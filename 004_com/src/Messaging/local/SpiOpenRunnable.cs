@@ -10,7 +10,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.local.@internal.@base;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native queue-object open on a worker thread, holding the connection busy for the

@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[global::IKVM.Attributes.InnerClassAttribute(null, 0)]
 	[global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Hobj;ILcom.ibm.mq.jmqi.MQSRO;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
@@ -7,13 +7,13 @@ namespace Messaging.local
 	sealed class SubscribeRunnable : global::com.ibm.mq.jmqi.system.JmqiRunnable
 	{
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal global::Messaging.local.LocalHconn ConnectionHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn ConnectionHandle;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] SubscriptionDescriptor;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] DestinationName;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal global::Messaging.local.LocalHobj ObjectHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHobj ObjectHandle;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal int SubscribeOptions;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
@@ -23,7 +23,7 @@ namespace Messaging.local
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal global::com.ibm.mq.jmqi.handles.Pint ReasonOut;
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal global::Messaging.local.LocalMQ OwnerMq;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ OwnerMq;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
@@ -37,7 +37,7 @@ namespace Messaging.local
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(5620)]
-		internal SubscribeRunnable(global::Messaging.local.LocalMQ ownerMq, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::Messaging.local.LocalHconn hconn, byte[] subDescriptor, byte[] destinationName, global::Messaging.local.LocalHobj hobj, int options, byte[] subHandle, global::com.ibm.mq.jmqi.handles.Pint compCode, global::com.ibm.mq.jmqi.handles.Pint reason) : base(environment)
+		internal SubscribeRunnable(global::com.ibm.mq.jmqi.local.LocalMQ ownerMq, global::com.ibm.mq.jmqi.JmqiEnvironment environment, global::com.ibm.mq.jmqi.local.LocalHconn hconn, byte[] subDescriptor, byte[] destinationName, global::com.ibm.mq.jmqi.local.LocalHobj hobj, int options, byte[] subHandle, global::com.ibm.mq.jmqi.handles.Pint compCode, global::com.ibm.mq.jmqi.handles.Pint reason) : base(environment)
 		{
 			OwnerMq = ownerMq;
 			ConnectionHandle = hconn;

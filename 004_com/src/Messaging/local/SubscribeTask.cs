@@ -1,6 +1,6 @@
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.system.LpiSD;Lcom.ibm.mq.jmqi.MQSD;Lcom.ibm.mq.jmqi.handles.Phobj;Lcom.ibm.mq.jmqi.handles.Phobj;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.InnerClass(null, 0)]
@@ -15,7 +15,7 @@ namespace Messaging.local
 		}
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHconn ConnectionHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn ConnectionHandle;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
 		internal byte[] SubDescBuffer;
@@ -30,10 +30,10 @@ namespace Messaging.local
 		internal byte[] PhobjBuffer;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHobj SubHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHobj SubHandle;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHobj DestHandle;
+		internal global::com.ibm.mq.jmqi.local.LocalHobj DestHandle;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
 		internal global::com.ibm.mq.jmqi.handles.Pint CompletionCode;
@@ -45,11 +45,11 @@ namespace Messaging.local
 		internal global::com.ibm.mq.jmqi.system.JmqiTls TlsContext;
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 		
 		[global::IKVM.Attributes.LineNumberTable(7747)]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		internal SubscribeTask(global::Messaging.local.LocalMQ owner, JmqiEnvironment environment, global::Messaging.local.LocalHconn connectionHandle, byte[] subDescBuffer, byte[] lpiSDBuffer, byte[] mqsdBuffer, byte[] phobjBuffer, global::Messaging.local.LocalHobj subHandle, global::Messaging.local.LocalHobj destHandle, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls tlsContext) : base(environment)
+		internal SubscribeTask(global::com.ibm.mq.jmqi.local.LocalMQ owner, JmqiEnvironment environment, global::com.ibm.mq.jmqi.local.LocalHconn connectionHandle, byte[] subDescBuffer, byte[] lpiSDBuffer, byte[] mqsdBuffer, byte[] phobjBuffer, global::com.ibm.mq.jmqi.local.LocalHobj subHandle, global::com.ibm.mq.jmqi.local.LocalHobj destHandle, global::com.ibm.mq.jmqi.handles.Pint completionCode, global::com.ibm.mq.jmqi.handles.Pint reasonCode, global::com.ibm.mq.jmqi.system.JmqiTls tlsContext) : base(environment)
 		{
 			this.Owner = owner;
 			this.ConnectionHandle = connectionHandle;

@@ -9,7 +9,7 @@ using com.ibm.mq.jmqi.local.@internal.@base;
 using com.ibm.mq.jmqi.system;
 using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one subscription request against the native library for a local connection, reporting

@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs one sync-point call on whatever thread executes it. The caller reads the outcome from
@@ -11,7 +11,7 @@ namespace Messaging.local
 	internal sealed class SyncPointRunnable : com.ibm.mq.jmqi.system.JmqiRunnable
 	{
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal Messaging.local.LocalHconn ConnectionHandle;
+		internal com.ibm.mq.jmqi.local.LocalHconn ConnectionHandle;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal byte[] OptionsBytes;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
@@ -25,7 +25,7 @@ namespace Messaging.local
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal com.ibm.mq.jmqi.system.JmqiTls ThreadLocalStorage;
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal Messaging.local.LocalMQ Provider;
+		internal com.ibm.mq.jmqi.local.LocalMQ Provider;
 		
 		[global::System.Runtime.CompilerServices.SpecialName, global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void InitStatics()
@@ -38,7 +38,7 @@ namespace Messaging.local
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)9021)]
-		internal SyncPointRunnable(Messaging.local.LocalMQ a, com.ibm.mq.jmqi.system.JmqiEnvironment b, Messaging.local.LocalHconn c, byte[] e, byte[] f, byte[] h, com.ibm.mq.jmqi.handles.Pint i, com.ibm.mq.jmqi.handles.Pint l, com.ibm.mq.jmqi.system.JmqiTls o)
+		internal SyncPointRunnable(com.ibm.mq.jmqi.local.LocalMQ a, com.ibm.mq.jmqi.JmqiEnvironment b, com.ibm.mq.jmqi.local.LocalHconn c, byte[] e, byte[] f, byte[] h, com.ibm.mq.jmqi.handles.Pint i, com.ibm.mq.jmqi.handles.Pint l, com.ibm.mq.jmqi.system.JmqiTls o)
 			 : base(b)
 		{
 			this.Provider = a;
@@ -71,7 +71,7 @@ namespace Messaging.local
 				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 				// The native call writes its completion and reason codes straight into the two
 				// Pint holders. On success nothing here overwrites them.
-				global::Messaging.local.@internal.@base.Native.spiSyncPoint(traceNative, this.ConnectionHandle.getValue(), this.OptionsBytes, this.InputBytes, this.OutputBytes, this.CompCodeResult, this.ReasonResult);
+				global::com.ibm.mq.jmqi.local.@internal.@base.Native.spiSyncPoint(traceNative, this.ConnectionHandle.getValue(), this.OptionsBytes, this.InputBytes, this.OutputBytes, this.CompCodeResult, this.ReasonResult);
 			}
 			catch (global::com.ibm.mq.jmqi.JmqiException exc)
 			{

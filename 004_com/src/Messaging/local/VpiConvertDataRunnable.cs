@@ -3,7 +3,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native data-conversion call for one local connection, with the call bracketed by

@@ -2,7 +2,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native XA end for one transaction branch on behalf of the owning LocalMQ. The
@@ -13,7 +13,7 @@ namespace Messaging.local
 	internal sealed class XaEndRunnable : global::com.ibm.mq.jmqi.system.JmqiRunnable
 	{
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHconn Connection;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn Connection;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
 		internal global::com.ibm.mq.jmqi.handles.Pint ReturnCode;
@@ -31,7 +31,7 @@ namespace Messaging.local
 		internal global::com.ibm.mq.jmqi.system.JmqiTls ThreadState;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.Runtime.CompilerServices.SpecialName]
 		public static void InitStaticState()

@@ -2,7 +2,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native XA forget for one transaction branch. It follows the same busy,
@@ -13,7 +13,7 @@ namespace Messaging.local
 	internal sealed class XaForgetRunnable : global::com.ibm.mq.jmqi.system.JmqiRunnable
 	{
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalHconn Connection;
+		internal global::com.ibm.mq.jmqi.local.LocalHconn Connection;
 
 		/// <summary>
 		/// Shared result holder: the caller reads x after run() returns.
@@ -34,7 +34,7 @@ namespace Messaging.local
 		internal global::com.ibm.mq.jmqi.system.JmqiTls ThreadState;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Final)]
-		internal global::Messaging.local.LocalMQ Owner;
+		internal global::com.ibm.mq.jmqi.local.LocalMQ Owner;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::System.Runtime.CompilerServices.SpecialName]
 		public static void InitStaticState()

@@ -5,7 +5,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using IKVM.Attributes;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Runs the native XA open for one resource manager on a local connection and leaves the XA

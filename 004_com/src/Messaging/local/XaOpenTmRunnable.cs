@@ -5,7 +5,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using IKVM.Attributes;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 	/// <summary>
 	/// Same as the plain open, but calls the transaction-manager entry point zstXAOpen_tm and

@@ -4,7 +4,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.@internal;
 using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 
 	/// <summary>

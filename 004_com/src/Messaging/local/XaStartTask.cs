@@ -1,5 +1,5 @@
 #nullable disable
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
 #nullable enable
   /// <summary>

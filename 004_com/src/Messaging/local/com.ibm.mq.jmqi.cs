@@ -1,4 +1,4 @@
-namespace Messaging.local {
+namespace com.ibm.mq.jmqi.local {
 
   [IKVM.Attributes.InnerClassAttribute(null, 0)]
   [IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.jmqi.local.LocalMQ", "xa_commit", "(Lcom.ibm.mq.jmqi.handles.Hconn;Ljavax.transaction.xa.Xid;II)I")]

@@ -1,4 +1,4 @@
-namespace Messaging.local
+namespace com.ibm.mq.jmqi.local
 {
     using com.ibm.mq.jmqi;
     using com.ibm.mq.jmqi.system;

@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local.@internal
+namespace com.ibm.mq.jmqi.local.@internal
 {
 	// Description: Native trace support
 

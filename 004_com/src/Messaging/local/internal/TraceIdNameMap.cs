@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace Messaging.local.@internal
+namespace com.ibm.mq.jmqi.local.@internal
 {
 	using java.lang;
 

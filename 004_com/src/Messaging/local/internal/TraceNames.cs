@@ -1,6 +1,6 @@
 using System;
 
-namespace Messaging.local.@internal
+namespace com.ibm.mq.jmqi.local.@internal
 {
 	// Description: Mapping between function id and native function name
 

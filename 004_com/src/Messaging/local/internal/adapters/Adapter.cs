@@ -1,12 +1,12 @@
 using System;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	// Description:
 	// Describes the interface to the Adapter classes.
 
-	using Messaging.local.@internal.@base;
+	using com.ibm.mq.jmqi.local.@internal.@base;
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;
 	using com.ibm.mq.jmqi.system;

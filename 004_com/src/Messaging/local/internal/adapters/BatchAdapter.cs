@@ -5,7 +5,7 @@ using com.ibm.msg.client.commonservices.cssystem;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 /// <summary>
 /// Base for the batch adapters: the subclasses choose only the native library, while

@@ -2,7 +2,7 @@ using System;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 /// <summary>
 /// Batch adapter for 64-bit address spaces; everything but the library name comes from

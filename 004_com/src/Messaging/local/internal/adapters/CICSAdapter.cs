@@ -4,7 +4,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 /// <summary>
 /// Base for the CICS adapters; subclasses supply only the library name, and connect may lower

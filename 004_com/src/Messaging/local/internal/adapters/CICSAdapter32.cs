@@ -3,7 +3,7 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 /// <summary>
 /// CICS adapter for 32-bit regions; everything but the library name comes from CICSAdapter.

@@ -2,7 +2,7 @@ using System;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 /// <summary>
 /// CICS adapter for 64-bit regions; everything but the library name comes from CICSAdapter.

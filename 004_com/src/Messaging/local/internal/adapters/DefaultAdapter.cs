@@ -1,4 +1,4 @@
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	using System;
     using com.ibm.mq.jmqi.handles;
@@ -27,7 +27,7 @@ namespace Messaging.local.@internal.adapters
         /// <param name="env">the global JMQI environment</param>
         /// <param name="mq">the LocalMQ instance</param>
 
-        public DefaultAdapter(com.ibm.mq.jmqi.JmqiEnvironment env, Messaging.local.LocalMQ mq):base(env, mq)
+        public DefaultAdapter(com.ibm.mq.jmqi.JmqiEnvironment env, com.ibm.mq.jmqi.local.LocalMQ mq):base(env, mq)
 		{
             // Tracing is checked before every call so that the argument array is built only when
             // tracing is on. With tracing off, construction does no work beyond the base

@@ -1,4 +1,4 @@
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
     using com.ibm.mq.jmqi;
     using System;

@@ -1,4 +1,4 @@
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	using JmqiException = com.ibm.mq.jmqi.JmqiException;
     using System;

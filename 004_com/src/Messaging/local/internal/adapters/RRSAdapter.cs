@@ -7,7 +7,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// <summary>
 	/// Abstract class for adapters into the native support that support RRS
 	/// </summary>

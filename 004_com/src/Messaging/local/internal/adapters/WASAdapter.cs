@@ -4,11 +4,11 @@ using java.lang;
 
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
-using Messaging.local;
+using com.ibm.mq.jmqi.local;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// <summary>
 	/// Class for adapter to WAS.
 	/// </summary>

@@ -1,10 +1,10 @@
 using java.lang;
 
 using com.ibm.mq.jmqi;
-using Messaging.local;
+using com.ibm.mq.jmqi.local;
 using com.ibm.msg.client.commonservices.trace;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 
 	/// <summary>

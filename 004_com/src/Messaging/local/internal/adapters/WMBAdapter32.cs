@@ -1,10 +1,10 @@
 using java.lang;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
-using Messaging.local;
+using com.ibm.mq.jmqi.local;
 using com.ibm.mq.jmqi.system;
 
-namespace Messaging.local.@internal.adapters {
+namespace com.ibm.mq.jmqi.local.@internal.adapters {
 
 
 	/// <summary>

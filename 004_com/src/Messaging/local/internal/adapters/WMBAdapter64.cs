@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	/// <summary>
 	/// Adapter for the 64-bit broker; only getLibraryName is overridden here.

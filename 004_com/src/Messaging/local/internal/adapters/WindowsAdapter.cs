@@ -3,7 +3,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	/// <summary>
 	/// Adapter for 32-bit Windows: supplies the library name, sets no RXPB flags, and reports

@@ -3,7 +3,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 
-namespace Messaging.local.@internal.adapters
+namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
 	/// <summary>
 	/// Adapter for 64-bit Windows: like WindowsAdapter, but it loads the 64-bit library and also

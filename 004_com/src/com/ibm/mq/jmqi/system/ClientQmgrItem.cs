@@ -69,7 +69,7 @@ namespace com.ibm.mq.jmqi.system
 		/// Return a conservative size for a structure of this type, for use
 		/// when allocating buffers.
 		/// </summary>
-		public override int getRequiredBufferSize(int ptrSize, com.ibm.mq.jmqi.@internal.JmqiCodepage cp)
+		public override int getRequiredBufferSize(int ptrSize, com.ibm.mq.jmqi.system.JmqiCodepage cp)
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.jmqi.system.ClientQmgrItem", "getRequiredBufferSize(int,JmqiCodepage)", new object[] {ptrSize, cp});
@@ -200,7 +200,7 @@ namespace com.ibm.mq.jmqi.system
 		/// <p>
 		/// This routine has to be kept in sync with readFromBuffer() and getSize().
 		/// </summary>
-		public override int writeToBuffer(byte[] buffer, int offset, int ptrSize, bool swap, com.ibm.mq.jmqi.@internal.JmqiCodepage cp, com.ibm.mq.jmqi.@internal.JmqiTls tls)
+		public override int writeToBuffer(byte[] buffer, int offset, int ptrSize, bool swap, com.ibm.mq.jmqi.system.JmqiCodepage cp, com.ibm.mq.jmqi.system.JmqiTls tls)
 		{
 			int swapInt = swap ? 1 : 0;
 
@@ -251,7 +251,7 @@ namespace com.ibm.mq.jmqi.system
 		/// <p>
 		/// This routine has to be kept in sync with writeToBuffer().
 		/// </summary>
-		public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool swap, com.ibm.mq.jmqi.@internal.JmqiCodepage cp, com.ibm.mq.jmqi.@internal.JmqiTls tls)
+		public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool swap, com.ibm.mq.jmqi.system.JmqiCodepage cp, com.ibm.mq.jmqi.system.JmqiTls tls)
 		{
 			int swapInt = swap ? 1 : 0;
 			if (Trace.isOn)

@@ -3,7 +3,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 	using JmqiEnvironment = com.ibm.mq.jmqi.JmqiEnvironment;
 	using JmqiException = com.ibm.mq.jmqi.JmqiException;
 	using JmqiTls = com.ibm.mq.jmqi.system.JmqiTls;
-	using JmqiCodepage = com.ibm.mq.jmqi.@internal.JmqiCodepage;
+	using JmqiCodepage = com.ibm.mq.jmqi.system.JmqiCodepage;
 	using java.lang;
 	using java.util;
 	using com.ibm.msg.client.commonservices.trace;
@@ -19,7 +19,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
         /// <summary>
         /// The codepage that this buffer is read in. </summary>
-        private com.ibm.mq.jmqi.@internal.JmqiCodepage readCp;
+        private com.ibm.mq.jmqi.system.JmqiCodepage readCp;
 
         /// <summary>
         /// The array of <seealso cref="Triplet"/> instances </summary>

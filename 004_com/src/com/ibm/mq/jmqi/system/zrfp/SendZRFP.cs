@@ -119,7 +119,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 					Integer.valueOf(writeCcsid)
 				});
 			}
-			this.writeCp = com.ibm.mq.jmqi.@internal.JmqiCodepage.getJmqiCodepage(env, writeCcsid);
+			this.writeCp = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(env, writeCcsid);
 			if (!AssertionsDisabled && this.writeCp == null)
 			{
 				throw new AssertionError("writeCp is unexpectedly null");
@@ -490,7 +490,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		private bool writeSwap;
 
 		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private com.ibm.mq.jmqi.@internal.JmqiCodepage writeCp;
+		private com.ibm.mq.jmqi.system.JmqiCodepage writeCp;
 
 		private long writeStrucLength;
 
