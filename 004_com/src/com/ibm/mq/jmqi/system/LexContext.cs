@@ -1,6 +1,5 @@
 using System;
 namespace com.ibm.mq.jmqi.system{
-using JmqiCodepage = com.ibm.mq.jmqi.system.JmqiCodepage;
 using JmqiDC = com.ibm.mq.jmqi.@internal.JmqiDC;
 using JmqiStructureFormatter = com.ibm.mq.jmqi.@internal.JmqiStructureFormatter;
 using JmqiTools = com.ibm.mq.jmqi.@internal.JmqiTools;
