@@ -297,7 +297,7 @@ namespace com.ibm.disthub2.impl.durable
 					{
 						nacked = ktr.startstamp - 1;
 					}
-					com.ibm.disthub2.impl.gd.KnMsg km = new com.ibm.disthub2.impl.gd.KnMsg();
+					com.ibm.disthub2.impl.gd.KnIncrement km = new com.ibm.disthub2.impl.gd.KnIncrement();
 					km.startstamp = lastPFSTick2 + 1L;
 					km.endstamp = ktr.startstamp - 1;
 					km.lprefix = - 1L;
@@ -352,7 +352,7 @@ namespace com.ibm.disthub2.impl.durable
 					case (byte) KnStream.KS_CpTICK_S: 
 						if (nacked < ktr.endstamp)
 							nacked = ktr.endstamp;
-						KnMsg km2 = new KnMsg();
+						KnIncrement km2 = new KnIncrement();
 						km2.startstamp = ktr.startstamp;
 						km2.endstamp = ktr.endstamp;
 						km2.lprefix = - 1L;
@@ -434,7 +434,7 @@ namespace com.ibm.disthub2.impl.durable
 		/// + 1 first. Ranges wholly below doubtHorizon, or starting after nacked, are ignored.
 		/// Calls are ignored once the stream is stopped or done.
 		/// </summary>
-		public virtual void  accumSilence(KnMsg km, FastVector fv)
+		public virtual void  accumSilence(KnIncrement km, FastVector fv)
 		{
 			lock (this)
 			{
@@ -789,7 +789,7 @@ namespace com.ibm.disthub2.impl.durable
 			return container.getClientIPSubscription();
 		}
 		
-		public virtual void  accumPreValue(KnMsg km, FastVector fv)
+		public virtual void  accumPreValue(KnIncrement km, FastVector fv)
 		{
 			lock (this)
 			{

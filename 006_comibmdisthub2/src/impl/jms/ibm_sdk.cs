@@ -532,11 +532,11 @@ namespace com.ibm.disthub2.impl.durable.pfs
         [IKVM.Attributes.ThrowsAttribute(new string[] { "java.io.IOException" })]
         com.ibm.disthub2.impl.durable.pfs.FilteredWriteStream open(long pubendId);
         [IKVM.Attributes.ThrowsAttribute(new string[] { "java.io.IOException" })]
-        void openSubscriber(com.ibm.disthub2.impl.durable.pfs.DurableSubscriptionTarget dst);
+        void openSubscriber(com.ibm.disthub2.impl.durable.DurableSubscriptionTarget dst);
         [IKVM.Attributes.ThrowsAttribute(new string[] { "java.io.IOException" })]
-        void closeSubscriber(com.ibm.disthub2.impl.durable.pfs.DurableSubscriptionTarget dst);
+        void closeSubscriber(com.ibm.disthub2.impl.durable.DurableSubscriptionTarget dst);
         [IKVM.Attributes.ThrowsAttribute(new string[] { "java.io.IOException" })]
-        com.ibm.disthub2.impl.durable.pfs.FilteredReadStream openForRead(long pubendId, com.ibm.disthub2.impl.durable.pfs.DurableSubscriptionTarget dst);
+        com.ibm.disthub2.impl.durable.pfs.FilteredReadStream openForRead(long pubendId, com.ibm.disthub2.impl.durable.DurableSubscriptionTarget dst);
     }
 }
 

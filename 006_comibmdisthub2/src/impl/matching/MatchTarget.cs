@@ -63,10 +63,6 @@ namespace com.ibm.disthub2.impl.matching
 			this.isp = mt;
 		}
 
-		public virtual MatchTarget getISP()
-		{
-			return this.isp;
-		}
 
 		/// <summary>
 		/// A copy of this target with its own index, so each conjunction of a selector can keep

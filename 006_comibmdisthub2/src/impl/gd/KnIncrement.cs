@@ -5,14 +5,14 @@ namespace com.ibm.disthub2.impl.gd {
     /// A record covering stamps startstamp..endstamp, whose value is taken at valuestamp; value
     /// null means silent, and the shared QVALUE object marks an open query.
     /// </summary>
-    public class KnMsg : RangeObject {
+    public class KnIncrement : RangeObject {
         internal static object gc;
         public long valuestamp;
         public object value;
         public long fprefix;
         public long lprefix;
         public bool changed;
-        public KnMsg() {
+        public KnIncrement() {
             this.changed = false;
         }
         /// <summary>
@@ -27,24 +27,24 @@ namespace com.ibm.disthub2.impl.gd {
                 return null;
             }
         }
-        public static KnMsg createS(long l) {
-            KnMsg knMsg = new KnMsg();
+        public static KnIncrement createS(long l) {
+            KnIncrement knMsg = new KnIncrement();
             knMsg.startstamp = l;
             knMsg.endstamp = l;
             knMsg.valuestamp = l;
             knMsg.value = null;
             return knMsg;
         }
-        public static KnMsg createV(long l, Object obj) {
-            KnMsg knMsg = new KnMsg();
+        public static KnIncrement createV(long l, Object obj) {
+            KnIncrement knMsg = new KnIncrement();
             knMsg.startstamp = l;
             knMsg.endstamp = l;
             knMsg.valuestamp = l;
             knMsg.value = obj;
             return knMsg;
         }
-        public static KnMsg createSrange(long l1, long l2) {
-            KnMsg knMsg = new KnMsg();
+        public static KnIncrement createSrange(long l1, long l2) {
+            KnIncrement knMsg = new KnIncrement();
             knMsg.startstamp = l1;
             knMsg.endstamp = l2;
             if (l1 > l2) com.ibm.disthub2.impl.util.Assert.failure("KnMsg.createFrange: startstamp:" + l1 + "> endstamp:" + l2);
@@ -53,8 +53,8 @@ namespace com.ibm.disthub2.impl.gd {
             knMsg.value = null;
             return knMsg;
         }
-        public static KnMsg createSQS(long l1, long l2, long l3) {
-            KnMsg knMsg = new KnMsg();
+        public static KnIncrement createSQS(long l1, long l2, long l3) {
+            KnIncrement knMsg = new KnIncrement();
             knMsg.startstamp = l1;
             knMsg.endstamp = l2;
             knMsg.valuestamp = l3;
@@ -66,7 +66,7 @@ namespace com.ibm.disthub2.impl.gd {
             knMsg.value = gc;
             return knMsg;
         }
-        static KnMsg() {
+        static KnIncrement() {
             gc = new java.lang.Object();
         }
         public static object QVALUE {
