@@ -10,7 +10,7 @@ namespace com.ibm.disthub2.spi
 	public class BrokerEmbeddable : StandardEmbeddableImpl, ServerLogConstants, ClientLogConstants, LogConstants, BuildConstants
 	{
 		private const System.String copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
-		protected internal static com.ibm.disthub2.impl.util.DebugHandle ur;
+		protected internal static com.ibm.disthub2.spi.DebugHandle ur;
 		private static readonly java.util.Properties showList = new java.util.Properties();
 		private bool loggerRegistered;
 		internal static java.lang.Class cachedClass;
@@ -129,7 +129,7 @@ namespace com.ibm.disthub2.spi
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
 		}
 
-		public override int debugRegister(com.ibm.disthub2.impl.util.DebugHandle dh)
+		public override int debugRegister(com.ibm.disthub2.spi.DebugHandle dh)
 		{
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
 		}

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using DebugObject = com.ibm.disthub2.impl.util.DebugObject;
+using DebugObject = com.ibm.disthub2.impl.client.DebugObject;
 using SchemaRegistry = com.ibm.disthub2.impl.formats.SchemaRegistry;
 using MessageHandle = com.ibm.disthub2.impl.formats.MessageHandle;
 

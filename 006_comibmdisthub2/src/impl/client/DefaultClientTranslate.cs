@@ -12,7 +12,7 @@ namespace com.ibm.disthub2.impl.client
 		/// Left null when neither catalogue could be loaded; translateReasonString checks this to
 		/// pick the fallback path.
 		/// </summary>
-		private global::com.ibm.disthub2.impl.util.MsgTranslator msgTranslator;
+		private global::com.ibm.disthub2.impl.client.MsgTranslator msgTranslator;
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 11, 232, 45, 231, 87, 255, 7, 74, 226, 55, 225, 69, 191, 7, 2, 193 })]
@@ -25,7 +25,7 @@ namespace com.ibm.disthub2.impl.client
 			{
 				// The full client catalogue is tried first because it is a superset of MinMsgs and
 				// gives text for the most codes.
-				this.msgTranslator = new com.ibm.disthub2.impl.util.MsgTranslator("com.ibm.disthub2.impl.client.ClientMsgs", locale);
+				this.msgTranslator = new com.ibm.disthub2.impl.client.MsgTranslator("com.ibm.disthub2.impl.client.ClientMsgs", locale);
 			}
 			catch (global::System.Exception ex)
 			{
@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.client
 				// for the given locale.
 				try
 				{
-					this.msgTranslator = new com.ibm.disthub2.impl.util.MsgTranslator("com.ibm.disthub2.impl.client.MinMsgs", locale);
+					this.msgTranslator = new com.ibm.disthub2.impl.client.MsgTranslator("com.ibm.disthub2.impl.client.MinMsgs", locale);
 				}
 				catch (global::System.Exception ex2)
 				{

@@ -800,7 +800,7 @@ namespace com.ibm.disthub2.impl.multicast.client
     public interface MulticastMessageReceiver : com.ibm.disthub2.impl.multicast.ControlChannelListener
     {
         void onMessage(string address, byte[] message);
-        void onException(com.ibm.disthub2.impl.multicast.MulticastException me);
+        void onException(com.ibm.disthub2.impl.multicast.client.MulticastException me);
     }
 }
 

@@ -23,11 +23,11 @@ namespace com.ibm.disthub2.impl.multicast.client
 			"java.io.IOException"})]
 		public abstract void init(global::java.util.Properties p);
 		
-		public abstract bool registerTopic(global::com.ibm.disthub2.impl.multicast.client.MulticastTopic mt, global::java.net.InetAddress ia, global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver mmr, bool b);
+		public abstract bool registerTopic(global::com.ibm.disthub2.impl.multicast.MulticastTopic mt, global::java.net.InetAddress ia, global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver mmr, bool b);
 		
-		public abstract bool deregisterTopic(global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver mmr, global::java.net.InetAddress ia, global::com.ibm.disthub2.impl.multicast.client.MulticastTopic mt);
+		public abstract bool deregisterTopic(global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver mmr, global::java.net.InetAddress ia, global::com.ibm.disthub2.impl.multicast.MulticastTopic mt);
 		
-		public abstract void onControlMessage(byte[] barr, global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener ccl);
+		public abstract void onControlMessage(byte[] barr, global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl);
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {
 			160, 67, 110})]

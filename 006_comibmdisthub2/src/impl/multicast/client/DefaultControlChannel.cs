@@ -36,7 +36,7 @@ namespace com.ibm.disthub2.impl.multicast.client
         [LineNumberTable(new byte[] {
                 159, 190, 104, 129, 104, 139, 115, 119, 138, 104, 
                 104, 147})]
-        public virtual void addControlChannelListener(global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener ccl)
+        public virtual void addControlChannelListener(global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl)
         {
             // A listener with no address is ignored without notice, because the Hashtable cannot
             // take a null key.
@@ -70,7 +70,7 @@ namespace com.ibm.disthub2.impl.multicast.client
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] {
                 15, 104, 129, 115, 119, 104, 104, 178})]
-        public virtual void removeControlChannelListener(global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener ccl)
+        public virtual void removeControlChannelListener(global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl)
         {
             if ((global::java.lang.Object)this.controlChannels == null)
             {
@@ -134,7 +134,7 @@ namespace com.ibm.disthub2.impl.multicast.client
             int vsize = v.size();
             for (int i = 0; i < vsize; i++)
             {
-                if (((global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener)(object)v.elementAt(i)).isOpen())
+                if (((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)(object)v.elementAt(i)).isOpen())
                 {
                     return true;
                 }
@@ -160,7 +160,7 @@ namespace com.ibm.disthub2.impl.multicast.client
                 int vsize = vl.size();
                 for (int i = 0; i < vsize; i++)
                 {
-                    global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener ccl = ((global::com.ibm.disthub2.impl.multicast.client.ControlChannelListener)(object)vl.elementAt(i));
+                    global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl = ((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)(object)vl.elementAt(i));
                     // Only the first open listener in insertion order gets the report. The break
                     // stops any later listener from receiving a copy.
                     if (ccl.isOpen())
@@ -176,7 +176,7 @@ namespace com.ibm.disthub2.impl.multicast.client
         [LineNumberTable(new byte[] {
                 76, 104, 133, 109, 108, 104, 108, 143, 191, 50, 
                 2, 161})]
-        public virtual void onControlMessage(byte[] barr, global::com.ibm.disthub2.impl.multicast.client.PeerId pi)
+        public virtual void onControlMessage(byte[] barr, global::com.ibm.disthub2.impl.multicast.PeerId pi)
         {
             // Each report listener gets its own RmmReport wrapper around the same byte array. The
             // list is locked while iterating so concurrent adds and removes on the Vector cannot
@@ -194,7 +194,7 @@ namespace com.ibm.disthub2.impl.multicast.client
                             // The peer id is cast to an address type. A PeerId that does not
                             // implement RmmAddressIf throws InvalidCastException, and that
                             // exception is not mapped as a Java one.
-                            rli.onReport(new global::com.ibm.disthub2.impl.multicast.client.RmmReport(
+                            rli.onReport(new global::com.ibm.disthub2.impl.multicast.RmmReport(
                                     barr), (global::com.ibm.rmm.util.RmmAddressIf)pi);
                         }
                     }
