@@ -261,7 +261,7 @@ namespace com.ibm.disthub2.impl.gd
 			se.setFprefix(ostream[fix].oack);
 			se.setLprefix(ostream[fix].getLprefix());
 			se.setForce(force != 0);
-			Jgram j = se.getJgram();
+			Jgram j = (Jgram)se.getJgram();
 		}
 
 		public virtual void releaseMemory()

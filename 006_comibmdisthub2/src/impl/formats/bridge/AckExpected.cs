@@ -52,7 +52,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			return cursor.getString(140);
 		}
 		
-		internal AckExpected(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, object c) : 
+		internal AckExpected(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, object c) : 
 				base(a, b, c)
 		{
 			global::IKVM.Runtime.ByteCodeHelper.DynamicCast(c, typeof(global::com.ibm.disthub2.impl.formats.bridge.AckExpected).TypeHandle, "com.ibm.disthub2.impl.formats.bridge.Jgram");

@@ -14,7 +14,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			debug = new global::com.ibm.disthub2.impl.client.DebugObject("ErrorPayload");
 		}
 		
-		internal ErrorPayload(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, object c) : 
+		internal ErrorPayload(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, object c) : 
 				base(a, b, c)
 		{
 			global::IKVM.Runtime.ByteCodeHelper.DynamicCast(c, typeof(global::com.ibm.disthub2.impl.formats.bridge.ErrorPayload).TypeHandle, "com.ibm.disthub2.impl.formats.bridge.Jgram");

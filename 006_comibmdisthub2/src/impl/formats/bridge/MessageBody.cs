@@ -12,7 +12,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		private static readonly global::com.ibm.disthub2.impl.client.DebugObject debug;
 		private int type;
 		protected internal global::com.ibm.disthub2.impl.formats.bridge.NormalMessage msg;
-		protected internal global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle cursor;
+		protected internal global::com.ibm.disthub2.impl.formats.MessageDataHandle cursor;
 
 		static MessageBody()
 		{
@@ -31,7 +31,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		
 		// Maps the body choice to a wrapper: 2 gives SubscribeReq, 3 gives SubscribeId, any other
 		// value a plain MessageBody that still records the number.
-		public static global::com.ibm.disthub2.impl.formats.bridge.MessageBody construct(int i, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle mdh, global::com.ibm.disthub2.impl.formats.bridge.NormalMessage nm)
+		public static global::com.ibm.disthub2.impl.formats.bridge.MessageBody construct(int i, global::com.ibm.disthub2.impl.formats.MessageDataHandle mdh, global::com.ibm.disthub2.impl.formats.bridge.NormalMessage nm)
 		{
 			switch (i)
 			{
@@ -44,7 +44,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 		}
 		
-		protected internal MessageBody(int i, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle mdh, global::com.ibm.disthub2.impl.formats.bridge.NormalMessage nm)
+		protected internal MessageBody(int i, global::com.ibm.disthub2.impl.formats.MessageDataHandle mdh, global::com.ibm.disthub2.impl.formats.bridge.NormalMessage nm)
 		{
 			type = i;
 			cursor = mdh;

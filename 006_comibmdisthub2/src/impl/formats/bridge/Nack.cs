@@ -111,7 +111,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			cursor.setBoolean(126, a != 0);
 		}
 		
-		internal Nack(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, object c) : 
+		internal Nack(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, object c) : 
 				base(a, b, c)
 		{
 			global::IKVM.Runtime.ByteCodeHelper.DynamicCast(c, typeof(global::com.ibm.disthub2.impl.formats.bridge.Nack).TypeHandle, "com.ibm.disthub2.impl.formats.bridge.Jgram");

@@ -24,7 +24,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			debug = new global::com.ibm.disthub2.impl.client.DebugObject("NormalMessage");
 		}
 		
-		internal NormalMessage(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, object c) : 
+		internal NormalMessage(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, object c) : 
 				base(a, b, c)
 		{
 			global::IKVM.Runtime.ByteCodeHelper.DynamicCast(c, typeof(global::com.ibm.disthub2.impl.formats.bridge.NormalMessage).TypeHandle, "com.ibm.disthub2.impl.formats.bridge.Jgram");

@@ -20,7 +20,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		public static void  kz()
 		{}
 		
-		internal ReactivateReply(int id, com.ibm.disthub2.client.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
+		internal ReactivateReply(int id, com.ibm.disthub2.impl.formats.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
 		{
 		}
 		

@@ -28,7 +28,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			cursor.setInt(0, i);
 		}
 		
-		internal SubscribeId(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, com.ibm.disthub2.impl.formats.bridge.NormalMessage c) : 
+		internal SubscribeId(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, com.ibm.disthub2.impl.formats.bridge.NormalMessage c) : 
 				base(a, b, c)
 		{
 		}

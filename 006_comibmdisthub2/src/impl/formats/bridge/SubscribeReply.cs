@@ -24,7 +24,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		internal bool ipv6 = false;
 		internal multicast.MulticastTopic[] multicastTopics;
 		
-		internal SubscribeReply(int id, com.ibm.disthub2.client.MessageDataHandle msgdata, SingleHopControl msg):base(id, msgdata, msg)
+		internal SubscribeReply(int id, com.ibm.disthub2.impl.formats.MessageDataHandle msgdata, SingleHopControl msg):base(id, msgdata, msg)
 		{
 		}
 		

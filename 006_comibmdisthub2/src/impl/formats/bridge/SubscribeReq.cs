@@ -44,7 +44,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			cursor.setString(15, s);
 		}
 		
-		internal SubscribeReq(int a, global::com.ibm.disthub2.impl.formats.bridge.MessageDataHandle b, com.ibm.disthub2.impl.formats.bridge.NormalMessage c) : 
+		internal SubscribeReq(int a, global::com.ibm.disthub2.impl.formats.MessageDataHandle b, com.ibm.disthub2.impl.formats.bridge.NormalMessage c) : 
 				base(a, b, c)
 		{
 		}

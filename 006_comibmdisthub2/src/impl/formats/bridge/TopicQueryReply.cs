@@ -19,7 +19,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		public static void  ky()
 		{}
 		
-		internal TopicQueryReply(int id, com.ibm.disthub2.client.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
+		internal TopicQueryReply(int id, com.ibm.disthub2.impl.formats.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
 		{
 		}
 		

@@ -18,7 +18,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		public static void  kx()
 		{}
 		
-		internal UnsubscribeReply(int id, com.ibm.disthub2.client.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
+		internal UnsubscribeReply(int id, com.ibm.disthub2.impl.formats.MessageDataHandle msgdata, SingleHopControl msg) : base(id, msgdata, msg)
 		{
 		}
 		
