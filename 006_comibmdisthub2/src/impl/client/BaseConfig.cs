@@ -36,10 +36,10 @@ namespace com.ibm.disthub2.impl.client
 		public int EXPECTED_MESSAGE_SIZE = 1024;
 		public int MAX_MESSAGE_SIZE = 4194304;
 		public int MESSAGE_SIZE_EXTRA_ALLOWANCE = 1024;
-		public string QOP_KEYSETUP_LIBRARY = null;
-		public string QOP_KEYSETUP_OPTIONS = null;
-		public string QOP_MSGHANDLER_LIBRARY = null;
-		public string QOP_MSGHANDLER_OPTIONS = null;
+		public string QOP_KEYSETUP_LIBRARY = "cryptolite-export";
+		public string QOP_KEYSETUP_OPTIONS = "";
+		public string QOP_MSGHANDLER_LIBRARY = "cryptolite-export";
+		public string QOP_MSGHANDLER_OPTIONS = "";
 		public string SSL_CIPHER_SUITES = null;
 		public object SSL_SOCKET_FACTORY = null;
 		public string SSL_PEER_NAME = null;
