@@ -1072,12 +1072,12 @@ namespace com.ibm.mq
 		/// </returns>
 		/// <exception cref="MQException">
 		/// </exception>
-		protected internal virtual MQOD createMQOD()
+		protected internal virtual com.ibm.mq.jmqi.MQOD createMQOD()
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.MQDestination", "createMQOD()");
 			
-            MQOD mqod_jmqiMQOD = env.newMQOD();
+            com.ibm.mq.jmqi.MQOD mqod_jmqiMQOD = env.newMQOD();
             
 			mqod_jmqiMQOD.setObjectType(destinationType);
 			
@@ -1122,7 +1122,7 @@ namespace com.ibm.mq
 		/// If the open was successful then the rest of the data is updated.
 		/// 
 		/// </summary>
-		protected internal virtual void  open(MQOD mqObjectDescriptor)
+		protected internal virtual void  open(com.ibm.mq.jmqi.MQOD mqObjectDescriptor)
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.MQDestination", "open(MQOD)", mqObjectDescriptor);
