@@ -1,7 +1,7 @@
-// Stand-in for the converter's attribute surface (IKVM.Attributes): metadata the converted code carries; it has no effect at run time.
+// Stand-in for the converter's declaration attributes (j4n): metadata the converted code carries; it has no effect at run time.
 using System;
 
-namespace IKVM.Attributes
+namespace j4n
 {
     [AttributeUsage(AttributeTargets.All)]
     public sealed class JavaDeclarationAttribute : Attribute

@@ -1,0 +1,13 @@
+// Stand-in for the converter's attribute surface (IKVM.Attributes): metadata the converted code carries; it has no effect at run time.
+using System;
+
+namespace IKVM.Attributes
+{
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Module)]
+    public sealed class JavaModuleAttribute : Attribute
+    {
+        public JavaModuleAttribute() { }
+        public JavaModuleAttribute(string[] classMap) { ClassMap = classMap; }
+        public string[] ClassMap { get; }
+    }
+}
