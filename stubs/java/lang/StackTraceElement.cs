@@ -31,13 +31,17 @@ namespace java.lang
         public override bool equals(object obj) => obj is StackTraceElement e && e.declaringClass == declaringClass && e.methodName == methodName && e.fileName == fileName && e.lineNumber == lineNumber;
         public override int hashCode() => 31 * String.instancehelper_hashCode(declaringClass) + String.instancehelper_hashCode(methodName) + 31 * 31 * (fileName == null ? 0 : String.instancehelper_hashCode(fileName)) + lineNumber;
 
-        internal static StackTraceElement[] fromTrace(StackTrace trace)
+        // The frames as Java shows them; with an exception type, its own constructors and fillInStackTrace at the top are left out as Java does.
+        internal static StackTraceElement[] fromTrace(StackTrace trace, global::System.Type exception = null)
         {
             var list = new global::System.Collections.Generic.List<StackTraceElement>();
+            bool top = exception != null;
             foreach (StackFrame f in trace.GetFrames())
             {
                 var m = f?.GetMethod();
                 if (m == null) continue;
+                if (top && m.DeclaringType != null && m.DeclaringType.IsAssignableFrom(exception) && (m.IsConstructor || m.Name == "fillInStackTrace")) continue;
+                top = false;
                 string cls = m.DeclaringType == null ? "" : Class.forType(m.DeclaringType).getName();
                 string name = m.IsConstructor ? (m.IsStatic ? "<clinit>" : "<init>") : m.Name;
                 string file = f.GetFileName();

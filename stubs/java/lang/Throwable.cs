@@ -70,7 +70,7 @@ namespace java.lang
 
         private StackTraceElement[] ownStackTrace()
         {
-            if (stackTrace == null) stackTrace = StackTraceElement.fromTrace(base.StackTrace != null ? new StackTrace(this, true) : trace ?? new StackTrace(this, true));
+            if (stackTrace == null) stackTrace = trace != null ? StackTraceElement.fromTrace(trace, GetType()) : StackTraceElement.fromTrace(new StackTrace(this, true));
             return stackTrace;
         }
 
