@@ -1,44 +1,46 @@
-// Stand-in for the Java class library (java.lang.System): one property table that programs and the launcher fill, the clock, arraycopy, the environment and native libraries.
-using System.Collections.Concurrent;
+// Stand-in for the Java class library (java.lang.System): one property table that programs and the launcher fill, the process's standard streams, the clock, arraycopy, the environment and native libraries.
 using System.Runtime.InteropServices;
 
 namespace java.lang
 {
     public static class System
     {
-        private static readonly ConcurrentDictionary<string, string> props = new ConcurrentDictionary<string, string>();
+        private static java.util.Properties props = new java.util.Properties();
+        public static java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.OpenStandardOutput());
+        public static java.io.PrintStream err = new java.io.PrintStream(global::System.Console.OpenStandardError());
+        public static java.io.InputStream @in = new java.io.DotNetInputStream(global::System.Console.OpenStandardInput());
         private static readonly long nanoBase = global::System.Diagnostics.Stopwatch.GetTimestamp();
 
         static System()
         {
             bool win = RuntimeInformation.IsOSPlatform(OSPlatform.Windows);
             string home = global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.UserProfile);
-            props["java.version"] = "1.8.0";
-            props["java.specification.version"] = "1.8";
-            props["java.vendor"] = ".NET " + global::System.Environment.Version;
-            props["java.vm.name"] = RuntimeInformation.FrameworkDescription;
-            props["java.home"] = global::System.AppContext.BaseDirectory;
-            props["java.class.path"] = global::System.AppContext.BaseDirectory;
-            props["java.library.path"] = global::System.Environment.GetEnvironmentVariable(win ? "PATH" : "LD_LIBRARY_PATH") ?? "";
-            props["java.io.tmpdir"] = global::System.IO.Path.GetTempPath();
-            props["os.name"] = win ? "Windows" : RuntimeInformation.IsOSPlatform(OSPlatform.OSX) ? "Mac OS X" : RuntimeInformation.IsOSPlatform(OSPlatform.Linux) ? "Linux" : RuntimeInformation.OSDescription;
-            props["os.arch"] = RuntimeInformation.OSArchitecture switch { Architecture.X64 => "amd64", Architecture.X86 => "x86", Architecture.Arm64 => "aarch64", var a => a.ToString().ToLowerInvariant() };
-            props["os.version"] = global::System.Environment.OSVersion.Version.ToString();
-            props["sun.arch.data.model"] = global::System.Environment.Is64BitProcess ? "64" : "32";
-            props["user.name"] = global::System.Environment.UserName;
-            props["user.home"] = home;
-            props["user.dir"] = global::System.IO.Directory.GetCurrentDirectory();
-            props["user.language"] = global::System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
-            props["file.separator"] = global::System.IO.Path.DirectorySeparatorChar.ToString();
-            props["path.separator"] = global::System.IO.Path.PathSeparator.ToString();
-            props["line.separator"] = global::System.Environment.NewLine;
-            props["file.encoding"] = "UTF-8";
+            props.setProperty("java.version", "1.8.0");
+            props.setProperty("java.specification.version", "1.8");
+            props.setProperty("java.vendor", ".NET " + global::System.Environment.Version);
+            props.setProperty("java.vm.name", RuntimeInformation.FrameworkDescription);
+            props.setProperty("java.home", global::System.AppContext.BaseDirectory);
+            props.setProperty("java.class.path", global::System.AppContext.BaseDirectory);
+            props.setProperty("java.library.path", global::System.Environment.GetEnvironmentVariable(win ? "PATH" : "LD_LIBRARY_PATH") ?? "");
+            props.setProperty("java.io.tmpdir", global::System.IO.Path.GetTempPath());
+            props.setProperty("os.name", win ? "Windows" : RuntimeInformation.IsOSPlatform(OSPlatform.OSX) ? "Mac OS X" : RuntimeInformation.IsOSPlatform(OSPlatform.Linux) ? "Linux" : RuntimeInformation.OSDescription);
+            props.setProperty("os.arch", RuntimeInformation.OSArchitecture switch { Architecture.X64 => "amd64", Architecture.X86 => "x86", Architecture.Arm64 => "aarch64", var a => a.ToString().ToLowerInvariant() });
+            props.setProperty("os.version", global::System.Environment.OSVersion.Version.ToString());
+            props.setProperty("sun.arch.data.model", global::System.Environment.Is64BitProcess ? "64" : "32");
+            props.setProperty("user.name", global::System.Environment.UserName);
+            props.setProperty("user.home", home);
+            props.setProperty("user.dir", global::System.IO.Directory.GetCurrentDirectory());
+            props.setProperty("user.language", global::System.Globalization.CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
+            props.setProperty("file.separator", global::System.IO.Path.DirectorySeparatorChar.ToString());
+            props.setProperty("path.separator", global::System.IO.Path.PathSeparator.ToString());
+            props.setProperty("line.separator", global::System.Environment.NewLine);
+            props.setProperty("file.encoding", "UTF-8");
         }
 
         public static string getProperty(string key)
         {
             checkKey(key);
-            return props.TryGetValue(key, out string v) ? v : null;
+            return props.getProperty(key);
         }
 
         public static string getProperty(string key, string def) => getProperty(key) ?? def;
@@ -47,15 +49,13 @@ namespace java.lang
         {
             checkKey(key);
             if (value == null) throw new NullPointerException();
-            string old = getProperty(key);
-            props[key] = value;
-            return old;
+            return (string)props.setProperty(key, value);
         }
 
         public static string clearProperty(string key)
         {
             checkKey(key);
-            return props.TryRemove(key, out string v) ? v : null;
+            return (string)props.remove(key);
         }
 
         private static void checkKey(string key)
@@ -63,6 +63,12 @@ namespace java.lang
             if (key == null) throw new NullPointerException("key can't be null");
             if (key.Length == 0) throw new IllegalArgumentException("key can't be empty");
         }
+
+        public static java.util.Properties getProperties() => props;
+        public static void setProperties(java.util.Properties p) => props = p ?? new java.util.Properties();
+        public static void setOut(java.io.PrintStream s) => @out = s;
+        public static void setErr(java.io.PrintStream s) => err = s;
+        public static void setIn(java.io.InputStream s) => @in = s;
 
         public static string lineSeparator() => getProperty("line.separator");
         public static string getenv(string name) => global::System.Environment.GetEnvironmentVariable(name ?? throw new NullPointerException());

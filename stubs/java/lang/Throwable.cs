@@ -90,29 +90,32 @@ namespace java.lang
 
         public global::System.Exception[] getSuppressed() => suppressed == null ? new global::System.Exception[0] : suppressed.ToArray();
 
-        public virtual void printStackTrace() => printStackTraceTo(global::System.Console.Error);
+        public virtual void printStackTrace() => printStackTrace(System.err);
+        public virtual void printStackTrace(java.io.PrintStream s) { lock (s) printStackTraceTo(this, s.println); }
+        public virtual void printStackTrace(java.io.PrintWriter s) { lock (s) printStackTraceTo(this, s.println); }
 
         // Writes Java's form: the exception, its frames, then each cause as "Caused by: ...".
-        internal static void printStackTraceTo(object e, global::System.IO.TextWriter w)
+        internal static void printStackTraceTo(global::System.Exception e, global::System.Action<string> println)
         {
             var seen = new global::System.Collections.Generic.HashSet<object>(global::System.Collections.Generic.ReferenceEqualityComparer.Instance);
             string prefix = "";
-            for (var x = (global::System.Exception)e; x != null && seen.Add(x); x = instancehelper_getCause(x))
+            for (var x = e; x != null && seen.Add(x); x = instancehelper_getCause(x))
             {
-                w.WriteLine(prefix + instancehelper_toString(x));
-                foreach (StackTraceElement el in instancehelper_getStackTrace(x)) w.WriteLine("\tat " + el.toString());
+                println(prefix + instancehelper_toString(x));
+                foreach (StackTraceElement el in instancehelper_getStackTrace(x)) println("\tat " + el.toString());
                 prefix = "Caused by: ";
             }
-            w.Flush();
         }
-
-        private void printStackTraceTo(global::System.IO.TextWriter w) => printStackTraceTo(this, w);
 
         // Java's report of an exception that ended a thread.
         internal static void printUncaught(Thread t, global::System.Exception e)
         {
-            global::System.Console.Error.Write("Exception in thread \"" + t.getName() + "\" ");
-            printStackTraceTo(e, global::System.Console.Error);
+            java.io.PrintStream err = System.err;
+            lock (err)
+            {
+                err.print("Exception in thread \"" + t.getName() + "\" ");
+                instancehelper_printStackTrace(e, err);
+            }
         }
 
         // Converter hooks: the first runs before a throw, the second hands back the exception to throw.
@@ -126,7 +129,9 @@ namespace java.lang
         public static global::System.Exception instancehelper_fillInStackTrace(global::System.Exception e) => e is Throwable t ? t.fillInStackTrace() : e;
         public static StackTraceElement[] instancehelper_getStackTrace(global::System.Exception e) => e is Throwable t ? t.getStackTrace() : StackTraceElement.fromTrace(new StackTrace(e, true));
         public static void instancehelper_setStackTrace(global::System.Exception e, StackTraceElement[] st) { if (e is Throwable t) t.setStackTrace(st); }
-        public static void instancehelper_printStackTrace(global::System.Exception e) { if (e is Throwable t) t.printStackTrace(); else printStackTraceTo(e, global::System.Console.Error); }
+        public static void instancehelper_printStackTrace(global::System.Exception e) => instancehelper_printStackTrace(e, System.err);
+        public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintStream s) { if (e is Throwable t) t.printStackTrace(s); else lock (s) printStackTraceTo(e, s.println); }
+        public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintWriter s) { if (e is Throwable t) t.printStackTrace(s); else lock (s) printStackTraceTo(e, s.println); }
         public static void instancehelper_addSuppressed(global::System.Exception e, global::System.Exception s) { if (e is Throwable t) t.addSuppressed(s); }
         public static global::System.Exception[] instancehelper_getSuppressed(global::System.Exception e) => e is Throwable t ? t.getSuppressed() : new global::System.Exception[0];
 
