@@ -3,6 +3,11 @@ namespace java.io
 {
 	public class InvalidClassException : ObjectStreamException
 	{
-		public InvalidClassException(string message) : base(message) { }
+		public string classname;
+
+		public InvalidClassException(string reason) : base(reason) { }
+		public InvalidClassException(string cname, string reason) : base(reason) { classname = cname; }
+
+		public override string getMessage() => classname == null ? base.getMessage() : classname + "; " + base.getMessage();
 	}
 }

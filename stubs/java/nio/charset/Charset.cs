@@ -61,6 +61,7 @@ namespace java.nio.charset
 			12001 => "UTF-32BE",
 			20127 => "US-ASCII",
 			int cp when cp >= 28591 && cp <= 28605 => "ISO-8859-" + (cp - 28590),
+			_ when enc.WebName.StartsWith("ibm") => "IBM" + enc.WebName.Substring(3),
 			_ => enc.WebName
 		};
 
