@@ -26,23 +26,15 @@ namespace java.io
 		public ObjectInputStream(InputStream @in)
 		{
 			this.@in = @in ?? throw new java.lang.NullPointerException();
-			overridesResolveClass = ResolveClassOverridden();
 			src = new DataInputStream(@in);
 			short magic = src.readShort(), version = src.readShort();
 			if (magic != O.MAGIC || version != O.VERSION) throw new StreamCorruptedException(string.Format("invalid stream header: {0:X4}{1:X4}", (ushort)magic, (ushort)version));
 		}
 
-		protected ObjectInputStream() { overridesResolveClass = ResolveClassOverridden(); }
+		protected ObjectInputStream() { }
 
-		private readonly bool overridesResolveClass;
-
-		private bool ResolveClassOverridden() =>
-			GetType().GetMethod("resolveClass", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public,
-				null, new[] { typeof(ObjectStreamClass) }, null)?.DeclaringType != typeof(ObjectInputStream);
-
-		/// <summary>The class named by a descriptor, as Class.forName finds it; subclasses restrict or redirect the lookup
-		/// (unless a subclass overrides it, classes are found by name directly).</summary>
-		protected virtual java.lang.Class resolveClass(ObjectStreamClass desc) => java.lang.Class.forName(desc.getName());
+		/// <summary>The class named by a descriptor; subclasses restrict or redirect the lookup.</summary>
+		protected virtual java.lang.Class resolveClass(ObjectStreamClass desc) => java.lang.Class.forType(ObjectStreamClass.TypeForJavaName(desc.getName()));
 
 		public object readObject()
 		{
@@ -205,10 +197,8 @@ namespace java.io
 		private System.Type ResolveType(string name)
 		{
 			// system types (and arrays of them) are written with their assembly-qualified names and do not go through resolveClass
-			if (name.Contains(", ") || !overridesResolveClass) return ObjectStreamClass.TypeForJavaName(name);
-			var c = resolveClass(new ObjectStreamClass(name));
-			if (c == null) throw new java.lang.ClassNotFoundException(name);
-			return ObjectStreamClass.TypeForJavaName(c.getName());
+			if (name.Contains(", ")) return ObjectStreamClass.TypeForJavaName(name);
+			return (resolveClass(new ObjectStreamClass(name)) ?? throw new java.lang.ClassNotFoundException(name)).getType();
 		}
 
 		private System.Type ReadClass()

@@ -272,6 +272,7 @@ namespace java.io
 				}
 				return;
 			}
+			if (obj is java.lang.Throwable th) th.getStackTrace(); // the frames are kept as StackTraceElement[], as Java writes them
 			sink.writeByte(TC_OBJECT);
 			WriteClass(type);
 			Assign(obj);

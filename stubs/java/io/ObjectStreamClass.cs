@@ -60,7 +60,7 @@ namespace java.io
 			for (var c = type; c != null && c != typeof(object) && c != typeof(java.lang.Object); c = c.BaseType)
 			{
 				if (!system && c != typeof(System.Exception) && !IsSerializableClass(c)) break;
-				var fields = System.Array.FindAll(c.GetFields(Declared), f => !f.IsNotSerialized && !f.IsLiteral
+				var fields = System.Array.FindAll(c.GetFields(Declared), f => !f.IsNotSerialized && !f.IsLiteral && !IsRuntimeState(f.FieldType)
 					&& (c != typeof(System.Exception) || System.Array.IndexOf(exceptionFields, f.Name) >= 0));
 				System.Array.Sort(fields, (a, b) => string.CompareOrdinal(a.Name, b.Name));
 				var pf = c.GetField("serialPersistentFields", BindingFlags.DeclaredOnly | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
@@ -77,6 +77,11 @@ namespace java.io
 			list.Reverse();
 			return list.ToArray();
 		});
+
+		/// <summary>Fields holding the runtime's own state (captured stack traces, reflection objects, threads, delegates) stay out as if transient.</summary>
+		private static bool IsRuntimeState(System.Type t) =>
+			typeof(System.Delegate).IsAssignableFrom(t) || typeof(System.Threading.Thread).IsAssignableFrom(t) || t.IsPointer
+			|| t.Namespace == "System.Diagnostics" || (t.Namespace == "System.Reflection" && !typeof(System.Type).IsAssignableFrom(t));
 
 		private static MethodInfo Method(System.Type c, string name, System.Type arg)
 		{
