@@ -1,0 +1,218 @@
+// Stand-in for the Java class library (java.net.Socket): a TCP client socket over System.Net.Sockets.
+namespace java.net
+{
+	using NS = System.Net.Sockets;
+
+	public class Socket : java.lang.Object, java.io.Closeable
+	{
+		internal NS.Socket sock;
+		private System.IO.Stream stream;
+		private java.io.InputStream input;
+		private java.io.OutputStream output;
+		private bool closed, tcpNoDelay, keepAlive, shutIn, shutOut;
+		private int soTimeout, rcvBuf, sndBuf, linger = -1;
+
+		public Socket() { }
+
+		public Socket(string host, int port) : this(new InetSocketAddress(host, port), null) { }
+		public Socket(InetAddress address, int port) : this(new InetSocketAddress(address, port), null) { }
+		public Socket(string host, int port, InetAddress localAddr, int localPort) : this(new InetSocketAddress(host, port), new InetSocketAddress(localAddr, localPort)) { }
+		public Socket(InetAddress address, int port, InetAddress localAddr, int localPort) : this(new InetSocketAddress(address, port), new InetSocketAddress(localAddr, localPort)) { }
+
+		private Socket(InetSocketAddress remote, InetSocketAddress local)
+		{
+			if (remote.isUnresolved()) throw new UnknownHostException(remote.getHostName());
+			try
+			{
+				if (local != null) bind(local);
+				connect(remote);
+			}
+			catch (java.io.IOException)
+			{
+				close();
+				throw;
+			}
+		}
+
+		/// <summary>An accepted connection (ServerSocket.accept), or a TLS layer over a connected socket (its stream then is the TLS stream).</summary>
+		internal Socket(NS.Socket connected, System.IO.Stream stream = null)
+		{
+			sock = connected;
+			this.stream = stream ?? new NS.NetworkStream(sock, true);
+		}
+
+		private NS.Socket Ensure(System.Net.IPEndPoint ep)
+		{
+			if (closed) throw new SocketException("Socket is closed");
+			if (sock == null)
+			{
+				sock = new NS.Socket(ep.AddressFamily, NS.SocketType.Stream, NS.ProtocolType.Tcp);
+				sock.NoDelay = tcpNoDelay;
+				sock.SetSocketOption(NS.SocketOptionLevel.Socket, NS.SocketOptionName.KeepAlive, keepAlive);
+				sock.ReceiveTimeout = soTimeout;
+				if (rcvBuf > 0) sock.ReceiveBufferSize = rcvBuf;
+				if (sndBuf > 0) sock.SendBufferSize = sndBuf;
+				if (linger >= 0) sock.LingerState = new NS.LingerOption(true, linger);
+			}
+			return sock;
+		}
+
+		public virtual void bind(SocketAddress bindpoint)
+		{
+			var ep = bindpoint == null ? new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0) : ((InetSocketAddress)bindpoint).endPoint();
+			try { Ensure(ep).Bind(ep); }
+			catch (NS.SocketException e) { throw new BindException(e.Message); }
+		}
+
+		public virtual void connect(SocketAddress endpoint) => connect(endpoint, 0);
+
+		public virtual void connect(SocketAddress endpoint, int timeout)
+		{
+			if (endpoint == null) throw new java.lang.IllegalArgumentException("connect: The address can't be null");
+			if (timeout < 0) throw new java.lang.IllegalArgumentException("connect: timeout can't be negative");
+			if (!(endpoint is InetSocketAddress isa)) throw new java.lang.IllegalArgumentException("Unsupported address type");
+			if (isa.isUnresolved()) throw new UnknownHostException(isa.getHostName());
+			if (isConnected()) throw new SocketException("already connected");
+			var ep = isa.endPoint();
+			var s = Ensure(ep);
+			try
+			{
+				if (timeout == 0) s.Connect(ep);
+				else
+				{
+					var task = s.ConnectAsync(ep);
+					if (!task.Wait(timeout))
+					{
+						close();
+						throw new SocketTimeoutException("connect timed out");
+					}
+				}
+			}
+			catch (System.AggregateException e) when (e.InnerException is NS.SocketException se) { throw Map(se); }
+			catch (NS.SocketException e) { throw Map(e); }
+			stream = new NS.NetworkStream(s, true);
+		}
+
+		private static java.io.IOException Map(NS.SocketException e) => e.SocketErrorCode switch
+		{
+			NS.SocketError.ConnectionRefused => new ConnectException("Connection refused (" + e.Message + ")"),
+			NS.SocketError.TimedOut => new SocketTimeoutException("connect timed out"),
+			NS.SocketError.HostNotFound => new UnknownHostException(e.Message),
+			NS.SocketError.HostUnreachable or NS.SocketError.NetworkUnreachable => new NoRouteToHostException(e.Message),
+			_ => new SocketException(e.Message, e)
+		};
+
+		/// <summary>The byte stream of the connection; a TLS socket hands out its SslStream instead.</summary>
+		internal virtual System.IO.Stream ioStream() => stream;
+
+		public virtual java.io.InputStream getInputStream()
+		{
+			if (closed) throw new SocketException("Socket is closed");
+			if (!isConnected()) throw new SocketException("Socket is not connected");
+			if (shutIn) throw new SocketException("Socket input is shutdown");
+			lock (this) return input ??= new SocketInputStream(this, ioStream());
+		}
+
+		public virtual java.io.OutputStream getOutputStream()
+		{
+			if (closed) throw new SocketException("Socket is closed");
+			if (!isConnected()) throw new SocketException("Socket is not connected");
+			if (shutOut) throw new SocketException("Socket output is shutdown");
+			lock (this) return output ??= new SocketOutputStream(this, ioStream());
+		}
+
+		private sealed class SocketInputStream : java.io.DotNetInputStream
+		{
+			private readonly Socket owner;
+			internal SocketInputStream(Socket owner, System.IO.Stream s) : base(s) { this.owner = owner; }
+			public override int available() => owner.sock != null && !owner.closed ? owner.sock.Available : 0;
+			public override void close() => owner.close();
+		}
+
+		private sealed class SocketOutputStream : java.io.DotNetOutputStream
+		{
+			private readonly Socket owner;
+			internal SocketOutputStream(Socket owner, System.IO.Stream s) : base(s) { this.owner = owner; }
+			public override void close() => owner.close();
+		}
+
+		public virtual void close()
+		{
+			lock (this)
+			{
+				if (closed) return;
+				closed = true;
+			}
+			try { ioStream()?.Dispose(); } catch (System.Exception) { }
+			try { sock?.Dispose(); } catch (System.Exception) { }
+		}
+
+		public virtual bool isClosed() => closed;
+		public virtual bool isConnected() => sock != null && stream != null;
+		public virtual bool isBound() => sock?.LocalEndPoint != null;
+		public virtual bool isInputShutdown() => shutIn;
+		public virtual bool isOutputShutdown() => shutOut;
+
+		public virtual void shutdownInput()
+		{
+			if (!isConnected() || closed) throw new SocketException("Socket is not connected");
+			sock.Shutdown(NS.SocketShutdown.Receive);
+			shutIn = true;
+		}
+
+		public virtual void shutdownOutput()
+		{
+			if (!isConnected() || closed) throw new SocketException("Socket is not connected");
+			sock.Shutdown(NS.SocketShutdown.Send);
+			shutOut = true;
+		}
+
+		private void Option(System.Action<NS.Socket> set)
+		{
+			if (closed) throw new SocketException("Socket is closed");
+			if (sock != null)
+			{
+				try { set(sock); } catch (NS.SocketException e) { throw new SocketException(e.Message, e); }
+			}
+		}
+
+		public virtual void setTcpNoDelay(bool on) { tcpNoDelay = on; Option(s => s.NoDelay = on); }
+		public virtual bool getTcpNoDelay() => sock?.NoDelay ?? tcpNoDelay;
+		public virtual void setKeepAlive(bool on) { keepAlive = on; Option(s => s.SetSocketOption(NS.SocketOptionLevel.Socket, NS.SocketOptionName.KeepAlive, on)); }
+		public virtual bool getKeepAlive() => keepAlive;
+
+		public virtual void setSoTimeout(int timeout)
+		{
+			if (timeout < 0) throw new java.lang.IllegalArgumentException("timeout can't be negative");
+			soTimeout = timeout;
+			Option(s => s.ReceiveTimeout = timeout);
+		}
+
+		public virtual int getSoTimeout() => soTimeout;
+		public virtual void setReceiveBufferSize(int size) { rcvBuf = size; Option(s => s.ReceiveBufferSize = size); }
+		public virtual int getReceiveBufferSize() => sock?.ReceiveBufferSize ?? rcvBuf;
+		public virtual void setSendBufferSize(int size) { sndBuf = size; Option(s => s.SendBufferSize = size); }
+		public virtual int getSendBufferSize() => sock?.SendBufferSize ?? sndBuf;
+
+		public virtual void setSoLinger(bool on, int seconds)
+		{
+			linger = on ? seconds : -1;
+			Option(s => s.LingerState = new NS.LingerOption(on, on ? seconds : 0));
+		}
+
+		public virtual int getSoLinger() => linger;
+
+		private System.Net.IPEndPoint Remote => isConnected() ? sock.RemoteEndPoint as System.Net.IPEndPoint : null;
+		private System.Net.IPEndPoint Local => sock?.LocalEndPoint as System.Net.IPEndPoint;
+
+		public virtual InetAddress getInetAddress() => Remote is { } r ? InetAddress.of(r.Address) : null;
+		public virtual int getPort() => Remote?.Port ?? 0;
+		public virtual InetAddress getLocalAddress() => Local is { } l ? InetAddress.of(l.Address) : InetAddress.of(System.Net.IPAddress.Any);
+		public virtual int getLocalPort() => Local?.Port ?? -1;
+		public virtual SocketAddress getRemoteSocketAddress() => Remote is { } r ? new InetSocketAddress(InetAddress.of(r.Address), r.Port) : null;
+		public virtual SocketAddress getLocalSocketAddress() => Local is { } l ? new InetSocketAddress(InetAddress.of(l.Address), l.Port) : null;
+
+		public override string toString() =>
+			isConnected() ? "Socket[addr=" + getInetAddress() + ",port=" + getPort() + ",localport=" + getLocalPort() + "]" : "Socket[unconnected]";
+	}
+}
