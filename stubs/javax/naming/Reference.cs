@@ -23,6 +23,7 @@ namespace javax.naming
         }
 
         public virtual string getClassName() => className;
+        public virtual string getFactoryClassName() => classFactory;
 
         public virtual void add(RefAddr addr) { addrs.Add(addr); }
 

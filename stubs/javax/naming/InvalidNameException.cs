@@ -1,0 +1,10 @@
+// Stand-in for the naming API (javax.naming.InvalidNameException): a NamingException.
+
+namespace javax.naming
+{
+    public class InvalidNameException : NamingException
+    {
+        public InvalidNameException() { }
+        public InvalidNameException(string explanation) : base(explanation) { }
+    }
+}

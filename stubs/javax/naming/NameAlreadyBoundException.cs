@@ -1,0 +1,10 @@
+// Stand-in for the naming API (javax.naming.NameAlreadyBoundException): a NamingException.
+
+namespace javax.naming
+{
+    public class NameAlreadyBoundException : NamingException
+    {
+        public NameAlreadyBoundException() { }
+        public NameAlreadyBoundException(string explanation) : base(explanation) { }
+    }
+}
