@@ -1,9 +1,8 @@
-// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.StreamSelector): members as the converted code calls them.
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.StreamSelector): members as the converted code calls them (those with java.net.InetAddress wait for that type).
 
 namespace com.ibm.rmm.receiver
 {
     public interface StreamSelector
     {
-        bool acceptStream(byte[] tag, int tagLength, long streamId, global::java.net.InetAddress source, int port);
     }
 }
