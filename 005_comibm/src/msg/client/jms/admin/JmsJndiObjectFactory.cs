@@ -153,7 +153,7 @@ namespace com.ibm.msg.client.jms.admin
 					string str = (string)stringRefAddr.getContent();
 					// The provider is chosen by the stored type name; the factory is obtained
 					// before the object type is checked.
-					com.ibm.msg.client.jms.admin.JmsFactoryFactory jmsFactoryFactory = global::com.ibm.msg.client.jms.admin.JmsFactoryFactory.getInstance(str);
+					com.ibm.msg.client.jms.JmsFactoryFactory jmsFactoryFactory = global::com.ibm.msg.client.jms.JmsFactoryFactory.getInstance(str);
 					global::javax.naming.StringRefAddr stringRefAddr2;
 					if ((stringRefAddr2 = (global::javax.naming.StringRefAddr)reference.get("XMSC_ADMIN_OBJECT_TYPE")) != null)
 					{

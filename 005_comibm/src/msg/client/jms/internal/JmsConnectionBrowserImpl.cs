@@ -14,9 +14,9 @@ namespace com.ibm.msg.client.jms.@internal
         private const long serialVersionUID = -3527307861058577428L;
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82" + "                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Gov" + "ernment Users Restricted Rights - Use, duplication or disclosure " + "restricted by GSA ADP Schedule Contract with IBM Corp.";
         public const string sccsid1 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsConnectionBrowserImpl.java";
-        private global::com.ibm.msg.client.jms.@internal.JmsDestination destination;
+        private global::com.ibm.msg.client.jms.JmsDestination destination;
         private string selector;
-        private global::com.ibm.msg.client.jms.@internal.JmsMessageReferenceHandler messageRefHandler;
+        private global::com.ibm.msg.client.jms.JmsMessageReferenceHandler messageRefHandler;
         private int quantityHint;
         private string subName;
         private bool noLocal;
@@ -34,7 +34,7 @@ namespace com.ibm.msg.client.jms.@internal
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 48, 232, 53, 236, 76, 103, 255, 18, 70, 103, 103, 104, 104, 
                 199, 255, 5, 74, 226, 56, 97, 103, 246, 71, 103, 176})]
-        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.@internal.JmsDestination destination, string selector, global::com.ibm.msg.client.jms.@internal.JmsMessageReferenceHandler messageRefHandler, int quantityHint) : base()
+        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.JmsDestination destination, string selector, global::com.ibm.msg.client.jms.JmsMessageReferenceHandler messageRefHandler, int quantityHint) : base()
         {
             // Assigned before anything else in the constructor. The subscription constructor
             // chains here, so every instance has a state before close can query it.
@@ -143,7 +143,7 @@ namespace com.ibm.msg.client.jms.@internal
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 159, 104, 67, 112, 103, 255, 32, 70, 103, 103, 103, 178})]
-        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.@internal.JmsTopic topic, string subName, string selector, global::com.ibm.msg.client.jms.@internal.JmsMessageReferenceHandler messageRefHandler, int quantityHint, bool noLocal) : this(conn, (global::com.ibm.msg.client.jms.@internal.JmsDestination) topic, selector, messageRefHandler, quantityHint)
+        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.JmsTopic topic, string subName, string selector, global::com.ibm.msg.client.jms.JmsMessageReferenceHandler messageRefHandler, int quantityHint, bool noLocal) : this(conn, (global::com.ibm.msg.client.jms.JmsDestination) topic, selector, messageRefHandler, quantityHint)
         {
             int v_7_noLocal = noLocal ? 1 : 0;
             

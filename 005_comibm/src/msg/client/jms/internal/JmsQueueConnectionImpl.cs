@@ -13,7 +13,7 @@ namespace com.ibm.msg.client.jms.@internal
 	/// tracing.
 	/// </summary>
 	[Implements(new string[] {"com.ibm.msg.client.jms.JmsQueueConnection"})]
-	[System.Serializable]
+	[global::System.Serializable]
 	public class JmsQueueConnectionImpl : JmsConnectionImpl, JmsQueueConnection, Serializable.__Interface
 	{
 		// The body is empty, but calling it still runs the static constructor first because the
@@ -163,7 +163,7 @@ namespace com.ibm.msg.client.jms.@internal
 
 		// Deserialization constructor; hidden from Java callers and adds nothing beyond the base.
 		[HideFromJava]
-		protected JmsQueueConnectionImpl(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		protected JmsQueueConnectionImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 	}

@@ -12,7 +12,7 @@ namespace com.ibm.msg.client.jms.@internal
 	/// Queue form of a consumer whose getQueue refuses once the receiver is closed.
 	/// </summary>
 	[Implements(new string[] {"com.ibm.msg.client.jms.JmsQueueReceiver"})]
-	[System.Serializable]
+	[global::System.Serializable]
 	public class JmsQueueReceiverImpl : JmsMessageConsumerImpl, JmsQueueReceiver, Serializable.__Interface
 	{
 		public static void ty()  {  }
@@ -70,7 +70,7 @@ namespace com.ibm.msg.client.jms.@internal
 		}
 
 		[HideFromJava]
-		protected JmsQueueReceiverImpl(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		protected JmsQueueReceiverImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 	}

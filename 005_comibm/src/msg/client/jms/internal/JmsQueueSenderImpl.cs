@@ -12,7 +12,7 @@ namespace com.ibm.msg.client.jms.@internal
 	/// Queue form of a producer that keeps its own reference to the queue it was created for.
 	/// </summary>
 	[Implements(new string[] {"com.ibm.msg.client.jms.JmsQueueSender"})]
-	[System.Serializable]
+	[global::System.Serializable]
 	public class JmsQueueSenderImpl : JmsMessageProducerImpl, JmsQueueSender, Serializable.__Interface
 	{
 		public static void tz()  {  }
@@ -137,7 +137,7 @@ namespace com.ibm.msg.client.jms.@internal
 		}
 
 		[HideFromJava]
-		protected JmsQueueSenderImpl(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		protected JmsQueueSenderImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 		}
 	}

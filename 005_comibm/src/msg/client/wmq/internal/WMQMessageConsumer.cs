@@ -37,7 +37,7 @@ using global::java.util;
     using TableBuilder = com.ibm.msg.client.commonservices.trace.TableBuilder;
     using WMQMessage = com.ibm.msg.client.wmq.common.@internal.messages.WMQMessage;
     [Implements(new string[]{"com.ibm.msg.client.provider.ProviderMessageConsumer"})]
-    [System.Serializable]
+    [global::System.Serializable]
     public class WMQMessageConsumer : WMQPropertyContext, ProviderMessageConsumer, JmsPropertyContext, JmsReadablePropertyContext, Serializable.__Interface, Map
     {
         private const long serialVersionUID = 2284996314173494058L;
@@ -45,12 +45,12 @@ using global::java.util;
         public const string sccsid1 = "@(#) com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQMessageConsumer.java, jmscc.wmq, k000 1.97 09/03/30 10:20:54";
         // This field is created on the first non-null listener and kept for later switches.
         // Shadows and the poison handler are NonSerialized, so serialization does not carry them.
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         private WMQAsyncConsumerShadow asyncShadow;
 
         // All receive, start, stop, close and hobj calls go to this shadow. It is never null once
         // a constructor has finished.
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         private WMQConsumerShadow currentShadow;
 
         private WMQDestination destination;
@@ -64,11 +64,11 @@ using global::java.util;
         // This field is only set by the topic constructor, and it stays null for queue consumers.
         private string subscriptionName;
 
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         private WMQSyncConsumerShadow syncShadow;
 
         // The poison handler is created lazily by initialisePoison.
-        [System.NonSerialized]
+        [global::System.NonSerialized]
         private WMQPoison poison;
 
         // Turns a JMQI completion code and reason into an exception. If both are zero it returns

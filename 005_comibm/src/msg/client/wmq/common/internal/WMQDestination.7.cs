@@ -185,7 +185,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
         }
 
-        [System.Serializable]
+        [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
         [InnerClass((string) null, Modifiers.Static)]
@@ -329,7 +329,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
         }
 
-        [System.Serializable]
+        [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
         [InnerClass((string) null, Modifiers.Static)]
@@ -400,7 +400,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
         }
 
-        [System.Serializable]
+        [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
         [InnerClass((string) null, Modifiers.Static)]

@@ -19,7 +19,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
     /// Serialized both through Java serialization and .NET ISerializable. Every access is passed on
     /// to the inner JmsPropertyContext, and password values are masked in trace.
     /// </summary>
-    [System.Serializable]
+    [global::System.Serializable]
     [Implements(new string[]
     {
         "com.ibm.msg.client.jms.JmsPropertyContext",
@@ -832,7 +832,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Modifiers(Modifiers.Public | Modifiers.Bridge | Modifiers.Synthetic)]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         public virtual object put(object x0, object x1)
         {
             // This bridge lets Map callers reach put(string, object). A key that is not a string
@@ -871,7 +871,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 
         // .NET serialization is routed through the Java-style serialization of this object, which
         // also carries the inner context.
-        [System.Security.SecurityCritical]
+        [global::System.Security.SecurityCritical]
         [HideFromJava]
         protected virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
