@@ -5,7 +5,7 @@ namespace com.ibm.msg.client.jms.admin
 	using JmsXAQueueConnectionImpl = com.ibm.msg.client.jms.@internal.JmsXAQueueConnectionImpl;
 	using JmsXATopicConnectionImpl = com.ibm.msg.client.jms.@internal.JmsXATopicConnectionImpl;
 	using JmsFactoryFactoryImpl = com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl;
-	using ProviderFactory = com.ibm.msg.client.provider.ProviderFactory;
+	using ProviderFactory = com.ibm.msg.client.provider.ProviderFactoryFactory;
 	using ProviderXAConnectionFactory = com.ibm.msg.client.provider.ProviderXAConnectionFactory;
 	using ProviderXAConnection = com.ibm.msg.client.provider.ProviderXAConnection;
 

@@ -8,7 +8,7 @@ namespace com.ibm.msg.client.jms.@internal
 	/// Implements the JmsSession interface.
 	/// </summary>
 	/// <seealso cref= com.ibm.msg.client.jms.JmsSession </seealso>
-	public partial class JmsSessionImpl : JmsPropertyContextImpl, JmsSession, java.io.Serializable, Runnable, javax.jms.Session
+	public partial class JmsSessionImpl : JmsPropertyContextImpl, JmsSession, java.io.Serializable.__Interface, Runnable, javax.jms.Session
 	{
 		/// <summary>
 		/// Constructs an object message.

@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 160, 133, 98, 162, 103, 226, 72, 135, 163, 135, 109, 108, 138, 142, 133, 162, 106, 162, 130, 133, 104, 105 })]
-		public static global::java.nio.ByteBuffer convUtf16Utf8Optimistic(string src, com.ibm.msg.client.wmq.common.@internal.WMQThreadLocalStorage tls)
+		public static global::java.nio.ByteBuffer convUtf16Utf8Optimistic(string src, com.ibm.msg.client.wmq.common.WMQThreadLocalStorage tls)
 		{
 			int srcIndex = 0;
 			int dstIndex = 0;
@@ -196,7 +196,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 122, 99, 194, 99, 175, 162, 141, 168, 99, 103, 181, 226, 69, 104, 135 })]
-		public static global::java.nio.ByteBuffer computeBytesFromTextUsingTls(string input, string cSet, com.ibm.msg.client.wmq.common.@internal.WMQThreadLocalStorage tls)
+		public static global::java.nio.ByteBuffer computeBytesFromTextUsingTls(string input, string cSet, com.ibm.msg.client.wmq.common.WMQThreadLocalStorage tls)
 		{
 			if (input == null)
 				return null;
