@@ -4,6 +4,7 @@ using javax.jms;
 using com.ibm.mq;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
+using Pint = com.ibm.mq.jmqi.handles.Pint;
 using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;

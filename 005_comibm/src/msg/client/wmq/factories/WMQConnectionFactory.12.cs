@@ -11,10 +11,6 @@ namespace com.ibm.msg.client.wmq.factories
     {
         #region Nested Types
         
-        [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
-        [global::IKVM.Attributes.SourceFileAttribute("WMQConnectionFactory.java")]
-        [global::IKVM.Attributes.InnerClassAttribute(null, global::IKVM.Attributes.Modifiers.Static)]
-        [global::System.Serializable()]
         internal sealed partial class WMQPortPropertyValidator : global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator
         {
             

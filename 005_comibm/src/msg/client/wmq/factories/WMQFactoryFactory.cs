@@ -4,6 +4,7 @@ using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq.common.@internal;
+using com.ibm.msg.client.wmq.factories.admin;
 
 namespace com.ibm.msg.client.wmq.factories
 {

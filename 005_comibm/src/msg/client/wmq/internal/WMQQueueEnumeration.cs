@@ -4,6 +4,7 @@ using com.ibm.mq;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
+using MQMD = com.ibm.mq.jmqi.MQMD;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq.common.@internal;

@@ -11,11 +11,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 {
 	public partial class WMQDestination : WMQPropertyContext, com.ibm.msg.client.provider.ProviderDestination, com.ibm.msg.client.jms.JmsPropertyContext, com.ibm.msg.client.jms.JmsReadablePropertyContext, java.io.Serializable.__Interface, java.util.Map
 	{
-		[Serializable]
-		[InnerClass((string)null, Modifiers.Static)]
-		[SourceFile("WMQDestination.java")]
-		[Modifiers(Modifiers.Super)]
-		internal sealed class WMQWildcardFormatPropertyValidator : WMQStandardValidators.WMQPropertyValidator
+		internal sealed partial class WMQWildcardFormatPropertyValidator : WMQStandardValidators.WMQPropertyValidator
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Throws(new string[] { "javax.jms.JMSException" })]
