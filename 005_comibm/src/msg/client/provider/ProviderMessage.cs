@@ -14,6 +14,7 @@ namespace com.ibm.msg.client.provider
     using java.lang;
     using java.util;
     using javax.jms;
+    using String = System.String;
 
     /**
      * <code>ProviderMessage</code> interface defines API a WebSphere MQ Classes

@@ -5,6 +5,7 @@ namespace com.ibm.msg.client.provider
     using java.lang;
     using java.util;
     using javax.jms;
+    using String = System.String;
 
     using com.ibm.msg.client.jms;
 

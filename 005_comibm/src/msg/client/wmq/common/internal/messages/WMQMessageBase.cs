@@ -75,6 +75,10 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		{
 		}
 
+		protected WMQMessageBase(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		// micro-parsing of the 'mcd' folders of RFH2 headers
 		internal static WMQMessage _parseMcdFolder(string mcdFolder, string fbClass, string forcedMessageClass)
 		{
