@@ -31,6 +31,11 @@ namespace com.ibm.msg.client.wmq.@internal
 
 		internal static bool assertionsDisabled;
 
+		internal WMQAsyncConsumerShadow(JmsPropertyContext jmsProps, WMQConsumerOwner owner, WMQDestination destination, string selector, bool nolocal, string subscriptionName) : base(jmsProps, owner, destination, selector, nolocal, subscriptionName)
+		{
+			delayedCloseLock = new object();
+		}
+
 		static WMQAsyncConsumerShadow()
 		{
 			assertionsDisabled = !ikvm.@internal.ClassLiteral<WMQAsyncConsumerShadow>.Value.desiredAssertionStatus();

@@ -330,7 +330,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 			}
 
-			protected internal override int computeQueueOpenOptions()
+			internal override int computeQueueOpenOptions()
 			{
 				if (Trace.isOn)
 				{

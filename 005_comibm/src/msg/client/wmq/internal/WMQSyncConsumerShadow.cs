@@ -19,6 +19,11 @@ namespace com.ibm.msg.client.wmq.@internal
 		public const string sccsid1 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQSyncConsumerShadow.java";
 		
 		private WMQSession session;
+
+		internal WMQSyncConsumerShadow(com.ibm.msg.client.jms.JmsPropertyContext jmsProps, WMQSession session, com.ibm.msg.client.wmq.common.@internal.WMQDestination destination, string selector, bool nolocal, string subscriptionName) : base(jmsProps, session, destination, selector, nolocal, subscriptionName)
+		{
+			this.session = session;
+		}
 		
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
