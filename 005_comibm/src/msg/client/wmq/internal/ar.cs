@@ -8,6 +8,13 @@ namespace com.ibm.msg.client.wmq.@internal
     {
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         internal global::com.ibm.msg.client.wmq.@internal.WMQSession session;
+        /// <summary>The id of the subscription whose message the reference names (null for a queue).</summary>
+        internal byte[] subId;
+        internal ar(global::com.ibm.msg.client.wmq.@internal.WMQSession session, global::com.ibm.msg.client.jms.JmsPropertyContext jmsProps, global::com.ibm.msg.client.wmq.@internal.WMQSession owner, global::com.ibm.msg.client.wmq.common.@internal.WMQDestination destination, string selector, bool nolocal, string subscriptionName, byte[] subId) : base(jmsProps, owner, destination, selector, nolocal, subscriptionName)
+        {
+            this.session = session;
+            this.subId = subId;
+        }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public static void InitializeClass()
