@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.jms
         
         public const string TRT_PROVIDER = "com.ibm.msg.client.tempore";
         
-        public static readonly string[] providerNames;
+        public static readonly string[] providerNames = new string[] { "", WMQ_PROVIDER, RTT_PROVIDER, WPM_PROVIDER, MQTT_PROVIDER, TRT_PROVIDER };
         
         /// <summary>
         /// -1 lies outside the 1 to 5 range of the named providers, and 0 is not assigned, so an
