@@ -363,7 +363,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 		}
 
-		public virtual string ffst(object sourceClass, string methodSignature, string probeID, HashMap data, string header)
+		public virtual string FormatFfst(object sourceClass, string methodSignature, string probeID, HashMap data, string header)
 		{
 			if (Trace.isOn)
 			{
