@@ -1,0 +1,11 @@
+// Stand-in for the Java class library (java.security.NoSuchAlgorithmException): members as the converted code calls them.
+namespace java.security
+{
+	public class NoSuchAlgorithmException : GeneralSecurityException
+	{
+		public NoSuchAlgorithmException() { }
+		public NoSuchAlgorithmException(string message) : base(message) { }
+		public NoSuchAlgorithmException(string message, System.Exception cause) : base(message, cause) { }
+		public NoSuchAlgorithmException(System.Exception cause) : base(cause) { }
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Java class library (javax.security.cert.CertificateException): members as the converted code calls them.
+namespace javax.security.cert
+{
+	public class CertificateException : java.lang.Exception
+	{
+		public CertificateException() { }
+		public CertificateException(string message) : base(message) { }
+	}
+}
