@@ -1,0 +1,19 @@
+// Stand-in for the Java class library (java.security.Security): the installed providers; the only one is the platform's (.NET) cryptography.
+namespace java.security
+{
+	public static class Security
+	{
+		private sealed class PlatformProvider : Provider
+		{
+			internal PlatformProvider() : base("SunJCE", 1.0, "System.Security.Cryptography of .NET " + System.Environment.Version) { }
+		}
+
+		private static readonly Provider platform = new PlatformProvider();
+		private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> props = new();
+
+		public static Provider getProvider(string name) => name == platform.getName() ? platform : null;
+		public static Provider[] getProviders() => new[] { platform };
+		public static string getProperty(string key) => props.TryGetValue(key, out var v) ? v : null;
+		public static void setProperty(string key, string datum) => props[key] = datum;
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Java class library (java.security.cert.CRL): members as the converted code calls them.
+namespace java.security.cert
+{
+	public abstract class CRL : java.lang.Object
+	{
+	}
+}

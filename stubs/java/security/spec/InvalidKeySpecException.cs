@@ -1,0 +1,10 @@
+// Stand-in for the Java class library (java.security.spec.InvalidKeySpecException): members as the converted code calls them.
+namespace java.security.spec
+{
+	public class InvalidKeySpecException : java.security.GeneralSecurityException
+	{
+		public InvalidKeySpecException() { }
+		public InvalidKeySpecException(string message) : base(message) { }
+		public InvalidKeySpecException(string message, System.Exception cause) : base(message, cause) { }
+	}
+}

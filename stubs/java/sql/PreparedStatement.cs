@@ -1,0 +1,7 @@
+// Stand-in for the Java class library (java.sql.PreparedStatement): members as the converted code calls them.
+namespace java.sql
+{
+	public interface PreparedStatement : Statement
+	{
+	}
+}

@@ -1,0 +1,31 @@
+// Stand-in for the Java class library (javax.crypto.SecretKeyFactory): secret keys from DES/DESede/raw key specs.
+namespace javax.crypto
+{
+	public class SecretKeyFactory : java.lang.Object
+	{
+		private readonly string algorithm;
+
+		private SecretKeyFactory(string algorithm) { this.algorithm = algorithm; }
+
+		public static SecretKeyFactory getInstance(string algorithm)
+		{
+			switch (algorithm?.ToUpperInvariant())
+			{
+				case "DES": case "DESEDE": case "TRIPLEDES": case "AES": return new SecretKeyFactory(algorithm);
+				default: throw new java.security.NoSuchAlgorithmException(algorithm + " SecretKeyFactory not available");
+			}
+		}
+
+		public static SecretKeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
+
+		public string getAlgorithm() => algorithm;
+
+		public SecretKey generateSecret(java.security.spec.KeySpec keySpec) => keySpec switch
+		{
+			javax.crypto.spec.DESKeySpec d => new javax.crypto.spec.SecretKeySpec(d.getKey(), algorithm),
+			javax.crypto.spec.DESedeKeySpec d => new javax.crypto.spec.SecretKeySpec(d.getKey(), algorithm),
+			javax.crypto.spec.SecretKeySpec s => s,
+			_ => throw new java.security.spec.InvalidKeySpecException("Inappropriate key specification")
+		};
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Java class library (javax.sql.XAConnection): members as the converted code calls them.
+namespace javax.sql
+{
+	public interface XAConnection : PooledConnection
+	{
+	}
+}
