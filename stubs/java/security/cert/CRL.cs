@@ -3,5 +3,11 @@ namespace java.security.cert
 {
 	public abstract class CRL : java.lang.Object
 	{
+		private readonly string type;
+
+		protected CRL(string type) { this.type = type; }
+
+		public string getType() => type;
+		public abstract bool isRevoked(Certificate cert);
 	}
 }

@@ -3,5 +3,6 @@ namespace java.security.cert
 {
 	public interface CRLSelector
 	{
+		bool match(CRL crl);
 	}
 }
