@@ -143,7 +143,7 @@ namespace java.net
 				if (closed) return;
 				closed = true;
 			}
-			try { ioStream()?.Dispose(); } catch (System.Exception) { }
+			try { stream?.Dispose(); } catch (System.Exception) { }
 			try { sock?.Dispose(); } catch (System.Exception) { }
 		}
 

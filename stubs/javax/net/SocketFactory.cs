@@ -3,5 +3,20 @@ namespace javax.net
 {
 	public abstract class SocketFactory : java.lang.Object
 	{
+		private sealed class PlainSocketFactory : SocketFactory
+		{
+			public override java.net.Socket createSocket(string host, int port) => new java.net.Socket(host, port);
+			public override java.net.Socket createSocket(java.net.InetAddress host, int port) => new java.net.Socket(host, port);
+		}
+
+		private static SocketFactory plain;
+
+		protected SocketFactory() { }
+
+		public static SocketFactory getDefault() => plain ??= new PlainSocketFactory();
+
+		public virtual java.net.Socket createSocket() => new java.net.Socket();
+		public abstract java.net.Socket createSocket(string host, int port);
+		public abstract java.net.Socket createSocket(java.net.InetAddress host, int port);
 	}
 }

@@ -1,0 +1,16 @@
+// Stand-in for the Java class library (javax.net.ssl.SSLSession): members as the converted code calls them.
+namespace javax.net.ssl
+{
+	public interface SSLSession
+	{
+		string getCipherSuite();
+		string getProtocol();
+		string getPeerHost();
+		int getPeerPort();
+		java.security.cert.Certificate[] getPeerCertificates();
+		javax.security.cert.X509Certificate[] getPeerCertificateChain();
+		java.security.cert.Certificate[] getLocalCertificates();
+		bool isValid();
+		void invalidate();
+	}
+}
