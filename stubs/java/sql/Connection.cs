@@ -3,5 +3,13 @@ namespace java.sql
 {
 	public interface Connection
 	{
+		Statement createStatement();
+		PreparedStatement prepareStatement(string sql);
+		void setAutoCommit(bool autoCommit);
+		void setTransactionIsolation(int level);
+		void commit();
+		void rollback();
+		void close();
+		DatabaseMetaData getMetaData();
 	}
 }

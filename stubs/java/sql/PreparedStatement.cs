@@ -3,5 +3,9 @@ namespace java.sql
 {
 	public interface PreparedStatement : Statement
 	{
+		ResultSet executeQuery();
+		int executeUpdate();
+		void setString(int parameterIndex, string x);
+		void setLong(int parameterIndex, long x);
 	}
 }

@@ -3,5 +3,9 @@ namespace java.sql
 {
 	public interface ResultSet
 	{
+		bool next();
+		string getString(string columnLabel);
+		long getLong(string columnLabel);
+		void close();
 	}
 }

@@ -3,9 +3,26 @@ namespace java.sql
 {
 	public class SQLException : java.lang.Exception
 	{
+		private readonly string sqlState;
+		private readonly int vendorCode;
+		private SQLException next;
+
 		public SQLException() { }
-		public SQLException(string message) : base(message) { }
-		public SQLException(string message, System.Exception cause) : base(message, cause) { }
+		public SQLException(string reason) : base(reason) { }
+		public SQLException(string reason, string sqlState) : base(reason) { this.sqlState = sqlState; }
+		public SQLException(string reason, string sqlState, int vendorCode) : base(reason) { this.sqlState = sqlState; this.vendorCode = vendorCode; }
+		public SQLException(string reason, System.Exception cause) : base(reason, cause) { }
 		public SQLException(System.Exception cause) : base(cause) { }
+
+		public virtual string getSQLState() => sqlState;
+		public virtual int getErrorCode() => vendorCode;
+		public virtual SQLException getNextException() => next;
+
+		public virtual void setNextException(SQLException ex)
+		{
+			var cur = this;
+			while (cur.next != null) cur = cur.next;
+			cur.next = ex;
+		}
 	}
 }

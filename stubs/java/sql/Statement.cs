@@ -3,5 +3,7 @@ namespace java.sql
 {
 	public interface Statement
 	{
+		bool execute(string sql);
+		void close();
 	}
 }

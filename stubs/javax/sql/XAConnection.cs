@@ -3,5 +3,6 @@ namespace javax.sql
 {
 	public interface XAConnection : PooledConnection
 	{
+		javax.transaction.xa.XAResource getXAResource();
 	}
 }

@@ -3,5 +3,7 @@ namespace javax.sql
 {
 	public interface XADataSource
 	{
+		XAConnection getXAConnection();
+		XAConnection getXAConnection(string user, string password);
 	}
 }
