@@ -77,6 +77,18 @@ namespace java.io
 
 		private static string Str(object o) => o == null ? "null" : java.lang.Object.instancehelper_toString(o);
 
+		public virtual PrintStream append(java.lang.CharSequence csq)
+		{
+			print(csq.ToObject() == null ? "null" : java.lang.Object.instancehelper_toString(csq.ToObject()));
+			return this;
+		}
+
+		public virtual PrintStream append(char c)
+		{
+			print(c);
+			return this;
+		}
+
 		public virtual void print(string s) => Text(s ?? "null", false);
 		public virtual void print(object o) => Text(Str(o), false);
 		public virtual void print(char c) => Text(c.ToString(), false);

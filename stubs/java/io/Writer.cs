@@ -23,9 +23,9 @@ namespace java.io
 			return this;
 		}
 
-		public virtual Writer append(string s)
+		public virtual Writer append(java.lang.CharSequence csq)
 		{
-			write(s ?? "null");
+			write(csq.ToObject() == null ? "null" : java.lang.Object.instancehelper_toString(csq.ToObject()));
 			return this;
 		}
 	}

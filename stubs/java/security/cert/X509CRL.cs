@@ -32,7 +32,7 @@ namespace java.security.cert
 			}
 
 			public override byte[] getEncoded() => (byte[])der.Clone();
-			public override java.security.Principal getIssuerDN() => new javax.security.auth.x500.X500Principal(p.issuer);
+			public override java.security.Principal getIssuerDN() => new X509Certificate.DN(p.issuer);
 			public override javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(p.issuer);
 			public override java.util.Date getThisUpdate() => new java.util.Date(p.thisUpdate.ToUnixTimeMilliseconds());
 			public override java.util.Date getNextUpdate() => p.nextUpdate is System.DateTimeOffset n ? new java.util.Date(n.ToUnixTimeMilliseconds()) : null;

@@ -12,7 +12,7 @@ namespace javax.security.auth.x500
 		public X500Principal(string name)
 		{
 			if (name == null) throw new java.lang.NullPointerException("provided null name");
-			try { dn = new X500DistinguishedName(name, X500DistinguishedNameFlags.UseCommas); }
+			try { dn = new X500DistinguishedName(name); }
 			catch (System.Security.Cryptography.CryptographicException e) { throw new java.lang.IllegalArgumentException("improperly specified input name: " + name, e); }
 		}
 
@@ -40,7 +40,7 @@ namespace javax.security.auth.x500
 					parts.Add(new X500DistinguishedName(w.Encode()).Name);
 					continue;
 				}
-				parts.Add(Key(oid) + "=" + Escape(format == CANONICAL ? value.Trim().ToLowerInvariant() : value));
+				parts.Add(format == CANONICAL ? Key(oid).ToLowerInvariant() + "=" + Escape(value.Trim().ToLowerInvariant()) : Key(oid) + "=" + Escape(value));
 			}
 			switch (format)
 			{
