@@ -161,9 +161,10 @@ namespace java.io
 				case O.TC_ENUM:
 				{
 					var t = ReadClass();
+					if (t.IsEnum) return src.readByte() == 0 ? System.Enum.ToObject(t, src.readLong()) : throw new StreamCorruptedException("invalid enum data");
 					int slot = Assign(null);
-					object e = src.readByte() == 0 ? System.Enum.ToObject(t, src.readLong()) : ObjectStreamClass.JavaEnumConstant(t, src.readUTF());
-					return handles[slot] = e;
+					src.readByte();
+					return handles[slot] = ObjectStreamClass.JavaEnumConstant(t, src.readUTF());
 				}
 				case O.TC_ARRAY: return ReadArray();
 				case O.TC_OBJECT: return ReadOrdinaryObject();
@@ -244,10 +245,10 @@ namespace java.io
 		private object ReadOrdinaryObject()
 		{
 			var type = ReadClass();
-			bool system = ObjectStreamClass.IsSystemType(type);
+			bool system = ObjectStreamClass.IsForeignType(type);
 			if (!system && type != typeof(object) && !ObjectStreamClass.IsSerializableClass(type)) throw new InvalidClassException(ObjectStreamClass.JavaName(type), "class invalid for deserialization");
 			object obj = type == typeof(object) ? new object() : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-			int slot = Assign(obj);
+			int slot = type.IsValueType ? -1 : Assign(obj); // boxed structs are values, without handles
 			byte mode = src.readByte();
 			if (mode == O.MODE_ISERIALIZABLE)
 			{
@@ -270,7 +271,11 @@ namespace java.io
 							SetField(fi, obj, entry.Value);
 				}
 				if (obj is System.Runtime.Serialization.IDeserializationCallback cb) callbacks.Add(cb);
-				if (obj is System.Runtime.Serialization.IObjectReference r) handles[slot] = obj = r.GetRealObject(new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All));
+				if (obj is System.Runtime.Serialization.IObjectReference r)
+				{
+					obj = r.GetRealObject(new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All));
+					if (slot >= 0) handles[slot] = obj;
+				}
 				return obj;
 			}
 			if (mode != O.MODE_FIELDS) throw new StreamCorruptedException("invalid object mode: " + mode);
@@ -306,7 +311,7 @@ namespace java.io
 			if (resolve != null && !system)
 			{
 				obj = ObjectStreamClass.Invoke(resolve, obj);
-				handles[slot] = obj;
+				if (slot >= 0) handles[slot] = obj;
 			}
 			return obj;
 		}

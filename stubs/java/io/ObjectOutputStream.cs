@@ -254,7 +254,7 @@ namespace java.io
 
 		private void WriteOrdinaryObject(object obj, System.Type type)
 		{
-			bool system = ObjectStreamClass.IsSystemType(type);
+			bool system = ObjectStreamClass.IsForeignType(type);
 			if (!system && type != typeof(object) && !ObjectStreamClass.IsSerializableClass(type)) throw new NotSerializableException(ObjectStreamClass.JavaName(type));
 			if (system && obj is System.Runtime.Serialization.ISerializable ser && type.IsSerializable && !(obj is System.Exception))
 			{

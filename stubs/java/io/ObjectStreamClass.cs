@@ -52,11 +52,16 @@ namespace java.io
 			return t.IsGenericType || t.Namespace == null || t.Namespace == "System" || t.Namespace.StartsWith("System.") || t.Namespace.StartsWith("Microsoft.");
 		}
 
-		/// <summary>The serializable classes of t from the top-most down; for system types every class up to System.Object.</summary>
+		/// <summary>Types outside Java's rules: system types, and helper types of the stand-ins that are not Java classes
+		/// (not java.lang.Object, not Serializable, not throwables); their objects are written field by field.</summary>
+		internal static bool IsForeignType(System.Type t) =>
+			IsSystemType(t) || (!typeof(java.lang.Object).IsAssignableFrom(t) && !typeof(System.Exception).IsAssignableFrom(t) && !IsSerializableClass(t) && t != typeof(object));
+
+		/// <summary>The serializable classes of t from the top-most down; for foreign types every class up to System.Object.</summary>
 		internal static Level[] LevelsOf(System.Type t) => levelsByType.GetOrAdd(t, type =>
 		{
 			var list = new System.Collections.Generic.List<Level>();
-			bool system = IsSystemType(type);
+			bool system = IsForeignType(type);
 			for (var c = type; c != null && c != typeof(object) && c != typeof(java.lang.Object); c = c.BaseType)
 			{
 				if (!system && c != typeof(System.Exception) && !IsSerializableClass(c)) break;
@@ -145,12 +150,13 @@ namespace java.io
 		private static string Descriptor(System.Type t)
 		{
 			if (t.IsArray) return "[" + Descriptor(t.GetElementType());
-			if (t.IsPrimitive) return ObjectStreamField.TypeCodeOf(System.Activator.CreateInstance(t)).ToString();
+			if (t == typeof(bool) || t == typeof(byte) || t == typeof(char) || t == typeof(short) || t == typeof(int) || t == typeof(long) || t == typeof(float) || t == typeof(double))
+				return ObjectStreamField.TypeCodeOf(System.Activator.CreateInstance(t)).ToString();
 			return "L" + JavaName(t) + ";";
 		}
 
 		private static string PrimitiveName(System.Type t) =>
-			t == typeof(bool) ? "boolean" : t == typeof(byte) || t == typeof(sbyte) ? "byte" : t == typeof(char) ? "char" : t == typeof(short) ? "short"
+			t == typeof(bool) ? "boolean" : t == typeof(byte) ? "byte" : t == typeof(char) ? "char" : t == typeof(short) ? "short"
 			: t == typeof(int) ? "int" : t == typeof(long) ? "long" : t == typeof(float) ? "float" : t == typeof(double) ? "double" : t.FullName;
 
 		/// <summary>The .NET type of a Java class name (the reverse of JavaName), searching the loaded assemblies.</summary>
