@@ -24,6 +24,18 @@ namespace java.io
 
 		public File(File parent, string child) : this(parent?.path, child) { }
 
+		/// <summary>The file of an absolute file: URI, as Java demands it.</summary>
+		public File(java.net.URI uri)
+		{
+			if (!"file".Equals(uri.getScheme(), System.StringComparison.OrdinalIgnoreCase)) throw new java.lang.IllegalArgumentException("URI scheme is not \"file\"");
+			if (uri.getAuthority() != null) throw new java.lang.IllegalArgumentException("URI has an authority component");
+			string p = uri.getPath();
+			if (p.Length == 0) throw new java.lang.IllegalArgumentException("URI path component is empty");
+			if (!p.StartsWith("/")) throw new java.lang.IllegalArgumentException("URI is not hierarchical");
+			if (System.IO.Path.DirectorySeparatorChar == '\\' && p.Length > 2 && p[2] == ':') p = p.Substring(1);
+			path = Normalize(p);
+		}
+
 		private static string Normalize(string p)
 		{
 			p = p.Replace(System.IO.Path.AltDirectorySeparatorChar, separatorChar);
@@ -46,7 +58,6 @@ namespace java.io
 		}
 
 		public virtual File getParentFile() => getParent() is string p ? new File(p) : null;
-		public virtual bool isAbsolute() => System.IO.Path.IsPathRooted(path) && (separatorChar == '/' || path.Length > 2);
 		public virtual string getAbsolutePath() => System.IO.Path.GetFullPath(path.Length == 0 ? "." : path);
 		public virtual File getAbsoluteFile() => new File(getAbsolutePath());
 
@@ -56,19 +67,16 @@ namespace java.io
 			catch (System.Exception e) { throw new IOException(e.Message, e); }
 		}
 
-		public virtual File getCanonicalFile() => new File(getCanonicalPath());
 		public virtual bool exists() => System.IO.File.Exists(path) || System.IO.Directory.Exists(path);
 		public virtual bool isDirectory() => System.IO.Directory.Exists(path);
-		public virtual bool isFile() => System.IO.File.Exists(path);
-		public virtual bool canRead() => exists();
 
 		public virtual bool canWrite()
 		{
 			if (isDirectory()) return (new System.IO.DirectoryInfo(path).Attributes & System.IO.FileAttributes.ReadOnly) == 0;
-			return isFile() && !new System.IO.FileInfo(path).IsReadOnly;
+			return System.IO.File.Exists(path) && !new System.IO.FileInfo(path).IsReadOnly;
 		}
 
-		public virtual long length() => isFile() ? new System.IO.FileInfo(path).Length : 0L;
+		public virtual long length() => System.IO.File.Exists(path) ? new System.IO.FileInfo(path).Length : 0L;
 
 		public virtual long lastModified() =>
 			exists() ? new System.DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0L;
@@ -78,7 +86,7 @@ namespace java.io
 			try
 			{
 				if (isDirectory()) System.IO.Directory.Delete(path);
-				else if (isFile()) System.IO.File.Delete(path);
+				else if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
 				else return false;
 				return true;
 			}
@@ -96,27 +104,10 @@ namespace java.io
 			catch (System.Exception e) { throw new IOException(e.Message, e); }
 		}
 
-		public virtual bool mkdir()
-		{
-			if (exists() || getParentFile() is File p && !p.isDirectory()) return false;
-			try { System.IO.Directory.CreateDirectory(path); return true; } catch (System.Exception) { return false; }
-		}
-
 		public virtual bool mkdirs()
 		{
 			if (exists()) return false;
 			try { System.IO.Directory.CreateDirectory(path); return true; } catch (System.Exception) { return false; }
-		}
-
-		public virtual bool renameTo(File dest)
-		{
-			try
-			{
-				if (isDirectory()) System.IO.Directory.Move(path, dest.path);
-				else System.IO.File.Move(path, dest.path);
-				return true;
-			}
-			catch (System.Exception) { return false; }
 		}
 
 		public virtual string[] list()

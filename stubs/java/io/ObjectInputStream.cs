@@ -54,8 +54,6 @@ namespace java.io
 			}
 		}
 
-		public virtual object readUnshared() => readObject();
-
 		public virtual void defaultReadObject()
 		{
 			var f = Current;

@@ -37,7 +37,6 @@ namespace java.io
 		protected ObjectOutputStream() { }
 
 		public void writeObject(object obj) => WriteValue(obj);
-		public virtual void writeUnshared(object obj) => WriteValue(obj);
 
 		public virtual void reset()
 		{

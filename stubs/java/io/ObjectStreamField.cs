@@ -5,24 +5,18 @@ namespace java.io
 	{
 		private readonly string name;
 		private readonly java.lang.Class type;
-		private readonly bool unshared;
 		private readonly char typeCode;
 
-		public ObjectStreamField(string name, java.lang.Class type) : this(name, type, false) { }
-
-		public ObjectStreamField(string name, java.lang.Class type, bool unshared)
+		public ObjectStreamField(string name, java.lang.Class type)
 		{
 			this.name = name ?? throw new java.lang.NullPointerException();
 			this.type = type;
-			this.unshared = unshared;
 			typeCode = TypeCodeOf(type?.getName());
 		}
 
 		public virtual string getName() => name;
 		public virtual java.lang.Class getType() => type;
 		public virtual char getTypeCode() => typeCode;
-		public virtual bool isPrimitive() => typeCode != 'L' && typeCode != '[';
-		public virtual bool isUnshared() => unshared;
 		public override string toString() => typeCode + " " + name;
 
 		/// <summary>Java's type code of a field type by its Java class name (or .NET name): Z B C S I J F D for primitives, [ for arrays, L for objects.</summary>

@@ -18,23 +18,13 @@ namespace java.net
 			this.port = port;
 		}
 
-		public DatagramPacket(byte[] buf, int length, SocketAddress address) : this(buf, 0, length) { setSocketAddress(address); }
-
 		public byte[] getData() => buf;
 		public int getOffset() => offset;
 		public int getLength() => length;
 		public InetAddress getAddress() => address;
 		public int getPort() => port;
-		public SocketAddress getSocketAddress() => new InetSocketAddress(address, port);
 		public void setAddress(InetAddress a) => address = a;
 		public void setPort(int p) => port = p;
-
-		public void setSocketAddress(SocketAddress a)
-		{
-			var isa = (InetSocketAddress)a;
-			address = isa.getAddress();
-			port = isa.getPort();
-		}
 
 		public void setData(byte[] data) => setData(data, 0, data.Length);
 

@@ -42,7 +42,6 @@ namespace java.net
 		}
 
 		public virtual void setSoTimeout(int timeout) => sock.ReceiveTimeout = timeout;
-		public virtual int getSoTimeout() => sock.ReceiveTimeout;
 		public virtual int getLocalPort() => closed ? -1 : ((System.Net.IPEndPoint)sock.LocalEndPoint).Port;
 		public virtual bool isClosed() => closed;
 

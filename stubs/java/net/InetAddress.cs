@@ -20,7 +20,7 @@ namespace java.net
 
 		public static InetAddress getByName(string host) => getAllByName(host)[0];
 
-		public static InetAddress[] getAllByName(string host)
+		private static InetAddress[] getAllByName(string host)
 		{
 			if (string.IsNullOrEmpty(host)) return new[] { getLoopbackAddress() };
 			string h = host.StartsWith("[") && host.EndsWith("]") ? host.Substring(1, host.Length - 2) : host;
@@ -43,14 +43,6 @@ namespace java.net
 			}
 		}
 
-		public static InetAddress getByAddress(byte[] addr) => getByAddress(null, addr);
-
-		public static InetAddress getByAddress(string host, byte[] addr)
-		{
-			if (addr == null || (addr.Length != 4 && addr.Length != 16)) throw new UnknownHostException("addr is of illegal length");
-			return of(new System.Net.IPAddress(addr), host);
-		}
-
 		public static InetAddress getLocalHost()
 		{
 			string name = System.Net.Dns.GetHostName();
@@ -58,7 +50,7 @@ namespace java.net
 			catch (UnknownHostException) { return of(System.Net.IPAddress.Loopback, name); }
 		}
 
-		public static InetAddress getLoopbackAddress() => of(System.Net.IPAddress.Loopback, "localhost");
+		private static InetAddress getLoopbackAddress() => of(System.Net.IPAddress.Loopback, "localhost");
 
 		public virtual string getHostAddress() => ip.ToString();
 
@@ -72,17 +64,7 @@ namespace java.net
 			return hostName;
 		}
 
-		public virtual string getCanonicalHostName()
-		{
-			try { return System.Net.Dns.GetHostEntry(ip).HostName; }
-			catch (System.Exception) { return ip.ToString(); }
-		}
-
 		public virtual byte[] getAddress() => ip.GetAddressBytes();
-		public virtual bool isLoopbackAddress() => System.Net.IPAddress.IsLoopback(ip);
-		public virtual bool isAnyLocalAddress() => ip.Equals(System.Net.IPAddress.Any) || ip.Equals(System.Net.IPAddress.IPv6Any);
-		public virtual bool isMulticastAddress() => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetworkV6 ? ip.IsIPv6Multicast : (ip.GetAddressBytes()[0] & 0xF0) == 0xE0;
-		public virtual bool isLinkLocalAddress() => ip.IsIPv6LinkLocal || (ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork && ip.GetAddressBytes()[0] == 169 && ip.GetAddressBytes()[1] == 254);
 		public override bool equals(object obj) => obj is InetAddress a && a.ip.Equals(ip);
 		public override int hashCode() => ip.GetHashCode();
 		public override string toString() => (hostName ?? "") + "/" + ip;

@@ -24,21 +24,12 @@ namespace java.net
 			catch (UnknownHostException) { addr = null; }
 		}
 
-		private InetSocketAddress(string hostname, int port, bool unresolved)
-		{
-			this.hostname = hostname;
-			this.port = CheckPort(port);
-		}
-
-		public static InetSocketAddress createUnresolved(string host, int port) => new InetSocketAddress(host ?? throw new java.lang.IllegalArgumentException("hostname can't be null"), port, true);
-
 		private static int CheckPort(int port) => port < 0 || port > 0xFFFF ? throw new java.lang.IllegalArgumentException("port out of range:" + port) : port;
 
 		public int getPort() => port;
 		public InetAddress getAddress() => addr;
 		public string getHostName() => hostname ?? addr?.getHostName();
-		public string getHostString() => hostname ?? addr?.getHostAddress();
-		public bool isUnresolved() => addr == null;
+		internal bool isUnresolved() => addr == null;
 
 		internal System.Net.IPEndPoint endPoint() =>
 			addr == null ? throw new UnknownHostException(hostname) : new System.Net.IPEndPoint(addr.ip, port);

@@ -61,13 +61,9 @@ namespace java.net
 		}
 
 		public virtual bool isClosed() => closed;
-		public virtual bool isBound() => sock != null;
 		public virtual void setSoTimeout(int timeout) => soTimeout = timeout >= 0 ? timeout : throw new java.lang.IllegalArgumentException("timeout can't be negative");
-		public virtual int getSoTimeout() => soTimeout;
 		public virtual int getLocalPort() => (sock?.LocalEndPoint as System.Net.IPEndPoint)?.Port ?? -1;
 		public virtual InetAddress getInetAddress() => sock?.LocalEndPoint is System.Net.IPEndPoint ep ? InetAddress.of(ep.Address) : null;
-		public virtual SocketAddress getLocalSocketAddress() => sock?.LocalEndPoint is System.Net.IPEndPoint ep ? new InetSocketAddress(InetAddress.of(ep.Address), ep.Port) : null;
-		public virtual void setReuseAddress(bool on) { }
 		public override string toString() => sock == null ? "ServerSocket[unbound]" : "ServerSocket[addr=" + getInetAddress() + ",localport=" + getLocalPort() + "]";
 	}
 }

@@ -10,7 +10,7 @@ namespace java.net
 		private java.io.InputStream input;
 		private java.io.OutputStream output;
 		private bool closed, tcpNoDelay, keepAlive, shutIn, shutOut;
-		private int soTimeout, rcvBuf, sndBuf, linger = -1;
+		private int soTimeout;
 
 		public Socket() { }
 
@@ -50,9 +50,6 @@ namespace java.net
 				sock.NoDelay = tcpNoDelay;
 				sock.SetSocketOption(NS.SocketOptionLevel.Socket, NS.SocketOptionName.KeepAlive, keepAlive);
 				sock.ReceiveTimeout = soTimeout;
-				if (rcvBuf > 0) sock.ReceiveBufferSize = rcvBuf;
-				if (sndBuf > 0) sock.SendBufferSize = sndBuf;
-				if (linger >= 0) sock.LingerState = new NS.LingerOption(true, linger);
 			}
 			return sock;
 		}
@@ -149,9 +146,6 @@ namespace java.net
 
 		public virtual bool isClosed() => closed;
 		public virtual bool isConnected() => sock != null && stream != null;
-		public virtual bool isBound() => sock?.LocalEndPoint != null;
-		public virtual bool isInputShutdown() => shutIn;
-		public virtual bool isOutputShutdown() => shutOut;
 
 		public virtual void shutdownInput()
 		{
@@ -177,9 +171,7 @@ namespace java.net
 		}
 
 		public virtual void setTcpNoDelay(bool on) { tcpNoDelay = on; Option(s => s.NoDelay = on); }
-		public virtual bool getTcpNoDelay() => sock?.NoDelay ?? tcpNoDelay;
 		public virtual void setKeepAlive(bool on) { keepAlive = on; Option(s => s.SetSocketOption(NS.SocketOptionLevel.Socket, NS.SocketOptionName.KeepAlive, on)); }
-		public virtual bool getKeepAlive() => keepAlive;
 
 		public virtual void setSoTimeout(int timeout)
 		{
@@ -188,19 +180,6 @@ namespace java.net
 			Option(s => s.ReceiveTimeout = timeout);
 		}
 
-		public virtual int getSoTimeout() => soTimeout;
-		public virtual void setReceiveBufferSize(int size) { rcvBuf = size; Option(s => s.ReceiveBufferSize = size); }
-		public virtual int getReceiveBufferSize() => sock?.ReceiveBufferSize ?? rcvBuf;
-		public virtual void setSendBufferSize(int size) { sndBuf = size; Option(s => s.SendBufferSize = size); }
-		public virtual int getSendBufferSize() => sock?.SendBufferSize ?? sndBuf;
-
-		public virtual void setSoLinger(bool on, int seconds)
-		{
-			linger = on ? seconds : -1;
-			Option(s => s.LingerState = new NS.LingerOption(on, on ? seconds : 0));
-		}
-
-		public virtual int getSoLinger() => linger;
 
 		private System.Net.IPEndPoint Remote => isConnected() ? sock.RemoteEndPoint as System.Net.IPEndPoint : null;
 		private System.Net.IPEndPoint Local => sock?.LocalEndPoint as System.Net.IPEndPoint;
@@ -209,8 +188,6 @@ namespace java.net
 		public virtual int getPort() => Remote?.Port ?? 0;
 		public virtual InetAddress getLocalAddress() => Local is { } l ? InetAddress.of(l.Address) : InetAddress.of(System.Net.IPAddress.Any);
 		public virtual int getLocalPort() => Local?.Port ?? -1;
-		public virtual SocketAddress getRemoteSocketAddress() => Remote is { } r ? new InetSocketAddress(InetAddress.of(r.Address), r.Port) : null;
-		public virtual SocketAddress getLocalSocketAddress() => Local is { } l ? new InetSocketAddress(InetAddress.of(l.Address), l.Port) : null;
 
 		public override string toString() =>
 			isConnected() ? "Socket[addr=" + getInetAddress() + ",port=" + getPort() + ",localport=" + getLocalPort() + "]" : "Socket[unconnected]";

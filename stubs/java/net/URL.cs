@@ -63,15 +63,11 @@ namespace java.net
 
 		public URL(string protocol, string host, string file) : this(protocol, host, -1, file) { }
 
-		public string getProtocol() => protocol;
 		public string getHost() => host;
 		public int getPort() => port;
-		public int getDefaultPort() => defaultPorts[protocol];
 		public string getFile() => file;
-		public string getRef() => @ref;
 		public string getPath() => file.IndexOf('?') is int q && q >= 0 ? file.Substring(0, q) : file;
 		public string getQuery() => file.IndexOf('?') is int q && q >= 0 ? file.Substring(q + 1) : null;
-		public string getAuthority() => host.Length == 0 ? null : port >= 0 ? host + ":" + port : host;
 
 		public string toExternalForm()
 		{

@@ -21,7 +21,6 @@ namespace java.nio
 			return new ByteBuffer(-1, 0, capacity, capacity, new byte[capacity], 0, false);
 		}
 
-		public static ByteBuffer allocateDirect(int capacity) => allocate(capacity);
 		public static ByteBuffer wrap(byte[] array) => wrap(array, 0, array.Length);
 
 		public static ByteBuffer wrap(byte[] array, int offset, int length)
@@ -30,9 +29,7 @@ namespace java.nio
 			return new ByteBuffer(-1, offset, offset + length, array.Length, array, 0, false);
 		}
 
-		public virtual ByteBuffer slice() => new ByteBuffer(-1, 0, remaining(), remaining(), hb, offset + position(), readOnly) { bigEndian = true };
 		public virtual ByteBuffer duplicate() => new ByteBuffer(markValue(), position(), limit(), capacity(), hb, offset, readOnly) { bigEndian = bigEndian };
-		public virtual ByteBuffer asReadOnlyBuffer() => new ByteBuffer(markValue(), position(), limit(), capacity(), hb, offset, true) { bigEndian = bigEndian };
 
 		public override bool isReadOnly() => readOnly;
 		public override bool hasArray() => !readOnly;
@@ -110,16 +107,6 @@ namespace java.nio
 			int n = src.remaining();
 			if (n > remaining()) throw new BufferOverflowException();
 			System.Array.Copy(src.hb, src.offset + src.nextGetIndex(n), hb, offset + nextPutIndex(n), n);
-			return this;
-		}
-
-		public virtual ByteBuffer compact()
-		{
-			if (readOnly) throw new ReadOnlyBufferException();
-			int n = remaining();
-			System.Array.Copy(hb, offset + position(), hb, offset, n);
-			base.limit(capacity());
-			base.position(n);
 			return this;
 		}
 

@@ -30,7 +30,6 @@ namespace java.nio
 
 		public static CharBuffer wrap(string s) => new CharBuffer(-1, 0, s.Length, s.Length, s.ToCharArray(), 0, true);
 
-		public virtual CharBuffer slice() => new CharBuffer(-1, 0, remaining(), remaining(), hb, offset + position(), readOnly);
 		public virtual CharBuffer duplicate() => new CharBuffer(markValue(), position(), limit(), capacity(), hb, offset, readOnly);
 
 		public override bool isReadOnly() => readOnly;
@@ -90,16 +89,6 @@ namespace java.nio
 		}
 
 		public CharBuffer put(string src) => put(src.ToCharArray(), 0, src.Length);
-
-		public virtual CharBuffer compact()
-		{
-			if (readOnly) throw new ReadOnlyBufferException();
-			int n = remaining();
-			System.Array.Copy(hb, offset + position(), hb, offset, n);
-			base.limit(capacity());
-			base.position(n);
-			return this;
-		}
 
 		public int length() => remaining();
 		public char charAt(int index) => get(position() + checkIndex(index));

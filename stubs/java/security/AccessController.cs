@@ -21,7 +21,5 @@ namespace java.security
 		}
 
 		public static AccessControlContext getContext() => new AccessControlContext();
-
-		public static void checkPermission(object perm) { }
 	}
 }

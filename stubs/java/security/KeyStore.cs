@@ -27,7 +27,6 @@ namespace java.security
 
 		public static KeyStore getInstance(string type, string provider) => getInstance(type);
 		public static KeyStore getInstance(string type, Provider provider) => getInstance(type);
-		public static string getDefaultType() => "pkcs12";
 
 		public string getType() => type;
 		public Provider getProvider() => provider;

@@ -30,8 +30,6 @@ namespace java.nio.charset
 			return cs;
 		}
 
-		public static bool isSupported(string charsetName) => charsetName != null && (cache.ContainsKey(charsetName) || Lookup(charsetName) != null);
-
 		public static Charset defaultCharset() => forName("UTF-8");
 
 		/// <summary>The .NET encoding for a Java charset name, as String.getBytes(String), new String(byte[], String) and the readers/writers use it: unknown names throw UnsupportedEncodingException.</summary>
@@ -45,7 +43,6 @@ namespace java.nio.charset
 		}
 
 		public virtual string name() => canonicalName;
-		public virtual string displayName() => canonicalName;
 		public virtual CharsetDecoder newDecoder() => new CharsetDecoder(this);
 		public virtual CharsetEncoder newEncoder() => new CharsetEncoder(this);
 		public override string toString() => canonicalName;

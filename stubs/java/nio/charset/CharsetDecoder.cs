@@ -12,18 +12,6 @@ namespace java.nio.charset
 		internal CharsetDecoder(Charset cs) { this.cs = cs; }
 
 		public Charset charset() => cs;
-		public string replacement() => replacementChars;
-		public CodingErrorAction malformedInputAction() => malformedAction;
-		public CodingErrorAction unmappableCharacterAction() => unmappableAction;
-		public float averageCharsPerByte() => 1.0f;
-		public float maxCharsPerByte() => cs.encoding.GetMaxCharCount(1);
-
-		public CharsetDecoder onMalformedInput(CodingErrorAction action)
-		{
-			malformedAction = action ?? throw new java.lang.IllegalArgumentException("Null action");
-			decoder = null;
-			return this;
-		}
 
 		public CharsetDecoder onUnmappableCharacter(CodingErrorAction action)
 		{

@@ -4,7 +4,6 @@ namespace java.nio.charset
 	public class CharsetEncoder : java.lang.Object
 	{
 		private readonly Charset cs;
-		private CodingErrorAction malformedAction = CodingErrorAction.REPORT;
 		private CodingErrorAction unmappableAction = CodingErrorAction.REPORT;
 		private byte[] replacementBytes;
 		private System.Text.Encoder encoder;
@@ -16,18 +15,6 @@ namespace java.nio.charset
 		}
 
 		public Charset charset() => cs;
-		public byte[] replacement() => replacementBytes;
-		public CodingErrorAction malformedInputAction() => malformedAction;
-		public CodingErrorAction unmappableCharacterAction() => unmappableAction;
-		public float averageBytesPerChar() => cs.encoding.IsSingleByte ? 1.0f : 2.0f;
-		public float maxBytesPerChar() => cs.encoding.GetMaxByteCount(1);
-
-		public CharsetEncoder onMalformedInput(CodingErrorAction action)
-		{
-			malformedAction = action ?? throw new java.lang.IllegalArgumentException("Null action");
-			encoder = null;
-			return this;
-		}
 
 		public CharsetEncoder onUnmappableCharacter(CodingErrorAction action)
 		{
@@ -48,15 +35,6 @@ namespace java.nio.charset
 		{
 			encoder?.Reset();
 			return this;
-		}
-
-		public bool canEncode(char c) => canEncode(c.ToString());
-
-		public bool canEncode(string s)
-		{
-			var enc = (System.Text.Encoding)cs.encoding.Clone();
-			enc.EncoderFallback = new System.Text.EncoderExceptionFallback();
-			try { enc.GetBytes(s); return true; } catch (System.Text.EncoderFallbackException) { return false; }
 		}
 
 		private System.Text.Encoder Encoder()

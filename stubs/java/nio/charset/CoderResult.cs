@@ -16,11 +16,7 @@ namespace java.nio.charset
 		public static CoderResult malformedForLength(int length) => new CoderResult(MALFORMED_T, length);
 		public static CoderResult unmappableForLength(int length) => new CoderResult(UNMAPPABLE_T, length);
 
-		public bool isUnderflow() => type == UNDERFLOW_T;
-		public bool isOverflow() => type == OVERFLOW_T;
 		public bool isError() => type >= MALFORMED_T;
-		public bool isMalformed() => type == MALFORMED_T;
-		public bool isUnmappable() => type == UNMAPPABLE_T;
 
 		public int length()
 		{
