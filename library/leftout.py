@@ -31,26 +31,41 @@ def write(part, entries):
         fh.write("\n".join(lines))
 
 
-def build():
+def line_map():
+    """A few files carry #line directives naming their .java source: errors there are reported under that name."""
+    found = {}
+    for part in PARTS:
+        for dirpath, _, names in os.walk(os.path.join(ROOT, part)):
+            for name in names:
+                if name.endswith(".cs"):
+                    path = os.path.join(dirpath, name)
+                    with open(path, encoding="utf-8", errors="replace") as fh:
+                        for java in re.findall(r'^\s*#line \d+ "([^"]+)"', fh.read(), re.M):
+                            found[os.path.join(dirpath, java)] = path
+    return found
+
+
+def build(lines):
     proc = subprocess.run(["dotnet", "build", os.path.join(ROOT, "library", "Library.csproj"), "-v", "q", "-nologo", "-clp:NoSummary"],
                           capture_output=True, text=True)
     errors = {}
     for line in proc.stdout.splitlines():
         m = ERROR.match(line.strip())
         if m:
-            path = os.path.relpath(m.group(1), ROOT)
+            path = os.path.relpath(lines.get(m.group(1), m.group(1)), ROOT)
             errors.setdefault(path, f"{m.group(2)}: {m.group(3)}")
     return proc.returncode, errors, proc.stdout
 
 
 def main():
-    lists = {p: read(p) for p in PARTS}
+    lines = line_map()
+    lists = {p: {f: r for f, r in read(p).items() if os.path.exists(os.path.join(ROOT, p, f))} for p in PARTS}
     if "--resume" not in sys.argv:
         lists = {p: {f: r for f, r in e.items() if r.startswith("kept:")} for p, e in lists.items()}
     for round_no in range(1, 200):
         for p in PARTS:
             write(p, lists[p])
-        code, errors, out = build()
+        code, errors, out = build(lines)
         if code == 0:
             print(f"round {round_no}: builds; left out: " + ", ".join(f"{p[:3]} {len(lists[p])}" for p in PARTS))
             return 0
