@@ -13,6 +13,9 @@ namespace java.lang
         public StringBuffer(string s) { sb = new global::System.Text.StringBuilder(s ?? throw new NullPointerException()); }
         public StringBuffer(CharSequence cs) : this(cs.toString()) { }
 
+        // Converter hook that makes sure the class is initialized; touching it does that.
+        public static void __n3f1040d18b54b1c2cd1e4b5e() { }
+
         private static void check(bool ok, int index) { if (!ok) throw new StringIndexOutOfBoundsException(index); }
 
         public StringBuffer append(object o) { lock (sb) sb.Append(String.valueOf(o)); return this; }

@@ -52,7 +52,7 @@ namespace java.lang
 
         public static Thread currentThread() => current ??= new Thread(global::System.Threading.Thread.CurrentThread);
 
-        // Converter hook called by the code; nothing to do.
+        // Converter hook that makes sure the class is initialized; touching it does that.
         public static void __n3f1040d18b54b1c2cd1e4b5e() { }
 
         public virtual void run() => target?.run();
