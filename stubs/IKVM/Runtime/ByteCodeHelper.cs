@@ -15,7 +15,7 @@ namespace IKVM.Runtime
         public static T MapException<T>(Exception x, MapFlags mode) where T : Exception
         {
             if (x == null) return null;
-            if ((mode & MapFlags.NoRemapping) == 0) x = mapped.GetValue(x, map);
+            if ((mode & MapFlags.NoRemapping) == 0 && !(x is java.lang.Throwable)) x = mapped.GetValue(x, map);
             return x as T;
         }
 

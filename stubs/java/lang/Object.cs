@@ -12,8 +12,14 @@ namespace java.lang
         public Object()
         {
             // Java runs finalize() on collection; only types that override it keep the .NET finalizer.
-            if (!finalizes.GetOrAdd(GetType(), t => t.GetMethod("finalize", global::System.Type.EmptyTypes).DeclaringType != typeof(Object)))
+            if (!finalizes.GetOrAdd(GetType(), overridesFinalize))
                 global::System.GC.SuppressFinalize(this);
+        }
+
+        private static bool overridesFinalize(global::System.Type t)
+        {
+            try { return t.GetMethod("finalize", global::System.Type.EmptyTypes).DeclaringType != typeof(Object); }
+            catch (global::System.Reflection.AmbiguousMatchException) { return true; }
         }
 
         ~Object()
@@ -51,6 +57,8 @@ namespace java.lang
             if (o is global::System.Exception e) return Throwable.instancehelper_toString(e);
             if (o is global::System.Array) return instancehelper_getClass(o).getName() + "@" + Integer.toHexString(RuntimeHelpers.GetHashCode(o));
             if (o is bool b) return b ? "true" : "false";
+            if (o is double d) return Double.toString(d);
+            if (o is float f1) return Float.toString(f1);
             if (o is global::System.IFormattable f) return f.ToString(null, global::System.Globalization.CultureInfo.InvariantCulture);
             return o.ToString();
         }
