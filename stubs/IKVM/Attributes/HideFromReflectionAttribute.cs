@@ -3,7 +3,7 @@ using System;
 
 namespace IKVM.Attributes
 {
-    [AttributeUsage(AttributeTargets.All)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public sealed class HideFromReflectionAttribute : Attribute
     {
     }

@@ -3,7 +3,7 @@ using System;
 
 namespace IKVM.Attributes
 {
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface, AllowMultiple = true)]
     public sealed class ImplementsAttribute : Attribute
     {
         public ImplementsAttribute(params string[] interfaces) { Interfaces = interfaces; }

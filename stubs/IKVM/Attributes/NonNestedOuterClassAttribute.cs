@@ -3,7 +3,7 @@ using System;
 
 namespace IKVM.Attributes
 {
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface, AllowMultiple = true)]
     public sealed class NonNestedOuterClassAttribute : Attribute
     {
         public NonNestedOuterClassAttribute(string name) { Name = name; }

@@ -3,7 +3,7 @@ using System;
 
 namespace IKVM.Attributes
 {
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Enum | AttributeTargets.Delegate)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface | AttributeTargets.Enum | AttributeTargets.Delegate, AllowMultiple = true)]
     public sealed class SourceFileAttribute : Attribute
     {
         public SourceFileAttribute(string file) { SourceFile = file; }
