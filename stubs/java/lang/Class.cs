@@ -22,7 +22,8 @@ namespace java.lang
 
         private Class(global::System.Type type) { this.type = type; }
 
-        public static Class forType(global::System.Type type) => type == null ? null : byType.GetOrAdd(type, t => new Class(t));
+        public static Class forType(global::System.Type type) => type == null ? null : byType.GetOrAdd(type == typeof(String) ? typeof(string) : type, t => new Class(t));
+        public static implicit operator Class(global::System.Type type) => forType(type);
         public global::System.Type getType() => type;
 
         public string getName() => name ??= javaName(type, false);
@@ -147,6 +148,19 @@ namespace java.lang
         }
 
         public Package getPackage() => type.Namespace == null ? null : Package.getPackage(getName().Substring(0, global::System.Math.Max(0, getName().LastIndexOf('.'))));
+        // A resource beside the class: a relative name is taken in the class's package folder, a leading '/' from the root.
+        public java.net.URL getResource(string name) => (getClassLoader() ?? ClassLoader.getSystemClassLoader()).getResource(resolveName(name));
+        public java.io.InputStream getResourceAsStream(string name) => (getClassLoader() ?? ClassLoader.getSystemClassLoader()).getResourceAsStream(resolveName(name));
+
+        private string resolveName(string name)
+        {
+            if (name == null) throw new NullPointerException();
+            if (name.StartsWith("/")) return name.Substring(1);
+            string n = getName();
+            int dot = n.LastIndexOf('.');
+            return dot < 0 ? name : n.Substring(0, dot).Replace('.', '/') + "/" + name;
+        }
+
         public ClassLoader getClassLoader() => getName().StartsWith("java.") || getName().StartsWith("cli.") || type.IsPrimitive ? null : ClassLoader.getSystemClassLoader();
         public ClassLoader getClassLoader(ikvm.@internal.CallerID callerID) => getClassLoader();
         public bool desiredAssertionStatus() => ClassLoader.getSystemClassLoader().desiredAssertionStatus(getName());

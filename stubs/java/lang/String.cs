@@ -5,8 +5,10 @@ using System.Text.RegularExpressions;
 
 namespace java.lang
 {
-    public static class String
+    public sealed class String
     {
+        private String() { }
+
         private static string nn(string s) => s ?? throw new NullPointerException();
         private static string str(object cs) => cs == null ? throw new NullPointerException() : CharSequence.Cast(cs).toString();
 
