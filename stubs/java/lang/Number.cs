@@ -4,6 +4,9 @@ namespace java.lang
     [global::System.Serializable]
     public abstract class Number : Object
     {
+        protected Number() { }
+        protected Number(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) { }
+
         public abstract int intValue();
         public abstract long longValue();
         public abstract float floatValue();
