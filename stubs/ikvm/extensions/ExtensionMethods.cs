@@ -16,6 +16,8 @@ namespace ikvm.extensions
         public static Exception getCause(this Exception e) => java.lang.Throwable.instancehelper_getCause(e);
         public static Exception initCause(this Exception e, Exception cause) => java.lang.Throwable.instancehelper_initCause(e, cause);
         public static void printStackTrace(this Exception e) => java.lang.Throwable.instancehelper_printStackTrace(e);
+        public static void printStackTrace(this Exception e, java.io.PrintStream s) => java.lang.Throwable.instancehelper_printStackTrace(e, s);
+        public static void printStackTrace(this Exception e, java.io.PrintWriter s) => java.lang.Throwable.instancehelper_printStackTrace(e, s);
         public static java.lang.StackTraceElement[] getStackTrace(this Exception e) => java.lang.Throwable.instancehelper_getStackTrace(e);
         public static void setStackTrace(this Exception e, java.lang.StackTraceElement[] st) => java.lang.Throwable.instancehelper_setStackTrace(e, st);
         public static Exception fillInStackTrace(this Exception e) => java.lang.Throwable.instancehelper_fillInStackTrace(e);

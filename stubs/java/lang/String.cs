@@ -192,6 +192,14 @@ namespace java.lang
             return sb.ToString();
         }
 
+        // The deprecated getBytes(srcBegin, srcEnd, dst, dstBegin): the low eight bits of each char.
+        public static void instancehelper_getBytes(string s, int srcBegin, int srcEnd, byte[] dst, int dstBegin)
+        {
+            if (srcBegin < 0 || srcEnd > nn(s).Length || srcBegin > srcEnd) throw new StringIndexOutOfBoundsException("begin " + srcBegin + ", end " + srcEnd + ", length " + s.Length);
+            if (dst == null) throw new NullPointerException();
+            for (int i = srcBegin; i < srcEnd; i++) dst[dstBegin++] = (byte)s[i];
+        }
+
         public static byte[] instancehelper_getBytes(string s) => StringCoding.encode(nn(s), StringCoding.defaultEncoding());
         public static byte[] instancehelper_getBytes(string s, string charsetName) => StringCoding.encode(nn(s), StringCoding.forName(charsetName));
 

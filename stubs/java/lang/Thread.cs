@@ -19,6 +19,7 @@ namespace java.lang
         private global::System.Threading.Thread thread;
         private volatile bool interruptFlag;
         private ClassLoader contextClassLoader;
+        private volatile global::System.Exception pendingStop;
 
         public Thread() : this(null, null, null) { }
         public Thread(Runnable target) : this(null, target, null) { }
@@ -129,17 +130,22 @@ namespace java.lang
         }
 
         // Called where a wait or sleep was broken by interrupt(): Java clears the status when it throws.
-        internal static InterruptedException interruptedException()
+        // A stop(Throwable) asked for by another thread is thrown there instead.
+        internal static global::System.Exception interruptedException()
         {
-            if (current != null) current.interruptFlag = false;
-            return new InterruptedException();
+            Thread t = current;
+            if (t == null) return new InterruptedException();
+            t.interruptFlag = false;
+            global::System.Exception stop = t.pendingStop;
+            t.pendingStop = null;
+            return stop ?? new InterruptedException();
         }
 
         public static void sleep(long millis)
         {
             if (millis < 0) throw new IllegalArgumentException("timeout value is negative");
             Thread t = currentThread();
-            if (t.interruptFlag) { interrupted(); throw new InterruptedException("sleep interrupted"); }
+            if (t.interruptFlag) { interrupted(); throw interruptedException(); }
             try { global::System.Threading.Thread.Sleep(global::System.TimeSpan.FromMilliseconds(global::System.Math.Min(millis, int.MaxValue))); }
             catch (ThreadInterruptedException) { throw interruptedException(); }
         }
@@ -163,10 +169,15 @@ namespace java.lang
             catch (ThreadInterruptedException) { throw interruptedException(); }
         }
 
-        // Java's stop() makes the thread throw ThreadDeath; .NET can't inject one into another thread, so that one is interrupted.
-        public void stop()
+        // Java's stop() makes the thread throw ThreadDeath (or the given exception) where it is; .NET can't inject one,
+        // so the thread is interrupted and throws it where it waits, sleeps or joins.
+        public void stop() => stop(new ThreadDeath());
+
+        public void stop(global::System.Exception obj)
         {
-            if (current == this) throw new ThreadDeath();
+            if (obj == null) throw new NullPointerException();
+            if (current == this) throw obj;
+            pendingStop = obj;
             interrupt();
         }
 
