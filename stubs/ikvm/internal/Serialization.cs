@@ -11,7 +11,7 @@ namespace ikvm.@internal
         {
             for (System.Type t = obj.GetType(); t != null && t != typeof(object) && t != typeof(java.lang.Object) && t != typeof(System.Exception); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsNotSerialized && !f.IsInitOnly) yield return f;
+                    if (!f.IsNotSerialized) yield return f;
         }
 
         private static string key(FieldInfo f) => f.DeclaringType.FullName + "::" + f.Name;

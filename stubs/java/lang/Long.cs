@@ -34,17 +34,17 @@ namespace java.lang
             bool neg = false;
             if (s.Length > 0 && (s[0] == '-' || s[0] == '+')) { neg = s[0] == '-'; i = 1; }
             if (i >= s.Length) throw forInput(s);
-            global::System.Numerics.BigInteger r = 0;
+            // Accumulated negatively, as Java does, so the most negative value fits.
+            long limit = neg ? min : -max, multmin = limit / radix, result = 0;
             for (; i < s.Length; i++)
             {
                 int d = Character.digit(s[i], radix);
-                if (d < 0) throw forInput(s);
-                r = r * radix + d;
-                if (r > (global::System.Numerics.BigInteger)max + 1) throw forInput(s);
+                if (d < 0 || result < multmin) throw forInput(s);
+                result *= radix;
+                if (result < limit + d) throw forInput(s);
+                result -= d;
             }
-            if (neg) r = -r;
-            if (r < min || r > max) throw forInput(s);
-            return (long)r;
+            return neg ? result : -result;
         }
 
         internal static NumberFormatException forInput(string s) => new NumberFormatException("For input string: \"" + s + "\"");
