@@ -38,6 +38,7 @@ namespace java.lang
         public static CharSequence instancehelper_subSequence(string s, int begin, int end) => CharSequence.Cast(instancehelper_substring(s, begin, end));
 
         public static bool instancehelper_equals(string s, object o) => nn(s).Equals(o as string);
+        public static bool instancehelper_equals(object s, object o) => instancehelper_equals((string)(s ?? throw new NullPointerException()), o);
         public static bool instancehelper_equalsIgnoreCase(string s, string o) => o != null && nn(s).Length == o.Length && regionMatches(s, true, 0, o, 0, s.Length);
         public static bool instancehelper_contentEquals(string s, CharSequence cs) => nn(s) == str(cs.ToObject());
         public static int instancehelper_compareTo(string s, string o) => compare(nn(s), nn(o));
