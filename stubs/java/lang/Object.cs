@@ -5,6 +5,7 @@ using System.Threading;
 
 namespace java.lang
 {
+    [global::System.Serializable]
     public class Object
     {
         private static readonly ConcurrentDictionary<global::System.Type, bool> finalizes = new ConcurrentDictionary<global::System.Type, bool>();

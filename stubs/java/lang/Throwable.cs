@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 
 namespace java.lang
 {
+    [global::System.Serializable]
     public class Throwable : global::System.Exception
     {
         private readonly string detailMessage;
