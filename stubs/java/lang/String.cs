@@ -1,4 +1,4 @@
-// Stand-in for the Java class library (java.lang.String): Java strings are global::System.String; this holds the instancehelper_*, valueOf, newhelper (new String(...)) and format forms.
+// Stand-in for the Java class library (java.lang.String): Java strings are System.String; this holds the instancehelper_*, valueOf, newhelper (new String(...)) and format forms.
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;

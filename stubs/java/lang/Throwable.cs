@@ -1,4 +1,4 @@
-// Stand-in for the Java class library (java.lang.Throwable): the root of Java exceptions as a .NET exception, with the instancehelper_* forms for any global::System.Exception.
+// Stand-in for the Java class library (java.lang.Throwable): the root of Java exceptions as a .NET exception, with the instancehelper_* forms for any System.Exception.
 using System.Diagnostics;
 using System.Runtime.Serialization;
 
@@ -21,7 +21,7 @@ namespace java.lang
 
         protected Throwable(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : this(message, cause, true) { }
 
-        private Throwable(string message, global::System.Exception cause, bool setCause) : base(message)
+        private Throwable(string message, global::System.Exception cause, bool setCause) : base(message, cause)
         {
             detailMessage = message;
             this.cause = cause;
