@@ -129,15 +129,15 @@ namespace java.lang
         }
 
         public bool isInstance(object obj) => obj != null && (type.IsInstanceOfType(obj) || ghost(obj));
-        private bool ghost(object obj) => (type == typeof(CharSequence) && CharSequence.IsInstance(obj)) || (type == typeof(Cloneable) && Cloneable.IsInstance(obj));
+        private bool ghost(object obj) => (type == typeof(CharSequence) && CharSequence.IsInstance(obj)) || (type == typeof(Cloneable) && Cloneable.IsInstance(obj)) || (type == typeof(java.io.Serializable) && java.io.Serializable.IsInstance(obj));
         public bool isAssignableFrom(Class cls) => type.IsAssignableFrom((cls ?? throw new NullPointerException()).type);
         public object cast(object obj) => obj == null || isInstance(obj) ? obj : throw new ClassCastException("Cannot cast " + Object.instancehelper_getClass(obj).getName() + " to " + getName());
         public bool isInterface() => type.IsInterface;
         public bool isArray() => type.IsArray;
         public bool isPrimitive() => type.IsPrimitive || type == typeof(void);
-        public bool isEnum() => type.IsEnum || (type.BaseType != null && type.BaseType.FullName == "java.lang.Enum");
+        public bool isEnum() => type.IsEnum || type.BaseType == typeof(Enum);
         public Class getComponentType() => type.IsArray ? forType(type.GetElementType()) : null;
-        public Class getSuperclass() => type.IsInterface || type.IsPrimitive || type == typeof(Object) || type == typeof(object) ? null : forType(type.BaseType == typeof(object) ? typeof(Object) : type.BaseType);
+        public Class getSuperclass() => type.IsInterface || type.IsPrimitive || type == typeof(Object) || type == typeof(object) ? null : forType(type.BaseType == typeof(object) || type.BaseType == typeof(global::System.Exception) ? typeof(Object) : type.BaseType);
 
         public Class[] getInterfaces()
         {
