@@ -15,6 +15,7 @@ namespace java.lang
         {
             bool win = RuntimeInformation.IsOSPlatform(OSPlatform.Windows);
             string home = global::System.Environment.GetFolderPath(global::System.Environment.SpecialFolder.UserProfile);
+            // The Java level whose class library these stand-ins give; the rest describes this process and machine.
             props.setProperty("java.version", "1.8.0");
             props.setProperty("java.specification.version", "1.8");
             props.setProperty("java.vendor", ".NET " + global::System.Environment.Version);
