@@ -27,7 +27,10 @@ namespace IKVM.Runtime
                 case NullReferenceException _: return withOrigin(new java.lang.NullPointerException(), x);
                 case InvalidCastException _: return withOrigin(new java.lang.ClassCastException(x.Message), x);
                 case IndexOutOfRangeException _: return withOrigin(new java.lang.ArrayIndexOutOfBoundsException(x.Message), x);
+                case ArgumentNullException _: return withOrigin(new java.lang.NullPointerException(x.Message), x);
                 case ArgumentOutOfRangeException _: return withOrigin(new java.lang.IndexOutOfBoundsException(x.Message), x);
+                case ArgumentException _ when x.GetType() == typeof(ArgumentException): return withOrigin(new java.lang.IllegalArgumentException(x.Message), x);
+                case FormatException _ when x.GetType() == typeof(FormatException): return withOrigin(new java.lang.NumberFormatException(x.Message), x);
                 case DivideByZeroException _: return withOrigin(new java.lang.ArithmeticException("/ by zero"), x);
                 case ThreadInterruptedException _: return withOrigin(java.lang.Thread.interruptedException(), x);
                 case OutOfMemoryException _: return withOrigin(new java.lang.OutOfMemoryError(x.Message), x);
@@ -41,6 +44,7 @@ namespace IKVM.Runtime
             string javaName = x switch
             {
                 System.IO.EndOfStreamException _ => "java.io.EOFException",
+                ObjectDisposedException _ => "java.io.IOException",
                 System.IO.FileNotFoundException _ => "java.io.FileNotFoundException",
                 System.IO.DirectoryNotFoundException _ => "java.io.FileNotFoundException",
                 System.Net.Sockets.SocketException s when s.SocketErrorCode == System.Net.Sockets.SocketError.ConnectionRefused => "java.net.ConnectException",
