@@ -41,19 +41,9 @@ namespace java.lang
         public static bool isJavaIdentifierStart(char ch) => char.IsLetter(ch) || ch == '$' || ch == '_' || CharUnicodeInfo.GetUnicodeCategory(ch) is UnicodeCategory.LetterNumber or UnicodeCategory.CurrencySymbol or UnicodeCategory.ConnectorPunctuation;
         public static bool isJavaIdentifierPart(char ch) => isJavaIdentifierStart(ch) || char.IsDigit(ch) || isIdentifierIgnorable(ch)
             || CharUnicodeInfo.GetUnicodeCategory(ch) is UnicodeCategory.NonSpacingMark or UnicodeCategory.SpacingCombiningMark or UnicodeCategory.DecimalDigitNumber;
-        public static bool isIdentifierIgnorable(char ch) => ch <= 8 || (ch >= 0xE && ch <= 0x1B) || (ch >= 0x7F && ch <= 0x9F) || CharUnicodeInfo.GetUnicodeCategory(ch) == UnicodeCategory.Format;
+        private static bool isIdentifierIgnorable(char ch) => ch <= 8 || (ch >= 0xE && ch <= 0x1B) || (ch >= 0x7F && ch <= 0x9F) || CharUnicodeInfo.GetUnicodeCategory(ch) == UnicodeCategory.Format;
         public static bool isUpperCase(char ch) => char.IsUpper(ch);
-        public static bool isLowerCase(char ch) => char.IsLower(ch);
-        public static bool isDigit(char ch) => char.IsDigit(ch);
-        public static bool isLetter(char ch) => char.IsLetter(ch);
-        public static bool isLetterOrDigit(char ch) => char.IsLetterOrDigit(ch);
-        public static bool isSpaceChar(char ch) => char.IsSeparator(ch);
-        public static bool isISOControl(char ch) => ch <= 0x1F || (ch >= 0x7F && ch <= 0x9F);
-        public static bool isWhitespace(char ch) => (char.IsWhiteSpace(ch) && ch != '\u00A0' && ch != '\u2007' && ch != '\u202F') || (ch >= 0x1C && ch <= 0x1F);
-        public static bool isHighSurrogate(char ch) => char.IsHighSurrogate(ch);
-        public static bool isLowSurrogate(char ch) => char.IsLowSurrogate(ch);
         public static char toUpperCase(char ch) => char.ToUpperInvariant(ch);
-        public static char toLowerCase(char ch) => char.ToLowerInvariant(ch);
         public static string toString(char c) => c.ToString();
         public static int compare(char x, char y) => x - y;
 

@@ -130,14 +130,10 @@ namespace java.lang
 
         public bool isInstance(object obj) => obj != null && (type.IsInstanceOfType(obj) || ghost(obj));
         private bool ghost(object obj) => (type == typeof(CharSequence) && CharSequence.IsInstance(obj)) || (type == typeof(Cloneable) && Cloneable.IsInstance(obj)) || (type == typeof(java.io.Serializable) && java.io.Serializable.IsInstance(obj));
-        public bool isAssignableFrom(Class cls) => type.IsAssignableFrom((cls ?? throw new NullPointerException()).type);
         public object cast(object obj) => obj == null || isInstance(obj) ? obj : throw new ClassCastException("Cannot cast " + Object.instancehelper_getClass(obj).getName() + " to " + getName());
         public bool isInterface() => type.IsInterface;
         public bool isArray() => type.IsArray;
         public bool isPrimitive() => type.IsPrimitive || type == typeof(void);
-        public bool isEnum() => type.IsEnum || type.BaseType == typeof(Enum);
-        public Class getComponentType() => type.IsArray ? forType(type.GetElementType()) : null;
-        public Class getSuperclass() => type.IsInterface || type.IsPrimitive || type == typeof(Object) || type == typeof(object) ? null : forType(type.BaseType == typeof(object) || type.BaseType == typeof(global::System.Exception) ? typeof(Object) : type.BaseType);
 
         public Class[] getInterfaces()
         {
@@ -150,7 +146,6 @@ namespace java.lang
         public Package getPackage() => type.Namespace == null ? null : Package.getPackage(getName().Substring(0, global::System.Math.Max(0, getName().LastIndexOf('.'))));
         // A resource beside the class: a relative name is taken in the class's package folder, a leading '/' from the root.
         public java.net.URL getResource(string name) => (getClassLoader() ?? ClassLoader.getSystemClassLoader()).getResource(resolveName(name));
-        public java.io.InputStream getResourceAsStream(string name) => (getClassLoader() ?? ClassLoader.getSystemClassLoader()).getResourceAsStream(resolveName(name));
 
         private string resolveName(string name)
         {
@@ -163,8 +158,8 @@ namespace java.lang
 
         public ClassLoader getClassLoader() => getName().StartsWith("java.") || getName().StartsWith("cli.") || type.IsPrimitive ? null : ClassLoader.getSystemClassLoader();
         public ClassLoader getClassLoader(ikvm.@internal.CallerID callerID) => getClassLoader();
-        public bool desiredAssertionStatus() => ClassLoader.getSystemClassLoader().desiredAssertionStatus(getName());
-        public int getModifiers() => (type.IsPublic || type.IsNestedPublic ? 1 : 0) | (type.IsSealed && !type.IsAbstract ? 0x10 : 0) | (type.IsInterface ? 0x200 : 0) | (type.IsAbstract ? 0x400 : 0);
+        // Java runs with assertions off unless started with -ea; nothing here turns them on.
+        public bool desiredAssertionStatus() => false;
 
         public reflect.Method getMethod(string name, Class[] parameterTypes) => getMethod(name, parameterTypes, null);
 

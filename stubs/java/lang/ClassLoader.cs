@@ -1,12 +1,10 @@
-// Stand-in for the Java class library (java.lang.ClassLoader): the one loader over the process's assemblies and its resource files (the program folder and java.class.path), with Java's assertion-status settings.
+// Stand-in for the Java class library (java.lang.ClassLoader): the one loader over the process's assemblies and its resource files (the program folder and java.class.path).
 namespace java.lang
 {
     public class ClassLoader : Object
     {
         private static readonly ClassLoader system = new ClassLoader(null);
         private readonly ClassLoader parent;
-        private bool defaultAssertionStatus;
-        private readonly global::System.Collections.Concurrent.ConcurrentDictionary<string, bool> assertionStatus = new global::System.Collections.Concurrent.ConcurrentDictionary<string, bool>();
 
         protected ClassLoader() : this(getSystemClassLoader()) { }
         protected ClassLoader(ClassLoader parent) { this.parent = parent; }
@@ -31,15 +29,7 @@ namespace java.lang
             return f == null ? null : new java.net.URL("file:" + f.Replace('\\', '/'));
         }
 
-        public virtual java.io.InputStream getResourceAsStream(string name)
-        {
-            java.net.URL url = getResource(name);
-            try { return url?.openStream(); }
-            catch (java.io.IOException) { return null; }
-        }
-
         public static java.net.URL getSystemResource(string name) => system.getResource(name);
-        public static java.io.InputStream getSystemResourceAsStream(string name) => system.getResourceAsStream(name);
 
         private static string findFile(string name)
         {
@@ -52,23 +42,6 @@ namespace java.lang
                 if (global::System.IO.File.Exists(f)) return f;
             }
             return null;
-        }
-
-        public void setDefaultAssertionStatus(bool enabled) { defaultAssertionStatus = enabled; assertionStatus.Clear(); }
-        public void setClassAssertionStatus(string className, bool enabled) => assertionStatus[className] = enabled;
-        public void setPackageAssertionStatus(string packageName, bool enabled) => assertionStatus[packageName + ".*"] = enabled;
-        public void clearAssertionStatus() { defaultAssertionStatus = false; assertionStatus.Clear(); }
-
-        // Java's order: the class's own setting, then the nearest enclosing package's, then the default.
-        internal bool desiredAssertionStatus(string className)
-        {
-            if (assertionStatus.TryGetValue(className, out bool on)) return on;
-            for (string p = className; p.LastIndexOf('.') > 0;)
-            {
-                p = p.Substring(0, p.LastIndexOf('.'));
-                if (assertionStatus.TryGetValue(p + ".*", out on)) return on;
-            }
-            return defaultAssertionStatus;
         }
     }
 }

@@ -38,10 +38,7 @@ namespace java.lang
             return d;
         }
 
-        public static bool isNaN(double d) => double.IsNaN(d);
-        public static bool isInfinite(double d) => double.IsInfinity(d);
         public static long doubleToLongBits(double d) => double.IsNaN(d) ? 0x7ff8000000000000L : global::System.BitConverter.DoubleToInt64Bits(d);
-        public static long doubleToRawLongBits(double d) => global::System.BitConverter.DoubleToInt64Bits(d);
         public static double longBitsToDouble(long bits) => global::System.BitConverter.Int64BitsToDouble(bits);
         public static int compare(double x, double y) => x < y ? -1 : x > y ? 1 : doubleToLongBits(x).CompareTo(doubleToLongBits(y));
         public static string toString(double d) => javaText(d.ToString("R", CultureInfo.InvariantCulture), double.IsNaN(d), double.IsInfinity(d));
@@ -73,8 +70,6 @@ namespace java.lang
             return sign + digits[0] + "." + (digits.Length > 1 ? digits.Substring(1) : "0") + "E" + exp;
         }
 
-        public bool isNaN() => double.IsNaN(value);
-        public bool isInfinite() => double.IsInfinity(value);
         public override int intValue() => IKVM.Runtime.ByteCodeHelper.d2i(value);
         public override long longValue() => IKVM.Runtime.ByteCodeHelper.d2l(value);
         public override float floatValue() => (float)value;

@@ -21,16 +21,11 @@ namespace java.lang
         public static Float valueOf(float f) => new Float(f);
         public static Float valueOf(string s) => new Float(parseFloat(s));
         public static float parseFloat(string s) => (float)Double.parseDouble(s);
-        public static bool isNaN(float f) => float.IsNaN(f);
-        public static bool isInfinite(float f) => float.IsInfinity(f);
         public static int floatToIntBits(float f) => float.IsNaN(f) ? 0x7fc00000 : global::System.BitConverter.SingleToInt32Bits(f);
-        public static int floatToRawIntBits(float f) => global::System.BitConverter.SingleToInt32Bits(f);
         public static float intBitsToFloat(int bits) => global::System.BitConverter.Int32BitsToSingle(bits);
         public static int compare(float x, float y) => x < y ? -1 : x > y ? 1 : floatToIntBits(x).CompareTo(floatToIntBits(y));
         public static string toString(float f) => Double.javaText(f.ToString("R", CultureInfo.InvariantCulture), float.IsNaN(f), float.IsInfinity(f));
 
-        public bool isNaN() => float.IsNaN(value);
-        public bool isInfinite() => float.IsInfinity(value);
         public override int intValue() => IKVM.Runtime.ByteCodeHelper.f2i(value);
         public override long longValue() => IKVM.Runtime.ByteCodeHelper.f2l(value);
         public override float floatValue() => value;

@@ -38,15 +38,8 @@ namespace java.lang
         public static string toString(int i) => i.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         public static string toString(int i, int radix) => Long.toString(i, radix);
         public static string toHexString(int i) => ((uint)i).ToString("x");
-        public static string toOctalString(int i) => global::System.Convert.ToString(i, 8);
-        public static string toBinaryString(int i) => global::System.Convert.ToString(i, 2);
         public static int compare(int x, int y) => x.CompareTo(y);
         public static int signum(int i) => global::System.Math.Sign(i);
-        public static int bitCount(int i) => global::System.Numerics.BitOperations.PopCount((uint)i);
-        public static int reverseBytes(int i) => global::System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(i);
-        public static int numberOfLeadingZeros(int i) => global::System.Numerics.BitOperations.LeadingZeroCount((uint)i);
-        public static int numberOfTrailingZeros(int i) => i == 0 ? 32 : global::System.Numerics.BitOperations.TrailingZeroCount(i);
-        public static int highestOneBit(int i) => i == 0 ? 0 : (int)(0x80000000u >> numberOfLeadingZeros(i));
         public static int hashCode(int i) => i;
 
         public override int intValue() => value;

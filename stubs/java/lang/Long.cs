@@ -86,8 +86,6 @@ namespace java.lang
             return l < 0 ? "-" + sb : sb.ToString();
         }
         public static string toHexString(long l) => ((ulong)l).ToString("x");
-        public static string toOctalString(long l) => global::System.Convert.ToString(l, 8);
-        public static string toBinaryString(long l) => global::System.Convert.ToString(l, 2);
         public static int signum(long l) => global::System.Math.Sign(l);
         public static int compare(long x, long y) => x.CompareTo(y);
         public static int hashCode(long l) => (int)(l ^ (long)((ulong)l >> 32));

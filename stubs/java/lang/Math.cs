@@ -21,13 +21,10 @@ namespace java.lang
         public static double max(double a, double b) => global::System.Math.Max(a, b);
         public static double random() { lock (random_) return random_.NextDouble(); }
         public static double log(double a) => global::System.Math.Log(a);
-        public static double log10(double a) => global::System.Math.Log10(a);
         public static double exp(double a) => global::System.Math.Exp(a);
         public static double pow(double a, double b) => global::System.Math.Pow(a, b);
-        public static double sqrt(double a) => global::System.Math.Sqrt(a);
         public static double ceil(double a) => global::System.Math.Ceiling(a);
         public static double floor(double a) => global::System.Math.Floor(a);
-        public static double rint(double a) => global::System.Math.Round(a, global::System.MidpointRounding.ToEven);
         public static long round(double a) => IKVM.Runtime.ByteCodeHelper.d2l(global::System.Math.Floor(a + 0.5));
         public static int round(float a) => IKVM.Runtime.ByteCodeHelper.f2i((float)global::System.Math.Floor(a + 0.5));
     }

@@ -32,8 +32,6 @@ namespace java.lang
         public string getImplementationVersion() => assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion ?? assembly.GetCustomAttribute<AssemblyFileVersionAttribute>()?.Version;
         public string getImplementationVendor() => assembly.GetCustomAttribute<AssemblyCompanyAttribute>()?.Company;
         public string getSpecificationTitle() => assembly.GetCustomAttribute<AssemblyProductAttribute>()?.Product;
-        public string getSpecificationVersion() => assembly.GetName().Version?.ToString();
-        public string getSpecificationVendor() => getImplementationVendor();
         public override string toString() => "package " + name;
     }
 }

@@ -22,8 +22,6 @@ namespace java.lang
             global::System.Environment.Exit(status);
         }
 
-        public virtual void halt(int status) => global::System.Environment.Exit(status);
-
         // Java starts every registered hook thread at shutdown and waits for them all.
         private void runHooks()
         {

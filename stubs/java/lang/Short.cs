@@ -24,7 +24,6 @@ namespace java.lang
         public static short parseShort(string s, int radix) => (short)Long.parse(s, radix, short.MinValue, short.MaxValue);
         public static Short decode(string nm) => valueOf((short)Long.decodeValue(nm, short.MinValue, short.MaxValue));
         public static string toString(short s) => Integer.toString(s);
-        public static short reverseBytes(short s) => global::System.Buffers.Binary.BinaryPrimitives.ReverseEndianness(s);
         public static int compare(short x, short y) => x - y;
 
         public override int intValue() => value;

@@ -23,7 +23,6 @@ namespace java.lang
         public string getMethodName() => methodName;
         public string getFileName() => fileName;
         public int getLineNumber() => lineNumber;
-        public bool isNativeMethod() => lineNumber == -2;
 
         public override string toString() => declaringClass + "." + methodName + "(" +
             (lineNumber == -2 ? "Native Method" : fileName == null ? "Unknown Source" : lineNumber >= 0 ? fileName + ":" + lineNumber : fileName) + ")";

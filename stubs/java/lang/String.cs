@@ -21,12 +21,6 @@ namespace java.lang
             return s[index];
         }
 
-        public static int instancehelper_codePointAt(string s, int index)
-        {
-            if ((uint)index >= (uint)nn(s).Length) throw new StringIndexOutOfBoundsException(index);
-            return char.IsHighSurrogate(s[index]) && index + 1 < s.Length && char.IsLowSurrogate(s[index + 1]) ? char.ConvertToUtf32(s[index], s[index + 1]) : s[index];
-        }
-
         public static string instancehelper_substring(string s, int begin) => instancehelper_substring(s, begin, nn(s).Length);
 
         public static string instancehelper_substring(string s, int begin, int end)
@@ -40,23 +34,14 @@ namespace java.lang
         public static bool instancehelper_equals(string s, object o) => nn(s).Equals(o as string);
         public static bool instancehelper_equals(object s, object o) => instancehelper_equals((string)(s ?? throw new NullPointerException()), o);
         public static bool instancehelper_equalsIgnoreCase(string s, string o) => o != null && nn(s).Length == o.Length && regionMatches(s, true, 0, o, 0, s.Length);
-        public static bool instancehelper_contentEquals(string s, CharSequence cs) => nn(s) == str(cs.ToObject());
         public static int instancehelper_compareTo(string s, string o) => compare(nn(s), nn(o));
         public static int instancehelper_compareTo(string s, object o) => instancehelper_compareTo(s, (string)o);
-        public static int instancehelper_compareToIgnoreCase(string s, string o) => compare(fold(nn(s)), fold(nn(o)));
 
         private static int compare(string a, string b)
         {
             int n = global::System.Math.Min(a.Length, b.Length);
             for (int i = 0; i < n; i++) if (a[i] != b[i]) return a[i] - b[i];
             return a.Length - b.Length;
-        }
-
-        private static string fold(string s)
-        {
-            var sb = new global::System.Text.StringBuilder(s.Length);
-            foreach (char c in s) sb.Append(char.ToLowerInvariant(char.ToUpperInvariant(c)));
-            return sb.ToString();
         }
 
         public static int instancehelper_hashCode(string s)
@@ -134,12 +119,6 @@ namespace java.lang
         public static string instancehelper_intern(string s) => string.Intern(nn(s));
         public static char[] instancehelper_toCharArray(string s) => nn(s).ToCharArray();
 
-        public static void instancehelper_getChars(string s, int srcBegin, int srcEnd, char[] dst, int dstBegin)
-        {
-            if (srcBegin < 0 || srcEnd > nn(s).Length || srcBegin > srcEnd) throw new StringIndexOutOfBoundsException("begin " + srcBegin + ", end " + srcEnd + ", length " + s.Length);
-            s.CopyTo(srcBegin, dst, dstBegin, srcEnd - srcBegin);
-        }
-
         public static string instancehelper_replace(string s, char oldChar, char newChar) => nn(s).Replace(oldChar, newChar);
         public static string instancehelper_replace(string s, CharSequence target, CharSequence replacement)
         {
@@ -207,8 +186,6 @@ namespace java.lang
         public static string valueOf(object o) => o == null ? "null" : Object.instancehelper_toString(o);
         public static string valueOf(char[] data) => new string(data);
         public static string valueOf(char[] data, int offset, int count) => newhelper(data, offset, count);
-        public static string copyValueOf(char[] data) => new string(data);
-        public static string copyValueOf(char[] data, int offset, int count) => newhelper(data, offset, count);
         public static string valueOf(bool b) => b ? "true" : "false";
         public static string valueOf(char c) => c.ToString();
         public static string valueOf(int i) => i.ToString(CultureInfo.InvariantCulture);

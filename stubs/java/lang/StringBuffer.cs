@@ -35,7 +35,6 @@ namespace java.lang
         public StringBuffer append(long l) { lock (sb) sb.Append(l.ToString(CultureInfo.InvariantCulture)); return this; }
         public StringBuffer append(float f) { lock (sb) sb.Append(Float.toString(f)); return this; }
         public StringBuffer append(double d) { lock (sb) sb.Append(Double.toString(d)); return this; }
-        public StringBuffer appendCodePoint(int cp) { lock (sb) sb.Append(char.ConvertFromUtf32(cp)); return this; }
 
         public StringBuffer insert(int offset, string s) { lock (sb) { check(offset >= 0 && offset <= sb.Length, offset); sb.Insert(offset, s ?? "null"); } return this; }
         public StringBuffer insert(int offset, object o) => insert(offset, String.valueOf(o));
@@ -53,7 +52,6 @@ namespace java.lang
         public void ensureCapacity(int minimum) { lock (sb) if (minimum > sb.Capacity) sb.Capacity = minimum; }
         public void trimToSize() { lock (sb) sb.Capacity = sb.Length; }
         public char charAt(int index) { lock (sb) { check(index >= 0 && index < sb.Length, index); return sb[index]; } }
-        public int codePointAt(int index) => String.instancehelper_codePointAt(toString(), index);
         public void setCharAt(int index, char ch) { lock (sb) { check(index >= 0 && index < sb.Length, index); sb[index] = ch; } }
 
         public void setLength(int newLength)
@@ -99,11 +97,6 @@ namespace java.lang
         public int indexOf(string str, int from) => String.instancehelper_indexOf(toString(), str, from);
         public int lastIndexOf(string str) => String.instancehelper_lastIndexOf(toString(), str);
         public int lastIndexOf(string str, int from) => String.instancehelper_lastIndexOf(toString(), str, from);
-
-        public void getChars(int srcBegin, int srcEnd, char[] dst, int dstBegin)
-        {
-            lock (sb) { check(srcBegin >= 0 && srcBegin <= srcEnd && srcEnd <= sb.Length, srcBegin); sb.CopyTo(srcBegin, dst, dstBegin, srcEnd - srcBegin); }
-        }
 
         public override string toString() { lock (sb) return sb.ToString(); }
     }

@@ -32,7 +32,6 @@ namespace java.lang
         public StringBuilder append(long l) { sb.Append(l.ToString(CultureInfo.InvariantCulture)); return this; }
         public StringBuilder append(float f) { sb.Append(Float.toString(f)); return this; }
         public StringBuilder append(double d) { sb.Append(Double.toString(d)); return this; }
-        public StringBuilder appendCodePoint(int cp) { sb.Append(char.ConvertFromUtf32(cp)); return this; }
 
         public StringBuilder insert(int offset, string s) { { check(offset >= 0 && offset <= sb.Length, offset); sb.Insert(offset, s ?? "null"); } return this; }
         public StringBuilder insert(int offset, object o) => insert(offset, String.valueOf(o));
@@ -50,7 +49,6 @@ namespace java.lang
         public void ensureCapacity(int minimum) { if (minimum > sb.Capacity) sb.Capacity = minimum; }
         public void trimToSize() { sb.Capacity = sb.Length; }
         public char charAt(int index) { { check(index >= 0 && index < sb.Length, index); return sb[index]; } }
-        public int codePointAt(int index) => String.instancehelper_codePointAt(toString(), index);
         public void setCharAt(int index, char ch) { { check(index >= 0 && index < sb.Length, index); sb[index] = ch; } }
 
         public void setLength(int newLength)
@@ -96,11 +94,6 @@ namespace java.lang
         public int indexOf(string str, int from) => String.instancehelper_indexOf(toString(), str, from);
         public int lastIndexOf(string str) => String.instancehelper_lastIndexOf(toString(), str);
         public int lastIndexOf(string str, int from) => String.instancehelper_lastIndexOf(toString(), str, from);
-
-        public void getChars(int srcBegin, int srcEnd, char[] dst, int dstBegin)
-        {
-            { check(srcBegin >= 0 && srcBegin <= srcEnd && srcEnd <= sb.Length, srcBegin); sb.CopyTo(srcBegin, dst, dstBegin, srcEnd - srcBegin); }
-        }
 
         public override string toString() { return sb.ToString(); }
     }

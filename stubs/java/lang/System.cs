@@ -9,7 +9,6 @@ namespace java.lang
         public static java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.OpenStandardOutput());
         public static java.io.PrintStream err = new java.io.PrintStream(global::System.Console.OpenStandardError());
         public static java.io.InputStream @in = new java.io.DotNetInputStream(global::System.Console.OpenStandardInput());
-        private static readonly long nanoBase = global::System.Diagnostics.Stopwatch.GetTimestamp();
 
         static System()
         {
@@ -53,12 +52,6 @@ namespace java.lang
             return (string)props.setProperty(key, value);
         }
 
-        public static string clearProperty(string key)
-        {
-            checkKey(key);
-            return (string)props.remove(key);
-        }
-
         private static void checkKey(string key)
         {
             if (key == null) throw new NullPointerException("key can't be null");
@@ -69,12 +62,10 @@ namespace java.lang
         public static void setProperties(java.util.Properties p) => props = p ?? new java.util.Properties();
         public static void setOut(java.io.PrintStream s) => @out = s;
         public static void setErr(java.io.PrintStream s) => err = s;
-        public static void setIn(java.io.InputStream s) => @in = s;
 
         public static string lineSeparator() => getProperty("line.separator");
         public static string getenv(string name) => global::System.Environment.GetEnvironmentVariable(name ?? throw new NullPointerException());
         public static long currentTimeMillis() => global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        public static long nanoTime() => (long)((global::System.Diagnostics.Stopwatch.GetTimestamp() - nanoBase) * (1e9 / global::System.Diagnostics.Stopwatch.Frequency));
         public static int identityHashCode(object o) => o == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
         public static object getSecurityManager() => null;
         public static void exit(int status) => Runtime.getRuntime().exit(status);

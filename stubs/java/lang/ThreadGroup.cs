@@ -15,8 +15,6 @@ namespace java.lang
         public string getName() => name;
         public ThreadGroup getParent() => parent;
         public int getMaxPriority() => maxPriority;
-        public void setMaxPriority(int pri) { if (pri >= Thread.MIN_PRIORITY && pri <= Thread.MAX_PRIORITY) maxPriority = parent == null ? pri : global::System.Math.Min(pri, parent.maxPriority); }
-        public bool parentOf(ThreadGroup g) { for (; g != null; g = g.parent) if (g == this) return true; return false; }
         public override string toString() => Class.forType(GetType()).getName() + "[name=" + name + ",maxpri=" + maxPriority + "]";
     }
 }

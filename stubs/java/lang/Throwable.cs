@@ -12,7 +12,6 @@ namespace java.lang
         private bool causeSet;
         private StackTrace trace;
         private StackTraceElement[] stackTrace;
-        private global::System.Collections.Generic.List<global::System.Exception> suppressed;
 
         public Throwable() : this(null, null, false) { }
         public Throwable(string message) : this(message, null, false) { }
@@ -82,15 +81,6 @@ namespace java.lang
             this.stackTrace = (StackTraceElement[])stackTrace.Clone();
         }
 
-        public void addSuppressed(global::System.Exception exception)
-        {
-            if (exception == this) throw new IllegalArgumentException("Self-suppression not permitted", exception);
-            if (exception == null) throw new NullPointerException("Cannot suppress a null exception.");
-            (suppressed ??= new global::System.Collections.Generic.List<global::System.Exception>()).Add(exception);
-        }
-
-        public global::System.Exception[] getSuppressed() => suppressed == null ? new global::System.Exception[0] : suppressed.ToArray();
-
         public virtual void printStackTrace() => printStackTrace(System.err);
         public virtual void printStackTrace(java.io.PrintStream s) { lock (s) printStackTraceTo(this, s.println); }
         public virtual void printStackTrace(java.io.PrintWriter s) { lock (s) printStackTraceTo(this, s.println); }
@@ -133,8 +123,6 @@ namespace java.lang
         public static void instancehelper_printStackTrace(global::System.Exception e) => instancehelper_printStackTrace(e, System.err);
         public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintStream s) { if (e is Throwable t) t.printStackTrace(s); else lock (s) printStackTraceTo(e, s.println); }
         public static void instancehelper_printStackTrace(global::System.Exception e, java.io.PrintWriter s) { if (e is Throwable t) t.printStackTrace(s); else lock (s) printStackTraceTo(e, s.println); }
-        public static void instancehelper_addSuppressed(global::System.Exception e, global::System.Exception s) { if (e is Throwable t) t.addSuppressed(s); }
-        public static global::System.Exception[] instancehelper_getSuppressed(global::System.Exception e) => e is Throwable t ? t.getSuppressed() : new global::System.Exception[0];
 
         public static string instancehelper_toString(global::System.Exception e)
         {

@@ -9,9 +9,7 @@ namespace java.lang.reflect
 
         internal Constructor(ConstructorInfo ctor) { this.ctor = ctor; }
 
-        public Class getDeclaringClass() => Class.forType(ctor.DeclaringType);
-        public string getName() => getDeclaringClass().getName();
-        public void setAccessible(bool flag) { }
+        private string getName() => Class.forType(ctor.DeclaringType).getName();
 
         public object newInstance(object[] initargs) => newInstance(initargs, null);
 

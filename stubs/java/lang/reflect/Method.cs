@@ -10,19 +10,6 @@ namespace java.lang.reflect
         internal Method(MethodInfo method) { this.method = method; }
 
         public string getName() => method.Name;
-        public Class getDeclaringClass() => Class.forType(method.DeclaringType);
-        public Class getReturnType() => Class.forType(method.ReturnType);
-
-        public Class[] getParameterTypes()
-        {
-            ParameterInfo[] ps = method.GetParameters();
-            var r = new Class[ps.Length];
-            for (int i = 0; i < r.Length; i++) r[i] = Class.forType(ps[i].ParameterType);
-            return r;
-        }
-
-        public int getModifiers() => (method.IsPublic ? 1 : 0) | (method.IsPrivate ? 2 : 0) | (method.IsFamily ? 4 : 0) | (method.IsStatic ? 8 : 0) | (method.IsFinal ? 0x10 : 0) | (method.IsAbstract ? 0x400 : 0);
-        public void setAccessible(bool flag) { }
 
         public object invoke(object obj, object[] args) => invoke(obj, args, null);
 
@@ -46,6 +33,5 @@ namespace java.lang.reflect
             return r;
         }
 
-        public override string toString() => getReturnType().getName() + " " + getDeclaringClass().getName() + "." + method.Name + "(" + string.Join(",", global::System.Array.ConvertAll(getParameterTypes(), c => c.getName())) + ")";
     }
 }
