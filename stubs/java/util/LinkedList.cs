@@ -10,11 +10,6 @@ namespace java.util
 		internal L items;
 
 		public LinkedList() { items = new L(); }
-		public LinkedList(int initialCapacity)
-		{
-			if (initialCapacity < 0) throw new java.lang.IllegalArgumentException("Illegal Capacity: " + initialCapacity);
-			items = new L(initialCapacity);
-		}
 		public LinkedList(Collection c) { items = new L(c.toArray()); }
 		protected LinkedList(SerializationInfo info, StreamingContext context) { items = new L(); }
 
@@ -80,8 +75,6 @@ namespace java.util
 			return a.Length != 0; 
 		}
 
-		public virtual void ensureCapacity(int minCapacity) {  if (items.Capacity < minCapacity) items.Capacity = minCapacity;  }
-		public virtual void trimToSize() {  items.TrimExcess();  }
 
 		public override object clone()
 		{

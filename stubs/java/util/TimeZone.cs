@@ -38,7 +38,7 @@ namespace java.util
 			if (defaultZone == null)
 			{
 				var local = TimeZoneInfo.Local;
-				defaultZone = new TimeZone(local.Id == "Etc/UTC" || local.Id == "UTC" ? "UTC" : local.Id, local);
+				defaultZone = new TimeZone(local.Id, local);
 			}
 			return defaultZone;
 		}
@@ -55,10 +55,10 @@ namespace java.util
 		// Offset in milliseconds that applies to a wall-clock time of this zone.
 		internal int OffsetOfLocal(DateTime wall) => (int)info.GetUtcOffset(DateTime.SpecifyKind(wall, DateTimeKind.Unspecified)).TotalMilliseconds;
 
-		// Short name as Java prints it in Date.toString: the id for GMT/UTC, else GMT+hh:mm.
+		// Short name as Java prints it in Date.toString: UTC or GMT for those zones, else GMT+hh:mm.
 		internal string ShortName(long date)
 		{
-			if (info == TimeZoneInfo.Utc) return id == "UTC" ? "UTC" : "GMT";
+			if (id == "UTC" || id == "Etc/UTC" || id == "UCT" || id == "Etc/UCT" || id == "Universal" || id == "Zulu") return "UTC";
 			int off = getOffset(date) / 60000;
 			if (off == 0) return "GMT";
 			char sign = off < 0 ? '-' : '+';

@@ -16,6 +16,7 @@ namespace java.util
 			items = new L(initialCapacity);
 		}
 		public Vector(Collection c) { items = new L(c.toArray()); }
+		public Vector(int initialCapacity, int capacityIncrement) : this(initialCapacity) { }
 		protected Vector(SerializationInfo info, StreamingContext context) { items = new L(); }
 
 		public override int size() { lock (this) { return items.Count; } }
