@@ -1,9 +1,8 @@
 // Stand-in for the Java class library (java.util.Collection): members as the converted code calls them.
 namespace java.util
 {
-	public interface Collection
+	public interface Collection : java.lang.Iterable
 	{
-		Iterator iterator();
 		int size();
 		bool isEmpty();
 		bool contains(object o);
