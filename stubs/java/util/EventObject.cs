@@ -1,4 +1,6 @@
 // Stand-in for the Java class library (java.util.EventObject): members as the converted code calls them.
+using System.Runtime.Serialization;
+
 namespace java.util
 {
 	[System.Serializable]
@@ -11,6 +13,9 @@ namespace java.util
 			if (source == null) throw new java.lang.IllegalArgumentException("null source");
 			this.source = source;
 		}
+
+		// The source is transient in Java, so a deserialized event has none.
+		protected EventObject(SerializationInfo info, StreamingContext context) { }
 
 		public virtual object getSource() => source;
 		public override string toString() => GetType().FullName + "[source=" + JavaOps.Str(source) + "]";
