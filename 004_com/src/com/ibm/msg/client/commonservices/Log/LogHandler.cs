@@ -1,6 +1,7 @@
 using System;
 using com.ibm.msg.client.commonservices.Log;
 using java.lang;
+using String = System.String;
 
 namespace com.ibm.msg.client.commonservices.Log
 {

@@ -68,7 +68,7 @@ namespace com.ibm.msg.client.commonservices.trace
 		{
 		}
 
-		public override object initialValue()
+		protected override object initialValue()
 		{
 			return java.lang.Boolean.FALSE;
 		}

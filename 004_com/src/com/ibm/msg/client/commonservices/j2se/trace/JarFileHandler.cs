@@ -143,7 +143,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			"java.lang.Throwable"
 		})]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			// Closing again after an explicit close repeats the close calls, and their
 			// IOExceptions are ignored.
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			"java.lang.SecurityException"
 		})]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized | global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected internal override void setOutputStream(global::java.io.OutputStream @out)
+		protected override void setOutputStream(global::java.io.OutputStream @out)
 		{
 			try
 			{

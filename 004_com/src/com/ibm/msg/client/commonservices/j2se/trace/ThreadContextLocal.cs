@@ -42,7 +42,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		/// </summary>
 		[Modifiers(Modifiers.Protected | Modifiers.Bridge | Modifiers.Synthetic), LineNumberTable(1065)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override object initialValue()
+		protected override object initialValue()
 		{
 			return CreateThreadContext();
 		}

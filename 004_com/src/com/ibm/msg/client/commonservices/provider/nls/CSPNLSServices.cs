@@ -2,6 +2,8 @@ using System;
 using com.ibm.msg.client.commonservices.provider.nls;
 using java.lang;
 using java.util;
+using String = System.String;
+using Object = System.Object;
 
 namespace com.ibm.msg.client.commonservices.provider.nls
 {
