@@ -100,6 +100,13 @@ namespace com.ibm.msg.client.commonservices
 			}
 		}
 
+		/// <summary>
+		/// Called from subclasses' static initializers so that this class is initialized first.
+		/// </summary>
+		internal static void ClearState()
+		{
+		}
+
         /// <summary>
         /// Protected constructor used while deserializing an object.
         /// </summary>

@@ -32,7 +32,7 @@ namespace com.ibm.msg.client.commonservices.collections
 		internal KeyEnumerator(CSHashtable cSHashtable)
 		{
 			this.Source = cSHashtable;
-			this.it = CSHashtable.bpl(this.Source).keySet().iterator();
+			this.it = CSHashtable.GetTable(this.Source).keySet().iterator();
 		}
 	}
 }
