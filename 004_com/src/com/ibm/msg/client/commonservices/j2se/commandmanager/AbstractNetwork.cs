@@ -42,6 +42,11 @@ namespace com.ibm.msg.client.commonservices.j2se.commandmanager
 		
 		protected internal java.io.InputStream @in;
 		
+		/// <summary>Called from subclasses' static initializers so that this class is initialized first.</summary>
+		internal static void DoNothing()
+		{
+		}
+
 		public AbstractNetwork()
 		{
 		}

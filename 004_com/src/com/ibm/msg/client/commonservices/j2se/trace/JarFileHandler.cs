@@ -134,6 +134,21 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			global::System.GC.KeepAlive(this);
 		}
 
+		[global::IKVM.Attributes.ThrowsAttribute(new string[]
+		{
+			"java.io.IOException",
+			"java.lang.SecurityException"
+		})]
+		public JarFileHandler(string pattern, int limit, int count, bool append) : base(pattern, limit, count, append)
+		{
+			this.traceFileName = pattern;
+		}
+
+		/// <summary>Called before the first handler is made, so that the class is initialized first.</summary>
+		internal static void Reserved()
+		{
+		}
+
 		[IKVM.Attributes.LineNumberTable(new byte[]
 		{
 			160, 82, 102, 104
