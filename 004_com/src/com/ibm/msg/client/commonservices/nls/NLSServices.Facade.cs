@@ -103,9 +103,9 @@ namespace com.ibm.msg.client.commonservices.nls
 			return services.getMessage(key, inserts);
 		}
 
-		public static string getMessage(string key, java.util.HashMap inserts)
+		public static string getMessage(string key, java.util.Map inserts)
 		{
-			return services.getMessage(key, inserts);
+			return services.getMessage(key, asHashMap(inserts));
 		}
 
 		public static string getExplanation(string key, java.util.Map inserts)
@@ -118,9 +118,9 @@ namespace com.ibm.msg.client.commonservices.nls
 			return services.getUserAction(key, asHashMap(inserts));
 		}
 
-		public static java.lang.Exception createException(string key, java.util.HashMap inserts)
+		public static java.lang.Exception createException(string key, java.util.Map inserts)
 		{
-			return services.createException(key, inserts);
+			return services.createException(key, asHashMap(inserts));
 		}
 
 		private static java.util.HashMap asHashMap(java.util.Map inserts)
