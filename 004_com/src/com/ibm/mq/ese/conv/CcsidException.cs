@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.Serialization;
+using com.ibm.mq.ese.core;
+
+namespace com.ibm.mq.ese.conv
+{
+	/// <summary>
+	/// Data that cannot be converted between the coded character sets involved. The message comes from the AMS message catalogue by message id and inserts.
+	/// </summary>
+	[Serializable]
+	public class CcsidException : AMBIException
+	{
+		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/conv/CcsidException.java";
+
+		public CcsidException(string messageid) : base(messageid)
+		{
+		}
+
+		public CcsidException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		{
+		}
+
+		public CcsidException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		{
+		}
+
+		public CcsidException(string messageid, Exception cause) : base(messageid, cause)
+		{
+		}
+
+		public CcsidException(Exception cause) : base(cause)
+		{
+		}
+
+		protected CcsidException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+
+		/// <summary>Called before the class is first used, so that it is initialized first.</summary>
+		public static void ll()
+		{
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using com.ibm.mq.ese.core;
+
+namespace com.ibm.mq.ese.core
+{
+	/// <summary>
+	/// A message whose protection header is missing or not well formed. The message comes from the AMS message catalogue by message id and inserts.
+	/// </summary>
+	[Serializable]
+	public class IncorrectHeaderException : AMBIException
+	{
+		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/core/IncorrectHeaderException.java";
+
+		public IncorrectHeaderException(string messageid) : base(messageid)
+		{
+		}
+
+		public IncorrectHeaderException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		{
+		}
+
+		public IncorrectHeaderException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		{
+		}
+
+		public IncorrectHeaderException(string messageid, Exception cause) : base(messageid, cause)
+		{
+		}
+
+		public IncorrectHeaderException(Exception cause) : base(cause)
+		{
+		}
+
+		protected IncorrectHeaderException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

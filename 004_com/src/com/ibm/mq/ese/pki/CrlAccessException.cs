@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using com.ibm.mq.ese.core;
+
+namespace com.ibm.mq.ese.pki
+{
+	/// <summary>
+	/// A certificate revocation list that cannot be loaded or reached. The message comes from the AMS message catalogue by message id and inserts.
+	/// </summary>
+	[Serializable]
+	public class CrlAccessException : AMBIException
+	{
+		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/CrlAccessException.java";
+
+		public CrlAccessException(string messageid) : base(messageid)
+		{
+		}
+
+		public CrlAccessException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		{
+		}
+
+		public CrlAccessException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		{
+		}
+
+		public CrlAccessException(string messageid, Exception cause) : base(messageid, cause)
+		{
+		}
+
+		public CrlAccessException(Exception cause) : base(cause)
+		{
+		}
+
+		protected CrlAccessException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using com.ibm.mq.ese.core;
+
+namespace com.ibm.mq.ese.pki
+{
+	/// <summary>
+	/// A certificate that is not valid for the use asked of it. The message comes from the AMS message catalogue by message id and inserts.
+	/// </summary>
+	[Serializable]
+	public class InvalidCertificateException : AMBIException
+	{
+		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/InvalidCertificateException.java";
+
+		public InvalidCertificateException(string messageid) : base(messageid)
+		{
+		}
+
+		public InvalidCertificateException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		{
+		}
+
+		public InvalidCertificateException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		{
+		}
+
+		public InvalidCertificateException(string messageid, Exception cause) : base(messageid, cause)
+		{
+		}
+
+		public InvalidCertificateException(Exception cause) : base(cause)
+		{
+		}
+
+		protected InvalidCertificateException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}

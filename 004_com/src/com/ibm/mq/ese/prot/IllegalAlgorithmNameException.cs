@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using com.ibm.mq.ese.core;
+
+namespace com.ibm.mq.ese.prot
+{
+	/// <summary>
+	/// An encryption or signature algorithm that is not supported. The message comes from the AMS message catalogue by message id and inserts.
+	/// </summary>
+	[Serializable]
+	public class IllegalAlgorithmNameException : AMBIException
+	{
+		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/prot/IllegalAlgorithmNameException.java";
+
+		public IllegalAlgorithmNameException(string messageid) : base(messageid)
+		{
+		}
+
+		public IllegalAlgorithmNameException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		{
+		}
+
+		public IllegalAlgorithmNameException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		{
+		}
+
+		public IllegalAlgorithmNameException(string messageid, Exception cause) : base(messageid, cause)
+		{
+		}
+
+		public IllegalAlgorithmNameException(Exception cause) : base(cause)
+		{
+		}
+
+		protected IllegalAlgorithmNameException(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+	}
+}
