@@ -21,6 +21,12 @@ namespace com.ibm.msg.client.commonservices.trace
 
 		private const int NO_INDEX = -1;
 
+		/// <summary>Told each time tracing is switched on or off, and once when registered.</summary>
+		public interface TraceHandler
+		{
+			void setOn(bool on);
+		}
+
 		public static bool isOn;
 
 		public static java.io.PrintStream errorStream;
@@ -41,6 +47,8 @@ namespace com.ibm.msg.client.commonservices.trace
 		private static PackageNode rootPackage;
 
 		private static object filterLock = new object();
+
+		private static TraceHandler traceHandler;
 
 		static Trace()
 		{
@@ -132,6 +140,18 @@ namespace com.ibm.msg.client.commonservices.trace
 				startupTrace = false;
 			}
 			isOn = on || startupTrace;
+			TraceHandler handler = traceHandler;
+			if (handler != null)
+			{
+				handler.setOn(isOn);
+			}
+		}
+
+		/// <summary>Replaces any handler registered before and tells the new one the current state at once.</summary>
+		public static void registerTraceHandler(TraceHandler handler)
+		{
+			traceHandler = handler;
+			handler.setOn(isOn);
 		}
 
 		public static void setTraceLevel(int level)
