@@ -1,6 +1,5 @@
 namespace com.ibm.mq.ese.intercept
 {
-	using ClassLiteral = ikvm.@internal.ClassLiteral;
 	using AmsErrorMessages = com.ibm.mq.ese.nls.AmsErrorMessages;
 	using com.ibm.mq.ese.service;
 	using Hconn = com.ibm.mq.jmqi.handles.Hconn;
