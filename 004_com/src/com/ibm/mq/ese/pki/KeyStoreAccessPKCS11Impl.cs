@@ -27,14 +27,14 @@ namespace com.ibm.mq.ese.pki
 		
 		private static KeyStore staticKS;
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[System.Runtime.CompilerServices.SpecialName]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
 		public static void StaticInit()
 		{
 		}
 		
 		[IKVM.Attributes.LineNumberTable(new byte[] { 18, 105, 103, 208, 108, 108, 135, 103, 178 })]
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public KeyStoreAccessPKCS11Impl(KeyStoreConfig keyStoreConfig) : 
 				base(keyStoreConfig)
 		{
@@ -53,7 +53,7 @@ namespace com.ibm.mq.ese.pki
 			}
 		}
 		
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.Throws(new string[] { "com.ibm.mq.ese.core.AMBIException" })]
 		public virtual void init()
 		{
