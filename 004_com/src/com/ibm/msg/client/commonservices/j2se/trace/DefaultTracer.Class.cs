@@ -55,6 +55,8 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 
 		private int traceLevel = 10;
 
+		private bool outputOpened;
+
 		private readonly object ffstLock = new object();
 
 		public DefaultTracer()
@@ -207,6 +209,22 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				outputFileName = defaultFileName;
 			}
 			outputFileName = outputFileName.Replace("%PID%", PID);
+		}
+
+		/// <summary>
+		/// Opens the trace output on the first record, so a process that never traces makes no
+		/// trace file.
+		/// </summary>
+		private void openOutput()
+		{
+			lock (this)
+			{
+				if (outputOpened)
+				{
+					return;
+				}
+				outputOpened = true;
+			}
 			Handler handler;
 			if (string.Equals(outputFileName, "stdout", StringComparison.OrdinalIgnoreCase))
 			{
@@ -246,11 +264,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		/// <summary>Sends the records to the handler in place of the current one.</summary>
 		public virtual void setTraceHandler(Handler handler)
 		{
+			outputOpened = true;
 			java.security.AccessController.doPrivileged(new gb(this, handler));
 		}
 
 		public virtual void setTraceHandler(com.ibm.msg.client.commonservices.trace.TraceHandler newHandler)
 		{
+			outputOpened = true;
 			Handler wrapper = new TraceHandlerWrapper(newHandler);
 			java.security.AccessController.doPrivileged(new ga(this, wrapper));
 			traceHandler = wrapper;
@@ -301,6 +321,10 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			if (logger == null || level > traceLevel)
 			{
 				return;
+			}
+			if (!outputOpened)
+			{
+				openOutput();
 			}
 			LogRecord record = new LogRecord(recordLevel, message);
 			record.setSourceClassName(sourceName(parentClass, parentClassName));
