@@ -6,6 +6,7 @@ namespace com.ibm.mq.jmqi.local
 
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;
+	using Common = com.ibm.mq.constants.MQConstants;
 
 
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent

@@ -1,6 +1,7 @@
 using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.system;
 using System;
+using JmqiConstants = com.ibm.mq.constants.MQConstants;
 
 namespace com.ibm.mq.jmqi
 {

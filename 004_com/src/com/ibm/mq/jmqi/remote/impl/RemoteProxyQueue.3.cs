@@ -13,6 +13,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 	using HashMap = java.util.HashMap;
 	using Error = java.lang.Error;
 	using RuntimeException = java.lang.RuntimeException;
+	using MQConstants_Binding = com.ibm.mq.constants.MQConstants;
 
 	public partial class RemoteProxyQueue : RemoteIntHashtableEntry
 	{

@@ -1,0 +1,23 @@
+using System;
+
+namespace com.ibm.mq.constants
+{
+	/// <summary>
+	/// Whether a queue manager holds security policies for message protection. A connection whose
+	/// queue manager does not say (the local bindings) reports kv, "UNKNOWN".
+	/// </summary>
+	public sealed class QmgrSplCapability : java.lang.Enum
+	{
+		public static QmgrSplCapability kv;
+
+		private QmgrSplCapability(string name, int ordinal)
+			: base(name, ordinal)
+		{
+		}
+
+		static QmgrSplCapability()
+		{
+			kv = new QmgrSplCapability("UNKNOWN", 0);
+		}
+	}
+}
