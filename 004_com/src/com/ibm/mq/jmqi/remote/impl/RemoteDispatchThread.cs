@@ -20,7 +20,6 @@ namespace com.ibm.mq.jmqi.remote.impl
 	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using RemoteFAP = com.ibm.mq.jmqi.remote.api.RemoteFAP;
 	using RemoteHconn = com.ibm.mq.jmqi.remote.api.RemoteHconn;
-	using RemoteMessageHandle = com.ibm.mq.jmqi.remote.api.RemoteMessageHandle;
 	using Iterator = java.util.Iterator;
 
 	/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using com.ibm.mq.jmqi.remote.@internal;
 
 namespace com.ibm.mq.jmqi.remote.rfp.spi {
 
