@@ -8,6 +8,7 @@ using com.ibm.mq.jmqi.handles;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQCB", "(Lcom.ibm.mq.jmqi.handles.Hconn;ILcom.ibm.mq.jmqi.MQCBD;Lcom.ibm.mq.jmqi.handles.Hobj;Lcom.ibm.mq.jmqi.MQMD;Lcom.ibm.mq.jmqi.MQGMO;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[SourceFile("LocalMQ.java")]

@@ -8,6 +8,7 @@ using com.ibm.mq.jmqi.handles;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Phobj;ILcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[SourceFile("LocalMQ.java")]

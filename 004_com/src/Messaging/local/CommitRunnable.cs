@@ -7,6 +7,7 @@ using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one commit on a worker thread; results come back only through the shared CompletionCode
 	/// and Reason holders.

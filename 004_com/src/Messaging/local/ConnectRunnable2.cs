@@ -8,6 +8,7 @@ using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one connect on a worker thread; the adapter fills in ConnectionHandle, CompletionCode
 	/// and Reason.

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one message get against an open queue handle on whatever thread executes it. Results
 	/// come back through the descriptor, options and buffer arrays and the three Pint holders,

@@ -11,6 +11,7 @@ using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Lists the named subscribers through the native library on a local connection; count, length,
 	/// completion and reason come back through the Pint holders.

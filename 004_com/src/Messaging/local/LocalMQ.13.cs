@@ -3,6 +3,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;

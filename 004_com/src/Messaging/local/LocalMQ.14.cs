@@ -14,6 +14,7 @@ using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{
 		public override void MQCONN(string pQMgrNameParam, Phconn phconn, Pint pCompCode, Pint pReason)

@@ -2,6 +2,7 @@ using System;
 using com.ibm.mq.jmqi;
 
 namespace com.ibm.mq.jmqi.local {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public abstract partial class LocalMQ : JmqiImplementation, com.ibm.mq.jmqi.JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, com.ibm.mq.jmqi.JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent {
 		/// <summary>
 		/// Starts, stops or suspends async delivery on hconn. The results are returned through

@@ -3,6 +3,7 @@ using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 #pragma warning disable 1591 // Disable warning for lack of XML doco comment.
 #pragma warning disable 1587 // Disable warning for lack of formed XML doco comment.
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent

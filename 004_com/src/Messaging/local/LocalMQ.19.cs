@@ -12,6 +12,7 @@ using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
     {
         /// <summary>

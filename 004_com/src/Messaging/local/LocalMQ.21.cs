@@ -5,6 +5,7 @@ using com.ibm.mq.jmqi.system;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using JmqiTools = com.ibm.mq.jmqi.@internal.JmqiTools;
 	using Native = com.ibm.mq.jmqi.local.@internal.@base.Native;
 	using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;

@@ -5,6 +5,7 @@ using com.ibm.mq.jmqi;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{
 		[LineNumberTable(new byte[] {208, 45, 172, 103, 223, 18, 134, 141, 119, 109, 162, 99, 99, 130, 103, 149, 201, 

@@ -1,4 +1,5 @@
 namespace com.ibm.mq.jmqi.local;
+using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;

@@ -7,6 +7,7 @@ using IKVM.Runtime;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs the native create-message-handle call for one connection; failures come back through
 	/// CompletionCodeRef and ReasonCodeRef instead of escaping run(), except for exceptions other

@@ -12,6 +12,7 @@ using IKVM.Runtime;
 using java.util;
 
 namespace com.ibm.mq.jmqi.local {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void authenticate_native(Hconn hconn, string userId, string password, Pint pCompCode, Pint pReason) {

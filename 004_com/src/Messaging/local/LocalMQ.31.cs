@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     public abstract partial class LocalMQ
     {
         /// <summary>

@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 #nullable enable
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
   public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
   {
     /// <summary>

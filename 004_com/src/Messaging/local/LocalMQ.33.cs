@@ -9,6 +9,7 @@ using com.ibm.mq.jmqi.local.@internal.@base;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
     {
         [MethodImpl(MethodImplOptions.NoInlining)]

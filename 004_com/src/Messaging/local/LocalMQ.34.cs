@@ -14,6 +14,7 @@ using com.ibm.mq.jmqi.local.@internal.@base;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
     /**
     * Implementation of API functions 

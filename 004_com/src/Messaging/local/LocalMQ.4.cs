@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	// Generated from LocalMQ.java
 
 	using com.ibm.mq.jmqi;

@@ -7,6 +7,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.local.@internal.@base;
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs the native delete on a worker thread. Results come back only through CompCodeOut and
 	/// ReasonOut, which the caller passes in and reads after run returns.

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     [global::IKVM.Attributes.Implements(new string[] {
         "com.ibm.mq.jmqi.JmqiMQ",
         "com.ibm.mq.jmqi.system.JmqiSP",

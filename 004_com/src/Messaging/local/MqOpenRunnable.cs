@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one MQOPEN through the native library as a JmqiRunnable; results and failures come back
 	/// only through the completion code and reason holders passed in, never as a thrown

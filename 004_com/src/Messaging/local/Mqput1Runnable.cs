@@ -12,6 +12,7 @@ using IKVM.Attributes;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Carries the arguments of one put-one-message call across to the thread that runs it. Results
 	/// come back only through the two Pint holders and Tls.

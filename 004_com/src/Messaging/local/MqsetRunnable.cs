@@ -13,6 +13,7 @@ using IKVM.Attributes;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Holds the arguments of one set-attributes call so it can run on another thread. Outcomes are
 	/// reported only through the Pint holders and the thread-local exception.

@@ -11,6 +11,7 @@ using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Worker that opens a queue, puts one message and closes it in a single native call. It needs
 	/// only the connection handle, not an object handle. Its error handling matches the worker that

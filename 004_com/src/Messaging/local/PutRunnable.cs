@@ -11,6 +11,7 @@ using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Worker that puts one message to a queue already opened through ObjectHandle. The native call
 	/// runs inside enterCall/leaveCall on the connection, and the result goes back only through

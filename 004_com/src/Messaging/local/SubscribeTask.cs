@@ -2,6 +2,7 @@ using com.ibm.mq.jmqi;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.system.LpiSD;Lcom.ibm.mq.jmqi.MQSD;Lcom.ibm.mq.jmqi.handles.Phobj;Lcom.ibm.mq.jmqi.handles.Phobj;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.InnerClass(null, 0)]
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super)]

@@ -11,6 +11,7 @@ using UnsatisfiedLinkError = java.lang.UnsatisfiedLinkError;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one subscription request against the native library for a local connection, reporting
 	/// every outcome through the completion and reason code holders rather than by throwing.

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs one sync-point call on whatever thread executes it. The caller reads the outcome from
 	/// CompCodeResult, ReasonResult and OutputBytes afterwards.

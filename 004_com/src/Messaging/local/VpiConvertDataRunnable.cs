@@ -5,6 +5,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs the native data-conversion call for one local connection, with the call bracketed by
 	/// enterCall and leaveCall; results come back through the Pint fields.

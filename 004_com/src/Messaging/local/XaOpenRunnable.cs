@@ -7,6 +7,7 @@ using IKVM.Attributes;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Runs the native XA open for one resource manager on a local connection and leaves the XA
 	/// return code in ResultCode rather than throwing.

@@ -7,6 +7,7 @@ using IKVM.Attributes;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Same as the plain open, but calls the transaction-manager entry point zstXAOpen_tm and
 	/// leaves its XA return code in ResultCode.

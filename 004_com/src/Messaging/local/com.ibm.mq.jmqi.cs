@@ -1,4 +1,5 @@
 namespace com.ibm.mq.jmqi.local {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
   [IKVM.Attributes.InnerClassAttribute(null, 0)]
   [IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.jmqi.local.LocalMQ", "xa_commit", "(Lcom.ibm.mq.jmqi.handles.Hconn;Ljavax.transaction.xa.Xid;II)I")]

@@ -3,6 +3,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	// Description:
 	// Describes the interface to the Adapter classes.
 

@@ -6,6 +6,7 @@ using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi;
 
 namespace com.ibm.mq.jmqi.local.@internal.adapters {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 /// <summary>
 /// Base for the batch adapters: the subclasses choose only the native library, while

@@ -5,6 +5,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local.@internal.adapters {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 /// <summary>
 /// Base for the CICS adapters; subclasses supply only the library name, and connect may lower

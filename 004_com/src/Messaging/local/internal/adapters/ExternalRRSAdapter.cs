@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     using com.ibm.mq.jmqi;
     using System;
     using com.ibm.mq.jmqi.handles;

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.local.@internal.adapters
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using JmqiException = com.ibm.mq.jmqi.JmqiException;
     using System;
     using com.ibm.mq.jmqi;

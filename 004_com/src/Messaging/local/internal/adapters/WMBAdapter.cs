@@ -8,6 +8,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local.@internal.adapters {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
     /// Abstract Class for adapters to WMB on z/os 
 	/// </summary>

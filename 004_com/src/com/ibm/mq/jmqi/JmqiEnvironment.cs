@@ -5,6 +5,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// The root of the connection layer: it hands out the MQI implementation for a transport, makes
 	/// the MQI structures and parameter holders bound to itself, and holds the configuration, the

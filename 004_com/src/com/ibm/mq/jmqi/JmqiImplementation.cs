@@ -10,6 +10,7 @@ using com.ibm.mq.jmqi.system.zrfp;
 
 namespace com.ibm.mq.jmqi
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     /// <summary>
     /// Implements lists the Java interfaces this type satisfies, so callers that see it as a Java
     /// object can still treat it as JmqiMQ, JmqiSP, JmqiXA or JmqiComponent.

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	[global::IKVM.Attributes.SourceFileAttribute("JmqiXA.java")]
 	public interface JmqiXA
 	{

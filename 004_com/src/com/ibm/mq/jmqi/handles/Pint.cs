@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.handles
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using System.Runtime.CompilerServices;
 
 	using Trace = com.ibm.msg.client.commonservices.trace.Trace;

@@ -5,6 +5,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.@internal
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Helpers shared by the MQI structures and transports: field padding by pointer size, text
 	/// padding and hex forms for trace, exception summaries, the privileged reads of properties

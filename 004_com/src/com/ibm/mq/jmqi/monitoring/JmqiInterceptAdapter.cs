@@ -12,6 +12,7 @@ using javax.transaction.xa;
 
 namespace com.ibm.mq.jmqi.monitoring
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Pass-through for JmqiMQ, JmqiSP and JmqiXA: every call goes unchanged to the wrapped
 	/// instance and its result, output parameters and exceptions come back untouched. Subclasses

@@ -8,6 +8,7 @@ using java.util;
 
 namespace com.ibm.mq.jmqi.system
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     /// <summary>
     /// Service-provider contract behind the client calls. Every call reports its outcome through
     /// the compCode and reason holders instead of a return value.

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.remote.api
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public partial class RemoteFAP : com.ibm.mq.jmqi.JmqiImplementation, global::com.ibm.mq.jmqi.system.JmqiComponent, com.ibm.mq.jmqi.JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, com.ibm.mq.jmqi.JmqiXA
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -10,6 +10,7 @@ using java.nio;
 
 namespace com.ibm.mq.jmqi.remote.api
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public partial class RemoteFAP : JmqiImplementation, JmqiComponent, JmqiMQ, JmqiSP, JmqiXA
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

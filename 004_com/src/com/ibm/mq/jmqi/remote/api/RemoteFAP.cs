@@ -2,6 +2,7 @@ using System;
 
 namespace com.ibm.mq.jmqi.remote.api
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     using com.ibm.msg.client.commonservices.trace;
     using com.ibm.mq.jmqi;
     using com.ibm.mq.jmqi.handles;

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.jmqi.remote.api
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
     using System.Runtime.CompilerServices;
 
     using global::java.lang;

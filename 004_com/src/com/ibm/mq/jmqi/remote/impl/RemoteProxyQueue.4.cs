@@ -8,6 +8,7 @@ using com.ibm.mq.jmqi.remote.api;
 
 namespace com.ibm.mq.jmqi.remote.impl
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public partial class RemoteProxyQueue : RemoteIntHashtableEntry
 	{
 		/// <summary>

@@ -7,6 +7,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.remote.impl {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
     public partial class RemoteProxyQueue : com.ibm.mq.jmqi.remote.util.RemoteIntHashtableEntry
     {

@@ -8,6 +8,7 @@ using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 using com.ibm.mq.jmqi.handles;
 namespace com.ibm.mq.jmqi.remote.impl
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 	public partial class RemoteProxyQueue : RemoteIntHashtableEntry 
     {

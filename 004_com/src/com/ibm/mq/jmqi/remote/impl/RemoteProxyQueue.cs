@@ -7,6 +7,7 @@ using com.ibm.mq.jmqi.remote.api;
 using com.ibm.mq.jmqi.remote.util;
 namespace com.ibm.mq.jmqi.remote.impl
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Represents a proxy for a queue object in the remote server.
 	/// <para>

@@ -26,6 +26,7 @@ using ByteBuffer = java.nio.ByteBuffer;
 
 namespace com.ibm.mq.jmqi.remote.impl
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// One conversation over a shared connection. It matches exchange replies to requests by odd
 	/// request ids, queues multiplexed segments, runs the channel's exits, and compresses segments.
