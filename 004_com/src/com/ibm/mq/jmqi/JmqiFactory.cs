@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi
 			return mqi;
 		}
 
-		[System.Obsolete]
+		[global::System.Obsolete]
 		public static com.ibm.mq.jmqi.JmqiEnvironment getInstance(com.ibm.mq.jmqi.JmqiTraceHandlerAdapter trace, com.ibm.mq.jmqi.JmqiThreadPoolFactory threadPoolFactory, com.ibm.mq.jmqi.JmqiPropertyHandler propertyHandler)
 		{
 			return getInstance(threadPoolFactory, propertyHandler);

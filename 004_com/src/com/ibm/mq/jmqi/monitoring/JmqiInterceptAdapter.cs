@@ -224,7 +224,7 @@ namespace com.ibm.mq.jmqi.monitoring
 		[Obsolete]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 161, 52, 118 })]
-		[Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
+		[java.lang.Deprecated(new object[] { (byte)64, "Ljava/lang/Deprecated;" })]
 		public virtual void MQSUBRQ(Hconn hconn, Phobj hsub, int action, MQSRO subRqOpts, Pint compCode, Pint reason)
 		{
 			mq.MQSUBRQ(hconn, hsub, action, subRqOpts, compCode, reason);

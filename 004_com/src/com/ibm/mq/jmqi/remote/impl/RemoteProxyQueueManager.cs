@@ -249,7 +249,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		/// <summary>
 		/// Tell the client queues of a connection failure
 		/// </summary>
-		public virtual void notifyConnectionFailure(System.Exception asyncFailure)
+		public virtual void notifyConnectionFailure(global::System.Exception asyncFailure)
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueueManager", "notifyConnectionFailure(Throwable)", new object[] {asyncFailure});

@@ -185,13 +185,13 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			return array;
 		}
 
-        private void throwStrucLengthException(System.Exception ex)
+        private void throwStrucLengthException(global::System.Exception ex)
 		{
 			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6123, ex);
 			throw ex2;
 		}
 
-        private void throwInsufficientBufferException(System.Exception ex)
+        private void throwInsufficientBufferException(global::System.Exception ex)
 		{
 			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6113, ex);
 			throw ex2;
@@ -389,7 +389,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			return num2;
 		}
 
-        private void throwBufferException(System.Exception ex)
+        private void throwBufferException(global::System.Exception ex)
 		{
 			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2004, ex);
 			throw ex2;
@@ -502,13 +502,13 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			return typedValue;
 		}
 
-        private void throwPropConvNotSupportedException(System.Exception ex)
+        private void throwPropConvNotSupportedException(global::System.Exception ex)
 		{
 			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2470, ex);
 			throw ex2;
 		}
 
-        private void throwPropNumberFormatException(System.Exception ex)
+        private void throwPropNumberFormatException(global::System.Exception ex)
 		{
 			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2472, ex);
 			throw ex2;

@@ -1,6 +1,7 @@
 using com.ibm.msg.client.commonservices.trace;
 using java.lang;
 using System;
+using String = System.String;
 
 namespace com.ibm.mq.jmqi.system.zrfp
 {

@@ -2,6 +2,7 @@ using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jmqi.@internal;
 using java.lang;
 using System;
+using String = System.String;
 
 namespace com.ibm.mq.jmqi.system.zrfp
 {
