@@ -1,0 +1,15 @@
+using System;
+
+namespace com.ibm.mq.jmqi.remote.impl
+{
+	/// <summary>
+	/// The connection events a connection records once each (RemoteConstants.events): bits
+	/// distinct from each other and from the broken-connection bit (MQCNO_RECONNECT) they sit
+	/// beside.
+	/// </summary>
+	public static class JMQIEvent
+	{
+		public const int JMQI_EVENT_QUIESCING = 1 << 1;
+		public const int JMQI_EVENT_STOPPING = 1 << 2;
+	}
+}
