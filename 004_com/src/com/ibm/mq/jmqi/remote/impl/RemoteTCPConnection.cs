@@ -19,7 +19,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		private int remotePort;
 		private int heartbeatInterval;
 
-		public RemoteTCPConnection(JmqiEnvironment env, RemoteConnectionSpecification spec, com.ibm.mq.jmqi.remote.api.RemoteFAP fap, string qmName, int connectOptions, int jmqiFlags)
+		internal RemoteTCPConnection(JmqiEnvironment env, RemoteConnectionSpecification spec, com.ibm.mq.jmqi.remote.api.RemoteFAP fap, string qmName, int connectOptions, int jmqiFlags)
 			: base(env)
 		{
 			if (Trace.isOn)
