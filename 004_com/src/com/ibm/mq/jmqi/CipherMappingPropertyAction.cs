@@ -17,7 +17,7 @@ namespace com.ibm.mq.jmqi
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.JmqiUtils", null, null)]
 	[global::IKVM.Attributes.SourceFile("JmqiUtils.java")]
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super)]
-	internal sealed class CipherMappingPropertyAction : java.lang.Object, security.PrivilegedAction
+	internal sealed class CipherMappingPropertyAction : java.lang.Object, global::java.security.PrivilegedAction
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(220)]
@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi
 				// property turns this mapping on.
 				return java.lang.System.getProperty("com.ibm.mq.cfg.useIBMCipherMappings", "true");
 			}
-			catch (security.AccessControlException)
+			catch (global::java.security.AccessControlException)
 			{
 				// Null means a security manager refused the read, not that the property is false;
 				// callers must handle it apart from both strings.

@@ -17,7 +17,7 @@ namespace com.ibm.mq.jmqi
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.JmqiUtils", null, null)]
 	[global::IKVM.Attributes.SourceFile("JmqiUtils.java")]
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super)]
-	internal sealed class PreferTlsPropertyAction : java.lang.Object, security.PrivilegedAction
+	internal sealed class PreferTlsPropertyAction : java.lang.Object, global::java.security.PrivilegedAction
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(207)]
@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi
 				// is always a string.
 				return java.lang.System.getProperty("com.ibm.mq.cfg.preferTLS", "false");
 			}
-			catch (security.AccessControlException)
+			catch (global::java.security.AccessControlException)
 			{
 				// Null means a security manager refused the read; callers must tell this apart
 				// from the "false" default.

@@ -17,7 +17,6 @@ public new const System.String sccsid = "@(#) MQMBID sn=p750-006-160226 su=_Tugk
 private const int COMMS_COPY_MAX = 4096;
 
 // An array of zeroes which can be used if we need to "pad" some bytes.
-private static byte[] PADDING_BUFFER;
 
 // The name of the application.
 public const System.String DEFAULT_APPNAME = "WebSphere MQ Client for Java";
