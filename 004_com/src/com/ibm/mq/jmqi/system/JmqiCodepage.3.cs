@@ -369,7 +369,7 @@ namespace com.ibm.mq.jmqi.system
             // built from the same arguments.
             if (byCharset.containsKey(charsetName))
                 return;
-            System.Object obj = @lock;
+            System.Object obj = lock_Renamed;
             System.Threading.Monitor.Enter(obj);
             try
             {

@@ -7,19 +7,6 @@ namespace com.ibm.mq.jmqi.system
 	public partial class JmqiCodepage : global::java.lang.Object
 	{
 
-		[LineNumberTable(new byte[]
-			{
-				159, 184, 106, 138
-			})]
-		static JmqiCodepage()
-		{
-			// Both lookup tables start empty here; until entries are added, getCCSIDs and
-			// getCharSetNames return empty enumerations.
-			byCcsid = new global::java.util.Hashtable();
-			byCharset = new global::java.util.Hashtable();
-			@lock = new global::java.lang.Object();
-		}
-
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(226)]
 		[Modifiers(Modifiers.Public | Modifiers.Static)]
