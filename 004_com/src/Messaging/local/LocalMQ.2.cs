@@ -64,6 +64,69 @@ namespace com.ibm.mq.jmqi.local
             Tls = tls;
         }
 
+        public override void run()
+        {
+            if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+            {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+            }
+            try
+            {
+                ConnectionHandle.enterCall();
+
+                // Call the native code
+                bool traceNative = com.ibm.msg.client.commonservices.trace.Trace.isOn && com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+                com.ibm.mq.jmqi.local.@internal.@base.Native.MQGET(traceNative, ConnectionHandle.getValue(), MessageDescriptor, GetOptions, ObjectHandle.getValue(), SecondaryBuffer, TertiaryBuffer, BufferLength, MessageBuffer, DataLength, CompletionCode, ReasonCode);
+            }
+            catch (com.ibm.mq.jmqi.JmqiException jmqiException)
+            {
+                if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                {
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", jmqiException, 1);
+                }
+                Tls.lastException = jmqiException;
+                CompletionCode.x = jmqiException.getCompCode();
+                ReasonCode.x = jmqiException.getReason();
+            }
+            catch (System.Exception exception)
+            {
+                global::java.lang.UnsatisfiedLinkError linkError = IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.UnsatisfiedLinkError>(exception, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
+                if (linkError == null) throw;
+
+                if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                {
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
+                }
+                CompletionCode.x = 2;
+                ReasonCode.x = 2298;
+            }
+            finally
+            {
+                if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                {
+                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
+                }
+                try
+                {
+                    ConnectionHandle.leaveCall();
+                }
+                catch (com.ibm.mq.jmqi.JmqiException leaveException)
+                {
+                    if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                    {
+                        com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveException, 3);
+                    }
+                    Tls.lastException = leaveException;
+                    CompletionCode.x = leaveException.getCompCode();
+                    ReasonCode.x = leaveException.getReason();
+                }
+            }
+            if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+            {
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
+            }
+        }
+
         static MqGetTask()
         {
             com.ibm.mq.jmqi.system.JmqiRunnable.TriggerStaticInit();

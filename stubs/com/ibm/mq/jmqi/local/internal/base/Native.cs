@@ -75,6 +75,11 @@ namespace com.ibm.mq.jmqi.local.@internal.@base
 			throw unavailable("MQDLTMP");
 		}
 
+		public static void MQGET(params object[] args)
+		{
+			throw unavailable("MQGET");
+		}
+
 		public static void MQINQ(params object[] args)
 		{
 			throw unavailable("MQINQ");
