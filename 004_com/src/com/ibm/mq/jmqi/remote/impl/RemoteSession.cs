@@ -139,7 +139,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        // It fails with connection broken only when the hconn is absent or has failed.
 		        if (hconn == null || (hconn != null && hconn.hasFailed()))
 		        {
-		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "checkIfDisconnected()", e);
 		            throw e;
@@ -229,7 +229,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                env,
 		                JmqiException.NO_AMQ_MESSAGE,
 		                null,
-		                CompCode.FAILED,
+		                CMQC.MQCC_FAILED,
 		                MQException.MQRC_INTERNAL_ERROR,
 		                null);
 		        HashMap inserts = new HashMap();
@@ -274,7 +274,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                env,
 		                JmqiException.NO_AMQ_MESSAGE,
 		                null,
-		                CompCode.FAILED,
+		                CMQC.MQCC_FAILED,
 		                MQException.MQRC_CONNECTION_BROKEN,
 		                asyncFailure);
 
@@ -402,7 +402,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        inserts.put("hdrSize", Integer.valueOf(mqApi.hdrSize()));
 		        inserts.put("Description", "Invalid MQI structure recieved");
 		        Trace.ffst(this, "deliverExchangeReply(RemoteTls,int,RfpTSH)","01",inserts, null);
-		        JmqiException e = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		        JmqiException e = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		        
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveMQIFlow(RemoteTls)", e);
@@ -615,7 +615,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
             if (disconnected) {
 	            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-	                    CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+	                    CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 	            // A send on a disconnected session marks it broken and raises the event on the
 	            // hconn before failing.
 	            connBroken = true;
@@ -653,7 +653,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                if (asyncFailure != null)
 		                {
 		                    JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                        CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		                                        CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		                    if (Trace.isOn)
 		                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "exchangeTSH(RemoteTls,RfpTSH)", e, 2);
 		                    throw e;
@@ -670,7 +670,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts.put("Description", "Interrupted while waiting for exchange reply");
 		            Trace.ffst(this, "exchangeTSH(RemoteTls,RfpTSH)","01",inserts, null);
 		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                    CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		                                    CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "exchangeTSH(RemoteTls,RfpTSH)", internalException, 3);
 		            throw internalException;
@@ -806,7 +806,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                    JmqiException jmqiException = new JmqiException(env,
 		                            JmqiException.NO_AMQ_MESSAGE,
 		                            null,
-		                            CompCode.FAILED,
+		                            CMQC.MQCC_FAILED,
 		                            MQException.MQRC_INTERNAL_ERROR,
 		                            null);
 		                    
@@ -1448,7 +1448,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            if ((replyTsh.getControlFlags1() & 2) != 0)
 		            {
 		                JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                        CompCode.FAILED, 2273, null);
+		                                                        CMQC.MQCC_FAILED, 2273, null);
 		                if (Trace.isOn)
 		                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException, 1);
 		                throw internalException;
@@ -1464,7 +1464,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                inserts.put("Description", "Unknown SockACT from server for START_CONV");
 		                Trace.ffst(this, "startConversation(RemoteTls)", "01", inserts,null);
 		                JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                        CompCode.FAILED, 2273, null);
+		                                                        CMQC.MQCC_FAILED, 2273, null);
 		                if (Trace.isOn)
 		                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException, 2);
 		                throw internalException;
@@ -1477,7 +1477,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts2.put("Description", "Unknown SegmentType from server for START_CONV");
 		            Trace.ffst(this, "startConversation(RemoteTls)", "02", inserts2,null);
 		            JmqiException internalException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                    CompCode.FAILED, 2273, null);
+		                                                    CMQC.MQCC_FAILED, 2273, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException2, 3);
 		            throw internalException2;
@@ -1549,7 +1549,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts.put("requestId", Integer.valueOf(requestId));
 		            inserts.put("Description", "No request with this id found");
 		            Trace.ffst(this, "deliverExchangeReply(RemoteTls,int,RfpTSH)","01",inserts,null);
-		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "deliverExchangeReply(RemoteTls,int,RfpTSH)", internalException);
 		            throw internalException;
@@ -1626,7 +1626,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    // session is disconnected. Any recorded asynchronous failure is carried as the cause.
 		    if (disconnected || connection == null)
 		    {
-		        JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		        JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "getConnection()", internalException);
 		        throw (internalException);
@@ -1709,7 +1709,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                     */
 		                    if (!getParentConnection().isConnected())
 		                    {
-		                        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9213, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9213, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		                        if (Trace.isOn)
 		                            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveAsyncTsh()", internalException, 1);
 		                        throw(internalException);
@@ -1732,7 +1732,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            // the event, if there is one.
 		            connBroken = true;
                     if (hconn!=null) hconn.raiseEvent(MQException.MQRC_CONNECTION_BROKEN);
-		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveAsyncTsh()", e, 2);
 		            throw e;
@@ -1769,7 +1769,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        if (Trace.isOn)
 		            Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", e);
 		        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9208, new String[]{Integer.toString(answer), Integer.toHexString(answer), getConnection().getRemoteHostDescr(), getConnection().getTrpType()},
-		                                                CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                                                CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", internalException, 1);
 		        throw(internalException);
@@ -1777,7 +1777,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    if (answer < 0)
 		    {
 		        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9208, new String[]{Integer.toString(answer), Integer.toHexString(answer), getConnection().getRemoteHostDescr(), getConnection().getTrpType()},
-		                                                CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                                                CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", internalException, 2);
 		        throw (internalException);
