@@ -542,7 +542,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    {
 		        // The completion code and reason are reset only when arrays are available. If the
 		        // query failed, they keep what spiQuerySpi set.
-		        compCode.x = CompCode.OK;
+		        compCode.x = CMQC.MQCC_OK;
 		        reason.x = MQException.MQRC_NONE;
 		        for (int i = 0; i < verbArrays.Length; i++)
 		        {
@@ -599,7 +599,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    /*
 		     * Reset CompCode and Reason to 0
 		     */
-		    outgoingApi.setCompCode(CompCode.OK, connection.isSwap());
+		    outgoingApi.setCompCode(CMQC.MQCC_OK, connection.isSwap());
 		    outgoingApi.setHandle(0, connection.isSwap());
 
 		    if (Trace.isOn)
