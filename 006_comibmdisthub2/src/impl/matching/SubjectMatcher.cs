@@ -1,16 +1,12 @@
 namespace com.ibm.disthub2.impl.matching
 {
 	using System;
-	using Debug = com.ibm.disthub2.impl.util.Debug;
 	using Assert = com.ibm.disthub2.impl.util.Assert;
-	using Trace = com.ibm.disthub2.impl.util.Trace;
 	using Conjunction = com.ibm.disthub2.impl.matching.selector.Conjunction;
 	using EvalContext = com.ibm.disthub2.impl.matching.selector.EvalContext;
-	using Vector = com.ibm.disthub2.impl.util.Vector;
 	using FastHashtable = com.ibm.disthub2.impl.util.FastHashtable;
 	using DebugObject = com.ibm.disthub2.impl.client.DebugObject;
 	using Hashtable = java.util.Hashtable;
-	using DHBMessageCodecs = com.ibm.disthub2.impl.formats.DHBMessageCodecs;
 	using ClientLogConstants = com.ibm.disthub2.spi.ClientLogConstants;
 	using Enumeration = java.util.Enumeration;
 	using String = System.String;
