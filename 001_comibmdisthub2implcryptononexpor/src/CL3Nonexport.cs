@@ -5,7 +5,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 {
-    public sealed partial class CL3 : object
+    public sealed partial class CL3 : java.lang.Object
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] { "com.ibm.disthub2.impl.crypto.nonexport.cl3.CL3Exception" })]
