@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
-using java = global::java;
 
 namespace com.ibm.disthub2.spi
 {

@@ -11,7 +11,7 @@ namespace com.ibm.disthub2.spi
 	public abstract class StandardEmbeddableImpl : java.lang.Object, Embeddable, ServerLogConstants
 	{
 		[HideFromReflectionAttribute()]
-		public abstract void fatalError(System.Exception exception);
+		public abstract void fatalError(global::System.Exception exception);
 
 		protected internal int state;
 		protected internal Properties paramSettings;
@@ -517,7 +517,7 @@ namespace com.ibm.disthub2.spi
 		{
 		}
 
-		public virtual void serviceFailed(Service s, string str, System.Exception t)
+		public virtual void serviceFailed(Service s, string str, global::System.Exception t)
 		{
 		}
 

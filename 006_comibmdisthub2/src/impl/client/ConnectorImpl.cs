@@ -13,6 +13,7 @@ using java.util;
 using com.ibm.disthub2.impl.formats;
 using java.lang;
 using com.ibm.disthub2.client;
+using Schema = com.ibm.disthub2.impl.formats.Schema;
 
 public class ConnectorImpl:PropagationContext, Connector, global::java.lang.Runnable, LogConstants, BuildConstants, ClientExceptionConstants, ExceptionConstants, Envelop.Constants
 {

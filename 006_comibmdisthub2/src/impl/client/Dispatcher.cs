@@ -1,5 +1,4 @@
 using System;
-using java = global::java;
 using IKVM.Attributes;
 
 namespace com.ibm.disthub2.impl.client

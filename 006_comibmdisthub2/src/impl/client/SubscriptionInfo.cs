@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using java = global::java;
 using com.ibm.disthub2.client;
 using com.ibm.disthub2.impl.util;
 using IKVM.Attributes;

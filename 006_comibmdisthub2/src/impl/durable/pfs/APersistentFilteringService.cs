@@ -2,7 +2,7 @@ namespace com.ibm.disthub2.impl.durable.pfs
 {
 	using System;
 	using System.Runtime.CompilerServices;
-	using Ikvm.Extensions;
+	using ikvm.extensions;
 	using IKVM.Attributes;
 
 	[Implements(new string[]{"com.ibm.disthub2.impl.durable.pfs.PersistentFilteringService", "com.ibm.disthub2.spi.ServerLogConstants"})]

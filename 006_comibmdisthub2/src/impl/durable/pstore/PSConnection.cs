@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using java = global::java;
 using IKVM.Attributes;
 using com.ibm.disthub2.impl.client;
 using com.ibm.disthub2.impl.util;

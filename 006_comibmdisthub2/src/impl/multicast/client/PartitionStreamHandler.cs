@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.multicast.client
         internal global::com.ibm.disthub2.impl.util.FastVector partitionListeners;
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [System.Runtime.CompilerServices.SpecialName]
+        [global::System.Runtime.CompilerServices.SpecialName]
         public static void hg()
         {
         }
