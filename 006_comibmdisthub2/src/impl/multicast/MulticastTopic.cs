@@ -12,7 +12,7 @@ namespace com.ibm.disthub2.impl.multicast
     /// Describes one multicast topic: its group addresses, reliability, QOP and current key, plus
     /// any pending keys held by its KeyManager.
     /// </summary>
-    public class MulticastTopic : ClientExceptionConstants, ClientLogConstants
+    public partial class MulticastTopic : ClientExceptionConstants, ClientLogConstants
     {
 		public System.String topicId;
 		public System.String topic;

@@ -5,6 +5,7 @@ namespace com.ibm.disthub2.impl.multicast
 	using MessageDataHandle = com.ibm.disthub2.impl.formats.MessageDataHandle;
 	using MessageBodyHandle = com.ibm.disthub2.client.MessageBodyHandle;
 	using Envelop = com.ibm.disthub2.impl.formats.Envelop;
+	using static com.ibm.disthub2.impl.formats.Envelop.Constants;
 	
 	public class MulticastUtil : Envelop.Constants
 	{
