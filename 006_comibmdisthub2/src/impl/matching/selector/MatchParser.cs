@@ -1,4 +1,5 @@
 using System;
+using static com.ibm.disthub2.impl.matching.selector.MatchParserConstants;
 
 namespace com.ibm.disthub2.impl.matching.selector
 {
