@@ -377,7 +377,7 @@ namespace com.ibm.disthub2.impl.client
 		/// </summary>
 		/// <seealso cref="com.ibm.disthub2.spi.Principal">
 		/// References hereafter have class : member format and resolve within context </seealso>
-		public class NoSecUsername : System.Object, Principal
+		public class NoSecUsername : java.lang.Object, Principal
 		{
 			/// <summary> 
 			///Constructor takes a username and a password<br>
@@ -397,12 +397,12 @@ namespace com.ibm.disthub2.impl.client
 				this.enclosingInstance = enclosingInstance;
 			}
 
-			public override String ToString()
+			public override String toString()
 			{
 				return m_login;
 			}
 			
-			public override int GetHashCode()
+			public override int hashCode()
 			{
 				return java.lang.String.instancehelper_hashCode(m_login);
 			}
@@ -428,7 +428,7 @@ namespace com.ibm.disthub2.impl.client
 			///<br><b> SIDE EFFECTS -</b> none 
 			///</returns>
 			
-			public  override bool Equals(Object obj)
+			public  override bool equals(Object obj)
 			{
 				try
 				{

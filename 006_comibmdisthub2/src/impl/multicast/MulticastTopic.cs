@@ -125,7 +125,7 @@ namespace com.ibm.disthub2.impl.multicast
 				}
 			}
 		}
-		public class RealSecUsername : com.ibm.disthub2.spi.Principal
+		public class RealSecUsername : java.lang.Object, com.ibm.disthub2.spi.Principal
 		{
 			
 			
@@ -136,11 +136,11 @@ namespace com.ibm.disthub2.impl.multicast
 			}
 			
 			
-			public override System.String ToString()
+			public override System.String toString()
 			{
 				return m_login;
 			}
-			public override int GetHashCode()
+			public override int hashCode()
 			{
 				return m_login.GetHashCode();
 			}
@@ -154,7 +154,7 @@ namespace com.ibm.disthub2.impl.multicast
 			/// Any object that is not a RealSecUsername, null included, fails the cast and gives
 			/// false.
 			/// </summary>
-			public override bool Equals(System.Object obj)
+			public override bool equals(System.Object obj)
 			{
 				try
 				{
