@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using com.ibm.disthub2.impl.client;
-using com.ibm.disthub2.impl.common;
 using com.ibm.disthub2.spi;
 using ikvm.@internal;
 using ikvm.lang;
