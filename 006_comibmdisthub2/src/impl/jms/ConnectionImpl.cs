@@ -736,7 +736,7 @@ namespace com.ibm.disthub2.impl.jms
 		/// 
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void  connectionDropped()
+		protected internal override void  connectionDropped()
 		{
 			if (debug.debugIt(DO_ENTRY))
 				debug.debug(ENTRY, "connectionDropped");

@@ -6,7 +6,7 @@ namespace com.ibm.disthub2.impl.util
 	/// Heap entry; pos must track its index in the heap array for removal and re-prioritising to
 	/// work.
 	/// </summary>
-	public abstract class PriorityQueueNode : object
+	public abstract class PriorityQueueNode : java.lang.Object
 	{
 		public long priority;
 		public int pos;
