@@ -20,7 +20,7 @@ namespace com.ibm.disthub2.impl.jms;
     "javax.jms.TopicConnection",
     "com.ibm.disthub2.spi.ClientExceptionConstants"
 })]
-internal sealed class TopicConnectionImpl : ConnectionImpl, TopicConnection, ClientExceptionConstants,
+internal sealed partial class TopicConnectionImpl : ConnectionImpl, TopicConnection, ClientExceptionConstants,
     ExceptionConstants
 {
     [Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
