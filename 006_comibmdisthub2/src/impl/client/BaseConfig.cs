@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.client
 		public int MESSAGE_SIZE_EXTRA_ALLOWANCE = 1024;
 		public string QOP_KEYSETUP_LIBRARY = "cryptolite-export";
 		public string QOP_KEYSETUP_OPTIONS = "";
-		public string QOP_MSGHANDLER_LIBRARY = "cryptolite-export";
+		public string QOP_MSGHANDLER_LIBRARY = "cryptolite-nonexport";
 		public string QOP_MSGHANDLER_OPTIONS = "";
 		public string SSL_CIPHER_SUITES = null;
 		public object SSL_SOCKET_FACTORY = null;

@@ -24,11 +24,11 @@ namespace com.ibm.disthub2.impl.security
 		private long rcvCount;
 
 		/// <summary>
-		/// Loads the library named by QOP_MSGHANDLER_LIBRARY; a library that cannot be loaded
-		/// throws CryptoInstantiationException.
+		/// With QOP on, loads the library named by QOP_MSGHANDLER_LIBRARY (a library that cannot
+		/// be loaded throws CryptoInstantiationException); with QOP off no keys are needed.
 		/// </summary>
 		public SecurityContext(Principal p, byte[] sharedSecret, bool useQop)
-			: this(p, sharedSecret, useQop, MessageProtection.instantiateLibrary(BaseConfig.getBaseConfig().QOP_MSGHANDLER_LIBRARY, BaseConfig.getBaseConfig().QOP_MSGHANDLER_OPTIONS))
+			: this(p, sharedSecret, useQop, useQop ? MessageProtection.instantiateLibrary(BaseConfig.getBaseConfig().QOP_MSGHANDLER_LIBRARY, BaseConfig.getBaseConfig().QOP_MSGHANDLER_OPTIONS) : null)
 		{
 		}
 
@@ -41,6 +41,10 @@ namespace com.ibm.disthub2.impl.security
 			this.principal = p;
 			this.useQOP = useQop;
 			this.mp = mp;
+			if (mp == null)
+			{
+				return;
+			}
 			int ks = mp.keySize();
 			int ds = mp.digestLength();
 			int bs = mp.blockSize();
