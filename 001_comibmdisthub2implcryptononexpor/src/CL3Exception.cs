@@ -12,10 +12,5 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 		{
 			this.code = code;
 		}
-
-		public virtual int getCode()
-		{
-			return this.code;
-		}
 	}
 }
