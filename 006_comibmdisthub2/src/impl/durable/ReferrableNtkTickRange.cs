@@ -49,7 +49,7 @@ public class ReferrableNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.ServerL
         /// Drops the reference if no one deregistered it, so an unreachable range does not keep the
         /// referred range's count above zero.
         /// </summary>
-        protected internal override void finalize() 
+        public override void finalize() 
         {
             if (this.@ref != null) {
                 this.@ref.deregisterReference(this);

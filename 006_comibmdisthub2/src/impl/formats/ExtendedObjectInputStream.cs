@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.formats
 		/// </seealso>
 		/// <returns>the resolved class
 		/// </returns>
-		protected internal override java.lang.Class resolveClass(java.io.ObjectStreamClass osc)
+		protected override java.lang.Class resolveClass(java.io.ObjectStreamClass osc)
 		{
 			try
 			{

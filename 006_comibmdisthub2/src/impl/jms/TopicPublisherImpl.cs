@@ -469,7 +469,7 @@ namespace com.ibm.disthub2.impl.jms
     [LineNumberTable(new byte[] {
 	161, 169, 177, 34, 129
     })]
-    protected internal override void finalize()
+    public override void finalize()
     {
       try
       {

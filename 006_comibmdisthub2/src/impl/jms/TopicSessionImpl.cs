@@ -553,7 +553,7 @@ namespace com.ibm.disthub2.impl.jms
 {
 	162, 131, 177, 34, 129
 })]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			// Finalization closes the session as a last resort, and any JMSException is dropped
 			// because nothing can receive it.

@@ -158,7 +158,7 @@ namespace com.ibm.disthub2.impl.util
 			29,
 			110
 		})]
-		protected internal override global::System.Object handleGetObject(global::System.String str)
+		protected override global::System.Object handleGetObject(global::System.String str)
 		{
 			bool flag = !this.loaded;
 			if (flag)

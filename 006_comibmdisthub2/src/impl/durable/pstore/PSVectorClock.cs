@@ -164,7 +164,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			61, 110, 157, 107, 107, 107, 107, 107, 107, 253, 
 			71, 226, 60, 97, 110, 191, 24
 		})]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			try
 			{

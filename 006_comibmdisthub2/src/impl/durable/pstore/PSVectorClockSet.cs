@@ -116,7 +116,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			System.GC.KeepAlive(this);
 		}
 		
-		protected internal override void  finalize()
+		public override void  finalize()
 		{
 			
 			try
