@@ -146,7 +146,7 @@ namespace com.ibm.disthub2.impl.client
 		/// </summary>
 		private static void putNumber(MessageDataHandle mh, int f, long v)
 		{
-			switch ((sbyte)((Schema)mh.getSchema()).getFlatSchema().fields[f].field.getTypeCode())
+			switch ((int)(sbyte)((Schema)mh.getSchema()).getFlatSchema().fields[f].field.getTypeCode())
 			{
 				case SchemaCodes.BOOLEAN:
 					mh.setBoolean(f, v != 0L);
