@@ -17,6 +17,7 @@ using Schema = com.ibm.disthub2.impl.formats.Schema;
 
 public class ConnectorImpl:PropagationContext, Connector, global::java.lang.Runnable, LogConstants, BuildConstants, ClientExceptionConstants, ExceptionConstants, Envelop.Constants
 {
+	[global::System.Runtime.CompilerServices.SpecialName] public static void tx() { }
 	private static DebugObject debug;
 
 	private static bool initialized;

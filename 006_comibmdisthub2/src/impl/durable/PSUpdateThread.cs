@@ -25,6 +25,7 @@ namespace com.ibm.disthub2.impl.durable
 	[Implements(new string[] {"java.lang.Runnable", "com.ibm.disthub2.spi.ServerLogConstants"})]
 	public abstract class PSUpdateThread : java.lang.Object, java.lang.Runnable, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void ea() { }
 			private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 
 		[LineNumberTable(new byte[] {16, 143})]

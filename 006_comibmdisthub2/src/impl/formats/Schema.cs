@@ -15,6 +15,7 @@ namespace com.ibm.disthub2.impl.formats
 	[Serializable()]
 	public class Schema : java.lang.Object, com.ibm.disthub2.client.Schema, java.io.Serializable.__Interface, com.ibm.disthub2.spi.ExceptionConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants, ISerializable
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void hv() { }
 		private const System.String copyright = "Licensed Material - Property of IBM \n" + "5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \n" + "US Government Users Restricted Rights - Use, duplication or disclosure \n" + "restricted by GSA ADP Schedule Contract with IBM Corp.";
 		
 		private static DebugObject debug;

@@ -4,6 +4,7 @@ namespace com.ibm.disthub2.impl.formats
     [IKVM.Attributes.ImplementsAttribute(new string[] { "com.ibm.disthub2.impl.formats.MessageHandle", "com.ibm.disthub2.spi.LogConstants" })]
     public sealed class StandardMessageHandle : StandardMessageDataHandle, global::com.ibm.disthub2.impl.formats.MessageHandle, global::com.ibm.disthub2.spi.LogConstants
     {
+    	[global::System.Runtime.CompilerServices.SpecialName] public static void il() { }
         private const string copyright = "Licensed Material - Property of Example Corp. - All Rights Reserved.";
         [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Private | IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Final)]
         private static global::com.ibm.disthub2.impl.client.DebugObject debug;

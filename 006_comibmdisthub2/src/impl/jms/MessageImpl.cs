@@ -7,6 +7,7 @@ namespace com.ibm.disthub2.impl.jms
 	[System.Serializable]
 	public class MessageImpl : com.ibm.disthub2.impl.client.MessageImpl, javax.jms.Message, java.io.Serializable.__Interface, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.ClientExceptionConstants, System.Runtime.Serialization.ISerializable
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void vy() { }
 		private const int DEBUG_WARNING = 16;
 		private const int DEBUG_ENTRY = 32;
 		private const int DEBUG_EXIT = 64;

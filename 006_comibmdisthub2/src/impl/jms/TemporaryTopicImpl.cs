@@ -15,6 +15,7 @@ namespace com.ibm.disthub2.impl.jms
 	[System.Serializable]
 	public class TemporaryTopicImpl:TopicImpl, javax.jms.TemporaryTopic, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.ClientExceptionConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void wl() { }
 		// The copyright notice
 		private const System.String copyright = "Licensed Material - Property of IBM \n" + "5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \n" + "US Government Users Restricted Rights - Use, duplication or disclosure \n" + "restricted by GSA ADP Schedule Contract with IBM Corp.";
 		

@@ -201,6 +201,7 @@ namespace com.ibm.disthub2.impl.matching
 
 	public sealed class DisthubValueAccessor : java.lang.Object, ValueAccessor
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void md() { }
 		/// <summary>
 		/// Runtime failures while reading the message are reported as a badly formatted message.
 		/// </summary>

@@ -4,6 +4,7 @@ namespace com.ibm.disthub2.impl.security
 	/// <summary> This class is an abstract class for the native library wrapper.</summary>
 	public abstract class MessageProtection : java.lang.Object, com.ibm.disthub2.impl.formats.MessageEncrypter, com.ibm.disthub2.spi.ClientExceptionConstants, com.ibm.disthub2.spi.ExceptionConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void hm() { }
 		
 		private static com.ibm.disthub2.impl.client.DebugObject debug = new com.ibm.disthub2.impl.client.DebugObject("MessageProtection");
 		

@@ -8,6 +8,7 @@ namespace com.ibm.disthub2.impl.util
 	/// </summary>
 	public abstract class PriorityQueueNode : java.lang.Object
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void rh() { }
 		public long priority;
 		public int pos;
 		private static DebugObject debug;

@@ -6,6 +6,7 @@ namespace com.ibm.disthub2.impl.util
 
 	public class PriorityQueuePlus : APriorityQueue, LogConstants, BuildConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void rj() { }
 		private static DebugObject debug;
 
 		/// <summary>

@@ -4,6 +4,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 {
 	public class PSJMSSubInfo : global::System.Object, global::com.ibm.disthub2.spi.ServerLogConstants, global::com.ibm.disthub2.spi.ClientLogConstants, global::com.ibm.disthub2.spi.LogConstants, global::com.ibm.disthub2.spi.BuildConstants, global::com.ibm.disthub2.spi.ServerExceptionConstants, global::com.ibm.disthub2.spi.ClientExceptionConstants, global::com.ibm.disthub2.spi.ExceptionConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void dj() { }
 		
 		private static readonly global::com.ibm.disthub2.impl.client.DebugObject debug;
 		internal global::System.String myname;

@@ -23,6 +23,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 	/// </summary>
 	public class PSVectorClockSet:java.lang.Object, ServerLogConstants, ClientLogConstants, LogConstants, BuildConstants, ServerExceptionConstants, ClientExceptionConstants, ExceptionConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void de() { }
 		
 		private const string copyright = "Licensed Material - Property of Example Corp \n5648-C63 (c) Copyright Example Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with Example Corp.";
 		private static DebugObject debug;

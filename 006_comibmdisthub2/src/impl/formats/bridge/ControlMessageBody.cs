@@ -9,6 +9,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// </summary>
 	public class ControlMessageBody : java.lang.Object, Envelop.Constants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void jq() { }
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual System.Object getJgram()

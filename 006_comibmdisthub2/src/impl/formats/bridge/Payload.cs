@@ -4,6 +4,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		"com.ibm.disthub2.impl.formats.Envelop$Constants"})]
 	public class Payload : global::java.lang.Object, Envelop.Constants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void jm() { }
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
 		private static global::com.ibm.disthub2.impl.client.DebugObject debug;
 

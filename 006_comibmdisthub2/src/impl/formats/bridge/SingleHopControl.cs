@@ -5,6 +5,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	
 	public sealed partial class SingleHopControl : Payload, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void jo() { }
 		
 		/// <summary>
 		/// Cursor-backed form: the body and track are read from the message data handle, and

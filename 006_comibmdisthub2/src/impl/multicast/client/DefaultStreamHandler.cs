@@ -9,6 +9,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 	/// </summary>
 	public class DefaultStreamHandler : global::java.lang.Object, com.ibm.rmm.receiver.MessageListener, com.ibm.rmm.receiver.StreamSelector, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void hf() { }
 		
 		private static global::com.ibm.disthub2.impl.client.DebugObject debug;
 		
