@@ -16,6 +16,8 @@ public sealed class
 }
  }
 
+    public static com.ibm.disthub2.impl.formats.ReleaseTable.Entry[] ij { get { return entries; } }
+
     public static Schema envelopSchema
         = new Envelop();
     public static Schema multiSchema
