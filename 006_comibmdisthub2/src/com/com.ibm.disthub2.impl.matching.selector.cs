@@ -558,6 +558,11 @@ namespace com
 							internal static BooleanValue trueValue;
 							internal static BooleanValue falseValue;
 							internal static BooleanValue nullValue;
+							public static BooleanValue la { get { return trueValue; } }
+							public static BooleanValue lb { get { return falseValue; } }
+							public static BooleanValue lc { get { return nullValue; } }
+							public static BooleanValue True { get { return trueValue; } }
+							public static BooleanValue False { get { return falseValue; } }
 							[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
 							private static BooleanValue[][] andTable;
 							[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]
