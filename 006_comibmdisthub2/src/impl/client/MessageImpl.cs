@@ -1,6 +1,7 @@
 using System;
 using com.ibm.disthub2.client;
 using com.ibm.disthub2.impl.formats;
+using com.ibm.disthub2.impl.util;
 using Schema = com.ibm.disthub2.impl.formats.Schema;
 using C = com.ibm.disthub2.impl.formats.Envelop_1_1.Constants;
 
@@ -31,8 +32,22 @@ namespace com.ibm.disthub2.impl.client
 		public long gsPub;
 		public long gsTic;
 
+		/// <summary>
+		/// The connector the message arrived on or was sent with.
+		/// </summary>
 		[NonSerialized]
-		protected internal ConnectorImpl connector;
+		protected internal ConnectorImpl conn;
+
+		/// <summary>
+		/// The destination resolved from the topic, kept by the JMS message once built.
+		/// </summary>
+		protected internal object dest;
+
+		/// <summary>
+		/// How far delivery has got on the subscription when this message arrived; acknowledging
+		/// releases up to it.
+		/// </summary>
+		public VectorClock vc;
 
 		private int messageType = Message.MESSAGE;
 		private string topicString;
@@ -74,7 +89,7 @@ namespace com.ibm.disthub2.impl.client
 		public MessageImpl(MessageHandle mh, ConnectorImpl ci)
 		{
 			this.cursor = mh;
-			this.connector = ci;
+			this.conn = ci;
 			this.topicString = getString(mh, C.topic);
 			this.priority = (int)getNumber(mh, C.priority);
 			this.messageID = getNumber(mh, C.mid);
@@ -171,7 +186,7 @@ namespace com.ibm.disthub2.impl.client
 		/// </summary>
 		public virtual void prepareToSend(ConnectorImpl ci)
 		{
-			this.connector = ci;
+			this.conn = ci;
 			MessageHandle mh = SchemaRegistry.getMessageHandle();
 			mh.setChoice(C.payload, PAYLOAD_NORMAL);
 			mh.setString(C.topic, this.topicString);

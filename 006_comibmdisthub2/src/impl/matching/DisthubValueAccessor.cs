@@ -278,6 +278,8 @@ namespace com.ibm.disthub2.impl.matching
 			}
 		}
 		
+		public static DisthubValueAccessor mc { get { return DisthubValueAccessor.jmsPropertyAccessor; } }
+
 		public Schema schema;
 		
 		public int parentIndex;

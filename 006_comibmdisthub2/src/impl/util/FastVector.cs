@@ -14,6 +14,10 @@ namespace com.ibm.disthub2.impl.util
 		{
 		}
 
+		protected FastVector(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : this()
+		{
+		}
+
 		public FastVector(int i)
 		{
 			this.m_data = new object[i < 1 ? 1 : i];
