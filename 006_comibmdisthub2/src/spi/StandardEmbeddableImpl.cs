@@ -5,6 +5,7 @@ namespace com.ibm.disthub2.spi
 	using IKVM.Attributes;
 	using IKVM.Runtime;
 	using java.lang;
+	using System = global::System;
 	using java.util;
 
 	[ImplementsAttribute(new string[] { "com.ibm.disthub2.spi.Embeddable", "com.ibm.disthub2.spi.ServerLogConstants" })]

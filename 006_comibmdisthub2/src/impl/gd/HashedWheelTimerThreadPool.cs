@@ -3,6 +3,7 @@ namespace com.ibm.disthub2.impl.gd
 {
 	using System.Runtime.CompilerServices;
 	using java.lang;
+	using System = global::System;
 
 	/// <summary>
 	/// Timer wheel whose slot count is the power of two at or above i2, with delta time units per

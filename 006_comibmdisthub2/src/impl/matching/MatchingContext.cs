@@ -7,6 +7,7 @@ namespace com.ibm.disthub2.impl.matching
 	using com.ibm.disthub2.impl.matching.selector;
 	using com.ibm.disthub2.spi;
 	using java.lang;
+	using System = global::System;
 	using java.util;
 	using IKVM.Attributes;
 	using RuntimeException = java.lang.RuntimeException;

@@ -5,6 +5,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 	using java.sql;
 	using java.util;
 	using java.lang;
+	using System = global::System;
 	using com.ibm.disthub2.spi;
 	using ServerLogConstants = com.ibm.disthub2.spi.ServerLogConstants;
 	using ClientLogConstants = com.ibm.disthub2.spi.ClientLogConstants;
