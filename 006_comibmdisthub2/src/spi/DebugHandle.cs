@@ -12,6 +12,14 @@ namespace com.ibm.disthub2.spi
 	[global::IKVM.Attributes.ImplementsAttribute(new string[]{"com.ibm.disthub2.spi.LogConstants"})]
 	public sealed class DebugHandle : global::java.lang.Object, LogConstants, BuildConstants
 	{
+		/// <summary>
+		/// The exception in the form the log prints, with its stack.
+		/// </summary>
+		public static object wrapException(global::System.Exception t)
+		{
+			return new com.ibm.disthub2.impl.util.ExceptionWrapper(t);
+		}
+
 		public void setMask(int i)
 		{
 			this.debugMask = i;
