@@ -15,7 +15,7 @@ using java.lang;
 using com.ibm.disthub2.client;
 using Schema = com.ibm.disthub2.impl.formats.Schema;
 
-public class ConnectorImpl:PropagationContext, Connector, global::java.lang.Runnable, LogConstants, BuildConstants, ClientExceptionConstants, ExceptionConstants, Envelop.Constants
+public partial class ConnectorImpl:PropagationContext, Connector, global::java.lang.Runnable, LogConstants, BuildConstants, ClientExceptionConstants, ExceptionConstants, Envelop.Constants
 {
 	[global::System.Runtime.CompilerServices.SpecialName] public static void tx() { }
 	private static DebugObject debug;
