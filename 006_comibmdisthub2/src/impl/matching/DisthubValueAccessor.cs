@@ -97,7 +97,7 @@ namespace com.ibm.disthub2.impl.matching
 					{
 						// Each schema type code allows only identifiers whose inferred type fits
 						// it. Any type code not listed leaves the identifier unbound.
-						switch (flatSchema.fields[num].field.getTypeCode())
+						switch ((sbyte)flatSchema.fields[num].field.getTypeCode())
 						{
 						case 2:
 						case 3:

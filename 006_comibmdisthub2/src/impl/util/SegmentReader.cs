@@ -12,6 +12,11 @@ namespace com.ibm.disthub2.impl.util
 		protected internal short magic;
 		protected internal int segmax = int.MaxValue;
 
+		/// <summary>
+		/// The data length a segment is expected to have, which a reader sizes its buffer by.
+		/// </summary>
+		protected internal int segpay;
+
 		public static void rq()
 		{
 		}
