@@ -34,6 +34,14 @@ namespace com.ibm.disthub2.impl.client
 		{
 			return ((this.debugMask & i) == 0) ? false : true;
 		}
+
+		/// <summary>
+		/// The same test for a mask given as a long.
+		/// </summary>
+		public bool debugIt(long l)
+		{
+			return this.debugIt((int)l);
+		}
 		
 		public void debug(long l, object obj)
 		{
