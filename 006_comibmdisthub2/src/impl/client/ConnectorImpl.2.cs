@@ -23,5 +23,16 @@ namespace com.ibm.disthub2.impl.client
 			hear = l;
 			connect(str1, str2, i, null, null, p, b1, bc);
 		}
+
+		/// <summary>
+		/// A durable connection, whose subscriptions report to sl.
+		/// </summary>
+		public ConnectorImpl(string str1, string str2, int i, string str3, string str4, SubscriptionListener sl, bool b1, BaseConfig bc)
+			: this()
+		{
+			durable_connection = true;
+			hear = sl;
+			connect(str1, str2, i, str3, str4, null, b1, bc);
+		}
 	}
 }

@@ -109,6 +109,16 @@ namespace com.ibm.disthub2.impl.util
 			this.removeElementAt(i);
 		}
 
+		/// <summary>
+		/// The elements, in order, in a new array of their count.
+		/// </summary>
+		public virtual object[] toArray()
+		{
+			object[] result = new object[this.m_count];
+			Array.Copy(this.m_data, 0, result, 0, this.m_count);
+			return result;
+		}
+
 		public virtual java.util.Enumeration elements()
 		{
 			return new FastVector.Elements(this);

@@ -7,7 +7,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
     /// Silence message body covering the stamp range from field 133 to field 134, with first and
     /// last prefixes, a force flag and the source cell pair.
     /// </summary>
-    public sealed class Silence : Payload, Envelop.Constants
+    public sealed partial class Silence : Payload, Envelop.Constants
     {
         private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 
