@@ -20,6 +20,7 @@ using com.ibm.mq.jmqi.system;
 using javax.resource.spi;
 using javax.sql;
 using javax.transaction.xa;
+using XAtoJTA = com.ibm.mq.@internal.XAtoJTA;
 
 namespace com.ibm.mq
 {

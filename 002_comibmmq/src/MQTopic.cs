@@ -141,7 +141,9 @@ namespace com.ibm.mq
 				mqsd.getSubName().setVsString(subscriptionName);
 			}
 			subscription = new MQSubscription(this, mqsd);
-			resourceOpen = true;
+			// The managed queue's handle is this topic's to close; a given destination keeps its
+			// own.
+			resourceOpen = destination == null;
 			setOpen(true);
 			qMgr.registerTopic(this);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
