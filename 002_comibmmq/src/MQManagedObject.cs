@@ -59,6 +59,11 @@ public int closeOptions;
 		private string resolvedQName;
 		[System.NonSerialized]
 		private string resolvedObjectString;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[SpecialName]
+		public static void co()
+		{
+		}
 		static MQManagedObject()
 		{
 			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;

@@ -24,7 +24,7 @@ using XAtoJTA = com.ibm.mq.@internal.XAtoJTA;
 
 namespace com.ibm.mq
 {
-    public class MQQueueManager : MQManagedObject
+    public partial class MQQueueManager : MQManagedObject
     {
         public const string sccsid1 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq/src/com/ibm/mq/MQQueueManager.java";
 
