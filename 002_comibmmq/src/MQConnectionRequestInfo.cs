@@ -70,7 +70,7 @@ namespace com.ibm.mq
 
 		public abstract int fixedHashCode();
 
-		internal abstract bool fixedEquals(object thatObject);
+		public abstract bool fixedEquals(object thatObject);
 		
 		/// <summary>
 		/// Returns 0 by default, so a subclass that sets hasVariablePortion without overriding this

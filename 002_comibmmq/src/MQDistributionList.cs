@@ -286,7 +286,7 @@ namespace com.ibm.mq
 		/// Closes only while the open flag is set, and drops any MQException, since nothing can act
 		/// on it during finalization.
 		/// </summary>
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

@@ -787,7 +787,7 @@ public int closeOptions;
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (traceEntry)

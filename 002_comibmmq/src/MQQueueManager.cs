@@ -1299,7 +1299,7 @@ namespace com.ibm.mq
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] { 176, 251, 103, 144, 102, 199, 104, 136, 249, 71, 226, 59, 97, 103, 209, 130, 166, 103, 144 })]
-        protected internal override void finalize()
+        public override void finalize()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {

@@ -1263,7 +1263,7 @@ namespace com.ibm.mq
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			if (Trace.isOn)
 			{
