@@ -164,7 +164,7 @@ namespace com.ibm.mq
 			{
 				this.resourceOpen = false;
 				System.GC.KeepAlive(this);
-				throw new java.lang.IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQProcess");
+				throw new MQException(completionCode.x, reason.x, this, osession.getLastJmqiException());
 			}
 			// Registration and the open-state fields are set only after a successful open, so
 			// close() unregisters only processes that reached this point.

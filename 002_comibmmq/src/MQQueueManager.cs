@@ -311,7 +311,7 @@ namespace com.ibm.mq
                     {
                         cm.getLastJmqiException();
                         GC.KeepAlive(this);
-                        throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                        throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                     }
                     resourceOpen = true;
                     openStatus = true;
@@ -847,7 +847,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -1152,7 +1152,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -1244,7 +1244,7 @@ namespace com.ibm.mq
             {
                 mQProcess.resourceOpen = false;
                 cm.getLastJmqiException();
-                throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
             }
             mQProcess.resourceOpen = true;
             // processes is shared with the wrapper or original, so the process is visible to
@@ -2037,7 +2037,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -2135,7 +2135,7 @@ namespace com.ibm.mq
                         completionCode.x = 2;
                     }
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
             }
             finally
@@ -2541,7 +2541,7 @@ namespace com.ibm.mq
             if (completionCode.x != 0 || reason.x != 0)
             {
                 cm.getLastJmqiException();
-                throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {

@@ -136,7 +136,7 @@ namespace com.ibm.mq
 			{
 				this.session.getLastJmqiException();
 				GC.KeepAlive(this);
-				throw new IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQManagedConnectionJ11");
+				throw new MQException(pint.x, pint2.x, this, this.session.getLastJmqiException());
 			}
 			this.platform = jmqiConnectOptions.getPlatform();
 			this.cmdLevel = jmqiConnectOptions.getCmdLevel();
@@ -241,7 +241,7 @@ namespace com.ibm.mq
 						Trace.data(this, "authenticate(Pint,Pint)", "Failed to authenticate userId and Password: rc=", Integer.toString(pReason.x));
 					}
 					session.getLastJmqiException();
-					throw new IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQManagedConnectionJ11");
+					throw new MQException(pCompCode.x, pReason.x, this, session.getLastJmqiException());
 				}
 				if (Trace.isOn)
 				{
@@ -954,7 +954,7 @@ namespace com.ibm.mq
 			Thread.MemoryBarrier();
 			if (pint.x != 0 || pint2.x != 0)
 			{
-				throw new IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQManagedConnectionJ11");
+				throw new MQException(pint.x, pint2.x, this, global::com.ibm.mq.@internal.MQCommonServices.jmqiEnv.getLastException());
 			}
 			if (Trace.isOn)
 			{
@@ -1119,7 +1119,7 @@ namespace com.ibm.mq
 				if (pint2.x != 2012)
 				{
 					this.session.getLastJmqiException();
-					throw new IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQManagedConnectionJ11");
+					throw new MQException(pint.x, pint2.x, this, this.session.getLastJmqiException());
 				}
 			}
 			if (Trace.isOn)
@@ -1327,7 +1327,7 @@ namespace com.ibm.mq
 									Trace.data(this, "finalize()", "Backout on implicit disconnect failed", "");
 								}
 								this.session.getLastJmqiException();
-								throw new IllegalAccessError("Try to access method com.ibm.mq.MQException.<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class com.ibm.mq.MQManagedConnectionJ11");
+								throw new MQException(pint.x, pint2.x, this, this.session.getLastJmqiException());
 							}
 						}
 					}
