@@ -55,6 +55,168 @@ namespace com.ibm.mq
 		}
 
 		/// <summary>
+		/// Puts the named properties in front of the message data as an RFH2 header (version 2):
+		/// the fixed part in the message's encoding, naming the encoding, character set and
+		/// format of the data that follows, then one name/value folder a property folder (usr,
+		/// jms, mcd, mq...) coded in UTF-8, e.g. &lt;usr&gt;&lt;colour&gt;red&lt;/colour&gt;&lt;size dt='i4'&gt;3&lt;/size&gt;&lt;/usr&gt;,
+		/// each padded with blanks to a multiple of 4 bytes. The message's format becomes MQHRF2;
+		/// performProcessingAfterPut puts back the format and data.
+		/// </summary>
+		private void writeRfh2Header()
+		{
+			global::java.util.TreeMap folders = new global::java.util.TreeMap();
+			global::java.util.Iterator names = new global::java.util.TreeSet(properties.keySet()).iterator();
+			while (names.hasNext())
+			{
+				string name = (string)names.next();
+				string folder = getPropertyFolder(name);
+				global::java.lang.StringBuilder content = (global::java.lang.StringBuilder)folders.get(folder);
+				if (content == null)
+				{
+					content = new global::java.lang.StringBuilder();
+					folders.put(folder, content);
+				}
+				string[] path = global::java.lang.String.instancehelper_split(global::java.lang.String.instancehelper_substring(name, global::java.lang.String.instancehelper_length(folder) + 1), "\\.");
+				global::java.util.Vector values = (global::java.util.Vector)properties.get(name);
+				for (int i = 0; values != null && i < values.size(); i++)
+				{
+					for (int j = 0; j < path.Length - 1; j++)
+					{
+						content.append('<').append(path[j]).append('>');
+					}
+					appendRfh2Element(content, path[path.Length - 1], values.elementAt(i));
+					for (int j = path.Length - 2; j >= 0; j--)
+					{
+						content.append("</").append(path[j]).append('>');
+					}
+				}
+			}
+			global::java.io.ByteArrayOutputStream nameValues = new global::java.io.ByteArrayOutputStream();
+			global::java.util.Iterator iterator = folders.keySet().iterator();
+			while (iterator.hasNext())
+			{
+				string folder = (string)iterator.next();
+				string text = new global::java.lang.StringBuilder().append('<').append(folder).append('>').append(folders.get(folder)).append("</").append(folder).append('>').toString();
+				byte[] bytes = global::java.lang.String.instancehelper_getBytes(text, "UTF-8");
+				int length = (bytes.Length + 3) / 4 * 4;
+				writeRfh2Int(nameValues, length);
+				nameValues.write(bytes, 0, bytes.Length);
+				for (int k = bytes.Length; k < length; k++)
+				{
+					nameValues.write(' ');
+				}
+			}
+			byte[] folderBytes = nameValues.toByteArray();
+			global::java.io.ByteArrayOutputStream header = new global::java.io.ByteArrayOutputStream();
+			header.write(global::java.lang.String.instancehelper_getBytes("RFH ", "US-ASCII"), 0, 4);
+			writeRfh2Int(header, 2);
+			writeRfh2Int(header, RFH2_FIXED_LENGTH + folderBytes.Length);
+			writeRfh2Int(header, encoding);
+			writeRfh2Int(header, characterSet);
+			string dataFormat = ((format == null) ? "" : format) + "        ";
+			header.write(global::java.lang.String.instancehelper_getBytes(global::java.lang.String.instancehelper_substring(dataFormat, 0, 8), "US-ASCII"), 0, 8);
+			writeRfh2Int(header, 0);
+			writeRfh2Int(header, 1208);
+			header.write(folderBytes, 0, folderBytes.Length);
+			int dataLength = ((global::java.nio.Buffer)dataBuffer).limit();
+			byte[] data = new byte[dataLength];
+			((global::java.nio.Buffer)dataBuffer).position(0);
+			dataBuffer.get(data);
+			header.write(data, 0, dataLength);
+			byte[] all = header.toByteArray();
+			dataBuffer = global::java.nio.ByteBuffer.allocate(all.Length);
+			dataBuffer.put(all);
+			((global::java.nio.Buffer)dataBuffer).position(0);
+			format = "MQHRF2  ";
+		}
+
+		/// <summary>
+		/// RFH2 length without its folders: StrucId, Version, StrucLength, Encoding,
+		/// CodedCharSetId, Format, Flags, NameValueCCSID.
+		/// </summary>
+		private const int RFH2_FIXED_LENGTH = 36;
+
+		/// <summary>
+		/// Integers go in reversed (little-endian) byte order when the message's integer encoding
+		/// says so, else in normal order.
+		/// </summary>
+		private void writeRfh2Int(global::java.io.ByteArrayOutputStream stream, int value)
+		{
+			bool reversed = (encoding & 15) == 2;
+			for (int i = 0; i < 4; i++)
+			{
+				int shift = reversed ? (8 * i) : (24 - 8 * i);
+				stream.write((value >> shift) & 0xFF);
+			}
+		}
+
+		/// <summary>
+		/// One element with its value as text and its data type: none for a string, i1/i2/i4/i8,
+		/// r4/r8, boolean, bin.hex for bytes, and xsi:nil for a null value.
+		/// </summary>
+		private void appendRfh2Element(global::java.lang.StringBuilder content, string name, object value)
+		{
+			content.append('<').append(name);
+			string text;
+			if (value == null)
+			{
+				content.append(" xsi:nil='true'/>");
+				return;
+			}
+			if (value is string)
+			{
+				text = (string)value;
+			}
+			else if (value is byte[])
+			{
+				byte[] bytes = (byte[])value;
+				global::java.lang.StringBuffer hex = new global::java.lang.StringBuffer();
+				for (int i = 0; i < bytes.Length; i++)
+				{
+					hex.append(BIN2HEX[(bytes[i] >> 4) & 15]).append(BIN2HEX[bytes[i] & 15]);
+				}
+				content.append(" dt='bin.hex'");
+				text = hex.toString();
+			}
+			else
+			{
+				string dt = (value is global::java.lang.Integer) ? "i4" : (value is global::java.lang.Long) ? "i8" : (value is global::java.lang.Short) ? "i2" : (value is global::java.lang.Byte) ? "i1" : (value is global::java.lang.Boolean) ? "boolean" : (value is global::java.lang.Float) ? "r4" : (value is global::java.lang.Double) ? "r8" : null;
+				if (dt != null)
+				{
+					content.append(" dt='").append(dt).append('\'');
+				}
+				text = global::java.lang.Object.instancehelper_toString(value);
+			}
+			content.append('>');
+			for (int i = 0; i < text.Length; i++)
+			{
+				char c = text[i];
+				switch (c)
+				{
+					case '&':
+						content.append("&amp;");
+						break;
+					case '<':
+						content.append("&lt;");
+						break;
+					case '>':
+						content.append("&gt;");
+						break;
+					case '"':
+						content.append("&quot;");
+						break;
+					case '\'':
+						content.append("&apos;");
+						break;
+					default:
+						content.append(c);
+						break;
+				}
+			}
+			content.append("</").append(name).append('>');
+		}
+
+		/// <summary>
 		/// Reads the message data from the current position; -1 at its end.
 		/// </summary>
 		internal sealed class MQMessageInputStream : global::java.io.InputStream

@@ -445,9 +445,8 @@ namespace com.ibm.mq
       try
       {
         this.seek(0);
-        // This path always ends in NoClassDefFoundError, so the catch blocks below handle only
-        // what seek raises or that error.
-        throw new NoClassDefFoundError("com.ibm.mq.headers.MQHeaderList");
+        // The catch blocks below handle what seek or building the header raises.
+        this.writeRfh2Header();
       }
       catch (MQException ex)
       {
