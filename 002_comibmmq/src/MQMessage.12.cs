@@ -54,6 +54,21 @@ namespace com.ibm.mq
 			return set;
 		}
 
+		public virtual void setStringProperty(string name, string value)
+		{
+			setStringProperty(name, (MQPropertyDescriptor)null, value);
+		}
+
+		public virtual void setDoubleProperty(string name, double value)
+		{
+			setDoubleProperty(name, (MQPropertyDescriptor)null, value);
+		}
+
+		public virtual void setFloatProperty(string name, float value)
+		{
+			setFloatProperty(name, (MQPropertyDescriptor)null, value);
+		}
+
 		/// <summary>
 		/// Puts the named properties in front of the message data as an RFH2 header (version 2):
 		/// the fixed part in the message's encoding, naming the encoding, character set and
