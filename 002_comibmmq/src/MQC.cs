@@ -2,29 +2,11 @@ namespace com.ibm.mq
 {
 	/// <summary>
 	/// Constants of the queue manager interface as the queue manager classes and their users name
-	/// them (MQC.MQOO_OUTPUT, ...).
+	/// them (MQC.MQOO_OUTPUT, ...): those of CMQC, and the few below that it does not hold.
 	/// </summary>
-	public static class MQC
+	public abstract class MQC : com.ibm.mq.constants.CMQC
 	{
-		public const int MQOO_INPUT_AS_Q_DEF = 1;
-		public const int MQOO_INPUT_SHARED = 2;
-		public const int MQOO_INPUT_EXCLUSIVE = 4;
-		public const int MQOO_BROWSE = 8;
-		public const int MQOO_OUTPUT = 16;
-		public const int MQOO_INQUIRE = 32;
 		public const int MQOO_SET_IDENTITY_CONTEXT = 1024;
-		public const int MQOO_FAIL_IF_QUIESCING = 8192;
-
-		public const int MQPER_NOT_PERSISTENT = 0;
-		public const int MQPER_PERSISTENT = 1;
-
-		public const int MQEI_UNLIMITED = -1;
-
-		public const int MQ_MSG_ID_LENGTH = 24;
-
-		public static readonly byte[] MQMI_NONE = new byte[24];
-		public static readonly byte[] MQCI_NONE = new byte[24];
-		public static readonly byte[] MQGI_NONE = new byte[24];
 
 		/// <summary>
 		/// No connection tag: 128 nulls.

@@ -76,7 +76,7 @@ namespace com.ibm.mq
 							// leading spaces and tabs are skipped.
 							if ((ch == '=') || (ch == ';') || (ch == '=') || (ch == '"') || (ch == ','))
 							{
-								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 								if (Trace.isOn)
 									Trace.throwing(this, "com.ibm.mq.PeerName", "parseDN(String)", delillmq, 1);
 								throw delillmq;
@@ -94,7 +94,7 @@ namespace com.ibm.mq
 							// fails while "CN=x" parses.
 							if ((ch == ' ') || (ch == '"'))
 							{
-								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 								if (Trace.isOn)
 									Trace.throwing(this, "com.ibm.mq.PeerName", "parseDN(String)", delillmq, 2);
 								throw delillmq;
@@ -167,7 +167,7 @@ namespace com.ibm.mq
 								state = DNCLEAR;
 							else if ((ch != ' ') && (ch != '	'))
 							{
-								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+								System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 								if (Trace.isOn)
 									Trace.throwing(this, "com.ibm.mq.PeerName", "parseDN(String)", delillmq, 3);
 								throw delillmq;
@@ -186,7 +186,7 @@ namespace com.ibm.mq
 				// or "CN=a," and is an error.
 				if (state == DNSYMBOL || state == DNCLEAR)
 				{
-					System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "parseDN(String)", delillmq, 4);
 					throw delillmq;
@@ -231,7 +231,7 @@ namespace com.ibm.mq
 					CN = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 1);
 					throw jelillmq;
@@ -243,7 +243,7 @@ namespace com.ibm.mq
 					T = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 2);
 					throw jelillmq;
@@ -255,7 +255,7 @@ namespace com.ibm.mq
 					O = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 3);
 					throw jelillmq;
@@ -267,7 +267,7 @@ namespace com.ibm.mq
 					L = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 4);
 					throw jelillmq;
@@ -279,7 +279,7 @@ namespace com.ibm.mq
 					ST = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 5);
 					throw jelillmq;
@@ -291,7 +291,7 @@ namespace com.ibm.mq
 					C = val.ToUpper();
 				else
 				{
-					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+					System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 6);
 					throw jelillmq;
@@ -303,7 +303,7 @@ namespace com.ibm.mq
 			}
 			else if (matcher)
 			{
-				System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.CMQC.MQCC_FAILED, com.ibm.mq.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
+				System.Exception jelillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.PeerName", "setValue(String,String)", jelillmq, 7);
 				throw jelillmq;
