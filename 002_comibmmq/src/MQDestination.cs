@@ -15,6 +15,7 @@ using JmqiCodepage = com.ibm.mq.jmqi.system.JmqiCodepage;
 using JmqiDC = com.ibm.mq.jmqi.@internal.JmqiDC;
 using Configuration = com.ibm.mq.jmqi.@internal.Configuration;
 using Trace = com.ibm.msg.client.commonservices.trace.Trace;
+using MQConstants = com.ibm.mq.constants.MQConstants;
 
 namespace com.ibm.mq
 {
