@@ -69,7 +69,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 					trace.data(64, "ConsoleStdoutReader.run", Throwable.instancehelper_toString(ex));
 				}
 			}
-			catch (System.Exception caught)
+			catch (global::System.Exception caught)
 			{
 				// Exceptions that don't map to a Java exception are rethrown unchanged; the rest
 				// are reported as a failure record and end the read.
