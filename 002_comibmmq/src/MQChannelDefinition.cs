@@ -12,7 +12,7 @@ namespace com.ibm.mq
 	{
 		private const int SHARING_CONVERSATIONS_NOT_SET = -1;
 
-		private com.ibm.mq.jmqi.MQCD jmqiStructure;
+		private com.ibm.mq.exits.MQCD jmqiStructure;
 
 		public string channelName;
 
@@ -100,7 +100,7 @@ namespace com.ibm.mq
 		/// <summary>
 		/// The cipher suite goes in as its cipher spec, FIPS-certified only if fipsRequired.
 		/// </summary>
-		protected internal virtual com.ibm.mq.jmqi.MQCD getJMQIStructure(bool fipsRequired)
+		protected internal virtual com.ibm.mq.exits.MQCD getJMQIStructure(bool fipsRequired)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

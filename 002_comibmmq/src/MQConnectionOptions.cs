@@ -7,7 +7,7 @@ using MQException = com.ibm.mq.MQException;
 using MQSESSION = com.ibm.mq.MQSESSION;
 using MQ = com.ibm.mq.MQC;
 using MQCNO = com.ibm.mq.jmqi.MQCNO;
-using MQCD = com.ibm.mq.jmqi.MQCD;
+using MQCD = com.ibm.mq.exits.MQCD;
 using System.Runtime.CompilerServices;
 
 namespace com.ibm.mq
