@@ -20,10 +20,11 @@ using com.ibm.mq.jmqi.system;
 using javax.resource.spi;
 using javax.sql;
 using javax.transaction.xa;
+using XAtoJTA = com.ibm.mq.@internal.XAtoJTA;
 
 namespace com.ibm.mq
 {
-    public class MQQueueManager : MQManagedObject
+    public partial class MQQueueManager : MQManagedObject
     {
         public const string sccsid1 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq/src/com/ibm/mq/MQQueueManager.java";
 
@@ -310,7 +311,7 @@ namespace com.ibm.mq
                     {
                         cm.getLastJmqiException();
                         GC.KeepAlive(this);
-                        throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                        throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                     }
                     resourceOpen = true;
                     openStatus = true;
@@ -846,7 +847,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -1151,7 +1152,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -1243,7 +1244,7 @@ namespace com.ibm.mq
             {
                 mQProcess.resourceOpen = false;
                 cm.getLastJmqiException();
-                throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
             }
             mQProcess.resourceOpen = true;
             // processes is shared with the wrapper or original, so the process is visible to
@@ -1298,7 +1299,7 @@ namespace com.ibm.mq
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(new byte[] { 176, 251, 103, 144, 102, 199, 104, 136, 249, 71, 226, 59, 97, 103, 209, 130, 166, 103, 144 })]
-        protected internal override void finalize()
+        public override void finalize()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -2036,7 +2037,7 @@ namespace com.ibm.mq
                 if (completionCode.x != 0 || reason.x != 0)
                 {
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
                 flag = true;
             }
@@ -2134,7 +2135,7 @@ namespace com.ibm.mq
                         completionCode.x = 2;
                     }
                     cm.getLastJmqiException();
-                    throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                    throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
                 }
             }
             finally
@@ -2540,7 +2541,7 @@ namespace com.ibm.mq
             if (completionCode.x != 0 || reason.x != 0)
             {
                 cm.getLastJmqiException();
-                throw new IllegalAccessError("Try to access method " + "com.ibm.mq.MQException" + ".<init>(IILjava.lang.Object;Lcom.ibm.mq.jmqi.JmqiException;)V from class " + "com.ibm.mq.MQQueueManager");
+                throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {

@@ -5,13 +5,14 @@ namespace com.ibm.disthub2.spi
 	using IKVM.Attributes;
 	using IKVM.Runtime;
 	using java.lang;
+	using System = global::System;
 	using java.util;
 
 	[ImplementsAttribute(new string[] { "com.ibm.disthub2.spi.Embeddable", "com.ibm.disthub2.spi.ServerLogConstants" })]
 	public abstract class StandardEmbeddableImpl : java.lang.Object, Embeddable, ServerLogConstants
 	{
 		[HideFromReflectionAttribute()]
-		public abstract void fatalError(System.Exception exception);
+		public abstract void fatalError(global::System.Exception exception);
 
 		protected internal int state;
 		protected internal Properties paramSettings;
@@ -517,7 +518,7 @@ namespace com.ibm.disthub2.spi
 		{
 		}
 
-		public virtual void serviceFailed(Service s, string str, System.Exception t)
+		public virtual void serviceFailed(Service s, string str, global::System.Exception t)
 		{
 		}
 
