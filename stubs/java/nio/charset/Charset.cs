@@ -44,6 +44,10 @@ namespace java.nio.charset
 
 		public virtual string name() => canonicalName;
 		public virtual CharsetDecoder newDecoder() => new CharsetDecoder(this);
+
+		/// <summary>Decodes the buffer's remaining bytes, malformed or unmappable input replaced, as Java's Charset.decode does.</summary>
+		public java.nio.CharBuffer decode(java.nio.ByteBuffer bb) =>
+			newDecoder().onUnmappableCharacter(CodingErrorAction.REPLACE).onMalformedInput(CodingErrorAction.REPLACE).decode(bb);
 		public virtual CharsetEncoder newEncoder() => new CharsetEncoder(this);
 		public override string toString() => canonicalName;
 		public override bool equals(object obj) => obj is Charset c && c.canonicalName == canonicalName;

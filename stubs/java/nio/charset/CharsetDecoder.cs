@@ -20,6 +20,13 @@ namespace java.nio.charset
 			return this;
 		}
 
+		public CharsetDecoder onMalformedInput(CodingErrorAction action)
+		{
+			malformedAction = action ?? throw new java.lang.IllegalArgumentException("Null action");
+			decoder = null;
+			return this;
+		}
+
 		public CharsetDecoder replaceWith(string newReplacement)
 		{
 			if (string.IsNullOrEmpty(newReplacement)) throw new java.lang.IllegalArgumentException("Empty replacement");
