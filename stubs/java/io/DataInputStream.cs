@@ -8,11 +8,33 @@ namespace java.io
 
 		public DataInputStream(InputStream @in) { this.@in = @in; }
 
-		public override int read() => @in.read();
-		public override int read(byte[] b) => @in.read(b, 0, b.Length);
-		public override int read(byte[] b, int off, int len) => @in.read(b, off, len);
-		public override long skip(long n) => @in.skip(n);
-		public override int available() => @in.available();
+		// one byte read ahead by readLine after a '\r'
+		private int pushback = -1;
+
+		public override int read()
+		{
+			if (pushback < 0) return @in.read();
+			int c = pushback;
+			pushback = -1;
+			return c;
+		}
+
+		public override int read(byte[] b) => read(b, 0, b.Length);
+
+		public override int read(byte[] b, int off, int len)
+		{
+			if (pushback < 0 || len == 0) return @in.read(b, off, len);
+			b[off] = (byte)pushback;
+			pushback = -1;
+			return 1;
+		}
+		public override long skip(long n)
+		{
+			if (pushback < 0 || n <= 0) return @in.skip(n);
+			pushback = -1;
+			return 1 + @in.skip(n - 1);
+		}
+		public override int available() => @in.available() + (pushback >= 0 ? 1 : 0);
 		public override void close() => @in.close();
 		public override void mark(int readlimit) => @in.mark(readlimit);
 		public override void reset() => @in.reset();
@@ -26,7 +48,7 @@ namespace java.io
 			int n = 0;
 			while (n < len)
 			{
-				int c = @in.read(b, off + n, len - n);
+				int c = read(b, off + n, len - n);
 				if (c < 0) throw new EOFException();
 				n += c;
 			}
@@ -36,13 +58,13 @@ namespace java.io
 		{
 			int total = 0;
 			int cur;
-			while (total < n && (cur = (int)@in.skip(n - total)) > 0) total += cur;
+			while (total < n && (cur = (int)skip(n - total)) > 0) total += cur;
 			return total;
 		}
 
 		private int Next()
 		{
-			int c = @in.read();
+			int c = read();
 			if (c < 0) throw new EOFException();
 			return c;
 		}
@@ -58,13 +80,10 @@ namespace java.io
 		public float readFloat() => System.BitConverter.Int32BitsToSingle(readInt());
 		public double readDouble() => System.BitConverter.Int64BitsToDouble(readLong());
 
-		private int pushback = -1;
-
 		public string readLine()
 		{
 			var sb = new System.Text.StringBuilder();
-			int c = pushback >= 0 ? pushback : @in.read();
-			pushback = -1;
+			int c = read();
 			if (c < 0) return null;
 			while (c >= 0 && c != '\n')
 			{

@@ -15,13 +15,16 @@ namespace java.io
 			if (c == -1) return -1;
 			b[off] = (byte)c;
 			int i = 1;
-			for (; i < len; i++)
+			try
 			{
-				if (available() <= 0) break;
-				c = read();
-				if (c == -1) break;
-				b[off + i] = (byte)c;
+				for (; i < len; i++)
+				{
+					c = read();
+					if (c == -1) break;
+					b[off + i] = (byte)c;
+				}
 			}
+			catch (IOException) { }
 			return i;
 		}
 
