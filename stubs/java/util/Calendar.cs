@@ -72,7 +72,7 @@ namespace java.util
 		public virtual void set(int field, int value)
 		{
 			if (field < 0 || field >= FIELD_COUNT) throw new java.lang.ArrayIndexOutOfBoundsException(field.ToString());
-			if (!fieldsValid) { ComputeTime(); ComputeFields(); }
+			// fields already set stay as they are (not normalized) until the next get or getTime
 			fields[field] = value;
 			if (field == HOUR || field == AM_PM) hour12Set = true;
 			else if (field == HOUR_OF_DAY) hour12Set = false;
