@@ -7,18 +7,9 @@ namespace java.util
 	{
 		internal static bool Eq(object a, object b) => a == null ? b == null : a.Equals(b);
 
-		internal static int Hash(object o) => o == null ? 0 : o.GetHashCode();
+		internal static int Hash(object o) => o == null ? 0 : java.lang.Object.instancehelper_hashCode(o);
 
-		internal static string Str(object o)
-		{
-			switch (o)
-			{
-				case null: return "null";
-				case bool b: return b ? "true" : "false";
-				case string s: return s;
-				default: return o.ToString();
-			}
-		}
+		internal static string Str(object o) => java.lang.String.valueOf(o);
 
 		// Natural ordering (Comparable) or the given Comparator; strings compare by UTF-16 code unit as Java does.
 		internal static int Compare(object a, object b, Comparator c = null)
