@@ -34,7 +34,7 @@ namespace java.util
 		{
 			internal static readonly EqComparer Instance = new EqComparer();
 			public new bool Equals(object a, object b) => Eq(a, b);
-			public int GetHashCode(object o) => Hash(o);
+			public int GetHashCode(object o) => o == null ? 0 : o.GetHashCode();
 		}
 	}
 }
