@@ -59,6 +59,11 @@ public int closeOptions;
 		private string resolvedQName;
 		[System.NonSerialized]
 		private string resolvedObjectString;
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[SpecialName]
+		public static void co()
+		{
+		}
 		static MQManagedObject()
 		{
 			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
@@ -782,7 +787,7 @@ public int closeOptions;
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (traceEntry)

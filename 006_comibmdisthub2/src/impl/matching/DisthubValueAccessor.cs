@@ -97,7 +97,7 @@ namespace com.ibm.disthub2.impl.matching
 					{
 						// Each schema type code allows only identifiers whose inferred type fits
 						// it. Any type code not listed leaves the identifier unbound.
-						switch (flatSchema.fields[num].field.getTypeCode())
+						switch ((sbyte)flatSchema.fields[num].field.getTypeCode())
 						{
 						case 2:
 						case 3:
@@ -201,6 +201,7 @@ namespace com.ibm.disthub2.impl.matching
 
 	public sealed class DisthubValueAccessor : java.lang.Object, ValueAccessor
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void md() { }
 		/// <summary>
 		/// Runtime failures while reading the message are reported as a badly formatted message.
 		/// </summary>
@@ -277,6 +278,8 @@ namespace com.ibm.disthub2.impl.matching
 			}
 		}
 		
+		public static DisthubValueAccessor mc { get { return DisthubValueAccessor.jmsPropertyAccessor; } }
+
 		public Schema schema;
 		
 		public int parentIndex;
