@@ -1,4 +1,4 @@
-// Stand-in for the Java class library (java.text.MessageFormat/DecimalFormat): members as the converted code calls them.
+// Stand-in for the Java class library (java.text): number and choice formatting shared by MessageFormat and DateFormat.
 using System.Globalization;
 
 namespace java.text
