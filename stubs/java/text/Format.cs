@@ -2,7 +2,7 @@
 namespace java.text
 {
 	[System.Serializable]
-	public abstract class Format : java.lang.Object, java.io.Serializable.__Interface
+	public abstract class Format : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		protected Format() { }
 

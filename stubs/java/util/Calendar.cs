@@ -6,7 +6,7 @@ using System;
 namespace java.util
 {
 	[Serializable]
-	public abstract class Calendar : java.lang.Object, java.io.Serializable.__Interface
+	public abstract class Calendar : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		public const int ERA = 0, YEAR = 1, MONTH = 2, WEEK_OF_YEAR = 3, WEEK_OF_MONTH = 4, DATE = 5, DAY_OF_MONTH = 5,
 			DAY_OF_YEAR = 6, DAY_OF_WEEK = 7, DAY_OF_WEEK_IN_MONTH = 8, AM_PM = 9, HOUR = 10, HOUR_OF_DAY = 11,

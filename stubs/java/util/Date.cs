@@ -2,7 +2,7 @@
 namespace java.util
 {
 	[System.Serializable]
-	public class Date : java.lang.Object, java.io.Serializable.__Interface
+	public class Date : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private long time;
 

@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace java.util
 {
 	[System.Serializable]
-	public class HashMap : AbstractMap, Map, java.io.Serializable.__Interface
+	public class HashMap : AbstractMap, Map, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private static readonly object NullKey = new object();
 

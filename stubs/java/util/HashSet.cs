@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace java.util
 {
 	[System.Serializable]
-	public class HashSet : AbstractSet, Set, java.io.Serializable.__Interface
+	public class HashSet : AbstractSet, Set, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private static readonly object Present = new object();
 		private HashMap map;

@@ -5,7 +5,7 @@ using System.Runtime.Serialization;
 namespace java.util
 {
 	[System.Serializable]
-	public class Hashtable : Dictionary, Map, java.io.Serializable.__Interface
+	public class Hashtable : Dictionary, Map, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private HashMap store;
 

@@ -5,7 +5,7 @@ using System;
 namespace java.util
 {
 	[Serializable]
-	public class TimeZone : java.lang.Object, java.io.Serializable.__Interface
+	public class TimeZone : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private static TimeZone defaultZone;
 		private readonly string id;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace java.util
 {
 	[System.Serializable]
-	public class TreeMap : AbstractMap, SortedMap, java.io.Serializable.__Interface
+	public class TreeMap : AbstractMap, SortedMap, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		private readonly Comparator cmp;
 		private SortedDictionary<object, SimpleEntry> tree;

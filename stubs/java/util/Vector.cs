@@ -5,7 +5,7 @@ using L = System.Collections.Generic.List<object>;
 namespace java.util
 {
 	[System.Serializable]
-	public class Vector : AbstractList, List, java.io.Serializable.__Interface
+	public class Vector : AbstractList, List, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		internal L items;
 

@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.util.zip.ZipEntry): members as the converted code calls them.
 namespace java.util.zip
 {
-	public class ZipEntry : java.lang.Object
+	public class ZipEntry : java.lang.Object, java.lang.Cloneable.__Interface
 	{
 		public const int STORED = 0, DEFLATED = 8;
 
