@@ -11,6 +11,7 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.ese.intercept
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using EseMQException = com.ibm.mq.ese.service.EseMQException;
 	using MessageProtection = com.ibm.mq.ese.prot.MessageProtection;
 

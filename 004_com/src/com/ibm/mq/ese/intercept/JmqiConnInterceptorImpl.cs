@@ -1,5 +1,6 @@
 namespace com.ibm.mq.ese.intercept
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using global::com.ibm.mq.constants;
 	using global::com.ibm.mq.ese.nls;
 	using global::com.ibm.mq.ese.service;

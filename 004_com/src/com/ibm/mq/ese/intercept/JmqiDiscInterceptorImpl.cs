@@ -6,6 +6,7 @@ using IKVM.Attributes;
 
 namespace com.ibm.mq.ese.intercept
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// Clears the container's state once a connection has been disconnected.
 	/// </summary>

@@ -1,5 +1,6 @@
 namespace com.ibm.mq.ese.intercept
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 #pragma warning disable 626
 #pragma warning disable 109
 

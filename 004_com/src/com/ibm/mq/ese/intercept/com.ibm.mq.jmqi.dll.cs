@@ -1,5 +1,6 @@
 namespace com.ibm.mq.ese.intercept
 {
+    using Pint = com.ibm.mq.jmqi.handles.Pint;
     using com.ibm.msg.client.commonservices.trace;
     using System.Runtime.CompilerServices;
     using System;

@@ -2,6 +2,7 @@ using System;
 
 namespace com.ibm.mq.ese.service
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using com.ibm.msg.client.commonservices.trace;
 	using com.ibm.mq.ese.nls;
 	using com.ibm.mq.jmqi;
