@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.commonservices.nls
 					CSPNLSServices newServices = CommonServices.getNLSServices();
 					foreach (object[] catalogue in catalogues)
 					{
-						newServices.addCatalogue((string)catalogue[0], (string)catalogue[1], (java.lang.Class)catalogue[2]);
+						add(newServices, (string)catalogue[0], (string)catalogue[1], (java.lang.Class)catalogue[2]);
 					}
 					catalogues = null;
 					services = newServices;
@@ -94,7 +94,26 @@ namespace com.ibm.msg.client.commonservices.nls
 				{
 					catalogues.Add(new object[] { bundleName, @namespace, loadingClass });
 				}
-				services.addCatalogue(bundleName, @namespace, loadingClass);
+				add(services, bundleName, @namespace, loadingClass);
+			}
+		}
+
+		/// <summary>
+		/// A catalogue that cannot be found is traced and left out: the messages of its namespace
+		/// then read as their keys and inserts.
+		/// </summary>
+		private static void add(CSPNLSServices target, string bundleName, string @namespace, java.lang.Class loadingClass)
+		{
+			try
+			{
+				target.addCatalogue(bundleName, @namespace, loadingClass);
+			}
+			catch (java.util.MissingResourceException e)
+			{
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+				{
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.commonservices.nls.NLSServices", "addCatalogue(String,String,Class)", e);
+				}
 			}
 		}
 
