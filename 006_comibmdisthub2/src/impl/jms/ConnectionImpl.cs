@@ -59,7 +59,7 @@ namespace com.ibm.disthub2.impl.jms
 		/// Public and static, so replacing it affects every later connection. The constructor uses
 		/// it only when the shared socket thread pool is off.
 		/// </summary>
-		public static com.ibm.disthub2.client.ThreadProvider threadProvider = new ax();
+		public static com.ibm.disthub2.client.ThreadProvider threadProvider = new ConnectionThreadProvider();
         private com.ibm.disthub2.impl.util.SocketThreadPoolClientHndl m_threadPoolHandle;
 		/// <summary>
 		/// Shared by every connection in the process. It is created at most once, inside

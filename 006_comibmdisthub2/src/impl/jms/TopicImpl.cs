@@ -5,7 +5,7 @@ using com.ibm.disthub2.impl.formats;
 namespace com.ibm.disthub2.impl.jms{
 	[Implements(new string[] { "javax.jms.Topic", "java.io.Serializable", "javax.naming.Referenceable", "com.ibm.disthub2.spi.ClientLogConstants", "com.ibm.disthub2.spi.ClientExceptionConstants" })]
 	[Serializable]
-	public class TopicImpl : com.ibm.disthub2.impl.client.TopicImpl, javax.jms.Topic, javax.jms.Destination, java.io.Serializable.__Interface, javax.naming.Referenceable, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants, com.ibm.disthub2.spi.ClientExceptionConstants, com.ibm.disthub2.spi.ExceptionConstants{
+	public partial class TopicImpl : com.ibm.disthub2.impl.client.TopicImpl, javax.jms.Topic, javax.jms.Destination, java.io.Serializable.__Interface, javax.naming.Referenceable, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants, com.ibm.disthub2.spi.ClientExceptionConstants, com.ibm.disthub2.spi.ExceptionConstants{
 
 
         private const String copyright = "Licensed Material - Property of Example Corp \n5648-C63 (c) Copyright\u0020Example\u0020Corp.\u00202000,\u00202004\u0020-\u0020All\u0020Rights\u0020Reserved.\u0020\nUS\u0020Government\u0020Users\u0020Restricted\u0020Rights\u0020-\u0020Use,\u0020duplication\u0020or\u0020disclosure\u0020\nrestricted\u0020by\u0020GSA\u0020ADP\u0020Schedule\u0020Contract\u0020with\u0020Example\u0020Corp.";

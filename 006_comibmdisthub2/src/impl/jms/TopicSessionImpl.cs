@@ -10,7 +10,7 @@ namespace com.ibm.disthub2.impl.jms
 	"com.ibm.disthub2.spi.ClientLogConstants",
 	"com.ibm.disthub2.spi.ClientExceptionConstants"
 })]
-	public sealed class TopicSessionImpl : SessionImpl, javax.jms.TopicSession, javax.jms.Session, java.lang.Runnable, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants, com.ibm.disthub2.spi.ClientExceptionConstants, com.ibm.disthub2.spi.ExceptionConstants
+	public sealed partial class TopicSessionImpl : SessionImpl, javax.jms.TopicSession, javax.jms.Session, java.lang.Runnable, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants, com.ibm.disthub2.spi.ClientExceptionConstants, com.ibm.disthub2.spi.ExceptionConstants
 	{
 		[Modifiers(Modifiers.Final | Modifiers.Static | Modifiers.Private)]
 		private static com.ibm.disthub2.impl.client.DebugObject debug;
