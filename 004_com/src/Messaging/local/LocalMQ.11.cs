@@ -8,7 +8,6 @@ using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.local.@internal.adapters;
 using com.ibm.mq.jmqi.system;
-using com.ibm.mq.jmqi.system.coverage;
 using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using java.io;
@@ -16,6 +15,7 @@ using java.lang;
 using java.util;
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,13 +7,13 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.local.@internal.adapters;
-using com.ibm.mq.provider.i18n;
 using IKVM.Runtime;
 using java.io;
 using java.lang;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{
 		public override void MQCONN(string pQMgrNameParam, Phconn phconn, Pint pCompCode, Pint pReason)

@@ -134,6 +134,21 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			global::System.GC.KeepAlive(this);
 		}
 
+		[global::IKVM.Attributes.ThrowsAttribute(new string[]
+		{
+			"java.io.IOException",
+			"java.lang.SecurityException"
+		})]
+		public JarFileHandler(string pattern, int limit, int count, bool append) : base(pattern, limit, count, append)
+		{
+			this.traceFileName = pattern;
+		}
+
+		/// <summary>Called before the first handler is made, so that the class is initialized first.</summary>
+		internal static void Reserved()
+		{
+		}
+
 		[IKVM.Attributes.LineNumberTable(new byte[]
 		{
 			160, 82, 102, 104
@@ -143,7 +158,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			"java.lang.Throwable"
 		})]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected internal override void finalize()
+		public override void finalize()
 		{
 			// Closing again after an explicit close repeats the close calls, and their
 			// IOExceptions are ignored.
@@ -166,7 +181,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			"java.lang.SecurityException"
 		})]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized | global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		protected internal override void setOutputStream(global::java.io.OutputStream @out)
+		protected override void setOutputStream(global::java.io.OutputStream @out)
 		{
 			try
 			{
