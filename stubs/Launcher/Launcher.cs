@@ -19,7 +19,7 @@ public static class Launcher
 			Console.Error.WriteLine("usage: Launcher [-Dname=value ...] <class name> [args ...]");
 			return 2;
 		}
-		Type type = typeof(com.ibm.mq.jmqi.JmqiObject).Assembly.GetType(args[i].Replace('$', '+'));
+		Type type = Assembly.Load("MQClient").GetType(args[i].Replace('$', '+'));
 		MethodInfo main = type?.GetMethod("main", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string[]) }, null);
 		if (main == null)
 		{
