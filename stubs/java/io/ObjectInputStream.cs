@@ -13,8 +13,6 @@ namespace java.io
 		private readonly List<object> handles = new();
 		private readonly List<System.Type> classes = new();
 		private readonly Stack<Frame> frames = new();
-		private readonly List<System.Runtime.Serialization.IDeserializationCallback> callbacks = new();
-		private int depth;
 
 		private sealed class Frame
 		{
@@ -36,23 +34,7 @@ namespace java.io
 		/// <summary>The class named by a descriptor; subclasses restrict or redirect the lookup.</summary>
 		protected virtual java.lang.Class resolveClass(ObjectStreamClass desc) => java.lang.Class.forType(ObjectStreamClass.TypeForJavaName(desc.getName()));
 
-		public object readObject()
-		{
-			depth++;
-			try
-			{
-				return ReadValue();
-			}
-			finally
-			{
-				if (--depth == 0 && callbacks.Count > 0)
-				{
-					var cbs = callbacks.ToArray();
-					callbacks.Clear();
-					foreach (var cb in cbs) cb.OnDeserialization(null);
-				}
-			}
-		}
+		public object readObject() => ReadValue();
 
 		public virtual void defaultReadObject()
 		{
@@ -268,7 +250,8 @@ namespace java.io
 						if (type.GetField(entry.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) is System.Reflection.FieldInfo fi)
 							SetField(fi, obj, entry.Value);
 				}
-				if (obj is System.Runtime.Serialization.IDeserializationCallback cb) callbacks.Add(cb);
+				// rebuilt at once (a dictionary rehashes its entries), as Java's collections do in their readObject
+				if (obj is System.Runtime.Serialization.IDeserializationCallback cb) cb.OnDeserialization(null);
 				if (obj is System.Runtime.Serialization.IObjectReference r)
 				{
 					obj = r.GetRealObject(new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All));

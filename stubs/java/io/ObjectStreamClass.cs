@@ -49,7 +49,7 @@ namespace java.io
 		{
 			while (t.IsArray) t = t.GetElementType();
 			if (t.IsPrimitive || t == typeof(string) || t == typeof(object)) return false;
-			return t.IsGenericType || t.Namespace == null || t.Namespace == "System" || t.Namespace.StartsWith("System.") || t.Namespace.StartsWith("Microsoft.");
+			return t.IsGenericType || t.Namespace is string ns && (ns == "System" || ns.StartsWith("System.") || ns.StartsWith("Microsoft."));
 		}
 
 		/// <summary>Types outside Java's rules: system types, and helper types of the stand-ins that are not Java classes
