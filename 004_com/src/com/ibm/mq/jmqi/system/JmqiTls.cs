@@ -3,7 +3,6 @@ using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
-using com.ibm.msg.client.commonservices.logging;
 
 namespace com.ibm.mq.jmqi.system
 {
