@@ -489,11 +489,6 @@ namespace com.ibm.mq.jmqi.local.@internal
             }
         }
 
-        /// <summary>Hook the converter runs before a proxy consumer is built; nothing to do.</summary>
-        public static void InitProxyConsumerMarker()
-        {
-        }
-
         static LocalProxyConsumer()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

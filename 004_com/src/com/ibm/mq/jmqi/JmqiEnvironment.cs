@@ -1,6 +1,5 @@
 using System;
 using com.ibm.mq.jmqi.handles;
-using com.ibm.mq.jmqi.monitoring;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi
@@ -15,7 +14,7 @@ namespace com.ibm.mq.jmqi
 	{
 		private readonly JmqiThreadPoolFactory threadPoolFactory;
 		private readonly JmqiPropertyHandler propertyHandler;
-		private readonly FlightRecorder flightRecorder;
+		private readonly com.ibm.mq.jmqi.monitoring.FlightRecorder flightRecorder;
 		private com.ibm.mq.jmqi.@internal.Configuration configuration;
 		private readonly java.util.HashMap mqiCache;
 		private char caller;
@@ -25,7 +24,7 @@ namespace com.ibm.mq.jmqi
 		{
 			this.threadPoolFactory = threadPoolFactory;
 			this.propertyHandler = propertyHandler;
-			flightRecorder = new FlightRecorder();
+			flightRecorder = new com.ibm.mq.jmqi.monitoring.FlightRecorder();
 			mqiCache = new java.util.HashMap();
 			caller = 'J';
 			environmentAccessible = true;
@@ -58,7 +57,7 @@ namespace com.ibm.mq.jmqi
 			return com.ibm.mq.exits.MQCD.MQ_EXIT_NAME_LENGTH;
 		}
 
-		public virtual FlightRecorder getFlightRecorder()
+		public virtual com.ibm.mq.jmqi.monitoring.FlightRecorder getFlightRecorder()
 		{
 			return flightRecorder;
 		}
