@@ -35,6 +35,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 		private StringCharStream stream;
 		private Token token;
 		private bool strict;
+		private string text;
 
 		public MatchParser()
 		{
@@ -55,6 +56,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 			parser.stream.reset(selector);
 			parser.token_source.ReInit(parser.stream);
 			parser.strict = strict;
+			parser.text = selector;
 			parser.token = null;
 			return parser;
 		}
@@ -74,7 +76,10 @@ namespace com.ibm.disthub2.impl.matching.selector
 			}
 			catch (ParseError)
 			{
-				return new Literal(null);
+				// The selector text as a literal of type 2 (invalid), so it still prints.
+				Literal invalid = new Literal(this.text);
+				invalid.type = 2;
+				return invalid;
 			}
 		}
 
