@@ -37,7 +37,6 @@ namespace java.io
 		protected ObjectOutputStream() { }
 
 		public void writeObject(object obj) => WriteValue(obj);
-		public virtual void writeUnshared(object obj) => WriteValue(obj);
 
 		public virtual void reset()
 		{
@@ -254,7 +253,7 @@ namespace java.io
 
 		private void WriteOrdinaryObject(object obj, System.Type type)
 		{
-			bool system = ObjectStreamClass.IsSystemType(type);
+			bool system = ObjectStreamClass.IsForeignType(type);
 			if (!system && type != typeof(object) && !ObjectStreamClass.IsSerializableClass(type)) throw new NotSerializableException(ObjectStreamClass.JavaName(type));
 			if (system && obj is System.Runtime.Serialization.ISerializable ser && type.IsSerializable && !(obj is System.Exception))
 			{
