@@ -232,6 +232,201 @@ namespace com.ibm.mq
 		}
 
 		/// <summary>
+		/// Reads the named properties out of the RFH2 headers at the start of a message got in
+		/// format MQHRF2 (headers chained one after another by their format), each folder's
+		/// elements becoming properties named folder.element (nested groups joined by dots) with
+		/// the type their dt attribute gives. If the headers are to be removed after the get,
+		/// the data then starts after them and the message takes the format, encoding and
+		/// character set of what follows them.
+		/// </summary>
+		private void readRfh2Headers()
+		{
+			int offset = 0;
+			int dataEncoding = encoding;
+			int dataCharacterSet = characterSet;
+			string dataFormat = format;
+			int limit = ((global::java.nio.Buffer)dataBuffer).limit();
+			byte[] data = new byte[limit];
+			((global::java.nio.Buffer)dataBuffer).position(0);
+			dataBuffer.get(data);
+			while (global::java.lang.String.instancehelper_equals(dataFormat, "MQHRF2  ") && limit - offset >= RFH2_FIXED_LENGTH && global::java.lang.String.instancehelper_equals(global::java.lang.String.newhelper(data, offset, 4), "RFH "))
+			{
+				int strucLength = readRfh2Int(data, offset + 8, dataEncoding);
+				int nextEncoding = readRfh2Int(data, offset + 12, dataEncoding);
+				int nextCharacterSet = readRfh2Int(data, offset + 16, dataEncoding);
+				string nextFormat = global::java.lang.String.newhelper(data, offset + 20, 8);
+				int nameValueCcsid = readRfh2Int(data, offset + 32, dataEncoding);
+				if (strucLength < RFH2_FIXED_LENGTH || offset + strucLength > limit)
+				{
+					break;
+				}
+				string charset = (nameValueCcsid == 1208) ? "UTF-8" : getCharacterSetString(nameValueCcsid);
+				int position = offset + RFH2_FIXED_LENGTH;
+				while (position + 4 <= offset + strucLength)
+				{
+					int length = readRfh2Int(data, position, dataEncoding);
+					position += 4;
+					if (length < 0 || position + length > offset + strucLength)
+					{
+						break;
+					}
+					byte[] folderBytes = new byte[length];
+					global::System.Array.Copy(data, position, folderBytes, 0, length);
+					parseRfh2Elements(global::java.lang.String.instancehelper_trim(global::java.lang.String.newhelper(folderBytes, charset)), 0, "");
+					position += length;
+				}
+				offset += strucLength;
+				dataEncoding = nextEncoding;
+				dataCharacterSet = nextCharacterSet;
+				dataFormat = nextFormat;
+			}
+			if (offset > 0 && removeRfh2PropertyHeaders)
+			{
+				dataBuffer = global::java.nio.ByteBuffer.allocate(limit - offset);
+				dataBuffer.put(data, offset, limit - offset);
+				encoding = dataEncoding;
+				characterSet = dataCharacterSet;
+				format = dataFormat;
+			}
+			((global::java.nio.Buffer)dataBuffer).position(0);
+		}
+
+		private static int readRfh2Int(byte[] data, int offset, int intEncoding)
+		{
+			bool reversed = (intEncoding & 15) == 2;
+			int value = 0;
+			for (int i = 0; i < 4; i++)
+			{
+				int b = data[offset + (reversed ? (3 - i) : i)] & 0xFF;
+				value = (value << 8) | b;
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Parses the elements from pos up to a closing tag or the end, storing each element that
+		/// holds a value as the property prefix + its name; returns where it stopped.
+		/// </summary>
+		private int parseRfh2Elements(string xml, int pos, string prefix)
+		{
+			while (true)
+			{
+				while (pos < xml.Length && char.IsWhiteSpace(xml[pos]))
+				{
+					pos++;
+				}
+				if (pos >= xml.Length || xml[pos] != '<' || (pos + 1 < xml.Length && xml[pos + 1] == '/'))
+				{
+					return pos;
+				}
+				int nameEnd = pos + 1;
+				while (nameEnd < xml.Length && !char.IsWhiteSpace(xml[nameEnd]) && xml[nameEnd] != '>' && xml[nameEnd] != '/')
+				{
+					nameEnd++;
+				}
+				string name = xml.Substring(pos + 1, nameEnd - pos - 1);
+				int tagEnd = xml.IndexOf('>', nameEnd);
+				if (tagEnd < 0)
+				{
+					return xml.Length;
+				}
+				string attributes = xml.Substring(nameEnd, tagEnd - nameEnd);
+				string dt = rfh2Attribute(attributes, "dt");
+				if (attributes.EndsWith("/"))
+				{
+					storeRfh2Property(prefix + name, global::java.lang.String.instancehelper_equals("true", rfh2Attribute(attributes, "xsi:nil")) ? null : "", dt);
+					pos = tagEnd + 1;
+					continue;
+				}
+				int next = xml.IndexOf('<', tagEnd + 1);
+				if (next < 0)
+				{
+					return xml.Length;
+				}
+				string text = xml.Substring(tagEnd + 1, next - tagEnd - 1);
+				if (next + 1 < xml.Length && xml[next + 1] != '/' && text.Trim().Length == 0)
+				{
+					pos = parseRfh2Elements(xml, next, prefix + name + ".");
+				}
+				else
+				{
+					storeRfh2Property(prefix + name, global::java.lang.String.instancehelper_equals("true", rfh2Attribute(attributes, "xsi:nil")) ? null : decodeRfh2Text(text), dt);
+					pos = next;
+				}
+				int close = xml.IndexOf('>', pos);
+				pos = (close < 0) ? xml.Length : (close + 1);
+			}
+		}
+
+		private static string rfh2Attribute(string attributes, string name)
+		{
+			int index = attributes.IndexOf(name + "=");
+			if (index < 0 || index + name.Length + 2 > attributes.Length)
+			{
+				return null;
+			}
+			char quote = attributes[index + name.Length + 1];
+			int end = attributes.IndexOf(quote, index + name.Length + 2);
+			return (end < 0) ? null : attributes.Substring(index + name.Length + 2, end - index - name.Length - 2);
+		}
+
+		private static string decodeRfh2Text(string text)
+		{
+			return text.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
+		}
+
+		/// <summary>
+		/// The property's value in the type its dt attribute names (a string without one). Names
+		/// with no folder are not properties (the folder element itself).
+		/// </summary>
+		private void storeRfh2Property(string name, string text, string dt)
+		{
+			if (name.IndexOf('.') < 0)
+			{
+				return;
+			}
+			object value = text;
+			if (text != null && dt != null)
+			{
+				switch (dt)
+				{
+					case "i1":
+						value = global::java.lang.Byte.valueOf(global::java.lang.Byte.parseByte(text));
+						break;
+					case "i2":
+						value = global::java.lang.Short.valueOf(text);
+						break;
+					case "i4":
+					case "int":
+						value = global::java.lang.Integer.valueOf(global::java.lang.Integer.parseInt(text));
+						break;
+					case "i8":
+						value = global::java.lang.Long.valueOf(text);
+						break;
+					case "r4":
+						value = global::java.lang.Float.valueOf(text);
+						break;
+					case "r8":
+						value = global::java.lang.Double.valueOf(text);
+						break;
+					case "boolean":
+						value = global::java.lang.Boolean.valueOf(global::java.lang.String.instancehelper_equals(text, "1") || global::java.lang.Boolean.parseBoolean(text));
+						break;
+					case "bin.hex":
+						value = hexToBin(text, 0);
+						break;
+				}
+			}
+			global::java.util.Vector values = (global::java.util.Vector)properties.get(name);
+			if (values == null)
+			{
+				values = new global::java.util.Vector();
+				properties.put(name, values);
+			}
+			values.addElement(value);
+		}
+
+		/// <summary>
 		/// Reads the message data from the current position; -1 at its end.
 		/// </summary>
 		internal sealed class MQMessageInputStream : global::java.io.InputStream

@@ -539,8 +539,7 @@ namespace com.ibm.mq
         if (this.format != null && (String.instancehelper_equals(this.format, (object) "MQHRF2  ") || !String.instancehelper_equals(this.format, (object) "MQADMIN ") && !String.instancehelper_equals(this.format, (object) "MQPCF   ") && !String.instancehelper_equals(this.format, (object) "        ")))
         {
           this.seek(0);
-          // This path always ends in NoClassDefFoundError.
-          throw new NoClassDefFoundError("com.ibm.mq.headers.MQHeaderList");
+          this.readRfh2Headers();
         }
       }
       catch (RuntimeException ex)
