@@ -7,6 +7,7 @@ using java.io;
 using java.lang;
 using java.lang.reflect;
 using java.util;
+using Version = com.ibm.msg.client.services.Version;
 
 namespace com.ibm.mq.jms
 {

@@ -1,0 +1,10 @@
+namespace com.ibm.mq.jms
+{
+	/// <summary>
+	/// A browser created by MQConnection.createConnectionBrowser; close() ends it.
+	/// </summary>
+	public interface ConnectionBrowser
+	{
+		[global::IKVM.Attributes.Throws("javax.jms.JMSException")]void close();
+	}
+}
