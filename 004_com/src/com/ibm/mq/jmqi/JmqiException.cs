@@ -56,6 +56,18 @@ namespace com.ibm.mq.jmqi
 			}
 		}
 
+		protected JmqiException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
+		{
+		}
+
+		/// <summary>The message; with explanation, the explanation of the AMQ message follows it when one is known.</summary>
+		public virtual string getMessage(bool withExplanation)
+		{
+			string explanation = withExplanation ? getWmqMsgExplanation() : null;
+			return explanation == null ? getMessage() : getMessage() + " " + explanation;
+		}
+
 		private static string buildMessage(int amqXXXX, string[] inserts, int compCode, int reason)
 		{
 			java.lang.StringBuilder sb = new java.lang.StringBuilder();
