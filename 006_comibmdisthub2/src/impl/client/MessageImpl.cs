@@ -125,25 +125,33 @@ namespace com.ibm.disthub2.impl.client
 			switch (body)
 			{
 				case Message.OBJECT_MESSAGE:
-					this.objectRaw = mh.getByteArray(C.ObjectMessage);
+					this.objectRaw = mh.isPresent(C.ObjectMessage) ? mh.getByteArray(C.ObjectMessage) : null;
 					break;
 				case Message.BYTES_MESSAGE:
-					this.bytesBody = mh.getByteArray(C.BytesMessage);
+					this.bytesBody = mh.isPresent(C.BytesMessage) ? mh.getByteArray(C.BytesMessage) : null;
 					break;
 				case Message.TEXT_MESSAGE:
-					this.textBody = mh.getString(C.TextMessage);
+					this.textBody = getString(mh, C.TextMessage);
 					break;
 			}
 		}
 
 		private static string getString(MessageDataHandle mh, int f)
 		{
+			if (!mh.isPresent(f))
+			{
+				return null;
+			}
 			object v = mh.getValue(f);
 			return v == null ? null : v.ToString();
 		}
 
 		private static long getNumber(MessageDataHandle mh, int f)
 		{
+			if (!mh.isPresent(f))
+			{
+				return 0L;
+			}
 			object v = mh.getValue(f);
 			if (v is java.lang.Number)
 			{
