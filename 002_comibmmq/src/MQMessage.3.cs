@@ -445,9 +445,8 @@ namespace com.ibm.mq
       try
       {
         this.seek(0);
-        // This path always ends in NoClassDefFoundError, so the catch blocks below handle only
-        // what seek raises or that error.
-        throw new NoClassDefFoundError("com.ibm.mq.headers.MQHeaderList");
+        // The catch blocks below handle what seek or building the header raises.
+        this.writeRfh2Header();
       }
       catch (MQException ex)
       {
@@ -540,8 +539,7 @@ namespace com.ibm.mq
         if (this.format != null && (String.instancehelper_equals(this.format, (object) "MQHRF2  ") || !String.instancehelper_equals(this.format, (object) "MQADMIN ") && !String.instancehelper_equals(this.format, (object) "MQPCF   ") && !String.instancehelper_equals(this.format, (object) "        ")))
         {
           this.seek(0);
-          // This path always ends in NoClassDefFoundError.
-          throw new NoClassDefFoundError("com.ibm.mq.headers.MQHeaderList");
+          this.readRfh2Headers();
         }
       }
       catch (RuntimeException ex)

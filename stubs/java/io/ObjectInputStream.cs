@@ -13,8 +13,6 @@ namespace java.io
 		private readonly List<object> handles = new();
 		private readonly List<System.Type> classes = new();
 		private readonly Stack<Frame> frames = new();
-		private readonly List<System.Runtime.Serialization.IDeserializationCallback> callbacks = new();
-		private int depth;
 
 		private sealed class Frame
 		{
@@ -36,25 +34,7 @@ namespace java.io
 		/// <summary>The class named by a descriptor; subclasses restrict or redirect the lookup.</summary>
 		protected virtual java.lang.Class resolveClass(ObjectStreamClass desc) => java.lang.Class.forType(ObjectStreamClass.TypeForJavaName(desc.getName()));
 
-		public object readObject()
-		{
-			depth++;
-			try
-			{
-				return ReadValue();
-			}
-			finally
-			{
-				if (--depth == 0 && callbacks.Count > 0)
-				{
-					var cbs = callbacks.ToArray();
-					callbacks.Clear();
-					foreach (var cb in cbs) cb.OnDeserialization(null);
-				}
-			}
-		}
-
-		public virtual object readUnshared() => readObject();
+		public object readObject() => ReadValue();
 
 		public virtual void defaultReadObject()
 		{
@@ -161,9 +141,10 @@ namespace java.io
 				case O.TC_ENUM:
 				{
 					var t = ReadClass();
+					if (t.IsEnum) return src.readByte() == 0 ? System.Enum.ToObject(t, src.readLong()) : throw new StreamCorruptedException("invalid enum data");
 					int slot = Assign(null);
-					object e = src.readByte() == 0 ? System.Enum.ToObject(t, src.readLong()) : ObjectStreamClass.JavaEnumConstant(t, src.readUTF());
-					return handles[slot] = e;
+					src.readByte();
+					return handles[slot] = ObjectStreamClass.JavaEnumConstant(t, src.readUTF());
 				}
 				case O.TC_ARRAY: return ReadArray();
 				case O.TC_OBJECT: return ReadOrdinaryObject();
@@ -244,10 +225,10 @@ namespace java.io
 		private object ReadOrdinaryObject()
 		{
 			var type = ReadClass();
-			bool system = ObjectStreamClass.IsSystemType(type);
+			bool system = ObjectStreamClass.IsForeignType(type);
 			if (!system && type != typeof(object) && !ObjectStreamClass.IsSerializableClass(type)) throw new InvalidClassException(ObjectStreamClass.JavaName(type), "class invalid for deserialization");
 			object obj = type == typeof(object) ? new object() : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-			int slot = Assign(obj);
+			int slot = type.IsValueType ? -1 : Assign(obj); // boxed structs are values, without handles
 			byte mode = src.readByte();
 			if (mode == O.MODE_ISERIALIZABLE)
 			{
@@ -269,8 +250,13 @@ namespace java.io
 						if (type.GetField(entry.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) is System.Reflection.FieldInfo fi)
 							SetField(fi, obj, entry.Value);
 				}
-				if (obj is System.Runtime.Serialization.IDeserializationCallback cb) callbacks.Add(cb);
-				if (obj is System.Runtime.Serialization.IObjectReference r) handles[slot] = obj = r.GetRealObject(new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All));
+				// rebuilt at once (a dictionary rehashes its entries), as Java's collections do in their readObject
+				if (obj is System.Runtime.Serialization.IDeserializationCallback cb) cb.OnDeserialization(null);
+				if (obj is System.Runtime.Serialization.IObjectReference r)
+				{
+					obj = r.GetRealObject(new System.Runtime.Serialization.StreamingContext(System.Runtime.Serialization.StreamingContextStates.All));
+					if (slot >= 0) handles[slot] = obj;
+				}
 				return obj;
 			}
 			if (mode != O.MODE_FIELDS) throw new StreamCorruptedException("invalid object mode: " + mode);
@@ -306,7 +292,7 @@ namespace java.io
 			if (resolve != null && !system)
 			{
 				obj = ObjectStreamClass.Invoke(resolve, obj);
-				handles[slot] = obj;
+				if (slot >= 0) handles[slot] = obj;
 			}
 			return obj;
 		}

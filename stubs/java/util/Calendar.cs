@@ -6,7 +6,7 @@ using System;
 namespace java.util
 {
 	[Serializable]
-	public abstract class Calendar : java.lang.Object, java.io.Serializable.__Interface
+	public abstract class Calendar : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
 		public const int ERA = 0, YEAR = 1, MONTH = 2, WEEK_OF_YEAR = 3, WEEK_OF_MONTH = 4, DATE = 5, DAY_OF_MONTH = 5,
 			DAY_OF_YEAR = 6, DAY_OF_WEEK = 7, DAY_OF_WEEK_IN_MONTH = 8, AM_PM = 9, HOUR = 10, HOUR_OF_DAY = 11,
@@ -72,7 +72,7 @@ namespace java.util
 		public virtual void set(int field, int value)
 		{
 			if (field < 0 || field >= FIELD_COUNT) throw new java.lang.ArrayIndexOutOfBoundsException(field.ToString());
-			if (!fieldsValid) { ComputeTime(); ComputeFields(); }
+			// fields already set stay as they are (not normalized) until the next get or getTime
 			fields[field] = value;
 			if (field == HOUR || field == AM_PM) hour12Set = true;
 			else if (field == HOUR_OF_DAY) hour12Set = false;

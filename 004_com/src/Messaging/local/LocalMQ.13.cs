@@ -3,9 +3,11 @@ using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;
+	using Common = com.ibm.mq.constants.MQConstants;
 
 
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA, com.ibm.mq.jmqi.system.JmqiComponent

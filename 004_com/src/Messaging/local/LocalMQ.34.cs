@@ -1,7 +1,6 @@
 using System;
 
 using com.ibm.msg.client.commonservices.cssystem;
-using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
 
@@ -14,6 +13,7 @@ using com.ibm.mq.jmqi.local.@internal.@base;
 
 namespace com.ibm.mq.jmqi.local
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
     /**
     * Implementation of API functions 

@@ -14,6 +14,10 @@ namespace com.ibm.disthub2.impl.util
 		{
 		}
 
+		protected FastVector(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : this()
+		{
+		}
+
 		public FastVector(int i)
 		{
 			this.m_data = new object[i < 1 ? 1 : i];
@@ -103,6 +107,16 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void dropElementAt(int i)
 		{
 			this.removeElementAt(i);
+		}
+
+		/// <summary>
+		/// The elements, in order, in a new array of their count.
+		/// </summary>
+		public virtual object[] toArray()
+		{
+			object[] result = new object[this.m_count];
+			Array.Copy(this.m_data, 0, result, 0, this.m_count);
+			return result;
 		}
 
 		public virtual java.util.Enumeration elements()

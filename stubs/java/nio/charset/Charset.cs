@@ -30,8 +30,6 @@ namespace java.nio.charset
 			return cs;
 		}
 
-		public static bool isSupported(string charsetName) => charsetName != null && (cache.ContainsKey(charsetName) || Lookup(charsetName) != null);
-
 		public static Charset defaultCharset() => forName("UTF-8");
 
 		/// <summary>The .NET encoding for a Java charset name, as String.getBytes(String), new String(byte[], String) and the readers/writers use it: unknown names throw UnsupportedEncodingException.</summary>
@@ -45,8 +43,11 @@ namespace java.nio.charset
 		}
 
 		public virtual string name() => canonicalName;
-		public virtual string displayName() => canonicalName;
 		public virtual CharsetDecoder newDecoder() => new CharsetDecoder(this);
+
+		/// <summary>Decodes the buffer's remaining bytes, malformed or unmappable input replaced, as Java's Charset.decode does.</summary>
+		public java.nio.CharBuffer decode(java.nio.ByteBuffer bb) =>
+			newDecoder().onUnmappableCharacter(CodingErrorAction.REPLACE).onMalformedInput(CodingErrorAction.REPLACE).decode(bb);
 		public virtual CharsetEncoder newEncoder() => new CharsetEncoder(this);
 		public override string toString() => canonicalName;
 		public override bool equals(object obj) => obj is Charset c && c.canonicalName == canonicalName;

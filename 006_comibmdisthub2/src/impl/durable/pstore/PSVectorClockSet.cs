@@ -5,6 +5,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 	using java.sql;
 	using java.util;
 	using java.lang;
+	using System = global::System;
 	using com.ibm.disthub2.spi;
 	using ServerLogConstants = com.ibm.disthub2.spi.ServerLogConstants;
 	using ClientLogConstants = com.ibm.disthub2.spi.ClientLogConstants;
@@ -23,6 +24,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 	/// </summary>
 	public class PSVectorClockSet:java.lang.Object, ServerLogConstants, ClientLogConstants, LogConstants, BuildConstants, ServerExceptionConstants, ClientExceptionConstants, ExceptionConstants
 	{
+		[global::System.Runtime.CompilerServices.SpecialName] public static void de() { }
 		
 		private const string copyright = "Licensed Material - Property of Example Corp \n5648-C63 (c) Copyright Example Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with Example Corp.";
 		private static DebugObject debug;
@@ -116,7 +118,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			System.GC.KeepAlive(this);
 		}
 		
-		protected internal override void  finalize()
+		public override void  finalize()
 		{
 			
 			try

@@ -1,10 +1,10 @@
 using System;
 using com.ibm.mq.jmqi.handles;
-using com.ibm.mq.jmqi.monitoring;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.mq.jmqi
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// The root of the connection layer: it hands out the MQI implementation for a transport, makes
 	/// the MQI structures and parameter holders bound to itself, and holds the configuration, the
@@ -14,7 +14,7 @@ namespace com.ibm.mq.jmqi
 	{
 		private readonly JmqiThreadPoolFactory threadPoolFactory;
 		private readonly JmqiPropertyHandler propertyHandler;
-		private readonly FlightRecorder flightRecorder;
+		private readonly com.ibm.mq.jmqi.monitoring.FlightRecorder flightRecorder;
 		private com.ibm.mq.jmqi.@internal.Configuration configuration;
 		private readonly java.util.HashMap mqiCache;
 		private char caller;
@@ -24,7 +24,7 @@ namespace com.ibm.mq.jmqi
 		{
 			this.threadPoolFactory = threadPoolFactory;
 			this.propertyHandler = propertyHandler;
-			flightRecorder = new FlightRecorder();
+			flightRecorder = new com.ibm.mq.jmqi.monitoring.FlightRecorder();
 			mqiCache = new java.util.HashMap();
 			caller = 'J';
 			environmentAccessible = true;
@@ -57,7 +57,7 @@ namespace com.ibm.mq.jmqi
 			return com.ibm.mq.exits.MQCD.MQ_EXIT_NAME_LENGTH;
 		}
 
-		public virtual FlightRecorder getFlightRecorder()
+		public virtual com.ibm.mq.jmqi.monitoring.FlightRecorder getFlightRecorder()
 		{
 			return flightRecorder;
 		}

@@ -2,10 +2,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system.zrfp;
 using com.ibm.mq.jmqi.remote.impl;
-using com.ibm.msg.client.commonservices.info;
-using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.trace;
-using com.ibm.msg.client.commonservices.trace.extensions;
 using com.ibm.msg.client.commonservices.cssystem;
 
 using java.lang;
@@ -14,6 +11,7 @@ using java.util;
 
 namespace com.ibm.mq.jmqi.remote.api
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	public partial class RemoteFAP : JmqiImplementation, com.ibm.mq.jmqi.system.JmqiComponent, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA
 	{
 		public override void spiOpen(Hconn hconn, MQOD od, SpiOpenOptions options, Phobj phobj, Pint pCompCode, Pint pReason)

@@ -26,6 +26,7 @@ using ByteBuffer = java.nio.ByteBuffer;
 
 namespace com.ibm.mq.jmqi.remote.impl
 {
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	/// <summary>
 	/// One conversation over a shared connection. It matches exchange replies to requests by odd
 	/// request ids, queues multiplexed segments, runs the channel's exits, and compresses segments.
@@ -138,7 +139,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        // It fails with connection broken only when the hconn is absent or has failed.
 		        if (hconn == null || (hconn != null && hconn.hasFailed()))
 		        {
-		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "checkIfDisconnected()", e);
 		            throw e;
@@ -228,7 +229,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                env,
 		                JmqiException.NO_AMQ_MESSAGE,
 		                null,
-		                CompCode.FAILED,
+		                CMQC.MQCC_FAILED,
 		                MQException.MQRC_INTERNAL_ERROR,
 		                null);
 		        HashMap inserts = new HashMap();
@@ -273,7 +274,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                env,
 		                JmqiException.NO_AMQ_MESSAGE,
 		                null,
-		                CompCode.FAILED,
+		                CMQC.MQCC_FAILED,
 		                MQException.MQRC_CONNECTION_BROKEN,
 		                asyncFailure);
 
@@ -401,7 +402,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        inserts.put("hdrSize", Integer.valueOf(mqApi.hdrSize()));
 		        inserts.put("Description", "Invalid MQI structure recieved");
 		        Trace.ffst(this, "deliverExchangeReply(RemoteTls,int,RfpTSH)","01",inserts, null);
-		        JmqiException e = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		        JmqiException e = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		        
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveMQIFlow(RemoteTls)", e);
@@ -541,7 +542,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    {
 		        // The completion code and reason are reset only when arrays are available. If the
 		        // query failed, they keep what spiQuerySpi set.
-		        compCode.x = CompCode.OK;
+		        compCode.x = CMQC.MQCC_OK;
 		        reason.x = MQException.MQRC_NONE;
 		        for (int i = 0; i < verbArrays.Length; i++)
 		        {
@@ -598,7 +599,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    /*
 		     * Reset CompCode and Reason to 0
 		     */
-		    outgoingApi.setCompCode(CompCode.OK, connection.isSwap());
+		    outgoingApi.setCompCode(CMQC.MQCC_OK, connection.isSwap());
 		    outgoingApi.setHandle(0, connection.isSwap());
 
 		    if (Trace.isOn)
@@ -614,7 +615,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
             if (disconnected) {
 	            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-	                    CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+	                    CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 	            // A send on a disconnected session marks it broken and raises the event on the
 	            // hconn before failing.
 	            connBroken = true;
@@ -652,7 +653,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                if (asyncFailure != null)
 		                {
 		                    JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                        CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		                                        CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		                    if (Trace.isOn)
 		                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "exchangeTSH(RemoteTls,RfpTSH)", e, 2);
 		                    throw e;
@@ -669,7 +670,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts.put("Description", "Interrupted while waiting for exchange reply");
 		            Trace.ffst(this, "exchangeTSH(RemoteTls,RfpTSH)","01",inserts, null);
 		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                    CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		                                    CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "exchangeTSH(RemoteTls,RfpTSH)", internalException, 3);
 		            throw internalException;
@@ -805,7 +806,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                    JmqiException jmqiException = new JmqiException(env,
 		                            JmqiException.NO_AMQ_MESSAGE,
 		                            null,
-		                            CompCode.FAILED,
+		                            CMQC.MQCC_FAILED,
 		                            MQException.MQRC_INTERNAL_ERROR,
 		                            null);
 		                    
@@ -1447,7 +1448,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            if ((replyTsh.getControlFlags1() & 2) != 0)
 		            {
 		                JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                        CompCode.FAILED, 2273, null);
+		                                                        CMQC.MQCC_FAILED, 2273, null);
 		                if (Trace.isOn)
 		                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException, 1);
 		                throw internalException;
@@ -1463,7 +1464,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                inserts.put("Description", "Unknown SockACT from server for START_CONV");
 		                Trace.ffst(this, "startConversation(RemoteTls)", "01", inserts,null);
 		                JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                        CompCode.FAILED, 2273, null);
+		                                                        CMQC.MQCC_FAILED, 2273, null);
 		                if (Trace.isOn)
 		                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException, 2);
 		                throw internalException;
@@ -1476,7 +1477,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts2.put("Description", "Unknown SegmentType from server for START_CONV");
 		            Trace.ffst(this, "startConversation(RemoteTls)", "02", inserts2,null);
 		            JmqiException internalException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
-		                                                    CompCode.FAILED, 2273, null);
+		                                                    CMQC.MQCC_FAILED, 2273, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "startConversation(RemoteTls)", internalException2, 3);
 		            throw internalException2;
@@ -1548,7 +1549,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            inserts.put("requestId", Integer.valueOf(requestId));
 		            inserts.put("Description", "No request with this id found");
 		            Trace.ffst(this, "deliverExchangeReply(RemoteTls,int,RfpTSH)","01",inserts,null);
-		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,CompCode.FAILED, MQException.MQRC_INTERNAL_ERROR, null);
+		            JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,CMQC.MQCC_FAILED, MQException.MQRC_INTERNAL_ERROR, null);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "deliverExchangeReply(RemoteTls,int,RfpTSH)", internalException);
 		            throw internalException;
@@ -1625,7 +1626,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    // session is disconnected. Any recorded asynchronous failure is carried as the cause.
 		    if (disconnected || connection == null)
 		    {
-		        JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		        JmqiException internalException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "getConnection()", internalException);
 		        throw (internalException);
@@ -1708,7 +1709,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                     */
 		                    if (!getParentConnection().isConnected())
 		                    {
-		                        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9213, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9213, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		                        if (Trace.isOn)
 		                            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveAsyncTsh()", internalException, 1);
 		                        throw(internalException);
@@ -1731,7 +1732,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            // the event, if there is one.
 		            connBroken = true;
                     if (hconn!=null) hconn.raiseEvent(MQException.MQRC_CONNECTION_BROKEN);
-		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
+		            JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, asyncFailure);
 		            if (Trace.isOn)
 		                Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveAsyncTsh()", e, 2);
 		            throw e;
@@ -1768,7 +1769,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        if (Trace.isOn)
 		            Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", e);
 		        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9208, new String[]{Integer.toString(answer), Integer.toHexString(answer), getConnection().getRemoteHostDescr(), getConnection().getTrpType()},
-		                                                CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                                                CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", internalException, 1);
 		        throw(internalException);
@@ -1776,7 +1777,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    if (answer < 0)
 		    {
 		        JmqiException internalException = new JmqiException(env, JmqiException.AMQ9208, new String[]{Integer.toString(answer), Integer.toHexString(answer), getConnection().getRemoteHostDescr(), getConnection().getTrpType()},
-		                                                CompCode.FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
+		                                                CMQC.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 		        if (Trace.isOn)
 		            Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteSession", "receiveBuffer()", internalException, 2);
 		        throw (internalException);
