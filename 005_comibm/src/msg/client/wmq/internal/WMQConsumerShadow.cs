@@ -203,7 +203,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			}
 		}
 
-		/// <summary>Closes while the consumer's delivery lock is held, so no message is being delivered meanwhile.</summary>
+		/// <summary>Closes while the caller holds the consumer's delivery lock, so no message is being delivered meanwhile.</summary>
 		internal virtual void close(java.util.concurrent.locks.ReentrantLock deliveryLock)
 		{
 			lock (this)
@@ -218,17 +218,10 @@ namespace com.ibm.msg.client.wmq.@internal
 			closeInternal(deliveryLock, true);
 		}
 
+		/// <summary>A shadow that waits for the queue manager while closing releases the caller's lock meanwhile; this one does not wait.</summary>
 		internal virtual void closeInternal(java.util.concurrent.locks.ReentrantLock deliveryLock, bool closeHandles)
 		{
-			deliveryLock.@lock();
-			try
-			{
-				closeInternal(closeHandles);
-			}
-			finally
-			{
-				deliveryLock.unlock();
-			}
+			closeInternal(closeHandles);
 		}
 
 		internal abstract void closeInternal(bool closeHandles);
