@@ -33,6 +33,10 @@ namespace com.ibm.msg.client.jms.@internal
             }
         }
 
+        /// <summary>The capabilities the provider reports, copied when doCopy is set.</summary>
+        public JmsCapabilityContextImpl(global::java.util.Map capabilities, bool doCopy) : base(capabilities, doCopy) {
+        }
+
         #region Constant initializers
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 159, 132, 69, 103, 187})]

@@ -234,7 +234,7 @@ namespace com.ibm.msg.client.jms.@internal {
         {
           HashMap hashMap = new HashMap();
           hashMap.put((object) "XMSC_INSERT_BATCH_SIZE", (object) Integer.valueOf(JmsConnectionConsumerImpl.maxMessagesOf(paramJmsConnectionConsumerImpl)));
-          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0086", (Map) hashMap);
+          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0086", hashMap);
           if (Trace.isOn)
             Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", (System.Exception) jmsException, 1);
           throw jmsException;
@@ -313,7 +313,7 @@ namespace com.ibm.msg.client.jms.@internal {
           {
             HashMap hashMap = new HashMap();
             hashMap.put((object) "XMSC_INSERT_SESSION", (object) session1);
-            JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0089", (Map) hashMap);
+            JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0089", hashMap);
             if (exception1 != null)
               jmsException.setLinkedException(exception1);
             if (Trace.isOn)

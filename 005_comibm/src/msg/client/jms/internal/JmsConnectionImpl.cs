@@ -1149,6 +1149,14 @@ namespace com.ibm.msg.client.jms.@internal
 			throw ex;
 		}
 
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void st() { }
+
+		[IKVM.Attributes.HideFromJava]
+		protected JmsConnectionImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		static JmsConnectionImpl()
 		{
 			// The Java assertion status is read once, when the class is initialised.

@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.jms.@internal
       if (this.isInitialized)
       {
         // No cause is attached. The error code alone identifies the rejected write.
-        javax.jms.JMSException ex = (javax.jms.JMSException) JmsErrorUtils.createException("JMSCC3040", (global::java.lang.Exception) null);
+        javax.jms.JMSException ex = (javax.jms.JMSException) JmsErrorUtils.createException("JMSCC3040", (global::java.util.HashMap) null);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         {
           global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsConnectionMetaDataImpl", "validateProperty(String,Object)", ex);

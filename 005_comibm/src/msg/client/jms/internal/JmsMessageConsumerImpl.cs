@@ -428,6 +428,9 @@ namespace com.ibm.msg.client.jms.@internal
 		private bool messageListenerSet;
 
 		[LineNumberTable(new byte[] { 159, 128, 165, 103, 187 })]
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void tc() { }
+
 		static JmsMessageConsumerImpl()
 		{
 			if (Trace.isOn)

@@ -18,6 +18,12 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 		}
 		
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void tm() { }
+
+		// Set when assertions are disabled for this class.
+		internal static bool tl;
+
 		static JmsMessageImpl()
 		{
 			JmsPropertyContextImpl.tr();

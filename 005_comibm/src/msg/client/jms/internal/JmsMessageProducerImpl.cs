@@ -1019,10 +1019,10 @@ namespace com.ibm.msg.client.jms.@internal
 			// java.lang.Exception is rethrown.
 			try
 			{
-				message.setStringProperty("JMSXAppID", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getStringProperty("JMSXAppID"));
-				message.setStringProperty("JMSXUserID", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getStringProperty("JMSXUserID"));
-				message.setStringProperty("JMSXGroupID", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getStringProperty("JMSXGroupID"));
-				message.setIntProperty("JMSXGroupSeq", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getIntProperty("JMSXGroupSeq"));
+				message.setStringProperty("JMSXAppID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXAppID"));
+				message.setStringProperty("JMSXUserID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXUserID"));
+				message.setStringProperty("JMSXGroupID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXGroupID"));
+				message.setIntProperty("JMSXGroupSeq", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getIntProperty("JMSXGroupSeq"));
 			}
 			catch (System.Exception obj)
 			{
@@ -1039,9 +1039,9 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			try
 			{
-				message.setStringProperty("JMS_IBM_PutDate", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutDate"));
-				message.setStringProperty("JMS_IBM_PutTime", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutTime"));
-				message.setIntProperty("JMS_IBM_PutApplType", ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)pm).getIntProperty("JMS_IBM_PutApplType"));
+				message.setStringProperty("JMS_IBM_PutDate", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutDate"));
+				message.setStringProperty("JMS_IBM_PutTime", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutTime"));
+				message.setIntProperty("JMS_IBM_PutApplType", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getIntProperty("JMS_IBM_PutApplType"));
 			}
 			catch (System.Exception obj2)
 			{
@@ -1855,12 +1855,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				// The destination's delivery mode becomes an override only when it is 1 or 2. Any
 				// other value leaves the override unset, so the send's own mode applies.
-				int intProperty = ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)this.dest).getIntProperty("deliveryMode");
+				int intProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getIntProperty("deliveryMode");
 				if (intProperty == 1 || intProperty == 2)
 				{
 					this.inDeliveryModeOverride = intProperty;
 				}
-				int intProperty2 = ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)this.dest).getIntProperty("priority");
+				int intProperty2 = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getIntProperty("priority");
 				// Any priority other than -2 becomes the override, and no range check is made
 				// here. Example: destination priority 7 with producer priority 4 sends with 7;
 				// destination priority -2 sends with 4.
@@ -1868,7 +1868,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					this.inPriorityOverride = intProperty2;
 				}
-				long longProperty = ((global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContext)this.dest).getLongProperty("timeToLive");
+				long longProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getLongProperty("timeToLive");
 				// Same rule for TTL: any value other than -2 overrides. That includes 0, which
 				// then turns off expiry for sends to this destination.
 				if (longProperty != -2L)

@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsObjectMessageImpl", "getObject()");
 
-			java.io.Serializable retVal = null;
+			java.io.Serializable retVal = default(java.io.Serializable);
 			try
 			{
 				// Call getObject

@@ -127,6 +127,9 @@ namespace com.ibm.msg.client.jms.@internal
 		[LineNumberTable(new byte[] {
 			159, 132, 165, 103, 187
 		})]
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void com_ibm_msg_client_jms_internal_JmsQueueSenderImpl__logLoad() { }
+
 		static JmsQueueSenderImpl()
 		{
 			JmsMessageProducerImpl.tn();

@@ -139,6 +139,16 @@ namespace com.ibm.msg.client.jms.@internal
       this.properties = Collections.synchronizedMap(new HashMap());
     }
 
+    // Class set-up hooks that subclasses call first; the static constructor does the work.
+    public static void ClassInit() { }
+    public static void ud() { }
+
+    [global::IKVM.Attributes.HideFromJava]
+    protected JmsReadablePropertyContextImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+    {
+      global::ikvm.@internal.Serialization.readObject(this, info);
+    }
+
     /**
      * Create a new JmsReadablePropertyContextImpl.
      *

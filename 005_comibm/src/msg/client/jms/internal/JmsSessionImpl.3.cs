@@ -37,7 +37,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			// The lock is taken on a local copy of the state reference, so the same object is
 			// entered and exited even if the field is reassigned.
-			global::com.ibm.msg.client.jms.@internal.JmsSessionImpl.State state = this.state;
+			global::com.ibm.msg.client.jms.@internal.State state = this.state;
 			global::System.Threading.Monitor.Enter(state);
 			try
 			{

@@ -198,7 +198,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 							// Uses the same conditions as the rollback path: each message is
 							// committed on its own, and other sessions leave the commit to the
 							// application or the transaction.
-							if (!transacted && !(this is com.ibm.msg.client.jms.JmsXASession) && acknowledgeMode != global::javax.jms.Session__Fields
+							if (!transacted && !(this is com.ibm.msg.client.jms.JmsXASession) && acknowledgeMode != global::javax.jms.Session.__Fields
 								.CLIENT_ACKNOWLEDGE && !(providerSession.isInGlobalTransaction()))
 							{
 								// Zeroed before commit, so a failing commit is not followed by a
@@ -253,7 +253,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 						// Only an auto-acknowledging session that is not transacted, not XA and
 						// not in a global transaction rolls back here, and only if some receipt is
 						// still uncommitted.
-						if (!transacted && !(this is com.ibm.msg.client.jms.JmsXASession) && acknowledgeMode != global::javax.jms.Session__Fields
+						if (!transacted && !(this is com.ibm.msg.client.jms.JmsXASession) && acknowledgeMode != global::javax.jms.Session.__Fields
 							.CLIENT_ACKNOWLEDGE && uncommittedReceiveCount > 0 && !(providerSession.isInGlobalTransaction()))
 						{
 							try

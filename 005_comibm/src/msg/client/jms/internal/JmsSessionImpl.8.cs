@@ -8,6 +8,9 @@ namespace com.ibm.msg.client.jms.@internal
 {
 	public partial class JmsSessionImpl : JmsPropertyContextImpl, JmsSession, JmsPropertyContext, JmsReadablePropertyContext, java.io.Serializable.__Interface, java.util.Map, javax.jms.Session, java.lang.Runnable
 	{
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void ue() { }
+
 		static JmsSessionImpl()
 		{
 			JmsPropertyContextImpl.tr();

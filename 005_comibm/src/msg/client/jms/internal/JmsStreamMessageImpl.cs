@@ -1157,11 +1157,11 @@ namespace com.ibm.msg.client.jms.@internal
 			// kept in providerStreamMessage, which every read and write goes through.
 			if (session != null)
 			{
-				providerStreamMessage = global::com.ibm.msg.client.jms.@internal.JmsMessageImpl.providerMessageFactory.createStreamMessage(session.getProviderSession());
+				providerStreamMessage = this.providerMessageFactory.createStreamMessage(session.getProviderSession());
 			}
 			else
 			{
-				providerStreamMessage = global::com.ibm.msg.client.jms.@internal.JmsMessageImpl.providerMessageFactory.createStreamMessage(null);
+				providerStreamMessage = this.providerMessageFactory.createStreamMessage(null);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

@@ -183,6 +183,9 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 		}
 
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void com_ibm_msg_client_jms_internal_JmsTemporaryQueueImpl__logLoad() { }
+
 		static JmsTemporaryQueueImpl()
 		{
 			com.ibm.msg.client.jms.admin.JmsDestinationImpl.rt();

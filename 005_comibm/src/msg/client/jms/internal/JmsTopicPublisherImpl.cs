@@ -189,6 +189,9 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			159, 132, 133, 103, 187
 		})]
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void com_ibm_msg_client_jms_internal_JmsTopicPublisherImpl__logLoad() { }
+
 		static JmsTopicPublisherImpl()
 		{
 			JmsMessageProducerImpl.tn();

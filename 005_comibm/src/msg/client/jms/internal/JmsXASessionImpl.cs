@@ -181,6 +181,10 @@ namespace com.ibm.msg.client.jms.@internal
 		/// This runs once, when the type is first used, and writes the SCCS identifier only if
 		/// tracing is already on at that moment.
 		/// </summary>
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void us() { }
+		public static void ensureStaticInitialized() { }
+
 		static JmsXASessionImpl()
 		{
             if (JmsTraceUtils.isOn)

@@ -254,6 +254,12 @@ namespace com.ibm.msg.client.jms.@internal
 			// Validation stays on unless settingDefaults is later set to true.
 			settingDefaults = false;
 		}
+		/// <summary>Starts from the properties of the given context (its parent: factory, connection or session), copied when doCopy is set.</summary>
+		public JmsPropertyContextImpl(java.util.Map propsTable, bool doCopy) : base(propsTable, doCopy) {
+			settingDefaults = false;
+		}
+		// Class set-up hook that subclasses call first; the static constructor does the work.
+		public static void ClassInit() {}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 86, 103, 214, 199, 104, 136 })]
 		public virtual void setProviderPropertyContext(com.ibm.msg.client.jms.JmsPropertyContext providerPropertyContext) {
