@@ -60,6 +60,10 @@ namespace com.ibm.msg.client.jms.@internal
 		[LineNumberTable(new byte[] {
 			159, 132, 165, 103, 187
 		})]
+		internal JmsQueueReceiverImpl(JmsSessionImpl session, Queue queue, string selector, bool noLocal) : base(session, queue, selector, noLocal)
+		{
+		}
+
 		static JmsQueueReceiverImpl()
 		{
 			JmsMessageConsumerImpl.tc();

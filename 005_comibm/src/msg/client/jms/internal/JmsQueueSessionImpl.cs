@@ -93,6 +93,10 @@ namespace com.ibm.msg.client.jms.@internal
 		[LineNumberTable(new byte[] {
 			159, 131, 69, 103, 187
 		})]
+		protected internal JmsQueueSessionImpl(bool transacted, int acknowledgeMode, JmsConnectionImpl connection) : base(transacted, acknowledgeMode, connection)
+		{
+		}
+
 		static JmsQueueSessionImpl()
 		{
 			JmsSessionImpl.ue();

@@ -11,6 +11,11 @@ namespace com.ibm.msg.client.jms.@internal
 		// Class set-up hook that callers run first; the static constructor does the work.
 		public static void ue() { }
 
+		[IKVM.Attributes.HideFromJava]
+		protected JmsSessionImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		static JmsSessionImpl()
 		{
 			JmsPropertyContextImpl.tr();

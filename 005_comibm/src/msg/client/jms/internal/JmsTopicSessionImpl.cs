@@ -109,6 +109,10 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			159, 133, 133, 103, 187
 		})]
+		protected internal JmsTopicSessionImpl(bool transacted, int acknowledgeMode, JmsConnectionImpl connection) : base(transacted, acknowledgeMode, connection)
+		{
+		}
+
 		static JmsTopicSessionImpl()
 		{
 			JmsSessionImpl.ue();

@@ -43,6 +43,16 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			159, 132, 165, 103, 187
 		})]
+		internal JmsTopicSubscriberImpl(JmsSessionImpl session, Topic topic, string selector, bool noLocal) : base(session, topic, selector, noLocal)
+		{
+		}
+
+		/// <summary>A durable subscriber: the subscription name is kept for unsubscribe and the provider consumer.</summary>
+		internal JmsTopicSubscriberImpl(JmsSessionImpl session, Topic topic, string selector, bool noLocal, string subscriptionName) : base(session, topic, selector, noLocal)
+		{
+			this.subscriptionName = subscriptionName;
+		}
+
 		static JmsTopicSubscriberImpl()
 		{
 			JmsMessageConsumerImpl.tc();
