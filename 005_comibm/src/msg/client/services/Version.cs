@@ -19,9 +19,9 @@ namespace com.ibm.msg.client.services
 		/// </summary>
 		static Version()
 		{
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.services.Version", "static", "SCCS id", sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.services.Version", "static", "SCCS id", sccsid);
 			}
 		}
 		
@@ -98,14 +98,14 @@ namespace com.ibm.msg.client.services
 		{
 			// The constructor is private and no code in this class calls it, so no instances are
 			// made; every public member is static.
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.services.Version", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.services.Version", "<init>()");
 			}
 			
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.services.Version", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.services.Version", "<init>()");
 			}
 		}
 		
@@ -132,9 +132,9 @@ namespace com.ibm.msg.client.services
 			// Entry and exit are traced with the same class and method strings, so the trace can
 			// pair them. The numbers 1 and 2 on the exit calls tell apart the error return and the
 			// normal return.
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.entry("com.ibm.msg.client.services.Version", "getComponents(String,String)", new object[] { type, name });
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.services.Version", "getComponents(String,String)", new object[] { type, name });
 			}
 			// The component manager is fetched through its static accessor on every call, so the
 			// result reflects whatever it holds at call time.
@@ -149,15 +149,15 @@ namespace com.ibm.msg.client.services
 			}
 			catch (CSIException exception)
 			{
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.catchBlock("com.ibm.msg.client.services.Version", "getComponents(String,String)", exception);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.services.Version", "getComponents(String,String)", exception);
 				}
 				// No FFST: not expecting errors of this sort (in the context of what we are
 				// using the library for: we will always use it with a valid type)
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String,String)", null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String,String)", null, 1);
 				}
 				// A lookup failure is not passed to the caller. It shows up only as a null result,
 				// which callers cannot tell apart from a lookup that found nothing.
@@ -166,9 +166,9 @@ namespace com.ibm.msg.client.services
 			// The manager's components are wrapped rather than returned, so callers see only the
 			// Version.Component members. A null array from the manager stays null here.
 			Version.Component[] comps = convertComponents(components);
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String,String)", comps, 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String,String)", comps, 2);
 			}
 			return comps;
 		}
@@ -189,11 +189,11 @@ namespace com.ibm.msg.client.services
 			ComponentManager componentManager = ComponentManager.getInstance();
 			com.ibm.msg.client.commonservices.componentmanager.Component[] components = componentManager.getComponents((HashMap)null);
 			Version.Component[] comps = convertComponents(components);
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				// Only one data record is traced, with no entry or exit pair, because this method
 				// has no failure path of its own to mark.
-				Trace.data("com.ibm.msg.client.services.Version", "getComponents()", "getter", comps);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.services.Version", "getComponents()", "getter", comps);
 			}
 			return comps;
 		}
@@ -212,9 +212,9 @@ namespace com.ibm.msg.client.services
 		{
 			// Converts element by element in the same order. A null input gives null, and an empty
 			// input gives an empty array, never null.
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.entry("com.ibm.msg.client.services.Version", "convertComponents(com.ibm.msg.client.commonservices.componentmanager.Component [ ])", new object[] { comps });
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.services.Version", "convertComponents(com.ibm.msg.client.commonservices.componentmanager.Component [ ])", new object[] { comps });
 			}
 			Version.Component[] newComps = null;
 			if (comps != null)
@@ -234,9 +234,9 @@ namespace com.ibm.msg.client.services
 					newComps[i] = nextComp;
 				}
 			}
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.exit("com.ibm.msg.client.services.Version", "convertComponents(com.ibm.msg.client.commonservices.componentmanager.Component [ ])", newComps);
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.services.Version", "convertComponents(com.ibm.msg.client.commonservices.componentmanager.Component [ ])", newComps);
 			}
 			return newComps;
 		}
@@ -257,9 +257,9 @@ namespace com.ibm.msg.client.services
 		{
 			// Same flow as the two-argument overload: trace entry, a typed lookup, then null on
 			// CSIException or the wrapped array otherwise.
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.entry("com.ibm.msg.client.services.Version", "getComponents(String)", new object[] { type });
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.services.Version", "getComponents(String)", new object[] { type });
 			}
 			ComponentManager componentManager = ComponentManager.getInstance();
 			com.ibm.msg.client.commonservices.componentmanager.Component[] components = null;
@@ -269,24 +269,24 @@ namespace com.ibm.msg.client.services
 			}
 			catch (CSIException exception)
 			{
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.catchBlock("com.ibm.msg.client.services.Version", "getComponents(String)", exception);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.services.Version", "getComponents(String)", exception);
 				}
 				// No FFST: not expecting errors of this sort (in the context of what we are
 				// using the library for: we will always use it with a valid type).
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String)", null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String)", null, 1);
 				}
 				// A failed lookup returns null, the same value the documentation gives for no
 				// match.
 				return null;
 			}
 			Version.Component[] comps = convertComponents(components);
-			if (Trace.isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String)", comps, 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.services.Version", "getComponents(String)", comps, 2);
 			}
 			return comps;
 		}
@@ -334,9 +334,9 @@ namespace com.ibm.msg.client.services
 				// Every getter forwards to the wrapped component and returns its value as is, so a
 				// returned array or map is the wrapped component's own object.
 				string versionString = @delegate.getVersionString();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getVersionString()", "getter", versionString);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getVersionString()", "getter", versionString);
 				}
 				return versionString;
 			}
@@ -350,9 +350,9 @@ namespace com.ibm.msg.client.services
 			public virtual Map getImplementationInfo()
 			{
 				Map info = @delegate.getImplementationInfo();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getImplementationInfo()", "getter", info);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getImplementationInfo()", "getter", info);
 				}
 				return info;
 			}
@@ -367,9 +367,9 @@ namespace com.ibm.msg.client.services
 			public virtual string getTitle()
 			{
 				string title = @delegate.getTitle();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getTitle()", "getter", title);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getTitle()", "getter", title);
 				}
 				return title;
 			}
@@ -381,15 +381,15 @@ namespace com.ibm.msg.client.services
 			[LineNumberTable(new byte[] { 159, 100, 162, 103, 191, 0, 109, 103, 177 })]
 			public virtual Map getImplementationInfo(bool quiet)
 			{
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.entry(this, "com.ibm.msg.client.services.Component", "getImplementationInfo(boolean)", new object[] { Boolean.valueOf(quiet) });
+					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.services.Component", "getImplementationInfo(boolean)", new object[] { Boolean.valueOf(quiet) });
 				}
 				// The quiet flag is passed straight through; this wrapper does not interpret it.
 				Map info = @delegate.getImplementationInfo(quiet);
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.services.Component", "getImplementationInfo(boolean)", info);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.services.Component", "getImplementationInfo(boolean)", info);
 				}
 				return info;
 			}
@@ -400,13 +400,13 @@ namespace com.ibm.msg.client.services
 			[LineNumberTable(new byte[] { 29, 104, 103, 176, 103, 146 })]
 			protected internal Component()
 			{
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.entry(this, "com.ibm.msg.client.services.Component", "<init>()");
+					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.services.Component", "<init>()");
 				}
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.services.Component", "<init>()");
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.services.Component", "<init>()");
 				}
 			}
 			
@@ -416,9 +416,9 @@ namespace com.ibm.msg.client.services
 			public virtual string getName()
 			{
 				string name = @delegate.getName();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getName()", "getter", name);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getName()", "getter", name);
 				}
 				return name;
 			}
@@ -431,9 +431,9 @@ namespace com.ibm.msg.client.services
 				// The indices are given by the COMPONENT_*_INDEX constants: 0 for version, 1 for
 				// release, 2 for modification and 3 for fix.
 				int[] version = @delegate.getVersion();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getVersion()", "getter", version);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getVersion()", "getter", version);
 				}
 				return version;
 			}
@@ -446,9 +446,9 @@ namespace com.ibm.msg.client.services
 			public virtual string getType()
 			{
 				string type = @delegate.getType();
-				if (Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.services.Component", "getType()", "getter", type);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.services.Component", "getType()", "getter", type);
 				}
 				return type;
 			}
