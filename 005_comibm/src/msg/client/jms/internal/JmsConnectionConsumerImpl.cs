@@ -243,7 +243,7 @@ namespace com.ibm.msg.client.jms.@internal {
         // serverSessionPoolOf is never null.
         if (JmsConnectionConsumerImpl.serverSessionPoolOf(paramJmsConnectionConsumerImpl) == null)
         {
-          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0087", (Map) null);
+          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0087", (HashMap) null);
           if (Trace.isOn)
             Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", (System.Exception) jmsException, 2);
           throw jmsException;

@@ -97,6 +97,14 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 		}
 
+		/// <summary>
+		/// The queue session an XA queue session hands out: a separate transacted session on the
+		/// same connection, outside the global transaction (as JmsXASessionImpl.getSession).
+		/// </summary>
+		protected internal JmsQueueSessionImpl(JmsXAQueueSessionImpl xaSession) : base(true, javax.jms.Session.__Fields.AUTO_ACKNOWLEDGE, (JmsConnectionImpl)xaSession.getConnection())
+		{
+		}
+
 		static JmsQueueSessionImpl()
 		{
 			JmsSessionImpl.ue();

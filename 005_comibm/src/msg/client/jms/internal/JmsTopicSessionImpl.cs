@@ -113,6 +113,14 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 		}
 
+		/// <summary>
+		/// The topic session an XA topic session hands out: a separate transacted session on the
+		/// same connection, outside the global transaction (as JmsXASessionImpl.getSession).
+		/// </summary>
+		protected internal JmsTopicSessionImpl(JmsXATopicSessionImpl xaSession) : base(true, javax.jms.Session.__Fields.AUTO_ACKNOWLEDGE, (JmsConnectionImpl)xaSession.getConnection())
+		{
+		}
+
 		static JmsTopicSessionImpl()
 		{
 			JmsSessionImpl.ue();

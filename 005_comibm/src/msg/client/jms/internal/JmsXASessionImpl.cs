@@ -181,6 +181,11 @@ namespace com.ibm.msg.client.jms.@internal
 		/// This runs once, when the type is first used, and writes the SCCS identifier only if
 		/// tracing is already on at that moment.
 		/// </summary>
+		[IKVM.Attributes.HideFromJava]
+		protected JmsXASessionImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		// Class set-up hook that callers run first; the static constructor does the work.
 		public static void us() { }
 		public static void ensureStaticInitialized() { }

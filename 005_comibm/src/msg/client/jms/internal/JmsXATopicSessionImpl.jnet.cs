@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			// Every call builds a new JmsTopicSession around this XA session; nothing is cached,
 			// so two calls return two distinct wrappers over the same session.
-			JmsTopicSession topicSession = new JmsTopicSession(this);
+			JmsTopicSession topicSession = new JmsTopicSessionImpl(this);
 			javax.jms.TopicSession topicSession2 = topicSession;
 			if (Trace.isOn)
 			{
