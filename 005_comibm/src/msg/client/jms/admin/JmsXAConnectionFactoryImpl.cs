@@ -154,6 +154,11 @@ namespace com.ibm.msg.client.jms.admin
 				Trace.exit(this, "com.ibm.msg.client.jms.admin.JmsXAConnectionFactoryImpl", "setProviderFactory()");
 		}
 
+		[IKVM.Attributes.HideFromJava]
+		protected JmsXAConnectionFactoryImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		public JmsXAConnectionFactoryImpl() : base()
 		{
 			if (Trace.isOn)
