@@ -538,7 +538,7 @@ namespace QueueManager
 
 		/// <summary>
 		/// MQPUT (handle in RfpMQAPI): MQMD, MQPMO, then the data; MQPUT1 has an MQOD first. The data follows the
-		/// MQPMO, after a 4-byte length when the flow carries one. The reply carries MQOD (put1), MQMD (with the
+		/// MQPMO, after a 4-byte length and an RfpMPH (the message properties) when the flow carries them. The reply carries MQOD (put1), MQMD (with the
 		/// message id, put date and time set) and MQPMO, with the 4-byte length when the request had it.
 		/// </summary>
 		private void Put(byte[] seg, RfpTSH tsh, RfpMQAPI api, int bodyOffset, bool put1)
@@ -572,8 +572,19 @@ namespace QueueManager
 			pos = md.readFromBuffer(seg, pos, 4, swap, cp, tls);
 			MQPMO pmo = env.newMQPMO();
 			pos = pmo.readFromBuffer(seg, pos, 4, swap, cp, tls);
+			string properties = null;
+			bool lengthField = false;
+			if (IsMph(seg, pos, tls))
+			{
+				pos = ReadMph(seg, pos, swap, tls, out properties);
+			}
+			else if (seg.Length - pos >= 4 && IsMph(seg, pos + 4, tls))
+			{
+				lengthField = true;
+				pos = ReadMph(seg, pos + 4, swap, tls, out properties) - 4;
+			}
 			int remaining = seg.Length - pos;
-			bool lengthField = remaining >= 4 && Int32Codec.readI32(seg, pos, swap) == remaining - 4;
+			lengthField |= remaining >= 4 && Int32Codec.readI32(seg, pos, swap) == remaining - 4;
 			int dataStart = lengthField ? pos + 4 : pos;
 			byte[] data = new byte[seg.Length - dataStart];
 			Array.Copy(seg, dataStart, data, 0, data.Length);
@@ -594,7 +605,7 @@ namespace QueueManager
 			DateTime now = DateTime.UtcNow;
 			md.setPutDate(now.ToString("yyyyMMdd"));
 			md.setPutTime(now.ToString("HHmmss") + (now.Millisecond / 10).ToString("00"));
-			store.Put(queue, new StoredMessage { Md = md, Data = data });
+			store.Put(queue, new StoredMessage { Md = md, Data = data, Properties = properties });
 			if (od != null)
 			{
 				od.setResolvedQName(queue);
@@ -614,6 +625,34 @@ namespace QueueManager
 				p += 4;
 			}
 			SendApiReply(tsh, replyType, body, p, MQCC_OK, 0, hobj);
+		}
+
+		/// <summary>Whether an RfpMPH (message properties, eyecatcher "MPH ") starts at pos.</summary>
+		private bool IsMph(byte[] seg, int pos, JmqiTls tls)
+		{
+			return seg.Length - pos >= 12 && DC().readMQField(seg, pos, 4, cp, tls) == "MPH ";
+		}
+
+		/// <summary>Reads the RfpMPH at pos with the project's class; its properties as text, and the position after it (its length counts its header).</summary>
+		private int ReadMph(byte[] seg, int pos, bool swap, JmqiTls tls, out string properties)
+		{
+			RfpMPH mph = new RfpMPH(env, seg, pos);
+			int length = mph.getMPHLength(4, swap, cp, tls);
+			mph.readFromBuffer(4, swap, cp, tls);
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			com.ibm.mq.jmqi.system.zrfp.Triplet[] triplets = mph.getTriplets();
+			if (triplets != null)
+			{
+				foreach (com.ibm.mq.jmqi.system.zrfp.Triplet t in triplets)
+				{
+					for (int i = 0; i < t.size(); i++)
+					{
+						sb.Append(sb.Length == 0 ? "" : ", ").Append(t.getLabel()).Append('.').Append(t.getKey(i)).Append('=').Append(t.getValue(i));
+					}
+				}
+			}
+			properties = sb.ToString();
+			return pos + length;
 		}
 
 		/// <summary>Whether a message matches the message and correlation ids asked for by match options.</summary>

@@ -162,7 +162,7 @@ namespace QueueManager
 				.Append("' UserIdentifier '").Append(md.getUserIdentifier()).Append("' PutApplName '").Append(md.getPutApplName())
 				.Append("' PutDate ").Append(md.getPutDate()).Append(" PutTime ").Append(md.getPutTime()).Append('\n');
 			string format = md.getFormat() == null ? "" : md.getFormat().Trim();
-			sb.Append("  Properties: ").Append(format == "MQHRF2" ? "in the body's MQHRF2 header (shown in the body below)" : "none").Append('\n');
+			sb.Append("  Properties: ").Append(m.Properties != null ? m.Properties : format == "MQHRF2" ? "in the body's MQHRF2 header (shown in the body below)" : "none").Append('\n');
 			sb.Append("  Body (").Append(m.Data.Length).Append(" bytes): ").Append(Text(m.Data, md.getCodedCharSetId()));
 			Log(sb.ToString());
 		}

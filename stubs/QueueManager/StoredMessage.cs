@@ -7,5 +7,7 @@ namespace QueueManager
 		public long Seq;
 		public com.ibm.mq.jmqi.MQMD Md;
 		public byte[] Data;
+		/// <summary>The properties that came with the put in an RfpMPH, as text (null: none).</summary>
+		public string Properties;
 	}
 }
