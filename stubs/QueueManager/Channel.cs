@@ -572,8 +572,12 @@ namespace QueueManager
 			pos = md.readFromBuffer(seg, pos, 4, swap, cp, tls);
 			MQPMO pmo = env.newMQPMO();
 			pos = pmo.readFromBuffer(seg, pos, 4, swap, cp, tls);
+			// After the MQPMO: an optional 4-byte data length and an optional RfpMPH (message properties), then the
+			// data. With shared conversations the client's RemoteSession.sendTSH pads the segment to a multiple of
+			// 4 after the data, so a length field may be up to 3 bytes short of what remains.
 			string properties = null;
 			bool lengthField = false;
+			int dataLength = 0;
 			if (IsMph(seg, pos, tls))
 			{
 				pos = ReadMph(seg, pos, swap, tls, out properties);
@@ -581,13 +585,22 @@ namespace QueueManager
 			else if (seg.Length - pos >= 4 && IsMph(seg, pos + 4, tls))
 			{
 				lengthField = true;
-				pos = ReadMph(seg, pos + 4, swap, tls, out properties) - 4;
+				dataLength = Int32Codec.readI32(seg, pos, swap);
+				pos = ReadMph(seg, pos + 4, swap, tls, out properties);
 			}
-			int remaining = seg.Length - pos;
-			lengthField |= remaining >= 4 && Int32Codec.readI32(seg, pos, swap) == remaining - 4;
-			int dataStart = lengthField ? pos + 4 : pos;
-			byte[] data = new byte[seg.Length - dataStart];
-			Array.Copy(seg, dataStart, data, 0, data.Length);
+			if (!lengthField && seg.Length - pos >= 4)
+			{
+				int value = Int32Codec.readI32(seg, pos, swap);
+				int remaining = seg.Length - pos;
+				if (value >= remaining - 7 && value <= remaining - 4)
+				{
+					lengthField = true;
+					dataLength = value;
+					pos += 4;
+				}
+			}
+			byte[] data = new byte[lengthField ? Math.Max(0, Math.Min(dataLength, seg.Length - pos)) : seg.Length - pos];
+			Array.Copy(seg, pos, data, 0, data.Length);
 			if (queue.Length == 0)
 			{
 				SendApiReply(tsh, replyType, new byte[0], 0, MQCC_FAILED, MQRC_UNKNOWN_OBJECT_NAME, hobj);
