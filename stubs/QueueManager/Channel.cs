@@ -51,6 +51,8 @@ namespace QueueManager
 		private int globalMessageIndex;
 		private int idRounds;
 		private int fapLevel;
+		/// <summary>The largest segment the client takes (its maximum transmission size from the initial data).</summary>
+		private int maxTransmissionSize;
 		private bool multiplexed;
 		private int ccsid = 819;
 		private JmqiCodepage cp;
@@ -276,6 +278,7 @@ namespace QueueManager
 			JmqiTls tls = Tls();
 			RfpID id = new RfpID(env, seg, tsh.hdrSize());
 			fapLevel = id.getFapLevel();
+			maxTransmissionSize = id.getMaxTransmissionSize(swap);
 			byte[] reply = (byte[]) seg.Clone();
 			RfpTSH r = new RfpTSH(env, reply, 0);
 			r.checkEyecatcher();
@@ -864,9 +867,10 @@ namespace QueueManager
 		}
 
 		/// <summary>
-		/// One message to the client's proxy queue, in one segment (control flags first and last) with request id 1:
-		/// RfpASYNC_MESSAGE, the resolved queue name (48 bytes) at 55, the MQMD where the client's addMessage looks for
-		/// it (55 + ((48 + 2) &amp; ~3) + 1), then the data.
+		/// One message to the client's proxy queue with request id 1, as RfpASYNC_MESSAGE segments no longer than the
+		/// client's maximum transmission size. The first (control flag 16) has the resolved queue name (48 bytes) at
+		/// 55 and the MQMD where the client's addMessage looks for it (55 + ((48 + 2) &amp; ~3) + 1), then data; each
+		/// further segment carries the first 24 bytes of RfpASYNC_MESSAGE, then data; the last has control flag 32.
 		/// </summary>
 		private void SendAsyncMessage(RfpTSH req, int hobj, OpenObject o, StoredMessage m, int selectionIndex)
 		{
@@ -876,31 +880,52 @@ namespace QueueManager
 			int mdOffset = RfpASYNC_MESSAGE.SIZE_TO_QNAME_SEG0 + ((qNameLength + 2) & ~3) + 1;
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			int mdLength = m.Md.getRequiredBufferSize(4, cp);
-			byte[] b = new byte[hdr + mdOffset + mdLength + m.Data.Length];
-			RfpTSH r = new RfpTSH(env, b, 0);
-			StartHeader(r, req, 13, 1, 16 | 32);
-			RfpASYNC_MESSAGE a = new RfpASYNC_MESSAGE(env, b, hdr);
-			a.setVersion(1, swap);
-			a.setHobj(hobj, swap);
-			a.setMessageIndex(++o.MessageIndex, swap);
-			a.setGlobalMessageIndex(Interlocked.Increment(ref globalMessageIndex), swap);
-			a.setSegmentLength(m.Data.Length, swap);
-			a.setSegmentIndex(0, swap);
-			a.setSelectionIndex(selectionIndex, swap);
-			a.setReasonCode(0, swap);
-			a.setTotalMsgLength(m.Data.Length, swap);
-			a.setActualMsgLength(m.Data.Length, swap);
-			byte[] token = new byte[16];
-			Array.Copy(BitConverter.GetBytes(m.Seq), token, 8);
-			a.setMsgToken(token);
-			a.setStatus(0, swap);
-			b[hdr + RfpASYNC_MESSAGE.RESOLVEDQNAMELEN_OFFSET] = qNameLength;
-			DC().writeField(o.Name, b, hdr + RfpASYNC_MESSAGE.SIZE_TO_QNAME_SEG0, qNameLength, cp, tls);
-			int end = m.Md.writeToBuffer(b, hdr + mdOffset, 4, swap, cp, tls);
-			Array.Copy(m.Data, 0, b, end, m.Data.Length);
-			int length = end + m.Data.Length;
-			r.setTransLength(length);
-			Send(b, length);
+			int max = maxTransmissionSize > hdr + mdOffset + mdLength ? maxTransmissionSize : int.MaxValue;
+			int messageIndex = ++o.MessageIndex;
+			int globalIndex = Interlocked.Increment(ref globalMessageIndex);
+			List<byte[]> segments = new List<byte[]>();
+			int sent = 0;
+			for (int index = 0; index == 0 || sent < m.Data.Length; index++)
+			{
+				int start = index == 0 ? hdr + mdOffset + mdLength : hdr + RfpASYNC_MESSAGE.SIZE_TO_MSG_SEG1;
+				int chunk = Math.Min(m.Data.Length - sent, max - start);
+				bool last = sent + chunk == m.Data.Length;
+				byte[] b = new byte[start + chunk];
+				RfpTSH r = new RfpTSH(env, b, 0);
+				StartHeader(r, req, 13, 1, (index == 0 ? 16 : 0) | (last ? 32 : 0));
+				r.setTransLength(b.Length);
+				RfpASYNC_MESSAGE a = new RfpASYNC_MESSAGE(env, b, hdr);
+				a.setVersion(1, swap);
+				a.setHobj(hobj, swap);
+				a.setMessageIndex(messageIndex, swap);
+				a.setGlobalMessageIndex(globalIndex, swap);
+				a.setSegmentLength(chunk, swap);
+				a.setSegmentIndex(index, swap);
+				a.setSelectionIndex(selectionIndex, swap);
+				a.setReasonCode(0, swap);
+				if (index == 0)
+				{
+					a.setTotalMsgLength(m.Data.Length, swap);
+					a.setActualMsgLength(m.Data.Length, swap);
+					byte[] token = new byte[16];
+					Array.Copy(BitConverter.GetBytes(m.Seq), token, 8);
+					a.setMsgToken(token);
+					a.setStatus(0, swap);
+					b[hdr + RfpASYNC_MESSAGE.RESOLVEDQNAMELEN_OFFSET] = qNameLength;
+					DC().writeField(o.Name, b, hdr + RfpASYNC_MESSAGE.SIZE_TO_QNAME_SEG0, qNameLength, cp, tls);
+					m.Md.writeToBuffer(b, hdr + mdOffset, 4, swap, cp, tls);
+				}
+				Array.Copy(m.Data, sent, b, start, chunk);
+				sent += chunk;
+				segments.Add(b);
+			}
+			lock (sendLock)
+			{
+				foreach (byte[] b in segments)
+				{
+					Send(b, b.Length);
+				}
+			}
 		}
 
 		/// <summary>The length of a character attribute the stand-in answers on inquire (0: not answered).</summary>
