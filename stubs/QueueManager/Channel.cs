@@ -501,6 +501,15 @@ namespace QueueManager
 			}
 			else
 			{
+				// A model queue with a dynamic queue name opens a new queue: the name's trailing '*' becomes a unique suffix.
+				string dynamic = od.getDynamicQName() == null ? "" : od.getDynamicQName().Trim();
+				if (dynamic.Length > 0 && name.Contains("MODEL"))
+				{
+					string suffix = Store.Hex(store.NewMsgId()).Substring(24);
+					name = dynamic.EndsWith("*") ? dynamic.Substring(0, dynamic.Length - 1) + suffix : dynamic;
+					name = name.Length > 48 ? name.Substring(0, 48) : name;
+					od.setObjectName(name);
+				}
 				store.Define(name);
 			}
 			od.setResolvedQName(objectType == MQOT_Q ? name : "");
@@ -998,6 +1007,9 @@ namespace QueueManager
 			case 30: // MQIA_SYNCPOINT
 				value = 1;
 				return true;
+			case 187: // publish/subscribe mode: neither 0 nor 1, which the connection factory takes as unsuitable
+				value = 2;
+				return true;
 			}
 			if (o.Type == MQOT_Q)
 			{
@@ -1013,6 +1025,7 @@ namespace QueueManager
 				case 10: // MQIA_INHIBIT_PUT
 				case 9: // MQIA_INHIBIT_GET
 				case 22: // MQIA_BACKOUT_THRESHOLD
+				case 78: // MQIA_NPM_CLASS: normal (10 would be high)
 					value = 0;
 					return true;
 				}
