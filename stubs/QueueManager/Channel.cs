@@ -428,6 +428,12 @@ namespace QueueManager
 				case 137:
 					Inquire(seg, tsh, api, bodyOffset);
 					break;
+				case 141:
+					// MQSTAT: RfpMQSTAT (type) and the MQSTS the client sent come back as they are: every put completes
+					// at once, so there is no asynchronous put status to report.
+					Store.Log("channel from " + peer + ": MQSTAT type " + new RfpMQSTAT(env, seg, bodyOffset).getType(tsh.getEncoding() == 2));
+					SendApiReply(tsh, 157, body, body.Length, MQCC_OK, 0, api.getHandle(tsh.getEncoding() == 2));
+					break;
 				case 138:
 				case 139:
 					// Commit/backout: every put and get takes effect at once, so there is nothing to complete or undo.
