@@ -126,7 +126,7 @@ namespace com.ibm.mq.jms.admin
 						// unsupported type.
 						System.String string_Renamed = "object supplied as an unexpected type " + global::java.lang.Object.instancehelper_getClass(obj);
 						System.String text = "JMSADM1016";
-						System.String errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text, string_Renamed);
+						System.String errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text, string_Renamed);
 						global::javax.jms.JMSException ex3 = new global::javax.jms.JMSException(errorMessage, text);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -197,7 +197,7 @@ namespace com.ibm.mq.jms.admin
 					// Unlike the apply path, this message does not name the target's class.
 					string_Renamed = "object is an unexpected type";
 					System.String text = "JMSADM1016";
-					System.String errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text, string_Renamed);
+					System.String errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text, string_Renamed);
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{

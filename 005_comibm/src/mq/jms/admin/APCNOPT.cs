@@ -252,7 +252,7 @@ namespace com.ibm.mq.jms.admin
                     else
                     {
                         global::javax.jms.JMSException e = new global::javax.jms.JMSException(
-                            global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage("JMSADM1016", "object supplied as an unexpected type " + global::ikvm.extensions.ExtensionMethods.getClass(obj)),
+                            global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("JMSADM1016", "object supplied as an unexpected type " + global::ikvm.extensions.ExtensionMethods.getClass(obj)),
                             "JMSADM1016");
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
@@ -330,7 +330,7 @@ namespace com.ibm.mq.jms.admin
                 else
                 {
                     global::javax.jms.JMSException e2 = new global::javax.jms.JMSException(
-                        global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage("JMSADM1016", "object is an unexpected type"),
+                        global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("JMSADM1016", "object is an unexpected type"),
                         "JMSADM1016");
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {

@@ -91,7 +91,7 @@ namespace com.ibm.mq.jms.admin
 						// naming the actual class in the message.
 						string text2 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
 						string text3 = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text3, text2);
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text3, text2);
 						javax.jms.JMSException ex6 = new javax.jms.JMSException(errorMessage, text3);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -164,7 +164,7 @@ namespace com.ibm.mq.jms.admin
 					// Unlike the read path, this message does not name the object's class.
 					string text = "object is an unexpected type";
 					string text2 = "JMSADM1016";
-					string errorMessage = com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+					string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 					javax.jms.JMSException ex = new javax.jms.JMSException(errorMessage, text2);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{

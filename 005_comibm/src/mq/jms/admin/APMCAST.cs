@@ -68,7 +68,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						string text = "value supplied as an unexpected object type";
 						string errorCode = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(errorCode, text);
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(errorCode, text);
 						javax.jms.JMSException ex = new javax.jms.JMSException(errorMessage, errorCode);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -156,7 +156,7 @@ namespace com.ibm.mq.jms.admin
 							else
 							{
 								string errorCode = "JMSADM1016";
-								string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(errorCode, "Unexpected value: " + iVal);
+								string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(errorCode, "Unexpected value: " + iVal);
 								javax.jms.JMSException ex = new javax.jms.JMSException(errorMessage, errorCode);
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
@@ -328,7 +328,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						string s = "object supplied as an unexpected type " + java.lang.Object.instancehelper_getClass(obj).ToString();
 						string errorCode = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(errorCode, s);
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(errorCode, s);
 						javax.jms.JMSException ex3 = new javax.jms.JMSException(errorMessage, errorCode);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -401,7 +401,7 @@ namespace com.ibm.mq.jms.admin
 					if (!(obj is com.ibm.mq.jms.MQTopic))
 					{
 						string errorCode = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(errorCode, "object is an unexpected type");
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(errorCode, "object is an unexpected type");
 						javax.jms.JMSException ex = new javax.jms.JMSException(errorMessage, errorCode);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{

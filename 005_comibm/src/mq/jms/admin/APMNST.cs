@@ -141,7 +141,7 @@ namespace com.ibm.mq.jms.admin
                         var messageId = "JMSADM1016";
                         // An unsupported target type is reported with this error. The message and
                         // message id built above are not passed to it.
-                        throw new java.lang.NoClassDefFoundError("com.ibm.mq.jms.services.ConfigEnvironment");
+                        throw new java.lang.NoClassDefFoundError("com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment");
                     }
                 }
 
@@ -217,7 +217,7 @@ namespace com.ibm.mq.jms.admin
                 var messageId = "JMSADM1016";
                 // Only MQConnectionFactory objects carry this setting, so any other type stops
                 // here before props is written.
-                throw new java.lang.NoClassDefFoundError("com.ibm.mq.jms.services.ConfigEnvironment");
+                throw new java.lang.NoClassDefFoundError("com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment");
             }
             // True maps to STANDARD and false to COMPATIBLE, the reverse of stringToVal, so a
             // value written here reads back as the same flag.

@@ -88,7 +88,7 @@ namespace com.ibm.mq.jms.admin
 				// code JMSADM1016 rather than being shown as a number.
 				string stringBuilder = new java.lang.StringBuilder().append("mret unexpected value ").append(mret).toString();
 				string text = "JMSADM1016";
-				string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(text, stringBuilder);
+				string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text, stringBuilder);
 				javax.jms.JMSException jMSException = new javax.jms.JMSException(errorMessage, text);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jms.admin.APMRET", "valToString(int)", jMSException);
@@ -151,7 +151,7 @@ namespace com.ibm.mq.jms.admin
 						// which type was rejected.
 						string text15 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object) obj.getClass()).toString();
 						string text16 = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(text16, text15);
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text16, text15);
 						javax.jms.JMSException jMSException = new javax.jms.JMSException(errorMessage, text16);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMRET", "setObjectFromProperty(Object,Hashtable)", jMSException, 3);
@@ -204,7 +204,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					string stringBuilder = "object is an unexpected type";
 					string text = "JMSADM1016";
-					string errorMessage = com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(text, stringBuilder);
+					string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text, stringBuilder);
 					javax.jms.JMSException jMSException = new javax.jms.JMSException(errorMessage, text);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMRET", "setPropertyFromObject(Hashtable,Object)", jMSException);

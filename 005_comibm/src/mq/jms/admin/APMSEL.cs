@@ -87,7 +87,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						string text = "value supplied as an unexpected object type";
 						string text2 = "JMSADM1016";
-						string errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+						string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text2);
 						bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 						if (on2)
@@ -140,7 +140,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					string text2 = new global::java.lang.StringBuilder().append("message selection unexpected value ").append(iVal).toString();
 					string text3 = "JMSADM1016";
-					string errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text3, text2);
+					string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text3, text2);
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text3);
 					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if (on2)
@@ -212,7 +212,7 @@ namespace com.ibm.mq.jms.admin
 						// inside getClass before this error is built.
 						string text = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)global::java.lang.Object.instancehelper_getClass(obj)).toString();
 						string text2 = "JMSADM1016";
-						string errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+						string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						global::javax.jms.JMSException ex3 = new global::javax.jms.JMSException(errorMessage, text2);
 						bool on4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 						if (on4)
@@ -300,7 +300,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					string text = "object is an unexpected type";
 					string text2 = "JMSADM1016";
-					string errorMessage = global::com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+					string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text2);
 					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if (on2)

@@ -90,7 +90,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						string text = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						string text2 = "JMSADM1016";
-						string errorMessage = com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						javax.jms.JMSException ex4 = new javax.jms.JMSException(errorMessage, text2);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -163,7 +163,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					string text = "object is an unexpected type";
 					string text2 = "JMSADM1016";
-					string errorMessage = com.ibm.mq.jms.admin.ConfigEnvironment.getErrorMessage(text2, text);
+					string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 					javax.jms.JMSException ex = new javax.jms.JMSException(errorMessage, text2);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{

@@ -176,7 +176,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQBrokerSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2,boolean)", e2, 1);
 					}
 					string text = "MQJMS5053";
-					string errorMessage = global::com.ibm.mq.jms.ConfigEnvironment.getErrorMessage(text);
+					string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text);
 					global::com.ibm.mq.jms.NoBrokerResponseException ex4 = new global::com.ibm.mq.jms.NoBrokerResponseException(errorMessage, text);
 					ex4.setLinkedException(e2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -21,7 +21,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			try {
 				if ((global::System.Object) destination == null) {
 					string messageId = "MQJMS0003";
-					string message = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.getErrorMessage(messageId);
+					string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 					global::javax.jms.InvalidDestinationException invalidDestination = new global::javax.jms.InvalidDestinationException(message, messageId);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", (global::System.Exception) invalidDestination, 1);
@@ -151,7 +151,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							isXA = ((global::java.lang.Boolean) xaRequested).booleanValue();
 						}
 						if (isXA) {
-							global::javax.jms.JMSException xaException = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.newException("MQJMS2014");
+							global::javax.jms.JMSException xaException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2014");
 							xaException.setLinkedException(mqException);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) xaException, 3);
@@ -161,7 +161,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					else if (reasonCode == 2035) {
 						string messageId = "MQJMS2013";
-						string message = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.getErrorMessage(messageId);
+						string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 						global::javax.jms.JMSSecurityException securityException = new global::javax.jms.JMSSecurityException(message, messageId);
 						securityException.setLinkedException(mqException);
 						// Set both as linked exception and as cause, so the server error shows
@@ -174,7 +174,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					else if (reasonCode == 2063) {
 						string messageId = "MQJMS2013";
-						string message = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.getErrorMessage(messageId);
+						string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 						global::javax.jms.JMSSecurityException securityException = new global::javax.jms.JMSSecurityException(message, messageId);
 						securityException.setLinkedException(mqException);
 						global::java.lang.Throwable.instancehelper_initCause(securityException, mqException);
@@ -200,7 +200,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					else {
 						connectionName = this.qmgrName;
 					}
-					global::javax.jms.JMSException connectException = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.newException("MQJMS2005", (object) connectionName);
+					global::javax.jms.JMSException connectException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2005", (object) connectionName);
 					connectException.setLinkedException(mqException);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) connectException, 4);
@@ -336,7 +336,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if ((global::System.Object) linkedException is global::com.ibm.mq.MQException) {
 						global::com.ibm.mq.MQException linkedMQException = (global::com.ibm.mq.MQException) jmsException.getLinkedException();
 						if (linkedMQException.reasonCode == 2085) {
-							global::javax.jms.JMSException missingQueueException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.getErrorMessage("MQJMS1111"));
+							global::javax.jms.JMSException missingQueueException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("MQJMS1111"));
 							missingQueueException.setLinkedException(jmsException);
 							global::java.lang.Throwable.instancehelper_initCause(missingQueueException, jmsException);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -376,7 +376,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
 						}
-						global::javax.jms.JMSException cloneSupportException = global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(QUEUE)", (object) "CLONESUPP(ENABLED)");
+						global::javax.jms.JMSException cloneSupportException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(QUEUE)", (object) "CLONESUPP(ENABLED)");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) cloneSupportException, 3);
 						}
@@ -394,7 +394,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					this.subscriptionEngine = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMigrateSubscriptionEngine(this, queueManager, this.resolvedQMName);
 					break;
 				default:
-					global::javax.jms.JMSException storeException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.common.@internal.ConfigEnvironment.getMessage("MQJMS1016"));
+					global::javax.jms.JMSException storeException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getMessage("MQJMS1016"));
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) storeException, 4);
 					}

@@ -6,7 +6,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     using Trace = com.ibm.msg.client.commonservices.trace.Trace;
     using JMSException = javax.jms.JMSException;
-    using ConfigEnvironment = com.ibm.msg.client.wmq.common.CommonServices.ConfigEnvironment;
+    using ConfigEnvironment = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment;
 
     #endregion Imports
 

@@ -52,7 +52,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (transacted)
 				{
 					string message = "MQJMS1024";
-					string text = global::com.ibm.msg.client.commonservices.ConfigEnvironment.getErrorMessage(message);
+					string text = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(message);
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -62,7 +62,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (qm == null)
 				{
-					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS2004");
+					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex2, 2);
@@ -100,7 +100,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value, 1);
 								}
-								global::javax.jms.JMSException ex3 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS1021");
+								global::javax.jms.JMSException ex3 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
 								ex3.setLinkedException((global::java.lang.Exception)value);
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value2, 2);
 					}
-					global::javax.jms.JMSException ex6 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS1021");
+					global::javax.jms.JMSException ex6 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
 					ex6.setLinkedException((global::java.lang.Exception)value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -180,7 +180,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (!transacted)
 				{
 					string message = "MQJMS1019";
-					string text = global::com.ibm.msg.client.commonservices.ConfigEnvironment.getErrorMessage(message);
+					string text = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(message);
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -190,7 +190,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (qm == null)
 				{
-					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS2004");
+					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)ex2, 2);
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)value2, 1);
 					}
-					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS1023");
+					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
 					ex4.setLinkedException((global::java.lang.Exception)value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -275,7 +275,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (!transacted)
 				{
 					string message = "MQJMS1019";
-					string text = global::com.ibm.msg.client.commonservices.ConfigEnvironment.getErrorMessage(message);
+					string text = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(message);
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -285,7 +285,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (qm == null)
 				{
-					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS2004");
+					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)ex2, 2);
@@ -318,7 +318,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)value3, 1);
 					}
-					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.commonservices.ConfigEnvironment.newException("MQJMS1023");
+					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
 					ex4.setLinkedException((global::java.lang.Exception)value3);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
