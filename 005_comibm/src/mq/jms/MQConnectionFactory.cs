@@ -1679,6 +1679,145 @@ namespace com.ibm.mq.jms
 				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getWildcardFormat()", "getter", java.lang.Integer.valueOf(value));
 			return value;
 		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setQueueManager(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setQueueManager(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_QUEUE_MANAGER", value);
+		}
+
+		public virtual string getQueueManager()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerQueueManager(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerQueueManager(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_BROKER_QMGR", value);
+		}
+
+		public virtual string getBrokerQueueManager()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_BROKER_QMGR");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerSubQueue(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerSubQueue(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_BROKER_SUBQ", value);
+		}
+
+		public virtual string getBrokerSubQueue()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_BROKER_SUBQ");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setClientReconnectTimeout(int value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setClientReconnectTimeout(int)", "setter", java.lang.Integer.valueOf(value));
+			setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT", value);
+		}
+
+		public virtual int getClientReconnectTimeout()
+		{
+			int value = 0;
+			try
+			{
+				value = getIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", "getter", java.lang.Integer.valueOf(value));
+			return value;
+		}
+
+		// The message compression list as its admin text, e.g. "ZLIBFAST RLE"; the connection
+		// reads the same property as text or as a collection of MQCOMPRESS_* numbers.
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMsgCompList(string list)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMsgCompList(String)", "setter", list);
+			setObjectProperty("XMSC_WMQ_MSG_COMP", list);
+		}
+
+		public virtual string getMsgCompListAsString()
+		{
+			string result = null;
+			try
+			{
+				object value = getObjectProperty("XMSC_WMQ_MSG_COMP");
+				if (value is string)
+				{
+					result = (string)value;
+				}
+				else if (value is java.util.Collection)
+				{
+					java.lang.StringBuffer buffer = new java.lang.StringBuffer();
+					java.util.Iterator iterator = ((java.util.Collection)value).iterator();
+					while (iterator.hasNext())
+					{
+						object item = iterator.next();
+						int code = (item is java.lang.Integer) ? ((java.lang.Integer)item).intValue() : -1;
+						if (buffer.length() > 0)
+							buffer.append(" ");
+						buffer.append(code == 0 ? "NONE" : code == 1 ? "RLE" : code == 2 ? "ZLIBFAST" : code == 4 ? "ZLIBHIGH" : java.lang.String.valueOf(item));
+					}
+					result = buffer.toString();
+				}
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMsgCompListAsString()", e);
+			}
+			return result;
+		}
 
 		[HideFromJava]
 		public static implicit operator java.io.Serializable(MQConnectionFactory factory)

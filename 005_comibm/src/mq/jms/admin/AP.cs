@@ -112,6 +112,13 @@ namespace com.ibm.mq.jms.admin
 		{
 		}
 
+		// Runs the class initialiser; the settings' static constructors call it first.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		[SpecialName]
+		public static void lo()
+		{
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object getProperty(string propName, java.util.Map defaults)
 		{
