@@ -6,6 +6,7 @@ using com.ibm.msg.client.commonservices.trace;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using javax.jms;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 namespace com.ibm.mq.jms
 {

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using com.ibm.msg.client.commonservices.trace;
 using IKVM.Attributes;
 using IKVM.Runtime;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 namespace com.ibm.mq.jms
 {

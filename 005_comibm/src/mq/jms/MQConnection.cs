@@ -11,6 +11,13 @@ namespace com.ibm.mq.jms
     [global::IKVM.Attributes.Implements(new string[] { "javax.jms.Connection", "com.ibm.msg.client.jms.JmsConnection" })]
     public class MQConnection : com.ibm.mq.jms.MQRoot, global::javax.jms.Connection, global::com.ibm.msg.client.jms.JmsConnection, global::com.ibm.msg.client.jms.JmsPropertyContext, global::com.ibm.msg.client.jms.JmsReadablePropertyContext, global::java.io.Serializable.__Interface, global::java.util.Map
     {
+    	// Runs the class initialiser; callers call it before using the class.
+    	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    	[System.Runtime.CompilerServices.SpecialName]
+    	public static void es()
+    	{
+    	}
+
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
         
         // Java serialization version. Changing it makes forms serialized under the old value

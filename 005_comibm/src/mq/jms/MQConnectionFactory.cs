@@ -32,9 +32,31 @@ namespace com.ibm.mq.jms
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.jms.MQConnectionFactory", "<init>()");
-			setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+			initialiseMQConnectionFactory();
 			if (Trace.isOn)
 				Trace.exit(this, "com.ibm.mq.jms.MQConnectionFactory", "<init>()");
+		}
+
+		// The defaults every WebSphere MQ factory starts from: the provider's connection type and
+		// the admin object type of a plain connection factory (subclasses set their own after it).
+		protected internal virtual void initialiseMQConnectionFactory()
+		{
+			if (Trace.isOn)
+				Trace.entry(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()");
+			try
+			{
+				setStringProperty("XMSC_CONNECTION_TYPE_NAME", "com.ibm.msg.client.wmq");
+				setIntProperty("XMSC_CONNECTION_TYPE", 1);
+				setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()", e);
+				Trace.ffst(this, "initialiseMQConnectionFactory()", "XF001001", null, null);
+			}
+			if (Trace.isOn)
+				Trace.exit(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()");
 		}
 
 		// Builds the common layer's connection for this factory's settings; the subclasses wrap it.
@@ -1773,6 +1795,29 @@ namespace com.ibm.mq.jms
 			}
 			if (Trace.isOn)
 				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", "getter", java.lang.Integer.valueOf(value));
+			return value;
+		}
+
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProcessDuration(int value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProcessDuration(int)", "setter", java.lang.Integer.valueOf(value));
+			setIntProperty("XMSC_WMQ_PROCESS_DURATION", value);
+		}
+
+		public virtual int getProcessDuration()
+		{
+			int value = 0;
+			try
+			{
+				value = getIntProperty("XMSC_WMQ_PROCESS_DURATION");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProcessDuration()", e);
+			}
 			return value;
 		}
 

@@ -10,6 +10,13 @@ namespace com.ibm.mq.jms
 	[IKVM.Attributes.ImplementsAttribute(new string[]{"javax.jms.Destination", "com.ibm.jms.JMSDestination", "java.io.Serializable"})]
 	public class MQDestination : com.ibm.msg.client.jms.admin.JmsJndiDestinationImpl, javax.jms.Destination, com.ibm.jms.JMSDestination, java.io.Serializable.__Interface
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void __clinit()
+		{
+		}
+
 		// Lets an instance be passed where the Java Serializable interface type is expected.
 		[IKVM.Attributes.HideFromJavaAttribute]
 		public static implicit operator java.io.Serializable(MQDestination destination)

@@ -8,6 +8,7 @@ using java.lang;
 using java.lang.reflect;
 using java.util;
 using Version = com.ibm.msg.client.services.Version;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 namespace com.ibm.mq.jms
 {

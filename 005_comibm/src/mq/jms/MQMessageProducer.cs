@@ -8,6 +8,7 @@ using IKVM.Attributes;
 using java.io;
 using java.lang;
 using javax.jms;
+using Boolean = java.lang.Boolean;
 
 namespace com.ibm.mq.jms
 {

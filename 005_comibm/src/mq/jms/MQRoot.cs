@@ -18,6 +18,13 @@ namespace com.ibm.mq.jms
 	[System.Serializable]
 	public abstract class MQRoot : Object, JmsPropertyContext, JmsReadablePropertyContext, Serializable.__Interface, Map, System.Runtime.Serialization.ISerializable
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void kg()
+		{
+		}
+
 		// This identifier is written into the serialized form of every subclass instance. Changing
 		// it makes objects written earlier fail to deserialize, so leave it as it is unless the
 		// serialized layout changes in a way that cannot be read back.

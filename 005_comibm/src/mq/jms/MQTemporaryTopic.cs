@@ -16,6 +16,13 @@ namespace com.ibm.mq.jms
 	[Implements(new string[] { "javax.jms.TemporaryTopic", "com.ibm.msg.client.jms.JmsTemporaryTopic" })]
     public class MQTemporaryTopic : MQTopic, TemporaryTopic, JmsTemporaryTopic, Serializable.__Interface, Map
     {
+    	// Runs the class initialiser; callers call it before using the class.
+    	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    	[System.Runtime.CompilerServices.SpecialName]
+    	public static void kl()
+    	{
+    	}
+
         private const long serialVersionUID = -1478617109196523368L;
 
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2010 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";

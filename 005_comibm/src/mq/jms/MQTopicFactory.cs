@@ -9,6 +9,7 @@ using com.ibm.msg.client.commonservices.trace;
 using javax.naming;
 using javax.naming.spi;
 using java.util;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 namespace com.ibm.mq.jms
 {

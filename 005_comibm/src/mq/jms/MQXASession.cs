@@ -22,6 +22,13 @@ namespace com.ibm.mq.jms
     [Implements(new string[] { "javax.jms.XASession" })]
     public class MQXASession : com.ibm.mq.jms.MQSession, javax.jms.XASession
     {
+    	// Runs the class initialiser; callers call it before using the class.
+    	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    	[System.Runtime.CompilerServices.SpecialName]
+    	public static void lb()
+    	{
+    	}
+
         // Keep unchanged so that serialized sessions stay readable across builds.
         private const long serialVersionUID = -1126380325678221809L;
 

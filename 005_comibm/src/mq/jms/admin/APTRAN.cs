@@ -1,4 +1,5 @@
 using System;
+using ikvm.extensions;
 
 namespace com.ibm.mq.jms.admin
 {

@@ -9,6 +9,13 @@ namespace com.ibm.mq.jms.admin
 	[Serializable]
 	public class BAOException:java.lang.Exception
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void qc()
+		{
+		}
+
 		/// <summary>
 		/// Traces the identifier string once per load, only when tracing is on.
 		/// </summary>

@@ -6,6 +6,7 @@ using javax.naming;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.propertystore;
 using com.ibm.msg.client.commonservices.trace;
+using StringBuffer = java.lang.StringBuffer;
 
 namespace com.ibm.mq.jms.admin
 {

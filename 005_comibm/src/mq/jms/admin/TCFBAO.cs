@@ -12,6 +12,13 @@ namespace com.ibm.mq.jms.admin
 	/// </summary>
 	public class TCFBAO : com.ibm.mq.jms.admin.CFBAO
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void initializeClass()
+		{
+		}
+
 		private const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/TCFBAO.java";
 
 		/// <summary>

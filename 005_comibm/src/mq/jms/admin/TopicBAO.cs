@@ -57,7 +57,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					com.ibm.mq.jms.admin.AP aP = pROPERTIES[num2];
 					// A failure on any property stops the loop, leaving dest partly populated.
-					aP.setObjectFromProperty(dest, props);
+					aP.setObjectFromProperty(d, props);
 					num2++;
 				}
 			}
@@ -90,7 +90,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.admin.TopicBAO", "setFromProperties(Hashtable)", "setter", props);
 			}
-			dest = new com.ibm.mq.jms.MQTopic();
+			d = new com.ibm.mq.jms.MQTopic();
 			_setFromProperties(props);
 		}
 
@@ -139,7 +139,7 @@ namespace com.ibm.mq.jms.admin
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.TopicBAO", "getProperties()");
 			}
 			// Returns null until a topic has been built or adopted.
-			if (dest == null)
+			if (d == null)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -148,7 +148,7 @@ namespace com.ibm.mq.jms.admin
 				return null;
 			}
 			// Throws InvalidCastException if dest holds something other than an MQTopic.
-			com.ibm.mq.jms.MQTopic mQTopic = (com.ibm.mq.jms.MQTopic)dest;
+			com.ibm.mq.jms.MQTopic mQTopic = (com.ibm.mq.jms.MQTopic)d;
 			global::java.util.Map properties = base.getProperties();
 			com.ibm.mq.jms.admin.AP[] pROPERTIES = com.ibm.mq.jms.admin.TopicBAO.PROPERTIES;
 			int num = pROPERTIES.Length;
@@ -209,7 +209,7 @@ namespace com.ibm.mq.jms.admin
 			// 10 and leaves dest as it was.
 			if (obj is com.ibm.mq.jms.MQTopic)
 			{
-				dest = (com.ibm.mq.jms.MQTopic)obj;
+				d = (com.ibm.mq.jms.MQTopic)obj;
 			}
 			else
 			{
