@@ -1,6 +1,6 @@
 using System;
 using com.ibm.msg.client.commonservices.@base;
-using com.ibm.msg.client.commonservices.log;
+using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.wmq.common.nls;
