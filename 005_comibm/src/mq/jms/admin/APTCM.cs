@@ -5,6 +5,7 @@ using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.nls;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 namespace com.ibm.mq.jms.admin
 {

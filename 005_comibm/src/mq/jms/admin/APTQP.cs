@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Diagnostics;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 namespace com.ibm.mq.jms.admin
 {
 	using com.ibm.msg.client.commonservices.trace;
