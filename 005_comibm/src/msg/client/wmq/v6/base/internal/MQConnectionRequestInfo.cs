@@ -276,7 +276,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 		}
 
-		internal abstract bool fixedEquals(object incomingObject);
+		public abstract bool fixedEquals(object incomingObject);
 
 		public abstract int fixedHashCode();
 	}

@@ -1733,7 +1733,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			165, 84, 103, 155
 		})]
-		protected internal virtual MQMD getJMQIStructure()
+		protected internal virtual com.ibm.mq.jmqi.MQMD getJMQIStructure()
 		{
 			if (Trace.isOn)
 			{
@@ -1858,7 +1858,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		private static JmqiSystemEnvironment jmqiSysEnv;
 
-		private MQMD jmqiStructure;
+		private com.ibm.mq.jmqi.MQMD jmqiStructure;
 
 		private int ccsidForStrings;
 

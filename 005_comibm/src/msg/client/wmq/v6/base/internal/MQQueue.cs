@@ -10,7 +10,7 @@ using MQException = com.ibm.mq.MQException;
 
 namespace com.ibm.msg.client.wmq.v6.@base.@internal
 {
-	public class MQQueue : MQManagedObject
+	public partial class MQQueue : MQManagedObject
 	{
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 
