@@ -18,7 +18,7 @@ using javax.jms;
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
 
-	public partial class Cleanup : object
+	public partial class Cleanup : java.lang.Object
 	{
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 

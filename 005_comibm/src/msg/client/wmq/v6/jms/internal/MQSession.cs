@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     protected internal const int DIST_TRAN_XA = 1;
 
-    internal static JMSStringResources jmsStrings;
+    internal static JMSStringResources aor;
 
     private const int MQCA_QSG_NAME = 2040;
 
@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     private SessionAsyncHelper asyncHelper;
 
-    internal BrokerConnectionInfo brk;
+    internal BrokerConnectionInfo aos;
 
     protected internal int brkOptLevel;
 
@@ -348,9 +348,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       if (Trace.isOn)
       {
-        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getBrk()", "getter", brk);
+        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getBrk()", "getter", aos);
       }
-      return brk;
+      return aos;
     }
 
     protected internal virtual MQQueue getResponseQueue()

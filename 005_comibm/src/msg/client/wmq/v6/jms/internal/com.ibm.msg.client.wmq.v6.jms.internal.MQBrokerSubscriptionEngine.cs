@@ -16,11 +16,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	/// keeps, in cloned mode, a list of local subscriptions shared by all instances.
 	/// </summary>
 	[Modifiers(Modifiers.Super)]
-	internal sealed class MQBrokerSubscriptionEngine : MQSubscriptionEngine
+	internal sealed partial class MQBrokerSubscriptionEngine : MQSubscriptionEngine
 	{
-		private int WSClone;
-		
-		private static MQBrokerSubscriptionList localSubscriptions;
+		// WSClone and localSubscriptions are declared in MQBrokerSubscriptionEngine.cs.
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]
