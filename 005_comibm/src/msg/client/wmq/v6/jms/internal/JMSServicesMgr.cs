@@ -10,6 +10,7 @@ using java.io;
 using java.lang;
 using java.util;
 using javax.jms;
+using MQQueue = com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

@@ -8,6 +8,9 @@ using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using java.lang;
 using javax.jms;
+using Pint = com.ibm.mq.jmqi.handles.Pint;
+using MQMsg2 = com.ibm.msg.client.wmq.v6.@base.@internal.MQMsg2;
+using MQPutMessageOptions = com.ibm.msg.client.wmq.v6.@base.@internal.MQPutMessageOptions;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
