@@ -13,6 +13,12 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal
 	/// </summary>
 	public sealed class ConfigEnvironment : java.lang.Object
 	{
+		// The administration tool's messages (JMSADM) come from its catalogue.
+		static ConfigEnvironment()
+		{
+			NLSServices.addCatalogue("com.ibm.mq.jms.admin.resources.JMSADM_MessageResourceBundle", "JMSADM");
+		}
+
 		private ConfigEnvironment()
 		{
 		}
