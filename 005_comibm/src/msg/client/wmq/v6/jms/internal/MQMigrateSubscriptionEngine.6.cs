@@ -20,17 +20,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         /// </param>
         /// <exception cref="JMSException">if the subscription is of neither known kind.
         /// </exception>
-        public override void closeDurableSubscription(com.ibm.msg.client.wmq.v6.jms.MQSubscription subscription)
+        public override void closeDurableSubscription(com.ibm.msg.client.wmq.v6.jms.@internal.MQSubscription subscription)
         {
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "closeDurableSubscription(MQSubscription)", new System.Object[] { subscription });
               // Dispatch is by the subscription's runtime type, so each close goes to the store
               // that holds it. An instance of neither type falls through to the exception below.
-              if (subscription is com.ibm.msg.client.wmq.v6.jms.MQBrokerSubscription)
+              if (subscription is com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerSubscription)
             {
                   brokerSubStore.closeDurableSubscription(subscription);
             }
-        else if (subscription is com.ibm.msg.client.wmq.v6.jms.MQQueueSubscription)
+        else if (subscription is com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription)
             {
                   queueSubStore.closeDurableSubscription(subscription);
             }
@@ -75,7 +75,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         /// </returns>
         /// <exception cref="JMSException">If internal error occurs.
         /// </exception>
-        internal byte[] createSessionName(com.ibm.msg.client.wmq.v6.jms.MQSession session)
+        internal byte[] createSessionName(com.ibm.msg.client.wmq.v6.jms.@internal.MQSession session)
         {
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "createSessionName(MQSession)", new System.Object[] { session });
