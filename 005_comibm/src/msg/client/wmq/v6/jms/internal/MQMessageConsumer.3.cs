@@ -2,7 +2,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using System;
 using System.Runtime.CompilerServices;
-using com.ibm.msg.client.commonservices.log;
+using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.admin;
