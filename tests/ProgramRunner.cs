@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+// Runs a library program through the Launcher (built beside the tests) as a child process.
+static class ProgramRunner
+{
+	public static string RepoRoot
+	{
+		get
+		{
+			string dir = AppContext.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "MQ.slnx")))
+				dir = Path.GetDirectoryName(dir) ?? throw new DirectoryNotFoundException("MQ.slnx not found above " + AppContext.BaseDirectory);
+			return dir;
+		}
+	}
+
+	// Runs `Launcher args...` in workDir; returns the exit code and standard output (standard error appended).
+	public static (int Code, string Output) Run(string workDir, params string[] args)
+	{
+		var info = new ProcessStartInfo("dotnet") { WorkingDirectory = workDir, RedirectStandardOutput = true, RedirectStandardError = true };
+		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Launcher.dll"));
+		foreach (string a in args) info.ArgumentList.Add(a);
+		using var p = Process.Start(info);
+		var err = p.StandardError.ReadToEndAsync();
+		string output = p.StandardOutput.ReadToEnd();
+		if (!p.WaitForExit(60000)) { p.Kill(true); throw new TimeoutException(string.Join(" ", args)); }
+		return (p.ExitCode, output + err.Result);
+	}
+
+	public static string TempDir()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "mqtests-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+}
