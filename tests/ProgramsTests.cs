@@ -56,7 +56,7 @@ public class ProgramsTests
 		StartQM1(ProgramRunner.TempDir());
 		string report = File.ReadAllText(Directory.GetFiles(DiagDir, "FFST*.FDC").Single());
 		Assert.Contains("First Failure", report);
-		Assert.Contains("{ ConsoleCommand.run", report);
+		Assert.Contains("console.ConsoleCommand.run()", report);
 	}
 
 	[Fact]
