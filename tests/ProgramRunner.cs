@@ -19,7 +19,7 @@ static class ProgramRunner
 	// Runs `Launcher args...` in workDir; returns the exit code and standard output (standard error appended).
 	public static (int Code, string Output) Run(string workDir, params string[] args)
 	{
-		var info = new ProcessStartInfo("dotnet") { WorkingDirectory = workDir, RedirectStandardOutput = true, RedirectStandardError = true };
+		var info = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet") { WorkingDirectory = workDir, RedirectStandardOutput = true, RedirectStandardError = true };
 		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Launcher.dll"));
 		foreach (string a in args) info.ArgumentList.Add(a);
 		using var p = Process.Start(info);
