@@ -13,6 +13,11 @@ namespace com.ibm.mq.jmqi.system
                 [Modifiers(Modifiers.Public | Modifiers.Abstract | Modifiers.Super)]
 	public abstract class JmqiComponentTls : global::java.lang.Object
 	{
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void Placeholder()
+		{
+		}
+
 		
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 

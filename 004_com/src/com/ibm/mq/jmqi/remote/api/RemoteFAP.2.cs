@@ -12,6 +12,7 @@ using java.util;
 namespace com.ibm.mq.jmqi.remote.api
 {
 	using Pint = com.ibm.mq.jmqi.handles.Pint;
+	using CMQC = com.ibm.mq.constants.CMQC;
 	public partial class RemoteFAP : JmqiImplementation, com.ibm.mq.jmqi.system.JmqiComponent, JmqiMQ, com.ibm.mq.jmqi.system.JmqiSP, JmqiXA
 	{
 		public override void spiOpen(Hconn hconn, MQOD od, SpiOpenOptions options, Phobj phobj, Pint pCompCode, Pint pReason)

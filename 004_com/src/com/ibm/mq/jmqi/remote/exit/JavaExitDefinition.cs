@@ -13,6 +13,11 @@ namespace com.ibm.mq.jmqi.remote.exit
 	//------------------------------------------------------------------------
 	internal abstract class JavaExitDefinition : ExitDefinition
 	{
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void TouchJavaStatics()
+		{
+		}
+
 
 		//----------------------------------------------------------------------------
 		//  Constants
@@ -31,6 +36,12 @@ namespace com.ibm.mq.jmqi.remote.exit
 		/// instance proliferate throughout the QMGR-lifetime. 
 		/// </summary>
 		protected internal object @object;
+
+		/// <summary>The definition of an exit already loaded: the exit instance is the object.</summary>
+		internal JavaExitDefinition(JmqiEnvironment env, RemoteExitChain chain, string exitName, string exitUserData, bool mqcdExit, int exitSpace, object exit) : base(env, chain, exitName, exitUserData, mqcdExit, exitSpace)
+		{
+			this.@object = exit;
+		}
 
 		//----------------------------------------------------------------------------
 		//  Method:                     getObject

@@ -12,6 +12,10 @@ namespace com.ibm.mq.jmqi.remote.exit
 {
     sealed partial class V7ExitDefinition : JavaExitDefinition
     {
+        internal V7ExitDefinition(JmqiEnvironment env, RemoteExitChain chain, string exitName, string exitUserData, bool mqcdExit, int exitSpace, object exit) : base(env, chain, exitName, exitUserData, mqcdExit, exitSpace, exit)
+        {
+        }
+
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
         public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.remote/src/com/ibm/mq/jmqi/remote/exit/V7ExitDefinition.java";
 

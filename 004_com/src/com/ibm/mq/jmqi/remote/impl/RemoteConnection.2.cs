@@ -187,7 +187,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 						// The first entry resumes the current buffer at offset, which is how far
 						// into it the previous flow got. It is capped by the space left in this
 						// flow.
-						tls.lengthsForTsh[buffCnt] = System.Math.Min(rfpCurrentBuffLength - offset, tshBytesAvailable);
+						tls.lengthsForTsh[buffCnt] = global::System.Math.Min(rfpCurrentBuffLength - offset, tshBytesAvailable);
 						tshBytesAvailable = tshBytesAvailable - tls.lengthsForTsh[buffCnt];
 						tshBytesToSend = tshBytesToSend + tls.lengthsForTsh[buffCnt];
 						tls.buffsForTsh[buffCnt] = rfpBuffLocal;
@@ -206,7 +206,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							rfpBuffLocal = userDataBuffers[bufferIdx].array();
 							rfpCurrentBuffLength = userDataBuffers[bufferIdx].remaining();
 							startPlace = userDataBuffers[bufferIdx].position();
-							tls.lengthsForTsh[buffCnt] = System.Math.Min(rfpCurrentBuffLength, tshBytesAvailable);
+							tls.lengthsForTsh[buffCnt] = global::System.Math.Min(rfpCurrentBuffLength, tshBytesAvailable);
 							tshBytesAvailable = tshBytesAvailable - tls.lengthsForTsh[buffCnt];
 							tshBytesToSend = tshBytesToSend + tls.lengthsForTsh[buffCnt];
 							tls.buffsForTsh[buffCnt] = rfpBuffLocal;
@@ -358,7 +358,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// checks the flag under the same lock therefore cannot miss the signal.
 			lock (keyResetSemaphore) {
 				keyResetComplete = true;
-				System.Threading.Monitor.Pulse(keyResetSemaphore);
+				global::System.Threading.Monitor.Pulse(keyResetSemaphore);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "notifyKeyReset()");
@@ -389,7 +389,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			this.keyReset = keyReset;
 			// The full fence makes the new keyReset value visible to other threads, such as the
 			// unlocked check in sendTSH.
-			System.Threading.Thread.MemoryBarrier();
+			global::System.Threading.Thread.MemoryBarrier();
 		}
 	}
 	

@@ -18,6 +18,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 	/// </summary>
 	internal sealed class RemoteConnectionSpecification : JmqiObject
 	{
+        /// <summary>Called to make this class's static initializer run first.</summary>
+        public static void DoNothing()
+        {
+        }
+
         public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.remote/src/com/ibm/mq/jmqi/remote/impl/RemoteConnectionSpecification.java";
 		private const int MAX_ATTEMPTS = 3;
 		

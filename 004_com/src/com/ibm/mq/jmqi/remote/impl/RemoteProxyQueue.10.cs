@@ -116,6 +116,13 @@ namespace com.ibm.mq.jmqi.remote.impl
 			}
 		}
 
+		internal static bool AssertionsDisabled;
+
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void EnsureLoaded()
+		{
+		}
+
 		static RemoteProxyQueue()
 		{
 			// Ensures the base entry type is loaded before this type's statics.

@@ -98,6 +98,11 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			getDC().writeMQField(src, targ, targOffset, fsize, cp, tls);
 		}
 
+		public static void writeMQField(string src, bool obscure, byte[] targ, int targOffset, int fsize, com.ibm.mq.jmqi.system.JmqiCodepage cp, com.ibm.mq.jmqi.system.JmqiTls tls)
+		{
+			getDC().writeMQField(src, obscure, targ, targOffset, fsize, cp, tls);
+		}
+
 		public static int writeNullTerminatedField(string src, byte[] targ, int targPos, com.ibm.mq.jmqi.system.JmqiCodepage cp, com.ibm.mq.jmqi.system.JmqiTls tls)
 		{
 			return getDC().writeNullTerminatedField(src, targ, targPos, cp, tls);

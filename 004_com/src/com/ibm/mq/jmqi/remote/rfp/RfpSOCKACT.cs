@@ -7,6 +7,11 @@ namespace com.ibm.mq.jmqi.remote.rfp
 	/// </summary>
 	public class RfpSOCKACT : RfpStructure
 	{
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void EnsureSocketActionInitialized()
+		{
+		}
+
 		/// <summary>
 		/// Nothing is checked here; the caller must leave at least 20 bytes after offset, or the
 		/// accessors fail when they touch the buffer.

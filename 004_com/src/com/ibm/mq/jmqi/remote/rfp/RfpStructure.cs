@@ -6,6 +6,11 @@ namespace com.ibm.mq.jmqi.remote.rfp
 	/// </summary>
 	public abstract class RfpStructure : JmqiObject
 	{
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void EnsureStructureInitialized()
+		{
+		}
+
 		public RfpStructure(JmqiEnvironment env, byte[] buffer, int offset) : base(env)
 		{
 			this.buffer = null;

@@ -181,7 +181,7 @@ namespace com.ibm.mq.jmqi.remote.util
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this
 																		  ,"put(int,T)"
 																		  ,"01"
-																		  ,(java.util.Map)ht
+																		  ,ht
 																		  ,null);
 					JmqiException jex = new JmqiException(env
 															 ,JmqiException.NO_AMQ_MESSAGE
@@ -273,7 +273,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				com.ibm.msg.client.commonservices.trace.Trace.ffst(this
 																	  ,"sendTSH(RemoteTls,RfpTSH,RemoteSession)"
 																	  ,"01"
-																	  ,(java.util.Map)ht
+																	  ,ht
 																	  ,null);
 				JmqiException jex = new JmqiException(env
 														 ,JmqiException.NO_AMQ_MESSAGE

@@ -10,6 +10,11 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 	
 	public abstract class RfpGETSPIIN:RfpVERBSTRUCT
 	{
+		/// <summary>Called to make this class's static initializer run first.</summary>
+		public static void StaticInitHookGetSpiIn()
+		{
+		}
+
 		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.remote/src/com/ibm/mq/jmqi/remote/rfp/spi/RfpGETSPIIN.java";
 
 		/// <summary>

@@ -11,6 +11,11 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 	/// </summary>
 	public abstract class RfpSYNCPOINTSPIIN : RfpVERBSTRUCT
 	{
+	  /// <summary>Called to make this class's static initializer run first.</summary>
+	  public static void InitializeType()
+	  {
+	  }
+
 	  static RfpSYNCPOINTSPIIN()
 	  {
 		if (Trace.isOn)

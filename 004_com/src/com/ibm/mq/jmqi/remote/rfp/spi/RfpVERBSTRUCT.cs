@@ -9,6 +9,11 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
     /// length at 8-11, each relative to offset.
     /// </summary>
     public class RfpVERBSTRUCT : RfpStructure {
+        /// <summary>Called to make this class's static initializer run first.</summary>
+        public static void InitStaticsVerbStruct()
+        {
+        }
+
         internal new const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
         public new const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.remote/src/com/ibm/mq/jmqi/remote/rfp/spi/RfpVERBSTRUCT.java";
 
