@@ -490,6 +490,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							spiOptions.setDefPutResponseType(defPutResponse);
 							spiOptions.setDefReadAhead(defReadAhead);
 						}
+						remoteHconn.addHobj(remoteHobj);
 						pHobj.setHobj(remoteHobj);
 					}
 				}
@@ -564,8 +565,10 @@ namespace com.ibm.mq.jmqi.remote.api
 				{
 					remoteHconn.leaveCall(pReason.x);
 				}
-				if (pCompCode.x != 2)
+				// A quiescing close that leaves messages to consume (2458) keeps the handle open.
+				if (pCompCode.x != 2 && pReason.x != 2458)
 				{
+					remoteHconn.removeHobj(hobj);
 					pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
 				}
 			}
