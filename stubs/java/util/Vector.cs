@@ -103,6 +103,15 @@ namespace java.util
 		public virtual bool removeElement(object o) => remove(o);
 		public virtual void removeAllElements() => clear();
 		public virtual int indexOf(object o, int index) { lock (this) { for (int i = index; i < items.Count; i++) if (JavaOps.Eq(o, items[i])) return i; return -1; } }
+		public virtual int lastIndexOf(object o, int index)
+		{
+			lock (this)
+			{
+				if (index >= items.Count) throw new java.lang.IndexOutOfBoundsException(index + " >= " + items.Count);
+				for (int i = index; i >= 0; i--) if (JavaOps.Eq(o, items[i])) return i;
+				return -1;
+			}
+		}
 		public virtual void copyInto(object[] array) { lock (this) { items.CopyTo(array); } }
 
 		public virtual void setSize(int newSize)

@@ -1,4 +1,4 @@
-// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.Event): members as the converted code calls them (those with java.net.InetAddress wait for that type).
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.Event): members as the converted code calls them.
 
 namespace com.ibm.rmm.receiver
 {
@@ -7,6 +7,7 @@ namespace com.ibm.rmm.receiver
         int getType();
         int getIntField();
         object getObjectField();
+        java.net.InetAddress getSourceAddress();
         int getSourcePort();
     }
 }

@@ -1,8 +1,9 @@
-// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.StreamSelector): members as the converted code calls them (those with java.net.InetAddress wait for that type).
+// Stand-in for the reliable-multicast transport (com.ibm.rmm.receiver.StreamSelector): members as the converted code calls them.
 
 namespace com.ibm.rmm.receiver
 {
     public interface StreamSelector
     {
+        bool acceptStream(byte[] barr, int i1, long l, java.net.InetAddress ia, int i2);
     }
 }
