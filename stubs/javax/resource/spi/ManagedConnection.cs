@@ -4,6 +4,7 @@ namespace javax.resource.spi
 {
     public interface ManagedConnection
     {
+        object getConnection(global::javax.security.auth.Subject subject, ConnectionRequestInfo cxRequestInfo);
         void destroy();
         void cleanup();
         void associateConnection(object connection);

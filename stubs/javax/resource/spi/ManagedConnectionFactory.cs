@@ -6,5 +6,7 @@ namespace javax.resource.spi
     {
         object createConnectionFactory(ConnectionManager connectionManager);
         object createConnectionFactory();
+        ManagedConnection createManagedConnection(global::javax.security.auth.Subject subject, ConnectionRequestInfo cxRequestInfo);
+        ManagedConnection matchManagedConnections(global::java.util.Set connectionSet, global::javax.security.auth.Subject subject, ConnectionRequestInfo cxRequestInfo);
     }
 }
