@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.nio.CharBuffer): a heap char buffer.
 namespace java.nio
 {
-	public class CharBuffer : Buffer
+	public class CharBuffer : Buffer, java.lang.CharSequence.__Interface
 	{
 		internal readonly char[] hb;
 		internal readonly int offset;
@@ -90,6 +90,16 @@ namespace java.nio
 
 		public CharBuffer put(string src) => put(src.ToCharArray(), 0, src.Length);
 
+		public virtual CharBuffer put(CharBuffer src)
+		{
+			if (src == this) throw new java.lang.IllegalArgumentException();
+			if (readOnly) throw new ReadOnlyBufferException();
+			int n = src.remaining();
+			if (n > remaining()) throw new BufferOverflowException();
+			System.Array.Copy(src.hb, src.offset + src.nextGetIndex(n), hb, offset + nextPutIndex(n), n);
+			return this;
+		}
+
 		public int length() => remaining();
 		public char charAt(int index) => get(position() + checkIndex(index));
 
@@ -101,5 +111,9 @@ namespace java.nio
 		}
 
 		public override string toString() => new string(hb, offset + position(), remaining());
+
+		java.lang.CharSequence java.lang.CharSequence.__Interface.subSequence(int start, int end) => java.lang.CharSequence.Cast(subSequence(start, end));
+
+		public static implicit operator java.lang.CharSequence(CharBuffer b) => java.lang.CharSequence.Cast(b);
 	}
 }
