@@ -56,6 +56,8 @@ namespace java.nio.charset
 		private static string CanonicalName(System.Text.Encoding enc) => enc.CodePage switch
 		{
 			65001 => "UTF-8",
+			1201 when enc.GetPreamble().Length > 0 => "UTF-16",
+			1200 when enc.GetPreamble().Length > 0 => "x-UTF-16LE-BOM",
 			1201 => "UTF-16BE",
 			1200 => "UTF-16LE",
 			12000 => "UTF-32LE",
@@ -66,20 +68,25 @@ namespace java.nio.charset
 			_ => enc.WebName
 		};
 
-		private static System.Text.Encoding Lookup(string name)
+		/// <summary>The .NET encoding for a Java charset name, or null when there is none (the one mapping of names, java.lang.StringCoding uses it too).</summary>
+		internal static System.Text.Encoding Lookup(string name)
 		{
 			string n = name.Trim();
 			string k = n.ToLowerInvariant().Replace("_", "-");
 			switch (k)
 			{
 				case "utf-8": case "utf8": case "cp1208": case "ibm-1208": case "1208": case "ibm1208": return new System.Text.UTF8Encoding(false);
-				case "utf-16": case "utf-16be": case "unicodebig": case "unicodebigunmarked": case "x-utf-16be": case "cp1200": case "ibm-1200": case "1200": case "cp13488": case "ibm-13488": case "13488": case "ucs-2": case "iso-10646-ucs-2":
+				// Java's UTF-16 (alias unicode, UnicodeBig) and UnicodeLittle mark their bytes with a byte-order mark: the
+				// encoding carries it as its preamble, which String's byte forms (java.lang.StringCoding) write and read.
+				case "utf-16": case "utf16": case "unicode": case "unicodebig": return new System.Text.UnicodeEncoding(true, true);
+				case "unicodelittle": case "x-utf-16le-bom": return new System.Text.UnicodeEncoding(false, true);
+				case "utf-16be": case "unicodebigunmarked": case "x-utf-16be": case "cp1200": case "ibm-1200": case "1200": case "cp13488": case "ibm-13488": case "13488": case "ucs-2": case "iso-10646-ucs-2":
 					return new System.Text.UnicodeEncoding(true, false);
-				case "utf-16le": case "unicodelittle": case "unicodelittleunmarked": case "x-utf-16le": case "cp1202": case "ibm-1202": case "1202": return new System.Text.UnicodeEncoding(false, false);
+				case "utf-16le": case "unicodelittleunmarked": case "x-utf-16le": case "cp1202": case "ibm-1202": case "1202": return new System.Text.UnicodeEncoding(false, false);
 				case "utf-32": case "utf-32be": case "cp1232": case "1232": return new System.Text.UTF32Encoding(true, false);
 				case "utf-32le": case "cp1234": case "1234": return new System.Text.UTF32Encoding(false, false);
-				case "us-ascii": case "ascii": case "cp367": case "ibm367": case "ibm-367": case "646": case "iso646-us": case "367": return System.Text.Encoding.GetEncoding(20127);
-				case "iso-8859-1": case "iso8859-1": case "latin1": case "l1": case "cp819": case "ibm819": case "ibm-819": case "819": case "8859-1": case "csisolatin1": case "iso-ir-100": case "iso-8859-1:1987":
+				case "us-ascii": case "ascii": case "ascii7": case "cp367": case "ibm367": case "ibm-367": case "646": case "iso646-us": case "367": return System.Text.Encoding.GetEncoding(20127);
+				case "iso-8859-1": case "iso8859-1": case "latin1": case "iso-latin-1": case "l1": case "cp819": case "ibm819": case "ibm-819": case "819": case "8859-1": case "csisolatin1": case "iso-ir-100": case "iso-8859-1:1987":
 					return System.Text.Encoding.Latin1;
 				case "sjis": case "shift-jis": case "ms932": case "windows-31j": case "cswindows31j": return Cp(932);
 				case "euc-jp": case "eucjis": case "eucjp-open": return Cp(51932);
@@ -91,7 +98,9 @@ namespace java.nio.charset
 			}
 			catch (System.ArgumentException) { }
 			catch (System.NotSupportedException) { }
-			var m = System.Text.RegularExpressions.Regex.Match(k, "^(?:cp|ibm-?|x-ibm|ccsid|windows-|ms|ibm0)?0*([0-9]+)$");
+			var iso = System.Text.RegularExpressions.Regex.Match(k, "^iso-?8859-([0-9]+)$");
+			if (iso.Success) return Cp(28590 + int.Parse(iso.Groups[1].Value));
+			var m = System.Text.RegularExpressions.Regex.Match(k, "^(?:cp|ibm-?|x-ibm|ccsid|windows-|x-windows-|ms|ibm0)?0*([0-9]+)$");
 			if (!m.Success) return null;
 			int ccsid = int.Parse(m.Groups[1].Value);
 			switch (ccsid)
