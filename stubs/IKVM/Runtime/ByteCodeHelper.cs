@@ -98,8 +98,6 @@ namespace IKVM.Runtime
 
         public static void arraycopy_primitive_1(Array src, int srcStart, Array dest, int destStart, int len) => primitive(src, srcStart, dest, destStart, len, 1);
         public static void arraycopy_primitive_2(Array src, int srcStart, Array dest, int destStart, int len) => primitive(src, srcStart, dest, destStart, len, 2);
-        public static void arraycopy_primitive_4(Array src, int srcStart, Array dest, int destStart, int len) => primitive(src, srcStart, dest, destStart, len, 4);
-        public static void arraycopy_primitive_8(Array src, int srcStart, Array dest, int destStart, int len) => primitive(src, srcStart, dest, destStart, len, 8);
 
         private static void primitive(Array src, int srcStart, Array dest, int destStart, int len, int size)
         {

@@ -13,7 +13,6 @@ namespace java.lang
         private static string str(object cs) => cs == null ? throw new NullPointerException() : CharSequence.Cast(cs).toString();
 
         public static int instancehelper_length(string s) => nn(s).Length;
-        public static bool instancehelper_isEmpty(string s) => nn(s).Length == 0;
 
         public static char instancehelper_charAt(string s, int index)
         {
@@ -28,8 +27,6 @@ namespace java.lang
             if (begin < 0 || end > nn(s).Length || begin > end) throw new StringIndexOutOfBoundsException("begin " + begin + ", end " + end + ", length " + s.Length);
             return s.Substring(begin, end - begin);
         }
-
-        public static CharSequence instancehelper_subSequence(string s, int begin, int end) => CharSequence.Cast(instancehelper_substring(s, begin, end));
 
         public static bool instancehelper_equals(string s, object o) => nn(s).Equals(o as string);
         public static bool instancehelper_equals(object s, object o) => instancehelper_equals((string)(s ?? throw new NullPointerException()), o);
@@ -116,7 +113,6 @@ namespace java.lang
         public static string instancehelper_toLowerCase(string s) => nn(s).ToLowerInvariant();
         public static string instancehelper_concat(string s, string o) => nn(s) + nn(o);
         public static string instancehelper_toString(string s) => nn(s);
-        public static string instancehelper_intern(string s) => string.Intern(nn(s));
         public static char[] instancehelper_toCharArray(string s) => nn(s).ToCharArray();
 
         public static string instancehelper_replace(string s, char oldChar, char newChar) => nn(s).Replace(oldChar, newChar);
@@ -132,9 +128,7 @@ namespace java.lang
             return nn(s).Replace(t, r, global::System.StringComparison.Ordinal);
         }
 
-        public static bool instancehelper_matches(string s, string regex) => javaRegex("^(?:" + regex + ")$").IsMatch(nn(s));
         public static string instancehelper_replaceAll(string s, string regex, string replacement) => javaRegex(regex).Replace(nn(s), javaReplacement(replacement));
-        public static string instancehelper_replaceFirst(string s, string regex, string replacement) => javaRegex(regex).Replace(nn(s), javaReplacement(replacement), 1);
         public static string[] instancehelper_split(string s, string regex) => instancehelper_split(s, regex, 0);
 
         public static string[] instancehelper_split(string s, string regex, int limit)

@@ -67,7 +67,6 @@ namespace java.lang
         public static string getenv(string name) => global::System.Environment.GetEnvironmentVariable(name ?? throw new NullPointerException());
         public static long currentTimeMillis() => global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         public static int identityHashCode(object o) => o == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
-        public static object getSecurityManager() => null;
         public static void exit(int status) => Runtime.getRuntime().exit(status);
         public static void gc() => global::System.GC.Collect();
         public static void runFinalization() => global::System.GC.WaitForPendingFinalizers();

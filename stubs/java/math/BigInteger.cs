@@ -97,13 +97,10 @@ namespace java.math
 			return new BigInteger(r.Sign < 0 ? r + m.v : r);
 		}
 
-		public BigInteger gcd(BigInteger val) => new BigInteger(N.GreatestCommonDivisor(v, val.v));
 		public BigInteger negate() => new BigInteger(-v);
 		public BigInteger abs() => new BigInteger(N.Abs(v));
 		public BigInteger pow(int exponent) => exponent < 0 ? throw new java.lang.ArithmeticException("Negative exponent") : new BigInteger(N.Pow(v, exponent));
 		public BigInteger shiftLeft(int n) => new BigInteger(n >= 0 ? v << n : v >> -n);
-		public BigInteger shiftRight(int n) => new BigInteger(n >= 0 ? v >> n : v << -n);
-		public bool testBit(int n) => n < 0 ? throw new java.lang.ArithmeticException("Negative bit address") : !((v >> n) & N.One).IsZero;
 		public int signum() => v.Sign;
 
 		// Bits of the minimal two's-complement form, excluding the sign bit.

@@ -6,7 +6,5 @@ namespace java.net
 		private readonly string input;
 
 		public URISyntaxException(string input, string reason) : base(reason + ": " + input) { this.input = input; }
-
-		public virtual string getInput() => input;
 	}
 }

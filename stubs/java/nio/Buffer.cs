@@ -51,7 +51,6 @@ namespace java.nio
 		public virtual Buffer flip() { _limit = _position; _position = 0; _mark = -1; return this; }
 		public virtual Buffer rewind() { _position = 0; _mark = -1; return this; }
 		public int remaining() => System.Math.Max(_limit - _position, 0);
-		public bool hasRemaining() => _position < _limit;
 		public abstract bool isReadOnly();
 		public abstract bool hasArray();
 		public abstract object array();

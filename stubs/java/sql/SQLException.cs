@@ -5,7 +5,6 @@ namespace java.sql
 	{
 		private readonly string sqlState;
 		private readonly int vendorCode;
-		private SQLException next;
 
 		public SQLException() { }
 		public SQLException(string reason) : base(reason) { }
@@ -14,15 +13,6 @@ namespace java.sql
 		public SQLException(string reason, System.Exception cause) : base(reason, cause) { }
 		public SQLException(System.Exception cause) : base(cause) { }
 
-		public virtual string getSQLState() => sqlState;
 		public virtual int getErrorCode() => vendorCode;
-		public virtual SQLException getNextException() => next;
-
-		public virtual void setNextException(SQLException ex)
-		{
-			var cur = this;
-			while (cur.next != null) cur = cur.next;
-			cur.next = ex;
-		}
 	}
 }

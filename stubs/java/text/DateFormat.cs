@@ -23,7 +23,6 @@ namespace java.text
 
 		public virtual void setTimeZone(java.util.TimeZone zone) => calendar.setTimeZone(zone);
 		public virtual java.util.TimeZone getTimeZone() => calendar.getTimeZone();
-		public virtual java.util.Calendar getCalendar() => calendar;
 		public virtual void setLenient(bool lenient) => calendar.setLenient(lenient);
 		public virtual bool isLenient() => calendar.isLenient();
 

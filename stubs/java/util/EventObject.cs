@@ -17,7 +17,6 @@ namespace java.util
 		// The source is transient in Java, so a deserialized event has none.
 		protected EventObject(SerializationInfo info, StreamingContext context) { }
 
-		public virtual object getSource() => source;
 		public override string toString() => GetType().FullName + "[source=" + JavaOps.Str(source) + "]";
 	}
 }

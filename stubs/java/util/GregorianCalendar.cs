@@ -18,7 +18,5 @@ namespace java.util
 			clear();
 			set(year, month, dayOfMonth, hourOfDay, minute, second);
 		}
-
-		public virtual bool isLeapYear(int year) => System.DateTime.IsLeapYear(year);
 	}
 }

@@ -84,12 +84,9 @@ namespace java.util
 			return c; 
 		}
 
-		public virtual void addFirst(object o) => add(0, o);
 		public virtual void addLast(object o) => add(o);
 		public virtual object getFirst() { if (items.Count == 0) throw new NoSuchElementException(); return items[0]; }
-		public virtual object getLast() { if (items.Count == 0) throw new NoSuchElementException(); return items[items.Count - 1]; }
 		public virtual object removeFirst() { if (items.Count == 0) throw new NoSuchElementException(); return remove(0); }
-		public virtual object removeLast() { if (items.Count == 0) throw new NoSuchElementException(); return remove(items.Count - 1); }
 		public virtual bool offer(object o) => add(o);
 		public virtual object peek() => items.Count == 0 ? null : items[0];
 		public virtual object poll() => items.Count == 0 ? null : remove(0);

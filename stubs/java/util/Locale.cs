@@ -5,7 +5,6 @@ namespace java.util
 	public sealed class Locale : java.lang.Object, java.io.Serializable.__Interface
 	{
 		public static readonly Locale US = new Locale("en", "US");
-		public static readonly Locale ENGLISH = new Locale("en", "");
 		private static Locale defaultLocale;
 
 		private readonly string language, country, variant;

@@ -32,13 +32,6 @@ namespace java.util
 			return all.keys();
 		}
 
-		public virtual Set stringPropertyNames()
-		{
-			var all = new Hashtable();
-			Collect(all, true);
-			return all.keySet();
-		}
-
 		private void Collect(Hashtable all, bool stringsOnly)
 		{
 			defaults?.Collect(all, stringsOnly);

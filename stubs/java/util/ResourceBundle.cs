@@ -16,7 +16,6 @@ namespace java.util
 		public abstract Enumeration getKeys();
 
 		protected internal virtual void setParent(ResourceBundle parent) { this.parent = parent; }
-		public virtual Locale getLocale() => locale;
 
 		public object getObject(string key)
 		{
@@ -30,7 +29,6 @@ namespace java.util
 		}
 
 		public string getString(string key) => (string)getObject(key);
-		public string[] getStringArray(string key) => (string[])getObject(key);
 
 		public static ResourceBundle getBundle(string baseName) => getBundle(baseName, Locale.getDefault(), null);
 		public static ResourceBundle getBundle(string baseName, Locale locale) => getBundle(baseName, locale, null);

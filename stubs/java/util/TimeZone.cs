@@ -48,8 +48,6 @@ namespace java.util
 		public virtual string getID() => id;
 		public virtual int getRawOffset() => (int)info.BaseUtcOffset.TotalMilliseconds;
 		public virtual int getOffset(long date) => (int)info.GetUtcOffset(DateTimeOffset.FromUnixTimeMilliseconds(date)).TotalMilliseconds;
-		public virtual bool inDaylightTime(Date date) => info.IsDaylightSavingTime(DateTimeOffset.FromUnixTimeMilliseconds(date.getTime()));
-		public virtual bool useDaylightTime() => info.SupportsDaylightSavingTime;
 		public virtual string getDisplayName() => info.StandardName;
 
 		// Offset in milliseconds that applies to a wall-clock time of this zone.

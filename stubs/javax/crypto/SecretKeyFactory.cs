@@ -19,13 +19,5 @@ namespace javax.crypto
 		public static SecretKeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
 
 		public string getAlgorithm() => algorithm;
-
-		public SecretKey generateSecret(java.security.spec.KeySpec keySpec) => keySpec switch
-		{
-			javax.crypto.spec.DESKeySpec d => new javax.crypto.spec.SecretKeySpec(d.getKey(), algorithm),
-			javax.crypto.spec.DESedeKeySpec d => new javax.crypto.spec.SecretKeySpec(d.getKey(), algorithm),
-			javax.crypto.spec.SecretKeySpec s => s,
-			_ => throw new java.security.spec.InvalidKeySpecException("Inappropriate key specification")
-		};
 	}
 }

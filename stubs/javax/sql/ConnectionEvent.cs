@@ -7,7 +7,5 @@ namespace javax.sql
 
 		public ConnectionEvent(PooledConnection con) : base(con) { }
 		public ConnectionEvent(PooledConnection con, java.sql.SQLException ex) : base(con) { this.ex = ex; }
-
-		public virtual java.sql.SQLException getSQLException() => ex;
 	}
 }

@@ -36,8 +36,6 @@ namespace java.lang.@ref
 
         private void collected() => enqueue();
 
-        public virtual bool isEnqueued() { lock (this) return enqueued; }
-
         public virtual bool enqueue()
         {
             lock (this)

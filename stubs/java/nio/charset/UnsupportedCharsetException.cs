@@ -5,6 +5,5 @@ namespace java.nio.charset
 	{
 		private readonly string charsetName;
 		public UnsupportedCharsetException(string charsetName) : base(charsetName) { this.charsetName = charsetName; }
-		public virtual string getCharsetName() => charsetName;
 	}
 }

@@ -25,7 +25,6 @@ namespace java.security.cert
 		public static CertStore getInstance(string type, CertStoreParameters @params, string provider) => getInstance(type, @params);
 
 		public string getType() => type;
-		public CertStoreParameters getCertStoreParameters() => @params;
 
 		public java.util.Collection getCRLs(CRLSelector selector)
 		{

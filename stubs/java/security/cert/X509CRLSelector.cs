@@ -6,7 +6,6 @@ namespace java.security.cert
 		private System.Collections.Generic.List<javax.security.auth.x500.X500Principal> issuers;
 
 		public virtual void addIssuerName(string name) => (issuers ??= new()).Add(new javax.security.auth.x500.X500Principal(name));
-		public virtual void addIssuer(javax.security.auth.x500.X500Principal issuer) => (issuers ??= new()).Add(issuer);
 
 		public virtual void setIssuerNames(java.util.Collection names)
 		{

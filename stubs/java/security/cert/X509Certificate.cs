@@ -17,7 +17,6 @@ namespace java.security.cert
 		public abstract string getSigAlgName();
 		public abstract void checkValidity(java.util.Date date);
 		public virtual void checkValidity() => checkValidity(new java.util.Date());
-		public virtual javax.security.auth.x500.X500Principal getSubjectX500Principal() => new javax.security.auth.x500.X500Principal(Dotnet(this).SubjectName);
 		public virtual javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(Dotnet(this).IssuerName);
 
 		internal static X2 Dotnet(X509Certificate c) => c is Impl i ? i.cert : System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadCertificate(c.getEncoded());

@@ -55,23 +55,6 @@ namespace java.util.logging
 
 		public virtual Logger getLogger(string name) { lock (loggers) return loggers.TryGetValue(name, out Logger l) ? l : null; }
 
-		public virtual bool addLogger(Logger logger)
-		{
-			lock (loggers)
-			{
-				string n = logger.getName();
-				if (loggers.ContainsKey(n)) return false;
-				loggers[n] = logger;
-				logger.setParent(FindParent(n));
-				return true;
-			}
-		}
-
-		public virtual Enumeration getLoggerNames()
-		{
-			lock (loggers) return new Vector(Arrays.asList(new List<string>(loggers.Keys).ToArray())).elements();
-		}
-
 		public virtual void reset()
 		{
 			lock (loggers)

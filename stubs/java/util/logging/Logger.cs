@@ -7,7 +7,6 @@ namespace java.util.logging
 	// unless switched off, to its parents' handlers.
 	public class Logger : java.lang.Object
 	{
-		public const string GLOBAL_LOGGER_NAME = "global";
 
 		private readonly string name;
 		private readonly string resourceBundleName;
@@ -25,7 +24,6 @@ namespace java.util.logging
 
 		public static Logger getLogger(string name) => LogManager.getLogManager().Demand(name, null);
 		public static Logger getLogger(string name, string resourceBundleName) => LogManager.getLogManager().Demand(name, resourceBundleName);
-		public static Logger getAnonymousLogger() { var l = new Logger(null, null); l.parent = LogManager.getLogManager().Root; return l; }
 
 		internal static Logger Create(string name, string bundle) => new Logger(name, bundle);
 
@@ -36,7 +34,6 @@ namespace java.util.logging
 		public virtual Logger getParent() => parent;
 		public virtual void setParent(Logger parent) { this.parent = parent ?? throw new java.lang.NullPointerException(); }
 		public virtual void setUseParentHandlers(bool useParentHandlers) { this.useParentHandlers = useParentHandlers; }
-		public virtual bool getUseParentHandlers() => useParentHandlers;
 		public virtual void setFilter(Filter newFilter) { filter = newFilter; }
 		public virtual Filter getFilter() => filter;
 

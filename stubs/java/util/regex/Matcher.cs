@@ -16,7 +16,6 @@ namespace java.util.regex
 		public Pattern pattern() => pat;
 
 		public bool matches() => Set(pat.Whole.Match(input));
-		public bool lookingAt() => Set(pat.Start.Match(input, 0));
 
 		public bool find()
 		{
@@ -96,8 +95,5 @@ namespace java.util.regex
 		}
 
 		public string replaceAll(string replacement) { reset(); return pat.Find.Replace(input, NetReplacement(replacement)); }
-		public string replaceFirst(string replacement) { reset(); return pat.Find.Replace(input, NetReplacement(replacement), 1); }
-
-		public static string quoteReplacement(string s) => s.Replace("\\", "\\\\").Replace("$", "\\$");
 	}
 }

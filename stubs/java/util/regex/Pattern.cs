@@ -11,7 +11,7 @@ namespace java.util.regex
 
 		private readonly string regex;
 		private readonly int flagBits;
-		internal readonly Regex Find, Whole, Start;
+		internal readonly Regex Find, Whole;
 
 		private Pattern(string regex, int flags)
 		{
@@ -27,7 +27,6 @@ namespace java.util.regex
 			{
 				Find = new Regex(net, o);
 				Whole = new Regex(@"\A(?:" + net + @")\z", o);
-				Start = new Regex(@"\G(?:" + net + ")", o);
 			}
 			catch (System.ArgumentException e) { throw new PatternSyntaxException(e.Message, regex, -1); }
 		}

@@ -15,7 +15,6 @@ namespace java.util.regex
 		}
 
 		public virtual string getDescription() => desc;
-		public virtual string getPattern() => pattern;
 		public virtual int getIndex() => index;
 	}
 }

@@ -41,8 +41,6 @@ namespace java.util.zip
 			this.level = level;
 		}
 
-		public virtual void setStrategy(int strategy) { }
-
 		public virtual void setInput(byte[] b, int off, int len)
 		{
 			if (off < 0 || len < 0 || off > b.Length - len) throw new java.lang.ArrayIndexOutOfBoundsException();

@@ -26,7 +26,6 @@ namespace java.util.zip
 		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
 		public virtual bool needsInput() => output == null && pending.Length == 0;
 		public virtual bool finished() => output != null && outPos == output.Length;
-		public virtual int getRemaining() => output == null ? (int)pending.Length : 0;
 
 		private void Decode()
 		{

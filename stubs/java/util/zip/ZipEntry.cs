@@ -29,16 +29,12 @@ namespace java.util.zip
 		public virtual void setTime(long time) { this.time = time; }
 		public virtual long getSize() => size;
 		public virtual void setSize(long size) { if (size < 0) throw new java.lang.IllegalArgumentException("invalid entry size"); this.size = size; }
-		public virtual long getCompressedSize() => csize;
 		public virtual void setCompressedSize(long csize) { this.csize = csize; }
-		public virtual long getCrc() => crc;
 		public virtual void setCrc(long crc) { this.crc = crc; }
 		public virtual int getMethod() => method;
 		public virtual void setMethod(int method) { if (method != STORED && method != DEFLATED) throw new java.lang.IllegalArgumentException("invalid compression method"); this.method = method; }
 		public virtual string getComment() => comment;
 		public virtual void setComment(string comment) { this.comment = comment; }
-		public virtual byte[] getExtra() => extra;
-		public virtual void setExtra(byte[] extra) { this.extra = extra; }
 
 		public override string toString() => name;
 		public override int hashCode() => name.GetHashCode();

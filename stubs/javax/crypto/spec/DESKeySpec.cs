@@ -3,7 +3,6 @@ namespace javax.crypto.spec
 {
 	public class DESKeySpec : java.lang.Object, java.security.spec.KeySpec
 	{
-		public const int DES_KEY_LEN = 8;
 
 		private readonly byte[] key;
 

@@ -3,7 +3,6 @@ namespace javax.crypto.spec
 {
 	public class DESedeKeySpec : java.lang.Object, java.security.spec.KeySpec
 	{
-		public const int DES_EDE_KEY_LEN = 24;
 
 		private readonly byte[] key;
 

@@ -13,14 +13,6 @@ namespace java.util.concurrent.atomic
 
 		public bool get() => value != 0;
 		public void set(bool newValue) { value = newValue ? 1 : 0; }
-		public void lazySet(bool newValue) => set(newValue);
-		public bool getAndSet(bool newValue) => Interlocked.Exchange(ref value, newValue ? 1 : 0) != 0;
-
-		public bool compareAndSet(bool expect, bool update)
-		{
-			int e = expect ? 1 : 0;
-			return Interlocked.CompareExchange(ref value, update ? 1 : 0, e) == e;
-		}
 
 		public override string toString() => get() ? "true" : "false";
 	}

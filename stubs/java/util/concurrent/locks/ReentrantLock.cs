@@ -30,20 +30,6 @@ namespace java.util.concurrent.locks
 			Acquired();
 		}
 
-		public virtual void lockInterruptibly()
-		{
-			try { Monitor.Enter(Sync); }
-			catch (ThreadInterruptedException) { throw new java.lang.InterruptedException(); }
-			Acquired();
-		}
-
-		public virtual bool tryLock()
-		{
-			if (!Monitor.TryEnter(Sync)) return false;
-			Acquired();
-			return true;
-		}
-
 		public virtual void unlock()
 		{
 			if (owner != Thread.CurrentThread) throw new java.lang.IllegalMonitorStateException();
@@ -53,7 +39,6 @@ namespace java.util.concurrent.locks
 
 		public virtual bool isHeldByCurrentThread() => owner == Thread.CurrentThread;
 		public virtual bool isLocked() => owner != null;
-		public virtual int getHoldCount() => isHeldByCurrentThread() ? holds : 0;
 
 		public override string toString()
 		{
