@@ -55,12 +55,6 @@ namespace java.io
 			try { @out.close(); } catch (IOException) { error = true; }
 		}
 
-		public virtual bool checkError()
-		{
-			flush();
-			return error;
-		}
-
 		private void Text(string s, bool newline)
 		{
 			lock (this)

@@ -41,12 +41,6 @@ namespace java.io
 			try { @out.close(); } catch (IOException) { error = true; }
 		}
 
-		public virtual bool checkError()
-		{
-			flush();
-			return error;
-		}
-
 		private void Line()
 		{
 			write(System.Environment.NewLine);

@@ -4,8 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Byte : Number, Comparable
     {
-        public const byte MIN_VALUE = 0x80;
-        public const byte MAX_VALUE = 0x7f;
         public static readonly Class TYPE = Class.forType(typeof(byte));
         private static readonly Byte[] cache = new Byte[256];
         private readonly byte value;

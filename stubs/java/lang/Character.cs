@@ -6,8 +6,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Character : Object, Comparable
     {
-        public const char MIN_VALUE = '\u0000';
-        public const char MAX_VALUE = '\uffff';
         public const int MIN_RADIX = 2;
         public const int MAX_RADIX = 36;
         public static readonly Class TYPE = Class.forType(typeof(char));
@@ -43,7 +41,6 @@ namespace java.lang
             || CharUnicodeInfo.GetUnicodeCategory(ch) is UnicodeCategory.NonSpacingMark or UnicodeCategory.SpacingCombiningMark or UnicodeCategory.DecimalDigitNumber;
         private static bool isIdentifierIgnorable(char ch) => ch <= 8 || (ch >= 0xE && ch <= 0x1B) || (ch >= 0x7F && ch <= 0x9F) || CharUnicodeInfo.GetUnicodeCategory(ch) == UnicodeCategory.Format;
         public static bool isUpperCase(char ch) => char.IsUpper(ch);
-        public static char toUpperCase(char ch) => char.ToUpperInvariant(ch);
         public static string toString(char c) => c.ToString();
         public static int compare(char x, char y) => x - y;
 

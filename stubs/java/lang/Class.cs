@@ -130,7 +130,6 @@ namespace java.lang
 
         public bool isInstance(object obj) => obj != null && (type.IsInstanceOfType(obj) || ghost(obj));
         private bool ghost(object obj) => (type == typeof(CharSequence) && CharSequence.IsInstance(obj)) || (type == typeof(Cloneable) && Cloneable.IsInstance(obj)) || (type == typeof(java.io.Serializable) && java.io.Serializable.IsInstance(obj));
-        public object cast(object obj) => obj == null || isInstance(obj) ? obj : throw new ClassCastException("Cannot cast " + Object.instancehelper_getClass(obj).getName() + " to " + getName());
         public bool isInterface() => type.IsInterface;
         public bool isPrimitive() => type.IsPrimitive || type == typeof(void);
 

@@ -6,10 +6,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Double : Number, Comparable
     {
-        public const double MAX_VALUE = double.MaxValue;
-        public const double MIN_VALUE = double.Epsilon;
-        public const double POSITIVE_INFINITY = double.PositiveInfinity;
-        public const double NEGATIVE_INFINITY = double.NegativeInfinity;
         public const double NaN = double.NaN;
         public static readonly Class TYPE = Class.forType(typeof(double));
         private readonly double value;

@@ -6,10 +6,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Float : Number, Comparable
     {
-        public const float MAX_VALUE = float.MaxValue;
-        public const float MIN_VALUE = float.Epsilon;
-        public const float POSITIVE_INFINITY = float.PositiveInfinity;
-        public const float NEGATIVE_INFINITY = float.NegativeInfinity;
         public const float NaN = float.NaN;
         public static readonly Class TYPE = Class.forType(typeof(float));
         private readonly float value;

@@ -4,8 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Integer : Number, Comparable
     {
-        public const int MIN_VALUE = int.MinValue;
-        public const int MAX_VALUE = int.MaxValue;
         public const int SIZE = 32;
         public static readonly Class TYPE = Class.forType(typeof(int));
         private static readonly Integer[] cache = new Integer[256];

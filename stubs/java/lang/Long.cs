@@ -4,8 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Long : Number, Comparable
     {
-        public const long MIN_VALUE = long.MinValue;
-        public const long MAX_VALUE = long.MaxValue;
         public const int SIZE = 64;
         public static readonly Class TYPE = Class.forType(typeof(long));
         private static readonly Long[] cache = new Long[256];

@@ -24,7 +24,6 @@ namespace java.lang
         public static double exp(double a) => global::System.Math.Exp(a);
         public static double pow(double a, double b) => global::System.Math.Pow(a, b);
         public static double ceil(double a) => global::System.Math.Ceiling(a);
-        public static double floor(double a) => global::System.Math.Floor(a);
         public static long round(double a) => IKVM.Runtime.ByteCodeHelper.d2l(global::System.Math.Floor(a + 0.5));
         public static int round(float a) => IKVM.Runtime.ByteCodeHelper.f2i((float)global::System.Math.Floor(a + 0.5));
     }

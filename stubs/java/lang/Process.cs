@@ -45,8 +45,6 @@ namespace java.lang
             return process.ExitCode;
         }
 
-        public virtual int exitValue() => process.HasExited ? process.ExitCode : throw new IllegalThreadStateException("process hasn't exited");
-
         public virtual void destroy()
         {
             try { if (!process.HasExited) process.Kill(true); } catch (global::System.InvalidOperationException) { }

@@ -4,8 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Short : Number, Comparable
     {
-        public const short MIN_VALUE = short.MinValue;
-        public const short MAX_VALUE = short.MaxValue;
         public static readonly Class TYPE = Class.forType(typeof(short));
         private static readonly Short[] cache = new Short[256];
         private readonly short value;

@@ -98,9 +98,6 @@ namespace java.lang
             return -1;
         }
 
-        public static bool instancehelper_contains(string s, CharSequence cs) => nn(s).Contains(str(cs.ToObject()), global::System.StringComparison.Ordinal);
-        public static bool instancehelper_contains(string s, string cs) => nn(s).Contains(nn(cs), global::System.StringComparison.Ordinal);
-
         public static string instancehelper_trim(string s)
         {
             int b = 0, e = nn(s).Length;

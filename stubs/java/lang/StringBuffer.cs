@@ -52,7 +52,6 @@ namespace java.lang
         public void ensureCapacity(int minimum) { lock (sb) if (minimum > sb.Capacity) sb.Capacity = minimum; }
         public void trimToSize() { lock (sb) sb.Capacity = sb.Length; }
         public char charAt(int index) { lock (sb) { check(index >= 0 && index < sb.Length, index); return sb[index]; } }
-        public void setCharAt(int index, char ch) { lock (sb) { check(index >= 0 && index < sb.Length, index); sb[index] = ch; } }
 
         public void setLength(int newLength)
         {

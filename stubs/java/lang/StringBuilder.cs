@@ -49,7 +49,6 @@ namespace java.lang
         public void ensureCapacity(int minimum) { if (minimum > sb.Capacity) sb.Capacity = minimum; }
         public void trimToSize() { sb.Capacity = sb.Length; }
         public char charAt(int index) { { check(index >= 0 && index < sb.Length, index); return sb[index]; } }
-        public void setCharAt(int index, char ch) { { check(index >= 0 && index < sb.Length, index); sb[index] = ch; } }
 
         public void setLength(int newLength)
         {

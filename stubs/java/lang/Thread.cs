@@ -82,7 +82,6 @@ namespace java.lang
         }
 
         public bool isAlive() { var t = thread; return t != null && t.IsAlive; }
-        public bool isDaemon() => daemon;
 
         public void setDaemon(bool on)
         {

@@ -7,7 +7,6 @@ namespace java.math
 	[System.Serializable]
 	public class BigInteger : java.lang.Number, java.lang.Comparable, java.io.Serializable.__Interface
 	{
-		public static readonly BigInteger ZERO = new BigInteger(N.Zero), ONE = new BigInteger(N.One), TEN = new BigInteger(new N(10));
 
 		private readonly N v;
 
@@ -63,13 +62,6 @@ namespace java.math
 		{
 			if (val.v.IsZero) throw new java.lang.ArithmeticException("BigInteger divide by zero");
 			return new BigInteger(N.Remainder(v, val.v));
-		}
-
-		public BigInteger mod(BigInteger m)
-		{
-			if (m.v.Sign <= 0) throw new java.lang.ArithmeticException("BigInteger: modulus not positive");
-			N r = N.Remainder(v, m.v);
-			return new BigInteger(r.Sign < 0 ? r + m.v : r);
 		}
 
 		public BigInteger modPow(BigInteger exponent, BigInteger m)

@@ -54,7 +54,6 @@ namespace java.nio
 		public abstract bool isReadOnly();
 		public abstract bool hasArray();
 		public abstract object array();
-		public abstract int arrayOffset();
 		public virtual bool isDirect() => false;
 
 		internal int markValue() => _mark;

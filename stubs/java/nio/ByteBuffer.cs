@@ -39,8 +39,6 @@ namespace java.nio
 			return hb;
 		}
 
-		public override int arrayOffset() { if (readOnly) throw new ReadOnlyBufferException(); return offset; }
-
 		public ByteOrder order() => bigEndian ? ByteOrder.BIG_ENDIAN : ByteOrder.LITTLE_ENDIAN;
 
 		public ByteBuffer order(ByteOrder bo)

@@ -41,8 +41,6 @@ namespace java.nio
 			return hb;
 		}
 
-		public override int arrayOffset() { if (readOnly) throw new ReadOnlyBufferException(); return offset; }
-
 		public override CharBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override CharBuffer limit(int newLimit) { base.limit(newLimit); return this; }
 		public override CharBuffer mark() { base.mark(); return this; }

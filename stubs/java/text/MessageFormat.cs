@@ -59,8 +59,6 @@ namespace java.text
 			this.pattern = pattern;
 		}
 
-		public virtual string toPattern() => pattern;
-
 		public override java.lang.StringBuffer format(object obj, java.lang.StringBuffer toAppendTo, FieldPosition pos)
 		{
 			toAppendTo.append(Apply(obj as object[] ?? new[] { obj }));

@@ -24,7 +24,6 @@ namespace java.text
 		public SimpleDateFormat(string pattern, Locale locale) : this(pattern) { }
 
 		public virtual void applyPattern(string pattern) { Validate(pattern); this.pattern = pattern; }
-		public virtual string toPattern() => pattern;
 
 		private static void Validate(string p)
 		{

@@ -11,7 +11,6 @@ namespace java.util
 		public const int ERA = 0, YEAR = 1, MONTH = 2, WEEK_OF_YEAR = 3, WEEK_OF_MONTH = 4, DATE = 5, DAY_OF_MONTH = 5,
 			DAY_OF_YEAR = 6, DAY_OF_WEEK = 7, DAY_OF_WEEK_IN_MONTH = 8, AM_PM = 9, HOUR = 10, HOUR_OF_DAY = 11,
 			MINUTE = 12, SECOND = 13, MILLISECOND = 14, ZONE_OFFSET = 15, DST_OFFSET = 16, FIELD_COUNT = 17;
-		public const int AM = 0, PM = 1;
 
 		protected internal int[] fields = new int[FIELD_COUNT];
 		protected internal long time;
@@ -110,7 +109,6 @@ namespace java.util
 			timeValid = fieldsValid = false;
 		}
 
-		public virtual bool before(object when) => when is Calendar c && getTimeInMillis() < c.getTimeInMillis();
 		public virtual bool after(object when) => when is Calendar c && getTimeInMillis() > c.getTimeInMillis();
 
 		private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Unspecified);

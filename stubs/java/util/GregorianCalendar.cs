@@ -4,7 +4,6 @@ namespace java.util
 	[System.Serializable]
 	public class GregorianCalendar : Calendar
 	{
-		public const int BC = 0, AD = 1;
 
 		public GregorianCalendar() { }
 		public GregorianCalendar(TimeZone zone) : base(zone) { }

@@ -87,7 +87,6 @@ namespace java.util
 		public virtual void addLast(object o) => add(o);
 		public virtual object getFirst() { if (items.Count == 0) throw new NoSuchElementException(); return items[0]; }
 		public virtual object removeFirst() { if (items.Count == 0) throw new NoSuchElementException(); return remove(0); }
-		public virtual bool offer(object o) => add(o);
 		public virtual object peek() => items.Count == 0 ? null : items[0];
 		public virtual object poll() => items.Count == 0 ? null : remove(0);
 		public virtual object element() => getFirst();

@@ -32,8 +32,6 @@ namespace java.util
 			return defaultLocale;
 		}
 
-		public static void setDefault(Locale locale) { defaultLocale = locale ?? throw new java.lang.NullPointerException(); }
-
 		public string getLanguage() => language;
 		public string getCountry() => country;
 		public string getVariant() => variant;

@@ -43,8 +43,6 @@ namespace java.util
 			return defaultZone;
 		}
 
-		public static void setDefault(TimeZone zone) { defaultZone = zone; }
-
 		public virtual string getID() => id;
 		public virtual int getRawOffset() => (int)info.BaseUtcOffset.TotalMilliseconds;
 		public virtual int getOffset(long date) => (int)info.GetUtcOffset(DateTimeOffset.FromUnixTimeMilliseconds(date)).TotalMilliseconds;

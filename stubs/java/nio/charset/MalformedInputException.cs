@@ -6,7 +6,5 @@ namespace java.nio.charset
 		private readonly int inputLength;
 
 		public MalformedInputException(int inputLength) : base("Input length = " + inputLength) { this.inputLength = inputLength; }
-
-		public virtual int getInputLength() => inputLength;
 	}
 }

@@ -9,12 +9,10 @@ namespace java.security.cert
 
 		public abstract java.security.Principal getSubjectDN();
 		public abstract java.security.Principal getIssuerDN();
-		public abstract bool[] getKeyUsage();
 		public abstract java.math.BigInteger getSerialNumber();
 		public abstract java.util.Date getNotBefore();
 		public abstract java.util.Date getNotAfter();
 		public abstract int getVersion();
-		public abstract string getSigAlgName();
 		public abstract void checkValidity(java.util.Date date);
 		public virtual void checkValidity() => checkValidity(new java.util.Date());
 		public virtual javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(Dotnet(this).IssuerName);
@@ -49,40 +47,6 @@ namespace java.security.cert
 			public override java.util.Date getNotBefore() => new java.util.Date(new System.DateTimeOffset(cert.NotBefore.ToUniversalTime()).ToUnixTimeMilliseconds());
 			public override java.util.Date getNotAfter() => new java.util.Date(new System.DateTimeOffset(cert.NotAfter.ToUniversalTime()).ToUnixTimeMilliseconds());
 			public override int getVersion() => cert.Version;
-			public override string getSigAlgName() => cert.SignatureAlgorithm.Value switch
-			{
-				"1.2.840.113549.1.1.4" => "MD5withRSA",
-				"1.2.840.113549.1.1.5" => "SHA1withRSA",
-				"1.2.840.113549.1.1.11" => "SHA256withRSA",
-				"1.2.840.113549.1.1.12" => "SHA384withRSA",
-				"1.2.840.113549.1.1.13" => "SHA512withRSA",
-				"1.2.840.10045.4.3.2" => "SHA256withECDSA",
-				_ => cert.SignatureAlgorithm.FriendlyName ?? cert.SignatureAlgorithm.Value
-			};
-
-			public override bool[] getKeyUsage()
-			{
-				foreach (var ext in cert.Extensions)
-				{
-					if (ext is System.Security.Cryptography.X509Certificates.X509KeyUsageExtension ku)
-					{
-						var f = ku.KeyUsages;
-						return new[]
-						{
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DigitalSignature) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.NonRepudiation) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.KeyEncipherment) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DataEncipherment) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.KeyAgreement) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.KeyCertSign) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.CrlSign) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.EncipherOnly) != 0,
-							(f & System.Security.Cryptography.X509Certificates.X509KeyUsageFlags.DecipherOnly) != 0,
-						};
-					}
-				}
-				return null;
-			}
 
 			public override void checkValidity(java.util.Date date)
 			{

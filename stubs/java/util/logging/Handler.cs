@@ -18,7 +18,6 @@ namespace java.util.logging
 		public virtual Formatter getFormatter() => formatter;
 		public virtual void setEncoding(string encoding) { this.encoding = encoding; }
 		public virtual string getEncoding() => encoding;
-		public virtual void setFilter(Filter newFilter) { filter = newFilter; }
 		public virtual Filter getFilter() => filter;
 		public virtual void setLevel(Level newLevel) { level = newLevel ?? throw new java.lang.NullPointerException(); }
 		public virtual Level getLevel() => level;

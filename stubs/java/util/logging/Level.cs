@@ -31,7 +31,6 @@ namespace java.util.logging
 
 		public virtual string getName() => name;
 		public virtual string getLocalizedName() => name;
-		public virtual string getResourceBundleName() => resourceBundleName;
 		public int intValue() => value;
 
 		public static Level parse(string name)

@@ -32,7 +32,6 @@ namespace java.util.logging
 		public virtual void setLoggerName(string name) { loggerName = name; }
 		public virtual ResourceBundle getResourceBundle() => resourceBundle;
 		public virtual void setResourceBundle(ResourceBundle bundle) { resourceBundle = bundle; }
-		public virtual string getResourceBundleName() => resourceBundleName;
 		public virtual void setResourceBundleName(string name) { resourceBundleName = name; }
 		public virtual long getSequenceNumber() => sequenceNumber;
 		public virtual void setSequenceNumber(long seq) { sequenceNumber = seq; }

@@ -28,13 +28,11 @@ namespace java.util.logging
 		internal static Logger Create(string name, string bundle) => new Logger(name, bundle);
 
 		public virtual string getName() => name;
-		public virtual string getResourceBundleName() => resourceBundleName;
 		public virtual void setLevel(Level newLevel) { level = newLevel; }
 		public virtual Level getLevel() => level;
 		public virtual Logger getParent() => parent;
 		public virtual void setParent(Logger parent) { this.parent = parent ?? throw new java.lang.NullPointerException(); }
 		public virtual void setUseParentHandlers(bool useParentHandlers) { this.useParentHandlers = useParentHandlers; }
-		public virtual void setFilter(Filter newFilter) { filter = newFilter; }
 		public virtual Filter getFilter() => filter;
 
 		public virtual void addHandler(Handler handler)
@@ -117,12 +115,8 @@ namespace java.util.logging
 		public virtual void exiting(string cls, string method, object result) => Log(Level.FINER, cls, method, "RETURN {0}", new[] { result }, null);
 		public virtual void throwing(string cls, string method, System.Exception thrown) => Log(Level.FINER, cls, method, "THROW", null, thrown);
 
-		public virtual void severe(string msg) => log(Level.SEVERE, msg);
 		public virtual void warning(string msg) => log(Level.WARNING, msg);
 		public virtual void info(string msg) => log(Level.INFO, msg);
 		public virtual void config(string msg) => log(Level.CONFIG, msg);
-		public virtual void fine(string msg) => log(Level.FINE, msg);
-		public virtual void finer(string msg) => log(Level.FINER, msg);
-		public virtual void finest(string msg) => log(Level.FINEST, msg);
 	}
 }

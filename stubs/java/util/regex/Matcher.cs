@@ -93,7 +93,5 @@ namespace java.util.regex
 			}
 			return sb.ToString();
 		}
-
-		public string replaceAll(string replacement) { reset(); return pat.Find.Replace(input, NetReplacement(replacement)); }
 	}
 }

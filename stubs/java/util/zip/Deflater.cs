@@ -50,7 +50,6 @@ namespace java.util.zip
 		}
 
 		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
-		public virtual bool needsInput() => inLen == 0;
 		public virtual void finish() { finishRequested = true; }
 		public virtual bool finished() => finishedWriting && outPos == output.Length;
 
@@ -78,11 +77,6 @@ namespace java.util.zip
 		}
 
 		public virtual int deflate(byte[] b) => deflate(b, 0, b.Length);
-
-		public virtual int getTotalIn() => (int)bytesRead;
-		public virtual int getTotalOut() => (int)bytesWritten;
-		public virtual long getBytesRead() => bytesRead;
-		public virtual long getBytesWritten() => bytesWritten;
 
 		public virtual void reset()
 		{

@@ -24,7 +24,6 @@ namespace java.util.zip
 		}
 
 		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
-		public virtual bool needsInput() => output == null && pending.Length == 0;
 		public virtual bool finished() => output != null && outPos == output.Length;
 
 		private void Decode()
@@ -62,11 +61,6 @@ namespace java.util.zip
 		}
 
 		public virtual int inflate(byte[] b) => inflate(b, 0, b.Length);
-
-		public virtual int getTotalIn() => (int)bytesRead;
-		public virtual int getTotalOut() => (int)bytesWritten;
-		public virtual long getBytesRead() => bytesRead;
-		public virtual long getBytesWritten() => bytesWritten;
 
 		public virtual void reset()
 		{

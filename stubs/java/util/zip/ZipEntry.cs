@@ -32,7 +32,6 @@ namespace java.util.zip
 		public virtual void setCompressedSize(long csize) { this.csize = csize; }
 		public virtual void setCrc(long crc) { this.crc = crc; }
 		public virtual int getMethod() => method;
-		public virtual void setMethod(int method) { if (method != STORED && method != DEFLATED) throw new java.lang.IllegalArgumentException("invalid compression method"); this.method = method; }
 		public virtual string getComment() => comment;
 		public virtual void setComment(string comment) { this.comment = comment; }
 

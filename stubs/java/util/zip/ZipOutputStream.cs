@@ -34,8 +34,6 @@ namespace java.util.zip
 			this.level = level;
 		}
 
-		public virtual void setMethod(int method) { this.method = method; }
-
 		public virtual void putNextEntry(ZipEntry e)
 		{
 			if (finished) throw new ZipException("ZipOutputStream finished");

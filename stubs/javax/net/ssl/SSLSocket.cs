@@ -7,17 +7,9 @@ namespace javax.net.ssl
 
 		internal SSLSocket(System.Net.Sockets.Socket connected, System.IO.Stream stream) : base(connected, stream) { }
 
-		public abstract string[] getSupportedCipherSuites();
 		public abstract string[] getEnabledCipherSuites();
 		public abstract void setEnabledCipherSuites(string[] suites);
-		public abstract string[] getSupportedProtocols();
-		public abstract string[] getEnabledProtocols();
-		public abstract void setEnabledProtocols(string[] protocols);
 		public abstract SSLSession getSession();
 		public abstract void startHandshake();
-		public abstract void setUseClientMode(bool mode);
-		public abstract bool getUseClientMode();
-		public abstract void setNeedClientAuth(bool need);
-		public abstract bool getNeedClientAuth();
 	}
 }

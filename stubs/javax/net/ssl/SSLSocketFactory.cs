@@ -5,8 +5,6 @@ namespace javax.net.ssl
 	{
 		private sealed class DefaultFactory : SSLSocketFactory
 		{
-			public override string[] getDefaultCipherSuites() => SslStreamSocket.Defaults();
-			public override string[] getSupportedCipherSuites() => SslStreamSocket.Supported();
 			public override java.net.Socket createSocket(java.net.Socket s, string host, int port, bool autoClose) => new SslStreamSocket(s, host, autoClose);
 			public override java.net.Socket createSocket(string host, int port) => new SslStreamSocket(new java.net.Socket(host, port), host, true);
 			public override java.net.Socket createSocket(java.net.InetAddress host, int port) => new SslStreamSocket(new java.net.Socket(host, port), host.getHostName(), true);
@@ -18,8 +16,6 @@ namespace javax.net.ssl
 
 		public static new javax.net.SocketFactory getDefault() => theFactory ??= new DefaultFactory();
 
-		public abstract string[] getDefaultCipherSuites();
-		public abstract string[] getSupportedCipherSuites();
 		public abstract java.net.Socket createSocket(java.net.Socket s, string host, int port, bool autoClose);
 	}
 }

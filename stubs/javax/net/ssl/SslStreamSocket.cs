@@ -37,7 +37,6 @@ namespace javax.net.ssl
 
 		internal static string[] Defaults() => System.Array.FindAll(Supported(), n => (n.Contains("_WITH_AES_") || n.Contains("CHACHA20")) && (n.Contains("ECDHE") || n.StartsWith("TLS_AES") || n.StartsWith("TLS_RSA")));
 
-		public override string[] getSupportedCipherSuites() => Supported();
 		public override string[] getEnabledCipherSuites() => enabledSuites ?? Defaults();
 
 		public override void setEnabledCipherSuites(string[] suites)
@@ -46,14 +45,6 @@ namespace javax.net.ssl
 				if (!System.Enum.TryParse<TlsCipherSuite>(s.StartsWith("SSL_") ? "TLS_" + s.Substring(4) : s, out _)) throw new java.lang.IllegalArgumentException("Unsupported CipherSuite: " + s);
 			enabledSuites = (string[])suites.Clone();
 		}
-
-		public override string[] getSupportedProtocols() => new[] { "TLSv1", "TLSv1.1", "TLSv1.2", "TLSv1.3" };
-		public override string[] getEnabledProtocols() => (string[])enabledProtocols.Clone();
-		public override void setEnabledProtocols(string[] protocols) => enabledProtocols = (string[])protocols.Clone();
-		public override void setUseClientMode(bool mode) => clientMode = mode;
-		public override bool getUseClientMode() => clientMode;
-		public override void setNeedClientAuth(bool need) => needClientAuth = need;
-		public override bool getNeedClientAuth() => needClientAuth;
 
 		private System.Security.Authentication.SslProtocols Protocols()
 		{
