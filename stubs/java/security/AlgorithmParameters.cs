@@ -14,7 +14,6 @@ namespace java.security
 
 		public static AlgorithmParameters getInstance(string algorithm) => new AlgorithmParameters(algorithm, null);
 
-		public string getAlgorithm() => algorithm;
 		public void init(byte[] @params) => encoded = (byte[])@params.Clone();
 		public byte[] getEncoded() => encoded == null ? throw new java.io.IOException("AlgorithmParameters not initialized") : (byte[])encoded.Clone();
 	}

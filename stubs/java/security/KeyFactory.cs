@@ -16,8 +16,6 @@ namespace java.security
 		public static KeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
 		public static KeyFactory getInstance(string algorithm, Provider provider) => getInstance(algorithm);
 
-		public string getAlgorithm() => algorithm;
-
 		internal static byte[] Magnitude(java.math.BigInteger b)
 		{
 			byte[] a = b.toByteArray();

@@ -85,9 +85,6 @@ namespace java.util
 			private void Check() { if (list.modCount != expected) throw new ConcurrentModificationException(); }
 
 			public bool hasNext() => cursor < list.size();
-			public bool hasPrevious() => cursor > 0;
-			public int nextIndex() => cursor;
-			public int previousIndex() => cursor - 1;
 
 			public object next()
 			{

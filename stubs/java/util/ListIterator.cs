@@ -3,10 +3,7 @@ namespace java.util
 {
 	public interface ListIterator : Iterator
 	{
-		bool hasPrevious();
 		object previous();
-		int nextIndex();
-		int previousIndex();
 		void set(object o);
 		void add(object o);
 	}

@@ -40,7 +40,6 @@ namespace javax.crypto
 		public static Cipher getInstance(string transformation, string provider) => getInstance(transformation);
 		public static Cipher getInstance(string transformation, java.security.Provider provider) => getInstance(transformation);
 
-		public string getAlgorithm() => transformation;
 		public byte[] getIV() => iv == null ? null : (byte[])iv.Clone();
 		public int getBlockSize() => algorithm == "AES" ? 16 : algorithm == "RSA" ? 0 : 8;
 

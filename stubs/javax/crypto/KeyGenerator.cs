@@ -23,8 +23,6 @@ namespace javax.crypto
 
 		public static KeyGenerator getInstance(string algorithm, string provider) => getInstance(algorithm);
 
-		public string getAlgorithm() => algorithm;
-
 		public void init(int keysize)
 		{
 			if (algorithm.ToUpperInvariant() == "AES" && keysize != 128 && keysize != 192 && keysize != 256) throw new java.security.InvalidParameterException("Wrong keysize: must be equal to 128, 192 or 256");

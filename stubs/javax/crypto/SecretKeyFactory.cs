@@ -17,7 +17,5 @@ namespace javax.crypto
 		}
 
 		public static SecretKeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
-
-		public string getAlgorithm() => algorithm;
 	}
 }

@@ -16,7 +16,6 @@ namespace javax.crypto.spec
 			this.algorithm = algorithm;
 		}
 
-		public virtual string getAlgorithm() => algorithm;
 		public virtual string getFormat() => "RAW";
 		public virtual byte[] getEncoded() => (byte[])key.Clone();
 	}

@@ -3,13 +3,9 @@ namespace javax.net.ssl
 {
 	public interface SSLSession
 	{
-		string getCipherSuite();
 		string getProtocol();
-		string getPeerHost();
-		int getPeerPort();
 		java.security.cert.Certificate[] getPeerCertificates();
 		javax.security.cert.X509Certificate[] getPeerCertificateChain();
-		java.security.cert.Certificate[] getLocalCertificates();
 		bool isValid();
 		void invalidate();
 	}

@@ -186,17 +186,12 @@ namespace javax.net.ssl
 				this.failed = failed;
 			}
 
-			public string getCipherSuite() => failed ? "SSL_NULL_WITH_NULL_NULL" : s.ssl.NegotiatedCipherSuite.ToString();
-
 			public string getProtocol() => failed ? "NONE" : s.ssl.SslProtocol switch
 			{
 				System.Security.Authentication.SslProtocols.Tls12 => "TLSv1.2",
 				System.Security.Authentication.SslProtocols.Tls13 => "TLSv1.3",
 				var p => p.ToString()
 			};
-
-			public string getPeerHost() => s.host;
-			public int getPeerPort() => s.inner.getPort();
 
 			public java.security.cert.Certificate[] getPeerCertificates()
 			{
@@ -206,9 +201,6 @@ namespace javax.net.ssl
 
 			public javax.security.cert.X509Certificate[] getPeerCertificateChain() =>
 				System.Array.ConvertAll(getPeerCertificates(), c => javax.security.cert.X509Certificate.of((java.security.cert.X509Certificate)c));
-
-			public java.security.cert.Certificate[] getLocalCertificates() =>
-				s.ssl.LocalCertificate == null ? null : new java.security.cert.Certificate[] { java.security.cert.X509Certificate.of(new X509Certificate2(s.ssl.LocalCertificate)) };
 
 			public bool isValid() => valid && !failed;
 			public void invalidate() => valid = false;
