@@ -90,7 +90,7 @@ public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, Jmqi
 			}
 			pint.x = JmqiTools.getXAErrorCode(isPrepared, encodingException);
 		}
-		catch (System.Exception exception)
+		catch (global::System.Exception exception)
 		{
 			// IKVM maps the CLR exception back to its Java type so a missing native library can be
 			// told apart from other failures.
@@ -105,7 +105,7 @@ public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, Jmqi
 			}
 			else
 			{
-				System.Exception unexpected = ByteCodeHelper.MapException<System.Exception>(exception, ByteCodeHelper.MapFlags.None);
+				global::System.Exception unexpected = ByteCodeHelper.MapException<global::System.Exception>(exception, ByteCodeHelper.MapFlags.None);
 				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_open(Hconn,String,final int,final int)", unexpected, 4);

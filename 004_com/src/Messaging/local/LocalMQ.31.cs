@@ -43,7 +43,7 @@ namespace com.ibm.mq.jmqi.local
             }
             // Thread-local state supplies the reusable RXPB buffer and the lastException slot that
             // is set on failure.
-            global::com.ibm.mq.jmqi.local.LocalTls localTls = (global::com.ibm.mq.jmqi.local.LocalTls)this.sysenv.getComponentTls(global::com.ibm.mq.jmqi.local.LocalMQ.jmqiCompId);
+            global::com.ibm.mq.jmqi.local.LocalTls localTls = (global::com.ibm.mq.jmqi.local.LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
             global::com.ibm.mq.jmqi.system.JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
             global::com.ibm.mq.jmqi.local.LocalHconn localHconnToLeave = null;
             global::com.ibm.mq.jmqi.@internal.JmqiDC jmqiDC = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)this.env).getDC();
@@ -61,7 +61,7 @@ namespace com.ibm.mq.jmqi.local
                 else
                 {
                     com.ibm.mq.jmqi.system.RXPB rXPB = localHconn.getUpdatedRxpb();
-                    int requiredBufferSize = rXPB.getRequiredBufferSize(this.ptrSize, this.nativeCp);
+                    int requiredBufferSize = rXPB.getRequiredBufferSize(LocalMQ.ptrSize, LocalMQ.nativeCp);
                     // The per-thread RXPB buffer is reused and only grows. It is reallocated when
                     // it is missing or smaller than required, so it may be longer than the data
                     // written into it.
@@ -70,7 +70,7 @@ namespace com.ibm.mq.jmqi.local
                         localTls.rxpbBuf = new byte[requiredBufferSize];
                     }
                     buf = localTls.rxpbBuf;
-                    rXPB.writeToBuffer(buf, 0, this.ptrSize, this.swap, this.nativeCp, jmqiTls);
+                    rXPB.writeToBuffer(buf, 0, LocalMQ.ptrSize, LocalMQ.swap, LocalMQ.nativeCp, jmqiTls);
                 }
                 byte[] selectorBytes;
                 // A null selector is passed to the native layer as a null buffer rather than an
@@ -82,14 +82,14 @@ namespace com.ibm.mq.jmqi.local
                 }
                 else
                 {
-                    int selectorBufferSize = objectSelector.getRequiredBufferSize(this.ptrSize, this.nativeCp);
+                    int selectorBufferSize = objectSelector.getRequiredBufferSize(LocalMQ.ptrSize, LocalMQ.nativeCp);
                     selectorBytes = new byte[selectorBufferSize];
-                    objectSelector.writeToBuffer(selectorBytes, 0, this.ptrSize, this.swap, this.nativeCp, jmqiTls);
+                    objectSelector.writeToBuffer(selectorBytes, 0, LocalMQ.ptrSize, LocalMQ.swap, LocalMQ.nativeCp, jmqiTls);
                 }
                 // The like-object name goes into a fixed 48-byte field in the native code page.
                 // writeMQField is given exactly this length, so the field is always 48 bytes long.
                 byte[] likeObjectBytes = new byte[48];
-                jmqiDC.writeMQField(likeObjectName, likeObjectBytes, 0, 48, this.nativeCp, jmqiTls);
+                jmqiDC.writeMQField(likeObjectName, likeObjectBytes, 0, 48, LocalMQ.nativeCp, jmqiTls);
                 byte[] selectorsBytes;
                 if (pSelectors == null)
                 {
@@ -103,7 +103,7 @@ namespace com.ibm.mq.jmqi.local
                     selectorsBytes = new byte[SelectorCount * 4];
                     for (int i = 0; i < SelectorCount; i++)
                     {
-                        jmqiDC.writeI32(pSelectors[i], selectorsBytes, i * 4, this.swap);
+                        jmqiDC.writeI32(pSelectors[i], selectorsBytes, i * 4, LocalMQ.swap);
                     }
                 }
                 byte[] intAttrBytes;
@@ -118,7 +118,7 @@ namespace com.ibm.mq.jmqi.local
                     intAttrBytes = new byte[IntAttrCount * 4];
                     for (int j = 0; j < IntAttrCount; j++)
                     {
-                        jmqiDC.writeI32(pIntAttrs[j], intAttrBytes, j * 4, this.swap);
+                        jmqiDC.writeI32(pIntAttrs[j], intAttrBytes, j * 4, LocalMQ.swap);
                     }
                 }
                 byte[] filterBytes;
@@ -130,9 +130,9 @@ namespace com.ibm.mq.jmqi.local
                 }
                 else
                 {
-                    int filterBufferSize = filterElement.getRequiredBufferSize(this.ptrSize, this.nativeCp);
+                    int filterBufferSize = filterElement.getRequiredBufferSize(LocalMQ.ptrSize, LocalMQ.nativeCp);
                     filterBytes = new byte[filterBufferSize];
-                    filterElement.writeToBuffer(filterBytes, 0, this.ptrSize, this.swap, this.nativeCp, jmqiTls);
+                    filterElement.writeToBuffer(filterBytes, 0, LocalMQ.ptrSize, LocalMQ.swap, LocalMQ.nativeCp, jmqiTls);
                 }
                 byte[] attrErrorBytes;
                 if (AttrErrors == null)
@@ -165,7 +165,7 @@ namespace com.ibm.mq.jmqi.local
                     // With the RRS adapter, the direct call is bracketed by enterCall and
                     // leaveCall. localHconnToLeave is set only after enterCall succeeds, so the
                     // finally block never leaves a call that was not entered.
-                    if (LocalMQ.adapterIsRRS)
+                    if (this.adapterIsRRS)
                     {
                         localHconn.enterCall();
                         localHconnToLeave = localHconn;
@@ -182,7 +182,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     for (int j = 0; j < AttrErrorsCount; j++)
                     {
-                        AttrErrors[j] = jmqiDC.readI32(attrErrorBytes, j * 4, this.swap);
+                        AttrErrors[j] = jmqiDC.readI32(attrErrorBytes, j * 4, LocalMQ.swap);
                     }
                 }
             }

@@ -64,7 +64,7 @@ namespace com.ibm.mq.jmqi.local
         Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
       }
       LocalTls componentTls = (LocalTls) this.sysenv.getComponentTls(this.jmqiCompId);
-      JmqiTls jmqiTls = this.sysenv.getJmqiTls((object) componentTls);
+      JmqiTls jmqiTls = this.sysenv.getJmqiTls(componentTls);
       // Non-null only after enterCall has run, so that leaveCall is paired with a successful
       // enterCall.
       LocalHconn localHconn1 = (LocalHconn) null;

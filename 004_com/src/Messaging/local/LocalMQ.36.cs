@@ -142,6 +142,44 @@ namespace com.ibm.mq.jmqi.local
 			return Trace.isOn && Trace.isClassTraced(caller, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 		}
 
+		/// <summary>
+		/// Empty on purpose: LocalClient and LocalServer call it so that LocalMQ's static setup runs
+		/// before theirs.
+		/// </summary>
+		public static void InitialiseStatics()
+		{
+		}
+
+		// The accessors through which the task classes reach this instance's private members.
+
+		internal static int awo(LocalMQ mq, bool b)
+		{
+			return mq.getJmqiDiscOptions(b);
+		}
+
+		internal static void awp(LocalMQ mq, int options, bool traceNative, LocalHconn hconn, byte[] qmName, byte[] rxpb, Pint pCompCode, Pint pReason)
+		{
+			mq.disconnect(options, traceNative, hconn, qmName, rxpb, pCompCode, pReason);
+		}
+
+		internal static bool awq(LocalMQ mq)
+		{
+			return mq.isPrepared;
+		}
+
+		internal static void awr(LocalMQ mq, bool prepared)
+		{
+			mq.isPrepared = prepared;
+		}
+
+		/// <summary>
+		/// The caller's access control context, under which the native library is loaded.
+		/// </summary>
+		private java.security.AccessControlContext aws()
+		{
+			return java.security.AccessController.getContext();
+		}
+
 		public override void MQOPEN(Hconn hconn, MQOD pObjDesc, int options, Phobj pHobj, Pint pCompCode, Pint pReason)
 		{
 			if (Trace.isOn)
@@ -3030,6 +3068,192 @@ namespace com.ibm.mq.jmqi.local
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)");
+			}
+		}
+
+
+		public virtual void spiNotify(Hconn hconn, int options, LpiNotifyDetails pNotifyDetails, Pint pCompCode, Pint pReason)
+		{
+			if (Trace.isOn)
+			{
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", new object[] { hconn, options, pNotifyDetails, pCompCode, pReason });
+			}
+			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
+			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
+			LocalHconn entered = null;
+			try
+			{
+				LocalHconn lhconn = this.getLocalHconn(hconn);
+				byte[] qmName = lhconn.getQMNameBytes();
+				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
+				byte[] detailsBuf = this.writeStructure(pNotifyDetails, jmqiTls);
+				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
+				{
+					lhconn.syncExec(new SpiNotifyRunnable(this, this.env, lhconn, qmName, rxpb, options, detailsBuf, pCompCode, pReason, jmqiTls));
+				}
+				else
+				{
+					// entered is set only after enterCall succeeds, so the finally block leaves only a call
+					// that was entered.
+					if (this.adapterIsRRS)
+					{
+						lhconn.enterCall();
+						entered = lhconn;
+					}
+					Native.spiNotify(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, options, detailsBuf, pCompCode, pReason);
+				}
+				this.readStructure(pNotifyDetails, detailsBuf, jmqiTls);
+			}
+			catch (JmqiException ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 1);
+				}
+				jmqiTls.lastException = ex;
+				pCompCode.x = ex.getCompCode();
+				pReason.x = ex.getReason();
+			}
+			catch (UnsatisfiedLinkError ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 2);
+				}
+				// The native library is missing or lacks this call.
+				pCompCode.x = 2;
+				pReason.x = 2298;
+			}
+			catch (System.Exception ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 3);
+				}
+				this.castUnexpectedException("spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", 1, ex);
+			}
+			finally
+			{
+				if (Trace.isOn)
+				{
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)");
+				}
+				if (entered != null)
+				{
+					try
+					{
+						entered.leaveCall();
+					}
+					catch (JmqiException ex)
+					{
+						if (Trace.isOn)
+						{
+							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 4);
+						}
+						// A leaveCall failure overwrites the codes of the call itself.
+						jmqiTls.lastException = ex;
+						pCompCode.x = ex.getCompCode();
+						pReason.x = ex.getReason();
+					}
+				}
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)");
+			}
+		}
+
+
+		public virtual void vpiConvertData(Hconn hconn, int encoding, int ccsid, int options, bool callExitOnLenErr, MQMD pMsgDesc, java.nio.ByteBuffer buffer, Pint pDataLength, int availableLength, int bufferLength, Pint pCompCode, Pint pReason, Pint pReturnedLength)
+		{
+			if (Trace.isOn)
+			{
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", new object[] { hconn, encoding, ccsid, options, callExitOnLenErr, pMsgDesc, buffer, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength });
+			}
+			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
+			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
+			LocalHconn entered = null;
+			try
+			{
+				LocalHconn lhconn = this.getLocalHconn(hconn);
+				byte[] qmName = lhconn.getQMNameBytes();
+				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
+				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
+				// The data is converted in place in the caller's buffer.
+				byte[] data = LocalMQ.outputBytes(buffer);
+				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
+				{
+					lhconn.syncExec(new VpiConvertDataRunnable(this, this.env, lhconn, qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength, jmqiTls));
+				}
+				else
+				{
+					// entered is set only after enterCall succeeds, so the finally block leaves only a call
+					// that was entered.
+					if (this.adapterIsRRS)
+					{
+						lhconn.enterCall();
+						entered = lhconn;
+					}
+					Native.vpiConvertData(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength);
+				}
+				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
+			}
+			catch (JmqiException ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 1);
+				}
+				jmqiTls.lastException = ex;
+				pCompCode.x = ex.getCompCode();
+				pReason.x = ex.getReason();
+			}
+			catch (UnsatisfiedLinkError ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 2);
+				}
+				// The native library is missing or lacks this call.
+				pCompCode.x = 2;
+				pReason.x = 2298;
+			}
+			catch (System.Exception ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 3);
+				}
+				this.castUnexpectedException("vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", 1, ex);
+			}
+			finally
+			{
+				if (Trace.isOn)
+				{
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)");
+				}
+				if (entered != null)
+				{
+					try
+					{
+						entered.leaveCall();
+					}
+					catch (JmqiException ex)
+					{
+						if (Trace.isOn)
+						{
+							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 4);
+						}
+						// A leaveCall failure overwrites the codes of the call itself.
+						jmqiTls.lastException = ex;
+						pCompCode.x = ex.getCompCode();
+						pReason.x = ex.getReason();
+					}
+				}
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)");
 			}
 		}
 

@@ -118,6 +118,13 @@ namespace com.ibm.mq.jmqi.local
 	/// </summary>
 	internal sealed class InquireRunnable : JmqiRunnable
 	{
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void NoOp()
+		{
+		}
+
 		internal LocalHconn Connection;
 		internal byte[] Selector;
 		internal byte[] Attributes;

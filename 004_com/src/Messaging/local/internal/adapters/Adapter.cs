@@ -19,6 +19,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 	/// </summary>
 	public abstract class Adapter : Object
 	{
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void NoOpStaticHook()
+		{
+		}
+
 		public abstract string getLibraryName();
 
 		public abstract bool isSharedHandlesSupported();

@@ -9,6 +9,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 /// BatchAdapter.
 /// </summary>
 public class BatchAdapter32 : BatchAdapter {
+    /// <summary>
+    /// Empty on purpose: calling it runs this class's static setup first.
+    /// </summary>
+    public static void InitializeBatch32Statics()
+    {
+    }
+
     internal new const String copyright_notice =
         "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82" +
                 "                " +

@@ -9,6 +9,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 /// CICS adapter for 32-bit regions; everything but the library name comes from CICSAdapter.
 /// </summary>
 public class CICSAdapter32 : CICSAdapter {
+    /// <summary>
+    /// Empty on purpose: calling it runs this class's static setup first.
+    /// </summary>
+    public static void InitializeCics32Statics()
+    {
+    }
+
     internal new const String copyright_notice =
         "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82" +
                 "                " +

@@ -169,6 +169,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
     /// </summary>
 	public class ExternalRRSAdapter32:ExternalRRSAdapter
 	{
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void InitializeExternalRRS32()
+		{
+		}
+
 		internal const System.String copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26 " + "              (c) Copyright IBM Corp. 2009, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 		
 		public const System.String sccsid3 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/adapters/ExternalRRSAdapter32.java";
@@ -234,6 +241,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
     /// </summary>
 	public class ExternalRRSAdapter64:ExternalRRSAdapter
 	{
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void InitializeExternalRRS64()
+		{
+		}
+
 		internal const System.String copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26 " + "              (c) Copyright IBM Corp. 2009, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 		
 		public const System.String sccsid3 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/adapters/ExternalRRSAdapter64.java";

@@ -11,6 +11,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// Adapter used for WAS/MessageBroker on zOS.
 	/// </summary>
 	public class WMBAdapter32 : WMBAdapter {
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void InitializeWmb32Statics()
+		{
+		}
+
 	internal static readonly string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                " +
 	"(c) Copyright IBM Corp. 2008 All Rights Reserved. " +
 	"US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";

@@ -9,6 +9,13 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 	/// </summary>
 	public class WMBAdapter64 : WMBAdapter
 	{
+		/// <summary>
+		/// Empty on purpose: calling it runs this class's static setup first.
+		/// </summary>
+		public static void InitializeWmb64Statics()
+		{
+		}
+
 		public const string sccsid3 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/adapters/WMBAdapter64.java";
 
 		/// <summary>
