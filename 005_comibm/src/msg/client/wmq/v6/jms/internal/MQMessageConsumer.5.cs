@@ -12,6 +12,7 @@ using com.ibm.msg.client.wmq.factories;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.provider;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
