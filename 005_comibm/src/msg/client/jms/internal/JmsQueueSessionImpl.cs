@@ -93,6 +93,18 @@ namespace com.ibm.msg.client.jms.@internal
 		[LineNumberTable(new byte[] {
 			159, 131, 69, 103, 187
 		})]
+		protected internal JmsQueueSessionImpl(bool transacted, int acknowledgeMode, JmsConnectionImpl connection) : base(transacted, acknowledgeMode, connection)
+		{
+		}
+
+		/// <summary>
+		/// The queue session an XA queue session hands out: a separate transacted session on the
+		/// same connection, outside the global transaction (as JmsXASessionImpl.getSession).
+		/// </summary>
+		protected internal JmsQueueSessionImpl(JmsXAQueueSessionImpl xaSession) : base(true, javax.jms.Session.__Fields.AUTO_ACKNOWLEDGE, (JmsConnectionImpl)xaSession.getConnection())
+		{
+		}
+
 		static JmsQueueSessionImpl()
 		{
 			JmsSessionImpl.ue();
