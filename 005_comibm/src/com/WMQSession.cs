@@ -596,7 +596,7 @@ namespace com
 								if (num != 0)
 								{
 									inSyncpoint = true;
-									if (com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.ASYNC_PUT == operation)
+									if (com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.ASYNCPUT == operation)
 									{
 										didRecovAsyncPut = true;
 									}

@@ -377,7 +377,7 @@ namespace com.ibm.msg.client.wmq.factories
 				});
 			}
 			// FFST records are not sent to the logger; they are passed on to the default tracer.
-			string text = this.defaultTracer.ffst(sourceClass, methodSignature, probeID, data, header);
+			string text = this.defaultTracer.FormatFfst(sourceClass, methodSignature, probeID, data, header);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.factories.WAS6Tracer", "ffst(Object,String,String,HashMap,String)", text);

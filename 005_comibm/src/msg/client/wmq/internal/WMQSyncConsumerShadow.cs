@@ -213,7 +213,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				if (!(message.getJMSDeliveryMode().intValue() == 1 && (gmo.getOptions() & 4096) == 4096))
 				{
-					session.operationPerformed(com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.vk, true);
+					session.operationPerformed(com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.GET, true);
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -271,7 +271,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				if (!(message.getJMSDeliveryMode().intValue() == 1 && (gmo.getOptions() & 4096) == 4096))
 				{
-					session.operationPerformed(com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.vk, true);
+					session.operationPerformed(com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.GET, true);
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

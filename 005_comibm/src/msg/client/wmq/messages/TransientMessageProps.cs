@@ -483,7 +483,7 @@ namespace com.ibm.msg.client.wmq.messages
                     // default key.
                     insertsMap = new java.util.HashMap();
                     insertsMap.put((object) "class", (object) target);
-                    com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageProps", "throwBadConvertException", "XN00J001", (java.util.Map) insertsMap, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
+                    com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageProps", "throwBadConvertException", "XN00J001", insertsMap, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
                 }
             }
             // The inserts fill the message text: the property name, the actual stored type, and
@@ -493,7 +493,7 @@ namespace com.ibm.msg.client.wmq.messages
             insertsMap.put((object) "XMSC_INSERT_TYPE", (object) str);
             insertsMap.put((object) "XMSC_INSERT_OTHER_TYPE", (object) otherType);
             // The cast assumes NLSServices builds a JMSException or a subclass for these keys.
-            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException(key1, (java.util.Map) insertsMap);
+            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException(key1, insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.messages.TransientMessageProps", "throwBadConvertException(Object,String,String,Class)", (Exception) obj);
             // This is always reached. Every caller treats the method as a throw.
@@ -606,7 +606,7 @@ namespace com.ibm.msg.client.wmq.messages
             insertsMap.put((object) "XMSC_INSERT_VALUE", (object) value);
             // The insert type is the class of a byte array, taken from an empty array instance.
             insertsMap.put((object) "XMSC_INSERT_TYPE", (object) java.lang.Object.instancehelper_getClass((object) new byte[0]));
-            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", (java.util.Map) insertsMap);
+            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBytesProperty(String,byte [ ])", (Exception) obj);
             throw obj;
@@ -636,7 +636,7 @@ namespace com.ibm.msg.client.wmq.messages
             insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
             insertsMap.put((object) "XMSC_INSERT_VALUE", (object) java.lang.Character.valueOf((char) num));
             insertsMap.put((object) "XMSC_INSERT_TYPE", (object) ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
-            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", (java.util.Map) insertsMap);
+            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setCharProperty(String,char)", (Exception) obj);
             throw obj;
@@ -784,7 +784,7 @@ namespace com.ibm.msg.client.wmq.messages
             java.util.HashMap insertsMap = new java.util.HashMap();
             insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
             insertsMap.put((object) "XMSC_INSERT_TYPE", (object) java.lang.Object.instancehelper_getClass((object) new byte[0]));
-            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", (java.util.Map) insertsMap);
+            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBytesProperty(String)", (Exception) obj);
             throw obj;
@@ -809,7 +809,7 @@ namespace com.ibm.msg.client.wmq.messages
             java.util.HashMap insertsMap = new java.util.HashMap();
             insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
             insertsMap.put((object) "XMSC_INSERT_TYPE", (object) ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
-            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", (java.util.Map) insertsMap);
+            javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getCharProperty(String)", (Exception) obj);
             throw obj;

@@ -5,6 +5,7 @@ namespace com.ibm.msg.client.wmq.messages
 	
 	using com.ibm.msg.client.commonservices.nls;
 	using com.ibm.msg.client.commonservices.trace;
+	using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 	using com.ibm.msg.client.jms;
 	using com.ibm.msg.client.provider;
 	using com.ibm.msg.client.wmq.common.@internal.messages;
