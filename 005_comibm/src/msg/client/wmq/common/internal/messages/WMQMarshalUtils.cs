@@ -195,6 +195,31 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             }
         }
 
+        /// <summary>True when the message sets descriptor fields through JMS_IBM_MQMD_* properties.</summary>
+        internal static bool suppliesMds(ProviderMessage msg)
+        {
+            return hasPropertyWithPrefix(msg, "JMS_IBM_MQMD_");
+        }
+
+        /// <summary>True when the message has properties under the prefixes the version 6 folders carry (JMS_IBM_, JMSX).</summary>
+        internal static bool suppliesV6Prefixes(ProviderMessage msg)
+        {
+            return hasPropertyWithPrefix(msg, "JMS_IBM_") || hasPropertyWithPrefix(msg, "JMSX");
+        }
+
+        private static bool hasPropertyWithPrefix(ProviderMessage msg, string prefix)
+        {
+            java.util.Enumeration names = msg.getPropertyNames();
+            while (names.hasMoreElements())
+            {
+                if (((string)names.nextElement()).StartsWith(prefix, System.StringComparison.Ordinal))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         [LineNumberTable(new byte[]
         {
             161, 240, 99, 102, 113, 118, 162, 167, 99, 102, 113, 118, 162, 103

@@ -36,6 +36,19 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		private string jmsDestinationAsString;
 		private string jmsReplyToAsString;
 
+		// Class set-up hooks the message classes call first; the static constructors do the work.
+		public static void initializeClass()
+		{
+		}
+
+		public static void ensureStaticInit()
+		{
+		}
+
+		public static void wr()
+		{
+		}
+
 		internal WMQMessageHeader()
 		{
 		}

@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               global::java.util.HashMap hashMap2 = new global::java.util.HashMap();
               hashMap2.put((global::System.Object)"info", (global::System.Object)"Unexpected RFH2 datatype numeric code.");
               hashMap2.put((global::System.Object)"datatype", (global::System.Object)global::java.lang.Integer.valueOf(datatype));
-              global::com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageUtils", "deformatTypedElement(int,String)", "XN00Q001", (global::System.Object)hashMap2, (global::java.lang.Class)ClassLiteral<global::javax.jms.JMSException>.Value);
+              global::com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageUtils", "deformatTypedElement(int,String)", "XN00Q001", hashMap2, (global::java.lang.Class)ClassLiteral<global::javax.jms.JMSException>.Value);
               
               break;
             }

@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             }
             int bufferPosn = 0;
             global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment jmqiEnv = (global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)(object)@env;
-            global::com.ibm.msg.client.wmq.common.@internal.WMQThreadLocalStorage wmqTLS = this.owner.getThreadLocalStorage();
+            global::com.ibm.msg.client.wmq.common.WMQThreadLocalStorage wmqTLS = this.owner.getThreadLocalStorage();
             global::com.ibm.mq.jmqi.system.JmqiTls jmqiTLS = jmqiEnv.getJmqiTls(wmqTLS);
             global::com.ibm.mq.jmqi.@internal.JmqiDC dc = jmqiEnv.getDC();
             try
