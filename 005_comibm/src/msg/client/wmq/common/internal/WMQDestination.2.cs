@@ -482,11 +482,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					valueIn
 				});
 			}
-			bool flag2 = this.propertyValidators.size() > 0;
+			bool flag2 = propertyValidators.size() > 0;
 			object result;
 			if (flag2)
 			{
-				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)this.propertyValidators.@get(keyIn);
+				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
 				bool flag3 = wmqpropertyValidator != null;
 				if (flag3)
 				{
@@ -540,15 +540,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					keyIn
 				});
 			}
-			bool flag2 = this.propertyValidators.size() > 0;
+			bool flag2 = propertyValidators.size() > 0;
 			string result;
 			if (flag2)
 			{
-				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)this.propertyValidators.@get(keyIn);
+				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
 				bool flag3 = wmqpropertyValidator == null;
 				if (flag3)
 				{
-					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)this.propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
+					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
 				bool flag4 = wmqpropertyValidator != null;
 				if (flag4)
@@ -604,15 +604,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				});
 			}
 			global::java.util.Vector vector = new global::java.util.Vector();
-			bool flag2 = this.propertyValidators.size() > 0;
+			bool flag2 = propertyValidators.size() > 0;
 			global::java.util.Vector result;
 			if (flag2)
 			{
-				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)this.propertyValidators.@get(keyIn);
+				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
 				bool flag3 = wmqpropertyValidator == null;
 				if (flag3)
 				{
-					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)this.propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
+					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
 				bool flag4 = wmqpropertyValidator != null;
 				if (flag4)
@@ -675,17 +675,17 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					value
 				});
 			}
-			bool flag2 = this.validationEnabled && this.propertyValidators.size() > 0;
+			bool flag2 = this.validationEnabled && propertyValidators.size() > 0;
 			bool result;
 			if (flag2)
 			{
-				object obj = this.propertyValidators.@get(name);
+				object obj = propertyValidators.@get(name);
 				// The upper-case retry applies only to string names, since other key types cannot
 				// be case-folded.
 				bool flag3 = obj == null && name is string;
 				if (flag3)
 				{
-					obj = this.propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase((string)name));
+					obj = propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase((string)name));
 				}
 				bool flag4 = obj != null;
 				if (flag4)
@@ -748,14 +748,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			int num = 1;
 			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder();
-			bool flag2 = this.propertyValidators.size() > 0;
+			bool flag2 = propertyValidators.size() > 0;
 			if (flag2)
 			{
-				global::java.util.Iterator iterator = this.propertyValidators.keySet().iterator();
+				global::java.util.Iterator iterator = propertyValidators.keySet().iterator();
 				while (iterator.hasNext())
 				{
 					object obj = iterator.next();
-					object obj2 = this.propertyValidators.@get(obj);
+					object obj2 = propertyValidators.@get(obj);
 					bool flag3 = obj2 != null;
 					if (flag3)
 					{

@@ -395,6 +395,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			internal object defaultValue;
 			internal bool baseProperty;
 			internal bool exists;
+			/// <summary>A property whose URI parameter has the property's own name.</summary>
+			internal CacheProperty(string name, object value, bool baseProperty) : this(name, null, value, baseProperty)
+			{
+			}
 			[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(new byte[]
 			{
 				159,

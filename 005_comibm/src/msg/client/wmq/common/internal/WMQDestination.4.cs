@@ -50,7 +50,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                     CharSequence charSequence = CharSequence.Cast(text);
                     // The same pattern from vq() is used by all three queue-name validators; a
                     // value must match it in full, not just contain a match.
-                    if (!WMQDestination.vq().matcher(charSequence).matches())
+                    if (!WMQDestination.getValidNamePattern().matcher(charSequence).matches())
                     {
                         if (Trace.isOn)
                         {
@@ -143,7 +143,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     string text = this.convertToString(value);
                     CharSequence charSequence = CharSequence.Cast(text);
-                    if (!WMQDestination.vq().matcher(charSequence).matches())
+                    if (!WMQDestination.getValidNamePattern().matcher(charSequence).matches())
                     {
                         if (Trace.isOn)
                         {
@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     string text = this.convertToString(value);
                     CharSequence charSequence = CharSequence.Cast(text);
-                    if (!WMQDestination.vq().matcher(charSequence).matches())
+                    if (!WMQDestination.getValidNamePattern().matcher(charSequence).matches())
                     {
                         if (Trace.isOn)
                         {

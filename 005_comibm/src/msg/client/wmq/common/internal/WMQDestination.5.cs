@@ -317,7 +317,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				// A bare name must match the shared queuePattern and then fit the 48-character
 				// limit below. For example, a valid 49-character name returns false.
-				if (!WMQDestination.queuePattern.matcher(java.lang.CharSequence.Cast(text)).matches())
+				if (!WMQDestination.getValidNamePattern().matcher(java.lang.CharSequence.Cast(text)).matches())
 				{
 					if (Trace.isOn)
 					{

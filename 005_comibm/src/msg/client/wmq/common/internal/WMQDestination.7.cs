@@ -372,7 +372,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 }
                 // The pattern comes from the outer class; a name must match it in full, because
                 // matches() is used rather than find().
-                Pattern namePattern = WMQDestination.vq();
+                Pattern namePattern = WMQDestination.getValidNamePattern();
                 // This cast uses the original value, not the converted text, so it assumes the
                 // caller passed a string. A non-string value that survived convertToString will
                 // fail here with a cast error rather than returning false.

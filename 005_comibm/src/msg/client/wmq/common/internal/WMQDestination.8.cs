@@ -13,6 +13,7 @@ using com.ibm.msg.client.jms.admin;
 using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
+using NLSServices = com.ibm.msg.client.commonservices.nls.NLSServices;
 
 namespace com.ibm.msg.client.wmq.common.@internal {
     public partial class WMQDestination : WMQPropertyContext, ProviderDestination
