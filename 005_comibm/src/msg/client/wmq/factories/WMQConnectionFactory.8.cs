@@ -253,6 +253,9 @@ namespace com.ibm.msg.client.wmq.factories
               return true;
             }
 
+            // Set when assertions are disabled for the factory class.
+            internal static bool aak;
+
             [LineNumberTable((ushort) 5434)]
             static WMQConnectionNameListPropertyValidator()
             {

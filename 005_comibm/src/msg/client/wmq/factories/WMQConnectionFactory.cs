@@ -135,7 +135,7 @@ namespace com.ibm.msg.client.wmq.factories
 
             try
             {
-                com.ibm.msg.client.commonservices.cssystem.CSSystem.dynamicLoadClass("com.ibm.msg.client.wmq.v6.jms.internal.ConfigEnvironment", ikvm.runtime.Util.getClassFromObject(this));
+                com.ibm.msg.client.commonservices.cssystem.CSSystem.dynamicLoadClass("com.ibm.msg.client.wmq.v6.jms.internal.ConfigEnvironment", ikvm.runtime.Util.getClassFromObject(this), true);
             }
             catch (java.lang.ClassNotFoundException cnfe)
             {
