@@ -1176,6 +1176,10 @@ namespace com
 									Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSession", "<init>(WMQConnection,int,JmsPropertyContext)");
 								}
 							}
+							[IKVM.Attributes.HideFromJava]
+							protected WMQSession(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+							{
+							}
 							public override bool equals(object obj)
 							{
 								return base.equals(obj);

@@ -69,7 +69,7 @@ namespace com.ibm.msg.client.wmq.factories
 		        // registered.
 		        java.util.HashMap inserts = new java.util.HashMap();
 		        inserts.put("Exception", cse);
-		        Log.Log.log(this, "<init>()", JMSFMQ_Messages.WMQ_TRACE_INTEGRATION_ERROR, inserts);
+		        com.ibm.msg.client.commonservices.Log.Log.log(this, "<init>()", JMSFMQ_Messages.WMQ_TRACE_INTEGRATION_ERROR, inserts);
 		    }
 		
 			if (Trace.isOn)

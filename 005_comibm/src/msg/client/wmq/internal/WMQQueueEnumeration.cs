@@ -257,6 +257,11 @@ namespace com.ibm.msg.client.wmq.@internal
 
         // Traces the sccsid once when the type is first used, and only if tracing is on at that
         // moment.
+        // Class set-up hook that callers run first; the static constructor does the work.
+        public static void ael()
+        {
+        }
+
         static WMQQueueEnumeration()
         {
             if (!Trace.isOn)
