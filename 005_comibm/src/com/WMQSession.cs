@@ -596,7 +596,7 @@ namespace com
 								if (num != 0)
 								{
 									inSyncpoint = true;
-									if (com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.ASYNC_PUT == operation)
+									if (com.ibm.msg.client.wmq.common.@internal.WMQConsumerOwner.Operation.ASYNCPUT == operation)
 									{
 										didRecovAsyncPut = true;
 									}
@@ -1175,6 +1175,10 @@ namespace com
 								{
 									Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSession", "<init>(WMQConnection,int,JmsPropertyContext)");
 								}
+							}
+							[IKVM.Attributes.HideFromJava]
+							protected WMQSession(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+							{
 							}
 							public override bool equals(object obj)
 							{
