@@ -10,7 +10,7 @@ namespace com.ibm.mq.jmqi.remote.api
 	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 	/// <summary>
-	/// The calls this client transport does not serve (subscriptions, the SPI verbs, XA): like the
+	/// The calls this client transport does not serve (subscriptions, the SPI verbs but get and put, XA): like the
 	/// message handle calls they fail with MQCC_FAILED and MQRC_FUNCTION_NOT_SUPPORTED (2298), the
 	/// XA calls with XAER_RMERR; and the option checks of MQCB and MQCTL.
 	/// </summary>
@@ -116,15 +116,35 @@ namespace com.ibm.mq.jmqi.remote.api
 			notSupported("spiInquire", pCompCode, pReason);
 		}
 
-		/// <summary>A get with SPI options: the plain get, whose options the SPI options don't change here.</summary>
+		/// <summary>
+		/// A get with SPI options: without the SPI verbs on the channel the message comes by the
+		/// plain get (through the handle's proxy queue or the MQGET flow); the SPI options add nothing.
+		/// </summary>
 		public override void spiGet(Hconn hconn, Hobj hobj, MQMD md, MQGMO gmo, SpiGetOptions sgo, int bufferLength, ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			notSupported("spiGet", pCompCode, pReason);
+			if (Trace.isOn)
+			{
+				Trace.entry(this, CLASS, "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, md, gmo, sgo, java.lang.Integer.valueOf(bufferLength), buffer, pDataLength, pCompCode, pReason });
+			}
+			jmqiGetInternal(hconn, hobj, md, gmo, bufferLength, buffer, pDataLength, pCompCode, pReason);
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)");
+			}
 		}
 
+		/// <summary>A put with SPI options: the plain MQPUT flow, as spiGet's get.</summary>
 		public override void spiPut(Hconn hconn, Hobj hobj, MQMD md, MQPMO pmo, SpiPutOptions spo, int bufferLength, ByteBuffer buffer, Pint pCompCode, Pint pReason)
 		{
-			notSupported("spiPut", pCompCode, pReason);
+			if (Trace.isOn)
+			{
+				Trace.entry(this, CLASS, "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hobj, md, pmo, spo, java.lang.Integer.valueOf(bufferLength), buffer, pCompCode, pReason });
+			}
+			MQPUT(hconn, hobj, md, pmo, bufferLength, buffer, pCompCode, pReason);
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)");
+			}
 		}
 
 		public override void spiSyncPoint(Hconn hconn, SpiSyncPointOptions options, Pint pCompCode, Pint pReason)
