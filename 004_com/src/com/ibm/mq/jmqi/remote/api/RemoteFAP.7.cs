@@ -10,9 +10,9 @@ namespace com.ibm.mq.jmqi.remote.api
 	using Pint = com.ibm.mq.jmqi.handles.Pint;
 
 	/// <summary>
-	/// The calls this client transport does not serve (subscriptions, the SPI verbs but get and put, XA): like the
-	/// message handle calls they fail with MQCC_FAILED and MQRC_FUNCTION_NOT_SUPPORTED (2298), the
-	/// XA calls with XAER_RMERR; and the option checks of MQCB and MQCTL.
+	/// The XA flows; the calls this client transport does not serve (subscriptions, the SPI verbs
+	/// but get and put), which like the message handle calls fail with MQCC_FAILED and
+	/// MQRC_FUNCTION_NOT_SUPPORTED (2298); and the option checks of MQCB and MQCTL.
 	/// </summary>
 	public partial class RemoteFAP
 	{
@@ -157,63 +157,173 @@ namespace com.ibm.mq.jmqi.remote.api
 			notSupported("spiUnsubscribe", pCompCode, pReason);
 		}
 
-		private int xaNotSupported(string fid)
+		/// <summary>
+		/// One XA flow: the RfpMQAPI header carries the resource manager id (in the handle's place) and
+		/// the flags (in the reason's place), then what the call names: an RfpXA_INFO (xa_open,
+		/// xa_close), an RfpXAID (the transaction calls), an RfpXAIDS with the number of ids wanted
+		/// (xa_recover) or an RfpXA_COMPLETE (xa_complete). The reply (request type plus 16) has the XA
+		/// return code in the completion code's place and the same structures after the header; read
+		/// reads them. A failure of the channel gives the XA code JmqiTools chooses for it.
+		/// </summary>
+		private int xaCall(string fid, Hconn hconn, int segmentType, int rmid, int flags, string xaInfo, javax.transaction.xa.Xid xid, int xidCount, Pint completeHandle, Pint completeRetval, javax.transaction.xa.Xid[] recovered)
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, fid, "not supported by the client transport", "");
+				Trace.entry(this, CLASS, fid, new object[] { hconn, xaInfo, xid, java.lang.Integer.valueOf(rmid), java.lang.Integer.valueOf(flags) });
 			}
-			return JmqiXA.__Fields.XAER_RMERR;
+			int rc;
+			RemoteTls tls = getTls();
+			RemoteHconn remoteHconn = null;
+			try
+			{
+				remoteHconn = getRemoteHconn(tls, hconn);
+				RemoteSession session = remoteHconn.getSession();
+				remoteHconn.enterCall(tls.isDispatchThread, true);
+				try
+				{
+					session.checkIfDisconnected();
+					bool swap = session.isSwap();
+					JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI request = session.allocateMQAPI(segmentType);
+					request.setControlFlags1(48);
+					request.setRMID(rmid, swap);
+					request.setFlags(flags, swap);
+					int offset = request.getRfpOffset() + request.hdrSize();
+					if (xaInfo != null)
+					{
+						com.ibm.mq.jmqi.remote.rfp.RfpXA_INFO info = (com.ibm.mq.jmqi.remote.rfp.RfpXA_INFO)session.getRfp(12, request, offset);
+						info.setXaInfo(xaInfo, session.getCp(), jmqiTls);
+						offset += com.ibm.mq.jmqi.remote.rfp.RfpXA_INFO.SIZE;
+					}
+					else if (xid != null)
+					{
+						com.ibm.mq.jmqi.remote.rfp.RfpXAID rxid = (com.ibm.mq.jmqi.remote.rfp.RfpXAID)session.getRfp(13, request, offset);
+						rxid.setXid(xid, swap);
+						offset += rxid.getRoundedLength();
+					}
+					else if (recovered != null)
+					{
+						com.ibm.mq.jmqi.remote.rfp.RfpXAIDS xids = (com.ibm.mq.jmqi.remote.rfp.RfpXAIDS)session.getRfp(14, request, offset);
+						xids.setCount(xidCount, swap);
+						offset += com.ibm.mq.jmqi.remote.rfp.RfpXAIDS.SIZE_TO_XAIDS;
+					}
+					else if (completeHandle != null)
+					{
+						com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE complete = (com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE)session.getRfp(11, request, offset);
+						complete.setHandle(completeHandle.x, swap);
+						complete.setRetval(completeRetval.x, swap);
+						offset += com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE.SIZE;
+					}
+					int length = offset - request.getRfpOffset();
+					request.setTransLength(length);
+					request.setCallLength(recovered != null ? length + xidCount * com.ibm.mq.jmqi.remote.rfp.RfpXAID.getMaxLength() : length);
+					Pint pCompCode = env.newPint();
+					Pint pReason = env.newPint();
+					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI reply = mqiExchange(tls, session, request, segmentType + 16, fid, pCompCode, pReason);
+					try
+					{
+						rc = reply.getReturnCode(swap);
+						int replyStart = reply.getRfpOffset();
+						int replyOffset = replyStart + reply.hdrSize();
+						int replyEnd = replyStart + reply.getTransLength();
+						if (recovered != null && replyEnd >= replyOffset + com.ibm.mq.jmqi.remote.rfp.RfpXAIDS.SIZE_TO_XAIDS)
+						{
+							com.ibm.mq.jmqi.remote.rfp.RfpXAIDS xids = (com.ibm.mq.jmqi.remote.rfp.RfpXAIDS)session.getRfp(14, reply, replyOffset);
+							int count = System.Math.Min(xids.getCount(swap), recovered.Length);
+							replyOffset += com.ibm.mq.jmqi.remote.rfp.RfpXAIDS.SIZE_TO_XAIDS;
+							for (int i = 0; i < count && replyOffset < replyEnd; i++)
+							{
+								com.ibm.mq.jmqi.remote.rfp.RfpXAID rxid = (com.ibm.mq.jmqi.remote.rfp.RfpXAID)session.getRfp(13, reply, replyOffset);
+								recovered[i] = rxid.getXid(swap);
+								replyOffset += rxid.getRoundedLength();
+							}
+						}
+						else if (completeHandle != null && replyEnd >= replyOffset + com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE.SIZE)
+						{
+							com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE complete = (com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE)session.getRfp(11, reply, replyOffset);
+							completeHandle.x = complete.getHandle(swap);
+							completeRetval.x = complete.getRetval(swap);
+						}
+					}
+					finally
+					{
+						session.releaseReceivedTSH(reply);
+					}
+					if (segmentType == 163 && rc == 0)
+					{
+						session.setRmid(rmid);
+					}
+					isPrepared = segmentType == 165 && rc == 0;
+				}
+				finally
+				{
+					remoteHconn.leaveCall(0);
+				}
+			}
+			catch (JmqiException e)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, CLASS, fid, e);
+				}
+				sysenv.getJmqiTls(tls).lastException = e;
+				rc = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(isPrepared, e);
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, fid, java.lang.Integer.valueOf(rc));
+			}
+			return rc;
 		}
 
 		public override int xa_close(Hconn hconn, string name, int rmid, int flags)
 		{
-			return xaNotSupported("xa_close");
+			return xaCall("xa_close(Hconn,String,int,int)", hconn, 164, rmid, flags, name == null ? "" : name, null, 0, null, null, null);
 		}
 
 		public override int xa_commit(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_commit");
+			return xaCall("xa_commit(Hconn,Xid,int,int)", hconn, 166, rmid, flags, null, xid, 0, null, null, null);
 		}
 
 		public override int xa_complete(Hconn hconn, Pint handle, Pint retval, int rmid, int flags)
 		{
-			return xaNotSupported("xa_complete");
+			return xaCall("xa_complete(Hconn,Pint,Pint,int,int)", hconn, 170, rmid, flags, null, null, 0, handle, retval, null);
 		}
 
 		public override int xa_end(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_end");
+			return xaCall("xa_end(Hconn,Xid,int,int)", hconn, 162, rmid, flags, null, xid, 0, null, null, null);
 		}
 
 		public override int xa_forget(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_forget");
+			return xaCall("xa_forget(Hconn,Xid,int,int)", hconn, 168, rmid, flags, null, xid, 0, null, null, null);
 		}
 
 		public override int xa_open(Hconn hconn, string name, int rmid, int flags)
 		{
-			return xaNotSupported("xa_open");
+			return xaCall("xa_open(Hconn,String,int,int)", hconn, 163, rmid, flags, name == null ? "" : name, null, 0, null, null, null);
 		}
 
 		public override int xa_prepare(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_prepare");
+			return xaCall("xa_prepare(Hconn,Xid,int,int)", hconn, 165, rmid, flags, null, xid, 0, null, null, null);
 		}
 
 		public override int xa_recover(Hconn hconn, javax.transaction.xa.Xid[] xids, int rmid, int flags)
 		{
-			return xaNotSupported("xa_recover");
+			return xaCall("xa_recover(Hconn,Xid[],int,int)", hconn, 169, rmid, flags, null, null, xids == null ? 0 : xids.Length, null, null, xids == null ? new javax.transaction.xa.Xid[0] : xids);
 		}
 
 		public override int xa_rollback(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_rollback");
+			return xaCall("xa_rollback(Hconn,Xid,int,int)", hconn, 167, rmid, flags, null, xid, 0, null, null, null);
 		}
 
 		public override int xa_start(Hconn hconn, javax.transaction.xa.Xid xid, int rmid, int flags)
 		{
-			return xaNotSupported("xa_start");
+			return xaCall("xa_start(Hconn,Xid,int,int)", hconn, 161, rmid, flags, null, xid, 0, null, null, null);
 		}
 	}
 }
