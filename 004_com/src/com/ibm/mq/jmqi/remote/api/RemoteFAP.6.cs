@@ -376,7 +376,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		/// <summary>
 		/// spiOpen's working overload: the open of MQOPEN with the SPI options' open options; the
 		/// defaults the queue manager returns (persistence, put response, read ahead) go back into the
-		/// SPI options. Returns the session the call used.
+		/// SPI options, with the property control it answers. Returns the session the call used.
 		/// </summary>
 		public virtual RemoteSession spiOpen(Hconn hconn, MQOD od, SpiOpenOptions options, Phobj phobj, Pint pCompCode, Pint pReason, object unused)
 		{
@@ -396,7 +396,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		/// The MQOPEN flow (segment type 131, reply 147): MQOD, the 4-byte open options and an
 		/// RfpMQOPEN_PRIV (version 1). The reply carries the object handle in its RfpMQAPI header, then
 		/// the MQOD with the resolved names, the options and the RfpMQOPEN_PRIV with the object's default
-		/// persistence, put response type and read ahead. A queue opened for input or browse on a
+		/// persistence, put response type, read ahead and property control. A queue opened for input or browse on a
 		/// multiplexed session gets a proxy queue, which the handle is registered with.
 		/// </summary>
 		private RemoteSession openInternal(Hconn hconn, MQOD od, int options, SpiOpenOptions spiOptions, Phobj pHobj, Pint pCompCode, Pint pReason)
@@ -449,6 +449,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					int defPersistence = 0;
 					int defPutResponse = 1;
 					int defReadAhead = 0;
+					int propertyControl = spiOptions != null ? spiOptions.getPropertyControl() : 0;
 					try
 					{
 						handle = reply.getHandle(swap);
@@ -466,6 +467,7 @@ namespace com.ibm.mq.jmqi.remote.api
 								defPersistence = rpriv.getDefPersistence(swap);
 								defPutResponse = rpriv.getDefPutResponseType(swap);
 								defReadAhead = rpriv.getDefReadAhead(swap);
+								propertyControl = rpriv.getPropertyControl(swap);
 							}
 						}
 					}
@@ -489,6 +491,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							spiOptions.setDefPersistence(defPersistence);
 							spiOptions.setDefPutResponseType(defPutResponse);
 							spiOptions.setDefReadAhead(defReadAhead);
+							spiOptions.setPropertyControl(propertyControl);
 						}
 						remoteHconn.addHobj(remoteHobj);
 						pHobj.setHobj(remoteHobj);
