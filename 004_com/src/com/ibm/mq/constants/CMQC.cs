@@ -62,8 +62,6 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCC_WARNING = 1
 ;
-		public const int MQCFAC_NONE = 0
-;
 		public const int MQCNO_RECONNECT = 16777216
 ;
 		public const int MQCO_NONE = 0
@@ -355,9 +353,10 @@ namespace com.ibm.mq.constants
 		public static readonly byte[] MQCI_NONE = new byte[MQ_CORREL_ID_LENGTH];
 		public static readonly byte[] MQGI_NONE = new byte[MQ_GROUP_ID_LENGTH];
 		public static readonly byte[] MQMTOK_NONE = new byte[16];
-		public static readonly byte[] MQITII_NONE = new byte[16];
+		public static readonly byte[] MQITII_NONE = new byte[4];
 		public static readonly byte[] MQSID_NONE = new byte[40];
 		public static readonly byte[] MQCT_NONE = new byte[128];
+		public static readonly byte[] MQCFAC_NONE = new byte[8];
 
 		public static readonly com.ibm.mq.jmqi.handles.Hconn jmqi_MQHC_DEF_HCONN = new DefaultConnHandle();
 		public static readonly com.ibm.mq.jmqi.handles.Hconn jmqi_MQHC_UNUSABLE_HCONN = new UnusableConnHandle();
