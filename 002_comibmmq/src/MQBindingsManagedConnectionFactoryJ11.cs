@@ -409,6 +409,11 @@ namespace com.ibm.mq
 		}
 
 		[LineNumberTable(new byte[] { 10, 103, 187 })]
+		// Empty on purpose; calling it makes the static constructor run.
+		public static void InitializeClass()
+		{
+		}
+
 		static MQBindingsManagedConnectionFactoryJ11()
 		{
 			if (Trace.isOn)

@@ -35,7 +35,7 @@ namespace com.ibm.mq
 		private  Pint pMsgTooSmallForBufferCount = new Pint(0);
 		
 		/// <summary> To store the JmqiAdapter buffer to avoid recreation</summary>
-		private  com.ibm.mq.jmqi.handles.PbyteBuffer pByteBuffer = env.newPbyteBuffer();
+		private  com.ibm.mq.jmqi.handles.PbyteBuffer pByteBuffer;
 
         private int destinationType;
 		
@@ -188,6 +188,7 @@ namespace com.ibm.mq
 				Trace.data(this, "<init>(int)", "sccsid = ", sccsid);
 			
 			destinationType = destType;
+			pByteBuffer = env.newPbyteBuffer();
 			
 			if (Trace.isOn)
 				Trace.exit(this, "com.ibm.mq.MQDestination", "<init>(int)");

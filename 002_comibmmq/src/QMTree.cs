@@ -265,6 +265,15 @@ namespace com.ibm.mq
 		internal QMTreeException(string message) : base(message)
 		{
 		}
+
+		// Empty on purpose; calling it makes the static constructor run.
+		public static void InitializeClass()
+		{
+		}
+
+		protected QMTreeException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 	}
 
 }
