@@ -113,8 +113,8 @@ namespace com.ibm.mq
                     com.ibm.mq.MQSESSION session = this.mancon.getMQSESSION();
                     com.ibm.mq.jmqi.handles.Phconn hconn = this.mancon.getHConn();
                     com.ibm.mq.jmqi.handles.Phobj hobj = com.ibm.mq.MQSESSION.getJmqiEnv().newPhobj();
-                    com.ibm.mq.jmqi.handles.Pint compCode = new com.ibm.mq.jmqi.handles.Pint();
-                    com.ibm.mq.jmqi.handles.Pint reason = new com.ibm.mq.jmqi.handles.Pint();
+                    com.ibm.mq.jmqi.handles.Pint compCode = new com.ibm.mq.Pint();
+                    com.ibm.mq.jmqi.handles.Pint reason = new com.ibm.mq.Pint();
                     if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)this), "getCommandLevel()", "Determining Queue Manager command level", ((object)""));

@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 using com.ibm.mq.jmqi;
 using com.ibm.mq.constants;

@@ -1147,7 +1147,7 @@ namespace com.ibm.mq
                 }
                 else
                 {
-                    cm.MQPUT1(Hconn.getHconn(), mQOD, null, pmo, 0, null, completionCode, reason);
+                    cm.MQPUT1(Hconn.getHconn(), mQOD, (MQMsg2)null, pmo, 0, null, completionCode, reason);
                 }
                 if (completionCode.x != 0 || reason.x != 0)
                 {

@@ -177,7 +177,7 @@ namespace com.ibm.mq
                                 TreeElt treeElt = (TreeElt)iterator.next();
                                 if (thread == (Thread)treeElt.getElement())
                                 {
-                                    TreeElt threadBranch = qmTree.getChild(branch, thread);
+                                    TreeElt threadBranch = (TreeElt)qmTree.getChild(branch, thread);
                                     if (threadBranch != null)
                                     {
                                         branch = threadBranch;
@@ -262,14 +262,14 @@ namespace com.ibm.mq
                                 if (options == 8 && !threadFound)
                                 {
                                     qmTree.addChild(branch, thread);
-                                    branch = qmTree.getChild(branch, thread);
+                                    branch = (TreeElt)qmTree.getChild(branch, thread);
                                 }
                                 QMElt qmElement = new QMElt(qMgrName, queueManager);
                                 qmTree.addChild(branch, qmElement);
                                 // After inserting, the code re-fetches the child node to descend
                                 // one level. addChild does not return the new node here, so the
                                 // lookup is needed to get the branch for the next insert.
-                                branch = qmTree.getChild(branch, qmElement);
+                                branch = (TreeElt)qmTree.getChild(branch, qmElement);
                                 // The handle is registered as a user of the new element, so the
                                 // first caller counts as one reference, just like later callers
                                 // that share it.
@@ -387,7 +387,7 @@ namespace com.ibm.mq
                                     {
                                         ((MQQueueManager)element).connected = false;
                                     }
-                                    treeElt = MQQueueManagerFactory.qmTree.parent(treeElt);
+                                    treeElt = (TreeElt)MQQueueManagerFactory.qmTree.parent(treeElt);
                                     MQQueueManagerFactory.qmTree.removeChild(treeElt, element);
                                 }
                             }
@@ -508,12 +508,12 @@ namespace com.ibm.mq
             {
                 if (MQQueueManagerFactory.qmTree != null && qm != null)
                 {
-                    treeElt = MQQueueManagerFactory.qmTree.root();
-                    treeElt = MQQueueManagerFactory.qmTree.getChild(treeElt, Integer.valueOf(qm.association));
+                    treeElt = (TreeElt)MQQueueManagerFactory.qmTree.root();
+                    treeElt = (TreeElt)MQQueueManagerFactory.qmTree.getChild(treeElt, Integer.valueOf(qm.association));
                     if (qm.association == 8)
                     {
                         Thread thread = Thread.currentThread();
-                        treeElt = MQQueueManagerFactory.qmTree.getChild(treeElt, thread);
+                        treeElt = (TreeElt)MQQueueManagerFactory.qmTree.getChild(treeElt, thread);
                     }
                     if (treeElt != null)
                     {
@@ -522,7 +522,7 @@ namespace com.ibm.mq
                         while (!found && qmIterator.hasNext())
                         {
                             QMElt qmElement = (QMElt)((TreeElt)qmIterator.next()).getElement();
-                            TreeElt qmBranch = MQQueueManagerFactory.qmTree.getChild(treeElt, qmElement);
+                            TreeElt qmBranch = (TreeElt)MQQueueManagerFactory.qmTree.getChild(treeElt, qmElement);
                             Iterator mgrIterator = qmBranch.children().iterator();
                             while (!found && mgrIterator.hasNext())
                             {
@@ -530,7 +530,7 @@ namespace com.ibm.mq
                                 if (mgr == qm)
                                 {
                                     found = true;
-                                    treeElt = MQQueueManagerFactory.qmTree.getChild(qmBranch, qm);
+                                    treeElt = (TreeElt)MQQueueManagerFactory.qmTree.getChild(qmBranch, qm);
                                 }
                             }
                         }

@@ -9,6 +9,7 @@ using java.util;
 using System.Threading;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 
 namespace com.ibm.mq

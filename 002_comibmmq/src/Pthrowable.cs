@@ -5,6 +5,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 using java.lang;
 
 namespace com.ibm.mq

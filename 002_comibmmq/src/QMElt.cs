@@ -6,6 +6,7 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 
 
 namespace com.ibm.mq

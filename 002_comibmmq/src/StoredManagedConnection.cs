@@ -39,6 +39,12 @@ namespace com.ibm.mq
 		
 		internal volatile bool destroyMark;
 		
+		// Empty on purpose; calling it makes the static constructor run.
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void fm()
+		{
+		}
+
 		static StoredManagedConnection()
 		{
 			if (Trace.isOn)

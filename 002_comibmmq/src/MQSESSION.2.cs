@@ -1,0 +1,45 @@
+namespace com.ibm.mq
+{
+    using System.Runtime.CompilerServices;
+
+    public sealed partial class MQSESSION
+    {
+        /// <summary>
+        /// A session on the MQI of the given binding (0 local bindings, 2 client over the network),
+        /// asking for thread affinity when requested (option 1; option 8192 is always given). The
+        /// threading type is checked as setThreadAccess does. An MQI that cannot be had fails with
+        /// reason 2298 (the function is not supported).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MQSESSION(int jmqiBindType, bool requestedThreadAffinity, string threadingType)
+            : base(getJmqiEnv())
+        {
+            if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", new object[3]
+                {
+                    (object) java.lang.Integer.valueOf(jmqiBindType),
+                    (object) java.lang.Boolean.valueOf(requestedThreadAffinity),
+                    (object) threadingType
+                });
+            this.mqManCon = null;
+            this.authenticateBindings = false;
+            this.setThreadAccess(threadingType, java.lang.Boolean.FALSE);
+            int options = (requestedThreadAffinity ? 1 : 0) | 8192;
+            try
+            {
+                this.jMQI = getJmqiEnv().getMQI(jmqiBindType, options);
+            }
+            catch (com.ibm.mq.jmqi.JmqiException jmqiException)
+            {
+                if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", (global::System.Exception) jmqiException);
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, (object) this, jmqiException);
+                if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", (global::System.Exception) mqException);
+                throw mqException;
+            }
+            if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)");
+        }
+    }
+}
