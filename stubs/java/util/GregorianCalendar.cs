@@ -4,7 +4,6 @@ namespace java.util
 	[System.Serializable]
 	public class GregorianCalendar : Calendar
 	{
-		public const int BC = 0, AD = 1;
 
 		public GregorianCalendar() { }
 		public GregorianCalendar(TimeZone zone) : base(zone) { }
@@ -18,7 +17,5 @@ namespace java.util
 			clear();
 			set(year, month, dayOfMonth, hourOfDay, minute, second);
 		}
-
-		public virtual bool isLeapYear(int year) => System.DateTime.IsLeapYear(year);
 	}
 }
