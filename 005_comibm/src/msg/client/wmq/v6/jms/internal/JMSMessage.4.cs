@@ -1,10 +1,7 @@
 using System;
-using com.ibm.msg.client.commonservices.@base;
 using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
-using com.ibm.msg.client.wmq.common.nls;
-using com.ibm.msg.client.commonservices.messaging.mapping;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.wmq;

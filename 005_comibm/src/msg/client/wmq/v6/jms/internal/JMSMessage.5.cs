@@ -7,7 +7,6 @@ using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.commonservices.propertystore;
 using com.ibm.msg.client.commonservices.workqueue;
-using com.ibm.msg.client.commonservices.timer;
 using com.ibm.msg.client.wmq;
 using com.ibm.msg.client.wmq.@internal;
 using com.ibm.msg.client.wmq.common;

@@ -1,6 +1,6 @@
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
-    internal sealed class MQQueueSubscriptionEngine : global::com.ibm.msg.client.wmq.v6.jms.@internal.MQSubscriptionEngine
+    internal sealed partial class MQQueueSubscriptionEngine : global::com.ibm.msg.client.wmq.v6.jms.@internal.MQSubscriptionEngine
     {
         internal const string copyright_notice = "Licensed Materials - Property of Example Vendor 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright Example Vendor 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with Example Vendor.";
         private const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/jms/internal/MQQueueSubscriptionEngine.java";
