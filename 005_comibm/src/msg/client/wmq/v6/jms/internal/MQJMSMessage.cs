@@ -132,7 +132,6 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			MQJMSMessage scratch = new MQJMSMessage();
 			scratch.setEncoding(encoding);
 			newRFH(psCmd, FORMAT_RFH2, encoding, ccsid).write(scratch);
-			setFormat(FORMAT_RFH);
 			byte[] result = scratch.getMessageData();
 			if (Trace.isOn)
 			{

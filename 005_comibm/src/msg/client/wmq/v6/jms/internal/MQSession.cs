@@ -150,7 +150,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     protected internal long responsePutTime;
 
-    protected internal bool sessionFlag;
+    protected internal bool aot;
 
     protected internal byte[] sessionName;
 

@@ -8,6 +8,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[Serializable]
 	public class PublishSubscribeSetupException : JMSException
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void lk()
+		{
+		}
+
 		/// <summary>
 		/// Keep unchanged so serialized instances stay compatible.
 		/// </summary>
