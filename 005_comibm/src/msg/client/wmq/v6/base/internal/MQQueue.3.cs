@@ -40,6 +40,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			return reason.x;
 		}
 
+		public virtual void get(MQMessage message)
+		{
+			get(message, new MQGetMessageOptions());
+		}
+
 		public virtual void put(MQMessage message)
 		{
 			put(message, new MQPutMessageOptions());

@@ -302,5 +302,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         private char subscriberState;
         private byte[] statusMgrId;
         private bool validity;
+
+        // A subscription the engine builds itself (not read from an admin entry) is valid.
+        public MQQueueSubscription(MQSubscriptionEngine subscriptionEngine, MQSession session, bool durable, bool sharedQueue, string qmgrName, string clientId, string subName, global::com.ibm.msg.client.wmq.common.@internal.WMQDestination mqTopic, string selector, bool noLocal, string queueName, global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue subscriberQueue, byte[] correlationId)
+            : base(subscriptionEngine, session, durable, sharedQueue, qmgrName, clientId, subName, mqTopic, selector, noLocal, queueName, subscriberQueue, correlationId) {
+            this.validity = true;
+        }
     }
 }
