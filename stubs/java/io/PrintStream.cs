@@ -6,7 +6,6 @@ namespace java.io
 		protected OutputStream @out;
 		private readonly bool autoFlush;
 		private readonly System.Text.Encoding encoding;
-		private bool error;
 
 		public PrintStream(OutputStream @out) : this(@out, false) { }
 		public PrintStream(OutputStream @out, bool autoFlush) : this(@out, autoFlush, new System.Text.UTF8Encoding(false)) { }
@@ -32,7 +31,7 @@ namespace java.io
 				@out.write(b);
 				if (b == '\n' && autoFlush) @out.flush();
 			}
-			catch (IOException) { error = true; }
+			catch (IOException) { }
 		}
 
 		public override void write(byte[] b, int off, int len)
@@ -42,17 +41,17 @@ namespace java.io
 				@out.write(b, off, len);
 				if (autoFlush) @out.flush();
 			}
-			catch (IOException) { error = true; }
+			catch (IOException) { }
 		}
 
 		public override void flush()
 		{
-			try { @out.flush(); } catch (IOException) { error = true; }
+			try { @out.flush(); } catch (IOException) { }
 		}
 
 		public override void close()
 		{
-			try { @out.close(); } catch (IOException) { error = true; }
+			try { @out.close(); } catch (IOException) { }
 		}
 
 		private void Text(string s, bool newline)
@@ -65,7 +64,7 @@ namespace java.io
 					@out.write(b, 0, b.Length);
 					if (autoFlush && (newline || s.IndexOf('\n') >= 0)) @out.flush();
 				}
-				catch (IOException) { error = true; }
+				catch (IOException) { }
 			}
 		}
 

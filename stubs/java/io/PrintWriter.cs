@@ -5,7 +5,6 @@ namespace java.io
 	{
 		protected Writer @out;
 		private readonly bool autoFlush;
-		private bool error;
 
 		public PrintWriter(Writer @out) : this(@out, false) { }
 		public PrintWriter(Writer @out, bool autoFlush) : base(@out) { this.@out = @out; this.autoFlush = autoFlush; }
@@ -16,29 +15,29 @@ namespace java.io
 
 		public override void write(char[] cbuf, int off, int len)
 		{
-			try { @out.write(cbuf, off, len); } catch (IOException) { error = true; }
+			try { @out.write(cbuf, off, len); } catch (IOException) { }
 		}
 
 		public override void write(string s, int off, int len)
 		{
-			try { @out.write(s, off, len); } catch (IOException) { error = true; }
+			try { @out.write(s, off, len); } catch (IOException) { }
 		}
 
 		public override void write(int c)
 		{
-			try { @out.write(c); } catch (IOException) { error = true; }
+			try { @out.write(c); } catch (IOException) { }
 		}
 
 		public override void write(string s) => write(s, 0, s.Length);
 
 		public override void flush()
 		{
-			try { @out.flush(); } catch (IOException) { error = true; }
+			try { @out.flush(); } catch (IOException) { }
 		}
 
 		public override void close()
 		{
-			try { @out.close(); } catch (IOException) { error = true; }
+			try { @out.close(); } catch (IOException) { }
 		}
 
 		private void Line()

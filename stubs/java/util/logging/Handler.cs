@@ -5,7 +5,6 @@ namespace java.util.logging
 	{
 		private volatile Formatter formatter;
 		private volatile Level level = Level.ALL;
-		private volatile Filter filter;
 		private string encoding;
 
 		protected Handler() { }
@@ -18,7 +17,6 @@ namespace java.util.logging
 		public virtual Formatter getFormatter() => formatter;
 		public virtual void setEncoding(string encoding) { this.encoding = encoding; }
 		public virtual string getEncoding() => encoding;
-		public virtual Filter getFilter() => filter;
 		public virtual void setLevel(Level newLevel) { level = newLevel ?? throw new java.lang.NullPointerException(); }
 		public virtual Level getLevel() => level;
 
@@ -26,9 +24,7 @@ namespace java.util.logging
 		{
 			if (record == null) return false;
 			int v = level.intValue();
-			if (record.getLevel().intValue() < v || v == Level.OFF.intValue()) return false;
-			Filter f = filter;
-			return f == null || f.isLoggable(record);
+			return record.getLevel().intValue() >= v && v != Level.OFF.intValue();
 		}
 
 		// The failure is written to standard error, as the default error manager does.

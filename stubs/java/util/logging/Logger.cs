@@ -14,7 +14,6 @@ namespace java.util.logging
 		private volatile Logger parent;
 		private readonly List<Handler> handlers = new List<Handler>();
 		private volatile bool useParentHandlers = true;
-		private volatile Filter filter;
 
 		protected Logger(string name, string resourceBundleName)
 		{
@@ -33,7 +32,6 @@ namespace java.util.logging
 		public virtual Logger getParent() => parent;
 		public virtual void setParent(Logger parent) { this.parent = parent ?? throw new java.lang.NullPointerException(); }
 		public virtual void setUseParentHandlers(bool useParentHandlers) { this.useParentHandlers = useParentHandlers; }
-		public virtual Filter getFilter() => filter;
 
 		public virtual void addHandler(Handler handler)
 		{
@@ -65,8 +63,6 @@ namespace java.util.logging
 		public virtual void log(LogRecord record)
 		{
 			if (!isLoggable(record.getLevel())) return;
-			Filter f = filter;
-			if (f != null && !f.isLoggable(record)) return;
 			for (Logger l = this; l != null; l = l.parent)
 			{
 				foreach (Handler h in l.getHandlers()) h.publish(record);

@@ -12,7 +12,7 @@ namespace javax.net.ssl
 		private readonly SslStream ssl;
 		private readonly string host;
 		private readonly bool autoClose;
-		private bool clientMode = true, needClientAuth, handshaken, closedHere;
+		private bool clientMode = true, handshaken, closedHere;
 		private string[] enabledSuites, enabledProtocols = { "TLSv1.2", "TLSv1.3" };
 		private X509Certificate2[] peerChain;
 		private Session session;
@@ -88,7 +88,7 @@ namespace javax.net.ssl
 
 		private bool Validate(X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
 		{
-			if (certificate == null) return !needClientAuth || clientMode;
+			if (certificate == null) return true;
 			var leaf = certificate as X509Certificate2 ?? X509CertificateLoader.LoadCertificate(certificate.GetRawCertData());
 			var trust = Store("javax.net.ssl.trustStore");
 			var policyErrors = errors & ~SslPolicyErrors.RemoteCertificateNameMismatch;
@@ -137,7 +137,6 @@ namespace javax.net.ssl
 						ssl.AuthenticateAsServer(new SslServerAuthenticationOptions
 						{
 							ServerCertificate = cert,
-							ClientCertificateRequired = needClientAuth,
 							EnabledSslProtocols = Protocols(),
 							CipherSuitesPolicy = Policy(),
 							CertificateRevocationCheckMode = X509RevocationMode.NoCheck,
