@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				return null;
 			}
-			if (buffer.hasArray() && buffer.arrayOffset() + buffer.position() == 0)
+			if (buffer.hasArray() && buffer.position() == 0)
 			{
 				return buffer.array();
 			}
@@ -2110,7 +2110,7 @@ namespace com.ibm.mq.jmqi.local
 					if (buffers[i].hasArray())
 					{
 						arrays[i] = buffers[i].array();
-						offsets[i] = buffers[i].arrayOffset() + buffers[i].position();
+						offsets[i] = buffers[i].position();
 					}
 					else
 					{
@@ -2224,7 +2224,7 @@ namespace com.ibm.mq.jmqi.local
 					if (buffers[i].hasArray())
 					{
 						arrays[i] = buffers[i].array();
-						offsets[i] = buffers[i].arrayOffset() + buffers[i].position();
+						offsets[i] = buffers[i].position();
 					}
 					else
 					{
