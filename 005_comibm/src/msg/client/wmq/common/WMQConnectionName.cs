@@ -123,6 +123,11 @@ namespace com.ibm.msg.client.wmq.common
 
 
 		[LineNumberTable(new byte[] { 159, 179, 103, 187 })]
+		// Class set-up hook that callers run first; the static constructor does the work.
+		public static void va()
+		{
+		}
+
 		static WMQConnectionName()
 		{
 			if (Trace.isOn)

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
 using ikvm.@internal;
-using java = global::java;
 namespace com.ibm.msg.client.wmq.factories
 {
     

@@ -803,6 +803,11 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			}
 		}
 
+		// Class set-up hook that subclasses call first; the static constructor does the work.
+		public static void zp()
+		{
+		}
+
 		static WMQSendMarshal()
 		{
 			WMQSendMarshal.assertionsDisabled = !ClassLiteral<WMQSendMarshal>.Value.desiredAssertionStatus();

@@ -22,6 +22,27 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 		}
 
+		/// <summary>
+		/// The queue of the non-durable subscriptions of the connections (XMSC_WMQ_BROKER_CC_SUBQ,
+		/// BROKERCCSUBQ, CCSUB): a queue name.
+		/// </summary>
+		[System.Serializable]
+		internal sealed class WMQBrokerCCSubQPropertyValidator : WMQStandardValidators.WMQQueueNamePropertyValidator
+		{
+			public WMQBrokerCCSubQPropertyValidator(int validationContext) : base(validationContext)
+			{
+				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERCCSUBQ");
+				this.domainNames.put(java.lang.Integer.valueOf(2), "CCSUB");
+				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_CC_SUBQ");
+				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+			}
+
+			[IKVM.Attributes.HideFromJava]
+			protected WMQBrokerCCSubQPropertyValidator(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+			{
+			}
+		}
+
 		// Class set-up hook that the XA factory calls first; the static constructor does the work.
 		public static void ClassInit()
 		{
