@@ -68,11 +68,120 @@ namespace com.ibm.mq.jmqi.remote.api
 			return (hconn as RemoteHconn) == null ? null : ((RemoteHconn)hconn).getSession();
 		}
 
-		/// <summary>The SPI verbs the queue manager offers; none without SPI.</summary>
+		/// <summary>
+		/// The SPI verbs the queue manager offers, with their structure versions: an SPI flow (segment
+		/// type 140, reply 156) as RemoteTagPool's reserve lays it out, for verb 1 (query): RfpINSPI (verb
+		/// id, version and length of the output), the query's in/out and in structures; the reply carries
+		/// the output structure where the input one was, with the verb table. A channel without SPI
+		/// answers MQRC_FUNCTION_NOT_SUPPORTED (2298) without a flow.
+		/// </summary>
 		public virtual RfpVerbArray[] spiQuerySpi(RemoteSession session, Pint pCompCode, Pint pReason, bool enterCall)
 		{
-			notSupported("spiQuerySpi", pCompCode, pReason);
-			return null;
+			const string fid = "spiQuerySpi(RemoteSession,Pint,Pint,boolean)";
+			if (Trace.isOn)
+			{
+				Trace.entry(this, CLASS, fid, new object[] { session, pCompCode, pReason, java.lang.Boolean.valueOf(enterCall) });
+			}
+			RfpVerbArray[] verbArrays = null;
+			RemoteTls tls = getTls();
+			RemoteHconn hconn = null;
+			try
+			{
+				if (!session.isSPISupported())
+				{
+					notSupported(fid, pCompCode, pReason);
+				}
+				else
+				{
+					hconn = session.getHconn();
+					if (enterCall && hconn != null)
+					{
+						hconn.enterCall(tls.isDispatchThread, true);
+					}
+					else
+					{
+						hconn = null;
+					}
+					bool swap = session.isSwap();
+					RfpVerbArray queryArray = RfpVerbArray.getQuerySpi(env);
+					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI request = session.allocateMQAPI(140);
+					byte[] buffer = request.getRfpBuffer();
+					int offset = request.getRfpOffset() + request.hdrSize();
+					RfpINSPI inspi = RfpINSPI.getInstance(env, session, buffer, offset);
+					offset += inspi.getStructSize();
+					RfpQUERYSPIINOUT inout = RfpQUERYSPIINOUT.getInstance(env, session, buffer, offset, queryArray.getMaxInoutVersion());
+					offset += inout.getStructSize();
+					RfpQUERYSPIIN queryIn = RfpQUERYSPIIN.getInstance(env, session, buffer, offset, queryArray.getMaxInVersion());
+					int inOffset = offset;
+					offset += queryIn.getStructSize();
+					RfpQUERYSPIOUT queryOut = RfpQUERYSPIOUT.getInstance(env, session, buffer, 0, queryArray.getMaxOutVersion());
+					queryOut.setDefaultVersion(swap);
+					// Room for the verb table after the output structure.
+					int outLength = queryOut.getStructSize() + 64 * RfpVerbArray.getRequiredBufferSize();
+					inspi.setVerbId(1, swap);
+					inspi.setOutStructVersion((int)queryOut.getVersion(swap), swap);
+					inspi.setOutStructLength(outLength, swap);
+					inout.initEyecatcher();
+					inout.setDefaultVersion(swap);
+					inout.setLength(inout.getStructSize(), swap);
+					queryIn.initEyecatcher();
+					queryIn.setDefaultVersion(swap);
+					queryIn.setLength(queryIn.getStructSize(), swap);
+					request.setTransLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + queryIn.getStructSize());
+					request.setCallLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + outLength);
+					request.setControlFlags1(48);
+					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI reply = mqiExchange(tls, session, request, 156, fid, pCompCode, pReason);
+					try
+					{
+						if (pCompCode.x == 0)
+						{
+							queryOut.setRfpBuffer(reply.getRfpBuffer());
+							queryOut.setRfpOffset(reply.getRfpOffset() + inOffset);
+							if (!queryOut.checkID())
+							{
+								JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+								if (Trace.isOn)
+								{
+									Trace.throwing(this, CLASS, fid, e);
+								}
+								throw e;
+							}
+							verbArrays = queryOut.getArray(swap);
+						}
+					}
+					finally
+					{
+						session.releaseReceivedTSH(reply);
+					}
+				}
+			}
+			catch (JmqiException e)
+			{
+				failed(e, fid, pCompCode, pReason);
+				verbArrays = null;
+			}
+			finally
+			{
+				if (hconn != null)
+				{
+					try
+					{
+						hconn.leaveCall(pReason.x);
+					}
+					catch (JmqiException e)
+					{
+						if (Trace.isOn)
+						{
+							Trace.catchBlock(this, CLASS, fid, e, 2);
+						}
+					}
+				}
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, fid, verbArrays);
+			}
+			return verbArrays;
 		}
 
 		public override void MQSUBRQ(Hconn hconn, Hobj hsub, int action, MQSRO subRqOpts, Pint pCompCode, Pint pReason)
