@@ -32,9 +32,31 @@ namespace com.ibm.mq.jms
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.jms.MQConnectionFactory", "<init>()");
-			setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+			initialiseMQConnectionFactory();
 			if (Trace.isOn)
 				Trace.exit(this, "com.ibm.mq.jms.MQConnectionFactory", "<init>()");
+		}
+
+		// The defaults every WebSphere MQ factory starts from: the provider's connection type and
+		// the admin object type of a plain connection factory (subclasses set their own after it).
+		protected internal virtual void initialiseMQConnectionFactory()
+		{
+			if (Trace.isOn)
+				Trace.entry(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()");
+			try
+			{
+				setStringProperty("XMSC_CONNECTION_TYPE_NAME", "com.ibm.msg.client.wmq");
+				setIntProperty("XMSC_CONNECTION_TYPE", 1);
+				setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()", e);
+				Trace.ffst(this, "initialiseMQConnectionFactory()", "XF001001", null, null);
+			}
+			if (Trace.isOn)
+				Trace.exit(this, "com.ibm.mq.jms.MQConnectionFactory", "initialiseMQConnectionFactory()");
 		}
 
 		// Builds the common layer's connection for this factory's settings; the subclasses wrap it.
@@ -1678,6 +1700,168 @@ namespace com.ibm.mq.jms
 			if (Trace.isOn)
 				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getWildcardFormat()", "getter", java.lang.Integer.valueOf(value));
 			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setQueueManager(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setQueueManager(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_QUEUE_MANAGER", value);
+		}
+
+		public virtual string getQueueManager()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerQueueManager(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerQueueManager(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_BROKER_QMGR", value);
+		}
+
+		public virtual string getBrokerQueueManager()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_BROKER_QMGR");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerSubQueue(string value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerSubQueue(String)", "setter", value);
+			setStringProperty("XMSC_WMQ_BROKER_SUBQ", value);
+		}
+
+		public virtual string getBrokerSubQueue()
+		{
+			string value = null;
+			try
+			{
+				value = getStringProperty("XMSC_WMQ_BROKER_SUBQ");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", "getter", value);
+			return value;
+		}
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setClientReconnectTimeout(int value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setClientReconnectTimeout(int)", "setter", java.lang.Integer.valueOf(value));
+			setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT", value);
+		}
+
+		public virtual int getClientReconnectTimeout()
+		{
+			int value = 0;
+			try
+			{
+				value = getIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", e);
+			}
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", "getter", java.lang.Integer.valueOf(value));
+			return value;
+		}
+
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProcessDuration(int value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProcessDuration(int)", "setter", java.lang.Integer.valueOf(value));
+			setIntProperty("XMSC_WMQ_PROCESS_DURATION", value);
+		}
+
+		public virtual int getProcessDuration()
+		{
+			int value = 0;
+			try
+			{
+				value = getIntProperty("XMSC_WMQ_PROCESS_DURATION");
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProcessDuration()", e);
+			}
+			return value;
+		}
+
+		// The message compression list as its admin text, e.g. "ZLIBFAST RLE"; the connection
+		// reads the same property as text or as a collection of MQCOMPRESS_* numbers.
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMsgCompList(string list)
+		{
+			if (Trace.isOn)
+				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMsgCompList(String)", "setter", list);
+			setObjectProperty("XMSC_WMQ_MSG_COMP", list);
+		}
+
+		public virtual string getMsgCompListAsString()
+		{
+			string result = null;
+			try
+			{
+				object value = getObjectProperty("XMSC_WMQ_MSG_COMP");
+				if (value is string)
+				{
+					result = (string)value;
+				}
+				else if (value is java.util.Collection)
+				{
+					java.lang.StringBuffer buffer = new java.lang.StringBuffer();
+					java.util.Iterator iterator = ((java.util.Collection)value).iterator();
+					while (iterator.hasNext())
+					{
+						object item = iterator.next();
+						int code = (item is java.lang.Integer) ? ((java.lang.Integer)item).intValue() : -1;
+						if (buffer.length() > 0)
+							buffer.append(" ");
+						buffer.append(code == 0 ? "NONE" : code == 1 ? "RLE" : code == 2 ? "ZLIBFAST" : code == 4 ? "ZLIBHIGH" : java.lang.String.valueOf(item));
+					}
+					result = buffer.toString();
+				}
+			}
+			catch (JMSException e)
+			{
+				if (Trace.isOn)
+					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMsgCompListAsString()", e);
+			}
+			return result;
 		}
 
 		[HideFromJava]

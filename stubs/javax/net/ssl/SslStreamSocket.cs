@@ -37,7 +37,6 @@ namespace javax.net.ssl
 
 		internal static string[] Defaults() => System.Array.FindAll(Supported(), n => (n.Contains("_WITH_AES_") || n.Contains("CHACHA20")) && (n.Contains("ECDHE") || n.StartsWith("TLS_AES") || n.StartsWith("TLS_RSA")));
 
-		public override string[] getSupportedCipherSuites() => Supported();
 		public override string[] getEnabledCipherSuites() => enabledSuites ?? Defaults();
 
 		public override void setEnabledCipherSuites(string[] suites)
@@ -46,14 +45,6 @@ namespace javax.net.ssl
 				if (!System.Enum.TryParse<TlsCipherSuite>(s.StartsWith("SSL_") ? "TLS_" + s.Substring(4) : s, out _)) throw new java.lang.IllegalArgumentException("Unsupported CipherSuite: " + s);
 			enabledSuites = (string[])suites.Clone();
 		}
-
-		public override string[] getSupportedProtocols() => new[] { "TLSv1", "TLSv1.1", "TLSv1.2", "TLSv1.3" };
-		public override string[] getEnabledProtocols() => (string[])enabledProtocols.Clone();
-		public override void setEnabledProtocols(string[] protocols) => enabledProtocols = (string[])protocols.Clone();
-		public override void setUseClientMode(bool mode) => clientMode = mode;
-		public override bool getUseClientMode() => clientMode;
-		public override void setNeedClientAuth(bool need) => needClientAuth = need;
-		public override bool getNeedClientAuth() => needClientAuth;
 
 		private System.Security.Authentication.SslProtocols Protocols()
 		{
@@ -195,17 +186,12 @@ namespace javax.net.ssl
 				this.failed = failed;
 			}
 
-			public string getCipherSuite() => failed ? "SSL_NULL_WITH_NULL_NULL" : s.ssl.NegotiatedCipherSuite.ToString();
-
 			public string getProtocol() => failed ? "NONE" : s.ssl.SslProtocol switch
 			{
 				System.Security.Authentication.SslProtocols.Tls12 => "TLSv1.2",
 				System.Security.Authentication.SslProtocols.Tls13 => "TLSv1.3",
 				var p => p.ToString()
 			};
-
-			public string getPeerHost() => s.host;
-			public int getPeerPort() => s.inner.getPort();
 
 			public java.security.cert.Certificate[] getPeerCertificates()
 			{
@@ -215,9 +201,6 @@ namespace javax.net.ssl
 
 			public javax.security.cert.X509Certificate[] getPeerCertificateChain() =>
 				System.Array.ConvertAll(getPeerCertificates(), c => javax.security.cert.X509Certificate.of((java.security.cert.X509Certificate)c));
-
-			public java.security.cert.Certificate[] getLocalCertificates() =>
-				s.ssl.LocalCertificate == null ? null : new java.security.cert.Certificate[] { java.security.cert.X509Certificate.of(new X509Certificate2(s.ssl.LocalCertificate)) };
 
 			public bool isValid() => valid && !failed;
 			public void invalidate() => valid = false;

@@ -363,7 +363,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 		}
 
-		public virtual string ffst(object sourceClass, string methodSignature, string probeID, HashMap data, string header)
+		public virtual string FormatFfst(object sourceClass, string methodSignature, string probeID, HashMap data, string header)
 		{
 			if (Trace.isOn)
 			{
@@ -377,7 +377,7 @@ namespace com.ibm.msg.client.wmq.factories
 				});
 			}
 			// FFST records are not sent to the logger; they are passed on to the default tracer.
-			string text = this.defaultTracer.ffst(sourceClass, methodSignature, probeID, data, header);
+			string text = this.defaultTracer.FormatFfst(sourceClass, methodSignature, probeID, data, header);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.factories.WAS6Tracer", "ffst(Object,String,String,HashMap,String)", text);
