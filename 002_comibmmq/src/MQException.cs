@@ -10,18 +10,27 @@ namespace com.ibm.mq
 	/// </summary>
 	public class MQException : java.lang.Exception
 	{
-		public const int MQCC_OK = 0;
-		public const int MQCC_WARNING = 1;
-		public const int MQCC_FAILED = 2;
-		public const int MQRC_NONE = 0;
+		// The constants callers name through this class: those CMQC holds by its names, the
+		// rest by value.
+		public const int MQCC_OK = com.ibm.mq.constants.CMQC.MQCC_OK;
+		public const int MQCC_WARNING = com.ibm.mq.constants.CMQC.MQCC_WARNING;
+		public const int MQCC_FAILED = com.ibm.mq.constants.CMQC.MQCC_FAILED;
+		public const int MQRC_NONE = com.ibm.mq.constants.CMQC.MQRC_NONE;
 		public const int MQRC_BUFFER_LENGTH_ERROR = 2005;
-		public const int MQRC_CONNECTION_BROKEN = 2009;
-		public const int MQRC_HOBJ_ERROR = 2019;
-		public const int MQRC_MD_ERROR = 2026;
+		public const int MQRC_CONNECTION_BROKEN = com.ibm.mq.constants.CMQC.MQRC_CONNECTION_BROKEN;
+		public const int MQRC_HOBJ_ERROR = com.ibm.mq.constants.CMQC.MQRC_HOBJ_ERROR;
+		public const int MQRC_MD_ERROR = com.ibm.mq.constants.CMQC.MQRC_MD_ERROR;
+		public const int MQRC_NO_MSG_AVAILABLE = com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE;
+		public const int MQRC_OBJECT_IN_USE = 2042;
+		public const int MQRC_Q_MGR_NOT_AVAILABLE = 2059;
+		public const int MQRC_SECURITY_ERROR = com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR;
 		public const int MQRC_PMO_ERROR = 2173;
-		public const int MQRC_GMO_ERROR = 2186;
+		public const int MQRC_GMO_ERROR = com.ibm.mq.constants.CMQC.MQRC_GMO_ERROR;
 		public const int MQRC_CONVERTED_STRING_TOO_BIG = 2190;
-		public const int MQPMO_SYNCPOINT = 2;
+		public const int MQRC_UNEXPECTED_ERROR = com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR;
+		public const int MQRC_CONNECTION_QUIESCING = com.ibm.mq.constants.CMQC.MQRC_CONNECTION_QUIESCING;
+		public const int MQRC_CHANNEL_NOT_AVAILABLE = 2537;
+		public const int MQPMO_SYNCPOINT = com.ibm.mq.constants.CMQC.MQPMO_SYNCPOINT;
 		public const int MQPMO_NO_SYNCPOINT = 4;
 		public const int MQCA_CREATION_DATE = 2004;
 		public const int MQCA_CREATION_TIME = 2005;
