@@ -11,7 +11,7 @@ namespace com.ibm.disthub2.impl.durable {
 /// Needed-tick stream whose ranges may point at a ReferredNtkTickRange; numCss counts the
 /// outstanding ticks across all ranges it holds.
 /// </summary>
-public class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
+public partial class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
     {
         private static DebugObject debug = new DebugObject("ReferrableNtkStream");
         private long numCss;

@@ -9,7 +9,7 @@ namespace com.ibm.disthub2.impl.durable {
 /// Tick range that may hold a reference to a ReferredNtkTickRange, which it keeps registered there
 /// while it points at it.
 /// </summary>
-public class ReferrableNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
+public partial class ReferrableNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
     {
         private static DebugObject debug = new DebugObject("ReferrableNtkTickRange");
         private ReferredNtkTickRange @ref;

@@ -12,7 +12,7 @@ namespace com.ibm.disthub2.impl.durable {
 /// Tick range that other ranges point at; it counts its referers and notifies the clean listeners
 /// when the last one leaves.
 /// </summary>
-public class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
+public partial class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
     {
         private static DebugObject debug;
         private static java.lang.Boolean present;

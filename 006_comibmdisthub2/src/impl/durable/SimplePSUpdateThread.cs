@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 namespace com.ibm.disthub2.impl.durable {
     [Implements(new string[] {"com.ibm.disthub2.impl.gd.ExpiryHandle"})]
-    public class SimplePSUpdateThread : com.ibm.disthub2.impl.durable.PSUpdateThread, com.ibm.disthub2.impl.gd.ExpiryHandle {
+    public partial class SimplePSUpdateThread : com.ibm.disthub2.impl.durable.PSUpdateThread, com.ibm.disthub2.impl.gd.ExpiryHandle {
         
         private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
         

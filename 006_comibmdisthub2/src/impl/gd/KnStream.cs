@@ -15,7 +15,7 @@ namespace com.ibm.disthub2.impl.gd
 	[Implements(new string[] {
 		"com.ibm.disthub2.spi.ServerLogConstants"
 	})]
-	public class KnStream : Object, ServerLogConstants
+	public partial class KnStream : Object, ServerLogConstants
 	{
 		public KnStream()
 		{

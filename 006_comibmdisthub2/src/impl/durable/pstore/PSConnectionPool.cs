@@ -3,7 +3,7 @@ using java.sql;
 
 namespace com.ibm.disthub2.impl.durable.pstore
 {
-    public class PSConnectionPool : com.ibm.disthub2.impl.util.ObjectPool
+    public partial class PSConnectionPool : com.ibm.disthub2.impl.util.ObjectPool
     {
         private readonly object manager = null;
 
