@@ -7,7 +7,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
     /// Application silence control body: a target id, a publisher endpoint, and a stamp range held
     /// in fields 95 to 98.
     /// </summary>
-    public sealed class AppSilence : ControlMessageBody
+    public sealed partial class AppSilence : ControlMessageBody
     {
         private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 

@@ -7,7 +7,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
     /// End-of-catch-up control body: a target id and a table of publisher endpoint ids in field 90,
     /// one long per row in column 0.
     /// </summary>
-    public sealed class EndOfCatchup : ControlMessageBody
+    public sealed partial class EndOfCatchup : ControlMessageBody
     {
         private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 
