@@ -13,7 +13,7 @@ namespace com.ibm.disthub2.impl.admin
     /// Running counters for guaranteed-delivery traffic, shared through one static instance that
     /// the static constructor creates and the static recording methods update.
     /// </summary>
-    public class GDStats : java.lang.Object, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
+    public partial class GDStats : java.lang.Object, com.ibm.disthub2.spi.ServerLogConstants, com.ibm.disthub2.spi.ClientLogConstants, com.ibm.disthub2.spi.LogConstants, com.ibm.disthub2.spi.BuildConstants
     {
         public long gdVMsgsRcvd = default(long);
         public long gdVMsgsSent = default(long);

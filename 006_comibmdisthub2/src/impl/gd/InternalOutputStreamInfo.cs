@@ -17,7 +17,7 @@ namespace com.ibm.disthub2.impl.gd
 	/// Delivery state for one outgoing stream between two cellules; the accum methods take the
 	/// instance lock and record how many tracked threads were waiting at that moment.
 	/// </summary>
-	public class InternalOutputStreamInfo : OutputStreamInfo, ServerLogConstants
+	public partial class InternalOutputStreamInfo : OutputStreamInfo, ServerLogConstants
 	{
 		private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 
@@ -85,7 +85,7 @@ namespace com.ibm.disthub2.impl.gd
 				{
 					// it is a silence
 					if (ki.startstamp != -1)
-						container.sendSilenceMsg(ki,fromCellule,toCellule,iforce != 0,mpsp);
+						container.sendSilenceMsg(ki,fromCellule,toCellule,iforce != 0,msp);
 				}
 				else
 				{
@@ -329,7 +329,7 @@ namespace com.ibm.disthub2.impl.gd
 
 			// The Nack is forwarded outside the lock, for the single tick startstamp only.
 			if ((iCuriousD != 0) && (unkfound != 0))
-				container.sendNack(startstamp,startstamp,iforce != 0,iIsCS != 0,iCuriousD != 0,fromCellule,toCellule,mpsp);
+				container.sendNack(startstamp,startstamp,iforce != 0,iIsCS != 0,iCuriousD != 0,fromCellule,toCellule,msp);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
