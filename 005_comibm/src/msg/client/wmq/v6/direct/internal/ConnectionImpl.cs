@@ -15,8 +15,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	/// <summary>
 	/// The direct (broker) connection of the v6 provider: the transport, subscriptions, flow
 	/// control and multicast of the disthub2 connection it extends, offered as a provider
-	/// connection with its own property context, sessions of this package, exceptions to the
-	/// provider exception listener, and this package's multicast support.
+	/// connection with its own property context, sessions of this package, and exceptions to the
+	/// provider exception listener.
 	/// </summary>
 	public class ConnectionImpl : com.ibm.disthub2.impl.jms.ConnectionImpl, ProviderConnection
 	{
@@ -26,7 +26,6 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		private ProviderExceptionListener providerExceptionListener;
 		// The sessions of this connection, closed with it.
 		private readonly java.util.Vector sessions = new java.util.Vector();
-		private ConnectionMulticastSupport multicast;
 		// The map message naming style the sessions take over.
 		internal bool mapNameStyle;
 
@@ -38,19 +37,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				Trace.entry(this, CLASS, "<init>(String,String,int,String,String,SessionConfig,JmsPropertyContext)", new object[] { socketType, hostname, java.lang.Integer.valueOf(port), user, "********", sessionConfig, connectionProps });
 			}
 			properties = new DHPropertyContext(connectionProps);
-			if (useMulticast)
-			{
-				multicast = new ConnectionMulticastSupport(this);
-			}
 			if (Trace.isOn)
 			{
 				Trace.exit(this, CLASS, "<init>(String,String,int,String,String,SessionConfig,JmsPropertyContext)");
 			}
 		}
 
-		internal virtual ConnectionMulticastSupport getMulticast()
+		/// <summary>
+		/// The connection's multicast setting (the "multicast" property; 0, off, when not set),
+		/// which a topic whose own setting is -1 takes over.
+		/// </summary>
+		internal virtual int getMulticast()
 		{
-			return multicast;
+			return properties.propertyExists(com.ibm.msg.client.wmq.common.CommonConstants.RTT_MULTICAST) ? properties.getIntProperty(com.ibm.msg.client.wmq.common.CommonConstants.RTT_MULTICAST) : 0;
 		}
 
 		/// <summary>Gives a queue of this package its node in the free space heap.</summary>
@@ -181,10 +180,6 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				((SessionImpl)current[i]).close(true);
 			}
 			sessions.removeAllElements();
-			if (multicast != null)
-			{
-				multicast.close();
-			}
 			base.close();
 			if (Trace.isOn)
 			{
