@@ -2066,6 +2066,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			return false;
 		}
 
+		// The .NET deserialization constructor the subclasses chain to.
+		protected SessionImpl(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		// The session holds its connection, dispatcher and consumers. Both serialization hooks
 		// throw NotSerializableException even though the class carries the Serializable marker.
 		[MethodImpl(MethodImplOptions.NoInlining)]
