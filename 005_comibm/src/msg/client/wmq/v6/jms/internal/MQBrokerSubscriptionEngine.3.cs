@@ -11,6 +11,7 @@ using javax.jms;
 using Pint = com.ibm.mq.jmqi.handles.Pint;
 using MQMsg2 = com.ibm.msg.client.wmq.v6.@base.@internal.MQMsg2;
 using MQPutMessageOptions = com.ibm.msg.client.wmq.v6.@base.@internal.MQPutMessageOptions;
+using MQQueue = com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

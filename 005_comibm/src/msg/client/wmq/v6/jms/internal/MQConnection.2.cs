@@ -17,6 +17,7 @@ using java.security;
 using java.util;
 using javax.jms;
 using javax.net.ssl;
+using MQRRSQueueManager = com.ibm.msg.client.wmq.v6.@base.@internal.MQRRSQueueManager;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

@@ -10,6 +10,7 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.wmq.factories;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
+using MQQueue = com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

@@ -14,6 +14,8 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 using javax.jms;
+using MQSESSION = com.ibm.msg.client.wmq.v6.@base.@internal.MQSESSION;
+using MQMsg2 = com.ibm.msg.client.wmq.v6.@base.@internal.MQMsg2;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

@@ -6,7 +6,6 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     using Trace = com.ibm.msg.client.commonservices.trace.Trace;
     using JMSException = javax.jms.JMSException;
-    using ConfigEnvironment = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment;
 
     #endregion Imports
 

@@ -269,7 +269,7 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                         if (this.qm.isConnected()) {
                             try {
                                 this.qm.backout();
-                            } catch (System.Exception backoutFailure) {
+                            } catch (global::System.Exception backoutFailure) {
                                // MapException returns null for anything other than a
                                // NullPointerException. Those exceptions are rethrown unchanged,
                                // and only a NullPointerException from backout becomes MQJMS1021.

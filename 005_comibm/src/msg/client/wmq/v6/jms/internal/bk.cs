@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using IKVM.Attributes;
 using java.lang;
 using javax.jms;
+using IllegalStateException = java.lang.IllegalStateException;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
