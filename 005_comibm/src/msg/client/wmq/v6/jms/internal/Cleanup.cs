@@ -78,7 +78,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		private object runLock;
 
-		private bool statusFlag;
+		private bool aki;
 
 		private long cleanupInterval;
 

@@ -11,6 +11,7 @@ using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.provider;
+using CMQC = com.ibm.mq.constants.CMQC;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

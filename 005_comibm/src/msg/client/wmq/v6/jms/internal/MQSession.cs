@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     private object brokerResponseLock;
 
-    internal static bool assertionsDisabled;
+    internal static bool aou;
 
     /// <summary>
     /// Every message is built with the shared jmsStrings resources; if that static field is still
