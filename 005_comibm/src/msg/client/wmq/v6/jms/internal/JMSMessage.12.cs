@@ -113,6 +113,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			ikvm.@internal.Serialization.writeObject(this, info);
 		}
 
+		// The .NET deserialization constructor the message classes chain to.
+		[HideFromJava]
+		protected JMSMessage(SerializationInfo info, StreamingContext context)
+		{
+			ikvm.@internal.Serialization.readObject(this, info);
+		}
+
 		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			GetObjectData(info, context);
