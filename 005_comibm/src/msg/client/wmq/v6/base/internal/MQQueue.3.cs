@@ -45,6 +45,16 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			get(message, new MQGetMessageOptions());
 		}
 
+		/// <summary>The get with a receive buffer of maxMsgSize bytes (grown as get grows it unless truncation is accepted).</summary>
+		public virtual void get(MQMessage message, MQGetMessageOptions getMessageOptions, int maxMsgSize)
+		{
+			lock (this)
+			{
+				baseJavaGetBuffer = java.nio.ByteBuffer.wrap(new byte[maxMsgSize]);
+				get(message, getMessageOptions);
+			}
+		}
+
 		public virtual void put(MQMessage message)
 		{
 			put(message, new MQPutMessageOptions());

@@ -92,6 +92,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				fields.put(name, value);
 		}
 
+		// A number field (options, counts) as its decimal text.
+		public virtual void set(string name, int value)
+		{
+			set(name, java.lang.Integer.toString(value));
+		}
+
 		public virtual void unset(string name)
 		{
 			fields.remove(name);

@@ -56,17 +56,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		/// <summary>After a put: the header fields the queue manager set go back to the JMS message.</summary>
-		public virtual void setHeaderFromMQMD(JMSMessage message)
+		public virtual void setHeaderFromMQMD(com.ibm.msg.client.provider.ProviderMessage providerMessage)
 		{
+			JMSMessage message = (JMSMessage)providerMessage;
 			if (Trace.isOn)
 			{
-				Trace.entry(this, CLASS, "setHeaderFromMQMD(JMSMessage)", new object[] { message });
+				Trace.entry(this, CLASS, "setHeaderFromMQMD(ProviderMessage)", new object[] { providerMessage });
 			}
 			message._setJMSMessageIDAsBytes(getMessageId());
 			message.setJMSTimestamp(getPutTimeMillis());
 			if (Trace.isOn)
 			{
-				Trace.exit(this, CLASS, "setHeaderFromMQMD(JMSMessage)");
+				Trace.exit(this, CLASS, "setHeaderFromMQMD(ProviderMessage)");
 			}
 		}
 

@@ -552,6 +552,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       internal BrokerResponseLock()
       {
       }
+
+      // The form the converted callers use, with the unused synthetic argument (null).
+      internal BrokerResponseLock(object unused) : this()
+      {
+      }
     }
 
     internal sealed class TransactionLock : java.lang.Object
@@ -559,6 +564,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       [MethodImpl(MethodImplOptions.NoInlining)]
       [LineNumberTable((ushort) 5881)]
       internal TransactionLock()
+      {
+      }
+
+      // The form the converted callers use, with the unused synthetic argument (null).
+      internal TransactionLock(object unused) : this()
       {
       }
     }

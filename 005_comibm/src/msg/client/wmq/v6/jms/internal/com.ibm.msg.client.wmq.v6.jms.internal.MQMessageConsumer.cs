@@ -277,7 +277,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     // returned.
                     try
                     {
-                        if (format.StartsWith("MQH", System.StringComparison.Ordinal))
+                        if (format.StartsWith("MQH", global::System.StringComparison.Ordinal))
                         {
                             message.writeTo(output, characterSet, true);
                         }
