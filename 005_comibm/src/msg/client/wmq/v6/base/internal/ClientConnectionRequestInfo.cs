@@ -1,6 +1,7 @@
 using System;
 using IKVM.Attributes;
 using IKVM.Runtime;
+using MQEnvironment = com.ibm.mq.MQEnvironment;
 
 namespace com.ibm.msg.client.wmq.v6.@base.@internal
 {
