@@ -18,7 +18,6 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	using StringBuffer = java.lang.StringBuffer;
 	using Integer = java.lang.Integer;
 	using StringIndexOutOfBoundsException = java.lang.StringIndexOutOfBoundsException;
-	using MQC = com.ibm.mq.constants.MQC;
 
 	/// <summary>
 	/// <p>The MQMessage class extends the MQMD by adding data buffer and read/write
