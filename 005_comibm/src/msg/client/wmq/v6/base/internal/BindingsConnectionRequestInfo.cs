@@ -79,29 +79,29 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Bindings settings have no variable portion, so only fixedEquals and fixedHashCode
 			// decide whether two instances may share a pooled connection.
 			this.hasVariablePortion = false;
-			this.connectOptions = global::com.ibm.mq.MQEnvironment.getIntegerProperty("connectOptions", a);
-			this.multiThread = global::com.ibm.mq.MQEnvironment.getStringProperty("Thread access", a);
-			this.group = global::com.ibm.mq.MQEnvironment.getObjectProperty("Group", a);
-			this.threadAffinity = global::com.ibm.mq.MQEnvironment.getObjectProperty("Thread affinity", a);
-			this.userName = global::com.ibm.mq.MQEnvironment.getStringProperty("userID", a);
+			this.connectOptions = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getIntegerProperty("connectOptions", a);
+			this.multiThread = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getStringProperty("Thread access", a);
+			this.group = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("Group", a);
+			this.threadAffinity = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("Thread affinity", a);
+			this.userName = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getStringProperty("userID", a);
 			// An absent userID becomes an empty string, so fixedEquals can call Equals on userName
 			// without a null check. For example, two maps that both lack userID give settings that
 			// match on user.
 			this.userName = this.userName != null ? this.userName : "";
-			this.password = global::com.ibm.mq.MQEnvironment.getStringProperty("password", a);
+			this.password = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getStringProperty("password", a);
 			// The same defaulting applies to the password, for the same reason: fixedEquals calls
 			// password.Equals directly.
 			this.password = this.password != null ? this.password : "";
-			this.spi = global::com.ibm.mq.MQEnvironment.getStringProperty("SPI", a);
-			this.inheritTx = global::com.ibm.mq.MQEnvironment.getObjectProperty("SPI_INHERIT_TX", a);
-			this.asyncCmt = global::com.ibm.mq.MQEnvironment.getObjectProperty("SPI_ASYNC_CMIT", a);
+			this.spi = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getStringProperty("SPI", a);
+			this.inheritTx = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("SPI_INHERIT_TX", a);
+			this.asyncCmt = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("SPI_ASYNC_CMIT", a);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("inheritTx = ").append(this.inheritTx).toString(), (object) null);
 				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("asyncCmt = ").append(this.asyncCmt).toString(), (object) null);
 			}
-			this.authenticateBindings = global::com.ibm.mq.MQEnvironment.getObjectProperty("Bindings Authentication", a);
-			this.connTag = (byte[]) global::com.ibm.mq.MQEnvironment.getObjectProperty("ConnTag Property", a);
+			this.authenticateBindings = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("Bindings Authentication", a);
+			this.connTag = (byte[]) global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("ConnTag Property", a);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)");
 		}

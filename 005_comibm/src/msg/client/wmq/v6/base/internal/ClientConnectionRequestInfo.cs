@@ -1,7 +1,6 @@
 using System;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using MQEnvironment = com.ibm.mq.MQEnvironment;
 
 namespace com.ibm.msg.client.wmq.v6.@base.@internal
 {

@@ -6,7 +6,6 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	using IKVM.Attributes;
 	using IKVM.Runtime;
 	using MQConstants = com.ibm.mq.constants.MQConstants;
-	using MQEnvironment = com.ibm.mq.MQEnvironment;
 	
 	/// <summary>
 	/// An instance is either an original, built from a managed connection, or a copy, built by the
