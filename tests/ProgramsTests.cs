@@ -73,11 +73,11 @@ public class ProgramsTests
 	}
 
 	[Fact]
-	public void DistHubJavaLevel_PrintsReleaseAndBuildType()
+	public void MQJMSLevel_ReportsComponentVersions()
 	{
-		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.DistHubJavaLevel", "-r", "-b");
+		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.jms.MQJMSLevel");
 		Assert.Equal(0, code);
-		Assert.Contains("DistHub Release: ", output);
-		Assert.Contains("DistHub Build Type: ", output);
+		Assert.Matches(@"Name: +\S", output);
+		Assert.Matches(@"Version: +\d+\.\d+", output);
 	}
 }
