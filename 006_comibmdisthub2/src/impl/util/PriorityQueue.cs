@@ -18,7 +18,7 @@ namespace com.ibm.disthub2.impl.util
 				value = c;
 			}
 
-			public override string ToString()
+			public override string toString()
 			{
 				return new java.lang.StringBuffer().append("<").append(priority).append(", ").append(value).append(">").toString();
 			}

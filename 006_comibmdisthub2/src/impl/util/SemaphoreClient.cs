@@ -581,6 +581,26 @@ namespace com.ibm.disthub2.impl.util
               // before this call or the copier could see them unset.
               this.start();
             }
+
+            // Copies the source to the target until the source ends, then wakes drain().
+            public override void run()
+            {
+                byte[] buffer = new byte[4096];
+                try
+                {
+                    int n;
+                    while ((n = this.@in.read(buffer)) > 0)
+                        this.@out.write(buffer, 0, n);
+                }
+                catch (global::java.io.IOException)
+                {
+                }
+                lock (this)
+                {
+                    this.done = true;
+                    java.lang.Object.instancehelper_notifyAll(this);
+                }
+            }
             
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             [LineNumberTable(new byte[]
