@@ -353,6 +353,19 @@ namespace com.ibm.msg.client.wmq.@internal
 			return message;
 		}
 
+		/// <summary>A fresh descriptor for the next get, so no field of the last message is used to match it.</summary>
+		protected internal virtual void resetMQMD()
+		{
+			mqmd = env.newMQMD();
+		}
+
+		/// <summary>True when the queue manager of the owner's handle runs on z/OS (MQPL_ZOS).</summary>
+		[global::IKVM.Attributes.Throws(new string[] { "com.ibm.mq.jmqi.JmqiException" })]
+		protected internal virtual bool qmIsZOS()
+		{
+			return hconn.getPlatform() == 1;
+		}
+
 		internal virtual ProviderMessage receive(long timeout)
 		{
 			return receiveInternal(timeout);

@@ -767,14 +767,14 @@ namespace com.ibm.msg.client.wmq.@internal
 				bool flag = (options & 131072) == 131072;
 				if (flag)
 				{
-					operation = WMQConsumerOwner.Operation.SYNC_PUT;
+					operation = WMQConsumerOwner.Operation.SYNCPUT;
 				}
 				else
 				{
 					bool flag2 = (options & 65536) == 65536;
 					if (flag2)
 					{
-						operation = WMQConsumerOwner.Operation.ASYNC_PUT;
+						operation = WMQConsumerOwner.Operation.ASYNCPUT;
 					}
 					else
 					{
@@ -787,11 +787,11 @@ namespace com.ibm.msg.client.wmq.@internal
 							bool flag4 = this.defaultPutResponseType == 1;
 							if (flag4)
 							{
-								operation = WMQConsumerOwner.Operation.SYNC_PUT;
+								operation = WMQConsumerOwner.Operation.SYNCPUT;
 							}
 							else
 							{
-								operation = WMQConsumerOwner.Operation.ASYNC_PUT;
+								operation = WMQConsumerOwner.Operation.ASYNCPUT;
 							}
 						}
 					}
@@ -800,7 +800,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				isOn = Trace.isOn;
 				if (isOn)
 				{
-					Trace.data(this, "informSession()", (operation == WMQConsumerOwner.Operation.SYNC_PUT) ? "Heuristic says last put was sync" : "Heuristic says last put was Async", null);
+					Trace.data(this, "informSession()", (operation == WMQConsumerOwner.Operation.SYNCPUT) ? "Heuristic says last put was sync" : "Heuristic says last put was Async", null);
 				}
 				isOn = Trace.isOn;
 				if (isOn)
