@@ -218,9 +218,6 @@ namespace com.ibm.msg.client.wmq.factories
 			return (javax.jms.JMSException)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0004", inserts);
 		}
 
-		/// <summary>Source identifier the class set-up traces.</summary>
-		public const string sccsid1 = "@(#) com.ibm.msg.client.wmq.factories/src/com/ibm/msg/client/wmq/factories/WMQConnectionFactory.java";
-
 		// Class set-up hook that the XA factory calls first; the static constructor does the work.
 		public static void ClassInit()
 		{
