@@ -648,7 +648,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					else if (buffer != null && bufferLength > 0)
 					{
 						dataLength = bufferLength;
-						if (buffer.hasArray() && buffer.arrayOffset() == 0 && buffer.position() == 0)
+						if (buffer.hasArray() && buffer.position() == 0)
 						{
 							single = buffer.array();
 						}
