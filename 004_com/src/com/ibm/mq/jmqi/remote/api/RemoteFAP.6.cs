@@ -614,7 +614,6 @@ namespace com.ibm.mq.jmqi.remote.api
 			{
 				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
 				session = remoteHconn.getSession();
-				handleUndefinedCcsid(md);
 				remoteHconn.enterCall(tls.isDispatchThread, false);
 				try
 				{
@@ -661,23 +660,15 @@ namespace com.ibm.mq.jmqi.remote.api
 						}
 					}
 
-					byte[] mphBytes = null;
-					if (triplets != null && triplets.Length > 0)
-					{
-						RfpMPH sizing = new RfpMPH(env, null, 0);
-						sizing.setTriplets(triplets);
-						int mphLength = sizing.getMPHLength(4, swap, cp, jmqiTls);
-						mphBytes = new byte[mphLength];
-						RfpMPH mph = new RfpMPH(env, mphBytes, 0);
-						mph.setTriplets(triplets);
-						mph.writeToBuffer(4, swap, cp, jmqiTls);
-					}
 					Int32Codec.writeI32(dataLength, rfpBuffer, offset, swap);
 					offset += 4;
-					if (mphBytes != null)
+					if (triplets != null && triplets.Length > 0)
 					{
-						System.Array.Copy(mphBytes, 0, rfpBuffer, offset, mphBytes.Length);
-						offset += mphBytes.Length;
+						// The properties (RfpMPH: eyecatcher, version, length, the triplets) follow the
+						// data length, written where they go.
+						RfpMPH mph = new RfpMPH(env, rfpBuffer, offset);
+						mph.setTriplets(triplets);
+						offset = mph.writeToBuffer(4, swap, cp, jmqiTls);
 					}
 					completeRequest(request, offset, dataLength);
 					if (multi != null)
