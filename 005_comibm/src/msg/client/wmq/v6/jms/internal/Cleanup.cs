@@ -4,11 +4,8 @@ using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms.admin;
 using com.ibm.msg.client.jms.@internal;
 using com.ibm.msg.client.provider;
-using com.ibm.msg.client.wmq.common.headers;
 using com.ibm.msg.client.wmq.common.@internal;
-using com.ibm.msg.client.wmq.compatibility;
 using com.ibm.msg.client.wmq.factories;
-using com.ibm.msg.client.wmq.v6.common.@internal;
 using ikvm.runtime;
 using java.io;
 using java.lang;
@@ -81,7 +78,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		private object runLock;
 
-		private bool statusFlag;
+		private bool aki;
 
 		private long cleanupInterval;
 

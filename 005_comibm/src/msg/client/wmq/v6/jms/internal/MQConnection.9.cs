@@ -4,13 +4,13 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using com.ibm.msg.client.provider;
 
-using com.ibm.msg.client.wmq.common.binding;
 using com.ibm.mq;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.wmq.factories;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
+using MQQueue = com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

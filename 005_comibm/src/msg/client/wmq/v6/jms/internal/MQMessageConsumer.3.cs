@@ -6,16 +6,16 @@ using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.admin;
-using com.ibm.msg.client.jms.message;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq.common.@internal;
-using com.ibm.msg.client.wmq.v6.common.messages.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.mq;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 using javax.jms;
+using MQSESSION = com.ibm.msg.client.wmq.v6.@base.@internal.MQSESSION;
+using MQMsg2 = com.ibm.msg.client.wmq.v6.@base.@internal.MQMsg2;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
