@@ -17,12 +17,18 @@ namespace com.ibm.mq.constants
 		/// </summary>
 		public static string decodeOptions(int options, string pattern)
 		{
+			return decodeOptions(typeof(CMQC), options, pattern);
+		}
+
+		/// <summary>The same, among the constants that the given class declares or inherits.</summary>
+		public static string decodeOptions(Type holder, int options, string pattern)
+		{
 			Regex regex = new Regex("^(?:" + pattern + ")$");
 			System.Text.StringBuilder names = new System.Text.StringBuilder();
 			string zeroName = null;
-			foreach (FieldInfo field in typeof(CMQC).GetFields(BindingFlags.Public | BindingFlags.Static))
+			foreach (FieldInfo field in holder.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy))
 			{
-				if (!field.IsLiteral || field.FieldType != typeof(int) || !regex.IsMatch(field.Name) || field.Name.Contains("_VERSION_"))
+				if (!field.IsLiteral || field.FieldType != typeof(int) || !regex.IsMatch(field.Name) || field.Name.Contains("_VERSION_") || field.Name.EndsWith("_VERSION"))
 				{
 					continue;
 				}

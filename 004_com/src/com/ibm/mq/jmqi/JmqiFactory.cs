@@ -24,17 +24,17 @@ namespace com.ibm.mq.jmqi
 
 		public static com.ibm.mq.jmqi.JmqiEnvironment getInstance(com.ibm.mq.jmqi.JmqiThreadPoolFactory threadPoolFactory, com.ibm.mq.jmqi.JmqiPropertyHandler propertyHandler)
 		{
-			System.Text.StringBuilder key = new System.Text.StringBuilder();
+			global::System.Text.StringBuilder key = new global::System.Text.StringBuilder();
 			key = key.Append(java.lang.Object.instancehelper_getClass(threadPoolFactory).getName());
 			key = key.Append(':');
 			key = key.Append(java.lang.Object.instancehelper_getClass(propertyHandler).getName());
 			
-			System.String keyStr = key.ToString();
+			global::System.String keyStr = key.ToString();
 			
 			com.ibm.mq.jmqi.system.JmqiSystemEnvironment mqi = (com.ibm.mq.jmqi.system.JmqiSystemEnvironment) mqiCache.get(keyStr);
 			if (mqi == null)
 			{
-				System.Threading.Monitor.Enter(mqiCache);
+				global::System.Threading.Monitor.Enter(mqiCache);
 				try
 				{
 					// Double pattern
@@ -47,7 +47,7 @@ namespace com.ibm.mq.jmqi
 				}
 				finally
 				{
-					System.Threading.Monitor.Exit(mqiCache);
+					global::System.Threading.Monitor.Exit(mqiCache);
 				}
 			}
 			

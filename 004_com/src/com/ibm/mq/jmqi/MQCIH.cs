@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 using com.ibm.mq.jmqi.system;
 
 namespace com.ibm.mq.jmqi

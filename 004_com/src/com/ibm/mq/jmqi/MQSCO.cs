@@ -36,6 +36,22 @@ namespace com.ibm.mq.jmqi
 			return 8 + SIZEOF_KEY_REPOSITORY + SIZEOF_CRYPTO_HARDWARE + 8;
 		}
 
+		// The layout written here has no fields past version 1's: each later version has the same size.
+		public static int getSizeV2(JmqiEnvironment env, int ptrSize)
+		{
+			return getSizeV1();
+		}
+
+		public static int getSizeV3(JmqiEnvironment env, int ptrSize)
+		{
+			return getSizeV1();
+		}
+
+		public static int getSizeV4(JmqiEnvironment env, int ptrSize)
+		{
+			return getSizeV1();
+		}
+
 		public override int getVersion()
 		{
 			return version;

@@ -10,6 +10,10 @@ namespace com.ibm.mq.ese.core
 	/// </summary>
 	public class AMSExceptionDetails : java.lang.Object
 	{
+		public static void EnsureInitialized()
+		{
+		}
+
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82, 5724-Z94 (c) Copyright IBM Corp. 2012 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
 		

@@ -10,6 +10,10 @@ namespace com.ibm.mq.ese.intercept
 	/// </summary>
 	public sealed class MQPutContext
 	{
+		public static void InitializeStatics()
+		{
+		}
+
 		internal const string copyright_notice = "Licensed Materials - Property of Example Corp. All Rights Reserved.";
 		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=" + "com.ibm.mq.ese/src/" + "com/ibm/mq/ese/intercept/MQPutContext.java";
 

@@ -5,6 +5,7 @@ using java.util;
 using com.ibm.mq.ese.core;
 using com.ibm.mq.ese.nls;
 using com.ibm.msg.client.commonservices.trace;
+using Trace = com.ibm.msg.client.commonservices.trace.Trace;
 namespace com.ibm.mq.ese.prot
 {
 	/// <summary>

@@ -29,6 +29,12 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 		}
 
+		/// <summary>The names of the options set in an option word, among this structure's own constants whose names start with the prefix.</summary>
+		protected internal string decodeOptions(int options, string prefix)
+		{
+			return com.ibm.mq.constants.MQConstants.decodeOptions(GetType(), options, prefix + ".*");
+		}
+
 		public abstract int getRequiredBufferSize(int ptrSize, JmqiCodepage cp);
 
 		public abstract int writeToBuffer(byte[] buffer, int offset, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls);

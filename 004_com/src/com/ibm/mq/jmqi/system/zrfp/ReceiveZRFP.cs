@@ -347,7 +347,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 				// occurrence.
 				if (tripletsIndex >= triplets.Length)
 				{
-					System.Array.Resize(ref triplets, triplets.Length + foldersSupportedOnRead_Size);
+					global::System.Array.Resize(ref triplets, triplets.Length + foldersSupportedOnRead_Size);
 				}
 				// Store the finished triplet and advance the index; only the first tripletsIndex
 				// slots are valid and getTriplets trims to them.

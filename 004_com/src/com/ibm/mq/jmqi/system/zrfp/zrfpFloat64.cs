@@ -2,6 +2,7 @@ using com.ibm.msg.client.commonservices.trace;
 using java.lang;
 using System;
 using String = System.String;
+using Object = System.Object;
 
 namespace com.ibm.mq.jmqi.system.zrfp
 {
@@ -151,7 +152,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
             // Padding depends only on the fixed header and the name length. For example, with a
             // 5-byte name the end offset is index + 24 + padding.
-            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int propertyLen = this.FIXED_LENGTH + nameLength;
             int paddingLen = dc.getPaddingLength(propertyLen);
 
             i += paddingLen;
@@ -241,7 +242,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
             Array.Copy(strBytes, 0, outBuf, i, nameLength);
             i += nameLength;
 
-            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int propertyLen = this.FIXED_LENGTH + nameLength;
             int paddingLen = dc.getPaddingLength(propertyLen);
 
             // Padding bytes are zeroed so that no stale buffer contents are sent.

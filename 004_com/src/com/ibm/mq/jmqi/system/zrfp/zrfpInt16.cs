@@ -3,6 +3,7 @@ using com.ibm.mq.jmqi.@internal;
 using java.lang;
 using System;
 using String = System.String;
+using Object = System.Object;
 
 namespace com.ibm.mq.jmqi.system.zrfp
 {
@@ -135,7 +136,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
             // Padding depends only on the fixed header and the name length. For example, with a
             // 5-byte name the name ends at index + 18, then padding follows.
-            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int propertyLen = this.FIXED_LENGTH + nameLength;
             int paddingLen = dc.getPaddingLength(propertyLen);
 
             i += paddingLen;
@@ -220,7 +221,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
             Array.Copy(strBytes, 0, outBuf, i, nameLength);
             i += nameLength;
 
-            int propertyLen = zrfPROP.FIXED_LENGTH + nameLength;
+            int propertyLen = this.FIXED_LENGTH + nameLength;
             int paddingLen = dc.getPaddingLength(propertyLen);
 
             // Padding bytes are zeroed so that no stale buffer contents are sent.

@@ -13,6 +13,10 @@ namespace com.ibm.mq.jmqi.system.zrfp
 	/// </summary>
 	internal sealed class zrfpUnknown : zrfPROP
 	{
+		public static void Placeholder()
+		{
+		}
+
 
 		/// <summary>
 		/// Class copyright

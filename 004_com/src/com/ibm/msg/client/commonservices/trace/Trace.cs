@@ -702,9 +702,9 @@ namespace com.ibm.msg.client.commonservices.trace
 		/// holds the report's named values; the exception class, when given, names the kind of
 		/// failure in the report header.
 		/// </summary>
-		public static void ffst(object parentClass, string methodSignature, string probeId, java.util.HashMap data, java.lang.Class exceptionClass)
+		public static void ffst(object parentClass, string methodSignature, string probeId, java.util.Map data, java.lang.Class exceptionClass)
 		{
-			writeFfst(parentClass, methodSignature, probeId, data, (exceptionClass == null) ? null : exceptionClass.getName());
+			writeFfst(parentClass, methodSignature, probeId, (data == null) ? null : (data as java.util.HashMap ?? new java.util.HashMap(data)), (exceptionClass == null) ? null : exceptionClass.getName());
 		}
 
 		/// <summary>Reports a failed assertion as a first-failure report; the inserts go in as numbered values.</summary>
