@@ -12,6 +12,14 @@ namespace com.ibm.mq.ese.core
 	{
 		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/core/IncorrectHeaderException.java";
 
+		private int reason;
+
+		/// <summary>The MQ reason code that the failed call reports.</summary>
+		public virtual void setReason(int reason)
+		{
+			this.reason = reason;
+		}
+
 		public IncorrectHeaderException(string messageid) : base(messageid)
 		{
 		}

@@ -47,5 +47,6 @@ namespace com.ibm.mq.ese.core
 		java.security.cert.X509Certificate[] getCertificates(java.util.List l, bool b);
 
 		string getProvider();
+		string toString();
 	}
 }

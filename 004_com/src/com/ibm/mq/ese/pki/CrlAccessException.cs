@@ -16,11 +16,11 @@ namespace com.ibm.mq.ese.pki
 		{
 		}
 
-		public CrlAccessException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
+		public CrlAccessException(string messageid, java.util.Map inserts) : base(messageid, (java.util.HashMap) inserts)
 		{
 		}
 
-		public CrlAccessException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
+		public CrlAccessException(string messageid, java.util.Map inserts, Exception cause) : base(messageid, (java.util.HashMap) inserts, cause)
 		{
 		}
 
