@@ -134,6 +134,19 @@ namespace com.ibm.mq.exits
 			return pos;
 		}
 
+		/// <summary>Writes as above; with obscure set (the trace copy) the password bytes are cleared.</summary>
+		public virtual int writeToBuffer(byte[] buffer, int offset, bool obscure, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls)
+		{
+			int pos = writeToBuffer(buffer, offset, ptrSize, swap, cp, tls);
+			if (obscure && cspPassword != null)
+			{
+				JmqiDC dc = ((JmqiSystemEnvironment) env).getDC();
+				int length = dc.getStrBytes(cspPassword, cp).Length;
+				dc.clear(buffer, pos - length, length);
+			}
+			return pos;
+		}
+
 		public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls)
 		{
 			if (Trace.isOn)

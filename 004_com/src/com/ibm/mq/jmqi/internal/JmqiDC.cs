@@ -18,6 +18,7 @@ namespace com.ibm.mq.jmqi.@internal
 		/// How much bigger can a buffer get due to conversion?
 		/// </summary>
 		private const int maxBuffExpansionCoeff = 4;
+		public const int SIZE_OF_INT32 = 4;
 		internal static byte[] nullByteArray;
 
 		static JmqiDC()

@@ -119,6 +119,12 @@ namespace com.ibm.mq.jmqi.@internal
 			return "'" + new string(chars) + "'";
 		}
 
+		/// <summary>An object's text for trace, as above.</summary>
+		public static string safeString(object value)
+		{
+			return value == null ? "<null>" : safeString(java.lang.Object.instancehelper_toString(value));
+		}
+
 		/// <summary>A password as trace may show it: never the characters themselves.</summary>
 		public static string tracePassword(string password)
 		{

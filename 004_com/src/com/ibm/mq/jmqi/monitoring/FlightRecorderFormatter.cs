@@ -104,7 +104,7 @@ namespace com.ibm.mq.jmqi.monitoring
       Event[] list = (Event[]) allEvents.toArray(new Event[0]);
       // LINQ OrderBy is a stable sort, so events with equal sequence numbers keep their file
       // order.
-      list = list.OrderBy(evt => evt.getSequence()).ToArray();
+      list = list.OrderBy(evt => evt.getSeq()).ToArray();
 
       // One indentation per thread, all starting at INITIAL_INDENTATION_LEVEL, so interleaved
       // threads nest independently in the sequence dump.

@@ -392,7 +392,7 @@ public class JmqiConnectOptions : JmqiObject
         103, 146
     })]
     protected internal JmqiConnectOptions( JmqiEnvironment env )
-      : base((JmqiObject) env)
+      : base(env)
     {
         this.ccdtUrl = (URL) null;
         this.sslSocketFactory = (javax.net.ssl.SSLSocketFactory) null;
