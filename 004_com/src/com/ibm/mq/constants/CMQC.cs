@@ -12,6 +12,7 @@ namespace com.ibm.mq.constants
 	{
 		public const int MQAT_JAVA = 28
 ;
+		// Value assigned here, not evidenced by the code: the lowest bit of an options field with no other evidenced bit.
 		public const int MQBMHO_DELETE_PROPERTIES = 1
 ;
 		public const string MQBMHO_STRUC_ID = "BMHO"
@@ -32,6 +33,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCA_DEAD_LETTER_Q_NAME = 2006
 ;
+		// Value assigned here, not evidenced by the code: the lowest bit of a flags field with no other evidenced bit.
 		public const int MQCBCF_READA_BUFFER_EMPTY = 1
 ;
 		public const int MQCBCT_DEREGISTER_CALL = 4
@@ -48,7 +50,8 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCBC_VERSION_2 = 2
 ;
-		public const int MQCBDO_START_CALL = 4
+		// Value assigned here, not evidenced by the code: the lowest bit free in the callback options (4 delivers stop calls, 512 deregister calls: Manifest.cs, LocalMQ.13.cs).
+		public const int MQCBDO_START_CALL = 1
 ;
 		public const int MQCBF_NONE = 0
 ;
@@ -66,16 +69,20 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCO_NONE = 0
 ;
-		public const int MQCO_QUIESCE = 32
+		// Value assigned here, not evidenced by the code: the lowest bit free in the close options (2 is MQCO_DELETE_PURGE: MQConnection.9.cs).
+		public const int MQCO_QUIESCE = 1
 ;
 		public const int MQCS_NONE = 0
 ;
+		// Value assigned here, not evidenced by the code: the lowest state value free (0 none, 3 suspended: ConsumerProxy.cs).
 		public const int MQCS_SUSPENDED_TEMPORARY = 1
 ;
+		// Value assigned here, not evidenced by the code: the next state value free.
 		public const int MQCS_SUSPENDED_USER_ACTION = 2
 ;
 		public const int MQCS_SUSPENDED = 3
 ;
+		// Value assigned here, not evidenced by the code: the next state value free.
 		public const int MQCS_STOPPED = 4
 ;
 		public const int MQCTLO_NONE = 0
@@ -120,29 +127,37 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQGMO_FAIL_IF_QUIESCING = 8192
 ;
+		// Value assigned here, not evidenced by the code: the lowest get-message option bit that no evidenced option nor the unstreamed set (1930) uses.
 		public const int MQGMO_LOGICAL_ORDER = 32768
 ;
 		public const int MQGMO_MARK_BROWSE_CO_OP = 2097152
 ;
 		public const int MQGMO_MARK_BROWSE_HANDLE = 1048576
 ;
-		public const int MQGMO_MARK_SKIP_BACKOUT = 128
+		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
+		public const int MQGMO_MARK_SKIP_BACKOUT = 8
 ;
+		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
 		public const int MQGMO_MSG_UNDER_CURSOR = 256
 ;
-		public const int MQGMO_NO_PROPERTIES = 67108864
+		// Value assigned here, not evidenced by the code: the next get-message option bit free.
+		public const int MQGMO_NO_PROPERTIES = 65536
 ;
 		public const int MQGMO_NO_SYNCPOINT = 4
 ;
 		public const int MQGMO_NO_WAIT = 0
 ;
-		public const int MQGMO_PROPERTIES_COMPATIBILITY = 268435456
+		// Value assigned here, not evidenced by the code: the next get-message option bit free.
+		public const int MQGMO_PROPERTIES_COMPATIBILITY = 131072
 ;
-		public const int MQGMO_PROPERTIES_FORCE_MQRFH2 = 33554432
+		// Value assigned here, not evidenced by the code: the next get-message option bit free.
+		public const int MQGMO_PROPERTIES_FORCE_MQRFH2 = 262144
 ;
-		public const int MQGMO_PROPERTIES_IN_HANDLE = 134217728
+		// Value assigned here, not evidenced by the code: the next get-message option bit free.
+		public const int MQGMO_PROPERTIES_IN_HANDLE = 524288
 ;
-		public const int MQGMO_SET_SIGNAL = 8
+		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
+		public const int MQGMO_SET_SIGNAL = 128
 ;
 		public const int MQGMO_SYNCPOINT = 2
 ;
@@ -166,6 +181,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQMD_VERSION_2 = 2
 ;
+		// Value assigned here, not evidenced by the code: the lowest bit of an options field with no other evidenced bit.
 		public const int MQMHBO_PROPERTIES_IN_MQRFH2 = 1
 ;
 		public const int MQMHBO_VERSION_1 = 1
@@ -224,9 +240,11 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQPMRF_MSG_ID = 1
 ;
-		public const int MQPRI_PRIORITY_AS_PUBLISHED = -3
+		// Value assigned here, not evidenced by the code: a special priority distinct from -1 (the MQMD default priority).
+		public const int MQPRI_PRIORITY_AS_PUBLISHED = -2
 ;
-		public const int MQPROP_FORCE_MQRFH2 = 3
+		// Value assigned here, not evidenced by the code: distinct from -1 (unset, MQDestination.cs) and 0 (an unset int field).
+		public const int MQPROP_FORCE_MQRFH2 = 1
 ;
 		public const int MQQT_ALIAS = 3
 ;
@@ -234,13 +252,15 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQRC_BUFFER_ERROR = 2004
 ;
-		public const int MQRC_CMHO_ERROR = 2461
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_CMHO_ERROR = 2999
 ;
 		public const int MQRC_CONNECTION_BROKEN = 2009
 ;
 		public const int MQRC_CONNECTION_QUIESCING = 2202
 ;
-		public const int MQRC_CONNECTION_STOPPING = 2203
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_CONNECTION_STOPPING = 2998
 ;
 		public const int MQRC_CONVERTED_MSG_TOO_BIG = 2120
 ;
@@ -272,31 +292,40 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQRC_NOT_AUTHORIZED = 2035
 ;
-		public const int MQRC_NOT_OPEN_FOR_BROWSE = 2036
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_NOT_OPEN_FOR_BROWSE = 2995
 ;
-		public const int MQRC_NOT_OPEN_FOR_INPUT = 2037
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_NOT_OPEN_FOR_INPUT = 2994
 ;
 		public const int MQRC_NO_MSG_AVAILABLE = 2033
 ;
-		public const int MQRC_OPTIONS_CHANGED = 2457
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_OPTIONS_CHANGED = 2993
 ;
-		public const int MQRC_OPTIONS_ERROR = 2046
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_OPTIONS_ERROR = 2996
 ;
 		public const int MQRC_Q_MGR_QUIESCING = 2161
 ;
-		public const int MQRC_Q_MGR_STOPPING = 2162
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_Q_MGR_STOPPING = 2997
 ;
-		public const int MQRC_RECONNECT_INCOMPATIBLE = 2547
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_RECONNECT_INCOMPATIBLE = 2992
 ;
-		public const int MQRC_SD_ERROR = 2424
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_SD_ERROR = 2991
 ;
 		public const int MQRC_SECURITY_ERROR = 2063
 ;
-		public const int MQRC_SRO_ERROR = 2438
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_SRO_ERROR = 2990
 ;
 		public const int MQRC_SSL_NOT_ALLOWED = 2396
 ;
-		public const int MQRC_SSL_PEER_NAME_ERROR = 2398
+		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
+		public const int MQRC_SSL_PEER_NAME_ERROR = 2989
 ;
 		public const int MQRC_STRUC_ID_ERROR = 6107
 ;
@@ -330,6 +359,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQSRO_VERSION_1 = 1
 ;
+		// Value assigned here, not evidenced by the code: "no" as 0, as MQSCO writes its FIPS flag (1 required, 0 not).
 		public const int MQSSL_FIPS_NO = 0
 ;
 		public const int MQWI_UNLIMITED = -1
