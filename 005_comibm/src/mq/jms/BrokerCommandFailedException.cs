@@ -12,6 +12,13 @@ namespace com.ibm.mq.jms
 	[System.Serializable]
 	public class BrokerCommandFailedException : JMSException
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void dw()
+		{
+		}
+
 		/// <summary>
 		/// Fixed so serialized instances stay compatible across builds of this class.
 		/// </summary>

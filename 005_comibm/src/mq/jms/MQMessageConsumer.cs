@@ -3,6 +3,13 @@ namespace com.ibm.mq.jms
 	[global::System.Serializable]
 	public class MQMessageConsumer : MQRoot, global::javax.jms.MessageConsumer, global::com.ibm.msg.client.jms.JmsMessageConsumer, global::com.ibm.msg.client.jms.JmsPropertyContext, global::com.ibm.msg.client.jms.JmsReadablePropertyContext, global::java.io.Serializable.__Interface, global::java.util.Map
 	{
+	// Runs the class initialiser; callers call it before using the class.
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	[System.Runtime.CompilerServices.SpecialName]
+	public static void jj()
+	{
+	}
+
 	[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 131, 69, 103, 155 })]
 	static MQMessageConsumer()
 	{

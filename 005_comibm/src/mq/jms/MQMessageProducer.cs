@@ -24,6 +24,13 @@ namespace com.ibm.mq.jms
 	})]
 	public class MQMessageProducer : MQRoot, MessageProducer, JmsMessageProducer, Serializable.__Interface
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void jl()
+		{
+		}
+
 		[LineNumberTable(new byte[]
 		{
 			16,

@@ -377,14 +377,14 @@ namespace com.ibm.mq.jms {
             }
             catch (JMSException e) {
                 if (Trace.isOn) {
-                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (System.Exception)e);
+                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (global::System.Exception)e);
                 }
                 // The checked JMSException is wrapped in an unchecked java.lang.RuntimeException,
                 // so a construction failure surfaces as that type with the JMSException as its
                 // cause.
-                java.lang.RuntimeException rtne = new java.lang.RuntimeException((System.Exception)e);
+                java.lang.RuntimeException rtne = new java.lang.RuntimeException((global::System.Exception)e);
                 if (Trace.isOn) {
-                    Trace.throwing((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (System.Exception)rtne);
+                    Trace.throwing((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (global::System.Exception)rtne);
                 }
                 throw rtne;
             }
@@ -457,7 +457,7 @@ namespace com.ibm.mq.jms {
             }
             catch (JMSException e) {
                 if (Trace.isOn) {
-                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", (System.Exception)e);
+                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", (global::System.Exception)e);
                 }
                 // A JMSException from the setters is recorded through Trace.ffst and not rethrown,
                 // so deserialization returns normally even if these properties were not applied.

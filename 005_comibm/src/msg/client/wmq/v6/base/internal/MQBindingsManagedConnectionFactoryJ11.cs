@@ -18,6 +18,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	using com.ibm.msg.client.commonservices.trace;
 	using com.ibm.msg.client.jms;
 	using IKVM.Attributes;
+	using Pint = com.ibm.mq.jmqi.handles.Pint;
 	using IKVM.Runtime;
 	using java.io;
 	using java.util;

@@ -11,6 +11,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	/// </summary>
 	public abstract class MQConnectionRequestInfo : Object, Cloneable.__Interface
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void ahh()
+		{
+		}
+
 		/// <summary>
 		/// Pool key used when a request has a variable portion. Its equality and hash use only the
 		/// owner's fixed portion, so requests that differ only in the variable part share one key.

@@ -6,6 +6,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
     /// can clean it up first.
     /// </summary>
     public class MQManagedConnectionJ11 : global::java.lang.Object{
+        // Runs the class initialiser; callers call it before using the class.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        public static void ahq()
+        {
+        }
+
         
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
         

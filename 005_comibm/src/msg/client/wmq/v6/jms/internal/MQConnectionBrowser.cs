@@ -18,6 +18,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	})]
 	public class MQConnectionBrowser : MatchTarget, ProviderConnectionBrowser
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void ami()
+		{
+		}
+
 		static MQConnectionBrowser()
 		{
 			if (Trace.isOn)

@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							else
 							{
 								jMSException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1016");
-								jMSException.setLinkedException(ex);
+								jMSException.setLinkedException(global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None));
 							}
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openSubscription(MQSession,WMQDestination,String,boolean,boolean,String)", jMSException, 2);

@@ -16,6 +16,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	// </summary>
 	public class MQQueueEnumeration : java.lang.Object, Enumeration
 	{
+		// Runs the class initialiser; callers call it before using the class.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void anl()
+		{
+		}
+
 		static MQQueueEnumeration()
 		{
 			if (Trace.isOn)
