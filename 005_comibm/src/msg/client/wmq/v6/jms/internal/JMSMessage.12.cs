@@ -21,6 +21,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.destination = null;
 		}
 
+		// Whether the message came to the application by a session's consume (acknowledge uses it).
+		public virtual void setGotByConsume(bool gotByConsume)
+		{
+			this.gotByConsume = gotByConsume;
+		}
+
+		// The topic and connection id the psc folder carries for a broker of version 1.
+		public virtual void setPSCTopic(string topic)
+		{
+			this.psTopic = topic;
+		}
+
+		public virtual void setPSCConnID(string connID)
+		{
+			this.psConnID = connID;
+		}
+
 		public virtual int size()
 		{
 			return this.properties.size();

@@ -780,5 +780,38 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueServices", "static", "SCCS id", sccsid);
 			}
 		}
+
+		/// <summary>
+		/// Puts a message to the named queue (for a topic, the broker's publication queue of the
+		/// connection) under the session's syncpoint, so it commits with the session's work.
+		/// </summary>
+		internal virtual void redirectMessage(string destinationString, com.ibm.msg.client.wmq.v6.@base.@internal.MQMsg2 message, bool destinationIsTopic, MQSession session)
+		{
+			if (Trace.isOn)
+			{
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueServices", "redirectMessage(String,MQMsg2,boolean,MQSession)", new object[] { destinationString, message, java.lang.Boolean.valueOf(destinationIsTopic), session });
+			}
+			string queueName = destinationIsTopic ? session.connection.getBrkPubQueue() : destinationString;
+			com.ibm.msg.client.wmq.v6.@base.@internal.MQPutMessageOptions pmo = new com.ibm.msg.client.wmq.v6.@base.@internal.MQPutMessageOptions();
+			pmo.options = com.ibm.msg.client.wmq.v6.@base.@internal.MQC.MQPMO_SYNCPOINT;
+			try
+			{
+				session.getQM().putMsg2(queueName, null, message, pmo);
+			}
+			catch (com.ibm.mq.MQException e)
+			{
+				javax.jms.JMSException je = ConfigEnvironment.newException("MQJMS1081");
+				je.setLinkedException(e);
+				if (Trace.isOn)
+				{
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueServices", "redirectMessage(String,MQMsg2,boolean,MQSession)", je);
+				}
+				throw je;
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueServices", "redirectMessage(String,MQMsg2,boolean,MQSession)");
+			}
+		}
 	}
 }
