@@ -6,6 +6,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 	public partial class MQSession
 	{
+		/// <summary>A session working on the given queue manager connection.</summary>
+		protected internal MQSession(MQConnection connection, com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager qm, bool transacted, int acknowledgeMode) : this(connection, transacted, acknowledgeMode)
+		{
+			setQM(qm);
+		}
+
 		/// <summary>
 		/// Puts a message (one backed out too often) to another queue: in the session's unit of
 		/// work when sync, so it goes with the removal of the original at commit; on its own
