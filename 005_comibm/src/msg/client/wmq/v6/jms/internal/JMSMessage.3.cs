@@ -7,6 +7,9 @@ using com.ibm.msg.client.provider;
 using java.lang;
 using java.util;
 using javax.jms;
+using JMSException_1 = com.ibm.msg.client.wmq.v6.jms.@internal.be;
+using JMSMessageFormatException_2 = com.ibm.msg.client.wmq.v6.jms.@internal.bh;
+using JMSMessageFormatException_3 = com.ibm.msg.client.wmq.v6.jms.@internal.bj;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

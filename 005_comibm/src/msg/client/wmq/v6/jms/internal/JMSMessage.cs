@@ -1,4 +1,5 @@
 using ikvm.runtime;
+using DetailedJMSException = com.ibm.msg.client.wmq.v6.jms.@internal.bd;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal {
     
