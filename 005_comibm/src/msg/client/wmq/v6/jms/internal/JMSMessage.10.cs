@@ -12,6 +12,9 @@ using javax.jms;
 using @java.io;
 using @java.lang;
 using @java.util;
+using MessageEOFException = com.ibm.msg.client.wmq.v6.jms.@internal.bg;
+using MessageNotReadableException = com.ibm.msg.client.wmq.v6.jms.@internal.bk;
+using ResourceAllocationException = com.ibm.msg.client.wmq.v6.jms.@internal.bb;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

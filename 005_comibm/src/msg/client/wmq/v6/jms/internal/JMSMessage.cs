@@ -245,7 +245,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             string message = jmsStrings.getErrorMessage(((int)(key)));
             global::javax.jms.JMSException jmse = new DetailedJMSException(this, message, jmsStrings.getNativeKey(((int)(key))));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", ((global::java.lang.Object)(jmse)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", ((object)(jmse)));
             }
             return jmse;
         }
@@ -691,7 +691,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual void setJMSReplyToAsString(string newReplyTo) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSReplyToAsString(String)", "setter", ((global::java.lang.Object)(newReplyTo)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSReplyToAsString(String)", "setter", ((object)(newReplyTo)));
             }
             // The cached destination object is dropped so that it no longer disagrees with the new
             // string. Any later need for the destination has to work from replyToString.
