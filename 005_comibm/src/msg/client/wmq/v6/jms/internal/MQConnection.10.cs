@@ -8,5 +8,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public static void amc()
 		{
 		}
+
+		// The .NET deserialization constructor the subclasses chain to.
+		[IKVM.Attributes.HideFromJava]
+		protected MQConnection(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
 	}
 }

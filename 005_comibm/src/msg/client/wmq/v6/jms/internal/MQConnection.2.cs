@@ -225,7 +225,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						this.mqProperties.put("SSL Peer Name", peerName);
 					}
-					Collection sslcertStores = this.getSSLCertStores(this);
+					Collection sslcertStores = MQConnection.getSSLCertStores(this);
 					if (sslcertStores != null)
 					{
 						this.mqProperties.put("SSL CertStores", sslcertStores);
