@@ -19,6 +19,12 @@ namespace com.ibm.mq.jms
 		{
 		}
 
+		// The same class-init hook under the name other callers use.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public static void loadLinkageError()
+		{
+		}
+
 		/// <summary>
 		/// Fixed so serialized instances stay compatible across builds of this class.
 		/// </summary>
