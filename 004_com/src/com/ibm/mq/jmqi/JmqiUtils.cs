@@ -34,5 +34,45 @@ namespace com.ibm.mq.jmqi
 			com.ibm.mq.jmqi.system.JmqiSystemEnvironment sysenv = (com.ibm.mq.jmqi.system.JmqiSystemEnvironment) env;
 			return sysenv.getDC().readMQField(bytes, offset, length, cp, sysenv.getJmqiTls(null));
 		}
+
+		/// <summary>
+		/// The channel cipher spec for a cipher suite name, or null when the suite is unknown or,
+		/// with fipsRequired, when the spec cannot connect in FIPS mode.
+		/// </summary>
+		public static string toCipherSpec(string cipherSuite, bool fipsRequired)
+		{
+			if (cipherSuite == null)
+			{
+				return null;
+			}
+			com.ibm.mq.jmqi.@internal.CipherSpec spec = (com.ibm.mq.jmqi.@internal.CipherSpec) suiteToSpec.get(cipherSuite);
+			if (spec == null || !spec.isConnectionPossible(fipsRequired))
+			{
+				return null;
+			}
+			return spec.getName();
+		}
+
+		private static readonly java.util.HashMap suiteToSpec = buildSuiteToSpec();
+
+		private static java.util.HashMap buildSuiteToSpec()
+		{
+			java.util.HashMap map = new java.util.HashMap();
+			map.put("SSL_RSA_EXPORT1024_WITH_DES_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("DES_SHA_EXPORT1024", false));
+			map.put("SSL_RSA_WITH_NULL_MD5", new com.ibm.mq.jmqi.@internal.CipherSpec("NULL_MD5", false));
+			map.put("SSL_RSA_WITH_NULL_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("NULL_SHA", false));
+			map.put("SSL_RSA_EXPORT_WITH_RC2_CBC_40_MD5", new com.ibm.mq.jmqi.@internal.CipherSpec("RC2_MD5_EXPORT", false));
+			map.put("SSL_RSA_EXPORT1024_WITH_RC4_56_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("RC4_56_SHA_EXPORT1024", false));
+			map.put("SSL_RSA_WITH_RC4_128_MD5", new com.ibm.mq.jmqi.@internal.CipherSpec("RC4_MD5_US", false));
+			map.put("SSL_RSA_EXPORT_WITH_RC4_40_MD5", new com.ibm.mq.jmqi.@internal.CipherSpec("RC4_MD5_EXPORT", false));
+			map.put("SSL_RSA_WITH_RC4_128_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("RC4_SHA_US", false));
+			map.put("SSL_RSA_WITH_AES_128_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("TLS_RSA_WITH_AES_128_CBC_SHA", true));
+			map.put("SSL_RSA_WITH_AES_256_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("TLS_RSA_WITH_AES_256_CBC_SHA", true));
+			map.put("SSL_RSA_WITH_DES_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("TLS_RSA_WITH_DES_CBC_SHA", false));
+			map.put("SSL_RSA_WITH_3DES_EDE_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("TLS_RSA_WITH_3DES_EDE_CBC_SHA", true));
+			map.put("SSL_RSA_FIPS_WITH_DES_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("FIPS_WITH_DES_CBC_SHA", true));
+			map.put("SSL_RSA_FIPS_WITH_3DES_EDE_CBC_SHA", new com.ibm.mq.jmqi.@internal.CipherSpec("FIPS_WITH_3DES_EDE_CBC_SHA", true));
+			return map;
+		}
 	}
 }
