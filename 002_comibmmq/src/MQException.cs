@@ -16,22 +16,33 @@ namespace com.ibm.mq
 		public const int MQCC_WARNING = com.ibm.mq.constants.CMQC.MQCC_WARNING;
 		public const int MQCC_FAILED = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 		public const int MQRC_NONE = com.ibm.mq.constants.CMQC.MQRC_NONE;
+		// 2005: RemoteCompressor.cs defines MQRC_BUFFER_LENGTH_ERROR = 2005.
 		public const int MQRC_BUFFER_LENGTH_ERROR = 2005;
 		public const int MQRC_CONNECTION_BROKEN = com.ibm.mq.constants.CMQC.MQRC_CONNECTION_BROKEN;
 		public const int MQRC_HOBJ_ERROR = com.ibm.mq.constants.CMQC.MQRC_HOBJ_ERROR;
 		public const int MQRC_MD_ERROR = com.ibm.mq.constants.CMQC.MQRC_MD_ERROR;
 		public const int MQRC_NO_MSG_AVAILABLE = com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE;
+		// 2042: MQQueueManagerFactory.remove throws its inUseException (a handle in use by another thread) with reason 2042.
 		public const int MQRC_OBJECT_IN_USE = 2042;
-		public const int MQRC_Q_MGR_NOT_AVAILABLE = 2059;
+		// The receive-exit failures that disconnect (RemoteSession.processReceivedTsh: these two and MQRC_SECURITY_ERROR, 2063)
+		// are those the send-exit path disconnects on (RemoteConnection.endTSHSegment: 2538, 2059, 2063); 2059 is the reason
+		// RemoteConnection gives with AMQ9503 "Channel not activated", so it goes to the channel and 2538 to the queue manager.
+		public const int MQRC_Q_MGR_NOT_AVAILABLE = 2538;
+		public const int MQRC_CHANNEL_NOT_AVAILABLE = 2059;
 		public const int MQRC_SECURITY_ERROR = com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR;
+		// 2173: JmqiPutInterceptorImpl.cs defines MQRC_PMO_ERROR = 2173.
 		public const int MQRC_PMO_ERROR = 2173;
 		public const int MQRC_GMO_ERROR = com.ibm.mq.constants.CMQC.MQRC_GMO_ERROR;
+		// 2190: EseMQServiceImpl.cs has "case 2190: // MQRC_CONVERTED_STRING_TOO_BIG".
 		public const int MQRC_CONVERTED_STRING_TOO_BIG = 2190;
 		public const int MQRC_UNEXPECTED_ERROR = com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR;
 		public const int MQRC_CONNECTION_QUIESCING = com.ibm.mq.constants.CMQC.MQRC_CONNECTION_QUIESCING;
-		public const int MQRC_CHANNEL_NOT_AVAILABLE = 2537;
+		// Value assigned here, not evidenced by the code: a reason code below CMQC's assigned ones (2989-2999), distinct from every reason code the code names or compares.
+		public const int MQRC_INTERNAL_ERROR = 2988;
 		public const int MQPMO_SYNCPOINT = com.ibm.mq.constants.CMQC.MQPMO_SYNCPOINT;
+		// 4: MQSESSION.MQPUT adds bit 4 when no sync-point option is set, tracing "implicit MQPMO_NO_SYNCPOINT".
 		public const int MQPMO_NO_SYNCPOINT = 4;
+		// Value assigned here, not evidenced by the code: the lowest character selectors (the code's start at 2001) that no selector the code names uses.
 		public const int MQCA_CREATION_DATE = 2004;
 		public const int MQCA_CREATION_TIME = 2005;
 
