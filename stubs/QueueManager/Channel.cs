@@ -486,7 +486,7 @@ namespace QueueManager
 			bool swap = tsh.getEncoding() == 2;
 			JmqiTls tls = Tls();
 			MQOD od = env.newMQOD();
-			int end = od.readFromBuffer(seg, bodyOffset, 4, swap, cp, tls);
+			int end = ReadOD(od, seg, bodyOffset, swap, tls);
 			int options = end + 4 <= seg.Length ? Int32Codec.readI32(seg, end, swap) : 0;
 			int objectType = od.getObjectType();
 			string name = od.getObjectName() == null ? "" : od.getObjectName().Trim();
@@ -531,6 +531,18 @@ namespace QueueManager
 			SendApiReply(tsh, 147, body, body.Length, MQCC_OK, 0, hobj);
 		}
 
+		/// <summary>
+		/// The MQOD a request carries: MQOD.readFromBuffer reads a reply's MQOD in this object's own version and skips
+		/// the version, object type and dynamic queue name, so those come from the flow first.
+		/// </summary>
+		private int ReadOD(MQOD od, byte[] seg, int pos, bool swap, JmqiTls tls)
+		{
+			od.setVersion(Int32Codec.readI32(seg, pos + 4, swap));
+			od.setObjectType(Int32Codec.readI32(seg, pos + 8, swap));
+			od.setDynamicQName(DC().readMQField(seg, pos + 108, 48, cp, tls));
+			return od.readFromBuffer(seg, pos, 4, swap, cp, tls);
+		}
+
 		private OpenObject Handle(int hobj)
 		{
 			lock (handles)
@@ -571,7 +583,7 @@ namespace QueueManager
 			if (put1)
 			{
 				od = env.newMQOD();
-				pos = od.readFromBuffer(seg, pos, 4, swap, cp, tls);
+				pos = ReadOD(od, seg, pos, swap, tls);
 				queue = od.getObjectName() == null ? "" : od.getObjectName().Trim();
 			}
 			else

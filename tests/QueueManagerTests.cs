@@ -1,0 +1,108 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using com.ibm.mq.jmqi;
+using com.ibm.mq.jmqi.handles;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The stand-in queue manager (stubs/QueueManager) takes connect, open, put, get, close and disconnect from the
+	/// library's own client transport (JmqiMQ for JmqiFactory.REMOTE) over 127.0.0.1.
+	/// </summary>
+	public class QueueManagerTests
+	{
+		private const int MQOO_INPUT_AS_Q_DEF = 1;
+		private const int MQOO_OUTPUT = 16;
+		private const int MQGMO_WAIT = 1;
+		private const int MQGMO_NO_SYNCPOINT = 4;
+
+		private static JmqiEnvironment Env()
+		{
+			return JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
+		}
+
+		private static MQCNO ClientOptions(JmqiEnvironment env, int port)
+		{
+			MQCNO cno = env.newMQCNO();
+			com.ibm.mq.exits.MQCD cd = env.newMQCD();
+			cd.setConnectionName("127.0.0.1(" + port + ")");
+			cd.setChannelName("SYSTEM.DEF.SVRCONN");
+			cno.setClientConn(cd);
+			return cno;
+		}
+
+		[Fact]
+		public void PutAndGetRoundTripOverTheClientTransport()
+		{
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+				Hconn hconn = phconn.getHconn();
+
+				MQOD od = env.newMQOD();
+				od.setObjectName("TEST.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(hconn, od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				Hobj hobj = phobj.getHobj();
+
+				byte[] body = Encoding.UTF8.GetBytes("hello from the client transport");
+				MQMD md = env.newMQMD();
+				md.setFormat("MQSTR   ");
+				mq.MQPUT(hconn, hobj, md, env.newMQPMO(), body.Length, java.nio.ByteBuffer.wrap(body), cc, rc);
+				Assert.Equal(0, rc.x);
+
+				MQMD gmd = env.newMQMD();
+				MQGMO gmo = env.newMQGMO();
+				gmo.setOptions(MQGMO_WAIT | MQGMO_NO_SYNCPOINT);
+				gmo.setWaitInterval(5000);
+				byte[] got = new byte[1024];
+				Pint dataLength = env.newPint(0);
+				mq.MQGET(hconn, hobj, gmd, gmo, got.Length, java.nio.ByteBuffer.wrap(got), dataLength, cc, rc);
+				Assert.Equal(0, rc.x);
+				Assert.Equal("hello from the client transport", Encoding.UTF8.GetString(got, 0, dataLength.x));
+				Assert.Equal("MQSTR", gmd.getFormat().Trim());
+
+				mq.MQCLOSE(hconn, phobj, 0, cc, rc);
+				Assert.Equal(0, rc.x);
+				mq.MQDISC(phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
+		[Fact]
+		public void AnotherQueueManagerNameIsRefusedWith2058()
+		{
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				mq.MQCONNX("OTHERQM", ClientOptions(env, port), env.newPhconn(), cc, rc);
+				Assert.Equal(2, cc.x);
+				Assert.Equal(2058, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+	}
+}
