@@ -6,6 +6,7 @@ using com.ibm.msg.client.jms;
 using javax.jms;
 
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace MQPUT
 {
