@@ -80,4 +80,26 @@ public class ProgramsTests
 		Assert.Matches(@"Name: +\S", output);
 		Assert.Matches(@"Version: +\d+\.\d+", output);
 	}
+
+	[Fact]
+	public void FlightRecorderFormatter_FormatsRecorderDumpPerThread()
+	{
+		string file = Path.Combine(ProgramRunner.TempDir(), "recorder.txt");
+		java.lang.System.setProperty("com.ibm.mq.jmqi.monitoring.FlightRecorder.fileLocation", file);
+		var recorder = new com.ibm.mq.jmqi.monitoring.FlightRecorder { bcf = true, isOn = true };
+		recorder.entry("Main.connect");
+		recorder.data("QM1");
+		var worker = new Thread(() => { recorder.entry("Worker.receive"); recorder.exit("Worker.receive"); }) { Name = "worker" };
+		worker.Start();
+		worker.Join();
+		recorder.exit("Main.connect");
+		recorder.dump();
+		var (code, output) = ProgramRunner.Run(Path.GetDirectoryName(file), "com.ibm.mq.jmqi.monitoring.FlightRecorderFormatter", file);
+		Assert.Equal(0, code);
+		Assert.Contains("Thread: worker - 2 events", output);
+		Assert.Matches(@"Thread: .+ - 3 events", output);
+		Assert.Matches(@"\d+ +--> Main.connect", output);
+		Assert.Matches(@"\d+ +QM1", output);
+		Assert.Matches(@"\d+ +<-- Worker.receive", output);
+	}
 }
