@@ -34,7 +34,10 @@ namespace com.ibm.mq.jmqi.monitoring
 			// Also registers the new buffer against the current thread in the recorder's map. This
 			// lets buffers of all threads be found for dumping, and it happens once per thread.
 			CircularBuffer circularBuffer = new CircularBuffer(FlightRecorder.bci());
-			FlightRecorder.bcj(Recorder).put(java.lang.Thread.currentThread(), circularBuffer);
+			lock (FlightRecorder.bcj(Recorder))
+			{
+				FlightRecorder.bcj(Recorder).put(java.lang.Thread.currentThread(), circularBuffer);
+			}
 			return circularBuffer;
 		}
 
