@@ -838,6 +838,13 @@ namespace QueueManager
 				}
 				match = Matcher(matchOptions, msgId, correlId);
 			}
+			OpenObject o = Handle(hobj);
+			StoredMessage m = o == null || o.Type != MQOT_Q || requested <= 0 ? null : Take(o, gmoOptions, match);
+			if (m != null)
+			{
+				SendAsyncMessage(tsh, hobj, o, m, selectionIndex);
+			}
+			// The exchange's answer follows the message it takes: the client looks in its proxy queue once the answer is in.
 			if ((requestFlags & 2) != 0)
 			{
 				int hdr = tsh.hdrSize();
@@ -852,18 +859,7 @@ namespace QueueManager
 				n.setValue(0, swap);
 				Send(b, b.Length);
 			}
-			OpenObject o = Handle(hobj);
-			if (o == null || o.Type != MQOT_Q || requested <= 0)
-			{
-				return;
-			}
-			StoredMessage m = Take(o, gmoOptions, match);
-			if (m != null)
-			{
-				SendAsyncMessage(tsh, hobj, o, m, selectionIndex);
-				return;
-			}
-			if (wait == 0)
+			if (m != null || o == null || o.Type != MQOT_Q || requested <= 0 || wait == 0)
 			{
 				return;
 			}
