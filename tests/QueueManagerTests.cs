@@ -85,6 +85,98 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Put1InquireSetBrowseAndWaitOverTheClientTransport()
+		{
+			const int MQOO_BROWSE = 8;
+			const int MQOO_INQUIRE = 32;
+			const int MQOO_SET = 64;
+			const int MQGMO_BROWSE_FIRST = 16;
+			const int MQGMO_BROWSE_NEXT = 32;
+			const int MQIA_INHIBIT_PUT = 10;
+			const int MQIA_CURRENT_Q_DEPTH = 3;
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+				Hconn hconn = phconn.getHconn();
+
+				com.ibm.mq.jmqi.@internal.QueueManagerInfo info = com.ibm.mq.jmqi.@internal.JmqiTools.getQueueManagerInfo(env, mq, hconn);
+				Assert.Equal("QMTEST", info.getName().Trim());
+
+				foreach (string text in new[] { "first", "second" })
+				{
+					MQOD pod = env.newMQOD();
+					pod.setObjectName("PUT1.QUEUE");
+					byte[] data = Encoding.UTF8.GetBytes(text);
+					MQMD pmd = env.newMQMD();
+					pmd.setFormat("MQSTR   ");
+					mq.MQPUT1(hconn, pod, pmd, env.newMQPMO(), data.Length, java.nio.ByteBuffer.wrap(data), cc, rc);
+					Assert.Equal(0, rc.x);
+				}
+
+				MQOD od = env.newMQOD();
+				od.setObjectName("PUT1.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(hconn, od, MQOO_INPUT_AS_Q_DEF | MQOO_BROWSE | MQOO_INQUIRE | MQOO_SET | MQOO_OUTPUT, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				Hobj hobj = phobj.getHobj();
+
+				int[] depth = new int[1];
+				mq.MQINQ(hconn, hobj, 1, new[] { MQIA_CURRENT_Q_DEPTH }, 1, depth, 0, null, cc, rc);
+				Assert.Equal(0, rc.x);
+				Assert.Equal(2, depth[0]);
+				mq.MQSET(hconn, hobj, 1, new[] { MQIA_INHIBIT_PUT }, 1, new[] { 1 }, 0, null, cc, rc);
+				Assert.Equal(0, rc.x);
+				int[] inhibit = new int[1];
+				mq.MQINQ(hconn, hobj, 1, new[] { MQIA_INHIBIT_PUT }, 1, inhibit, 0, null, cc, rc);
+				Assert.Equal(0, rc.x);
+				Assert.Equal(1, inhibit[0]);
+				mq.MQSET(hconn, hobj, 1, new[] { MQIA_INHIBIT_PUT }, 1, new[] { 0 }, 0, null, cc, rc);
+				Assert.Equal(0, rc.x);
+
+				Assert.Equal("first", Get(env, mq, hconn, hobj, MQGMO_BROWSE_FIRST, 0, cc, rc));
+				Assert.Equal("second", Get(env, mq, hconn, hobj, MQGMO_BROWSE_NEXT, 0, cc, rc));
+				Assert.Equal("first", Get(env, mq, hconn, hobj, MQGMO_NO_SYNCPOINT, 0, cc, rc));
+				Assert.Equal("second", Get(env, mq, hconn, hobj, MQGMO_NO_SYNCPOINT, 0, cc, rc));
+				Assert.Null(Get(env, mq, hconn, hobj, MQGMO_NO_SYNCPOINT, 0, cc, rc));
+				Assert.Equal(2, cc.x);
+				Assert.Equal(2033, rc.x);
+
+				System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+				Assert.Null(Get(env, mq, hconn, hobj, MQGMO_WAIT | MQGMO_NO_SYNCPOINT, 500, cc, rc));
+				Assert.Equal(2033, rc.x);
+				Assert.True(clock.ElapsedMilliseconds >= 400, "waited " + clock.ElapsedMilliseconds + " ms");
+
+				mq.MQCLOSE(hconn, phobj, 0, cc, rc);
+				Assert.Equal(0, rc.x);
+				mq.MQDISC(phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
+		private static string Get(JmqiEnvironment env, JmqiMQ mq, Hconn hconn, Hobj hobj, int options, int wait, Pint cc, Pint rc)
+		{
+			MQGMO gmo = env.newMQGMO();
+			gmo.setOptions(options);
+			gmo.setWaitInterval(wait);
+			byte[] got = new byte[256];
+			Pint dataLength = env.newPint(0);
+			mq.MQGET(hconn, hobj, env.newMQMD(), gmo, got.Length, java.nio.ByteBuffer.wrap(got), dataLength, cc, rc);
+			return rc.x == 0 ? Encoding.UTF8.GetString(got, 0, dataLength.x) : null;
+		}
+
+		[Fact]
 		public void AnotherQueueManagerNameIsRefusedWith2058()
 		{
 			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
