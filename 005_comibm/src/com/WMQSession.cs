@@ -17,6 +17,8 @@ using com.ibm.msg.client.provider;
 using java.io;
 using java.lang;
 using java.util;
+using MQException = com.ibm.msg.client.wmq.common.WMQException;
+using Utils = com.ibm.msg.client.wmq.v6.jms.@internal.Utils;
 
 namespace com
 {

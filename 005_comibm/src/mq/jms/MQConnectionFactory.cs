@@ -20,11 +20,29 @@ namespace com.ibm.mq.jms
 	{
 		internal const long serialVersionUID = 8504282006012520127L;
 
+		// Whether the port / message selection were set explicitly (JMSCInternal portSet, mselSet); set by the provider's validators.
+		internal bool portSet;
+
+		internal bool mselSet;
+
 		// Runs the class initialiser; the subclasses' static constructors call it first.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public static void ev()
 		{
+		}
+
+		// Called by the destination classes' static constructors: makes sure the tracer is taken from
+		// common services; if they are not up yet, Trace keeps a listener that repeats this later.
+		internal static void checkTracing()
+		{
+			try
+			{
+				Trace.initialize();
+			}
+			catch (com.ibm.msg.client.commonservices.CSIException)
+			{
+			}
 		}
 
 		[Throws(new string[] { "javax.jms.JMSException" })]

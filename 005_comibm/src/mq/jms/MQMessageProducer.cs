@@ -282,7 +282,7 @@ namespace com.ibm.mq.jms
 			// A null destination is passed on as null. Any other destination must be an
 			// MQDestination, or the cast throws InvalidCastException, and validateDestination
 			// turns it into the common-layer form.
-			JmsDestination destination2 = (destination == null) ? null : ((MQDestination)destination).validateDestination();
+			JmsDestination destination2 = (destination == null) ? null : (JmsDestination)((MQDestination)destination).validateDestination();
 			Message message2 = message;
 			// A JMSMessage wrapper is replaced by its delegate so the common producer gets the
 			// underlying message. Any other Message is passed on unchanged.
@@ -331,7 +331,7 @@ namespace com.ibm.mq.jms
 				});
 			}
 			// The same destination and message conversion as the two-argument send.
-			JmsDestination destination2 = (destination == null) ? null : ((MQDestination)destination).validateDestination();
+			JmsDestination destination2 = (destination == null) ? null : (JmsDestination)((MQDestination)destination).validateDestination();
 			Message message2 = message;
 			if (message is JMSMessage)
 			{

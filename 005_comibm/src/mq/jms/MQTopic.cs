@@ -24,6 +24,12 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
     // InvalidClassException.
     internal const long serialVersionUID = 3256711370610315851L;
     
+    // Runs the class initialiser (called before construction, as MQQueue.jo).
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    [System.Runtime.CompilerServices.SpecialName]
+    public static void km() {
+    }
+    
     // Java serialization honours serialPersistentFields only when it is private, static and final.
     // The Modifiers attribute supplies the final flag to the Java side.
     [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final)]

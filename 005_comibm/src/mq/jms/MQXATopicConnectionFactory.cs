@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms
     ///
     [Serializable]
     [Implements(new string[] { "com.ibm.msg.client.jms.JmsXATopicConnectionFactory", "javax.jms.XATopicConnectionFactory" })]
-    public class MQXATopicConnectionFactory : com.ibm.mq.jms.MQTopicConnectionFactory, javax.jms.XATopicConnectionFactory
+    public class MQXATopicConnectionFactory : com.ibm.mq.jms.MQTopicConnectionFactory, javax.jms.XATopicConnectionFactory, com.ibm.msg.client.jms.JmsXATopicConnectionFactory
     {
         internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 

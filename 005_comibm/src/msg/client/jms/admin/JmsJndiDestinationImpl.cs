@@ -23,6 +23,13 @@ namespace com.ibm.msg.client.jms.admin
 	{
 		private const long serialVersionUID = -8412850935846832190L;
 
+		// Runs the class initialiser; the subclasses' static constructors call it first.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[System.Runtime.CompilerServices.SpecialName]
+		public static void rv()
+		{
+		}
+
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 
 		[LineNumberTable(new byte[]
