@@ -739,7 +739,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			this.mq.MQCLOSE(this.hconn, phobj, 0, pint, pint2);
 			this.checkJmqiCallSuccess("MQPUT", "JMSWMQ0030", objectName, compCode, reasonCode, "XN00S004");
 			this.checkJmqiCallSuccess("MQCLOSE", "JMSWMQ0030", objectName, pint, pint2, "XN00S005");
-			this.session.operationPerformed(WMQConsumerOwner.Operation.PUT, true);
+			this.session.operationPerformed(WMQConsumerOwner.Operation.SYNCPUT, true);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "put(PoisonMessage,String,String,boolean,Pint,Pint)");

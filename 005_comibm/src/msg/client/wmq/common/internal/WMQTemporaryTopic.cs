@@ -36,6 +36,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
             clinit();
         }
 
+        // Runs the class initialiser; subclasses' static constructors call it first.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public static void wg()
+        {
+        }
+
         private static void clinit()
         {
             if (Trace.isOn)
