@@ -1117,6 +1117,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		/// registers the subscription and stores its subId. Until that succeeds, subId keeps the
 		/// value -1 set by the base constructor.
 		/// </summary>
+		// .NET serialization constructor the topic subscriber chains to.
+		[IKVM.Attributes.HideFromJava]
+		protected MessageConsumerImpl(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
+		{
+		}
+
 		internal MessageConsumerImpl(WMQDestination topic, string selector, string appName, bool noLocalMessages, int subMode, SessionImpl sessionArg, JmsPropertyContext propertyContext) : this(selector, sessionArg, propertyContext)
 		{
 			int noLocalInt = noLocalMessages ? 1 : 0;

@@ -20,6 +20,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 		}
 
+		// Subscribes through the consumer's subscribing constructor and keeps the parent topic session.
+		internal TopicSubscriberImpl(WMQDestination topic, string selector, string appName, bool noLocal, int subMode, TopicSessionImpl session, com.ibm.msg.client.jms.JmsPropertyContext propertyContext) : base(topic, selector, appName, noLocal, subMode, session, propertyContext)
+		{
+			jmsSession = session;
+		}
+
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2010 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 
 		private const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/direct/internal/TopicSubscriberImpl.java";
