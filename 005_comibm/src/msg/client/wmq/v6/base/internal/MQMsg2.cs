@@ -1761,7 +1761,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			int size = 0;
 			try
 			{
-				size = MQMD.getSize(this.env, version, num);
+				size = com.ibm.mq.jmqi.MQMD.getSize(this.env, version, num);
 			}
 			catch (JmqiException ex)
 			{
