@@ -244,5 +244,10 @@ namespace com.ibm.disthub2.impl.client
             SubscriptionInfo.debug = new DebugObject("SubscriptionInfo");
         }
 
+        // Class set-up hook that callers invoke; the static constructor does the work.
+        public static void __n3f1040d18b54b1c2cd1e4b5e()
+        {
+        }
+
     }
 }
