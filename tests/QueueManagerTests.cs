@@ -165,6 +165,54 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void AGetWaitsForAPutFromAnotherConversation()
+		{
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+				Phconn phconn2 = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn2, cc, rc);
+				Assert.Equal(0, rc.x);
+				MQOD od = env.newMQOD();
+				od.setObjectName("W.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(phconn.getHconn(), od, MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				System.Threading.Tasks.Task later = System.Threading.Tasks.Task.Run(() =>
+				{
+					System.Threading.Thread.Sleep(300);
+					Pint cc2 = env.newPint(0);
+					Pint rc2 = env.newPint(0);
+					MQOD pod = env.newMQOD();
+					pod.setObjectName("W.QUEUE");
+					byte[] data = Encoding.UTF8.GetBytes("later");
+					mq.MQPUT1(phconn2.getHconn(), pod, env.newMQMD(), env.newMQPMO(), data.Length, java.nio.ByteBuffer.wrap(data), cc2, rc2);
+					Assert.Equal(0, rc2.x);
+				});
+				string waited = Get(env, mq, phconn.getHconn(), phobj.getHobj(), MQGMO_WAIT | MQGMO_NO_SYNCPOINT, 3000, cc, rc);
+				Assert.True(later.Wait(3000), "the put from the second conversation did not end");
+				Assert.Equal("later", waited);
+				mq.MQCLOSE(phconn.getHconn(), phobj, 0, cc, rc);
+				Assert.Equal(0, rc.x);
+				mq.MQDISC(phconn2, cc, rc);
+				Assert.Equal(0, rc.x);
+				mq.MQDISC(phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
 		private static string Get(JmqiEnvironment env, JmqiMQ mq, Hconn hconn, Hobj hobj, int options, int wait, Pint cc, Pint rc)
 		{
 			MQGMO gmo = env.newMQGMO();

@@ -351,10 +351,26 @@ namespace QueueManager
 			int action = sa.getType(swap);
 			if (action == 1)
 			{
-				byte[] reply = (byte[]) seg.Clone();
-				RfpSOCKACT ra = new RfpSOCKACT(env, reply, tsh.hdrSize());
+				// The answer goes as a TSHM on the new conversation, request id 0: the client's new session waits for it there.
+				int hdr = RfpTSH.tshHdrSize(RfpTSH.TSH_TYPE_TSHM);
+				byte[] reply = new byte[hdr + 20];
+				RfpTSH r = new RfpTSH(env, reply, 0);
+				r.initEyecatcher(RfpTSH.TSH_TYPE_TSHM);
+				r.clearLuwid(RfpTSH.TSH_TYPE_TSHM);
+				r.setSegmentType(12);
+				r.setEncoding(tsh.getEncoding());
+				r.setMQEncoding(tsh.getMQEncoding(), swap);
+				r.setControlFlags1(tsh.getControlFlags1());
+				r.setControlFlags2(0);
+				r.setCcsid(tsh.getCcsid(), swap);
+				r.setConvId(sa.getConversationId(swap));
+				r.setRequestId(0);
+				r.setTransLength(reply.Length);
+				Array.Copy(seg, tsh.hdrSize(), reply, hdr, 20);
+				RfpSOCKACT ra = new RfpSOCKACT(env, reply, hdr);
 				ra.setType(8, swap);
 				ra.setRequestId(0, swap);
+				Store.Log("channel from " + peer + ": conversation " + sa.getConversationId(swap) + " started");
 				Send(reply, reply.Length);
 			}
 			else if (action == 2)
