@@ -119,8 +119,8 @@ namespace com.ibm.mq
 			{
 				jmqiStructure.setSslCipherSpec(com.ibm.mq.jmqi.JmqiUtils.toCipherSpec(sslCipherSuite, fipsRequired));
 			}
-			jmqiStructure.setHdrCompList(toIntArray(hdrCompList));
-			jmqiStructure.setMsgCompList(toIntArray(msgCompList));
+			if (hdrCompList != null) jmqiStructure.setHdrCompList(toIntArray(hdrCompList));
+			if (msgCompList != null) jmqiStructure.setMsgCompList(toIntArray(msgCompList));
 			if (sharingConversations != SHARING_CONVERSATIONS_NOT_SET)
 			{
 				jmqiStructure.setSharingConversations(sharingConversations);

@@ -646,8 +646,9 @@ namespace com.ibm.mq.jmqi.remote.api
 					}
 					else if (buffer != null && bufferLength > 0)
 					{
+						// The data are the buffer's first bufferLength bytes, wherever its position stands.
 						dataLength = bufferLength;
-						if (buffer.hasArray() && buffer.position() == 0)
+						if (buffer.hasArray())
 						{
 							single = buffer.array();
 						}
@@ -655,6 +656,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						{
 							single = new byte[bufferLength];
 							int position = buffer.position();
+							buffer.position(0);
 							buffer.get(single, 0, bufferLength);
 							buffer.position(position);
 						}

@@ -447,6 +447,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     com.ibm.mq.jmqi.remote.exit.RemoteExitChain[] exitChains = initSendReceiveExits(connection, sendExit, sendExitUserData, receiveExit, receiveExitUserData, exitClassPath, true);
                     com.ibm.mq.jmqi.remote.exit.RemoteExitChain sendChain = exitChains[0];
                     com.ibm.mq.jmqi.remote.exit.RemoteExitChain receiveChain = exitChains[1];
+                    connection.checkAndSetCcsidOverride(ccsid);
                     try
                     {
                         connection.connect(tls, mqcsp);
