@@ -167,4 +167,15 @@ public class MQPutTests
 			listener.Stop();
 		}
 	}
+
+	// Job 11: with no host name MQPUT binds to a local queue manager, whose native library (a host) is absent.
+	[Fact]
+	public void NoHostName_LocalBindingsReportMissingLibrary()
+	{
+		string dir = ProgramRunner.TempDir();
+		File.WriteAllText(Path.Combine(dir, "local.xml"), "<MQ><Manager>QM1</Manager><QueueName>Q1</QueueName><Message>m</Message></MQ>");
+		var (code, output) = RunMQPut(dir, "local.xml");
+		Assert.Equal(0, code);
+		Assert.Contains("Error in SendMQ: Completion code 2, reason 2298", output);
+	}
 }

@@ -53,7 +53,7 @@ namespace com.ibm.mq.jmqi.local
         /// <summary>
         /// Holder for multi-thread synchronisation.
         /// </summary>
-        private static readonly object initialiseLock;
+        private static readonly object initialiseLock = new object();
 
         /// <summary>
         /// This is the current adapter that we're setup to use.
