@@ -19,10 +19,19 @@ static class ProgramRunner
 	// Runs `Launcher args...` in workDir; returns the exit code and standard output (standard error appended).
 	public static (int Code, string Output) Run(string workDir, params string[] args)
 	{
-		var info = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet") { WorkingDirectory = workDir, RedirectStandardOutput = true, RedirectStandardError = true };
+		return RunWith(workDir, null, null, args);
+	}
+
+	// The same, with MQSERVER set (when given) and the input written to standard input.
+	public static (int Code, string Output) RunWith(string workDir, string mqserver, string input, params string[] args)
+	{
+		var info = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet") { WorkingDirectory = workDir, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
 		info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Launcher.dll"));
 		foreach (string a in args) info.ArgumentList.Add(a);
+		if (mqserver != null) info.Environment["MQSERVER"] = mqserver;
 		using var p = Process.Start(info);
+		p.StandardInput.Write(input ?? "");
+		p.StandardInput.Close();
 		var err = p.StandardError.ReadToEndAsync();
 		string output = p.StandardOutput.ReadToEnd();
 		if (!p.WaitForExit(60000)) { p.Kill(true); throw new TimeoutException(string.Join(" ", args)); }
