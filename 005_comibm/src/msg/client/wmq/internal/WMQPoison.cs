@@ -165,6 +165,77 @@ namespace com.ibm.msg.client.wmq.@internal
 			return result;
 		}
 
+		// Moves the poison message off its queue: a browsed message is first got by its token,
+		// then it goes to the backout requeue queue (or, with a reason, to the dead letter queue,
+		// with an exception report to the sender if asked for). Nothing is left to deliver.
+		[ThrowsAttribute(new string[]
+		{
+			"javax.jms.JMSException"
+		})]
+		internal virtual ProviderMessage handlePoisonMessage(WMQPoison.PoisonMessage message, int reportExcBits, MQGMO gmo)
+		{
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+			{
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "handlePoisonMessage(PoisonMessage,int,MQGMO)", new object[]
+				{
+					message,
+					Integer.valueOf(reportExcBits),
+					gmo
+				});
+			}
+			int ownSession = 0;
+			if (this.owner is WMQSession)
+			{
+				this.session = (WMQSession)this.owner;
+			}
+			else if (this.owner is WMQConnection)
+			{
+				WMQConnection wmqconnection = (WMQConnection)this.owner;
+				wmqconnection.setIntProperty("XMSC_ACKNOWLEDGE_MODE", 1);
+				wmqconnection.setBooleanProperty("XMSC_TRANSACTED", false);
+				this.session = (WMQSession)wmqconnection.createSession(wmqconnection);
+				ownSession = 1;
+			}
+			Phobj openedQueueHobj = this.env.newPhobj();
+			Pint cc = this.env.newPint();
+			Pint rc = this.env.newPint();
+			try
+			{
+				if (this.isBrowser)
+				{
+					message = this.getBrowsedMessage(gmo, rc, openedQueueHobj);
+					this.consumersHobj = openedQueueHobj.getHobj();
+				}
+				int reason = (reportExcBits == 0) ? this.backoutRequeue(message) : reportExcBits;
+				if (reason != 0)
+				{
+					this.deadletter(message, this.destination.getName(), null, reason);
+					this.sendReport(message, reason);
+				}
+				if (this.isBrowser)
+				{
+					this.mq.MQCMIT(this.hconn, cc, rc);
+					this.checkJmqiCallSuccess("MQCMIT", "JMSWMQ0030", this.destination.getName(), cc, rc, "XN00S011");
+				}
+			}
+			finally
+			{
+				if (this.isBrowser && openedQueueHobj.getHobj() != CMQC.jmqi_MQHO_NONE)
+				{
+					this.mq.MQCLOSE(this.hconn, openedQueueHobj, 0, this.env.newPint(), this.env.newPint());
+				}
+				if (ownSession != 0)
+				{
+					this.session.close(false);
+				}
+			}
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+			{
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "handlePoisonMessage(PoisonMessage,int,MQGMO)", null);
+			}
+			return null;
+		}
+
 		[ThrowsAttribute(new string[]
 		{
 			"javax.jms.JMSException"
