@@ -35,13 +35,13 @@ namespace com.ibm.msg.client.jms.@internal
 		
 		private  int dupsCommitThreshold;
 		
-		private  State state;
+		private  State state = new State(2);
 		
 		// Held by the thread running a listener's onMessage; checkSynchronousUsage uses it to tell
 		// that thread apart from others.
-		private  ReentrantLock onMessageLock;
+		private  ReentrantLock onMessageLock = new ReentrantLock();
 		
-		private  ReentrantLock sessionSyncLock;
+		private  ReentrantLock sessionSyncLock = new ReentrantLock();
 		
 		[Signature("Ljava/util/Set<Lcom/ibm/msg/client/jms/internal/JmsMessageProducerImpl;>;")]
 		private  java.util.Set producers;
@@ -53,7 +53,7 @@ namespace com.ibm.msg.client.jms.@internal
 		private  java.util.Set asyncConsumers;
 		
 		// Single lock object for work on the consumer sets.
-		private  System.Object consumerListsLock;
+		private  System.Object consumerListsLock = new System.Object();
 		
 		[Signature("Ljava/util/List<Lcom/ibm/msg/client/jms/internal/JmsQueueBrowserImpl;>;")]
 		private  java.util.List browsers;
