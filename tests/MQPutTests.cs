@@ -9,7 +9,7 @@ using com.ibm.mq.jmqi.handles;
 using Xunit;
 
 // The program MQPUT (007_MQPUT), run as a child process against the stand-in queue manager started here:
-// job 1 (<MQ> settings with descriptor fields and named properties), job 2 (<MQSTR>), job 4 (exit codes).
+// job 1 (<MQ> settings with descriptor fields and named properties), job 2 (<MQSTR>), job 3 (<JMS>), job 4 (exit codes).
 public class MQPutTests
 {
 	// MQPUT.dll beside this test assembly's configuration: 007_MQPUT/bin/<configuration>/<framework>/.
@@ -130,6 +130,35 @@ public class MQPutTests
 			var (md, body) = Get(port, "MQPUT.Q2");
 			Assert.Equal("MQSTR", md.getFormat().Trim());
 			Assert.Equal("from the settings", body);
+		}
+		finally
+		{
+			listener.Stop();
+		}
+	}
+
+	// Job 3: <JMS> settings send a JMS text message through the provider; it arrives as an RFH2 message.
+	[Fact]
+	public void JMS_TextMessageWithTypeAndProperty_ArrivesAsRfh2()
+	{
+		TcpListener listener = QueueManager.Server.Start("QM1", 0);
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		try
+		{
+			string dir = ProgramRunner.TempDir();
+			string props = "<MessageProperties>" + Prop("JMSTYPE", "mytype", "STRING") + Prop("myString", "hello", "STRING") + "</MessageProperties>";
+			File.WriteAllText(Path.Combine(dir, "settings.xml"), Settings("JMS", port, "QM1", "MQPUT.Q4", props));
+
+			var (code, output) = RunMQPut(dir, "settings.xml");
+
+			Assert.Equal(1, code);
+			Assert.EndsWith("SendJMS: Succesfull Send", output.TrimEnd());
+			var (md, body) = Get(port, "MQPUT.Q4");
+			Assert.Equal("MQHRF2", md.getFormat().Trim());
+			Assert.Contains("<Msd>jms_text</Msd>", body);
+			Assert.Contains("<Type>mytype</Type>", body);
+			Assert.Contains("<myString>hello</myString>", body);
+			Assert.EndsWith("from the settings", body);
 		}
 		finally
 		{
