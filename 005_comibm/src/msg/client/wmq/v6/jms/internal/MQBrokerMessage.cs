@@ -20,9 +20,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public const string MQPS_PUBLICATION_OPTIONS = "MQPSPubOpts";
 		public const string MQPS_DELETE_OPTIONS = "MQPSDelOpts";
 
-		// The option names the broker messages use, with their bits.
-		private static readonly string[] optionNames = { "CorrelAsId", "PubOnReqOnly", "DeregAll", "DupsOK", "NonPers", "FullResp", "LeaveOnly", "VariableUserId" };
-		private static readonly int[] optionValues = { 1, 32, 64, 512, 1024, 65536, 524288, 1048576 };
+		// The option names the broker messages use, with their bits. Evidence in the callers:
+		// CorrelAsId 1 (MQBrokerSubscriptionEngine reads bit 1 of a reply as the correlation id
+		// serving as identity, and sets it for a shared queue "setting corelId as Id");
+		// FullResp 65536 (the query whose reply echoes the stored topic, and the DeregSub of
+		// closeSubscription, carry 65536, as Cleanup's DeregSub carries FullResp);
+		// LeaveOnly 524288 (only DeregSub commands carry 524288, as Cleanup's DeregSub carries
+		// LeaveOnly). The bits the callers use by number (32, 64, 32768, 131072, 262144) are
+		// left to them.
+		private static readonly string[] optionNames = { "CorrelAsId", "FullResp", "LeaveOnly", "PubOnReqOnly", "DupsOK", "NonPers", "VariableUserId" };
+		private static readonly int[] optionValues = { 1, 65536, 524288,
+			2, // Value assigned here (PubOnReqOnly)
+			4, // Value assigned here (DupsOK)
+			8, // Value assigned here (NonPers)
+			16 // Value assigned here (VariableUserId)
+		};
 
 		private java.util.Hashtable fields = new java.util.Hashtable();
 		private int encoding;
