@@ -53,6 +53,61 @@ namespace com.ibm.mq.jmqi
 			return spec.getName();
 		}
 
+		/// <summary>
+		/// The cipher suite name for a channel cipher spec, or null when the spec is unknown or,
+		/// with fipsRequired, when it cannot connect in FIPS mode (the reverse of toCipherSpec).
+		/// </summary>
+		public static string toCipherSuite(string cipherSpec, bool fipsRequired)
+		{
+			if (cipherSpec == null)
+			{
+				return null;
+			}
+			java.util.Iterator it = suiteToSpec.entrySet().iterator();
+			while (it.hasNext())
+			{
+				java.util.Map.Entry entry = (java.util.Map.Entry) it.next();
+				com.ibm.mq.jmqi.@internal.CipherSpec spec = (com.ibm.mq.jmqi.@internal.CipherSpec) entry.getValue();
+				if (java.lang.String.instancehelper_equals(spec.getName(), cipherSpec))
+				{
+					return spec.isConnectionPossible(fipsRequired) ? (string) entry.getKey() : null;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The LDAP certificate stores named in a space separated list of "ldap://host[:port]"
+		/// addresses (port 389 when none is given), in the order given.
+		/// </summary>
+		public static java.util.Collection getCertStoreCollectionFromSpaceSeperatedString(string certStores)
+		{
+			java.util.Vector col = new java.util.Vector();
+			java.util.StringTokenizer tokens = new java.util.StringTokenizer(certStores, " ");
+			while (tokens.hasMoreTokens())
+			{
+				string uri = tokens.nextToken();
+				if (!java.lang.String.instancehelper_startsWith(java.lang.String.instancehelper_toLowerCase(uri), "ldap://"))
+				{
+					throw new java.lang.IllegalArgumentException(uri);
+				}
+				int port = 389;
+				string host;
+				int colonIndex = java.lang.String.instancehelper_indexOf(uri, 58, 7);
+				if (colonIndex != -1)
+				{
+					host = java.lang.String.instancehelper_substring(uri, 7, colonIndex);
+					port = java.lang.Integer.parseInt(java.lang.String.instancehelper_substring(uri, colonIndex + 1));
+				}
+				else
+				{
+					host = java.lang.String.instancehelper_substring(uri, 7);
+				}
+				col.add(java.security.cert.CertStore.getInstance("LDAP", new java.security.cert.LDAPCertStoreParameters(host, port)));
+			}
+			return col;
+		}
+
 		private static readonly java.util.HashMap suiteToSpec = buildSuiteToSpec();
 
 		private static java.util.HashMap buildSuiteToSpec()
