@@ -11,5 +11,7 @@ namespace javax.net.ssl
 		public abstract void setEnabledCipherSuites(string[] suites);
 		public abstract SSLSession getSession();
 		public abstract void startHandshake();
+		public virtual void setUseClientMode(bool mode) => throw new java.lang.UnsupportedOperationException();
+		public virtual void setNeedClientAuth(bool need) => throw new java.lang.UnsupportedOperationException();
 	}
 }

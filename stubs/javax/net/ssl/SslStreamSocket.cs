@@ -12,7 +12,7 @@ namespace javax.net.ssl
 		private readonly SslStream ssl;
 		private readonly string host;
 		private readonly bool autoClose;
-		private bool clientMode = true, handshaken, closedHere;
+		private bool clientMode = true, needClientAuth, handshaken, closedHere;
 		private string[] enabledSuites, enabledProtocols = { "TLSv1.2", "TLSv1.3" };
 		private X509Certificate2[] peerChain;
 		private Session session;
@@ -45,6 +45,14 @@ namespace javax.net.ssl
 				if (!System.Enum.TryParse<TlsCipherSuite>(s.StartsWith("SSL_") ? "TLS_" + s.Substring(4) : s, out _)) throw new java.lang.IllegalArgumentException("Unsupported CipherSuite: " + s);
 			enabledSuites = (string[])suites.Clone();
 		}
+
+		public override void setUseClientMode(bool mode)
+		{
+			if (handshaken) throw new java.lang.IllegalArgumentException("Cannot change mode after handshake");
+			clientMode = mode;
+		}
+
+		public override void setNeedClientAuth(bool need) => needClientAuth = need;
 
 		private System.Security.Authentication.SslProtocols Protocols()
 		{
@@ -137,6 +145,7 @@ namespace javax.net.ssl
 						ssl.AuthenticateAsServer(new SslServerAuthenticationOptions
 						{
 							ServerCertificate = cert,
+							ClientCertificateRequired = needClientAuth,
 							EnabledSslProtocols = Protocols(),
 							CipherSuitesPolicy = Policy(),
 							CertificateRevocationCheckMode = X509RevocationMode.NoCheck,
