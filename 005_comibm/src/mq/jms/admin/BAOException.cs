@@ -43,7 +43,7 @@ namespace com.ibm.mq.jms.admin
 			s1 = a1;
 			// value must not be null, because ToString is called on it here. Its text is fixed at
 			// construction, so later changes to the object do not appear in the message.
-			s2 = value.ToString();
+			s2 = value?.ToString();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "<init>(int,String,String)");
 		}
