@@ -11,6 +11,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	/// </summary>
 	public abstract partial class JMSMessage
 	{
+		// The class initialiser: the mcd folder's opening and closing bytes the body parser
+		// measures against, the hex digits of ids and bin.hex values (lower case, as WMQUtils'
+		// BIN2HEX), and the single placeholder object the property map holds for internal values.
+		static JMSMessage()
+		{
+			OPEN_MCDMSD = System.Text.Encoding.UTF8.GetBytes("<mcd><Msd>");
+			CLOSE_MSDMCD = System.Text.Encoding.UTF8.GetBytes("</Msd></mcd>");
+			BIN2HEX = "0123456789abcdef".ToCharArray();
+			HELD_INTERNAL = new java.lang.Object();
+		}
+
 		// As setJMSReplyToAsString: the string replaces the cached destination object.
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSDestinationAsString(string newDestination)
