@@ -9,6 +9,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	/// </summary>
 	public partial class MQMessageConsumer
 	{
+		// The class initialiser: the rescan interval, in milliseconds, that each get of an
+		// asynchronous consumer waits at most.
+		static MQMessageConsumer()
+		{
+			CHUNKTIME = 500; // Value assigned here (the comment in MQMessageConsumer.7 takes 500 as its example)
+		}
+
 		public virtual void start(bool b)
 		{
 			if (Trace.isOn)
