@@ -6,9 +6,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	/// </summary>
 	public abstract class MQC : com.ibm.mq.constants.CMQC
 	{
+		// Value assigned here: no code gives the open option's bit; it is taken as the put option's below.
 		public const int MQOO_SET_IDENTITY_CONTEXT = 1024;
+		// com.ibm.mq.MQSESSION.MQPUT adds bit 4 as the implicit no-syncpoint action.
 		public const int MQPMO_NO_SYNCPOINT = 4;
+		// v6 MQMD: put option flag 1024 is identity context.
 		public const int MQPMO_SET_IDENTITY_CONTEXT = 1024;
+		// v6 MQMessageProducer sets put option 8192 when failIfQuiesce is on.
 		public const int MQPMO_FAIL_IF_QUIESCING = 8192;
 		// Value assigned here: two report-option bits the code's other MQRO values leave free.
 		public const int MQRO_PAN = 1;

@@ -23,6 +23,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 
 		protected internal const short RESULT_OK_NO_DATA = 79;
 
+		/// <summary>The letters the SSL mode of the connection factory sets (AUTH_PROTOCOLS "SR").</summary>
 		protected internal const short PROTOCOL_SSL = 83;
 
 		protected internal const short PROTOCOL_SSL_REVERSE = 82;
