@@ -140,21 +140,21 @@ namespace com.ibm.mq.constants
 		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
 		public const int MQGMO_MSG_UNDER_CURSOR = 256
 ;
-		// Value assigned here, not evidenced by the code: the next get-message option bit free.
-		public const int MQGMO_NO_PROPERTIES = 65536
+		// Value assigned here, not evidenced by the code: one of the four bits that RemoteProxyQueue.checkGmoOptions accepts (outside its invalid mask 0xE0080088) and no other option uses.
+		public const int MQGMO_NO_PROPERTIES = 67108864
 ;
 		public const int MQGMO_NO_SYNCPOINT = 4
 ;
 		public const int MQGMO_NO_WAIT = 0
 ;
-		// Value assigned here, not evidenced by the code: the next get-message option bit free.
-		public const int MQGMO_PROPERTIES_COMPATIBILITY = 131072
+		// Value assigned here, not evidenced by the code: one of the four bits that RemoteProxyQueue.checkGmoOptions accepts (outside its invalid mask 0xE0080088) and no other option uses.
+		public const int MQGMO_PROPERTIES_COMPATIBILITY = 268435456
 ;
-		// Value assigned here, not evidenced by the code: the next get-message option bit free.
-		public const int MQGMO_PROPERTIES_FORCE_MQRFH2 = 262144
+		// Value assigned here, not evidenced by the code: one of the four bits that RemoteProxyQueue.checkGmoOptions accepts (outside its invalid mask 0xE0080088) and no other option uses.
+		public const int MQGMO_PROPERTIES_FORCE_MQRFH2 = 134217728
 ;
-		// Value assigned here, not evidenced by the code: the next get-message option bit free.
-		public const int MQGMO_PROPERTIES_IN_HANDLE = 524288
+		// Value assigned here, not evidenced by the code: one of the four bits that RemoteProxyQueue.checkGmoOptions accepts (outside its invalid mask 0xE0080088) and no other option uses.
+		public const int MQGMO_PROPERTIES_IN_HANDLE = 33554432
 ;
 		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
 		public const int MQGMO_SET_SIGNAL = 128

@@ -422,6 +422,8 @@ namespace com.ibm.mq.jmqi.remote.api
 					int offset = request.getRfpOffset() + request.hdrSize();
 					byte[] buffer = request.getRfpBuffer();
 					int odStart = offset;
+					// Over the channel the MQOD's strings carry only their text: the space a caller reserves for a reply (vsBufSize) is not sent, so the reader finds the options right after it.
+					od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
 					offset = od.writeToBuffer(buffer, offset, 4, swap, cp, jmqiTls);
 					int optionsOffset = offset;
 					Int32Codec.writeI32(options, buffer, offset, swap);
@@ -627,6 +629,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					byte[] rfpBuffer = request.getRfpBuffer();
 					if (put1)
 					{
+						od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
 						offset = od.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
 					}
 					offset = md.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);

@@ -1,0 +1,110 @@
+using com.ibm.mq;
+using Xunit;
+
+// Part 002's MQMessage: the body as jobs 1 and 2 write it, strings in the message's CCSID and numbers in its encoding.
+public class MessageTests
+{
+	static byte[] Body(MQMessage m)
+	{
+		m.seek(0);
+		byte[] b = new byte[m.getMessageLength()];
+		m.readFully(b);
+		m.seek(0);
+		return b;
+	}
+
+	[Theory]
+	[InlineData(37, "AZ 9", new byte[] { 0xC1, 0xE9, 0x40, 0xF9 })]
+	[InlineData(819, "A\u00e9", new byte[] { 0x41, 0xE9 })]
+	[InlineData(1208, "A\u00e9\u20ac", new byte[] { 0x41, 0xC3, 0xA9, 0xE2, 0x82, 0xAC })]
+	[InlineData(1200, "A\u00e9", new byte[] { 0x00, 0x41, 0x00, 0xE9 })]
+	public void StringsAreWrittenAndReadInTheMessageCcsid(int ccsid, string text, byte[] bytes)
+	{
+		var m = new MQMessage { characterSet = ccsid };
+		m.writeString(text);
+		Assert.Equal(bytes, Body(m));
+		Assert.Equal(text, m.readStringOfByteLength(bytes.Length));
+		m.seek(0);
+		Assert.Equal(text, m.readStringOfCharLength(text.Length));
+	}
+
+	// 273: integers and floats big-endian, decimals normal; 546: all reversed; 785: S/390 hexadecimal floats.
+	[Theory]
+	[InlineData(273, "0102" + "01020304" + "0102030405060708" + "3FF0000000000000" + "C0000000" + "0000123D")]
+	[InlineData(546, "0201" + "04030201" + "0807060504030201" + "000000000000F03F" + "000000C0" + "3D120000")]
+	[InlineData(785, "0102" + "01020304" + "0102030405060708" + "4110000000000000" + "C1200000" + "0000123D")]
+	public void NumbersAreWrittenAndReadInTheMessageEncoding(int encoding, string hex)
+	{
+		var m = new MQMessage { encoding = encoding };
+		m.writeShort(0x0102);
+		m.writeInt(0x01020304);
+		m.writeLong(0x0102030405060708L);
+		m.writeDouble(1.0);
+		m.writeFloat(-2.0f);
+		m.writeDecimal4(-123);
+		Assert.Equal(hex, System.Convert.ToHexString(Body(m)));
+		Assert.Equal(0x0102, m.readShort());
+		Assert.Equal(0x01020304, m.readInt());
+		Assert.Equal(0x0102030405060708L, m.readLong());
+		Assert.Equal(1.0, m.readDouble());
+		Assert.Equal(-2.0f, m.readFloat());
+		Assert.Equal(-123, m.readDecimal4());
+	}
+}
+
+// Job 1's path in process: named properties of every type put through MQQueueManager/MQQueue to the stand-in,
+// carried in the flow's properties, and read back from the message got.
+public class MessagePropertiesTests
+{
+	[Fact]
+	public void NamedPropertiesOfEveryTypeRoundTrip()
+	{
+		System.Net.Sockets.TcpListener listener = QueueManager.Server.Start("QMP", 0);
+		var log = new System.IO.StringWriter();
+		System.IO.TextWriter console = System.Console.Out;
+		System.Console.SetOut(log);   // the stand-in shows each call on the console
+		try
+		{
+			var props = new java.util.Hashtable();
+			props.put("hostname", "127.0.0.1");
+			props.put("port", java.lang.Integer.valueOf(((System.Net.IPEndPoint) listener.LocalEndpoint).Port));
+			props.put("channel", "SYSTEM.DEF.SVRCONN");
+			var qm = new MQQueueManager("QMP", props);
+			MQQueue q = qm.accessQueue("PROPS.Q", MQC.MQOO_OUTPUT | MQC.MQOO_INPUT_AS_Q_DEF);
+			var put = new MQMessage();
+			put.writeString("body");
+			put.setStringProperty("s", "text <&>");
+			put.setIntProperty("i", -42);
+			put.setLongProperty("l", 1L << 40);
+			put.setShortProperty("sh", (short) -7);
+			put.setByteProperty("b", (byte) 0x7F);
+			put.setBooleanProperty("t", true);
+			put.setFloatProperty("f", 1.5f);
+			put.setDoubleProperty("d", -2.25);
+			put.setBytesProperty("by", new byte[] { 1, 0xAB });
+			q.put(put);
+
+			var got = new MQMessage();
+			// MQMO_NONE: the stand-in matches zero ids literally (its fault, reported), where MQMI_NONE should match any message.
+			q.get(got, new MQGetMessageOptions { matchOptions = 0 });
+			Assert.Equal("text <&>", got.getStringProperty("s", null));
+			Assert.Equal(-42, got.getIntProperty("i"));
+			Assert.Equal(1L << 40, got.getLongProperty("l"));
+			Assert.Equal((short) -7, got.getShortProperty("sh"));
+			Assert.Equal((byte) 0x7F, got.getByteProperty("b", null));
+			Assert.True(got.getBooleanProperty("t", null));
+			Assert.Equal(1.5f, got.getFloatProperty("f", null));
+			Assert.Equal(-2.25, got.getDoubleProperty("d", null));
+			Assert.Equal(new byte[] { 1, 0xAB }, got.getBytesProperty("by", null));
+			Assert.Equal("body", got.readStringOfByteLength(got.getDataLength()));
+			q.close();
+			qm.disconnect();
+			Assert.Contains("MQOPEN 'PROPS.Q' options 17 ", log.ToString());
+		}
+		finally
+		{
+			System.Console.SetOut(console);
+			listener.Stop();
+		}
+	}
+}
