@@ -102,4 +102,94 @@ public class ProgramsTests
 		Assert.Matches(@"\d+ +QM1", output);
 		Assert.Matches(@"\d+ +<-- Worker.receive", output);
 	}
+	[Fact]
+	public void LevelReports_DistHubAndMQJavaLevelFollowTheirSwitches()
+	{
+		// No manifest travels with a .NET assembly: the release reads as its code says then.
+		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.DistHubJavaLevel", "-r", "-b");
+		Assert.Equal(0, code);
+		Assert.Equal(new[] { "DistHub Release: Unable to retrieve version info", "DistHub Build Type: null" }, output.TrimEnd().Split('\n'));
+		Assert.StartsWith("com.ibm.disthub2.impl.util.DistHubJavaLevel", ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.DistHubJavaLevel", "-?").Output);
+		// -b drops the titles, -f6 keeps version (2) and level (4) only.
+		(code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.MQJavaLevel", "-b", "-f6");
+		Assert.Equal(0, code);
+		Assert.Equal(2, output.TrimEnd().Split('\n').Length);
+		Assert.DoesNotContain(":", output);
+		Assert.Equal(4, ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.MQJavaLevel").Output.Split("Unable to retrieve").Length - 1);
+	}
+
+	[Fact]
+	public void UniversalHash_EachLevelSpreadsTheKeysTheLevelAboveSentToBucketZero()
+	{
+		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.UniversalHash", "10");
+		Assert.Equal(0, code);
+		string[] lines = output.TrimEnd().Split('\n');
+		Assert.Equal("Test for 1 hash distribution.", lines[0]);
+		int[][] counts = { Counts(lines[1]), Counts(lines[3]), Counts(lines[5]) };
+		Assert.All(counts, c => Assert.Equal(10, c.Length));
+		Assert.Equal(10000, counts[0].Sum());
+		Assert.Equal(counts[0][0], counts[1].Sum());
+		Assert.Equal(counts[1][0], counts[2].Sum());
+		Assert.InRange(counts[0].Min(), 500, 1500);
+	}
+
+	static int[] Counts(string line) => line.Trim().Split(' ').Select(int.Parse).ToArray();
+
+	[Fact]
+	public void APriorityQueue_HeapAfterEachInsertThenValuesInPriorityOrder()
+	{
+		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.APriorityQueue");
+		Assert.Equal(0, code);
+		string[] lines = output.TrimEnd().Split('\n').Select(l => l.TrimEnd()).ToArray();
+		Assert.Equal(20, lines.Length);
+		Assert.Equal("<1, 1>", lines[0]);
+		// 8 rises past 10 (its parent) but not past 7.
+		Assert.Equal("<1, 1>, <7, 7>, <2, 2>, <8, 8>, <9, 9>, <4, 4>, <3, 3>, <14, 14>, <10, 10>, <16, 16>", lines[9]);
+		Assert.Equal(new[] { "1", "2", "3", "4", "7", "8", "9", "10", "14", "16" }, lines.Skip(10));
+	}
+
+	[Fact]
+	public void SemaphoreClient_SendsConditionsToTheDaemonThenRunsTheCommand()
+	{
+		Assert.Equal("hello", ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-X", "echo", "hello").Output.Trim());
+		var daemon = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		daemon.Start();
+		string port = ((System.Net.IPEndPoint) daemon.LocalEndpoint).Port.ToString();
+		var heard = new ConcurrentQueue<string>();
+		var served = System.Threading.Tasks.Task.Run(() =>
+		{
+			foreach (string reply in new[] { "ok x", "!! no such semaphore" })
+			{
+				using var c = daemon.AcceptTcpClient();
+				using var reader = new StreamReader(c.GetStream());
+				using var writer = new StreamWriter(c.GetStream()) { AutoFlush = true };
+				heard.Enqueue(reader.ReadLine());
+				writer.WriteLine(reply);
+			}
+		});
+		try
+		{
+			var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-h", "127.0.0.1:" + port, "x=1;y>0", "-X", "echo", "ran");
+			Assert.Equal(0, code);
+			Assert.Equal(new[] { "ok x", "ran" }, output.Trim().Split('\n'));
+			(code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-h", "127.0.0.1:" + port, "z", "-X", "echo", "not run");
+			Assert.Equal(255, code);
+			Assert.Contains("!!Error: java.lang.Exception: Erroneous response line: !! no such semaphore", output);
+			Assert.DoesNotContain("not run", output);
+			Assert.True(served.Wait(5000));
+			Assert.Equal(new[] { "x=1;y>0 ", "z " }, heard);
+		}
+		finally
+		{
+			daemon.Stop();
+		}
+	}
+
+	[Fact]
+	public void CodepageSetUp_PrintsTheConsoleEncodingProperty()
+	{
+		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "-Dconsole.encoding=IBM-1047", "com.ibm.msg.client.commonservices.nls.CodepageSetUp");
+		Assert.Equal(0, code);
+		Assert.Equal("IBM-1047", output.Trim());
+	}
 }
