@@ -419,7 +419,14 @@ namespace QueueManager
 					Store.Log("channel from " + peer + ": MQDISC");
 					lock (handles)
 					{
-						handles.Clear();
+						// Only the handles this conversation opened: the others stay with their own connections.
+						foreach (int h in new List<int>(handles.Keys))
+						{
+							if (handles[h].ConvId == ConvId(tsh))
+							{
+								handles.Remove(h);
+							}
+						}
 					}
 					SendApiReply(tsh, 146, body, body.Length, MQCC_OK, 0, 0);
 					break;
@@ -541,7 +548,7 @@ namespace QueueManager
 			lock (handles)
 			{
 				hobj = nextHobj++;
-				handles[hobj] = new OpenObject { Name = name, Type = objectType, Options = options };
+				handles[hobj] = new OpenObject { Name = name, Type = objectType, Options = options, ConvId = ConvId(tsh) };
 			}
 			Store.Log("channel from " + peer + ": MQOPEN '" + name + "' options " + options + " -> handle " + hobj);
 			SendApiReply(tsh, 147, body, body.Length, MQCC_OK, 0, hobj);
@@ -557,6 +564,12 @@ namespace QueueManager
 			od.setObjectType(Int32Codec.readI32(seg, pos + 8, swap));
 			od.setDynamicQName(DC().readMQField(seg, pos + 108, 48, cp, tls));
 			return od.readFromBuffer(seg, pos, 4, swap, cp, tls);
+		}
+
+		/// <summary>The conversation a request came on (a TSHM names it; a TSH is the channel's only one).</summary>
+		private static int ConvId(RfpTSH tsh)
+		{
+			return tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getConvId(tsh.getEncoding() == 2) : 0;
 		}
 
 		private OpenObject Handle(int hobj)
