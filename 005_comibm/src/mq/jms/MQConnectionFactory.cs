@@ -66,6 +66,60 @@ namespace com.ibm.mq.jms
 				setStringProperty("XMSC_CONNECTION_TYPE_NAME", "com.ibm.msg.client.wmq");
 				setIntProperty("XMSC_CONNECTION_TYPE", 1);
 				setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+				// Every setting the getters read starts at its default (admin tools display them,
+				// CFBAO "includes the default values"); the numbers come from CommonConstants.
+				setIntProperty("version", 7);
+				setIntProperty("XMSC_WMQ_CONNECTION_MODE", 0);
+				setStringProperty("XMSC_WMQ_QUEUE_MANAGER", "");
+				setStringProperty("XMSC_WMQ_HOST_NAME", "localhost");
+				setIntProperty("XMSC_WMQ_PORT", 1414);
+				setStringProperty("XMSC_WMQ_CHANNEL", "SYSTEM.DEF.SVRCONN");
+				setIntProperty("XMSC_WMQ_QMGR_CCSID", 819);
+				setIntProperty("XMSC_WMQ_CONNECT_OPTIONS", 0);
+				setStringProperty("XMSC_WMQ_PROVIDER_VERSION", "unspecified");
+				setStringProperty("XMSC_WMQ_TEMPORARY_MODEL", "SYSTEM.DEFAULT.MODEL.QUEUE");
+				setStringProperty("XMSC_WMQ_TEMP_Q_PREFIX", "");
+				setStringProperty("XMSC_WMQ_TEMP_TOPIC_PREFIX", "");
+				setIntProperty("failIfQuiesce", 1);
+				setIntProperty("XMSC_WMQ_MSG_BATCH_SIZE", 10);
+				setIntProperty("XMSC_WMQ_POLLING_INTERVAL", 5000);
+				setIntProperty("XMSC_WMQ_RESCAN_INTERVAL", 5000);
+				setBooleanProperty("XMSC_WMQ_USE_CONNECTION_POOLING", true);
+				setIntProperty("XMSC_WMQ_SSL_KEY_RESETCOUNT", 0);
+				setBooleanProperty("XMSC_WMQ_SSL_FIPS_REQUIRED", false);
+				setIntProperty("XMSC_WMQ_SHARE_CONV_ALLOWED", 1);
+				setBooleanProperty("XMSC_WMQ_SYNCPOINT_ALL_GETS", false);
+				setBooleanProperty("XMSC_WMQ_TARGET_CLIENT_MATCHING", true);
+				setBooleanProperty("XMSC_WMQ_MAP_NAME_STYLE", true);
+				setIntProperty("wildcardFormat", 0);
+				setIntProperty("XMSC_ASYNC_EXCEPTIONS", -1);
+				setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_OPTIONS", 0);
+				setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT", 1800);
+				setIntProperty("brokerVersion", 0);
+				setStringProperty("XMSC_WMQ_BROKER_CONTROLQ", "SYSTEM.BROKER.CONTROL.QUEUE");
+				setStringProperty("XMSC_WMQ_BROKER_PUBQ", "SYSTEM.BROKER.DEFAULT.STREAM");
+				setStringProperty("XMSC_WMQ_BROKER_SUBQ", "SYSTEM.JMS.ND.SUBSCRIBER.QUEUE");
+				setStringProperty("XMSC_WMQ_BROKER_CC_SUBQ", "SYSTEM.JMS.ND.CC.SUBSCRIBER.QUEUE");
+				setStringProperty("XMSC_WMQ_BROKER_QMGR", "");
+				setIntProperty("XMSC_WMQ_MESSAGE_SELECTION", 0);
+				setIntProperty("XMSC_WMQ_PUB_ACK_INTERVAL", 25);
+				setIntProperty("XMSC_WMQ_STATUS_REFRESH_INTERVAL", 60000);
+				setIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE", 2);
+				setIntProperty("multicast", 0);
+				setIntProperty("XMSC_RTT_DIRECT_AUTH", 0);
+				setIntProperty("XMSC_RTT_PROXY_PORT", 443);
+				setIntProperty("XMSC_WMQ_CLONE_SUPPORT", 0);
+				setLongProperty("XMSC_WMQ_CLEANUP_INTERVAL", 3600000L);
+				setIntProperty("XMSC_WMQ_CLEANUP_LEVEL", 1);
+				setIntProperty("XMSC_WMQ_RECEIVE_ISOLATION", 0);
+				setIntProperty("XMSC_WMQ_PROCESS_DURATION", 0);
+				setBooleanProperty("XMSC_WMQ_OUTCOME_NOTIFICATION", true);
+				setBooleanProperty("XMSC_WMQ_OPT_PUB", false);
+				setIntProperty("XMSC_WMQ_MAX_BUFFER_SIZE", 1000);
+				setBooleanProperty("XMSC_WMQ_SPARSE_SUBSCRIPTIONS", false);
+				setIntProperty("XMSC_WMQ_MESSAGE_RETENTION", 1);
+				setIntProperty("XMSC_WMQ_SEND_CHECK_COUNT", 0);
+				setBytesProperty("XMSC_WMQ_CONNECTION_TAG", new byte[0]);
 			}
 			catch (JMSException e)
 			{
@@ -154,7 +208,12 @@ namespace com.ibm.mq.jms
 			Reference reference = new Reference(java.lang.Object.instancehelper_getClass(this).getName(), ikvm.@internal.ClassLiteral<MQConnectionFactoryFactory>.Value.getName(), null);
 			java.util.Enumeration all = base.getReference().getAll();
 			while (all.hasMoreElements())
-				reference.add((RefAddr)all.nextElement());
+			{
+				// Byte settings (the connection tag) keep their bytes: a string form could not be read back.
+				RefAddr addr = (RefAddr)all.nextElement();
+				byte[] bytes = getObjectProperty(addr.getType()) as byte[];
+				reference.add(bytes != null ? new BinaryRefAddr(addr.getType(), bytes) : addr);
+			}
 			if (Trace.isOn)
 				Trace.exit(this, "com.ibm.mq.jms.MQConnectionFactory", "getReference()", reference);
 			return reference;
