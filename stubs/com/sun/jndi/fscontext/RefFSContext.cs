@@ -289,7 +289,7 @@ namespace com.sun.jndi.fscontext
                     }
                 }
             }
-            File.WriteAllText(Path.Combine(dir, BindingsFile), sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(Path.Combine(dir, BindingsFile), sb.ToString(), new UTF8Encoding(false));
         }
 
         private static void line(StringBuilder sb, string key, string value)
