@@ -55,7 +55,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCBF_NONE = 0
 ;
-		public const int MQCCSI_APPL = -3
+		public const int MQCCSI_APPL = -3 // Value assigned here
 ;
 		public const int MQCCSI_UNDEFINED = 0
 ;
@@ -65,14 +65,14 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCC_WARNING = 1
 ;
-		public const int MQCNO_RECONNECT = 16777216
+		public const int MQCNO_RECONNECT = 16777216 // Value assigned here
 ;
 		public const int MQCO_NONE = 0
 ;
 		// Value assigned here, not evidenced by the code: the lowest bit free in the close options (2 is MQCO_DELETE_PURGE: MQConnection.9.cs).
 		public const int MQCO_QUIESCE = 1
 ;
-		public const int MQCS_NONE = 0
+		public const int MQCS_NONE = 0 // Value assigned here
 ;
 		// Value assigned here, not evidenced by the code: the lowest state value free (0 none, 3 suspended: ConsumerProxy.cs).
 		public const int MQCS_SUSPENDED_TEMPORARY = 1
@@ -132,7 +132,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQGMO_MARK_BROWSE_CO_OP = 2097152
 ;
-		public const int MQGMO_MARK_BROWSE_HANDLE = 1048576
+		public const int MQGMO_MARK_BROWSE_HANDLE = 1048576 // the mark bit RemoteProxyQueue.6.cs pairs with 8388608 as 2097152 (MQGMO_MARK_BROWSE_CO_OP) with 4194304
 ;
 		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
 		public const int MQGMO_MARK_SKIP_BACKOUT = 8
@@ -248,7 +248,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQQT_ALIAS = 3
 ;
-		public const int MQRC_BACKOUT_THRESHOLD_REACHED = 2362
+		public const int MQRC_BACKOUT_THRESHOLD_REACHED = 2362 // Value assigned here
 ;
 		public const int MQRC_BUFFER_ERROR = 2004
 ;
@@ -282,11 +282,11 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQRC_HOBJ_QUIESCED_NO_MSGS = 2518
 ;
-		public const int MQRC_MAX_CONNS_LIMIT_REACHED = 2025
+		public const int MQRC_MAX_CONNS_LIMIT_REACHED = 2025 // Value assigned here
 ;
 		public const int MQRC_MD_ERROR = 2026
 ;
-		public const int MQRC_MSG_ID_ERROR = 2206
+		public const int MQRC_MSG_ID_ERROR = 2206 // Value assigned here
 ;
 		public const int MQRC_NONE = 0
 ;
@@ -303,8 +303,7 @@ namespace com.ibm.mq.constants
 		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
 		public const int MQRC_OPTIONS_CHANGED = 2993
 ;
-		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
-		public const int MQRC_OPTIONS_ERROR = 2996
+		public const int MQRC_OPTIONS_ERROR = 2046 // as LocalMQ.17.cs and RemoteProxyQueue.6.cs give it for options refused
 ;
 		public const int MQRC_Q_MGR_QUIESCING = 2161
 ;
@@ -322,7 +321,7 @@ namespace com.ibm.mq.constants
 		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
 		public const int MQRC_SRO_ERROR = 2990
 ;
-		public const int MQRC_SSL_NOT_ALLOWED = 2396
+		public const int MQRC_SSL_NOT_ALLOWED = 2396 // Value assigned here
 ;
 		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
 		public const int MQRC_SSL_PEER_NAME_ERROR = 2989
@@ -374,7 +373,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQ_Q_NAME_LENGTH = 48
 ;
-		public const int MQ_SRO_LENGTH_1 = 16
+		public const int MQ_SRO_LENGTH_1 = 16 // as MQSRO.writeToBuffer writes it: structure id, version, options, number of publications
 ;
 		public const int MQ_STRUC_ID_LENGTH = 4
 ;
