@@ -20,26 +20,26 @@ namespace QueueManager
 		private static readonly JmqiEnvironment env = JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
 
 		// MQI values the flows carry (reason codes as the client's code tests them).
-		private const int MQCC_OK = 0;
-		private const int MQCC_FAILED = 2;
-		private const int MQRC_HOBJ_ERROR = 2019;
-		private const int MQRC_NO_MSG_AVAILABLE = 2033;
+		private const int MQCC_OK = com.ibm.mq.constants.CMQC.MQCC_OK;
+		private const int MQCC_FAILED = com.ibm.mq.constants.CMQC.MQCC_FAILED;
+		private const int MQRC_HOBJ_ERROR = com.ibm.mq.constants.CMQC.MQRC_HOBJ_ERROR;
+		private const int MQRC_NO_MSG_AVAILABLE = com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE;
 		private const int MQRC_Q_MGR_NAME_ERROR = 2058;
-		private const int MQRC_SELECTOR_ERROR = 2067;
-		private const int MQRC_UNKNOWN_OBJECT_NAME = 2085;
-		private const int MQRC_UNEXPECTED_ERROR = 2195;
-		private const int MQRC_FUNCTION_NOT_SUPPORTED = 2298;
-		private const int MQOT_Q = 1;
+		private const int MQRC_SELECTOR_ERROR = 2067; // Value assigned here
+		private const int MQRC_UNKNOWN_OBJECT_NAME = com.ibm.mq.constants.CMQC.MQRC_UNKNOWN_OBJECT_NAME;
+		private const int MQRC_UNEXPECTED_ERROR = com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR;
+		private const int MQRC_FUNCTION_NOT_SUPPORTED = com.ibm.mq.constants.CMQC.MQRC_FUNCTION_NOT_SUPPORTED;
+		private const int MQOT_Q = com.ibm.mq.constants.CMQC.MQOT_Q;
 		private const int MQOT_Q_MGR = 5;
-		private const int MQGMO_WAIT = 1;
-		private const int MQGMO_BROWSE_FIRST = 16;
-		private const int MQGMO_BROWSE_NEXT = 32;
-		private const int MQGMO_MSG_UNDER_CURSOR = 256;
-		private const int MQGMO_BROWSE_MSG_UNDER_CURSOR = 2048;
-		private const int MQMO_MATCH_MSG_ID = 1;
-		private const int MQMO_MATCH_CORREL_ID = 2;
+		private const int MQGMO_WAIT = com.ibm.mq.constants.CMQC.MQGMO_WAIT;
+		private const int MQGMO_BROWSE_FIRST = com.ibm.mq.constants.CMQC.MQGMO_BROWSE_FIRST;
+		private const int MQGMO_BROWSE_NEXT = com.ibm.mq.constants.CMQC.MQGMO_BROWSE_NEXT;
+		private const int MQGMO_MSG_UNDER_CURSOR = com.ibm.mq.constants.CMQC.MQGMO_MSG_UNDER_CURSOR;
+		private const int MQGMO_BROWSE_MSG_UNDER_CURSOR = com.ibm.mq.constants.CMQC.MQGMO_BROWSE_MSG_UNDER_CURSOR;
+		private const int MQMO_MATCH_MSG_ID = com.ibm.mq.constants.CMQC.MQMO_MATCH_MSG_ID;
+		private const int MQMO_MATCH_CORREL_ID = com.ibm.mq.constants.CMQC.MQMO_MATCH_CORREL_ID;
 		/// <summary>Client flags 2 the stand-in switches off in the initial data: 16 XA requests, 64 SPI requests.</summary>
-		private const int FLAGS2_REFUSED = 16 | 64;
+		private const int FLAGS2_REFUSED = RfpConst.rfpICF2_XAREQUEST | RfpConst.rfpICF2_SPIREQUEST;
 		private const int MAX_SEGMENT = 4194304 + 65536;
 
 		private readonly Store store;
@@ -180,7 +180,7 @@ namespace QueueManager
 				break;
 			case 5:
 				// Status from the client; control flag 8 closes the channel (the client's disconnect without multiplexing).
-				if ((tsh.getControlFlags1() & 8) != 0)
+				if ((tsh.getControlFlags1() & RfpConst.rfpTCF_CLOSE_CHANNEL) != 0)
 				{
 					Close();
 				}
@@ -256,7 +256,7 @@ namespace QueueManager
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			byte[] b = new byte[hdr + RfpESH.SIZE];
 			RfpTSH r = new RfpTSH(env, b, 0);
-			StartHeader(r, req, 5, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, 2 | 8);
+			StartHeader(r, req, 5, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, RfpConst.rfpTCF_ERROR | RfpConst.rfpTCF_CLOSE_CHANNEL);
 			r.setTransLength(b.Length);
 			RfpESH esh = new RfpESH(env, b, hdr);
 			esh.setErrorDataLength(RfpESH.SIZE, swap);
@@ -303,7 +303,7 @@ namespace QueueManager
 				{
 					rid.setHdrCompList(new int[2]);
 					rid.setMsgCompList(new int[16]);
-					rid.setErrFlags2(1 | 2);
+					rid.setErrFlags2(RfpConst.rfpIEF2_HDRCOMPLIST | RfpConst.rfpIEF2_MSGCOMPLIST);
 				}
 			}
 			if (fapLevel >= 9)
@@ -336,7 +336,7 @@ namespace QueueManager
 		private void Heartbeat(RfpTSH tsh)
 		{
 			bool flagMeansRequest = fapLevel >= 10 || !multiplexed;
-			bool flag = (tsh.getControlFlags1() & 1) != 0;
+			bool flag = (tsh.getControlFlags1() & RfpConst.rfpTCF_CONFIRM_REQUEST) != 0;
 			if (flag == flagMeansRequest)
 			{
 				SendEmpty(tsh, 9, flagMeansRequest ? 0 : 1, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0);
@@ -386,7 +386,7 @@ namespace QueueManager
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			byte[] b = new byte[hdr + 16 + bodyLength];
 			RfpMQAPI r = new RfpMQAPI(env, b, 0);
-			StartHeader(r, req, segmentType, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, 16 | 32);
+			StartHeader(r, req, segmentType, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
 			r.setTransLength(b.Length);
 			r.setCallLength(b.Length);
 			r.setCompCode(compCode, swap);
@@ -879,7 +879,7 @@ namespace QueueManager
 				int hdr = tsh.hdrSize();
 				byte[] b = new byte[hdr + RfpNOTIFICATION.SIZE_V1];
 				RfpTSH r = new RfpTSH(env, b, 0);
-				StartHeader(r, tsh, 15, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0, 16 | 32);
+				StartHeader(r, tsh, 15, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0, RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
 				r.setTransLength(b.Length);
 				RfpNOTIFICATION n = new RfpNOTIFICATION(env, b, hdr);
 				n.setVersion(1, swap);
@@ -928,7 +928,7 @@ namespace QueueManager
 		{
 			bool swap = req.getEncoding() == 2;
 			JmqiTls tls = Tls();
-			const int qNameLength = 48;
+			const int qNameLength = com.ibm.mq.constants.CMQC.MQ_Q_NAME_LENGTH;
 			int mdOffset = RfpASYNC_MESSAGE.SIZE_TO_QNAME_SEG0 + ((qNameLength + 2) & ~3) + 1;
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			int mdLength = m.Md.getRequiredBufferSize(4, cp);
@@ -987,10 +987,10 @@ namespace QueueManager
 			{
 			case 2015: // MQCA_Q_MGR_NAME
 			case 2016: // MQCA_Q_NAME
-			case 2032: // MQCA_Q_MGR_IDENTIFIER
-			case 2002: // MQCA_BASE_Q_NAME
-			case 2006: // MQCA_DEAD_LETTER_Q_NAME
-			case 2019: // MQCA_BACKOUT_REQ_Q_NAME
+			case 2032: // MQCA_Q_MGR_IDENTIFIER: Value assigned here
+			case com.ibm.mq.constants.CMQC.MQCA_BASE_Q_NAME:
+			case com.ibm.mq.constants.CMQC.MQCA_DEAD_LETTER_Q_NAME:
+			case com.ibm.mq.constants.CMQC.MQCA_BACKOUT_REQ_Q_NAME:
 				return 48;
 			case 2013: // MQCA_Q_DESC
 			case 2014: // MQCA_Q_MGR_DESC
@@ -1010,10 +1010,10 @@ namespace QueueManager
 			case 2032:
 				return selector == 2015 ? store.Name : store.Identifier;
 			case 2016:
-			case 2002:
+			case com.ibm.mq.constants.CMQC.MQCA_BASE_Q_NAME:
 				return o.Type == MQOT_Q ? o.Name : null;
-			case 2006:
-			case 2019:
+			case com.ibm.mq.constants.CMQC.MQCA_DEAD_LETTER_Q_NAME:
+			case com.ibm.mq.constants.CMQC.MQCA_BACKOUT_REQ_Q_NAME:
 			case 2013:
 			case 2014:
 			case 2040:
@@ -1035,10 +1035,10 @@ namespace QueueManager
 			case 2: // MQIA_CODED_CHAR_SET_ID
 				value = ccsid;
 				return true;
-			case 31: // MQIA_COMMAND_LEVEL
+			case com.ibm.mq.constants.CMQC.MQIA_COMMAND_LEVEL:
 				value = 750;
 				return true;
-			case 32: // MQIA_PLATFORM
+			case 32: // MQIA_PLATFORM: Value assigned here
 				value = 3;
 				return true;
 			case 13: // MQIA_MAX_MSG_LENGTH
@@ -1061,13 +1061,13 @@ namespace QueueManager
 				case 3: // MQIA_CURRENT_Q_DEPTH
 					value = store.Depth(o.Name);
 					return true;
-				case 20: // MQIA_Q_TYPE: local
+				case com.ibm.mq.constants.CMQC.MQIA_Q_TYPE: // local
 				case 7: // MQIA_DEFINITION_TYPE: predefined
 					value = 1;
 					return true;
-				case 10: // MQIA_INHIBIT_PUT
-				case 9: // MQIA_INHIBIT_GET
-				case 22: // MQIA_BACKOUT_THRESHOLD
+				case 10: // MQIA_INHIBIT_PUT: Value assigned here
+				case 9: // MQIA_INHIBIT_GET: Value assigned here
+				case com.ibm.mq.constants.CMQC.MQIA_BACKOUT_THRESHOLD:
 				case 78: // MQIA_NPM_CLASS: normal (10 would be high)
 					value = 0;
 					return true;

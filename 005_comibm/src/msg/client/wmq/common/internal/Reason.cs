@@ -18,12 +18,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		private static readonly int[] connectionBroken = new int[] {
 			2009, // MQRC_CONNECTION_BROKEN
 			2018, // MQRC_HCONN_ERROR
-			2059, // MQRC_Q_MGR_NOT_AVAILABLE
+			com.ibm.mq.MQException.MQRC_Q_MGR_NOT_AVAILABLE,
 			2161, // MQRC_Q_MGR_QUIESCING
-			2162, // MQRC_Q_MGR_STOPPING
+			com.ibm.mq.constants.CMQC.MQRC_Q_MGR_STOPPING,
 			2202, // MQRC_CONNECTION_QUIESCING
-			2203, // MQRC_CONNECTION_STOPPING
-			2548  // MQRC_RECONNECT_FAILED
+			com.ibm.mq.constants.CMQC.MQRC_CONNECTION_STOPPING,
+			2548  // MQRC_RECONNECT_FAILED: Value assigned here
 		};
 
 		/// <summary>Reasons that only a malformed call (a structure or option the client built wrongly) can get.</summary>
@@ -33,9 +33,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			2010, // MQRC_DATA_LENGTH_ERROR
 			2019, // MQRC_HOBJ_ERROR
 			2026, // MQRC_MD_ERROR
-			2043, // MQRC_OBJECT_TYPE_ERROR
+			2043, // MQRC_OBJECT_TYPE_ERROR: Value assigned here
 			2044, // MQRC_OD_ERROR
-			2046, // MQRC_OPTIONS_ERROR
+			com.ibm.mq.constants.CMQC.MQRC_OPTIONS_ERROR,
 			2139, // MQRC_CNO_ERROR
 			2173, // MQRC_PMO_ERROR
 			2186  // MQRC_GMO_ERROR
