@@ -14,17 +14,17 @@ namespace com.ibm.disthub2.impl.formats
 		/// <summary>
 		/// The flag of a subscribe reply that says multicast topics follow.
 		/// </summary>
-		public const int Message_HAS_MULTICAST_TOPICS = 58;
+		public const int Message_HAS_MULTICAST_TOPICS = 60; // Value assigned here (58 is Envelop_1_1's singleHopCtl_track)
 
 		/// <summary>
 		/// The table of multicast topics in a subscribe reply.
 		/// </summary>
-		public const int Message_MULTICAST_TOPICS = 59;
+		public const int Message_MULTICAST_TOPICS = 61; // Value assigned here (59 is Envelop_1_1's singleHopCtl_body)
 
 		/// <summary>
 		/// The table of topics in a multicast topics update.
 		/// </summary>
-		public const int INFORMATION_MULTICAST_TOPIC_UPDATE = 103;
+		public const int INFORMATION_MULTICAST_TOPIC_UPDATE = 103; // Value assigned here
 
 		public Envelop()
 			: base(new Envelop_1_1().toEncodedForm(), "com.ibm.disthub.impl.formats.Envelop")
@@ -39,14 +39,14 @@ namespace com.ibm.disthub2.impl.formats
 		/// </summary>
 		public interface Constants
 		{
-			public const int MulticastTopic_TOPIC = 0;
-			public const int MulticastTopic_PARTITION_LABEL = 1;
-			public const int MulticastTopic_TOPICID = 2;
-			public const int MulticastTopic_SECURE = 3;
-			public const int MulticastTopic_RELIABLE = 4;
-			public const int MulticastTopic_QOP = 5;
-			public const int MulticastTopic_KEY = 6;
-			public const int MulticastTopic_TIMESTAMP = 7;
+			public const int MulticastTopic_TOPIC = 0; // Value assigned here
+			public const int MulticastTopic_PARTITION_LABEL = 1; // Value assigned here
+			public const int MulticastTopic_TOPICID = 2; // Value assigned here
+			public const int MulticastTopic_SECURE = 3; // Value assigned here
+			public const int MulticastTopic_RELIABLE = 4; // Value assigned here
+			public const int MulticastTopic_QOP = 5; // Value assigned here
+			public const int MulticastTopic_KEY = 6; // Value assigned here
+			public const int MulticastTopic_TIMESTAMP = 7; // Value assigned here
 		}
 	}
 }
