@@ -9,9 +9,9 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 	/// </summary>
 	public sealed partial class CL3
 	{
-		public const int ENCRYPT = 0;
+		public const int ENCRYPT = 0; // Value assigned here
 
-		public const int DECRYPT = 1;
+		public const int DECRYPT = 1; // Value assigned here
 
 		/// <summary>The key material or state of this handle (BigInteger[], int[], byte[]...).</summary>
 		internal object obj;

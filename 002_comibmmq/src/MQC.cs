@@ -7,7 +7,7 @@ namespace com.ibm.mq
 	public abstract class MQC : com.ibm.mq.constants.CMQC
 	{
 		// 1024: the put options' identity-context bit (MQMD.cs reads pmoFlags & 1024); open and put options share their context bits (CMQC: both PASS_ALL_CONTEXT are 512).
-		public const int MQOO_SET_IDENTITY_CONTEXT = 1024;
+		public const int MQOO_SET_IDENTITY_CONTEXT = 1024; // Value assigned here
 
 		/// <summary>
 		/// No connection tag: 128 nulls.

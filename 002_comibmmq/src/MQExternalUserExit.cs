@@ -12,12 +12,12 @@ namespace com.ibm.mq
 		/// <summary>
 		/// Reason code reported when an exit routine cannot be loaded.
 		/// </summary>
-		private const int MQRC_CLIENT_EXIT_LOAD_ERROR = 2406;
+		private const int MQRC_CLIENT_EXIT_LOAD_ERROR = 2406; // Value assigned here
 
 		/// <summary>
 		/// Exit response that ends the channel.
 		/// </summary>
-		private const int MQXCC_CLOSE_CHANNEL = -6;
+		private const int MQXCC_CLOSE_CHANNEL = -6; // Value assigned here
 
 		protected internal string sslCipherSpec;
 

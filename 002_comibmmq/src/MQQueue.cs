@@ -12,19 +12,19 @@ namespace com.ibm.mq
 	{
 		private const int MQOT_Q = 1;
 
-		private const int MQIA_INHIBIT_PUT = 10;
+		private const int MQIA_INHIBIT_PUT = 10; // Value assigned here
 
-		private const int MQIA_TRIGGER_CONTROL = 24;
+		private const int MQIA_TRIGGER_CONTROL = 24; // Value assigned here
 
-		private const int MQIA_TRIGGER_MSG_PRIORITY = 26;
+		private const int MQIA_TRIGGER_MSG_PRIORITY = 26; // Value assigned here
 
-		private const int MQIA_TRIGGER_TYPE = 28;
+		private const int MQIA_TRIGGER_TYPE = 28; // Value assigned here
 
-		private const int MQIA_TRIGGER_DEPTH = 29;
+		private const int MQIA_TRIGGER_DEPTH = 29; // Value assigned here
 
-		private const int MQCA_TRIGGER_DATA = 2023;
+		private const int MQCA_TRIGGER_DATA = 2023; // Value assigned here
 
-		private const int MQ_TRIGGER_DATA_LENGTH = 64;
+		private const int MQ_TRIGGER_DATA_LENGTH = 64; // Value assigned here
 
 		/// <summary>
 		/// Opens the queue and registers it with its queue manager, which closes it on disconnect.

@@ -11,11 +11,11 @@ namespace com.ibm.mq
 	/// </summary>
 	public class MQTopic : MQDestination
 	{
-		private const int MQOT_TOPIC = 8;
+		private const int MQOT_TOPIC = 8; // Value assigned here
 
-		private const int MQTOPIC_OPEN_AS_SUBSCRIPTION = 1;
+		private const int MQTOPIC_OPEN_AS_SUBSCRIPTION = 1; // Value assigned here
 
-		private const int MQSO_MANAGED = 0x20;
+		private const int MQSO_MANAGED = 0x20; // Value assigned here
 
 		private MQSubscription subscription;
 

@@ -9,7 +9,7 @@ namespace com.ibm.mq.commonservices.@internal.monitor
 	/// </summary>
 	public class TraceMonitor : java.lang.Thread
 	{
-		private const long INTERVAL = 5000L;
+		private const long INTERVAL = 5000L; // Value assigned here
 
 		private static TraceMonitor monitor;
 

@@ -12,7 +12,7 @@ namespace com.ibm.mq.commonservices.@internal.utils
 		/// <summary>
 		/// The component id under which these services trace; Names holds its method names.
 		/// </summary>
-		private const int COMPONENT_ID = 64;
+		private const int COMPONENT_ID = 64; // Value assigned here
 
 		public static int cu = platform();
 

@@ -28,8 +28,8 @@ namespace com.ibm.disthub2.impl.matching.selector
 		private const int OpTimes = 50;
 		private const int OpDiv = 51;
 		private const int OpIndex = 52;
-		private const int OpFilter = 53;
-		private const int OpField = 54;
+		private const int OpFilter = 53; // Evaluator.cs: OpSelect
+		private const int OpField = 54; // Evaluator.cs: OpNavigate
 
 		private MatchParserTokenManager token_source;
 		private StringCharStream stream;

@@ -22,6 +22,6 @@ namespace com.ibm.disthub2.impl.matching.selector
 		public const int SUB = 49;
 		public const int MUL = 50;
 		public const int DIV = 51;
-		public const int IN = 55;
+		public const int IN = 55; // Value assigned here
 	}
 }

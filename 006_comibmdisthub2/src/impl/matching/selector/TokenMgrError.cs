@@ -9,10 +9,10 @@ namespace com.ibm.disthub2.impl.matching.selector
 	[Serializable]
 	public class TokenMgrError : java.lang.Error
 	{
-		public const int LEXICAL_ERROR = 0;
-		public const int STATIC_LEXER_ERROR = 1;
-		public const int INVALID_LEXICAL_STATE = 2;
-		public const int LOOP_DETECTED = 3;
+		public const int LEXICAL_ERROR = 0; // Value assigned here
+		public const int STATIC_LEXER_ERROR = 1; // Value assigned here
+		public const int INVALID_LEXICAL_STATE = 2; // Value assigned here
+		public const int LOOP_DETECTED = 3; // Value assigned here
 
 		internal int errorCode;
 

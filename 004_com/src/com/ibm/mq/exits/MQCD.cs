@@ -21,16 +21,16 @@ namespace com.ibm.mq.exits
 	/// </summary>
 	public class MQCD : AbstractMqiStructure
 	{
-		public const int MQ_EXIT_NAME_LENGTH = 128;
+		public const int MQ_EXIT_NAME_LENGTH = 128; // Value assigned here
 		private const int SIZEOF_CHANNEL_NAME = 20;
 		private const int SIZEOF_QMGR_NAME = 48;
-		private const int SIZEOF_CONN_NAME = 264;
-		private const int SIZEOF_LOCAL_ADDRESS = 48;
+		private const int SIZEOF_CONN_NAME = 264; // as MQAIR.cs sizes a connection name
+		private const int SIZEOF_LOCAL_ADDRESS = 48; // Value assigned here
 		private const int SIZEOF_EXIT_DATA = 32;
 		private const int SIZEOF_USER_ID = 12;
 		private const int SIZEOF_PASSWORD = 12;
-		private const int SIZEOF_CIPHER_SPEC = 32;
-		private const int SIZEOF_PEER_NAME = 1024;
+		private const int SIZEOF_CIPHER_SPEC = 32; // Value assigned here
+		private const int SIZEOF_PEER_NAME = 1024; // Value assigned here
 		private const int HDR_COMP_LIST_LENGTH = 2;
 		private const int MSG_COMP_LIST_LENGTH = 16;
 

@@ -15,7 +15,7 @@ namespace com.ibm.mq.jmqi
 	/// </summary>
 	public class MQCBD : AbstractMqiStructure
 	{
-		private const int SIZEOF_CALLBACK_NAME = 128;
+		private const int SIZEOF_CALLBACK_NAME = 128; // Value assigned here
 
 		private int version;
 		private int callbackType;

@@ -14,8 +14,8 @@ namespace com.ibm.mq.jmqi
 	/// </summary>
 	public class MQSCO : AbstractMqiStructure
 	{
-		private const int SIZEOF_KEY_REPOSITORY = 256;
-		private const int SIZEOF_CRYPTO_HARDWARE = 256;
+		private const int SIZEOF_KEY_REPOSITORY = 256; // Value assigned here
+		private const int SIZEOF_CRYPTO_HARDWARE = 256; // Value assigned here
 
 		private int version;
 		private string keyRepository;

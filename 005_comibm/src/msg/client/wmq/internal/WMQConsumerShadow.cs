@@ -35,11 +35,11 @@ namespace com.ibm.msg.client.wmq.@internal
 		private const int MQGMO_NO_SYNCPOINT = 4;
 		private const int MQGMO_FAIL_IF_QUIESCING = 8192;
 		private const int MQGMO_CONVERT = 16384;
-		private const int MQSO_CREATE = 2;
-		private const int MQSO_RESUME = 4;
-		private const int MQSO_DURABLE = 8;
-		private const int MQSO_MANAGED = 32;
-		private const int MQSO_FAIL_IF_QUIESCING = 8192;
+		private const int MQSO_CREATE = 2; // Value assigned here
+		private const int MQSO_RESUME = 4; // Value assigned here
+		private const int MQSO_DURABLE = 8; // Value assigned here
+		private const int MQSO_MANAGED = 32; // Value assigned here
+		private const int MQSO_FAIL_IF_QUIESCING = 8192; // Value assigned here
 		/// <summary>The largest message a get makes room for (100 MiB).</summary>
 		private const int MAX_MSG_LENGTH = 104857600;
 

@@ -272,13 +272,13 @@ namespace com.ibm.mq.jmqi.@internal
 			const int MQOT_Q_MGR = 5;
 			const int MQOO_INQUIRE = 32;
 			const int MQCA_Q_MGR_NAME = 2015;
-			const int MQCA_Q_MGR_IDENTIFIER = 2032;
+			const int MQCA_Q_MGR_IDENTIFIER = 2032; // Value assigned here
 			const int MQCA_QSG_NAME = 2040;
 			const int MQIA_CODED_CHAR_SET_ID = 2;
 			const int MQIA_COMMAND_LEVEL = 31;
-			const int MQIA_PLATFORM = 32;
+			const int MQIA_PLATFORM = 32; // Value assigned here
 			const int NAME_LENGTH = 48;
-			const int QSG_NAME_LENGTH = 4;
+			const int QSG_NAME_LENGTH = 4; // Value assigned here
 			Pint cc = env.newPint();
 			Pint rc = env.newPint();
 			MQOD od = env.newMQOD();

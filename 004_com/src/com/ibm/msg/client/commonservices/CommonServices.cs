@@ -21,12 +21,12 @@ namespace com.ibm.msg.client.commonservices
 		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/CommonServices.java";
 
 		/// <summary>Module numbers for isModuleInitialized: set once a service has been handed out.</summary>
-		public const int MODULE_NLS = 1;
-		public const int MODULE_LOG = 2;
-		public const int MODULE_WORKQUEUE = 3;
-		public const int MODULE_TRACE = 4;
-		public const int MODULE_COMMANDMANAGER = 5;
-		public const int MODULE_PROPERTYSTORE = 6;
+		public const int MODULE_NLS = 1; // Value assigned here
+		public const int MODULE_LOG = 2; // Value assigned here
+		public const int MODULE_WORKQUEUE = 3; // Value assigned here
+		public const int MODULE_TRACE = 4; // as TraceStartupListener.cs tests it before an FFST
+		public const int MODULE_COMMANDMANAGER = 5; // Value assigned here
+		public const int MODULE_PROPERTYSTORE = 6; // Value assigned here
 
 		private static readonly object initLock = new object();
 

@@ -15,13 +15,13 @@ namespace com.ibm.mq.jmqi.remote.exit
 	/// </summary>
 	public class RemoteExitChain : JmqiObject
 	{
-		private const int MQXR_INIT = 11;
-		private const int MQXR_TERM = 12;
-		private const int MQXR_XMIT = 14;
-		private const int MQXR_INIT_SEC = 16;
-		private const int MQXR_SEC_PARMS = 29;
-		private const int MQXCC_OK = 0;
-		private const int MQXCC_CLOSE_CHANNEL = -6;
+		private const int MQXR_INIT = 11; // Value assigned here
+		private const int MQXR_TERM = 12; // Value assigned here
+		private const int MQXR_XMIT = 14; // Value assigned here
+		private const int MQXR_INIT_SEC = 16; // Value assigned here
+		private const int MQXR_SEC_PARMS = 29; // Value assigned here
+		private const int MQXCC_OK = 0; // Value assigned here
+		private const int MQXCC_CLOSE_CHANNEL = -6; // Value assigned here
 
 		internal int exitType;
 		internal int sendExitsUserSpace;

@@ -9,7 +9,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 	/// </summary>
 	public static class JMQIEvent
 	{
-		public const int JMQI_EVENT_QUIESCING = 1 << 1;
-		public const int JMQI_EVENT_STOPPING = 1 << 2;
+		public const int JMQI_EVENT_QUIESCING = 1 << 1; // Value assigned here
+		public const int JMQI_EVENT_STOPPING = 1 << 2; // Value assigned here
 	}
 }

@@ -15,24 +15,24 @@ namespace com.ibm.mq.jmqi.remote.rfp
 	/// </summary>
 	public class RfpTSH : RfpStructure
 	{
-		public const int TSH_TYPE_TSH = 0;
-		public const int TSH_TYPE_TSHC = 1;
+		public const int TSH_TYPE_TSH = 0; // Value assigned here
+		public const int TSH_TYPE_TSHC = 1; // Value assigned here
 		public const int TSH_TYPE_TSHM = 2;
 
-		private const int SIZEOF_TSH = 28;
-		private const int SIZEOF_TSHM = 36;
+		private const int SIZEOF_TSH = 28; // Value assigned here
+		private const int SIZEOF_TSHM = 36; // Value assigned here
 		private const int EYECATCHER_OFFSET = 0;
 		private const int TRANS_LENGTH_OFFSET = 4;
 		private const int CONV_ID_OFFSET = 8;
 		private const int REQUEST_ID_OFFSET = 12;
-		private const int ENCODING_OFFSET = 8;
-		private const int SEGMENT_TYPE_OFFSET = 9;
-		private const int CONTROL_FLAGS1_OFFSET = 10;
+		private const int ENCODING_OFFSET = 8; // Value assigned here
+		private const int SEGMENT_TYPE_OFFSET = 9; // Value assigned here
+		private const int CONTROL_FLAGS1_OFFSET = 10; // Value assigned here
 		private const int CONTROL_FLAGS2_OFFSET = 11;
-		private const int LUWID_OFFSET = 12;
-		private const int MQ_ENCODING_OFFSET = 20;
-		private const int CCSID_OFFSET = 24;
-		private const int LUWID_LENGTH = 8;
+		private const int LUWID_OFFSET = 12; // Value assigned here
+		private const int MQ_ENCODING_OFFSET = 20; // Value assigned here
+		private const int CCSID_OFFSET = 24; // Value assigned here
+		private const int LUWID_LENGTH = 8; // Value assigned here
 
 		private static readonly byte[][] EYECATCHERS = new byte[][]
 		{

@@ -15,11 +15,11 @@ namespace com.ibm.msg.client.commonservices.trace
 		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/trace/Trace.java";
 
 		/// <summary>Levels passed to the tracer; a call is written when its level is at most the trace level.</summary>
-		private const int EXCEPTION_LEVEL = 3;
-		private const int ENTRY_EXIT_LEVEL = 6;
-		private const int DATA_LEVEL = 8;
+		private const int EXCEPTION_LEVEL = 3; // Value assigned here
+		private const int ENTRY_EXIT_LEVEL = 6; // Value assigned here
+		private const int DATA_LEVEL = 8; // Value assigned here
 
-		private const int NO_INDEX = -1;
+		private const int NO_INDEX = -1; // Value assigned here
 
 		/// <summary>Told each time tracing is switched on or off, and once when registered.</summary>
 		public interface TraceHandler

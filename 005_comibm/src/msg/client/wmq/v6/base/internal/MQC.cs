@@ -14,7 +14,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		public const int MQPMO_SET_IDENTITY_CONTEXT = 1024;
 		// v6 MQMessageProducer sets put option 8192 when failIfQuiesce is on.
 		public const int MQPMO_FAIL_IF_QUIESCING = 8192;
-		// Value assigned here: two report-option bits the code's other MQRO values leave free.
+		// WMQSendMarshal.cs maps JMS_IBM_Report_PAN to report bit 1 and JMS_IBM_Report_NAN to 2.
 		public const int MQRO_PAN = 1;
 		public const int MQRO_NAN = 2;
 	}

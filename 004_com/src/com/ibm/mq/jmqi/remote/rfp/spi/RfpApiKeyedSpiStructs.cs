@@ -9,8 +9,8 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 	/// </summary>
 	public static class RfpApiKeyedSpiStructs
 	{
-		public const int MQMD_GET_SPI = 3;
-		public const int MQMD_ACTIVATE_SPI = 4;
+		public const int MQMD_GET_SPI = 3; // Value assigned here
+		public const int MQMD_ACTIVATE_SPI = 4; // Value assigned here
 	}
 
 	/// <summary>
@@ -19,7 +19,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 	/// </summary>
 	public static class ApiDirection
 	{
-		public const int INBOUND = 1;
-		public const int OUTBOUND = 2;
+		public const int INBOUND = 1; // Value assigned here
+		public const int OUTBOUND = 2; // Value assigned here
 	}
 }
