@@ -18,7 +18,7 @@ namespace com.ibm.mq.jms
 	[Implements(new string[] { "javax.jms.ConnectionFactory", "javax.naming.Referenceable", "java.io.Serializable", "com.ibm.msg.client.jms.JmsConnectionFactory" })]
 	public class MQConnectionFactory : com.ibm.msg.client.jms.admin.JmsJndiConnectionFactoryImpl, ConnectionFactory, Referenceable, java.io.Serializable.__Interface, JmsConnectionFactory, JmsPropertyContext, JmsReadablePropertyContext, java.util.Map
 	{
-		internal const long serialVersionUID = 8504282006012520127L;
+		internal const long serialVersionUID = 1L; // Value assigned here
 
 		// Whether the port / message selection were set explicitly (JMSCInternal portSet, mselSet); set by the provider's validators.
 		internal bool portSet;
