@@ -92,3 +92,22 @@ public class SelectorTests
 		Assert.Equal(2, tree.type);
 	}
 }
+
+// Part 006's frame of a direct-transport message: what frameMessage writes, the readers find.
+public class FramingTests
+{
+	[Fact]
+	public void FramedMessageGivesBackItsLengthInterpreterSchemaAndBody()
+	{
+		byte[] message = new byte[40];
+		com.ibm.disthub2.impl.formats.Framing.frameMessage(message, 3, 0x0102030405060708L, message.Length);
+		Assert.Equal(40, com.ibm.disthub2.impl.formats.Framing.fullLength(message));
+		Assert.Equal(1, com.ibm.disthub2.impl.formats.Framing.qop(message));
+		Assert.Equal(3, com.ibm.disthub2.impl.formats.Framing.interpId(message));
+		Assert.Equal(0x0102030405060708L, com.ibm.disthub2.impl.formats.Framing.schemaId(message));
+		Assert.Equal(17, com.ibm.disthub2.impl.formats.Framing.bodyOffset(message));
+		com.ibm.disthub2.impl.formats.Framing.framePropagationMessage(message, 30);
+		Assert.Equal(-1, com.ibm.disthub2.impl.formats.Framing.interpId(message));
+		Assert.Equal(30, com.ibm.disthub2.impl.formats.Framing.fullLength(message));
+	}
+}
