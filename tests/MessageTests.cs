@@ -85,8 +85,7 @@ public class MessagePropertiesTests
 			q.put(put);
 
 			var got = new MQMessage();
-			// MQMO_NONE: the stand-in matches zero ids literally (its fault, reported), where MQMI_NONE should match any message.
-			q.get(got, new MQGetMessageOptions { matchOptions = 0 });
+			q.get(got);
 			Assert.Equal("text <&>", got.getStringProperty("s", null));
 			Assert.Equal(-42, got.getIntProperty("i"));
 			Assert.Equal(1L << 40, got.getLongProperty("l"));

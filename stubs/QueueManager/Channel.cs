@@ -727,12 +727,13 @@ namespace QueueManager
 			return pos + length;
 		}
 
-		/// <summary>Whether a message matches the message and correlation ids asked for by match options.</summary>
+		/// <summary>Whether a message matches the message and correlation ids asked for by match options; an id of
+		/// zeros (none) matches any message.</summary>
 		private static Func<StoredMessage, bool> Matcher(int matchOptions, byte[] msgId, byte[] correlId)
 		{
 			return m =>
-				((matchOptions & MQMO_MATCH_MSG_ID) == 0 || msgId == null || Same(m.Md.getMsgId(), msgId))
-				&& ((matchOptions & MQMO_MATCH_CORREL_ID) == 0 || correlId == null || Same(m.Md.getCorrelId(), correlId));
+				((matchOptions & MQMO_MATCH_MSG_ID) == 0 || msgId == null || Array.TrueForAll(msgId, b => b == 0) || Same(m.Md.getMsgId(), msgId))
+				&& ((matchOptions & MQMO_MATCH_CORREL_ID) == 0 || correlId == null || Array.TrueForAll(correlId, b => b == 0) || Same(m.Md.getCorrelId(), correlId));
 		}
 
 		private static bool Same(byte[] a, byte[] b)
