@@ -146,7 +146,8 @@ public class MQPutTests
 		try
 		{
 			string dir = ProgramRunner.TempDir();
-			string props = "<MessageProperties>" + Prop("JMSTYPE", "mytype", "STRING") + Prop("myString", "hello", "STRING") + "</MessageProperties>";
+			string props = "<MessageProperties>" + Prop("JMSTYPE", "mytype", "STRING") + Prop("JMSREPLYTO", "REPLY.Q", "QUEUE") + Prop("JMSCORRELATIONID", "corr1", "STRING")
+				+ Prop("myString", "hello", "STRING") + Prop("myInt", "42", "INT") + Prop("myBool", "true", "BOOLEAN") + "</MessageProperties>";
 			File.WriteAllText(Path.Combine(dir, "settings.xml"), Settings("JMS", port, "QM1", "MQPUT.Q4", props));
 
 			var (code, output) = RunMQPut(dir, "settings.xml");
@@ -158,6 +159,11 @@ public class MQPutTests
 			Assert.Contains("<Msd>jms_text</Msd>", body);
 			Assert.Contains("<Type>mytype</Type>", body);
 			Assert.Contains("<myString>hello</myString>", body);
+			Assert.Contains("<myInt dt='i4'>42</myInt>", body);
+			Assert.Contains("<myBool dt='boolean'>1</myBool>", body);
+			Assert.Contains("<Rto>queue:///REPLY.Q</Rto>", body);
+			Assert.Contains("<Cid>corr1</Cid>", body);
+			Assert.Equal("REPLY.Q", md.getReplyToQ().Trim());
 			Assert.EndsWith("from the settings", body);
 		}
 		finally
