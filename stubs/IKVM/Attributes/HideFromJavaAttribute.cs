@@ -7,12 +7,5 @@ namespace IKVM.Attributes
     public sealed class HideFromJavaAttribute : Attribute
     {
         public HideFromJavaAttribute() { }
-        public HideFromJavaAttribute(HideFromJavaFlags flags) { }
-    }
-
-    [Flags]
-    public enum HideFromJavaFlags
-    {
-        All = -1, Code = 1, Reflection = 2, StackWalk = 4, StackTrace = 8
     }
 }

@@ -6,8 +6,5 @@ namespace IKVM.Attributes
     [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Module)]
     public sealed class JavaModuleAttribute : Attribute
     {
-        public JavaModuleAttribute() { }
-        public JavaModuleAttribute(string[] classMap) { ClassMap = classMap; }
-        public string[] ClassMap { get; }
     }
 }

@@ -7,8 +7,6 @@ namespace IKVM.Attributes
     public sealed class ModifiersAttribute : Attribute
     {
         public ModifiersAttribute(Modifiers modifiers) { Modifiers = modifiers; }
-        public ModifiersAttribute(Modifiers modifiers, bool isInternal) { Modifiers = modifiers; IsInternal = isInternal; }
         public Modifiers Modifiers { get; }
-        public bool IsInternal { get; }
     }
 }

@@ -83,9 +83,7 @@ namespace IKVM.Runtime
         }
 
         public static long VolatileRead(ref long location) => Volatile.Read(ref location);
-        public static double VolatileRead(ref double location) => Volatile.Read(ref location);
         public static void VolatileWrite(ref long location, long value) => Volatile.Write(ref location, value);
-        public static void VolatileWrite(ref double location, double value) => Volatile.Write(ref location, value);
 
         public static void arraycopy(object src, int srcStart, object dest, int destStart, int len) => java.lang.System.arraycopy(src, srcStart, dest, destStart, len);
 

@@ -7,7 +7,6 @@ namespace ikvm.runtime
     {
         public static java.lang.Class getClassFromObject(object o) => java.lang.Object.instancehelper_getClass(o);
         public static java.lang.Class getClassFromTypeHandle(RuntimeTypeHandle handle) => java.lang.Class.forType(Type.GetTypeFromHandle(handle));
-        public static java.lang.Class getClassFromTypeHandle(RuntimeTypeHandle handle, int rank) => java.lang.Class.forType(rank == 0 ? Type.GetTypeFromHandle(handle) : Type.GetTypeFromHandle(handle).MakeArrayType(rank));
         public static Exception mapException(Exception x) => IKVM.Runtime.ByteCodeHelper.MapException<Exception>(x, IKVM.Runtime.ByteCodeHelper.MapFlags.None);
     }
 }

@@ -73,7 +73,6 @@ namespace java.io
 			}
 		}
 
-		public override bool markSupported() => true;
 		public override void close() => @in.close();
 	}
 }

@@ -38,7 +38,6 @@ namespace java.io
 		}
 
 		public override int available() => count - pos;
-		public override bool markSupported() => true;
 		public override void mark(int readlimit) => _mark = pos;
 		public override void reset() => pos = _mark;
 	}

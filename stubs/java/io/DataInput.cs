@@ -5,7 +5,6 @@ namespace java.io
 	{
 		void readFully(byte[] b);
 		void readFully(byte[] b, int off, int len);
-		int skipBytes(int n);
 		bool readBoolean();
 		byte readByte();
 		int readUnsignedByte();
@@ -16,7 +15,6 @@ namespace java.io
 		long readLong();
 		float readFloat();
 		double readDouble();
-		string readLine();
 		string readUTF();
 	}
 }

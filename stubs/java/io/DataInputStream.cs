@@ -38,7 +38,6 @@ namespace java.io
 		public override void close() => @in.close();
 		public override void mark(int readlimit) => @in.mark(readlimit);
 		public override void reset() => @in.reset();
-		public override bool markSupported() => @in.markSupported();
 
 		public void readFully(byte[] b) => readFully(b, 0, b.Length);
 
@@ -79,25 +78,6 @@ namespace java.io
 		public long readLong() { readFully(buf8, 0, 8); return System.Buffers.Binary.BinaryPrimitives.ReadInt64BigEndian(buf8); }
 		public float readFloat() => System.BitConverter.Int32BitsToSingle(readInt());
 		public double readDouble() => System.BitConverter.Int64BitsToDouble(readLong());
-
-		public string readLine()
-		{
-			var sb = new System.Text.StringBuilder();
-			int c = read();
-			if (c < 0) return null;
-			while (c >= 0 && c != '\n')
-			{
-				if (c == '\r')
-				{
-					int d = @in.read();
-					if (d != '\n' && d >= 0) pushback = d;
-					break;
-				}
-				sb.Append((char)c);
-				c = @in.read();
-			}
-			return sb.ToString();
-		}
 
 		public string readUTF() => readUTF(this);
 

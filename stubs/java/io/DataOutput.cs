@@ -3,9 +3,6 @@ namespace java.io
 {
 	public interface DataOutput
 	{
-		void write(int b);
-		void write(byte[] b);
-		void write(byte[] b, int off, int len);
 		void writeBoolean(bool v);
 		void writeByte(int v);
 		void writeShort(int v);
@@ -15,7 +12,6 @@ namespace java.io
 		void writeFloat(float v);
 		void writeDouble(double v);
 		void writeBytes(string s);
-		void writeChars(string s);
 		void writeUTF(string s);
 	}
 }

@@ -32,11 +32,6 @@ namespace java.io
 			write(b, 0, b.Length);
 		}
 
-		public void writeChars(string s)
-		{
-			foreach (char c in s) writeChar(c);
-		}
-
 		public void writeUTF(string s) => write(EncodeModifiedUtf8(s));
 
 		/// <summary>The 2-byte length followed by the modified UTF-8 bytes of s, as DataOutput.writeUTF writes them.</summary>

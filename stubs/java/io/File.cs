@@ -5,8 +5,6 @@ namespace java.io
 	{
 		public static readonly char separatorChar = System.IO.Path.DirectorySeparatorChar;
 		public static readonly string separator = separatorChar.ToString();
-		public static readonly char pathSeparatorChar = System.IO.Path.PathSeparator;
-		public static readonly string pathSeparator = pathSeparatorChar.ToString();
 
 		private readonly string path;
 
@@ -128,8 +126,6 @@ namespace java.io
 			if (names == null || filter == null) return names;
 			return System.Array.FindAll(names, n => filter.accept(this, n));
 		}
-
-		public virtual File[] listFiles() => listFiles((FilenameFilter)null);
 
 		public virtual File[] listFiles(FilenameFilter filter)
 		{

@@ -5,7 +5,6 @@ namespace java.io
 	{
 		public FileOutputStream(string name) : this(name, false) { }
 		public FileOutputStream(string name, bool append) : base(Open(name, append)) { }
-		public FileOutputStream(File file) : this(file.getPath(), false) { }
 		public FileOutputStream(File file, bool append) : this(file.getPath(), append) { }
 
 		private static System.IO.Stream Open(string name, bool append)

@@ -4,6 +4,5 @@ namespace java.io
 	public class FileReader : InputStreamReader
 	{
 		public FileReader(string fileName) : base(new FileInputStream(fileName)) { }
-		public FileReader(File file) : base(new FileInputStream(file)) { }
 	}
 }

@@ -3,6 +3,5 @@ namespace java.io
 {
 	public interface Flushable
 	{
-		void flush();
 	}
 }

@@ -45,6 +45,5 @@ namespace java.io
 		public virtual void close() { }
 		public virtual void mark(int readlimit) { }
 		public virtual void reset() => throw new IOException("mark/reset not supported");
-		public virtual bool markSupported() => false;
 	}
 }

@@ -5,7 +5,6 @@ namespace java.io
 	{
 		public string classname;
 
-		public InvalidClassException(string reason) : base(reason) { }
 		public InvalidClassException(string cname, string reason) : base(reason) { classname = cname; }
 
 		public override string getMessage() => classname == null ? base.getMessage() : classname + "; " + base.getMessage();

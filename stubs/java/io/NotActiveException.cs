@@ -3,7 +3,6 @@ namespace java.io
 {
 	public class NotActiveException : ObjectStreamException
 	{
-		public NotActiveException() { }
 		public NotActiveException(string message) : base(message) { }
 	}
 }

@@ -60,7 +60,6 @@ namespace java.io
 		public override void close() => @in?.close();
 		public void readFully(byte[] b) => src.readFully(b);
 		public void readFully(byte[] b, int off, int len) => src.readFully(b, off, len);
-		public int skipBytes(int n) => src.skipBytes(n);
 		public bool readBoolean() => src.readBoolean();
 		public byte readByte() => src.readByte();
 		public int readUnsignedByte() => src.readUnsignedByte();
@@ -71,7 +70,6 @@ namespace java.io
 		public long readLong() => src.readLong();
 		public float readFloat() => src.readFloat();
 		public double readDouble() => src.readDouble();
-		public string readLine() => src.readLine();
 		public string readUTF() => src.readUTF();
 
 		private static void SetField(System.Reflection.FieldInfo fi, object obj, object value)

@@ -10,7 +10,7 @@ namespace java.io
 		internal const short MAGIC = unchecked((short)0xACED), VERSION = 0x7E01;
 		internal const byte TC_NULL = 0x70, TC_REFERENCE = 0x71, TC_STRING = 0x72, TC_ARRAY = 0x73, TC_OBJECT = 0x74, TC_PRIMITIVE = 0x75,
 			TC_ENUM = 0x76, TC_CLASS = 0x77, TC_TYPE = 0x78, TC_RESET = 0x79, TC_FIELDS = 0x7A, TC_CLASSDESC = 0x7B, TC_CLASSREF = 0x7C;
-		internal const byte MODE_FIELDS = 0, MODE_ISERIALIZABLE = 1, MODE_ENUM = 2;
+		internal const byte MODE_FIELDS = 0, MODE_ISERIALIZABLE = 1;
 
 		private readonly OutputStream @out;
 		private DataOutputStream sink;
@@ -33,8 +33,6 @@ namespace java.io
 			sink.writeShort(MAGIC);
 			sink.writeShort(VERSION);
 		}
-
-		protected ObjectOutputStream() { }
 
 		public void writeObject(object obj) => WriteValue(obj);
 
@@ -60,7 +58,6 @@ namespace java.io
 		public void writeFloat(float v) => sink.writeFloat(v);
 		public void writeDouble(double v) => sink.writeDouble(v);
 		public void writeBytes(string s) => sink.writeBytes(s);
-		public void writeChars(string s) => sink.writeChars(s);
 		public void writeUTF(string s) => sink.writeUTF(s);
 
 		private Frame Current => frames.Count > 0 && frames.Peek().level != null ? frames.Peek() : throw new NotActiveException("not in call to writeObject");

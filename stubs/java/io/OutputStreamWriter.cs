@@ -17,8 +17,6 @@ namespace java.io
 			encodingName = name;
 		}
 
-		public virtual string getEncoding() => encodingName;
-
 		public override void write(char[] cbuf, int off, int len)
 		{
 			lock (@lock)

@@ -9,9 +9,6 @@ namespace java.io
 
 		public PrintStream(OutputStream @out) : this(@out, false) { }
 		public PrintStream(OutputStream @out, bool autoFlush) : this(@out, autoFlush, new System.Text.UTF8Encoding(false)) { }
-		public PrintStream(OutputStream @out, bool autoFlush, string encoding) : this(@out, autoFlush, java.nio.charset.Charset.encodingFor(encoding)) { }
-		public PrintStream(string fileName) : this(new FileOutputStream(fileName)) { }
-		public PrintStream(File file) : this(new FileOutputStream(file)) { }
 
 		/// <summary>For java.lang.System: a PrintStream over a .NET stream (Console.OpenStandardOutput/Error), flushed at each line.</summary>
 		public PrintStream(System.IO.Stream stream) : this(new DotNetOutputStream(stream), true, new System.Text.UTF8Encoding(false)) { }
@@ -76,26 +73,9 @@ namespace java.io
 			return this;
 		}
 
-		public virtual PrintStream append(char c)
-		{
-			print(c);
-			return this;
-		}
-
 		public virtual void print(string s) => Text(s ?? "null", false);
-		public virtual void print(object o) => Text(Str(o), false);
-		public virtual void print(char c) => Text(c.ToString(), false);
-		public virtual void print(int i) => Text(i.ToString(System.Globalization.CultureInfo.InvariantCulture), false);
-		public virtual void print(long l) => Text(l.ToString(System.Globalization.CultureInfo.InvariantCulture), false);
-		public virtual void print(bool b) => Text(b ? "true" : "false", false);
-		public virtual void print(char[] s) => Text(new string(s), false);
 		public virtual void println() => Text("", true);
 		public virtual void println(string s) => Text(s ?? "null", true);
 		public virtual void println(object o) => Text(Str(o), true);
-		public virtual void println(char c) => Text(c.ToString(), true);
-		public virtual void println(int i) => Text(i.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-		public virtual void println(long l) => Text(l.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-		public virtual void println(bool b) => Text(b ? "true" : "false", true);
-		public virtual void println(char[] s) => Text(new string(s), true);
 	}
 }

@@ -8,10 +8,7 @@ namespace java.io
 
 		public PrintWriter(Writer @out) : this(@out, false) { }
 		public PrintWriter(Writer @out, bool autoFlush) : base(@out) { this.@out = @out; this.autoFlush = autoFlush; }
-		public PrintWriter(OutputStream @out) : this(@out, false) { }
 		public PrintWriter(OutputStream @out, bool autoFlush) : this(new OutputStreamWriter(@out), autoFlush) { }
-		public PrintWriter(string fileName) : this(new OutputStreamWriter(new FileOutputStream(fileName)), false) { }
-		public PrintWriter(File file) : this(new OutputStreamWriter(new FileOutputStream(file)), false) { }
 
 		public override void write(char[] cbuf, int off, int len)
 		{
@@ -50,16 +47,8 @@ namespace java.io
 
 		public virtual void print(string s) => write(s ?? "null");
 		public virtual void print(object o) => write(Str(o));
-		public virtual void print(char c) => write(c);
-		public virtual void print(int i) => write(i.ToString(System.Globalization.CultureInfo.InvariantCulture));
-		public virtual void print(long l) => write(l.ToString(System.Globalization.CultureInfo.InvariantCulture));
-		public virtual void print(bool b) => write(b ? "true" : "false");
 		public virtual void println() => Line();
 		public virtual void println(string s) { lock (@lock) { print(s); Line(); } }
 		public virtual void println(object o) { lock (@lock) { print(o); Line(); } }
-		public virtual void println(char c) { lock (@lock) { print(c); Line(); } }
-		public virtual void println(int i) { lock (@lock) { print(i); Line(); } }
-		public virtual void println(long l) { lock (@lock) { print(l); Line(); } }
-		public virtual void println(bool b) { lock (@lock) { print(b); Line(); } }
 	}
 }

@@ -6,7 +6,6 @@ namespace java.io
 		private readonly System.Text.StringBuilder buf;
 
 		public StringWriter() { buf = new System.Text.StringBuilder(); @lock = buf; }
-		public StringWriter(int initialSize) { buf = new System.Text.StringBuilder(initialSize); @lock = buf; }
 
 		public override void write(int c) => buf.Append((char)c);
 		public override void write(char[] cbuf, int off, int len) => buf.Append(cbuf, off, len);

@@ -13,7 +13,6 @@ namespace java.io
 		public abstract void close();
 
 		public virtual void write(int c) => write(new[] { (char)c }, 0, 1);
-		public virtual void write(char[] cbuf) => write(cbuf, 0, cbuf.Length);
 		public virtual void write(string str) => write(str, 0, str.Length);
 		public virtual void write(string str, int off, int len) => write(str.ToCharArray(off, len), 0, len);
 

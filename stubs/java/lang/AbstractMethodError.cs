@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class AbstractMethodError : IncompatibleClassChangeError
     {
-        public AbstractMethodError() { }
         public AbstractMethodError(string message) : base(message) { }
     }
 }

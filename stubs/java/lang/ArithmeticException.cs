@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class ArithmeticException : RuntimeException
     {
-        public ArithmeticException() { }
         public ArithmeticException(string message) : base(message) { }
     }
 }

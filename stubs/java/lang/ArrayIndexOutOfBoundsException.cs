@@ -6,6 +6,5 @@ namespace java.lang
     {
         public ArrayIndexOutOfBoundsException() { }
         public ArrayIndexOutOfBoundsException(string message) : base(message) { }
-        public ArrayIndexOutOfBoundsException(int index) : base("Array index out of range: " + index) { }
     }
 }

@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class ArrayStoreException : RuntimeException
     {
-        public ArrayStoreException() { }
         public ArrayStoreException(string message) : base(message) { }
     }
 }

@@ -5,19 +5,11 @@ namespace java.lang
     public class AssertionError : Error
     {
         public AssertionError() { }
-        public AssertionError(string message, global::System.Exception cause) : base(message, cause) { }
 
         // Java turns the detail object into the message, and keeps it as the cause when it is a Throwable.
         public AssertionError(object detail) : base(detail == null ? "null" : Object.instancehelper_toString(detail))
         {
             if (detail is global::System.Exception e) initCause(e);
         }
-
-        public AssertionError(bool detail) : this((object)(detail ? "true" : "false")) { }
-        public AssertionError(char detail) : this((object)detail.ToString()) { }
-        public AssertionError(int detail) : this((object)String.valueOf(detail)) { }
-        public AssertionError(long detail) : this((object)String.valueOf(detail)) { }
-        public AssertionError(float detail) : this((object)String.valueOf(detail)) { }
-        public AssertionError(double detail) : this((object)String.valueOf(detail)) { }
     }
 }

@@ -13,10 +13,8 @@ namespace java.lang
 
         public static Byte valueOf(byte b) => cache[b] ??= new Byte(b);
         public static Byte valueOf(string s) => valueOf(parseByte(s, 10));
-        public static Byte valueOf(string s, int radix) => valueOf(parseByte(s, radix));
         public static byte parseByte(string s) => parseByte(s, 10);
         public static byte parseByte(string s, int radix) => (byte)(sbyte)Long.parse(s, radix, sbyte.MinValue, sbyte.MaxValue);
-        public static Byte decode(string nm) => valueOf((byte)(sbyte)Long.decodeValue(nm, sbyte.MinValue, sbyte.MaxValue));
         public static string toString(byte b) => Integer.toString((sbyte)b);
         public static int compare(byte x, byte y) => (sbyte)x - (sbyte)y;
 

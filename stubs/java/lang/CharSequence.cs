@@ -9,7 +9,6 @@ namespace java.lang
         {
             int length();
             char charAt(int index);
-            CharSequence subSequence(int start, int end);
             string toString();
         }
 
@@ -31,7 +30,6 @@ namespace java.lang
 
         public int length() => o is string s ? s.Length : ((__Interface)o).length();
         public char charAt(int index) => o is string s ? String.instancehelper_charAt(s, index) : ((__Interface)o).charAt(index);
-        public CharSequence subSequence(int start, int end) => o is string s ? Cast(String.instancehelper_substring(s, start, end)) : ((__Interface)o).subSequence(start, end);
         public string toString() => o is string s ? s : ((__Interface)o).toString();
         public override string ToString() => toString();
         public override bool Equals(object obj) => Equals(__n419d09ce27d40ccf8a2fb2a7, obj is CharSequence cs ? cs.__n419d09ce27d40ccf8a2fb2a7 : obj);

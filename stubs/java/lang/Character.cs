@@ -42,7 +42,6 @@ namespace java.lang
         private static bool isIdentifierIgnorable(char ch) => ch <= 8 || (ch >= 0xE && ch <= 0x1B) || (ch >= 0x7F && ch <= 0x9F) || CharUnicodeInfo.GetUnicodeCategory(ch) == UnicodeCategory.Format;
         public static bool isUpperCase(char ch) => char.IsUpper(ch);
         public static string toString(char c) => c.ToString();
-        public static int compare(char x, char y) => x - y;
 
         public char charValue() => value;
         public override string toString() => value.ToString();

@@ -38,18 +38,10 @@ namespace java.lang
             return descriptor ? "L" + n + ";" : n;
         }
 
-        public string getSimpleName()
-        {
-            if (type.IsArray) return forType(type.GetElementType()).getSimpleName() + "[]";
-            string n = getName();
-            return n.Substring(global::System.Math.Max(n.LastIndexOf('.'), n.LastIndexOf('$')) + 1);
-        }
-
         public string getCanonicalName() => type.IsArray ? forType(type.GetElementType()).getCanonicalName() + "[]" : getName().Replace('$', '.');
 
         public static Class forName(string className) => forName(className, true, null);
         public static Class forName(string className, ikvm.@internal.CallerID callerID) => forName(className, true, null);
-        public static Class forName(string className, bool initialize, ClassLoader loader, ikvm.@internal.CallerID callerID) => forName(className, initialize, loader);
 
         public static Class forName(string className, bool initialize, ClassLoader loader)
         {

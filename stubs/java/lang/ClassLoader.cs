@@ -6,11 +6,9 @@ namespace java.lang
         private static readonly ClassLoader system = new ClassLoader(null);
         private readonly ClassLoader parent;
 
-        protected ClassLoader() : this(getSystemClassLoader()) { }
         protected ClassLoader(ClassLoader parent) { this.parent = parent; }
 
         public static ClassLoader getSystemClassLoader() => system;
-        public ClassLoader getParent() => parent;
 
         public virtual Class loadClass(string name) => loadClass(name, false);
         protected internal virtual Class loadClass(string name, bool resolve) => parent != null ? parent.loadClass(name, resolve) : findClass(name);

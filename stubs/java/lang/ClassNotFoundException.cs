@@ -6,7 +6,6 @@ namespace java.lang
     {
         public ClassNotFoundException() { }
         public ClassNotFoundException(string message) : base(message) { }
-        public ClassNotFoundException(string message, global::System.Exception ex) : base(message, ex) { }
         public global::System.Exception getException() => getCause();
     }
 }

@@ -7,15 +7,6 @@ namespace java.lang
 
         public interface __Interface { }
 
-        public static Cloneable Cast(object o)
-        {
-            if (o != null && !IsInstance(o)) throw new ClassCastException(Object.instancehelper_getClass(o).getName() + " cannot be cast to java.lang.Cloneable");
-            Cloneable c;
-            c.__n419d09ce27d40ccf8a2fb2a7 = o;
-            return c;
-        }
-
         public static bool IsInstance(object o) => o is __Interface || o is global::System.Array;
-        public object ToObject() => __n419d09ce27d40ccf8a2fb2a7;
     }
 }

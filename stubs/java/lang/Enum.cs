@@ -12,7 +12,6 @@ namespace java.lang
         protected Enum(string name, int ordinal) { name_ = name; ordinal_ = ordinal; }
 
         public string name() => name_;
-        public int ordinal() => ordinal_;
         public override string toString() => name_;
         public sealed override bool equals(object other) => ReferenceEquals(this, other);
         public sealed override int hashCode() => base.hashCode();

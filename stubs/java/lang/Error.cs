@@ -7,7 +7,6 @@ namespace java.lang
         public Error() { }
         public Error(string message) : base(message) { }
         public Error(string message, global::System.Exception cause) : base(message, cause) { }
-        public Error(global::System.Exception cause) : base(cause) { }
         protected Error(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

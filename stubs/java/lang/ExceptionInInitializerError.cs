@@ -4,8 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class ExceptionInInitializerError : LinkageError
     {
-        public ExceptionInInitializerError() { }
-        public ExceptionInInitializerError(string message) : base(message) { }
         public ExceptionInInitializerError(global::System.Exception thrown) : base(null, thrown) { }
         public global::System.Exception getException() => getCause();
     }

@@ -11,7 +11,6 @@ namespace java.lang
         private readonly float value;
 
         public Float(float value) { this.value = value; }
-        public Float(double value) { this.value = (float)value; }
         public Float(string s) : this(parseFloat(s)) { }
 
         public static Float valueOf(float f) => new Float(f);

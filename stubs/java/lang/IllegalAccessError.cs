@@ -5,6 +5,5 @@ namespace java.lang
     public class IllegalAccessError : IncompatibleClassChangeError
     {
         public IllegalAccessError() { }
-        public IllegalAccessError(string message) : base(message) { }
     }
 }

@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class IllegalAccessException : ReflectiveOperationException
     {
-        public IllegalAccessException() { }
         public IllegalAccessException(string message) : base(message) { }
     }
 }

@@ -6,6 +6,5 @@ namespace java.lang
     {
         public IndexOutOfBoundsException() { }
         public IndexOutOfBoundsException(string message) : base(message) { }
-        public IndexOutOfBoundsException(int index) : base("Index out of range: " + index) { }
     }
 }

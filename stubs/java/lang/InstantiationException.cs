@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class InstantiationException : ReflectiveOperationException
     {
-        public InstantiationException() { }
         public InstantiationException(string message) : base(message) { }
     }
 }

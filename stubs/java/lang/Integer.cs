@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Integer : Number, Comparable
     {
-        public const int SIZE = 32;
         public static readonly Class TYPE = Class.forType(typeof(int));
         private static readonly Integer[] cache = new Integer[256];
         private readonly int value;
@@ -37,7 +36,6 @@ namespace java.lang
         public static string toString(int i, int radix) => Long.toString(i, radix);
         public static string toHexString(int i) => ((uint)i).ToString("x");
         public static int compare(int x, int y) => x.CompareTo(y);
-        public static int signum(int i) => global::System.Math.Sign(i);
         public static int hashCode(int i) => i;
 
         public override int intValue() => value;

@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Long : Number, Comparable
     {
-        public const int SIZE = 64;
         public static readonly Class TYPE = Class.forType(typeof(long));
         private static readonly Long[] cache = new Long[256];
         private readonly long value;
@@ -18,7 +17,6 @@ namespace java.lang
             return cache[l + 128] ??= new Long(l);
         }
         public static Long valueOf(string s) => valueOf(parseLong(s, 10));
-        public static Long valueOf(string s, int radix) => valueOf(parseLong(s, radix));
 
         public static long parseLong(string s) => parseLong(s, 10);
         public static long parseLong(string s, int radix) => parse(s, radix, long.MinValue, long.MaxValue);
@@ -84,7 +82,6 @@ namespace java.lang
             return l < 0 ? "-" + sb : sb.ToString();
         }
         public static string toHexString(long l) => ((ulong)l).ToString("x");
-        public static int signum(long l) => global::System.Math.Sign(l);
         public static int compare(long x, long y) => x.CompareTo(y);
         public static int hashCode(long l) => (int)(l ^ (long)((ulong)l >> 32));
 

@@ -3,28 +3,19 @@ namespace java.lang
 {
     public static class Math
     {
-        public const double PI = global::System.Math.PI;
         public const double E = global::System.Math.E;
         private static readonly global::System.Random random_ = new global::System.Random();
 
         public static int abs(int a) => a < 0 ? -a : a;
         public static long abs(long a) => a < 0 ? -a : a;
-        public static float abs(float a) => global::System.Math.Abs(a);
         public static double abs(double a) => global::System.Math.Abs(a);
         public static int min(int a, int b) => a <= b ? a : b;
         public static long min(long a, long b) => a <= b ? a : b;
-        public static float min(float a, float b) => global::System.MathF.Min(a, b);
-        public static double min(double a, double b) => global::System.Math.Min(a, b);
         public static int max(int a, int b) => a >= b ? a : b;
         public static long max(long a, long b) => a >= b ? a : b;
-        public static float max(float a, float b) => global::System.MathF.Max(a, b);
-        public static double max(double a, double b) => global::System.Math.Max(a, b);
         public static double random() { lock (random_) return random_.NextDouble(); }
         public static double log(double a) => global::System.Math.Log(a);
-        public static double exp(double a) => global::System.Math.Exp(a);
         public static double pow(double a, double b) => global::System.Math.Pow(a, b);
         public static double ceil(double a) => global::System.Math.Ceiling(a);
-        public static long round(double a) => IKVM.Runtime.ByteCodeHelper.d2l(global::System.Math.Floor(a + 0.5));
-        public static int round(float a) => IKVM.Runtime.ByteCodeHelper.f2i((float)global::System.Math.Floor(a + 0.5));
     }
 }

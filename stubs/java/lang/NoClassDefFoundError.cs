@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class NoClassDefFoundError : LinkageError
     {
-        public NoClassDefFoundError() { }
         public NoClassDefFoundError(string message) : base(message) { }
     }
 }

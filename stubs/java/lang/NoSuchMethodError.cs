@@ -4,7 +4,5 @@ namespace java.lang
     [global::System.Serializable]
     public class NoSuchMethodError : IncompatibleClassChangeError
     {
-        public NoSuchMethodError() { }
-        public NoSuchMethodError(string message) : base(message) { }
     }
 }

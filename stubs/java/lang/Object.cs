@@ -36,8 +36,6 @@ namespace java.lang
 
         public Class getClass() => instancehelper_getClass(this);
         public void wait() => instancehelper_wait(this);
-        public void wait(long timeout) => instancehelper_wait(this, timeout);
-        public void notify() => instancehelper_notify(this);
         public void notifyAll() => instancehelper_notifyAll(this);
 
         public override string ToString() => toString();

@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class OutOfMemoryError : VirtualMachineError
     {
-        public OutOfMemoryError() { }
         public OutOfMemoryError(string message) : base(message) { }
     }
 }

@@ -7,7 +7,5 @@ namespace java.lang
         public ReflectiveOperationException() { }
         public ReflectiveOperationException(string message) : base(message) { }
         public ReflectiveOperationException(string message, global::System.Exception cause) : base(message, cause) { }
-        public ReflectiveOperationException(global::System.Exception cause) : base(cause) { }
-        protected ReflectiveOperationException(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

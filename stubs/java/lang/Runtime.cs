@@ -56,15 +56,6 @@ namespace java.lang
             }
         }
 
-        // Java's exec(String): the command split at blanks.
-        public virtual Process exec(string command) => exec(command, null, null);
-        public virtual Process exec(string command, string[] envp) => exec(command, envp, null);
-        public virtual Process exec(string command, string[] envp, java.io.File dir)
-        {
-            if (command == null) throw new NullPointerException();
-            if (command.Length == 0) throw new IllegalArgumentException("Empty command");
-            return exec(command.Split(new[] { ' ', '\t', '\n', '\r', '\f' }, global::System.StringSplitOptions.RemoveEmptyEntries), envp, dir);
-        }
         public virtual Process exec(string[] cmdarray) => exec(cmdarray, null, null);
         public virtual Process exec(string[] cmdarray, string[] envp) => exec(cmdarray, envp, null);
         public virtual Process exec(string[] cmdarray, string[] envp, java.io.File dir) => new Process(cmdarray, envp, dir?.getPath());
@@ -73,7 +64,6 @@ namespace java.lang
         public virtual long freeMemory() => global::System.Math.Max(0, totalMemory() - global::System.GC.GetTotalMemory(false));
         public virtual long totalMemory() => global::System.GC.GetGCMemoryInfo().TotalCommittedBytes is long c && c > 0 ? c : global::System.GC.GetTotalMemory(false);
         public virtual long maxMemory() => global::System.GC.GetGCMemoryInfo().TotalAvailableMemoryBytes;
-        public virtual void gc() => global::System.GC.Collect();
 
         public virtual void load(string filename)
         {

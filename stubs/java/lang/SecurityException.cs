@@ -6,8 +6,5 @@ namespace java.lang
     {
         public SecurityException() { }
         public SecurityException(string message) : base(message) { }
-        public SecurityException(string message, global::System.Exception cause) : base(message, cause) { }
-        public SecurityException(global::System.Exception cause) : base(cause) { }
-        protected SecurityException(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }

@@ -17,12 +17,9 @@ namespace java.lang
             return cache[s + 128] ??= new Short(s);
         }
         public static Short valueOf(string s) => valueOf(parseShort(s, 10));
-        public static Short valueOf(string s, int radix) => valueOf(parseShort(s, radix));
         public static short parseShort(string s) => parseShort(s, 10);
         public static short parseShort(string s, int radix) => (short)Long.parse(s, radix, short.MinValue, short.MaxValue);
-        public static Short decode(string nm) => valueOf((short)Long.decodeValue(nm, short.MinValue, short.MaxValue));
         public static string toString(short s) => Integer.toString(s);
-        public static int compare(short x, short y) => x - y;
 
         public override int intValue() => value;
         public override long longValue() => value;

@@ -32,7 +32,6 @@ namespace java.lang
         public static bool instancehelper_equals(object s, object o) => instancehelper_equals((string)(s ?? throw new NullPointerException()), o);
         public static bool instancehelper_equalsIgnoreCase(string s, string o) => o != null && nn(s).Length == o.Length && regionMatches(s, true, 0, o, 0, s.Length);
         public static int instancehelper_compareTo(string s, string o) => compare(nn(s), nn(o));
-        public static int instancehelper_compareTo(string s, object o) => instancehelper_compareTo(s, (string)o);
 
         private static int compare(string a, string b)
         {
@@ -48,7 +47,6 @@ namespace java.lang
             return h;
         }
 
-        public static bool instancehelper_regionMatches(string s, int toffset, string other, int ooffset, int len) => regionMatches(nn(s), false, toffset, nn(other), ooffset, len);
         public static bool instancehelper_regionMatches(string s, bool ignoreCase, int toffset, string other, int ooffset, int len) => regionMatches(nn(s), ignoreCase, toffset, nn(other), ooffset, len);
 
         private static bool regionMatches(string s, bool ignoreCase, int to, string other, int oo, int len)
@@ -175,16 +173,12 @@ namespace java.lang
         public static byte[] instancehelper_getBytes(string s, string charsetName) => StringCoding.encode(nn(s), StringCoding.forName(charsetName));
 
         public static string valueOf(object o) => o == null ? "null" : Object.instancehelper_toString(o);
-        public static string valueOf(char[] data) => new string(data);
-        public static string valueOf(char[] data, int offset, int count) => newhelper(data, offset, count);
         public static string valueOf(bool b) => b ? "true" : "false";
-        public static string valueOf(char c) => c.ToString();
         public static string valueOf(int i) => i.ToString(CultureInfo.InvariantCulture);
         public static string valueOf(long l) => l.ToString(CultureInfo.InvariantCulture);
         public static string valueOf(float f) => Float.toString(f);
         public static string valueOf(double d) => Double.toString(d);
 
-        public static string newhelper() => "";
         public static string newhelper(string s) => new string(nn(s).ToCharArray());
         public static string newhelper(char[] value) => new string(value ?? throw new NullPointerException());
         public static string newhelper(char[] value, int offset, int count)
@@ -193,35 +187,10 @@ namespace java.lang
             if (offset < 0 || count < 0 || offset > value.Length - count) throw new StringIndexOutOfBoundsException("offset " + offset + ", count " + count + ", length " + value.Length);
             return new string(value, offset, count);
         }
-        public static string newhelper(int[] codePoints, int offset, int count)
-        {
-            var sb = new global::System.Text.StringBuilder();
-            for (int i = offset; i < offset + count; i++) sb.Append(char.ConvertFromUtf32(codePoints[i]));
-            return sb.ToString();
-        }
         public static string newhelper(byte[] bytes) => StringCoding.decode(bytes, 0, bytes?.Length ?? 0, StringCoding.defaultEncoding());
         public static string newhelper(byte[] bytes, int offset, int length) => StringCoding.decode(bytes, offset, length, StringCoding.defaultEncoding());
         public static string newhelper(byte[] bytes, string charsetName) => StringCoding.decode(bytes, 0, bytes?.Length ?? 0, StringCoding.forName(charsetName));
         public static string newhelper(byte[] bytes, int offset, int length, string charsetName) => StringCoding.decode(bytes, offset, length, StringCoding.forName(charsetName));
-
-        // The deprecated new String(byte[] ascii, int hibyte[, offset, count]): each char is hibyte:byte.
-        public static string newhelper(byte[] ascii, int hibyte) => newhelper(ascii, hibyte, 0, ascii.Length);
-        public static string newhelper(byte[] ascii, int hibyte, int offset, int count)
-        {
-            var c = new char[count];
-            for (int i = 0; i < count; i++) c[i] = (char)(((hibyte & 0xff) << 8) | (ascii[offset + i] & 0xff));
-            return new string(c);
-        }
-
-        public static string newhelper(StringBuffer sb) => sb.toString();
-        public static string newhelper(StringBuilder sb) => sb.toString();
-
-        public static string join(CharSequence delimiter, params CharSequence[] elements)
-        {
-            var parts = new string[elements.Length];
-            for (int i = 0; i < parts.Length; i++) parts[i] = Object.instancehelper_toString(elements[i].ToObject() ?? "null");
-            return string.Join(str(delimiter.ToObject()), parts);
-        }
 
         private static readonly Regex spec = new Regex(@"%(\d+\$|<)?([-#+ 0,(]*)(\d+)?(\.\d+)?([tT]?[a-zA-Z%])");
 

@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class StringIndexOutOfBoundsException : IndexOutOfBoundsException
     {
-        public StringIndexOutOfBoundsException() { }
         public StringIndexOutOfBoundsException(string message) : base(message) { }
         public StringIndexOutOfBoundsException(int index) : base("String index out of range: " + index) { }
     }

@@ -59,17 +59,13 @@ namespace java.lang
         }
 
         public static java.util.Properties getProperties() => props;
-        public static void setProperties(java.util.Properties p) => props = p ?? new java.util.Properties();
         public static void setOut(java.io.PrintStream s) => @out = s;
         public static void setErr(java.io.PrintStream s) => err = s;
 
-        public static string lineSeparator() => getProperty("line.separator");
         public static string getenv(string name) => global::System.Environment.GetEnvironmentVariable(name ?? throw new NullPointerException());
         public static long currentTimeMillis() => global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         public static int identityHashCode(object o) => o == null ? 0 : global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
         public static void exit(int status) => Runtime.getRuntime().exit(status);
-        public static void gc() => global::System.GC.Collect();
-        public static void runFinalization() => global::System.GC.WaitForPendingFinalizers();
 
         public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
         {

@@ -25,8 +25,6 @@ namespace java.lang
         public Thread(Runnable target) : this(null, target, null) { }
         public Thread(Runnable target, string name) : this(null, target, name ?? throw new NullPointerException("name cannot be null")) { }
         public Thread(string name) : this(null, null, name ?? throw new NullPointerException("name cannot be null")) { }
-        public Thread(ThreadGroup group, Runnable target) : this(group, target, null) { }
-        public Thread(ThreadGroup group, string name) : this(group, null, name ?? throw new NullPointerException("name cannot be null")) { }
 
         public Thread(ThreadGroup group, Runnable target, string name)
         {
@@ -92,7 +90,6 @@ namespace java.lang
 
         public string getName() => name;
         public void setName(string name) { this.name = name ?? throw new NullPointerException("name cannot be null"); }
-        public long getId() => id;
         public ThreadGroup getThreadGroup() => isAlive() || thread == null ? group : null;
         public int getPriority() => priority;
 
@@ -149,7 +146,6 @@ namespace java.lang
             catch (ThreadInterruptedException) { throw interruptedException(); }
         }
 
-        public static void sleep(long millis, int nanos) => sleep(millis + (nanos >= 500000 ? 1 : 0));
         public static void yield() => global::System.Threading.Thread.Yield();
         public static bool holdsLock(object obj) => Monitor.IsEntered(obj ?? throw new NullPointerException());
 
@@ -179,8 +175,6 @@ namespace java.lang
             pendingStop = obj;
             interrupt();
         }
-
-        public StackTraceElement[] getStackTrace() => current == this ? StackTraceElement.fromTrace(new global::System.Diagnostics.StackTrace(1, true)) : new StackTraceElement[0];
 
         public override string toString() => "Thread[" + name + "," + priority + "," + (group?.getName() ?? "") + "]";
     }

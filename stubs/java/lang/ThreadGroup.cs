@@ -9,11 +9,8 @@ namespace java.lang
         private int maxPriority = Thread.MAX_PRIORITY;
 
         private ThreadGroup(ThreadGroup parent, string name, int unused) { this.parent = parent; this.name = name; }
-        public ThreadGroup(string name) : this(Thread.currentThread().getThreadGroup(), name) { }
-        public ThreadGroup(ThreadGroup parent, string name) : this(parent ?? throw new NullPointerException(), name, 0) { maxPriority = parent.maxPriority; }
 
         public string getName() => name;
-        public ThreadGroup getParent() => parent;
         public int getMaxPriority() => maxPriority;
         public override string toString() => Class.forType(GetType()).getName() + "[name=" + name + ",maxpri=" + maxPriority + "]";
     }

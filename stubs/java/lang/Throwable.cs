@@ -18,8 +18,6 @@ namespace java.lang
         public Throwable(string message, global::System.Exception cause) : this(message, cause, true) { }
         public Throwable(global::System.Exception cause) : this(cause == null ? null : instancehelper_toString(cause), cause, true) { }
 
-        protected Throwable(string message, global::System.Exception cause, bool enableSuppression, bool writableStackTrace) : this(message, cause, true) { }
-
         private Throwable(string message, global::System.Exception cause, bool setCause) : base(message, cause)
         {
             detailMessage = message;

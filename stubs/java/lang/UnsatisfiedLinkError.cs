@@ -4,7 +4,6 @@ namespace java.lang
     [global::System.Serializable]
     public class UnsatisfiedLinkError : LinkageError
     {
-        public UnsatisfiedLinkError() { }
         public UnsatisfiedLinkError(string message) : base(message) { }
     }
 }

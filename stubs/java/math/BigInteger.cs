@@ -27,25 +27,6 @@ namespace java.math
 			v = new N(val, isUnsigned: false, isBigEndian: true);
 		}
 
-		public BigInteger(string val) : this(val, 10) { }
-
-		public BigInteger(string val, int radix)
-		{
-			if (val == null) throw new java.lang.NullPointerException();
-			string s = val.StartsWith("+") ? val.Substring(1) : val;
-			bool neg = s.StartsWith("-");
-			if (neg) s = s.Substring(1);
-			if (s.Length == 0 || radix < 2 || radix > 36) throw new java.lang.NumberFormatException("For input string: \"" + val + "\"");
-			N r = N.Zero;
-			foreach (char c in s)
-			{
-				int d = c >= '0' && c <= '9' ? c - '0' : c >= 'a' && c <= 'z' ? c - 'a' + 10 : c >= 'A' && c <= 'Z' ? c - 'A' + 10 : 99;
-				if (d >= radix) throw new java.lang.NumberFormatException("For input string: \"" + val + "\"");
-				r = r * radix + d;
-			}
-			v = neg ? -r : r;
-		}
-
 		public static BigInteger valueOf(long val) => new BigInteger(new N(val));
 
 		public BigInteger add(BigInteger val) => new BigInteger(v + val.v);
@@ -90,8 +71,6 @@ namespace java.math
 		}
 
 		public BigInteger negate() => new BigInteger(-v);
-		public BigInteger abs() => new BigInteger(N.Abs(v));
-		public BigInteger pow(int exponent) => exponent < 0 ? throw new java.lang.ArithmeticException("Negative exponent") : new BigInteger(N.Pow(v, exponent));
 		public BigInteger shiftLeft(int n) => new BigInteger(n >= 0 ? v << n : v >> -n);
 		public int signum() => v.Sign;
 

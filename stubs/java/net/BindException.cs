@@ -3,7 +3,6 @@ namespace java.net
 {
 	public class BindException : SocketException
 	{
-		public BindException() { }
 		public BindException(string message) : base(message) { }
 	}
 }

@@ -8,18 +8,6 @@ namespace java.net
 		private readonly NS.Socket sock;
 		private bool closed;
 
-		public DatagramSocket() : this(new InetSocketAddress(0)) { }
-		public DatagramSocket(int port) : this(new InetSocketAddress(port)) { }
-		public DatagramSocket(int port, InetAddress laddr) : this(new InetSocketAddress(laddr, port)) { }
-
-		public DatagramSocket(SocketAddress bindaddr)
-		{
-			var ep = bindaddr == null ? new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0) : ((InetSocketAddress)bindaddr).endPoint();
-			sock = new NS.Socket(ep.AddressFamily, NS.SocketType.Dgram, NS.ProtocolType.Udp);
-			try { sock.Bind(ep); }
-			catch (NS.SocketException e) { sock.Dispose(); throw new BindException(e.Message); }
-		}
-
 		public virtual void send(DatagramPacket p)
 		{
 			try { sock.SendTo(p.getData(), p.getOffset(), p.getLength(), NS.SocketFlags.None, new System.Net.IPEndPoint(p.getAddress().ip, p.getPort())); }
@@ -41,8 +29,6 @@ namespace java.net
 			catch (NS.SocketException e) { throw new SocketException(e.Message, e); }
 		}
 
-		public virtual void setSoTimeout(int timeout) => sock.ReceiveTimeout = timeout;
-		public virtual int getLocalPort() => closed ? -1 : ((System.Net.IPEndPoint)sock.LocalEndPoint).Port;
 		public virtual bool isClosed() => closed;
 
 		public virtual void close()

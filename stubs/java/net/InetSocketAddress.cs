@@ -7,8 +7,6 @@ namespace java.net
 		private readonly InetAddress addr;
 		private readonly int port;
 
-		public InetSocketAddress(int port) : this(InetAddress.of(System.Net.IPAddress.Any, "0.0.0.0"), port) { }
-
 		public InetSocketAddress(InetAddress addr, int port)
 		{
 			this.addr = addr ?? InetAddress.of(System.Net.IPAddress.Any, "0.0.0.0");
@@ -26,7 +24,6 @@ namespace java.net
 
 		private static int CheckPort(int port) => port < 0 || port > 0xFFFF ? throw new java.lang.IllegalArgumentException("port out of range:" + port) : port;
 
-		public int getPort() => port;
 		public InetAddress getAddress() => addr;
 		public string getHostName() => hostname ?? addr?.getHostName();
 		internal bool isUnresolved() => addr == null;

@@ -3,7 +3,6 @@ namespace java.net
 {
 	public class NoRouteToHostException : SocketException
 	{
-		public NoRouteToHostException() { }
 		public NoRouteToHostException(string message) : base(message) { }
 	}
 }

@@ -9,17 +9,13 @@ namespace java.net
 		private bool closed;
 		private int soTimeout;
 
-		public ServerSocket() { }
 		public ServerSocket(int port) : this(port, 50, null) { }
-		public ServerSocket(int port, int backlog) : this(port, backlog, null) { }
 
 		public ServerSocket(int port, int backlog, InetAddress bindAddr)
 		{
 			if (port < 0 || port > 0xFFFF) throw new java.lang.IllegalArgumentException("Port value out of range: " + port);
 			bind(new InetSocketAddress(bindAddr, port), backlog);
 		}
-
-		public virtual void bind(SocketAddress endpoint) => bind(endpoint, 50);
 
 		public virtual void bind(SocketAddress endpoint, int backlog)
 		{
@@ -61,7 +57,6 @@ namespace java.net
 		}
 
 		public virtual bool isClosed() => closed;
-		public virtual void setSoTimeout(int timeout) => soTimeout = timeout >= 0 ? timeout : throw new java.lang.IllegalArgumentException("timeout can't be negative");
 		public virtual int getLocalPort() => (sock?.LocalEndPoint as System.Net.IPEndPoint)?.Port ?? -1;
 		public virtual InetAddress getInetAddress() => sock?.LocalEndPoint is System.Net.IPEndPoint ep ? InetAddress.of(ep.Address) : null;
 		public override string toString() => sock == null ? "ServerSocket[unbound]" : "ServerSocket[addr=" + getInetAddress() + ",localport=" + getLocalPort() + "]";

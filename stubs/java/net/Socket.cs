@@ -16,8 +16,6 @@ namespace java.net
 
 		public Socket(string host, int port) : this(new InetSocketAddress(host, port), null) { }
 		public Socket(InetAddress address, int port) : this(new InetSocketAddress(address, port), null) { }
-		public Socket(string host, int port, InetAddress localAddr, int localPort) : this(new InetSocketAddress(host, port), new InetSocketAddress(localAddr, localPort)) { }
-		public Socket(InetAddress address, int port, InetAddress localAddr, int localPort) : this(new InetSocketAddress(address, port), new InetSocketAddress(localAddr, localPort)) { }
 
 		private Socket(InetSocketAddress remote, InetSocketAddress local)
 		{

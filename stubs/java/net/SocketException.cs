@@ -6,6 +6,5 @@ namespace java.net
 		public SocketException() { }
 		public SocketException(string message) : base(message) { }
 		public SocketException(string message, System.Exception cause) : base(message, cause) { }
-		public SocketException(System.Exception cause) : base(cause) { }
 	}
 }

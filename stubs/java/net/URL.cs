@@ -50,24 +50,10 @@ namespace java.net
 			file = rest;
 		}
 
-		public URL(string protocol, string host, int port, string file)
-		{
-			this.protocol = protocol?.ToLowerInvariant() ?? throw new MalformedURLException("null protocol");
-			if (!defaultPorts.ContainsKey(this.protocol)) throw new MalformedURLException("unknown protocol: " + protocol);
-			this.host = host ?? "";
-			this.port = port;
-			int hash = file?.IndexOf('#') ?? -1;
-			this.file = hash >= 0 ? file.Substring(0, hash) : file ?? "";
-			if (hash >= 0) @ref = file.Substring(hash + 1);
-		}
-
-		public URL(string protocol, string host, string file) : this(protocol, host, -1, file) { }
-
 		public string getHost() => host;
 		public int getPort() => port;
 		public string getFile() => file;
 		public string getPath() => file.IndexOf('?') is int q && q >= 0 ? file.Substring(0, q) : file;
-		public string getQuery() => file.IndexOf('?') is int q && q >= 0 ? file.Substring(q + 1) : null;
 
 		public string toExternalForm()
 		{
@@ -81,8 +67,6 @@ namespace java.net
 			if (@ref != null) sb.Append('#').Append(@ref);
 			return sb.ToString();
 		}
-
-		public URI toURI() => new URI(toExternalForm());
 
 		public java.io.InputStream openStream()
 		{

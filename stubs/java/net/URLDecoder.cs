@@ -3,8 +3,6 @@ namespace java.net
 {
 	public static class URLDecoder
 	{
-		public static string decode(string s) => decode(s, "UTF-8");
-
 		public static string decode(string s, string enc)
 		{
 			if (string.IsNullOrEmpty(enc)) throw new java.io.UnsupportedEncodingException("URLDecoder: empty string enc parameter");

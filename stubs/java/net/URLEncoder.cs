@@ -3,8 +3,6 @@ namespace java.net
 {
 	public static class URLEncoder
 	{
-		public static string encode(string s) => encode(s, "UTF-8");
-
 		public static string encode(string s, string enc)
 		{
 			var encoding = java.nio.charset.Charset.encodingFor(enc);

@@ -38,8 +38,6 @@ namespace java.nio
 			return this;
 		}
 
-		public virtual Buffer mark() { _mark = _position; return this; }
-
 		public virtual Buffer reset()
 		{
 			if (_mark < 0) throw new InvalidMarkException();

@@ -39,8 +39,6 @@ namespace java.nio
 			return hb;
 		}
 
-		public ByteOrder order() => bigEndian ? ByteOrder.BIG_ENDIAN : ByteOrder.LITTLE_ENDIAN;
-
 		public ByteBuffer order(ByteOrder bo)
 		{
 			bigEndian = bo == ByteOrder.BIG_ENDIAN;
@@ -49,7 +47,6 @@ namespace java.nio
 
 		public override ByteBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override ByteBuffer limit(int newLimit) { base.limit(newLimit); return this; }
-		public override ByteBuffer mark() { base.mark(); return this; }
 		public override ByteBuffer reset() { base.reset(); return this; }
 		public override ByteBuffer clear() { base.clear(); return this; }
 		public override ByteBuffer flip() { base.flip(); return this; }
@@ -149,17 +146,12 @@ namespace java.nio
 		}
 
 		public virtual ByteBuffer putChar(char v) => PutRel(2, v);
-		public virtual ByteBuffer putChar(int index, char v) => PutAbs(index, 2, v);
 		public virtual ByteBuffer putShort(short v) => PutRel(2, v);
-		public virtual ByteBuffer putShort(int index, short v) => PutAbs(index, 2, v);
 		public virtual ByteBuffer putInt(int v) => PutRel(4, v);
 		public virtual ByteBuffer putInt(int index, int v) => PutAbs(index, 4, v);
 		public virtual ByteBuffer putLong(long v) => PutRel(8, v);
-		public virtual ByteBuffer putLong(int index, long v) => PutAbs(index, 8, v);
 		public virtual ByteBuffer putFloat(float v) => PutRel(4, System.BitConverter.SingleToInt32Bits(v));
-		public virtual ByteBuffer putFloat(int index, float v) => PutAbs(index, 4, System.BitConverter.SingleToInt32Bits(v));
 		public virtual ByteBuffer putDouble(double v) => PutRel(8, System.BitConverter.DoubleToInt64Bits(v));
-		public virtual ByteBuffer putDouble(int index, double v) => PutAbs(index, 8, System.BitConverter.DoubleToInt64Bits(v));
 
 		public override string toString() => "java.nio.HeapByteBuffer[pos=" + position() + " lim=" + limit() + " cap=" + capacity() + "]";
 

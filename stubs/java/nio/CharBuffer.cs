@@ -20,16 +20,6 @@ namespace java.nio
 			return new CharBuffer(-1, 0, capacity, capacity, new char[capacity], 0, false);
 		}
 
-		public static CharBuffer wrap(char[] array) => wrap(array, 0, array.Length);
-
-		public static CharBuffer wrap(char[] array, int offset, int length)
-		{
-			if (offset < 0 || length < 0 || offset > array.Length - length) throw new java.lang.IndexOutOfBoundsException();
-			return new CharBuffer(-1, offset, offset + length, array.Length, array, 0, false);
-		}
-
-		public static CharBuffer wrap(string s) => new CharBuffer(-1, 0, s.Length, s.Length, s.ToCharArray(), 0, true);
-
 		public virtual CharBuffer duplicate() => new CharBuffer(markValue(), position(), limit(), capacity(), hb, offset, readOnly);
 
 		public override bool isReadOnly() => readOnly;
@@ -43,7 +33,6 @@ namespace java.nio
 
 		public override CharBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override CharBuffer limit(int newLimit) { base.limit(newLimit); return this; }
-		public override CharBuffer mark() { base.mark(); return this; }
 		public override CharBuffer reset() { base.reset(); return this; }
 		public override CharBuffer clear() { base.clear(); return this; }
 		public override CharBuffer flip() { base.flip(); return this; }
@@ -109,8 +98,6 @@ namespace java.nio
 		}
 
 		public override string toString() => new string(hb, offset + position(), remaining());
-
-		java.lang.CharSequence java.lang.CharSequence.__Interface.subSequence(int start, int end) => java.lang.CharSequence.Cast(subSequence(start, end));
 
 		public static implicit operator java.lang.CharSequence(CharBuffer b) => java.lang.CharSequence.Cast(b);
 	}

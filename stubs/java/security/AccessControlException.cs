@@ -3,6 +3,5 @@ namespace java.security
 {
 	public class AccessControlException : java.lang.SecurityException
 	{
-		public AccessControlException(string message) : base(message) { }
 	}
 }

@@ -7,7 +7,6 @@ namespace java.security
 		public static object doPrivileged(PrivilegedAction action) => action.run();
 		public static object doPrivileged(PrivilegedAction action, AccessControlContext context) => action.run();
 		public static object doPrivileged(PrivilegedAction action, ikvm.@internal.CallerID callerID) => action.run();
-		public static object doPrivileged(PrivilegedExceptionAction action, AccessControlContext context) => doPrivileged(action);
 
 		public static object doPrivileged(PrivilegedExceptionAction action)
 		{

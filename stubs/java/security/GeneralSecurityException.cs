@@ -6,6 +6,5 @@ namespace java.security
 		public GeneralSecurityException() { }
 		public GeneralSecurityException(string message) : base(message) { }
 		public GeneralSecurityException(string message, System.Exception cause) : base(message, cause) { }
-		public GeneralSecurityException(System.Exception cause) : base(cause) { }
 	}
 }

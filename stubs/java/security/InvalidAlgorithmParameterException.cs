@@ -3,7 +3,6 @@ namespace java.security
 {
 	public class InvalidAlgorithmParameterException : GeneralSecurityException
 	{
-		public InvalidAlgorithmParameterException() { }
 		public InvalidAlgorithmParameterException(string message) : base(message) { }
 	}
 }

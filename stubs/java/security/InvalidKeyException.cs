@@ -3,9 +3,6 @@ namespace java.security
 {
 	public class InvalidKeyException : GeneralSecurityException
 	{
-		public InvalidKeyException() { }
 		public InvalidKeyException(string message) : base(message) { }
-		public InvalidKeyException(string message, System.Exception cause) : base(message, cause) { }
-		public InvalidKeyException(System.Exception cause) : base(cause) { }
 	}
 }

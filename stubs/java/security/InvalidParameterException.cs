@@ -3,7 +3,6 @@ namespace java.security
 {
 	public class InvalidParameterException : java.lang.IllegalArgumentException
 	{
-		public InvalidParameterException() { }
 		public InvalidParameterException(string message) : base(message) { }
 	}
 }

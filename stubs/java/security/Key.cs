@@ -3,7 +3,6 @@ namespace java.security
 {
 	public interface Key : java.io.Serializable.__Interface
 	{
-		string getFormat();
 		byte[] getEncoded();
 	}
 }

@@ -14,7 +14,6 @@ namespace java.security
 		}
 
 		public static KeyFactory getInstance(string algorithm, string provider) => getInstance(algorithm);
-		public static KeyFactory getInstance(string algorithm, Provider provider) => getInstance(algorithm);
 
 		internal static byte[] Magnitude(java.math.BigInteger b)
 		{

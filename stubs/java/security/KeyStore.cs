@@ -29,7 +29,6 @@ namespace java.security
 		public static KeyStore getInstance(string type, Provider provider) => getInstance(type);
 
 		public string getType() => type;
-		public Provider getProvider() => provider;
 
 		private System.Collections.Generic.Dictionary<string, X509Certificate2> Entries => entries ?? throw new KeyStoreException("Uninitialized keystore");
 

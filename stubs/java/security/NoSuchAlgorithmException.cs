@@ -3,9 +3,6 @@ namespace java.security
 {
 	public class NoSuchAlgorithmException : GeneralSecurityException
 	{
-		public NoSuchAlgorithmException() { }
 		public NoSuchAlgorithmException(string message) : base(message) { }
-		public NoSuchAlgorithmException(string message, System.Exception cause) : base(message, cause) { }
-		public NoSuchAlgorithmException(System.Exception cause) : base(cause) { }
 	}
 }

@@ -14,7 +14,6 @@ namespace java.security
 		}
 
 		public virtual string getName() => name;
-		public virtual double getVersion() => version;
 		public virtual string getInfo() => info;
 		public override string toString() => name + " version " + version.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}

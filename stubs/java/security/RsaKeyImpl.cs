@@ -23,8 +23,6 @@ namespace java.security
 
 		public java.math.BigInteger getModulus() => Big(p.Modulus);
 		public java.math.BigInteger getPrivateExponent() => Big(p.D);
-		public java.math.BigInteger getPublicExponent() => Big(p.Exponent);
-		public string getFormat() => isPrivate ? "PKCS#8" : "X.509";
 
 		public byte[] getEncoded()
 		{

@@ -9,11 +9,8 @@ namespace java.security
 		}
 
 		private static readonly Provider platform = new PlatformProvider();
-		private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> props = new();
 
 		public static Provider getProvider(string name) => name == platform.getName() ? platform : null;
 		public static Provider[] getProviders() => new[] { platform };
-		public static string getProperty(string key) => props.TryGetValue(key, out var v) ? v : null;
-		public static void setProperty(string key, string datum) => props[key] = datum;
 	}
 }

@@ -3,7 +3,6 @@ namespace java.security
 {
 	public class UnrecoverableKeyException : GeneralSecurityException
 	{
-		public UnrecoverableKeyException() { }
 		public UnrecoverableKeyException(string message) : base(message) { }
 	}
 }

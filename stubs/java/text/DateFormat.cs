@@ -22,22 +22,14 @@ namespace java.text
 		public string format(java.util.Date date) => format(date, new java.lang.StringBuffer(), new FieldPosition(0)).toString();
 
 		public virtual void setTimeZone(java.util.TimeZone zone) => calendar.setTimeZone(zone);
-		public virtual java.util.TimeZone getTimeZone() => calendar.getTimeZone();
-		public virtual void setLenient(bool lenient) => calendar.setLenient(lenient);
-		public virtual bool isLenient() => calendar.isLenient();
 
 		// The US-locale patterns Java uses for each style.
 		private static readonly string[] datePatterns = { "EEEE, MMMM d, yyyy", "MMMM d, yyyy", "MMM d, yyyy", "M/d/yy" };
 		private static readonly string[] timePatterns = { "h:mm:ss a z", "h:mm:ss a z", "h:mm:ss a", "h:mm a" };
 
-		public static DateFormat getDateTimeInstance() => getDateTimeInstance(DEFAULT, DEFAULT);
 		public static DateFormat getDateTimeInstance(int dateStyle, int timeStyle) => new SimpleDateFormat(datePatterns[Check(dateStyle)] + " " + timePatterns[Check(timeStyle)]);
-		public static DateFormat getDateTimeInstance(int dateStyle, int timeStyle, java.util.Locale locale) => getDateTimeInstance(dateStyle, timeStyle);
-		public static DateFormat getDateInstance() => getDateInstance(DEFAULT);
 		public static DateFormat getDateInstance(int style) => new SimpleDateFormat(datePatterns[Check(style)]);
-		public static DateFormat getTimeInstance() => getTimeInstance(DEFAULT);
 		public static DateFormat getTimeInstance(int style) => new SimpleDateFormat(timePatterns[Check(style)]);
-		public static DateFormat getInstance() => getDateTimeInstance(SHORT, SHORT);
 
 		private static int Check(int style)
 		{

@@ -12,18 +12,12 @@ namespace java.text
 	{
 		private string pattern;
 
-		public SimpleDateFormat() : this("M/d/yy h:mm a") { }
-
 		public SimpleDateFormat(string pattern)
 		{
 			this.pattern = pattern ?? throw new java.lang.NullPointerException();
 			Validate(pattern);
 			calendar = new GregorianCalendar();
 		}
-
-		public SimpleDateFormat(string pattern, Locale locale) : this(pattern) { }
-
-		public virtual void applyPattern(string pattern) { Validate(pattern); this.pattern = pattern; }
 
 		private static void Validate(string p)
 		{

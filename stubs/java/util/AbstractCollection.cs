@@ -59,22 +59,6 @@ namespace java.util
 			return changed;
 		}
 
-		public virtual bool removeAll(Collection c)
-		{
-			bool changed = false;
-			for (Iterator it = iterator(); it.hasNext();)
-				if (c.contains(it.next())) { it.remove(); changed = true; }
-			return changed;
-		}
-
-		public virtual bool retainAll(Collection c)
-		{
-			bool changed = false;
-			for (Iterator it = iterator(); it.hasNext();)
-				if (!c.contains(it.next())) { it.remove(); changed = true; }
-			return changed;
-		}
-
 		public virtual void clear()
 		{
 			for (Iterator it = iterator(); it.hasNext();) { it.next(); it.remove(); }

@@ -31,27 +31,8 @@ namespace java.util
 
 		public override void clear() { for (int i = size() - 1; i >= 0; i--) remove(i); }
 
-		public virtual bool addAll(int index, Collection c)
-		{
-			object[] a = c.toArray();
-			foreach (object o in a) add(index++, o);
-			return a.Length != 0;
-		}
-
 		public override Iterator iterator() => new Itr(this, 0);
 		public virtual ListIterator listIterator() => new Itr(this, 0);
-
-		public virtual ListIterator listIterator(int index)
-		{
-			if (index < 0 || index > size()) throw new java.lang.IndexOutOfBoundsException("Index: " + index);
-			return new Itr(this, index);
-		}
-
-		public virtual List subList(int from, int to)
-		{
-			if (from < 0 || to > size() || from > to) throw new java.lang.IndexOutOfBoundsException("fromIndex: " + from + ", toIndex: " + to);
-			return new SubList(this, from, to);
-		}
 
 		public override bool equals(object o)
 		{
@@ -94,14 +75,6 @@ namespace java.util
 				return list.get(cursor++);
 			}
 
-			public object previous()
-			{
-				Check();
-				if (cursor <= 0) throw new NoSuchElementException();
-				last = --cursor;
-				return list.get(cursor);
-			}
-
 			public void remove()
 			{
 				if (last < 0) throw new java.lang.IllegalStateException();
@@ -118,14 +91,6 @@ namespace java.util
 				Check();
 				list.set(last, o);
 			}
-
-			public void add(object o)
-			{
-				Check();
-				list.add(cursor++, o);
-				last = -1;
-				expected = list.modCount;
-			}
 		}
 
 		// View of a range of a list; changes go through to the backing list.
@@ -134,8 +99,6 @@ namespace java.util
 			private readonly AbstractList parent;
 			private readonly int offset;
 			private int count;
-
-			internal SubList(AbstractList parent, int from, int to) { this.parent = parent; offset = from; count = to - from; modCount = parent.modCount; }
 
 			public override int size() => count;
 			public override object get(int index) { CheckIndex(index, count); return parent.get(offset + index); }

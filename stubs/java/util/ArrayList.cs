@@ -71,18 +71,6 @@ namespace java.util
 			return a.Length != 0; 
 		}
 
-		public override bool addAll(int index, Collection c)
-		{
-			object[] a = c.toArray();
-			 if (index < 0 || index > items.Count) throw new java.lang.IndexOutOfBoundsException("Index: " + index + ", Size: " + items.Count);
-			modCount++;
-			items.InsertRange(index, a);
-			return a.Length != 0; 
-		}
-
-		public virtual void ensureCapacity(int minCapacity) {  if (items.Capacity < minCapacity) items.Capacity = minCapacity;  }
-		public virtual void trimToSize() {  items.TrimExcess();  }
-
 		public override object clone()
 		{
 			 var c = (ArrayList)MemberwiseClone();

@@ -8,20 +8,6 @@ namespace java.util
 		public static List asList(params object[] a) => new ArrayView(a);
 
 		public static bool equals(byte[] a, byte[] b) => Same(a, b);
-		public static bool equals(sbyte[] a, sbyte[] b) => Same(a, b);
-		public static bool equals(char[] a, char[] b) => Same(a, b);
-		public static bool equals(short[] a, short[] b) => Same(a, b);
-		public static bool equals(int[] a, int[] b) => Same(a, b);
-		public static bool equals(long[] a, long[] b) => Same(a, b);
-		public static bool equals(bool[] a, bool[] b) => Same(a, b);
-
-		public static bool equals(object[] a, object[] b)
-		{
-			if (ReferenceEquals(a, b)) return true;
-			if (a == null || b == null || a.Length != b.Length) return false;
-			for (int i = 0; i < a.Length; i++) if (!JavaOps.Eq(a[i], b[i])) return false;
-			return true;
-		}
 
 		private static bool Same<T>(T[] a, T[] b) where T : struct
 		{
@@ -32,14 +18,8 @@ namespace java.util
 
 		public static void fill(byte[] a, byte v) => System.Array.Fill(a, v);
 		public static void fill(byte[] a, int from, int to, byte v) => Fill(a, from, to, v);
-		public static void fill(sbyte[] a, sbyte v) => System.Array.Fill(a, v);
 		public static void fill(char[] a, char v) => System.Array.Fill(a, v);
 		public static void fill(char[] a, int from, int to, char v) => Fill(a, from, to, v);
-		public static void fill(int[] a, int v) => System.Array.Fill(a, v);
-		public static void fill(int[] a, int from, int to, int v) => Fill(a, from, to, v);
-		public static void fill(long[] a, long v) => System.Array.Fill(a, v);
-		public static void fill(bool[] a, bool v) => System.Array.Fill(a, v);
-		public static void fill(object[] a, object v) => System.Array.Fill(a, v);
 
 		private static void Fill<T>(T[] a, int from, int to, T v)
 		{
@@ -73,8 +53,6 @@ namespace java.util
 		}
 
 		public static void sort(object[] a) => Sort(a, null);
-		public static void sort(object[] a, Comparator c) => Sort(a, c);
-		public static void sort(int[] a) => System.Array.Sort(a);
 
 		// Stable merge order as Java's object sort guarantees.
 		internal static void Sort(object[] a, Comparator c)

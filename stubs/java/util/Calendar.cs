@@ -8,7 +8,7 @@ namespace java.util
 	[Serializable]
 	public abstract class Calendar : java.lang.Object, java.io.Serializable.__Interface, java.lang.Cloneable.__Interface
 	{
-		public const int ERA = 0, YEAR = 1, MONTH = 2, WEEK_OF_YEAR = 3, WEEK_OF_MONTH = 4, DATE = 5, DAY_OF_MONTH = 5,
+		public const int ERA = 0, YEAR = 1, MONTH = 2, WEEK_OF_YEAR = 3, WEEK_OF_MONTH = 4, DAY_OF_MONTH = 5,
 			DAY_OF_YEAR = 6, DAY_OF_WEEK = 7, DAY_OF_WEEK_IN_MONTH = 8, AM_PM = 9, HOUR = 10, HOUR_OF_DAY = 11,
 			MINUTE = 12, SECOND = 13, MILLISECOND = 14, ZONE_OFFSET = 15, DST_OFFSET = 16, FIELD_COUNT = 17;
 
@@ -26,7 +26,6 @@ namespace java.util
 			setTimeInMillis(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
 		}
 
-		public static Calendar getInstance() => new GregorianCalendar();
 		public static Calendar getInstance(TimeZone zone) => new GregorianCalendar(zone);
 
 		public virtual long getTimeInMillis()
@@ -54,9 +53,6 @@ namespace java.util
 			zone = value;
 			if (timeValid) ComputeFields();
 		}
-
-		public virtual bool isLenient() => lenient;
-		public virtual void setLenient(bool lenient) { this.lenient = lenient; }
 
 		public virtual int get(int field)
 		{
@@ -108,8 +104,6 @@ namespace java.util
 			hour12Set = false;
 			timeValid = fieldsValid = false;
 		}
-
-		public virtual bool after(object when) => when is Calendar c && getTimeInMillis() > c.getTimeInMillis();
 
 		private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Unspecified);
 

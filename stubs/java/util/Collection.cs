@@ -10,10 +10,7 @@ namespace java.util
 		object[] toArray(object[] a);
 		bool add(object o);
 		bool remove(object o);
-		bool containsAll(Collection c);
 		bool addAll(Collection c);
-		bool removeAll(Collection c);
-		bool retainAll(Collection c);
 		void clear();
 	}
 }

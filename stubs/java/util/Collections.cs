@@ -42,10 +42,7 @@ namespace java.util
 			public Iterator iterator() => c.iterator();
 			public bool add(object o) { lock (mutex) return c.add(o); }
 			public bool remove(object o) { lock (mutex) return c.remove(o); }
-			public bool containsAll(Collection o) { lock (mutex) return c.containsAll(o); }
 			public bool addAll(Collection o) { lock (mutex) return c.addAll(o); }
-			public bool removeAll(Collection o) { lock (mutex) return c.removeAll(o); }
-			public bool retainAll(Collection o) { lock (mutex) return c.retainAll(o); }
 			public void clear() { lock (mutex) c.clear(); }
 			public override string toString() { lock (mutex) return c.ToString(); }
 		}
@@ -67,12 +64,7 @@ namespace java.util
 			public object set(int index, object element) { lock (mutex) return l.set(index, element); }
 			public void add(int index, object element) { lock (mutex) l.add(index, element); }
 			public object remove(int index) { lock (mutex) return l.remove(index); }
-			public int indexOf(object o) { lock (mutex) return l.indexOf(o); }
-			public int lastIndexOf(object o) { lock (mutex) return l.lastIndexOf(o); }
-			public bool addAll(int index, Collection o) { lock (mutex) return l.addAll(index, o); }
 			public ListIterator listIterator() => l.listIterator();
-			public ListIterator listIterator(int index) => l.listIterator(index);
-			public List subList(int from, int to) { lock (mutex) return new SyncList(l.subList(from, to)); }
 			public override bool equals(object o) { if (ReferenceEquals(this, o)) return true; lock (mutex) return l.Equals(o); }
 			public override int hashCode() { lock (mutex) return l.GetHashCode(); }
 		}

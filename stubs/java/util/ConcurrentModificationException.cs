@@ -5,6 +5,5 @@ namespace java.util
 	public class ConcurrentModificationException : java.lang.RuntimeException
 	{
 		public ConcurrentModificationException() { }
-		public ConcurrentModificationException(string message) : base(message) { }
 	}
 }

@@ -11,7 +11,6 @@ namespace java.util
 
 		public virtual long getTime() => time;
 		public virtual void setTime(long time) { this.time = time; }
-		public virtual bool after(Date when) => time > when.time;
 		public virtual int compareTo(Date other) => time.CompareTo(other.time);
 
 		public override bool equals(object o) => o is Date d && d.time == time;

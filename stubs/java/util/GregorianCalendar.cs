@@ -7,10 +7,6 @@ namespace java.util
 
 		public GregorianCalendar() { }
 		public GregorianCalendar(TimeZone zone) : base(zone) { }
-		public GregorianCalendar(Locale locale) { }
-		public GregorianCalendar(TimeZone zone, Locale locale) : base(zone) { }
-		public GregorianCalendar(int year, int month, int dayOfMonth) : this(year, month, dayOfMonth, 0, 0, 0) { }
-		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute) : this(year, month, dayOfMonth, hourOfDay, minute, 0) { }
 
 		public GregorianCalendar(int year, int month, int dayOfMonth, int hourOfDay, int minute, int second)
 		{

@@ -12,9 +12,7 @@ namespace java.util
 
 		public HashSet() { map = new HashMap(); }
 		public HashSet(int initialCapacity) { map = new HashMap(initialCapacity); }
-		public HashSet(int initialCapacity, float loadFactor) { map = new HashMap(initialCapacity, loadFactor); }
 		public HashSet(Collection c) : this() { addAll(c); }
-		protected HashSet(SerializationInfo info, StreamingContext context) : this() { }
 
 		public override Iterator iterator() => map.keySet().iterator();
 		public override int size() => map.size();

@@ -11,7 +11,6 @@ namespace java.util
 
 		public LinkedList() { items = new L(); }
 		public LinkedList(Collection c) { items = new L(c.toArray()); }
-		protected LinkedList(SerializationInfo info, StreamingContext context) { items = new L(); }
 
 		public override int size() {  return items.Count;  }
 		public override bool isEmpty() {  return items.Count == 0;  }
@@ -66,15 +65,6 @@ namespace java.util
 			return a.Length != 0; 
 		}
 
-		public override bool addAll(int index, Collection c)
-		{
-			object[] a = c.toArray();
-			 if (index < 0 || index > items.Count) throw new java.lang.IndexOutOfBoundsException("Index: " + index + ", Size: " + items.Count);
-			modCount++;
-			items.InsertRange(index, a);
-			return a.Length != 0; 
-		}
-
 
 		public override object clone()
 		{
@@ -85,11 +75,7 @@ namespace java.util
 		}
 
 		public virtual void addLast(object o) => add(o);
-		public virtual object getFirst() { if (items.Count == 0) throw new NoSuchElementException(); return items[0]; }
 		public virtual object removeFirst() { if (items.Count == 0) throw new NoSuchElementException(); return remove(0); }
-		public virtual object peek() => items.Count == 0 ? null : items[0];
-		public virtual object poll() => items.Count == 0 ? null : remove(0);
-		public virtual object element() => getFirst();
 		public virtual object remove() => removeFirst();
 	}
 }

@@ -7,11 +7,6 @@ namespace java.util
 		object set(int index, object element);
 		void add(int index, object element);
 		object remove(int index);
-		int indexOf(object o);
-		int lastIndexOf(object o);
-		bool addAll(int index, Collection c);
 		ListIterator listIterator();
-		ListIterator listIterator(int index);
-		List subList(int from, int to);
 	}
 }

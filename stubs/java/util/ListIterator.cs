@@ -3,8 +3,6 @@ namespace java.util
 {
 	public interface ListIterator : Iterator
 	{
-		object previous();
 		void set(object o);
-		void add(object o);
 	}
 }

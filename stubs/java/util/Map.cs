@@ -23,8 +23,6 @@ namespace java.util
 		{
 			object getKey();
 			object getValue();
-			object setValue(object value);
-			bool equals(object o);
 			int hashCode();
 		}
 	}

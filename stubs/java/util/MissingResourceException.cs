@@ -11,8 +11,5 @@ namespace java.util
 			this.className = className;
 			this.key = key;
 		}
-
-		public virtual string getClassName() => className;
-		public virtual string getKey() => key;
 	}
 }

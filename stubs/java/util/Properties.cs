@@ -11,7 +11,6 @@ namespace java.util
 		protected internal Properties defaults;
 
 		public Properties() { }
-		public Properties(Properties defaults) { this.defaults = defaults; }
 		protected Properties(SerializationInfo info, StreamingContext context) : base(info, context) { }
 
 		public virtual object setProperty(string key, string value) => put(key, value);
@@ -49,15 +48,6 @@ namespace java.util
 			int n;
 			while ((n = inStream.read(b, 0, b.Length)) > 0) buf.Write(b, 0, n);
 			Parse(Encoding.Latin1.GetString(buf.ToArray()));
-		}
-
-		public virtual void load(java.io.Reader reader)
-		{
-			var sb = new StringBuilder();
-			char[] c = new char[8192];
-			int n;
-			while ((n = reader.read(c, 0, c.Length)) > 0) sb.Append(c, 0, n);
-			Parse(sb.ToString());
 		}
 
 		private void Parse(string text)
@@ -191,12 +181,6 @@ namespace java.util
 			byte[] b = Encoding.Latin1.GetBytes(StoreText(comments, true));
 			@out.write(b, 0, b.Length);
 			@out.flush();
-		}
-
-		public virtual void store(java.io.Writer writer, string comments)
-		{
-			writer.write(StoreText(comments, false));
-			writer.flush();
 		}
 	}
 }

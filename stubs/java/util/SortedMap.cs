@@ -3,7 +3,5 @@ namespace java.util
 {
 	public interface SortedMap : Map
 	{
-		object firstKey();
-		object lastKey();
 	}
 }

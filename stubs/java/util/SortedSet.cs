@@ -3,7 +3,5 @@ namespace java.util
 {
 	public interface SortedSet : Set
 	{
-		object first();
-		object last();
 	}
 }

@@ -13,9 +13,7 @@ namespace java.util
 
 		public TreeMap() : this((Comparator)null) { }
 		public TreeMap(Comparator comparator) { cmp = comparator; tree = new SortedDictionary<object, SimpleEntry>(new JavaOps.Comparer(comparator)); }
-		public TreeMap(Map m) : this((Comparator)null) { putAll(m); }
 
-		public virtual Comparator comparator() => cmp;
 		public override int size() => tree.Count;
 		public override bool containsKey(object key) => tree.ContainsKey(key);
 		public override object get(object key) => tree.TryGetValue(key, out SimpleEntry e) ? e.value : null;
@@ -37,20 +35,6 @@ namespace java.util
 		}
 
 		public override void clear() { tree.Clear(); modCount++; }
-
-		public virtual object firstKey()
-		{
-			foreach (var k in tree.Keys) return k;
-			throw new NoSuchElementException();
-		}
-
-		public virtual object lastKey()
-		{
-			if (tree.Count == 0) throw new NoSuchElementException();
-			object last = null;
-			foreach (var k in tree.Keys) last = k;
-			return last;
-		}
 
 		public override Set entrySet() => new EntrySet(this);
 

@@ -8,7 +8,6 @@ namespace java.util
 		private readonly TreeMap map;
 
 		public TreeSet() { map = new TreeMap(); }
-		public TreeSet(Comparator comparator) { map = new TreeMap(comparator); }
 		public TreeSet(Collection c) : this() { addAll(c); }
 
 		public override Iterator iterator() => map.keySet().iterator();
@@ -24,7 +23,5 @@ namespace java.util
 		}
 
 		public override void clear() => map.clear();
-		public virtual object first() => map.firstKey();
-		public virtual object last() => map.lastKey();
 	}
 }

@@ -15,9 +15,7 @@ namespace java.util
 			if (initialCapacity < 0) throw new java.lang.IllegalArgumentException("Illegal Capacity: " + initialCapacity);
 			items = new L(initialCapacity);
 		}
-		public Vector(Collection c) { items = new L(c.toArray()); }
 		public Vector(int initialCapacity, int capacityIncrement) : this(initialCapacity) { }
-		protected Vector(SerializationInfo info, StreamingContext context) { items = new L(); }
 
 		public override int size() { lock (this) { return items.Count; } }
 		public override bool isEmpty() { lock (this) { return items.Count == 0; } }
@@ -69,15 +67,6 @@ namespace java.util
 			object[] a = c.toArray();
 			lock (this) { modCount++;
 			items.AddRange(a);
-			return a.Length != 0; }
-		}
-
-		public override bool addAll(int index, Collection c)
-		{
-			object[] a = c.toArray();
-			lock (this) { if (index < 0 || index > items.Count) throw new java.lang.IndexOutOfBoundsException("Index: " + index + ", Size: " + items.Count);
-			modCount++;
-			items.InsertRange(index, a);
 			return a.Length != 0; }
 		}
 

@@ -10,7 +10,6 @@ namespace java.util
 		private int modCount;
 
 		public WeakHashMap() { }
-		public WeakHashMap(int initialCapacity) { }
 
 		// A weakly held key with its hash fixed at insertion; lookups use the live key itself.
 		private sealed class Slot

@@ -38,9 +38,7 @@ namespace javax.crypto
 		}
 
 		public static Cipher getInstance(string transformation, string provider) => getInstance(transformation);
-		public static Cipher getInstance(string transformation, java.security.Provider provider) => getInstance(transformation);
 
-		public byte[] getIV() => iv == null ? null : (byte[])iv.Clone();
 		public int getBlockSize() => algorithm == "AES" ? 16 : algorithm == "RSA" ? 0 : 8;
 
 		public void init(int opmode, java.security.Key key) => init(opmode, key, (java.security.spec.AlgorithmParameterSpec)null);
@@ -67,12 +65,6 @@ namespace javax.crypto
 			if (key == null) throw new java.lang.IllegalStateException("Cipher not initialized");
 			pending.Write(input, offset, len);
 			return new byte[0];
-		}
-
-		public byte[] doFinal(byte[] input)
-		{
-			update(input);
-			return doFinal();
 		}
 
 		public byte[] doFinal()

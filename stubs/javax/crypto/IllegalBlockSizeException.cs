@@ -3,7 +3,6 @@ namespace javax.crypto
 {
 	public class IllegalBlockSizeException : java.security.GeneralSecurityException
 	{
-		public IllegalBlockSizeException() { }
 		public IllegalBlockSizeException(string message) : base(message) { }
 	}
 }

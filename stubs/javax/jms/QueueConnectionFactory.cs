@@ -4,7 +4,5 @@ namespace javax.jms
 {
     public interface QueueConnectionFactory : ConnectionFactory
     {
-        QueueConnection createQueueConnection();
-        QueueConnection createQueueConnection(string userName, string password);
     }
 }

@@ -6,7 +6,6 @@ namespace javax.jms
     public class ResourceAllocationException : JMSException
     {
         public ResourceAllocationException(string reason, string errorCode) : base(reason, errorCode) { }
-        public ResourceAllocationException(string reason) : base(reason) { }
         protected ResourceAllocationException(SerializationInfo info, StreamingContext context) : base(info, context) { }
     }
 }

@@ -6,8 +6,6 @@ namespace javax.jms
     {
         const int SESSION_TRANSACTED = 0;
         const int AUTO_ACKNOWLEDGE = 1;
-        const int CLIENT_ACKNOWLEDGE = 2;
-        const int DUPS_OK_ACKNOWLEDGE = 3;
         BytesMessage createBytesMessage();
         MapMessage createMapMessage();
         Message createMessage();
@@ -40,7 +38,6 @@ namespace javax.jms
 
         public static class __Fields
         {
-            public const int SESSION_TRANSACTED = 0;
             public const int AUTO_ACKNOWLEDGE = 1;
             public const int CLIENT_ACKNOWLEDGE = 2;
             public const int DUPS_OK_ACKNOWLEDGE = 3;

@@ -4,7 +4,5 @@ namespace javax.jms
 {
     public interface XAConnectionFactory
     {
-        XAConnection createXAConnection();
-        XAConnection createXAConnection(string userName, string password);
     }
 }

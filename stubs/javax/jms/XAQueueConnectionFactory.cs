@@ -4,7 +4,5 @@ namespace javax.jms
 {
     public interface XAQueueConnectionFactory : XAConnectionFactory, QueueConnectionFactory
     {
-        XAQueueConnection createXAQueueConnection();
-        XAQueueConnection createXAQueueConnection(string userName, string password);
     }
 }

@@ -4,7 +4,5 @@ namespace javax.jms
 {
     public interface XATopicConnectionFactory : XAConnectionFactory, TopicConnectionFactory
     {
-        XATopicConnection createXATopicConnection();
-        XATopicConnection createXATopicConnection(string userName, string password);
     }
 }

@@ -4,6 +4,5 @@ namespace javax.jms
 {
     public interface XATopicSession : XASession
     {
-        TopicSession getTopicSession();
     }
 }

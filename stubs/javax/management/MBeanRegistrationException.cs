@@ -4,6 +4,5 @@ namespace javax.management
 {
     public class MBeanRegistrationException : global::java.lang.Exception
     {
-        public MBeanRegistrationException(string message) : base(message) { }
     }
 }

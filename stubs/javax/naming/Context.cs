@@ -14,10 +14,5 @@ namespace javax.naming
         Context createSubcontext(string name);
         void destroySubcontext(string name);
         void close();
-
-        public static class __Fields
-        {
-            public const string INITIAL_CONTEXT_FACTORY = "java.naming.factory.initial";
-        }
     }
 }

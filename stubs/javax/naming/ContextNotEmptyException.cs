@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class ContextNotEmptyException : NamingException
     {
-        public ContextNotEmptyException() { }
         public ContextNotEmptyException(string explanation) : base(explanation) { }
     }
 }

@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class InvalidNameException : NamingException
     {
-        public InvalidNameException() { }
         public InvalidNameException(string explanation) : base(explanation) { }
     }
 }

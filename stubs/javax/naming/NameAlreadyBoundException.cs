@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class NameAlreadyBoundException : NamingException
     {
-        public NameAlreadyBoundException() { }
         public NameAlreadyBoundException(string explanation) : base(explanation) { }
     }
 }

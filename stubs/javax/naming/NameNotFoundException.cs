@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class NameNotFoundException : NamingException
     {
-        public NameNotFoundException() { }
         public NameNotFoundException(string explanation) : base(explanation) { }
     }
 }

@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class NoInitialContextException : NamingException
     {
-        public NoInitialContextException() { }
         public NoInitialContextException(string explanation) : base(explanation) { }
     }
 }

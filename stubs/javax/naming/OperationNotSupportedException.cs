@@ -4,7 +4,6 @@ namespace javax.naming
 {
     public class OperationNotSupportedException : NamingException
     {
-        public OperationNotSupportedException() { }
         public OperationNotSupportedException(string explanation) : base(explanation) { }
     }
 }

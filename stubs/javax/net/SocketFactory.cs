@@ -9,11 +9,7 @@ namespace javax.net
 			public override java.net.Socket createSocket(java.net.InetAddress host, int port) => new java.net.Socket(host, port);
 		}
 
-		private static SocketFactory plain;
-
 		protected SocketFactory() { }
-
-		public static SocketFactory getDefault() => plain ??= new PlainSocketFactory();
 
 		public virtual java.net.Socket createSocket() => new java.net.Socket();
 		public abstract java.net.Socket createSocket(string host, int port);

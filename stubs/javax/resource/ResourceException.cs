@@ -10,7 +10,6 @@ namespace javax.resource
         public ResourceException(string reason, string errorCode) : base(reason) { this.errorCode = errorCode; }
         public ResourceException(string reason) : base(reason) { }
 
-        public virtual string getErrorCode() => errorCode;
         public virtual global::java.lang.Exception getLinkedException() => linkedException;
 
         public virtual void setLinkedException(global::java.lang.Exception ex)

@@ -5,7 +5,5 @@ namespace javax.sql
 	{
 		java.sql.Connection getConnection();
 		void close();
-		void addConnectionEventListener(ConnectionEventListener listener);
-		void removeConnectionEventListener(ConnectionEventListener listener);
 	}
 }

@@ -4,14 +4,9 @@ namespace javax.transaction
 {
     public interface TransactionManager
     {
-        void begin();
         void commit();
-        int getStatus();
-        Transaction getTransaction();
         void resume(Transaction tobj);
         void rollback();
-        void setRollbackOnly();
-        void setTransactionTimeout(int seconds);
         Transaction suspend();
     }
 }

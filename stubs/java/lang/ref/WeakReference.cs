@@ -3,7 +3,6 @@ namespace java.lang.@ref
 {
     public class WeakReference : Reference
     {
-        public WeakReference(object referent) : base(referent, null) { }
         public WeakReference(object referent, ReferenceQueue q) : base(referent, q) { }
     }
 }

@@ -6,9 +6,7 @@ namespace java.lang.reflect
     {
         private readonly global::System.Exception target;
 
-        protected InvocationTargetException() : base((string)null, null) { }
         public InvocationTargetException(global::System.Exception target) : base((string)null, null) { this.target = target; }
-        public InvocationTargetException(global::System.Exception target, string s) : base(s, null) { this.target = target; }
 
         public global::System.Exception getTargetException() => target;
         public override global::System.Exception getCause() => target;

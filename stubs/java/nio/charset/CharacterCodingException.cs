@@ -3,7 +3,6 @@ namespace java.nio.charset
 {
 	public class CharacterCodingException : java.io.IOException
 	{
-		public CharacterCodingException() { }
 		protected CharacterCodingException(string message) : base(message) { }
 	}
 }

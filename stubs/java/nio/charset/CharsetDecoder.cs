@@ -106,8 +106,6 @@ namespace java.nio.charset
 			}
 		}
 
-		public CoderResult flush(java.nio.CharBuffer @out) => CoderResult.UNDERFLOW;
-
 		public java.nio.CharBuffer decode(java.nio.ByteBuffer @in)
 		{
 			reset();

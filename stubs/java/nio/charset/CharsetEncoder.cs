@@ -16,21 +16,6 @@ namespace java.nio.charset
 
 		public Charset charset() => cs;
 
-		public CharsetEncoder onUnmappableCharacter(CodingErrorAction action)
-		{
-			unmappableAction = action ?? throw new java.lang.IllegalArgumentException("Null action");
-			encoder = null;
-			return this;
-		}
-
-		public CharsetEncoder replaceWith(byte[] newReplacement)
-		{
-			if (newReplacement == null || newReplacement.Length == 0) throw new java.lang.IllegalArgumentException("Empty replacement");
-			replacementBytes = newReplacement;
-			encoder = null;
-			return this;
-		}
-
 		public CharsetEncoder reset()
 		{
 			encoder?.Reset();
@@ -97,18 +82,6 @@ namespace java.nio.charset
 				@out.position(outPos + made);
 				return CoderResult.UNDERFLOW;
 			}
-		}
-
-		public CoderResult flush(java.nio.ByteBuffer @out) => CoderResult.UNDERFLOW;
-
-		public java.nio.ByteBuffer encode(java.nio.CharBuffer @in)
-		{
-			reset();
-			var @out = java.nio.ByteBuffer.allocate(cs.encoding.GetMaxByteCount(System.Math.Max(1, @in.remaining())));
-			var cr = encode(@in, @out, true);
-			if (cr.isError()) cr.throwException();
-			@out.flip();
-			return @out;
 		}
 	}
 }

@@ -3,7 +3,6 @@ namespace java.security.cert
 {
 	public class CRLException : java.security.GeneralSecurityException
 	{
-		public CRLException() { }
 		public CRLException(string message) : base(message) { }
 		public CRLException(string message, System.Exception cause) : base(message, cause) { }
 	}

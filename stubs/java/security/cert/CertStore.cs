@@ -22,8 +22,6 @@ namespace java.security.cert
 			return new CertStore("LDAP", @params);
 		}
 
-		public static CertStore getInstance(string type, CertStoreParameters @params, string provider) => getInstance(type, @params);
-
 		public string getType() => type;
 
 		public java.util.Collection getCRLs(CRLSelector selector)

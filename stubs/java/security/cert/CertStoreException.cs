@@ -3,9 +3,7 @@ namespace java.security.cert
 {
 	public class CertStoreException : java.security.GeneralSecurityException
 	{
-		public CertStoreException() { }
 		public CertStoreException(string message) : base(message) { }
 		public CertStoreException(string message, System.Exception cause) : base(message, cause) { }
-		public CertStoreException(System.Exception cause) : base(cause) { }
 	}
 }

@@ -9,8 +9,6 @@ namespace java.security.cert
 
 		public string getType() => type;
 		public abstract byte[] getEncoded();
-		public abstract java.security.PublicKey getPublicKey();
-		public abstract void verify(java.security.PublicKey key);
 
 		public override bool equals(object other) =>
 			other == this || (other is Certificate c && System.Linq.Enumerable.SequenceEqual(c.getEncoded(), getEncoded()));

@@ -3,9 +3,6 @@ namespace java.security.cert
 {
 	public class CertificateException : java.security.GeneralSecurityException
 	{
-		public CertificateException() { }
 		public CertificateException(string message) : base(message) { }
-		public CertificateException(string message, System.Exception cause) : base(message, cause) { }
-		public CertificateException(System.Exception cause) : base(cause) { }
 	}
 }

@@ -14,8 +14,6 @@ namespace java.security.cert
 			return new CertificateFactory("X.509");
 		}
 
-		public static CertificateFactory getInstance(string type, string provider) => getInstance(type);
-
 		public string getType() => type;
 
 		private static byte[] ReadAll(java.io.InputStream inStream)

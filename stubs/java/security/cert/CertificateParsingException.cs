@@ -3,7 +3,6 @@ namespace java.security.cert
 {
 	public class CertificateParsingException : CertificateException
 	{
-		public CertificateParsingException() { }
 		public CertificateParsingException(string message) : base(message) { }
 	}
 }

@@ -6,9 +6,6 @@ namespace java.security.cert
 		private readonly string serverName;
 		private readonly int port;
 
-		public LDAPCertStoreParameters() : this("localhost", 389) { }
-		public LDAPCertStoreParameters(string serverName) : this(serverName, 389) { }
-
 		public LDAPCertStoreParameters(string serverName, int port)
 		{
 			this.serverName = serverName ?? throw new java.lang.NullPointerException();

@@ -9,8 +9,6 @@ namespace java.security.cert
 
 		public abstract byte[] getEncoded();
 		public abstract java.security.Principal getIssuerDN();
-		public abstract java.util.Date getThisUpdate();
-		public abstract java.util.Date getNextUpdate();
 
 		public virtual javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(Parsed.Of(getEncoded()).issuer);
 
@@ -34,8 +32,6 @@ namespace java.security.cert
 			public override byte[] getEncoded() => (byte[])der.Clone();
 			public override java.security.Principal getIssuerDN() => new X509Certificate.DN(p.issuer);
 			public override javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(p.issuer);
-			public override java.util.Date getThisUpdate() => new java.util.Date(p.thisUpdate.ToUnixTimeMilliseconds());
-			public override java.util.Date getNextUpdate() => p.nextUpdate is System.DateTimeOffset n ? new java.util.Date(n.ToUnixTimeMilliseconds()) : null;
 
 			public override bool isRevoked(Certificate cert)
 			{

@@ -3,6 +3,5 @@ namespace java.security.interfaces
 {
 	public interface RSAPublicKey : java.security.PublicKey, RSAKey
 	{
-		java.math.BigInteger getPublicExponent();
 	}
 }

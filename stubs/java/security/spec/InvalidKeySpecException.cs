@@ -3,8 +3,6 @@ namespace java.security.spec
 {
 	public class InvalidKeySpecException : java.security.GeneralSecurityException
 	{
-		public InvalidKeySpecException() { }
 		public InvalidKeySpecException(string message) : base(message) { }
-		public InvalidKeySpecException(string message, System.Exception cause) : base(message, cause) { }
 	}
 }

@@ -13,8 +13,6 @@ namespace java.util.concurrent
 		private readonly ConcurrentDictionary<object, object> d = new ConcurrentDictionary<object, object>();
 
 		public ConcurrentHashMap() { }
-		public ConcurrentHashMap(int initialCapacity) { }
-		public ConcurrentHashMap(Map m) { putAll(m); }
 
 		private static object Check(object o) => o ?? throw new java.lang.NullPointerException();
 
@@ -53,9 +51,6 @@ namespace java.util.concurrent
 		public override object remove(object key) => d.TryRemove(Check(key), out object v) ? v : null;
 		public virtual bool remove(object key, object value) => value != null && d.TryRemove(new KeyValuePair<object, object>(Check(key), value));
 		public override void clear() => d.Clear();
-
-		public virtual Enumeration keys() => new Enum(d.Keys.GetEnumerator());
-		public virtual Enumeration elements() => new Enum(d.Values.GetEnumerator());
 
 		public override Set entrySet() => new EntrySet(this);
 
@@ -112,7 +107,6 @@ namespace java.util.concurrent
 		{
 			private readonly IEnumerator<object> e;
 			private bool ready, more;
-			internal Enum(IEnumerator<object> e) { this.e = e; }
 
 			public bool hasMoreElements()
 			{

@@ -3,6 +3,5 @@ namespace java.util.logging
 {
 	public interface Filter
 	{
-		bool isLoggable(LogRecord record);
 	}
 }

@@ -15,8 +15,6 @@ namespace java.util.logging
 
 		public virtual void setFormatter(Formatter newFormatter) { formatter = newFormatter ?? throw new java.lang.NullPointerException(); }
 		public virtual Formatter getFormatter() => formatter;
-		public virtual void setEncoding(string encoding) { this.encoding = encoding; }
-		public virtual string getEncoding() => encoding;
 		public virtual void setLevel(Level newLevel) { level = newLevel ?? throw new java.lang.NullPointerException(); }
 		public virtual Level getLevel() => level;
 

@@ -14,8 +14,6 @@ namespace java.util.logging
 		public static readonly Level FINEST = new Level("FINEST", 300);
 		public static readonly Level ALL = new Level("ALL", int.MinValue);
 
-		private static readonly Level[] known = { OFF, SEVERE, WARNING, INFO, CONFIG, FINE, FINER, FINEST, ALL };
-
 		private readonly string name;
 		private readonly int value;
 		private readonly string resourceBundleName;
@@ -32,17 +30,6 @@ namespace java.util.logging
 		public virtual string getName() => name;
 		public virtual string getLocalizedName() => name;
 		public int intValue() => value;
-
-		public static Level parse(string name)
-		{
-			foreach (Level l in known) if (l.name == name) return l;
-			if (int.TryParse(name, out int v))
-			{
-				foreach (Level l in known) if (l.value == v) return l;
-				return new Level(name, v);
-			}
-			throw new java.lang.IllegalArgumentException("Bad level \"" + name + "\"");
-		}
 
 		public override string toString() => name;
 		public override bool equals(object o) => o is Level l && l.value == value;

@@ -53,8 +53,6 @@ namespace java.util.logging
 			return Root;
 		}
 
-		public virtual Logger getLogger(string name) { lock (loggers) return loggers.TryGetValue(name, out Logger l) ? l : null; }
-
 		public virtual void reset()
 		{
 			lock (loggers)
@@ -67,7 +65,5 @@ namespace java.util.logging
 				Root.setLevel(Level.INFO);
 			}
 		}
-
-		public virtual string getProperty(string name) => null;
 	}
 }

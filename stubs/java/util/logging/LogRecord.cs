@@ -27,7 +27,6 @@ namespace java.util.logging
 		}
 
 		public virtual Level getLevel() => level;
-		public virtual void setLevel(Level level) { this.level = level ?? throw new java.lang.NullPointerException(); }
 		public virtual string getLoggerName() => loggerName;
 		public virtual void setLoggerName(string name) { loggerName = name; }
 		public virtual ResourceBundle getResourceBundle() => resourceBundle;

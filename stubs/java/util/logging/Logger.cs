@@ -22,14 +22,11 @@ namespace java.util.logging
 		}
 
 		public static Logger getLogger(string name) => LogManager.getLogManager().Demand(name, null);
-		public static Logger getLogger(string name, string resourceBundleName) => LogManager.getLogManager().Demand(name, resourceBundleName);
 
 		internal static Logger Create(string name, string bundle) => new Logger(name, bundle);
 
 		public virtual string getName() => name;
 		public virtual void setLevel(Level newLevel) { level = newLevel; }
-		public virtual Level getLevel() => level;
-		public virtual Logger getParent() => parent;
 		public virtual void setParent(Logger parent) { this.parent = parent ?? throw new java.lang.NullPointerException(); }
 		public virtual void setUseParentHandlers(bool useParentHandlers) { this.useParentHandlers = useParentHandlers; }
 
@@ -88,16 +85,9 @@ namespace java.util.logging
 		}
 
 		public virtual void log(Level level, string msg) => Log(level, null, null, msg, null, null);
-		public virtual void log(Level level, string msg, object param) => Log(level, null, null, msg, new[] { param }, null);
-		public virtual void log(Level level, string msg, object[] parameters) => Log(level, null, null, msg, parameters, null);
-		public virtual void log(Level level, string msg, System.Exception thrown) => Log(level, null, null, msg, null, thrown);
 		public virtual void logp(Level level, string cls, string method, string msg) => Log(level, cls, method, msg, null, null);
 		public virtual void logp(Level level, string cls, string method, string msg, object param) => Log(level, cls, method, msg, new[] { param }, null);
-		public virtual void logp(Level level, string cls, string method, string msg, object[] parameters) => Log(level, cls, method, msg, parameters, null);
 		public virtual void logp(Level level, string cls, string method, string msg, System.Exception thrown) => Log(level, cls, method, msg, null, thrown);
-
-		public virtual void entering(string cls, string method) => Log(Level.FINER, cls, method, "ENTRY", null, null);
-		public virtual void entering(string cls, string method, object param) => Log(Level.FINER, cls, method, "ENTRY {0}", new[] { param }, null);
 
 		public virtual void entering(string cls, string method, object[] parameters)
 		{
@@ -107,12 +97,9 @@ namespace java.util.logging
 			Log(Level.FINER, cls, method, msg.ToString(), parameters, null);
 		}
 
-		public virtual void exiting(string cls, string method) => Log(Level.FINER, cls, method, "RETURN", null, null);
 		public virtual void exiting(string cls, string method, object result) => Log(Level.FINER, cls, method, "RETURN {0}", new[] { result }, null);
-		public virtual void throwing(string cls, string method, System.Exception thrown) => Log(Level.FINER, cls, method, "THROW", null, thrown);
 
 		public virtual void warning(string msg) => log(Level.WARNING, msg);
 		public virtual void info(string msg) => log(Level.INFO, msg);
-		public virtual void config(string msg) => log(Level.CONFIG, msg);
 	}
 }

@@ -28,15 +28,6 @@ namespace java.util.logging
 			}
 		}
 
-		public override void setEncoding(string encoding)
-		{
-			lock (this)
-			{
-				charset = encoding == null ? System.Text.Encoding.Default : System.Text.Encoding.GetEncoding(encoding);
-				base.setEncoding(encoding);
-			}
-		}
-
 		private void Write(string s)
 		{
 			byte[] b = charset.GetBytes(s);

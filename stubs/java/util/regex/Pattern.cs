@@ -7,7 +7,7 @@ namespace java.util.regex
 	[System.Serializable]
 	public sealed class Pattern : java.lang.Object, java.io.Serializable.__Interface
 	{
-		public const int UNIX_LINES = 1, CASE_INSENSITIVE = 2, COMMENTS = 4, MULTILINE = 8, LITERAL = 16, DOTALL = 32, UNICODE_CASE = 64;
+		public const int CASE_INSENSITIVE = 2, COMMENTS = 4, MULTILINE = 8, LITERAL = 16, DOTALL = 32;
 
 		private readonly string regex;
 		private readonly int flagBits;
@@ -58,34 +58,12 @@ namespace java.util.regex
 
 		public static Pattern compile(string regex) => new Pattern(regex, 0);
 		public static Pattern compile(string regex, int flags) => new Pattern(regex, flags);
-		public static bool matches(string regex, java.lang.CharSequence input) => compile(regex).matcher(input).matches();
 
 		// A pattern string that matches s literally.
 		public static string quote(string s) => Regex.Escape(s);
 
-		public string pattern() => regex;
 		public int flags() => flagBits;
 		public Matcher matcher(java.lang.CharSequence input) => new Matcher(this, input.toString());
-
-		public string[] split(java.lang.CharSequence input) => split(input, 0);
-
-		public string[] split(java.lang.CharSequence input, int limit)
-		{
-			string s = input.toString();
-			var parts = new System.Collections.Generic.List<string>();
-			int index = 0;
-			for (System.Text.RegularExpressions.Match m = Find.Match(s); m.Success; m = m.NextMatch())
-			{
-				if (limit > 0 && parts.Count >= limit - 1) break;
-				if (m.Length == 0 && m.Index == 0) continue;
-				parts.Add(s.Substring(index, m.Index - index));
-				index = m.Index + m.Length;
-			}
-			if (index == 0 && parts.Count == 0) return new[] { s };
-			parts.Add(s.Substring(index));
-			if (limit == 0) while (parts.Count > 0 && parts[parts.Count - 1].Length == 0) parts.RemoveAt(parts.Count - 1);
-			return parts.ToArray();
-		}
 
 		public override string toString() => regex;
 	}

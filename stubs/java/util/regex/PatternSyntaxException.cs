@@ -13,8 +13,5 @@ namespace java.util.regex
 			pattern = regex;
 			this.index = index;
 		}
-
-		public virtual string getDescription() => desc;
-		public virtual int getIndex() => index;
 	}
 }

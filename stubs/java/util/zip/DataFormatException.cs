@@ -4,7 +4,6 @@ namespace java.util.zip
 	[System.Serializable]
 	public class DataFormatException : java.lang.Exception
 	{
-		public DataFormatException() { }
 		public DataFormatException(string message) : base(message) { }
 	}
 }

@@ -5,11 +5,10 @@ using System.IO.Compression;
 namespace java.util.zip
 {
 	// ZLIB (or raw, with nowrap) compression: input given by setInput is compressed as it comes; after finish()
-	// the stream is completed and deflate() hands the compressed bytes out until finished().
+	// the stream is completed and deflate() hands the compressed bytes out.
 	public class Deflater : java.lang.Object
 	{
-		public const int DEFAULT_COMPRESSION = -1, NO_COMPRESSION = 0, BEST_SPEED = 1, BEST_COMPRESSION = 9;
-		public const int DEFLATED = 8, DEFAULT_STRATEGY = 0, FILTERED = 1, HUFFMAN_ONLY = 2;
+		public const int DEFAULT_COMPRESSION = -1;
 
 		private readonly bool nowrap;
 		private int level;
@@ -20,7 +19,6 @@ namespace java.util.zip
 		private bool finishRequested, finishedWriting;
 		private long bytesRead, bytesWritten;
 
-		public Deflater() : this(DEFAULT_COMPRESSION, false) { }
 		public Deflater(int level) : this(level, false) { }
 
 		public Deflater(int level, bool nowrap)
@@ -35,12 +33,6 @@ namespace java.util.zip
 			level == 0 ? CompressionLevel.NoCompression : level < 0 ? CompressionLevel.Optimal
 			: level <= 3 ? CompressionLevel.Fastest : level <= 6 ? CompressionLevel.Optimal : CompressionLevel.SmallestSize;
 
-		public virtual void setLevel(int level)
-		{
-			if ((level < 0 || level > 9) && level != DEFAULT_COMPRESSION) throw new java.lang.IllegalArgumentException("invalid compression level");
-			this.level = level;
-		}
-
 		public virtual void setInput(byte[] b, int off, int len)
 		{
 			if (off < 0 || len < 0 || off > b.Length - len) throw new java.lang.ArrayIndexOutOfBoundsException();
@@ -49,9 +41,7 @@ namespace java.util.zip
 			inLen = len;
 		}
 
-		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
 		public virtual void finish() { finishRequested = true; }
-		public virtual bool finished() => finishedWriting && outPos == output.Length;
 
 		public virtual int deflate(byte[] b, int off, int len)
 		{
@@ -75,8 +65,6 @@ namespace java.util.zip
 			bytesWritten += n;
 			return n;
 		}
-
-		public virtual int deflate(byte[] b) => deflate(b, 0, b.Length);
 
 		public virtual void reset()
 		{

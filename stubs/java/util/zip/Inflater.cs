@@ -23,7 +23,6 @@ namespace java.util.zip
 			pending.Write(b, off, len);
 		}
 
-		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
 		public virtual bool finished() => output != null && outPos == output.Length;
 
 		private void Decode()
@@ -59,8 +58,6 @@ namespace java.util.zip
 			bytesWritten += n;
 			return n;
 		}
-
-		public virtual int inflate(byte[] b) => inflate(b, 0, b.Length);
 
 		public virtual void reset()
 		{

@@ -24,10 +24,8 @@ namespace java.util.zip
 		}
 
 		public virtual string getName() => name;
-		public virtual bool isDirectory() => name.EndsWith("/");
 		public virtual long getTime() => time;
 		public virtual void setTime(long time) { this.time = time; }
-		public virtual long getSize() => size;
 		public virtual void setSize(long size) { if (size < 0) throw new java.lang.IllegalArgumentException("invalid entry size"); this.size = size; }
 		public virtual void setCompressedSize(long csize) { this.csize = csize; }
 		public virtual void setCrc(long crc) { this.crc = crc; }

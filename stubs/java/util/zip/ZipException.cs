@@ -4,7 +4,6 @@ namespace java.util.zip
 	[System.Serializable]
 	public class ZipException : java.io.IOException
 	{
-		public ZipException() { }
 		public ZipException(string message) : base(message) { }
 	}
 }

@@ -5,15 +5,5 @@ namespace javax.crypto.spec
 	{
 
 		private readonly byte[] key;
-
-		public DESKeySpec(byte[] key) : this(key, 0) { }
-
-		public DESKeySpec(byte[] key, int offset)
-		{
-			if (key.Length - offset < 8) throw new java.security.InvalidKeyException("Wrong key size");
-			this.key = key[offset..(offset + 8)];
-		}
-
-		public virtual byte[] getKey() => (byte[])key.Clone();
 	}
 }

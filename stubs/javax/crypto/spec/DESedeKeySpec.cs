@@ -5,15 +5,5 @@ namespace javax.crypto.spec
 	{
 
 		private readonly byte[] key;
-
-		public DESedeKeySpec(byte[] key) : this(key, 0) { }
-
-		public DESedeKeySpec(byte[] key, int offset)
-		{
-			if (key.Length - offset < 24) throw new java.security.InvalidKeyException("Wrong key size");
-			this.key = key[offset..(offset + 24)];
-		}
-
-		public virtual byte[] getKey() => (byte[])key.Clone();
 	}
 }

@@ -5,9 +5,6 @@ namespace javax.crypto.spec
 	{
 		private readonly byte[] iv;
 
-		public IvParameterSpec(byte[] iv) : this(iv, 0, iv.Length) { }
-		public IvParameterSpec(byte[] iv, int offset, int len) { this.iv = iv[offset..(offset + len)]; }
-
 		public virtual byte[] getIV() => (byte[])iv.Clone();
 	}
 }

@@ -3,10 +3,6 @@ namespace javax.net.ssl
 {
 	public interface SSLSession
 	{
-		string getProtocol();
-		java.security.cert.Certificate[] getPeerCertificates();
 		javax.security.cert.X509Certificate[] getPeerCertificateChain();
-		bool isValid();
-		void invalidate();
 	}
 }

@@ -3,11 +3,8 @@ namespace javax.net.ssl
 {
 	public abstract class SSLSocket : java.net.Socket
 	{
-		protected SSLSocket() { }
-
 		internal SSLSocket(System.Net.Sockets.Socket connected, System.IO.Stream stream) : base(connected, stream) { }
 
-		public abstract string[] getEnabledCipherSuites();
 		public abstract void setEnabledCipherSuites(string[] suites);
 		public abstract SSLSession getSession();
 		public abstract void startHandshake();

@@ -33,12 +33,6 @@ namespace javax.net.ssl
 			return new SslStream(inner.ioStream(), !autoClose);
 		}
 
-		internal static string[] Supported() => System.Array.ConvertAll(System.Enum.GetNames(typeof(System.Net.Security.TlsCipherSuite)), n => n);
-
-		internal static string[] Defaults() => System.Array.FindAll(Supported(), n => (n.Contains("_WITH_AES_") || n.Contains("CHACHA20")) && (n.Contains("ECDHE") || n.StartsWith("TLS_AES") || n.StartsWith("TLS_RSA")));
-
-		public override string[] getEnabledCipherSuites() => enabledSuites ?? Defaults();
-
 		public override void setEnabledCipherSuites(string[] suites)
 		{
 			foreach (var s in suites)
@@ -186,20 +180,12 @@ namespace javax.net.ssl
 		{
 			private readonly SslStreamSocket s;
 			private readonly bool failed;
-			private bool valid = true;
 
 			internal Session(SslStreamSocket s, bool failed)
 			{
 				this.s = s;
 				this.failed = failed;
 			}
-
-			public string getProtocol() => failed ? "NONE" : s.ssl.SslProtocol switch
-			{
-				System.Security.Authentication.SslProtocols.Tls12 => "TLSv1.2",
-				System.Security.Authentication.SslProtocols.Tls13 => "TLSv1.3",
-				var p => p.ToString()
-			};
 
 			public java.security.cert.Certificate[] getPeerCertificates()
 			{
@@ -209,9 +195,6 @@ namespace javax.net.ssl
 
 			public javax.security.cert.X509Certificate[] getPeerCertificateChain() =>
 				System.Array.ConvertAll(getPeerCertificates(), c => javax.security.cert.X509Certificate.of((java.security.cert.X509Certificate)c));
-
-			public bool isValid() => valid && !failed;
-			public void invalidate() => valid = false;
 		}
 	}
 }

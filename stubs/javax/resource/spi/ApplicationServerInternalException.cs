@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class ApplicationServerInternalException : javax.resource.ResourceException
     {
         public ApplicationServerInternalException(string reason, string errorCode) : base(reason, errorCode) { }
-        public ApplicationServerInternalException(string reason) : base(reason) { }
     }
 }

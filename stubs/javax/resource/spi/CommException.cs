@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class CommException : javax.resource.ResourceException
     {
         public CommException(string reason, string errorCode) : base(reason, errorCode) { }
-        public CommException(string reason) : base(reason) { }
     }
 }

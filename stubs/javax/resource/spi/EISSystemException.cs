@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class EISSystemException : javax.resource.ResourceException
     {
         public EISSystemException(string reason, string errorCode) : base(reason, errorCode) { }
-        public EISSystemException(string reason) : base(reason) { }
     }
 }

@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class LocalTransactionException : javax.resource.ResourceException
     {
         public LocalTransactionException(string reason, string errorCode) : base(reason, errorCode) { }
-        public LocalTransactionException(string reason) : base(reason) { }
     }
 }

@@ -5,11 +5,7 @@ namespace javax.resource.spi
     public interface ManagedConnection
     {
         object getConnection(global::javax.security.auth.Subject subject, ConnectionRequestInfo cxRequestInfo);
-        void destroy();
-        void cleanup();
         void associateConnection(object connection);
-        void addConnectionEventListener(ConnectionEventListener listener);
-        void removeConnectionEventListener(ConnectionEventListener listener);
         global::javax.transaction.xa.XAResource getXAResource();
         LocalTransaction getLocalTransaction();
         ManagedConnectionMetaData getMetaData();

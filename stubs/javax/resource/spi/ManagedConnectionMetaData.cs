@@ -4,9 +4,5 @@ namespace javax.resource.spi
 {
     public interface ManagedConnectionMetaData
     {
-        string getEISProductName();
-        string getEISProductVersion();
-        int getMaxConnections();
-        string getUserName();
     }
 }

@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class ResourceAdapterInternalException : javax.resource.ResourceException
     {
         public ResourceAdapterInternalException(string reason, string errorCode) : base(reason, errorCode) { }
-        public ResourceAdapterInternalException(string reason) : base(reason) { }
     }
 }

@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class ResourceAllocationException : javax.resource.ResourceException
     {
         public ResourceAllocationException(string reason, string errorCode) : base(reason, errorCode) { }
-        public ResourceAllocationException(string reason) : base(reason) { }
     }
 }

@@ -5,6 +5,5 @@ namespace javax.resource.spi
     public class SecurityException : javax.resource.ResourceException
     {
         public SecurityException(string reason, string errorCode) : base(reason, errorCode) { }
-        public SecurityException(string reason) : base(reason) { }
     }
 }

@@ -3,7 +3,5 @@ namespace javax.security.cert
 {
 	public class CertificateException : java.lang.Exception
 	{
-		public CertificateException() { }
-		public CertificateException(string message) : base(message) { }
 	}
 }

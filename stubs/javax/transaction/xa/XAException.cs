@@ -7,6 +7,5 @@ namespace javax.transaction.xa
         public int errorCode;
 
         public XAException(string s) : base(s) { }
-        public XAException(int errcode) { errorCode = errcode; }
     }
 }

@@ -5,6 +5,5 @@ namespace com.ibm.rmm.receiver
     public interface MessageListener
     {
         void onMessage(byte[] message);
-        void onEvent(Event e);
     }
 }

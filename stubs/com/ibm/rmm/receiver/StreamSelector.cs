@@ -4,6 +4,5 @@ namespace com.ibm.rmm.receiver
 {
     public interface StreamSelector
     {
-        bool acceptStream(byte[] barr, int i1, long l, java.net.InetAddress ia, int i2);
     }
 }

@@ -15,8 +15,6 @@ namespace com.ibm.security.x509
         public override byte[] getEncoded() => crl.getEncoded();
         public override global::java.security.Principal getIssuerDN() => crl.getIssuerDN();
         public override global::javax.security.auth.x500.X500Principal getIssuerX500Principal() => crl.getIssuerX500Principal();
-        public override global::java.util.Date getThisUpdate() => crl.getThisUpdate();
-        public override global::java.util.Date getNextUpdate() => crl.getNextUpdate();
         public override bool isRevoked(global::java.security.cert.Certificate cert) => crl.isRevoked(cert);
         public override string toString() => crl.toString();
     }

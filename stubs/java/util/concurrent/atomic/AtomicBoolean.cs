@@ -8,7 +8,6 @@ namespace java.util.concurrent.atomic
 	{
 		private volatile int value;
 
-		public AtomicBoolean() { }
 		public AtomicBoolean(bool initialValue) { value = initialValue ? 1 : 0; }
 
 		public bool get() => value != 0;

@@ -13,7 +13,6 @@ namespace java.util.concurrent.locks
 		[System.NonSerialized] private int holds;
 
 		public ReentrantLock() { }
-		public ReentrantLock(bool fair) { }
 		protected ReentrantLock(SerializationInfo info, StreamingContext context) { }
 
 		private object Sync => LazyInitializer.EnsureInitialized(ref sync, () => new object());
@@ -38,7 +37,6 @@ namespace java.util.concurrent.locks
 		}
 
 		public virtual bool isHeldByCurrentThread() => owner == Thread.CurrentThread;
-		public virtual bool isLocked() => owner != null;
 
 		public override string toString()
 		{

@@ -70,7 +70,6 @@ namespace javax.security.auth.x500
 			return sb.ToString();
 		}
 
-		public byte[] getEncoded() => (byte[])dn.RawData.Clone();
 		public override string toString() => dn.Name;
 		public override bool equals(object o) => o is X500Principal p && p.getName(CANONICAL) == getName(CANONICAL);
 		public override int hashCode() => getName(CANONICAL).GetHashCode();

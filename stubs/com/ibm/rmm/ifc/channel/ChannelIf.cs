@@ -4,9 +4,5 @@ namespace com.ibm.rmm.ifc.channel
 {
     public interface ChannelIf
     {
-        void addReportListener(ReportListenerIf listener);
-        void removeReportListener(ReportListenerIf listener);
-        bool isOpen(global::com.ibm.rmm.util.RmmAddressIf address);
-        void sendReport(ReportIf report, global::com.ibm.rmm.util.RmmAddressIf address);
     }
 }
