@@ -11,6 +11,5 @@ namespace ikvm.extensions
         public static Exception getCause(this Exception e) => java.lang.Throwable.instancehelper_getCause(e);
         public static void printStackTrace(this Exception e, java.io.PrintWriter s) => java.lang.Throwable.instancehelper_printStackTrace(e, s);
         public static java.lang.StackTraceElement[] getStackTrace(this Exception e) => java.lang.Throwable.instancehelper_getStackTrace(e);
-        public static Exception fillInStackTrace(this Exception e) => java.lang.Throwable.instancehelper_fillInStackTrace(e);
     }
 }

@@ -38,6 +38,5 @@ namespace java.io
 		public virtual byte[] toByteArray() => System.MemoryExtensions.AsSpan(buf, 0, count).ToArray();
 		public virtual int size() => count;
 		public override string toString() => System.Text.Encoding.UTF8.GetString(buf, 0, count);
-		public virtual string toString(string charsetName) => java.nio.charset.Charset.encodingFor(charsetName).GetString(buf, 0, count);
 	}
 }

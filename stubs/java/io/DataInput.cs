@@ -3,18 +3,7 @@ namespace java.io
 {
 	public interface DataInput
 	{
-		void readFully(byte[] b);
 		void readFully(byte[] b, int off, int len);
-		bool readBoolean();
-		byte readByte();
-		int readUnsignedByte();
-		short readShort();
 		int readUnsignedShort();
-		char readChar();
-		int readInt();
-		long readLong();
-		float readFloat();
-		double readDouble();
-		string readUTF();
 	}
 }

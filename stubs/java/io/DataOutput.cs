@@ -3,15 +3,5 @@ namespace java.io
 {
 	public interface DataOutput
 	{
-		void writeBoolean(bool v);
-		void writeByte(int v);
-		void writeShort(int v);
-		void writeChar(int v);
-		void writeInt(int v);
-		void writeLong(long v);
-		void writeFloat(float v);
-		void writeDouble(double v);
-		void writeBytes(string s);
-		void writeUTF(string s);
 	}
 }

@@ -79,18 +79,6 @@ namespace java.io
 		public virtual long lastModified() =>
 			exists() ? new System.DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0L;
 
-		public virtual bool delete()
-		{
-			try
-			{
-				if (isDirectory()) System.IO.Directory.Delete(path);
-				else if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
-				else return false;
-				return true;
-			}
-			catch (System.Exception) { return false; }
-		}
-
 		public virtual bool createNewFile()
 		{
 			try

@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.io.InputStream): members as the converted code calls them.
 namespace java.io
 {
-	public abstract class InputStream : java.lang.Object, Closeable
+	public abstract class InputStream : java.lang.Object
 	{
 		public abstract int read();
 

@@ -58,19 +58,9 @@ namespace java.io
 		public override int read(byte[] b, int off, int len) => src.read(b, off, len);
 		public override int available() => src.available();
 		public override void close() => @in?.close();
-		public void readFully(byte[] b) => src.readFully(b);
 		public void readFully(byte[] b, int off, int len) => src.readFully(b, off, len);
-		public bool readBoolean() => src.readBoolean();
-		public byte readByte() => src.readByte();
-		public int readUnsignedByte() => src.readUnsignedByte();
-		public short readShort() => src.readShort();
 		public int readUnsignedShort() => src.readUnsignedShort();
-		public char readChar() => src.readChar();
 		public int readInt() => src.readInt();
-		public long readLong() => src.readLong();
-		public float readFloat() => src.readFloat();
-		public double readDouble() => src.readDouble();
-		public string readUTF() => src.readUTF();
 
 		private static void SetField(System.Reflection.FieldInfo fi, object obj, object value)
 		{
@@ -330,13 +320,8 @@ namespace java.io
 			}
 
 			public virtual bool get(string name, bool val) => Get(name, val, 'Z');
-			public virtual byte get(string name, byte val) => Get(name, val, 'B');
-			public virtual char get(string name, char val) => Get(name, val, 'C');
-			public virtual short get(string name, short val) => Get(name, val, 'S');
 			public virtual int get(string name, int val) => Get(name, val, 'I');
 			public virtual long get(string name, long val) => Get(name, val, 'J');
-			public virtual float get(string name, float val) => Get(name, val, 'F');
-			public virtual double get(string name, double val) => Get(name, val, 'D');
 			public virtual object get(string name, object val) => Get(name, val, 'L');
 		}
 	}

@@ -36,29 +36,12 @@ namespace java.io
 
 		public void writeObject(object obj) => WriteValue(obj);
 
-		public virtual void reset()
-		{
-			if (frames.Count > 0) throw new IOException("stream active");
-			sink.writeByte(TC_RESET);
-			handles.Clear();
-			classHandles.Clear();
-		}
-
 		public override void write(int b) => sink.write(b);
 		public override void write(byte[] b) => sink.write(b, 0, b.Length);
 		public override void write(byte[] b, int off, int len) => sink.write(b, off, len);
 		public override void flush() => @out?.flush();
 		public override void close() { flush(); @out?.close(); }
-		public void writeBoolean(bool v) => sink.writeBoolean(v);
-		public void writeByte(int v) => sink.writeByte(v);
-		public void writeShort(int v) => sink.writeShort(v);
-		public void writeChar(int v) => sink.writeChar(v);
 		public void writeInt(int v) => sink.writeInt(v);
-		public void writeLong(long v) => sink.writeLong(v);
-		public void writeFloat(float v) => sink.writeFloat(v);
-		public void writeDouble(double v) => sink.writeDouble(v);
-		public void writeBytes(string s) => sink.writeBytes(s);
-		public void writeUTF(string s) => sink.writeUTF(s);
 
 		private Frame Current => frames.Count > 0 && frames.Peek().level != null ? frames.Peek() : throw new NotActiveException("not in call to writeObject");
 
@@ -330,13 +313,8 @@ namespace java.io
 			}
 
 			public virtual void put(string name, bool val) => Put(name, val, 'Z');
-			public virtual void put(string name, byte val) => Put(name, val, 'B');
-			public virtual void put(string name, char val) => Put(name, val, 'C');
-			public virtual void put(string name, short val) => Put(name, val, 'S');
 			public virtual void put(string name, int val) => Put(name, val, 'I');
 			public virtual void put(string name, long val) => Put(name, val, 'J');
-			public virtual void put(string name, float val) => Put(name, val, 'F');
-			public virtual void put(string name, double val) => Put(name, val, 'D');
 			public virtual void put(string name, object val) => Put(name, val, 'L');
 		}
 	}

@@ -15,7 +15,6 @@ namespace java.io
 		}
 
 		public virtual string getName() => name;
-		public virtual java.lang.Class getType() => type;
 		public virtual char getTypeCode() => typeCode;
 		public override string toString() => typeCode + " " + name;
 

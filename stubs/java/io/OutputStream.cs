@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.io.OutputStream): members as the converted code calls them.
 namespace java.io
 {
-	public abstract class OutputStream : java.lang.Object, Closeable, Flushable
+	public abstract class OutputStream : java.lang.Object
 	{
 		public abstract void write(int b);
 

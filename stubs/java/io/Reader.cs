@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.io.Reader): members as the converted code calls them.
 namespace java.io
 {
-	public abstract class Reader : java.lang.Object, Closeable
+	public abstract class Reader : java.lang.Object
 	{
 		protected object @lock;
 

@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.io.Writer): members as the converted code calls them.
 namespace java.io
 {
-	public abstract class Writer : java.lang.Object, Closeable, Flushable
+	public abstract class Writer : java.lang.Object
 	{
 		protected object @lock;
 

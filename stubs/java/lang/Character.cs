@@ -41,7 +41,6 @@ namespace java.lang
             || CharUnicodeInfo.GetUnicodeCategory(ch) is UnicodeCategory.NonSpacingMark or UnicodeCategory.SpacingCombiningMark or UnicodeCategory.DecimalDigitNumber;
         private static bool isIdentifierIgnorable(char ch) => ch <= 8 || (ch >= 0xE && ch <= 0x1B) || (ch >= 0x7F && ch <= 0x9F) || CharUnicodeInfo.GetUnicodeCategory(ch) == UnicodeCategory.Format;
         public static bool isUpperCase(char ch) => char.IsUpper(ch);
-        public static string toString(char c) => c.ToString();
 
         public char charValue() => value;
         public override string toString() => value.ToString();

@@ -6,6 +6,5 @@ namespace java.lang
     {
         public ClassNotFoundException() { }
         public ClassNotFoundException(string message) : base(message) { }
-        public global::System.Exception getException() => getCause();
     }
 }

@@ -6,7 +6,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Double : Number, Comparable
     {
-        public const double NaN = double.NaN;
         public static readonly Class TYPE = Class.forType(typeof(double));
         private readonly double value;
 

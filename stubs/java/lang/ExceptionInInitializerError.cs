@@ -5,6 +5,5 @@ namespace java.lang
     public class ExceptionInInitializerError : LinkageError
     {
         public ExceptionInInitializerError(global::System.Exception thrown) : base(null, thrown) { }
-        public global::System.Exception getException() => getCause();
     }
 }

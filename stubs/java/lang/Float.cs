@@ -6,7 +6,6 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Float : Number, Comparable
     {
-        public const float NaN = float.NaN;
         public static readonly Class TYPE = Class.forType(typeof(float));
         private readonly float value;
 

@@ -36,7 +36,6 @@ namespace java.lang
         public static string toString(int i, int radix) => Long.toString(i, radix);
         public static string toHexString(int i) => ((uint)i).ToString("x");
         public static int compare(int x, int y) => x.CompareTo(y);
-        public static int hashCode(int i) => i;
 
         public override int intValue() => value;
         public override long longValue() => value;

@@ -63,7 +63,6 @@ namespace java.lang
         }
 
         public static Long getLong(string nm) => getLong(nm, (Long)null);
-        public static Long getLong(string nm, long val) => getLong(nm, valueOf(val));
         public static Long getLong(string nm, Long val)
         {
             string v = nm == null || nm.Length == 0 ? null : System.getProperty(nm);

@@ -3,7 +3,6 @@ namespace java.lang
 {
     public static class Math
     {
-        public const double E = global::System.Math.E;
         private static readonly global::System.Random random_ = new global::System.Random();
 
         public static int abs(int a) => a < 0 ? -a : a;

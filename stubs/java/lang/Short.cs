@@ -19,7 +19,6 @@ namespace java.lang
         public static Short valueOf(string s) => valueOf(parseShort(s, 10));
         public static short parseShort(string s) => parseShort(s, 10);
         public static short parseShort(string s, int radix) => (short)Long.parse(s, radix, short.MinValue, short.MaxValue);
-        public static string toString(short s) => Integer.toString(s);
 
         public override int intValue() => value;
         public override long longValue() => value;

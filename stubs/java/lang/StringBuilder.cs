@@ -30,23 +30,6 @@ namespace java.lang
             { check(newLength >= 0, newLength); if (newLength < sb.Length) sb.Length = newLength; else sb.Append('\0', newLength - sb.Length); }
         }
 
-        public StringBuilder delete(int start, int end)
-        {
-            { if (end > sb.Length) end = sb.Length; check(start >= 0 && start <= end, start); sb.Remove(start, end - start); }
-            return this;
-        }
-
-        public StringBuilder replace(int start, int end, string str)
-        {
-            
-            {
-                check(start >= 0 && start <= sb.Length && start <= end, start);
-                if (end > sb.Length) end = sb.Length;
-                sb.Remove(start, end - start).Insert(start, str ?? throw new NullPointerException());
-            }
-            return this;
-        }
-
         public string substring(int start, int end) => String.instancehelper_substring(toString(), start, end);
 
         public override string toString() { return sb.ToString(); }

@@ -5,13 +5,11 @@ namespace java.lang
 {
     public class Thread : Object, Runnable
     {
-        public const int MIN_PRIORITY = 1, NORM_PRIORITY = 5, MAX_PRIORITY = 10;
+        public const int NORM_PRIORITY = 5, MAX_PRIORITY = 10;
         private static int threadNumber;
-        private static long nextId;
         [global::System.ThreadStatic] private static Thread current;
 
         private readonly Runnable target;
-        private readonly long id = Interlocked.Increment(ref nextId);
         private ThreadGroup group;
         private volatile string name;
         private bool daemon;
@@ -92,14 +90,6 @@ namespace java.lang
         public void setName(string name) { this.name = name ?? throw new NullPointerException("name cannot be null"); }
         public ThreadGroup getThreadGroup() => isAlive() || thread == null ? group : null;
         public int getPriority() => priority;
-
-        public void setPriority(int newPriority)
-        {
-            if (newPriority < MIN_PRIORITY || newPriority > MAX_PRIORITY) throw new IllegalArgumentException();
-            priority = global::System.Math.Min(newPriority, group?.getMaxPriority() ?? MAX_PRIORITY);
-            var t = thread;
-            if (t != null && t.IsAlive) t.Priority = dotnetPriority(priority);
-        }
 
         private static ThreadPriority dotnetPriority(int p) => p <= 2 ? ThreadPriority.Lowest : p <= 4 ? ThreadPriority.BelowNormal : p == 5 ? ThreadPriority.Normal : p <= 8 ? ThreadPriority.AboveNormal : ThreadPriority.Highest;
 

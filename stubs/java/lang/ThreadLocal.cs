@@ -21,7 +21,5 @@ namespace java.lang
             if (s == null) slots.Value = new Slot { value = value };
             else s.value = value;
         }
-
-        public virtual void remove() => slots.Value = null;
     }
 }

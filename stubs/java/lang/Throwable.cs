@@ -115,7 +115,6 @@ namespace java.lang
         public static string instancehelper_getLocalizedMessage(global::System.Exception e) => e is Throwable t ? t.getLocalizedMessage() : e.Message;
         public static global::System.Exception instancehelper_getCause(global::System.Exception e) => e is Throwable t ? t.getCause() : e.InnerException;
         public static global::System.Exception instancehelper_initCause(global::System.Exception e, global::System.Exception cause) => e is Throwable t ? t.initCause(cause) : throw new IllegalStateException("Can't overwrite cause", e);
-        public static global::System.Exception instancehelper_fillInStackTrace(global::System.Exception e) => e is Throwable t ? t.fillInStackTrace() : e;
         public static StackTraceElement[] instancehelper_getStackTrace(global::System.Exception e) => e is Throwable t ? t.getStackTrace() : StackTraceElement.fromTrace(new StackTrace(e, true));
         public static void instancehelper_setStackTrace(global::System.Exception e, StackTraceElement[] st) { if (e is Throwable t) t.setStackTrace(st); }
         public static void instancehelper_printStackTrace(global::System.Exception e) => instancehelper_printStackTrace(e, System.err);

@@ -91,21 +91,5 @@ namespace java.math
 		public override bool equals(object o) => o is BigInteger b && b.v == v;
 		public override int hashCode() => v.GetHashCode();
 		public override string toString() => v.ToString();
-
-		public string toString(int radix)
-		{
-			if (radix == 10 || radix < 2 || radix > 36) return v.ToString();
-			if (v.IsZero) return "0";
-			var sb = new System.Text.StringBuilder();
-			N m = N.Abs(v);
-			while (!m.IsZero)
-			{
-				int d = (int)(m % radix);
-				sb.Insert(0, (char)(d < 10 ? '0' + d : 'a' + d - 10));
-				m /= radix;
-			}
-			if (v.Sign < 0) sb.Insert(0, '-');
-			return sb.ToString();
-		}
 	}
 }

@@ -3,7 +3,7 @@ namespace java.net
 {
 	using NS = System.Net.Sockets;
 
-	public class ServerSocket : java.lang.Object, java.io.Closeable
+	public class ServerSocket : java.lang.Object
 	{
 		private NS.Socket sock;
 		private bool closed;
@@ -56,7 +56,6 @@ namespace java.net
 			sock?.Dispose();
 		}
 
-		public virtual bool isClosed() => closed;
 		public virtual int getLocalPort() => (sock?.LocalEndPoint as System.Net.IPEndPoint)?.Port ?? -1;
 		public virtual InetAddress getInetAddress() => sock?.LocalEndPoint is System.Net.IPEndPoint ep ? InetAddress.of(ep.Address) : null;
 		public override string toString() => sock == null ? "ServerSocket[unbound]" : "ServerSocket[addr=" + getInetAddress() + ",localport=" + getLocalPort() + "]";

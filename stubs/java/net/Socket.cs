@@ -3,7 +3,7 @@ namespace java.net
 {
 	using NS = System.Net.Sockets;
 
-	public class Socket : java.lang.Object, java.io.Closeable
+	public class Socket : java.lang.Object
 	{
 		internal NS.Socket sock;
 		private System.IO.Stream stream;
@@ -15,7 +15,6 @@ namespace java.net
 		public Socket() { }
 
 		public Socket(string host, int port) : this(new InetSocketAddress(host, port), null) { }
-		public Socket(InetAddress address, int port) : this(new InetSocketAddress(address, port), null) { }
 
 		private Socket(InetSocketAddress remote, InetSocketAddress local)
 		{
@@ -142,7 +141,6 @@ namespace java.net
 			try { sock?.Dispose(); } catch (System.Exception) { }
 		}
 
-		public virtual bool isClosed() => closed;
 		public virtual bool isConnected() => sock != null && stream != null;
 
 		public virtual void shutdownInput()

@@ -38,13 +38,6 @@ namespace java.nio
 			return this;
 		}
 
-		public virtual Buffer reset()
-		{
-			if (_mark < 0) throw new InvalidMarkException();
-			_position = _mark;
-			return this;
-		}
-
 		public virtual Buffer clear() { _position = 0; _limit = _capacity; _mark = -1; return this; }
 		public virtual Buffer flip() { _limit = _position; _position = 0; _mark = -1; return this; }
 		public virtual Buffer rewind() { _position = 0; _mark = -1; return this; }

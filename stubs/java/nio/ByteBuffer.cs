@@ -47,7 +47,6 @@ namespace java.nio
 
 		public override ByteBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override ByteBuffer limit(int newLimit) { base.limit(newLimit); return this; }
-		public override ByteBuffer reset() { base.reset(); return this; }
 		public override ByteBuffer clear() { base.clear(); return this; }
 		public override ByteBuffer flip() { base.flip(); return this; }
 		public override ByteBuffer rewind() { base.rewind(); return this; }
@@ -75,12 +74,6 @@ namespace java.nio
 		{
 			if (readOnly) throw new ReadOnlyBufferException();
 			hb[offset + nextPutIndex()] = b;
-			return this;
-		}
-
-		public virtual ByteBuffer put(int index, byte b)
-		{
-			hb[W(checkIndex(index))] = b;
 			return this;
 		}
 
@@ -120,17 +113,12 @@ namespace java.nio
 		}
 
 		public virtual char getChar() => (char)Read(offset + nextGetIndex(2), 2);
-		public virtual char getChar(int index) => (char)Read(offset + checkIndex(index, 2), 2);
 		public virtual short getShort() => (short)Read(offset + nextGetIndex(2), 2);
-		public virtual short getShort(int index) => (short)Read(offset + checkIndex(index, 2), 2);
 		public virtual int getInt() => (int)Read(offset + nextGetIndex(4), 4);
 		public virtual int getInt(int index) => (int)Read(offset + checkIndex(index, 4), 4);
 		public virtual long getLong() => Read(offset + nextGetIndex(8), 8);
-		public virtual long getLong(int index) => Read(offset + checkIndex(index, 8), 8);
 		public virtual float getFloat() => System.BitConverter.Int32BitsToSingle(getInt());
-		public virtual float getFloat(int index) => System.BitConverter.Int32BitsToSingle(getInt(index));
 		public virtual double getDouble() => System.BitConverter.Int64BitsToDouble(getLong());
-		public virtual double getDouble(int index) => System.BitConverter.Int64BitsToDouble(getLong(index));
 
 		private ByteBuffer PutRel(int n, long v)
 		{

@@ -20,8 +20,6 @@ namespace java.nio
 			return new CharBuffer(-1, 0, capacity, capacity, new char[capacity], 0, false);
 		}
 
-		public virtual CharBuffer duplicate() => new CharBuffer(markValue(), position(), limit(), capacity(), hb, offset, readOnly);
-
 		public override bool isReadOnly() => readOnly;
 		public override bool hasArray() => !readOnly;
 
@@ -33,49 +31,11 @@ namespace java.nio
 
 		public override CharBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override CharBuffer limit(int newLimit) { base.limit(newLimit); return this; }
-		public override CharBuffer reset() { base.reset(); return this; }
 		public override CharBuffer clear() { base.clear(); return this; }
 		public override CharBuffer flip() { base.flip(); return this; }
 		public override CharBuffer rewind() { base.rewind(); return this; }
 
-		public virtual char get() => hb[offset + nextGetIndex()];
 		public virtual char get(int index) => hb[offset + checkIndex(index)];
-		public virtual CharBuffer get(char[] dst) => get(dst, 0, dst.Length);
-
-		public virtual CharBuffer get(char[] dst, int off, int length)
-		{
-			if (off < 0 || length < 0 || off > dst.Length - length) throw new java.lang.IndexOutOfBoundsException();
-			if (length > remaining()) throw new BufferUnderflowException();
-			System.Array.Copy(hb, offset + nextGetIndex(length), dst, off, length);
-			return this;
-		}
-
-		public virtual CharBuffer put(char c)
-		{
-			if (readOnly) throw new ReadOnlyBufferException();
-			hb[offset + nextPutIndex()] = c;
-			return this;
-		}
-
-		public virtual CharBuffer put(int index, char c)
-		{
-			if (readOnly) throw new ReadOnlyBufferException();
-			hb[offset + checkIndex(index)] = c;
-			return this;
-		}
-
-		public CharBuffer put(char[] src) => put(src, 0, src.Length);
-
-		public virtual CharBuffer put(char[] src, int off, int length)
-		{
-			if (off < 0 || length < 0 || off > src.Length - length) throw new java.lang.IndexOutOfBoundsException();
-			if (readOnly) throw new ReadOnlyBufferException();
-			if (length > remaining()) throw new BufferOverflowException();
-			System.Array.Copy(src, off, hb, offset + nextPutIndex(length), length);
-			return this;
-		}
-
-		public CharBuffer put(string src) => put(src.ToCharArray(), 0, src.Length);
 
 		public virtual CharBuffer put(CharBuffer src)
 		{

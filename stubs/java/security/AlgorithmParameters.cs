@@ -5,7 +5,6 @@ namespace java.security
 	{
 		private byte[] encoded;
 
-		public void init(byte[] @params) => encoded = (byte[])@params.Clone();
 		public byte[] getEncoded() => encoded == null ? throw new java.io.IOException("AlgorithmParameters not initialized") : (byte[])encoded.Clone();
 	}
 }

@@ -71,7 +71,6 @@ namespace java.security
 			return v.elements();
 		}
 		public bool containsAlias(string alias) => Entries.ContainsKey(alias.ToLowerInvariant());
-		public int size() => Entries.Count;
 		public bool isKeyEntry(string alias) => Entries.TryGetValue(alias.ToLowerInvariant(), out var c) && c.HasPrivateKey;
 		public bool isCertificateEntry(string alias) => Entries.TryGetValue(alias.ToLowerInvariant(), out var c) && !c.HasPrivateKey;
 

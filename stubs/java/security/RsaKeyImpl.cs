@@ -1,7 +1,7 @@
 // Stand-in for the Java class library: the RSA keys of KeyStore/KeyFactory/certificates over System.Security.Cryptography.RSA.
 namespace java.security
 {
-	internal sealed class RsaKeyImpl : java.lang.Object, java.security.interfaces.RSAPrivateKey, java.security.interfaces.RSAPublicKey
+	internal sealed class RsaKeyImpl : java.lang.Object, java.security.interfaces.RSAPrivateKey, java.security.PublicKey
 	{
 		internal readonly System.Security.Cryptography.RSAParameters p;
 		private readonly bool isPrivate;

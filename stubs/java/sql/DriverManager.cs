@@ -3,9 +3,7 @@ namespace java.sql
 {
 	public static class DriverManager
 	{
-		public static Connection getConnection(string url) => getConnection(url, (java.util.Properties)null);
 		public static Connection getConnection(string url, ikvm.@internal.CallerID callerID) => getConnection(url, (java.util.Properties)null);
-		public static Connection getConnection(string url, string user, string password) => getConnection(url, (java.util.Properties)null);
 		public static Connection getConnection(string url, string user, string password, ikvm.@internal.CallerID callerID) => getConnection(url, (java.util.Properties)null);
 
 		public static Connection getConnection(string url, java.util.Properties info)

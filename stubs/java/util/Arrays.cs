@@ -44,14 +44,6 @@ namespace java.util
 			return sb.Append(']').ToString();
 		}
 
-		public static string toString(object[] a)
-		{
-			if (a == null) return "null";
-			var sb = new StringBuilder("[");
-			for (int i = 0; i < a.Length; i++) sb.Append(i == 0 ? "" : ", ").Append(JavaOps.Str(a[i]));
-			return sb.Append(']').ToString();
-		}
-
 		public static void sort(object[] a) => Sort(a, null);
 
 		// Stable merge order as Java's object sort guarantees.

@@ -61,7 +61,6 @@ namespace java.util
 			private readonly List l;
 			internal SyncList(List l) : base(l, null) { this.l = l; }
 			public object get(int index) { lock (mutex) return l.get(index); }
-			public object set(int index, object element) { lock (mutex) return l.set(index, element); }
 			public void add(int index, object element) { lock (mutex) l.add(index, element); }
 			public object remove(int index) { lock (mutex) return l.remove(index); }
 			public ListIterator listIterator() => l.listIterator();

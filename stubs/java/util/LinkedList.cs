@@ -76,6 +76,5 @@ namespace java.util
 
 		public virtual void addLast(object o) => add(o);
 		public virtual object removeFirst() { if (items.Count == 0) throw new NoSuchElementException(); return remove(0); }
-		public virtual object remove() => removeFirst();
 	}
 }

@@ -4,7 +4,6 @@ namespace java.util
 	public interface List : Collection
 	{
 		object get(int index);
-		object set(int index, object element);
 		void add(int index, object element);
 		object remove(int index);
 		ListIterator listIterator();

@@ -23,7 +23,6 @@ namespace java.util
 		{
 			object getKey();
 			object getValue();
-			int hashCode();
 		}
 	}
 }

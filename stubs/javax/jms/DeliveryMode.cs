@@ -4,9 +4,6 @@ namespace javax.jms
 {
     public interface DeliveryMode
     {
-        const int NON_PERSISTENT = 1;
-        const int PERSISTENT = 2;
-
         public static class __Fields
         {
             public const int NON_PERSISTENT = 1;

@@ -5,6 +5,5 @@ namespace javax.jms
     public interface Queue : Destination
     {
         string getQueueName();
-        string toString();
     }
 }

@@ -5,7 +5,5 @@ namespace javax.jms
     public interface QueueSender : MessageProducer
     {
         Queue getQueue();
-        void send(Queue queue, Message message);
-        void send(Queue queue, Message message, int deliveryMode, int priority, long timeToLive);
     }
 }

@@ -5,6 +5,5 @@ namespace javax.jms
     public interface Topic : Destination
     {
         string getTopicName();
-        string toString();
     }
 }

@@ -4,7 +4,5 @@ namespace javax.jms
 {
     public interface TopicConnectionFactory : ConnectionFactory
     {
-        TopicConnection createTopicConnection();
-        TopicConnection createTopicConnection(string userName, string password);
     }
 }

@@ -5,6 +5,5 @@ namespace javax.jms
     public interface TopicSubscriber : MessageConsumer
     {
         Topic getTopic();
-        bool getNoLocal();
     }
 }

@@ -4,7 +4,6 @@ namespace javax.jms
 {
     public interface XASession : Session
     {
-        Session getSession();
         javax.transaction.xa.XAResource getXAResource();
     }
 }

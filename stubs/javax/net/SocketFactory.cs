@@ -6,13 +6,10 @@ namespace javax.net
 		private sealed class PlainSocketFactory : SocketFactory
 		{
 			public override java.net.Socket createSocket(string host, int port) => new java.net.Socket(host, port);
-			public override java.net.Socket createSocket(java.net.InetAddress host, int port) => new java.net.Socket(host, port);
 		}
 
 		protected SocketFactory() { }
 
-		public virtual java.net.Socket createSocket() => new java.net.Socket();
 		public abstract java.net.Socket createSocket(string host, int port);
-		public abstract java.net.Socket createSocket(java.net.InetAddress host, int port);
 	}
 }

@@ -4,6 +4,5 @@ namespace javax.sql
 	public interface PooledConnection
 	{
 		java.sql.Connection getConnection();
-		void close();
 	}
 }

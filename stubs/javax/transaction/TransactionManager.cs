@@ -4,9 +4,5 @@ namespace javax.transaction
 {
     public interface TransactionManager
     {
-        void commit();
-        void resume(Transaction tobj);
-        void rollback();
-        Transaction suspend();
     }
 }

@@ -32,7 +32,6 @@ namespace java.lang.@ref
         }
 
         public virtual object get() => target.Target;
-        public virtual void clear() => target.Target = null;
 
         private void collected() => enqueue();
 

@@ -9,8 +9,6 @@ namespace java.lang.reflect
 
         internal Method(MethodInfo method) { this.method = method; }
 
-        public string getName() => method.Name;
-
         public object invoke(object obj, object[] args) => invoke(obj, args, null);
 
         public object invoke(object obj, object[] args, ikvm.@internal.CallerID callerID)

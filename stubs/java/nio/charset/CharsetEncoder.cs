@@ -14,14 +14,6 @@ namespace java.nio.charset
 			replacementBytes = cs.encoding.GetBytes("?");
 		}
 
-		public Charset charset() => cs;
-
-		public CharsetEncoder reset()
-		{
-			encoder?.Reset();
-			return this;
-		}
-
 		private System.Text.Encoder Encoder()
 		{
 			if (encoder != null) return encoder;

@@ -18,12 +18,6 @@ namespace java.nio.charset
 
 		public bool isError() => type >= MALFORMED_T;
 
-		public int length()
-		{
-			if (!isError()) throw new java.lang.UnsupportedOperationException();
-			return len;
-		}
-
 		public void throwException()
 		{
 			switch (type)

@@ -7,7 +7,6 @@ namespace java.security.cert
 
 		protected CRL(string type) { this.type = type; }
 
-		public string getType() => type;
 		public abstract bool isRevoked(Certificate cert);
 	}
 }

@@ -22,8 +22,6 @@ namespace java.security.cert
 			return new CertStore("LDAP", @params);
 		}
 
-		public string getType() => type;
-
 		public java.util.Collection getCRLs(CRLSelector selector)
 		{
 			var result = new java.util.ArrayList();

@@ -7,7 +7,6 @@ namespace java.security.cert
 
 		protected Certificate(string type) { this.type = type; }
 
-		public string getType() => type;
 		public abstract byte[] getEncoded();
 
 		public override bool equals(object other) =>

@@ -14,8 +14,6 @@ namespace java.security.cert
 			return new CertificateFactory("X.509");
 		}
 
-		public string getType() => type;
-
 		private static byte[] ReadAll(java.io.InputStream inStream)
 		{
 			var bos = new java.io.ByteArrayOutputStream();

@@ -49,7 +49,6 @@ namespace java.util.concurrent
 		}
 
 		public override object remove(object key) => d.TryRemove(Check(key), out object v) ? v : null;
-		public virtual bool remove(object key, object value) => value != null && d.TryRemove(new KeyValuePair<object, object>(Check(key), value));
 		public override void clear() => d.Clear();
 
 		public override Set entrySet() => new EntrySet(this);

@@ -5,7 +5,6 @@ namespace java.util.logging
 	{
 		private volatile Formatter formatter;
 		private volatile Level level = Level.ALL;
-		private string encoding;
 
 		protected Handler() { }
 

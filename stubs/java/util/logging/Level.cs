@@ -5,10 +5,8 @@ namespace java.util.logging
 	public class Level : java.lang.Object, java.io.Serializable.__Interface
 	{
 		public static readonly Level OFF = new Level("OFF", int.MaxValue);
-		public static readonly Level SEVERE = new Level("SEVERE", 1000);
 		public static readonly Level WARNING = new Level("WARNING", 900);
 		public static readonly Level INFO = new Level("INFO", 800);
-		public static readonly Level CONFIG = new Level("CONFIG", 700);
 		public static readonly Level FINE = new Level("FINE", 500);
 		public static readonly Level FINER = new Level("FINER", 400);
 		public static readonly Level FINEST = new Level("FINEST", 300);
@@ -27,7 +25,6 @@ namespace java.util.logging
 			this.resourceBundleName = resourceBundleName;
 		}
 
-		public virtual string getName() => name;
 		public virtual string getLocalizedName() => name;
 		public int intValue() => value;
 

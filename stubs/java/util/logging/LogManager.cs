@@ -52,18 +52,5 @@ namespace java.util.logging
 			}
 			return Root;
 		}
-
-		public virtual void reset()
-		{
-			lock (loggers)
-			{
-				foreach (var l in loggers.Values)
-				{
-					foreach (var h in l.getHandlers()) { try { h.close(); } catch (System.Exception) { } l.removeHandler(h); }
-					if (l != Root) l.setLevel(null);
-				}
-				Root.setLevel(Level.INFO);
-			}
-		}
 	}
 }

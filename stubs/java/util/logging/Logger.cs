@@ -25,7 +25,6 @@ namespace java.util.logging
 
 		internal static Logger Create(string name, string bundle) => new Logger(name, bundle);
 
-		public virtual string getName() => name;
 		public virtual void setLevel(Level newLevel) { level = newLevel; }
 		public virtual void setParent(Logger parent) { this.parent = parent ?? throw new java.lang.NullPointerException(); }
 		public virtual void setUseParentHandlers(bool useParentHandlers) { this.useParentHandlers = useParentHandlers; }
@@ -84,7 +83,6 @@ namespace java.util.logging
 			log(r);
 		}
 
-		public virtual void log(Level level, string msg) => Log(level, null, null, msg, null, null);
 		public virtual void logp(Level level, string cls, string method, string msg) => Log(level, cls, method, msg, null, null);
 		public virtual void logp(Level level, string cls, string method, string msg, object param) => Log(level, cls, method, msg, new[] { param }, null);
 		public virtual void logp(Level level, string cls, string method, string msg, System.Exception thrown) => Log(level, cls, method, msg, null, thrown);
@@ -98,8 +96,5 @@ namespace java.util.logging
 		}
 
 		public virtual void exiting(string cls, string method, object result) => Log(Level.FINER, cls, method, "RETURN {0}", new[] { result }, null);
-
-		public virtual void warning(string msg) => log(Level.WARNING, msg);
-		public virtual void info(string msg) => log(Level.INFO, msg);
 	}
 }

@@ -9,7 +9,6 @@ namespace java.util.regex
 		private readonly Pattern pat;
 		private string input;
 		private M match;
-		private int from;
 
 		internal Matcher(Pattern pattern, string input) { pat = pattern; this.input = input; }
 
@@ -20,15 +19,5 @@ namespace java.util.regex
 			match = m != null && m.Success ? m : null;
 			return match != null;
 		}
-
-		private M Current => match ?? throw new java.lang.IllegalStateException("No match found");
-
-		public int start() => Current.Index;
-		public int end() => Current.Index + Current.Length;
-		public int start(int group) => Current.Groups[group].Success ? Current.Groups[group].Index : -1;
-		public int end(int group) => Current.Groups[group].Success ? Current.Groups[group].Index + Current.Groups[group].Length : -1;
-
-		public Matcher reset() { match = null; from = 0; return this; }
-		public Matcher reset(java.lang.CharSequence input) { this.input = input.toString(); return reset(); }
 	}
 }

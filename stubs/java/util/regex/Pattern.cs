@@ -62,7 +62,6 @@ namespace java.util.regex
 		// A pattern string that matches s literally.
 		public static string quote(string s) => Regex.Escape(s);
 
-		public int flags() => flagBits;
 		public Matcher matcher(java.lang.CharSequence input) => new Matcher(this, input.toString());
 
 		public override string toString() => regex;

@@ -75,7 +75,5 @@ namespace java.util.zip
 			finishRequested = finishedWriting = false;
 			bytesRead = bytesWritten = 0;
 		}
-
-		public virtual void end() { compressor?.Dispose(); compressor = null; }
 	}
 }

@@ -66,7 +66,5 @@ namespace java.util.zip
 			outPos = 0;
 			bytesRead = bytesWritten = 0;
 		}
-
-		public virtual void end() => reset();
 	}
 }

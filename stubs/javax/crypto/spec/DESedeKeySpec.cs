@@ -3,7 +3,5 @@ namespace javax.crypto.spec
 {
 	public class DESedeKeySpec : java.lang.Object, java.security.spec.KeySpec
 	{
-
-		private readonly byte[] key;
 	}
 }

@@ -4,6 +4,5 @@ namespace javax.naming.directory
 {
     public interface Attributes
     {
-        object put(string attrID, object val);
     }
 }

@@ -7,7 +7,6 @@ namespace javax.net.ssl
 		{
 			public override java.net.Socket createSocket(java.net.Socket s, string host, int port, bool autoClose) => new SslStreamSocket(s, host, autoClose);
 			public override java.net.Socket createSocket(string host, int port) => new SslStreamSocket(new java.net.Socket(host, port), host, true);
-			public override java.net.Socket createSocket(java.net.InetAddress host, int port) => new SslStreamSocket(new java.net.Socket(host, port), host.getHostName(), true);
 		}
 
 		private static SSLSocketFactory theFactory;

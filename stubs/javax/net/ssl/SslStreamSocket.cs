@@ -174,8 +174,6 @@ namespace javax.net.ssl
 			if (autoClose) inner.close();
 		}
 
-		public override bool isClosed() => closedHere || inner.isClosed();
-
 		private sealed class Session : java.lang.Object, SSLSession
 		{
 			private readonly SslStreamSocket s;

@@ -4,10 +4,5 @@ namespace javax.resource.spi
 {
     public interface ManagedConnection
     {
-        object getConnection(global::javax.security.auth.Subject subject, ConnectionRequestInfo cxRequestInfo);
-        void associateConnection(object connection);
-        global::javax.transaction.xa.XAResource getXAResource();
-        LocalTransaction getLocalTransaction();
-        ManagedConnectionMetaData getMetaData();
     }
 }

@@ -4,6 +4,5 @@ namespace com.ibm.rmm.receiver
 {
     public interface MessageListener
     {
-        void onMessage(byte[] message);
     }
 }

@@ -4,7 +4,5 @@ namespace com.ibm.rmm.util
 {
     public interface LogEventListener
     {
-        void onLogEvent(int msgId, object[] args, global::System.Exception t, string source);
-        void onDebugEvent(int msgId, object[] args, object obj, string source);
     }
 }

@@ -1,7 +1,0 @@
-// Stand-in for the Java class library (java.io.Flushable): members as the converted code calls them.
-namespace java.io
-{
-	public interface Flushable
-	{
-	}
-}
