@@ -1,8 +1,6 @@
-// Stand-in for the Java class library (java.net.DatagramSocket): a UDP socket over System.Net.Sockets.
+// Stand-in for the Java class library (java.net.DatagramSocket): members as the converted code calls them (none; a file names the type in a using alias).
 namespace java.net
 {
-	using NS = System.Net.Sockets;
-
 	public class DatagramSocket : java.lang.Object
 	{
 	}

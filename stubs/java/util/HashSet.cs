@@ -1,6 +1,5 @@
 // Stand-in for the Java class library (java.util.HashSet): members as the converted code calls them.
 // Backed by a HashMap's keys (insertion order).
-using System.Runtime.Serialization;
 
 namespace java.util
 {

@@ -1,5 +1,4 @@
 // Stand-in for the Java class library (java.util.LinkedList): members as the converted code calls them.
-using System.Runtime.Serialization;
 using L = System.Collections.Generic.List<object>;
 
 namespace java.util

@@ -1,5 +1,4 @@
 // Stand-in for the Java class library (java.util.regex.Matcher): members as the converted code calls them.
-using System.Text;
 using M = System.Text.RegularExpressions.Match;
 
 namespace java.util.regex
