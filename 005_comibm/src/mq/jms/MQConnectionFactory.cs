@@ -219,1727 +219,304 @@ namespace com.ibm.mq.jms
 			return reference;
 		}
 
-		// The CCDT location is held as a java.net.URL.
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setCCDTURL(java.net.URL url)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setCCDTURL(URL)", "setter", url);
-			setObjectProperty("XMSC_WMQ_CCDTURL", url);
-		}
+		private const string CLASSNAME = "com.ibm.mq.jms.MQConnectionFactory";
 
-		public virtual java.net.URL getCCDTURL()
+		// Each accessor below names one property. A getter whose read fails traces the exception
+		// and returns the type's default; the typed getters also trace the value they return.
+		private T read<T>(string method, System.Func<T> reader)
 		{
-			java.net.URL url = null;
+			T value = default(T);
 			try
 			{
-				url = (java.net.URL)getObjectProperty("XMSC_WMQ_CCDTURL");
+				value = reader();
 			}
 			catch (JMSException e)
 			{
 				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getCCDTURL()", e);
+					Trace.catchBlock(this, CLASSNAME, method, e);
 			}
-			return url;
+			return value;
 		}
+
+		private T readTraced<T>(string method, System.Func<T> reader, System.Func<T, object> shown)
+		{
+			T value = read(method, reader);
+			if (Trace.isOn)
+				Trace.data(this, CLASSNAME, method, "getter", shown(value));
+			return value;
+		}
+
+		private int readInt(string method, string name) => readTraced(method, () => getIntProperty(name), v => java.lang.Integer.valueOf(v));
+		private long readLong(string method, string name) => readTraced(method, () => getLongProperty(name), v => java.lang.Long.valueOf(v));
+		private bool readBoolean(string method, string name) => readTraced(method, () => getBooleanProperty(name), v => java.lang.Boolean.valueOf(v));
+		private string readString(string method, string name) => readTraced(method, () => getStringProperty(name), v => v);
+		private byte[] readBytes(string method, string name) => readTraced(method, () => getBytesProperty(name), v => v);
+
+		// A setter traces the value it is given, then stores it under its property.
+		private void traceSetter(string method, object value)
+		{
+			if (Trace.isOn)
+				Trace.data(this, CLASSNAME, method, "setter", value);
+		}
+
+		private void write(string method, string name, int value) { traceSetter(method, java.lang.Integer.valueOf(value)); setIntProperty(name, value); }
+		private void write(string method, string name, long value) { traceSetter(method, java.lang.Long.valueOf(value)); setLongProperty(name, value); }
+		private void write(string method, string name, bool value) { traceSetter(method, java.lang.Boolean.valueOf(value)); setBooleanProperty(name, value); }
+		private void write(string method, string name, string value) { traceSetter(method, value); setStringProperty(name, value); }
+		private void write(string method, string name, byte[] value) { traceSetter(method, value); setBytesProperty(name, value); }
+
+		// A compression list as its admin text: text stays as it is; a collection of MQCOMPRESS_*
+		// numbers becomes their names (a number without one as itself), separated by spaces.
+		private static string compressionText(object value, int[] codes, string[] names)
+		{
+			if (!(value is java.util.Collection))
+				return value as string;
+			java.lang.StringBuffer buffer = new java.lang.StringBuffer();
+			java.util.Iterator iterator = ((java.util.Collection)value).iterator();
+			while (iterator.hasNext())
+			{
+				object item = iterator.next();
+				int index = item is java.lang.Integer ? System.Array.IndexOf(codes, ((java.lang.Integer)item).intValue()) : -1;
+				if (buffer.length() > 0)
+					buffer.append(" ");
+				buffer.append(index >= 0 ? names[index] : java.lang.String.valueOf(item));
+			}
+			return buffer.toString();
+		}
+
+		// The CCDT location is held as a java.net.URL.
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setCCDTURL(java.net.URL url)
+		{
+			traceSetter("setCCDTURL(URL)", url);
+			setObjectProperty("XMSC_WMQ_CCDTURL", url);
+		}
+
+		public virtual java.net.URL getCCDTURL() => read("getCCDTURL()", () => (java.net.URL)getObjectProperty("XMSC_WMQ_CCDTURL"));
 
 		// The header compression list as its admin text, e.g. "NONE SYSTEM"; the connection
 		// reads the same property as text or as a collection of MQCOMPRESS_* numbers.
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual void setHdrCompList(string list)
 		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setHdrCompList(String)", "setter", list);
+			traceSetter("setHdrCompList(String)", list);
 			setObjectProperty("XMSC_WMQ_HEADER_COMP", list);
 		}
 
-		public virtual string getHdrCompListAsString()
-		{
-			string result = null;
-			try
-			{
-				object value = getObjectProperty("XMSC_WMQ_HEADER_COMP");
-				if (value is string)
-				{
-					result = (string)value;
-				}
-				else if (value is java.util.Collection)
-				{
-					java.lang.StringBuffer buffer = new java.lang.StringBuffer();
-					java.util.Iterator iterator = ((java.util.Collection)value).iterator();
-					while (iterator.hasNext())
-					{
-						object item = iterator.next();
-						if (buffer.length() > 0)
-							buffer.append(" ");
-						if (item is java.lang.Integer && ((java.lang.Integer)item).intValue() == 0)
-							buffer.append("NONE");
-						else if (item is java.lang.Integer && ((java.lang.Integer)item).intValue() == 8)
-							buffer.append("SYSTEM");
-						else
-							buffer.append(java.lang.String.valueOf(item));
-					}
-					result = buffer.toString();
-				}
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getHdrCompListAsString()", e);
-			}
-			return result;
-		}
+		public virtual string getHdrCompListAsString() => compressionText(read("getHdrCompListAsString()", () => getObjectProperty("XMSC_WMQ_HEADER_COMP")), new int[] { 0, 8 }, new string[] { "NONE", "SYSTEM" });
 
 		// The certificate revocation stores as their LDAP address list in text.
 		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSSLCertStores(string stores)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSSLCertStores(String)", "setter", stores);
-			setStringProperty("XMSC_WMQ_SSL_CERT_STORES_STR", stores);
-		}
+		public virtual void setSSLCertStores(string stores) => write("setSSLCertStores(String)", "XMSC_WMQ_SSL_CERT_STORES_STR", stores);
+		public virtual string getSSLCertStoresAsString() => read("getSSLCertStoresAsString()", () => getStringProperty("XMSC_WMQ_SSL_CERT_STORES_STR"));
 
-		public virtual string getSSLCertStoresAsString()
-		{
-			string stores = null;
-			try
-			{
-				stores = getStringProperty("XMSC_WMQ_SSL_CERT_STORES_STR");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLCertStoresAsString()", e);
-			}
-			return stores;
-		}
-
 		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setAppName(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setAppName(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_APPNAME", value);
-		}
-
-		public virtual string getAppName()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_APPNAME");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getAppName()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getAppName()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setAsyncExceptions(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setAsyncExceptions(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_ASYNC_EXCEPTIONS", value);
-		}
-
-		public virtual int getAsyncExceptions()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_ASYNC_EXCEPTIONS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getAsyncExceptions()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getAsyncExceptions()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerCCSubQueue(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerCCSubQueue(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_BROKER_CC_SUBQ", value);
-		}
-
-		public virtual string getBrokerCCSubQueue()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_BROKER_CC_SUBQ");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerCCSubQueue()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerCCSubQueue()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerControlQueue(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerControlQueue(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_BROKER_CONTROLQ", value);
-		}
-
-		public virtual string getBrokerControlQueue()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_BROKER_CONTROLQ");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerControlQueue()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerControlQueue()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerPubQueue(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerPubQueue(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_BROKER_PUBQ", value);
-		}
-
-		public virtual string getBrokerPubQueue()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_BROKER_PUBQ");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerPubQueue()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerPubQueue()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerVersion(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerVersion(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("brokerVersion", value);
-		}
-
-		public virtual int getBrokerVersion()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("brokerVersion");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerVersion()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerVersion()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setCCSID(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setCCSID(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_QMGR_CCSID", value);
-		}
-
-		public virtual int getCCSID()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_QMGR_CCSID");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getCCSID()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getCCSID()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setChannel(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setChannel(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_CHANNEL", value);
-		}
-
-		public virtual string getChannel()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_CHANNEL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getChannel()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getChannel()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setCleanupInterval(long value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setCleanupInterval(long)", "setter", java.lang.Long.valueOf(value));
-			setLongProperty("XMSC_WMQ_CLEANUP_INTERVAL", value);
-		}
-
-		public virtual long getCleanupInterval()
-		{
-			long value = 0L;
-			try
-			{
-				value = getLongProperty("XMSC_WMQ_CLEANUP_INTERVAL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getCleanupInterval()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getCleanupInterval()", "getter", java.lang.Long.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setCleanupLevel(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setCleanupLevel(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CLEANUP_LEVEL", value);
-		}
-
-		public virtual int getCleanupLevel()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CLEANUP_LEVEL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getCleanupLevel()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getCleanupLevel()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setClientID(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setClientID(String)", "setter", value);
-			setStringProperty("XMSC_CLIENT_ID", value);
-		}
-
-		public virtual string getClientID()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_CLIENT_ID");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientID()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientID()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setClientReconnectOptions(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setClientReconnectOptions(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_OPTIONS", value);
-		}
-
-		public virtual int getClientReconnectOptions()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CLIENT_RECONNECT_OPTIONS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectOptions()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectOptions()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setCloneSupport(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setCloneSupport(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CLONE_SUPPORT", value);
-		}
-
-		public virtual int getCloneSupport()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CLONE_SUPPORT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getCloneSupport()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getCloneSupport()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setConnTag(byte[] value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setConnTag(byte[])", "setter", value);
-			setBytesProperty("XMSC_WMQ_CONNECTION_TAG", value);
-		}
-
-		public virtual byte[] getConnTag()
-		{
-			byte[] value = null;
-			try
-			{
-				value = getBytesProperty("XMSC_WMQ_CONNECTION_TAG");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getConnTag()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getConnTag()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setConnectionNameList(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setConnectionNameList(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST", value);
-		}
-
-		public virtual string getConnectionNameList()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getConnectionNameList()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getConnectionNameList()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setDescription(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setDescription(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_CF_DESCRIPTION", value);
-		}
-
-		public virtual string getDescription()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_CF_DESCRIPTION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getDescription()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getDescription()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setDirectAuth(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setDirectAuth(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_RTT_DIRECT_AUTH", value);
-		}
-
-		public virtual int getDirectAuth()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_RTT_DIRECT_AUTH");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getDirectAuth()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getDirectAuth()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setFailIfQuiesce(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setFailIfQuiesce(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("failIfQuiesce", value);
-		}
-
-		public virtual int getFailIfQuiesce()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("failIfQuiesce");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getFailIfQuiesce()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getFailIfQuiesce()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setHostName(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setHostName(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_HOST_NAME", value);
-		}
-
-		public virtual string getHostName()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_HOST_NAME");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getHostName()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getHostName()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setLocalAddress(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setLocalAddress(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_LOCAL_ADDRESS", value);
-		}
-
-		public virtual string getLocalAddress()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_LOCAL_ADDRESS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getLocalAddress()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getLocalAddress()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMQConnectionOptions(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMQConnectionOptions(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CONNECT_OPTIONS", value);
-		}
-
-		public virtual int getMQConnectionOptions()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CONNECT_OPTIONS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMQConnectionOptions()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMQConnectionOptions()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMapNameStyle(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMapNameStyle(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_MAP_NAME_STYLE", value);
-		}
-
-		public virtual bool getMapNameStyle()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_MAP_NAME_STYLE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMapNameStyle()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMapNameStyle()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMaxBufferSize(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMaxBufferSize(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_MAX_BUFFER_SIZE", value);
-		}
-
-		public virtual int getMaxBufferSize()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_MAX_BUFFER_SIZE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMaxBufferSize()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMaxBufferSize()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMessageRetention(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMessageRetention(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_MESSAGE_RETENTION", value);
-		}
-
-		public virtual int getMessageRetention()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_MESSAGE_RETENTION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMessageRetention()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMessageRetention()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMessageSelection(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMessageSelection(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_MESSAGE_SELECTION", value);
-		}
-
-		public virtual int getMessageSelection()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_MESSAGE_SELECTION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMessageSelection()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMessageSelection()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMsgBatchSize(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMsgBatchSize(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_MSG_BATCH_SIZE", value);
-		}
-
-		public virtual int getMsgBatchSize()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_MSG_BATCH_SIZE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMsgBatchSize()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMsgBatchSize()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setMulticast(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMulticast(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("multicast", value);
-		}
-
-		public virtual int getMulticast()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("multicast");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMulticast()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getMulticast()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setOptimisticPublication(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setOptimisticPublication(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_OPT_PUB", value);
-		}
-
-		public virtual bool getOptimisticPublication()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_OPT_PUB");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getOptimisticPublication()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getOptimisticPublication()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setOutcomeNotification(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setOutcomeNotification(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_OUTCOME_NOTIFICATION", value);
-		}
-
-		public virtual bool getOutcomeNotification()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_OUTCOME_NOTIFICATION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getOutcomeNotification()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getOutcomeNotification()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setPollingInterval(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setPollingInterval(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_POLLING_INTERVAL", value);
-		}
-
-		public virtual int getPollingInterval()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_POLLING_INTERVAL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getPollingInterval()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getPollingInterval()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setPort(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setPort(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_PORT", value);
-		}
-
-		public virtual int getPort()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_PORT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getPort()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getPort()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setProviderVersion(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProviderVersion(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_PROVIDER_VERSION", value);
-		}
-
-		public virtual string getProviderVersion()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_PROVIDER_VERSION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProviderVersion()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getProviderVersion()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setProxyHostName(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProxyHostName(String)", "setter", value);
-			setStringProperty("XMSC_RTT_PROXY_HOSTNAME", value);
-		}
-
-		public virtual string getProxyHostName()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_RTT_PROXY_HOSTNAME");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProxyHostName()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getProxyHostName()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setProxyPort(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProxyPort(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_RTT_PROXY_PORT", value);
-		}
-
-		public virtual int getProxyPort()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_RTT_PROXY_PORT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProxyPort()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getProxyPort()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setPubAckInterval(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setPubAckInterval(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_PUB_ACK_INTERVAL", value);
-		}
-
-		public virtual int getPubAckInterval()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_PUB_ACK_INTERVAL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getPubAckInterval()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getPubAckInterval()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setReceiveExit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setReceiveExit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_RECEIVE_EXIT", value);
-		}
-
-		public virtual string getReceiveExit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_RECEIVE_EXIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveExit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveExit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setReceiveExitInit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setReceiveExitInit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_RECEIVE_EXIT_INIT", value);
-		}
-
-		public virtual string getReceiveExitInit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_RECEIVE_EXIT_INIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveExitInit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveExitInit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setReceiveIsolation(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setReceiveIsolation(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_RECEIVE_ISOLATION", value);
-		}
-
-		public virtual int getReceiveIsolation()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_RECEIVE_ISOLATION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveIsolation()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getReceiveIsolation()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setRescanInterval(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setRescanInterval(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_RESCAN_INTERVAL", value);
-		}
-
-		public virtual int getRescanInterval()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_RESCAN_INTERVAL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getRescanInterval()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getRescanInterval()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSSLCipherSuite(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSSLCipherSuite(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE", value);
-		}
-
-		public virtual string getSSLCipherSuite()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLCipherSuite()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLCipherSuite()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSSLFipsRequired(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSSLFipsRequired(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_SSL_FIPS_REQUIRED", value);
-		}
-
-		public virtual bool getSSLFipsRequired()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_SSL_FIPS_REQUIRED");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLFipsRequired()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLFipsRequired()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSSLPeerName(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSSLPeerName(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SSL_PEER_NAME", value);
-		}
-
-		public virtual string getSSLPeerName()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SSL_PEER_NAME");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLPeerName()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLPeerName()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSSLResetCount(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSSLResetCount(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_SSL_KEY_RESETCOUNT", value);
-		}
-
-		public virtual int getSSLResetCount()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_SSL_KEY_RESETCOUNT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLResetCount()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSSLResetCount()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSecurityExit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSecurityExit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SECURITY_EXIT", value);
-		}
-
-		public virtual string getSecurityExit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SECURITY_EXIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSecurityExit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSecurityExit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSecurityExitInit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSecurityExitInit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SECURITY_EXIT_INIT", value);
-		}
-
-		public virtual string getSecurityExitInit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SECURITY_EXIT_INIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSecurityExitInit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSecurityExitInit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSendCheckCount(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSendCheckCount(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_SEND_CHECK_COUNT", value);
-		}
-
-		public virtual int getSendCheckCount()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_SEND_CHECK_COUNT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendCheckCount()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendCheckCount()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSendExit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSendExit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SEND_EXIT", value);
-		}
-
-		public virtual string getSendExit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SEND_EXIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendExit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendExit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSendExitInit(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSendExitInit(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_SEND_EXIT_INIT", value);
-		}
-
-		public virtual string getSendExitInit()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_SEND_EXIT_INIT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendExitInit()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSendExitInit()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setShareConvAllowed(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setShareConvAllowed(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_SHARE_CONV_ALLOWED", value);
-		}
-
-		public virtual int getShareConvAllowed()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_SHARE_CONV_ALLOWED");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getShareConvAllowed()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getShareConvAllowed()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSparseSubscriptions(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSparseSubscriptions(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_SPARSE_SUBSCRIPTIONS", value);
-		}
-
-		public virtual bool getSparseSubscriptions()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_SPARSE_SUBSCRIPTIONS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSparseSubscriptions()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSparseSubscriptions()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setStatusRefreshInterval(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setStatusRefreshInterval(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_STATUS_REFRESH_INTERVAL", value);
-		}
-
-		public virtual int getStatusRefreshInterval()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_STATUS_REFRESH_INTERVAL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getStatusRefreshInterval()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getStatusRefreshInterval()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSubscriptionStore(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSubscriptionStore(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE", value);
-		}
-
-		public virtual int getSubscriptionStore()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSubscriptionStore()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSubscriptionStore()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setSyncpointAllGets(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setSyncpointAllGets(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_SYNCPOINT_ALL_GETS", value);
-		}
-
-		public virtual bool getSyncpointAllGets()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_SYNCPOINT_ALL_GETS");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getSyncpointAllGets()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getSyncpointAllGets()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setTargetClientMatching(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setTargetClientMatching(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_TARGET_CLIENT_MATCHING", value);
-		}
-
-		public virtual bool getTargetClientMatching()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_TARGET_CLIENT_MATCHING");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getTargetClientMatching()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getTargetClientMatching()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setTempQPrefix(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setTempQPrefix(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_TEMP_Q_PREFIX", value);
-		}
-
-		public virtual string getTempQPrefix()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_TEMP_Q_PREFIX");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getTempQPrefix()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getTempQPrefix()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setTempTopicPrefix(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setTempTopicPrefix(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_TEMP_TOPIC_PREFIX", value);
-		}
-
-		public virtual string getTempTopicPrefix()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_TEMP_TOPIC_PREFIX");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getTempTopicPrefix()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getTempTopicPrefix()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setTemporaryModel(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setTemporaryModel(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_TEMPORARY_MODEL", value);
-		}
-
-		public virtual string getTemporaryModel()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_TEMPORARY_MODEL");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getTemporaryModel()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getTemporaryModel()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setTransportType(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setTransportType(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CONNECTION_MODE", value);
-		}
-
-		public virtual int getTransportType()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CONNECTION_MODE");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getTransportType()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getTransportType()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setUseConnectionPooling(bool value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setUseConnectionPooling(boolean)", "setter", java.lang.Boolean.valueOf(value));
-			setBooleanProperty("XMSC_WMQ_USE_CONNECTION_POOLING", value);
-		}
-
-		public virtual bool getUseConnectionPooling()
-		{
-			bool value = false;
-			try
-			{
-				value = getBooleanProperty("XMSC_WMQ_USE_CONNECTION_POOLING");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getUseConnectionPooling()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getUseConnectionPooling()", "getter", java.lang.Boolean.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setVersion(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setVersion(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("version", value);
-		}
-
-		public virtual int getVersion()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("version");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getVersion()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getVersion()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setWildcardFormat(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setWildcardFormat(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("wildcardFormat", value);
-		}
-
-		public virtual int getWildcardFormat()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("wildcardFormat");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getWildcardFormat()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getWildcardFormat()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setQueueManager(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setQueueManager(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_QUEUE_MANAGER", value);
-		}
-
-		public virtual string getQueueManager()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getQueueManager()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerQueueManager(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerQueueManager(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_BROKER_QMGR", value);
-		}
-
-		public virtual string getBrokerQueueManager()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_BROKER_QMGR");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerQueueManager()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setBrokerSubQueue(string value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setBrokerSubQueue(String)", "setter", value);
-			setStringProperty("XMSC_WMQ_BROKER_SUBQ", value);
-		}
-
-		public virtual string getBrokerSubQueue()
-		{
-			string value = null;
-			try
-			{
-				value = getStringProperty("XMSC_WMQ_BROKER_SUBQ");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getBrokerSubQueue()", "getter", value);
-			return value;
-		}
-		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setClientReconnectTimeout(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setClientReconnectTimeout(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT", value);
-		}
-
-		public virtual int getClientReconnectTimeout()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", e);
-			}
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "getClientReconnectTimeout()", "getter", java.lang.Integer.valueOf(value));
-			return value;
-		}
-
+		public virtual void setAppName(string value) => write("setAppName(String)", "XMSC_WMQ_APPNAME", value);
+		public virtual string getAppName() => readString("getAppName()", "XMSC_WMQ_APPNAME");
 		[Throws(new string[] { "javax.jms.JMSException" })]
-		public virtual void setProcessDuration(int value)
-		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setProcessDuration(int)", "setter", java.lang.Integer.valueOf(value));
-			setIntProperty("XMSC_WMQ_PROCESS_DURATION", value);
-		}
-
-		public virtual int getProcessDuration()
-		{
-			int value = 0;
-			try
-			{
-				value = getIntProperty("XMSC_WMQ_PROCESS_DURATION");
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getProcessDuration()", e);
-			}
-			return value;
-		}
+		public virtual void setAsyncExceptions(int value) => write("setAsyncExceptions(int)", "XMSC_ASYNC_EXCEPTIONS", value);
+		public virtual int getAsyncExceptions() => readInt("getAsyncExceptions()", "XMSC_ASYNC_EXCEPTIONS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerCCSubQueue(string value) => write("setBrokerCCSubQueue(String)", "XMSC_WMQ_BROKER_CC_SUBQ", value);
+		public virtual string getBrokerCCSubQueue() => readString("getBrokerCCSubQueue()", "XMSC_WMQ_BROKER_CC_SUBQ");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerControlQueue(string value) => write("setBrokerControlQueue(String)", "XMSC_WMQ_BROKER_CONTROLQ", value);
+		public virtual string getBrokerControlQueue() => readString("getBrokerControlQueue()", "XMSC_WMQ_BROKER_CONTROLQ");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerPubQueue(string value) => write("setBrokerPubQueue(String)", "XMSC_WMQ_BROKER_PUBQ", value);
+		public virtual string getBrokerPubQueue() => readString("getBrokerPubQueue()", "XMSC_WMQ_BROKER_PUBQ");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerVersion(int value) => write("setBrokerVersion(int)", "brokerVersion", value);
+		public virtual int getBrokerVersion() => readInt("getBrokerVersion()", "brokerVersion");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setCCSID(int value) => write("setCCSID(int)", "XMSC_WMQ_QMGR_CCSID", value);
+		public virtual int getCCSID() => readInt("getCCSID()", "XMSC_WMQ_QMGR_CCSID");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setChannel(string value) => write("setChannel(String)", "XMSC_WMQ_CHANNEL", value);
+		public virtual string getChannel() => readString("getChannel()", "XMSC_WMQ_CHANNEL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setCleanupInterval(long value) => write("setCleanupInterval(long)", "XMSC_WMQ_CLEANUP_INTERVAL", value);
+		public virtual long getCleanupInterval() => readLong("getCleanupInterval()", "XMSC_WMQ_CLEANUP_INTERVAL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setCleanupLevel(int value) => write("setCleanupLevel(int)", "XMSC_WMQ_CLEANUP_LEVEL", value);
+		public virtual int getCleanupLevel() => readInt("getCleanupLevel()", "XMSC_WMQ_CLEANUP_LEVEL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setClientID(string value) => write("setClientID(String)", "XMSC_CLIENT_ID", value);
+		public virtual string getClientID() => readString("getClientID()", "XMSC_CLIENT_ID");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setClientReconnectOptions(int value) => write("setClientReconnectOptions(int)", "XMSC_WMQ_CLIENT_RECONNECT_OPTIONS", value);
+		public virtual int getClientReconnectOptions() => readInt("getClientReconnectOptions()", "XMSC_WMQ_CLIENT_RECONNECT_OPTIONS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setCloneSupport(int value) => write("setCloneSupport(int)", "XMSC_WMQ_CLONE_SUPPORT", value);
+		public virtual int getCloneSupport() => readInt("getCloneSupport()", "XMSC_WMQ_CLONE_SUPPORT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setConnTag(byte[] value) => write("setConnTag(byte[])", "XMSC_WMQ_CONNECTION_TAG", value);
+		public virtual byte[] getConnTag() => readBytes("getConnTag()", "XMSC_WMQ_CONNECTION_TAG");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setConnectionNameList(string value) => write("setConnectionNameList(String)", "XMSC_WMQ_CONNECTION_NAME_LIST", value);
+		public virtual string getConnectionNameList() => readString("getConnectionNameList()", "XMSC_WMQ_CONNECTION_NAME_LIST");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setDescription(string value) => write("setDescription(String)", "XMSC_WMQ_CF_DESCRIPTION", value);
+		public virtual string getDescription() => readString("getDescription()", "XMSC_WMQ_CF_DESCRIPTION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setDirectAuth(int value) => write("setDirectAuth(int)", "XMSC_RTT_DIRECT_AUTH", value);
+		public virtual int getDirectAuth() => readInt("getDirectAuth()", "XMSC_RTT_DIRECT_AUTH");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setFailIfQuiesce(int value) => write("setFailIfQuiesce(int)", "failIfQuiesce", value);
+		public virtual int getFailIfQuiesce() => readInt("getFailIfQuiesce()", "failIfQuiesce");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setHostName(string value) => write("setHostName(String)", "XMSC_WMQ_HOST_NAME", value);
+		public virtual string getHostName() => readString("getHostName()", "XMSC_WMQ_HOST_NAME");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setLocalAddress(string value) => write("setLocalAddress(String)", "XMSC_WMQ_LOCAL_ADDRESS", value);
+		public virtual string getLocalAddress() => readString("getLocalAddress()", "XMSC_WMQ_LOCAL_ADDRESS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMQConnectionOptions(int value) => write("setMQConnectionOptions(int)", "XMSC_WMQ_CONNECT_OPTIONS", value);
+		public virtual int getMQConnectionOptions() => readInt("getMQConnectionOptions()", "XMSC_WMQ_CONNECT_OPTIONS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMapNameStyle(bool value) => write("setMapNameStyle(boolean)", "XMSC_WMQ_MAP_NAME_STYLE", value);
+		public virtual bool getMapNameStyle() => readBoolean("getMapNameStyle()", "XMSC_WMQ_MAP_NAME_STYLE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMaxBufferSize(int value) => write("setMaxBufferSize(int)", "XMSC_WMQ_MAX_BUFFER_SIZE", value);
+		public virtual int getMaxBufferSize() => readInt("getMaxBufferSize()", "XMSC_WMQ_MAX_BUFFER_SIZE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMessageRetention(int value) => write("setMessageRetention(int)", "XMSC_WMQ_MESSAGE_RETENTION", value);
+		public virtual int getMessageRetention() => readInt("getMessageRetention()", "XMSC_WMQ_MESSAGE_RETENTION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMessageSelection(int value) => write("setMessageSelection(int)", "XMSC_WMQ_MESSAGE_SELECTION", value);
+		public virtual int getMessageSelection() => readInt("getMessageSelection()", "XMSC_WMQ_MESSAGE_SELECTION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMsgBatchSize(int value) => write("setMsgBatchSize(int)", "XMSC_WMQ_MSG_BATCH_SIZE", value);
+		public virtual int getMsgBatchSize() => readInt("getMsgBatchSize()", "XMSC_WMQ_MSG_BATCH_SIZE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setMulticast(int value) => write("setMulticast(int)", "multicast", value);
+		public virtual int getMulticast() => readInt("getMulticast()", "multicast");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setOptimisticPublication(bool value) => write("setOptimisticPublication(boolean)", "XMSC_WMQ_OPT_PUB", value);
+		public virtual bool getOptimisticPublication() => readBoolean("getOptimisticPublication()", "XMSC_WMQ_OPT_PUB");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setOutcomeNotification(bool value) => write("setOutcomeNotification(boolean)", "XMSC_WMQ_OUTCOME_NOTIFICATION", value);
+		public virtual bool getOutcomeNotification() => readBoolean("getOutcomeNotification()", "XMSC_WMQ_OUTCOME_NOTIFICATION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setPollingInterval(int value) => write("setPollingInterval(int)", "XMSC_WMQ_POLLING_INTERVAL", value);
+		public virtual int getPollingInterval() => readInt("getPollingInterval()", "XMSC_WMQ_POLLING_INTERVAL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setPort(int value) => write("setPort(int)", "XMSC_WMQ_PORT", value);
+		public virtual int getPort() => readInt("getPort()", "XMSC_WMQ_PORT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProviderVersion(string value) => write("setProviderVersion(String)", "XMSC_WMQ_PROVIDER_VERSION", value);
+		public virtual string getProviderVersion() => readString("getProviderVersion()", "XMSC_WMQ_PROVIDER_VERSION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProxyHostName(string value) => write("setProxyHostName(String)", "XMSC_RTT_PROXY_HOSTNAME", value);
+		public virtual string getProxyHostName() => readString("getProxyHostName()", "XMSC_RTT_PROXY_HOSTNAME");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProxyPort(int value) => write("setProxyPort(int)", "XMSC_RTT_PROXY_PORT", value);
+		public virtual int getProxyPort() => readInt("getProxyPort()", "XMSC_RTT_PROXY_PORT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setPubAckInterval(int value) => write("setPubAckInterval(int)", "XMSC_WMQ_PUB_ACK_INTERVAL", value);
+		public virtual int getPubAckInterval() => readInt("getPubAckInterval()", "XMSC_WMQ_PUB_ACK_INTERVAL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setReceiveExit(string value) => write("setReceiveExit(String)", "XMSC_WMQ_RECEIVE_EXIT", value);
+		public virtual string getReceiveExit() => readString("getReceiveExit()", "XMSC_WMQ_RECEIVE_EXIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setReceiveExitInit(string value) => write("setReceiveExitInit(String)", "XMSC_WMQ_RECEIVE_EXIT_INIT", value);
+		public virtual string getReceiveExitInit() => readString("getReceiveExitInit()", "XMSC_WMQ_RECEIVE_EXIT_INIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setReceiveIsolation(int value) => write("setReceiveIsolation(int)", "XMSC_WMQ_RECEIVE_ISOLATION", value);
+		public virtual int getReceiveIsolation() => readInt("getReceiveIsolation()", "XMSC_WMQ_RECEIVE_ISOLATION");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setRescanInterval(int value) => write("setRescanInterval(int)", "XMSC_WMQ_RESCAN_INTERVAL", value);
+		public virtual int getRescanInterval() => readInt("getRescanInterval()", "XMSC_WMQ_RESCAN_INTERVAL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSSLCipherSuite(string value) => write("setSSLCipherSuite(String)", "XMSC_WMQ_SSL_CIPHER_SUITE", value);
+		public virtual string getSSLCipherSuite() => readString("getSSLCipherSuite()", "XMSC_WMQ_SSL_CIPHER_SUITE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSSLFipsRequired(bool value) => write("setSSLFipsRequired(boolean)", "XMSC_WMQ_SSL_FIPS_REQUIRED", value);
+		public virtual bool getSSLFipsRequired() => readBoolean("getSSLFipsRequired()", "XMSC_WMQ_SSL_FIPS_REQUIRED");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSSLPeerName(string value) => write("setSSLPeerName(String)", "XMSC_WMQ_SSL_PEER_NAME", value);
+		public virtual string getSSLPeerName() => readString("getSSLPeerName()", "XMSC_WMQ_SSL_PEER_NAME");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSSLResetCount(int value) => write("setSSLResetCount(int)", "XMSC_WMQ_SSL_KEY_RESETCOUNT", value);
+		public virtual int getSSLResetCount() => readInt("getSSLResetCount()", "XMSC_WMQ_SSL_KEY_RESETCOUNT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSecurityExit(string value) => write("setSecurityExit(String)", "XMSC_WMQ_SECURITY_EXIT", value);
+		public virtual string getSecurityExit() => readString("getSecurityExit()", "XMSC_WMQ_SECURITY_EXIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSecurityExitInit(string value) => write("setSecurityExitInit(String)", "XMSC_WMQ_SECURITY_EXIT_INIT", value);
+		public virtual string getSecurityExitInit() => readString("getSecurityExitInit()", "XMSC_WMQ_SECURITY_EXIT_INIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSendCheckCount(int value) => write("setSendCheckCount(int)", "XMSC_WMQ_SEND_CHECK_COUNT", value);
+		public virtual int getSendCheckCount() => readInt("getSendCheckCount()", "XMSC_WMQ_SEND_CHECK_COUNT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSendExit(string value) => write("setSendExit(String)", "XMSC_WMQ_SEND_EXIT", value);
+		public virtual string getSendExit() => readString("getSendExit()", "XMSC_WMQ_SEND_EXIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSendExitInit(string value) => write("setSendExitInit(String)", "XMSC_WMQ_SEND_EXIT_INIT", value);
+		public virtual string getSendExitInit() => readString("getSendExitInit()", "XMSC_WMQ_SEND_EXIT_INIT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setShareConvAllowed(int value) => write("setShareConvAllowed(int)", "XMSC_WMQ_SHARE_CONV_ALLOWED", value);
+		public virtual int getShareConvAllowed() => readInt("getShareConvAllowed()", "XMSC_WMQ_SHARE_CONV_ALLOWED");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSparseSubscriptions(bool value) => write("setSparseSubscriptions(boolean)", "XMSC_WMQ_SPARSE_SUBSCRIPTIONS", value);
+		public virtual bool getSparseSubscriptions() => readBoolean("getSparseSubscriptions()", "XMSC_WMQ_SPARSE_SUBSCRIPTIONS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setStatusRefreshInterval(int value) => write("setStatusRefreshInterval(int)", "XMSC_WMQ_STATUS_REFRESH_INTERVAL", value);
+		public virtual int getStatusRefreshInterval() => readInt("getStatusRefreshInterval()", "XMSC_WMQ_STATUS_REFRESH_INTERVAL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSubscriptionStore(int value) => write("setSubscriptionStore(int)", "XMSC_WMQ_SUBSCRIPTION_STORE", value);
+		public virtual int getSubscriptionStore() => readInt("getSubscriptionStore()", "XMSC_WMQ_SUBSCRIPTION_STORE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setSyncpointAllGets(bool value) => write("setSyncpointAllGets(boolean)", "XMSC_WMQ_SYNCPOINT_ALL_GETS", value);
+		public virtual bool getSyncpointAllGets() => readBoolean("getSyncpointAllGets()", "XMSC_WMQ_SYNCPOINT_ALL_GETS");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setTargetClientMatching(bool value) => write("setTargetClientMatching(boolean)", "XMSC_WMQ_TARGET_CLIENT_MATCHING", value);
+		public virtual bool getTargetClientMatching() => readBoolean("getTargetClientMatching()", "XMSC_WMQ_TARGET_CLIENT_MATCHING");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setTempQPrefix(string value) => write("setTempQPrefix(String)", "XMSC_WMQ_TEMP_Q_PREFIX", value);
+		public virtual string getTempQPrefix() => readString("getTempQPrefix()", "XMSC_WMQ_TEMP_Q_PREFIX");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setTempTopicPrefix(string value) => write("setTempTopicPrefix(String)", "XMSC_WMQ_TEMP_TOPIC_PREFIX", value);
+		public virtual string getTempTopicPrefix() => readString("getTempTopicPrefix()", "XMSC_WMQ_TEMP_TOPIC_PREFIX");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setTemporaryModel(string value) => write("setTemporaryModel(String)", "XMSC_WMQ_TEMPORARY_MODEL", value);
+		public virtual string getTemporaryModel() => readString("getTemporaryModel()", "XMSC_WMQ_TEMPORARY_MODEL");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setTransportType(int value) => write("setTransportType(int)", "XMSC_WMQ_CONNECTION_MODE", value);
+		public virtual int getTransportType() => readInt("getTransportType()", "XMSC_WMQ_CONNECTION_MODE");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setUseConnectionPooling(bool value) => write("setUseConnectionPooling(boolean)", "XMSC_WMQ_USE_CONNECTION_POOLING", value);
+		public virtual bool getUseConnectionPooling() => readBoolean("getUseConnectionPooling()", "XMSC_WMQ_USE_CONNECTION_POOLING");
+		public virtual int getVersion() => readInt("getVersion()", "version");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setWildcardFormat(int value) => write("setWildcardFormat(int)", "wildcardFormat", value);
+		public virtual int getWildcardFormat() => readInt("getWildcardFormat()", "wildcardFormat");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setQueueManager(string value) => write("setQueueManager(String)", "XMSC_WMQ_QUEUE_MANAGER", value);
+		public virtual string getQueueManager() => readString("getQueueManager()", "XMSC_WMQ_QUEUE_MANAGER");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerQueueManager(string value) => write("setBrokerQueueManager(String)", "XMSC_WMQ_BROKER_QMGR", value);
+		public virtual string getBrokerQueueManager() => readString("getBrokerQueueManager()", "XMSC_WMQ_BROKER_QMGR");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setBrokerSubQueue(string value) => write("setBrokerSubQueue(String)", "XMSC_WMQ_BROKER_SUBQ", value);
+		public virtual string getBrokerSubQueue() => readString("getBrokerSubQueue()", "XMSC_WMQ_BROKER_SUBQ");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setClientReconnectTimeout(int value) => write("setClientReconnectTimeout(int)", "XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT", value);
+		public virtual int getClientReconnectTimeout() => readInt("getClientReconnectTimeout()", "XMSC_WMQ_CLIENT_RECONNECT_TIMEOUT");
+		[Throws(new string[] { "javax.jms.JMSException" })]
+		public virtual void setProcessDuration(int value) => write("setProcessDuration(int)", "XMSC_WMQ_PROCESS_DURATION", value);
+		public virtual int getProcessDuration() => read("getProcessDuration()", () => getIntProperty("XMSC_WMQ_PROCESS_DURATION"));
 
 		// The message compression list as its admin text, e.g. "ZLIBFAST RLE"; the connection
 		// reads the same property as text or as a collection of MQCOMPRESS_* numbers.
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual void setMsgCompList(string list)
 		{
-			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQConnectionFactory", "setMsgCompList(String)", "setter", list);
+			traceSetter("setMsgCompList(String)", list);
 			setObjectProperty("XMSC_WMQ_MSG_COMP", list);
 		}
 
-		public virtual string getMsgCompListAsString()
-		{
-			string result = null;
-			try
-			{
-				object value = getObjectProperty("XMSC_WMQ_MSG_COMP");
-				if (value is string)
-				{
-					result = (string)value;
-				}
-				else if (value is java.util.Collection)
-				{
-					java.lang.StringBuffer buffer = new java.lang.StringBuffer();
-					java.util.Iterator iterator = ((java.util.Collection)value).iterator();
-					while (iterator.hasNext())
-					{
-						object item = iterator.next();
-						int code = (item is java.lang.Integer) ? ((java.lang.Integer)item).intValue() : -1;
-						if (buffer.length() > 0)
-							buffer.append(" ");
-						buffer.append(code == 0 ? "NONE" : code == 1 ? "RLE" : code == 2 ? "ZLIBFAST" : code == 4 ? "ZLIBHIGH" : java.lang.String.valueOf(item));
-					}
-					result = buffer.toString();
-				}
-			}
-			catch (JMSException e)
-			{
-				if (Trace.isOn)
-					Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionFactory", "getMsgCompListAsString()", e);
-			}
-			return result;
-		}
+		public virtual string getMsgCompListAsString() => compressionText(read("getMsgCompListAsString()", () => getObjectProperty("XMSC_WMQ_MSG_COMP")), new int[] { 0, 1, 2, 4 }, new string[] { "NONE", "RLE", "ZLIBFAST", "ZLIBHIGH" });
 
 		[HideFromJava]
 		public static implicit operator java.io.Serializable(MQConnectionFactory factory)
