@@ -31,10 +31,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerCCSubQPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERCCSUBQ");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "CCSUB");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_CC_SUBQ");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERCCSUBQ", "CCSUB", "XMSC_WMQ_BROKER_CC_SUBQ");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -49,10 +46,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQAppNamePropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "APPLICATIONNAME");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "APPNAME");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_APPNAME");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "APPLICATIONNAME", "APPNAME", "XMSC_WMQ_APPNAME");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -67,10 +61,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQAsyncExceptionsPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "ASYNCEXCEPTION");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "AEX");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_ASYNC_EXCEPTIONS");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "ASYNCEXCEPTION", "AEX", "XMSC_ASYNC_EXCEPTIONS");
 			}
 
 			[IKVM.Attributes.Throws(new string[] { "javax.jms.JMSException" })]
@@ -91,10 +82,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerControlQPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERCONQ");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "BCON");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_CONTROLQ");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERCONQ", "BCON", "XMSC_WMQ_BROKER_CONTROLQ");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -109,10 +97,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerPubQPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERPUBQ");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "BPUB");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_PUBQ");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERPUBQ", "BPUB", "XMSC_WMQ_BROKER_PUBQ");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -127,10 +112,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerQMgrPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERQMGR");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "BQM");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_QMGR");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERQMGR", "BQM", "XMSC_WMQ_BROKER_QMGR");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -145,10 +127,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerSubQPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERSUBQ");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "BSUB");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "XMSC_WMQ_BROKER_SUBQ");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERSUBQ", "BSUB", "XMSC_WMQ_BROKER_SUBQ");
 			}
 
 			[IKVM.Attributes.HideFromJava]
@@ -163,10 +142,7 @@ namespace com.ibm.msg.client.wmq.factories
 		{
 			public WMQBrokerVersionPropertyValidator(int validationContext) : base(validationContext)
 			{
-				this.domainNames.put(java.lang.Integer.valueOf(1), "BROKERVERPUBQ");
-				this.domainNames.put(java.lang.Integer.valueOf(2), "BVER");
-				this.domainNames.put(java.lang.Integer.valueOf(4), "brokerVersion");
-				this.applicablePropertyName = (string)this.domainNames.get(java.lang.Integer.valueOf(validationContext));
+				nameProperty(this, validationContext, "BROKERVERPUBQ", "BVER", "brokerVersion");
 			}
 
 			[IKVM.Attributes.Throws(new string[] { "javax.jms.JMSException" })]
@@ -179,6 +155,18 @@ namespace com.ibm.msg.client.wmq.factories
 			protected WMQBrokerVersionPropertyValidator(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
 			{
 			}
+		}
+
+		/// <summary>
+		/// Names a validator's property in each domain (1 the admin tool's long name, 2 its short
+		/// name, 4 the property's own name) and takes the one of its validation context.
+		/// </summary>
+		private static void nameProperty(WMQStandardValidators.WMQPropertyValidator validator, int validationContext, string longName, string shortName, string propertyName)
+		{
+			validator.domainNames.put(java.lang.Integer.valueOf(1), longName);
+			validator.domainNames.put(java.lang.Integer.valueOf(2), shortName);
+			validator.domainNames.put(java.lang.Integer.valueOf(4), propertyName);
+			validator.applicablePropertyName = (string)validator.domainNames.get(java.lang.Integer.valueOf(validationContext));
 		}
 
 		/// <summary>
