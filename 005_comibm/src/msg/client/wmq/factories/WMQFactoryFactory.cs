@@ -17,7 +17,6 @@ namespace com.ibm.msg.client.wmq.factories
 	[global::IKVM.Attributes.Implements(new string[] { "com.ibm.msg.client.provider.ProviderFactoryFactory" })]
 	public class WMQFactoryFactory : java.lang.Object, ProviderFactoryFactory
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.wmq.factories/src/com/ibm/msg/client/wmq/factories/WMQFactoryFactory.java";
 		private const string CLASSNAME = "com.ibm.msg.client.wmq.factories.WMQFactoryFactory";
 
 		/// <summary>True when the process runs on z/OS, where client connections are refused unless forced on.</summary>
