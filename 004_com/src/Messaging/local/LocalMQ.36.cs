@@ -180,1056 +180,303 @@ namespace com.ibm.mq.jmqi.local
 			return java.security.AccessController.getContext();
 		}
 
-		public override void MQOPEN(Hconn hconn, MQOD pObjDesc, int options, Phobj pHobj, Pint pCompCode, Pint pReason)
+		/// <summary>
+		/// The part of a verb that differs from the others: it writes its structures, makes its call
+		/// through call.run (or call.runHere) and reads the structures back.
+		/// </summary>
+		private delegate void VerbBody(LocalHconn lhconn, byte[] qmName, byte[] rxpb, JmqiTls jmqiTls, VerbCall call);
+
+		/// <summary>
+		/// Where a verb's native call runs, and the connection entered for it (set only after enterCall
+		/// succeeds, so that runVerb leaves only a call that was entered).
+		/// </summary>
+		private sealed class VerbCall
+		{
+			private readonly LocalMQ mq;
+			private readonly Hconn hconn;
+			private readonly LocalHconn lhconn;
+			private readonly JmqiTls jmqiTls;
+			internal LocalHconn entered;
+
+			internal VerbCall(LocalMQ mq, Hconn hconn, LocalHconn lhconn, JmqiTls jmqiTls)
+			{
+				this.mq = mq;
+				this.hconn = hconn;
+				this.lhconn = lhconn;
+				this.jmqiTls = jmqiTls;
+			}
+
+			/// <summary>
+			/// On the connection's worker thread through the task when the connection uses one (and
+			/// this is not an asynchronous consume thread), else on this thread.
+			/// </summary>
+			internal void run(System.Func<JmqiRunnable> task, System.Action native)
+			{
+				if (this.mq.useWorkerThread && !this.jmqiTls.isAsyncConsumeThread(this.hconn))
+				{
+					this.lhconn.syncExec(task());
+				}
+				else
+				{
+					this.runHere(native);
+				}
+			}
+
+			/// <summary>
+			/// On this thread, inside enterCall/leaveCall when the adapter is RRS.
+			/// </summary>
+			internal void runHere(System.Action native)
+			{
+				if (this.mq.adapterIsRRS)
+				{
+					this.lhconn.enterCall();
+					this.entered = this.lhconn;
+				}
+				native();
+			}
+		}
+
+		/// <summary>
+		/// The frame every verb shares: trace entry and exit, the connection with its queue manager
+		/// name and RXPB bytes, and the outcome reported only through pCompCode and pReason (a
+		/// JmqiException gives its codes, a missing native library 2 and 2298, anything else goes to
+		/// castUnexpectedException; a leaveCall failure overwrites the codes of the call itself).
+		/// </summary>
+		private void runVerb(string fid, object[] args, Hconn hconn, Pint pCompCode, Pint pReason, VerbBody body)
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", new object[] { hconn, pObjDesc, options, pHobj, pCompCode, pReason });
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, args);
 			}
 			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
 			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
+			VerbCall call = null;
 			try
 			{
 				LocalHconn lhconn = this.getLocalHconn(hconn);
 				byte[] qmName = lhconn.getQMNameBytes();
 				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
+				call = new VerbCall(this, hconn, lhconn, jmqiTls);
+				body(lhconn, qmName, rxpb, jmqiTls, call);
+			}
+			catch (JmqiException ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, ex, 1);
+				}
+				jmqiTls.lastException = ex;
+				pCompCode.x = ex.getCompCode();
+				pReason.x = ex.getReason();
+			}
+			catch (UnsatisfiedLinkError ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, ex, 2);
+				}
+				// The native library is missing or lacks this call.
+				pCompCode.x = 2;
+				pReason.x = 2298;
+			}
+			catch (System.Exception ex)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, ex, 3);
+				}
+				this.castUnexpectedException(fid, 1, ex);
+			}
+			finally
+			{
+				if (Trace.isOn)
+				{
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid);
+				}
+				if (call != null && call.entered != null)
+				{
+					try
+					{
+						call.entered.leaveCall();
+					}
+					catch (JmqiException ex)
+					{
+						if (Trace.isOn)
+						{
+							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, ex, 4);
+						}
+						jmqiTls.lastException = ex;
+						pCompCode.x = ex.getCompCode();
+						pReason.x = ex.getReason();
+					}
+				}
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", fid);
+			}
+		}
+
+		public override void MQOPEN(Hconn hconn, MQOD pObjDesc, int options, Phobj pHobj, Pint pCompCode, Pint pReason)
+		{
+			this.runVerb("MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", new object[] { hconn, pObjDesc, options, pHobj, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
+			{
 				LocalHobj lhobj = new LocalHobj(this.env);
 				lhobj.setHconn(lhconn);
 				byte[] odBuf = this.writeStructure(pObjDesc, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqOpenRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, options, lhobj, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQOPEN(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, options, lhobj, pCompCode, pReason);
-				}
+				call.run(() => new MqOpenRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, options, lhobj, pCompCode, pReason, jmqiTls),
+					() => Native.MQOPEN(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, options, lhobj, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				// The handle reaches the caller only when the open did not fail.
 				if (pCompCode.x != 2)
 				{
 					lhobj.setHobj(pHobj);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQCLOSE(Hconn hconn, Phobj pHobj, int options, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQCLOSE(Hconn,Phobj,int,Pint,Pint)", new object[] { hconn, pHobj, options, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", new object[] { hconn, pHobj, options, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, pHobj.getHobj());
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new CloseRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, options, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQCLOSE(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj, options, pCompCode, pReason);
-				}
+				call.run(() => new CloseRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, options, pCompCode, pReason, jmqiTls),
+					() => Native.MQCLOSE(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj, options, pCompCode, pReason));
 				// The native call sets the handle's value (-1 once closed), which setHobj maps back to the
 				// caller's unusable or none handle.
 				if (pCompCode.x != 2)
 				{
 					lhobj.setHobj(pHobj);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQCLOSE(Hconn,Phobj,int,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQGET(Hconn hconn, Hobj hobj, MQMD pMsgDesc, MQGMO pGetMsgOpts, int bufferLength, java.nio.ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pGetMsgOpts, bufferLength, buffer, pDataLength, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pGetMsgOpts, bufferLength, buffer, pDataLength, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] gmoBuf = this.writeStructure(pGetMsgOpts, jmqiTls);
 				byte[] data = LocalMQ.outputBytes(buffer);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqGetTask(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, gmoBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQGET(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, gmoBuf, bufferLength, data, pDataLength, pCompCode, pReason);
-				}
+				call.run(() => new MqGetTask(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, gmoBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls),
+					() => Native.MQGET(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, gmoBuf, bufferLength, data, pDataLength, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pGetMsgOpts, gmoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQPUT(Hconn hconn, Hobj hobj, MQMD pMsgDesc, MQPMO pPutMsgOpts, int bufferLength, java.nio.ByteBuffer buffer, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, bufferLength, buffer, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, bufferLength, buffer, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
 				byte[] data = LocalMQ.inputBytes(buffer, bufferLength);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqPutRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQPUT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason);
-				}
+				call.run(() => new MqPutRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason, jmqiTls),
+					() => Native.MQPUT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pPutMsgOpts, pmoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT(Hconn,Hobj,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQPUT1(Hconn hconn, MQOD pObjDesc, MQMD pMsgDesc, MQPMO pPutMsgOpts, int bufferLength, java.nio.ByteBuffer buffer, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", new object[] { hconn, pObjDesc, pMsgDesc, pPutMsgOpts, bufferLength, buffer, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", new object[] { hconn, pObjDesc, pMsgDesc, pPutMsgOpts, bufferLength, buffer, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] odBuf = this.writeStructure(pObjDesc, jmqiTls);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
 				byte[] data = LocalMQ.inputBytes(buffer, bufferLength);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new Mqput1Runnable(this, this.env, lhconn, qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQPUT1(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason);
-				}
+				call.run(() => new Mqput1Runnable(this, this.env, lhconn, qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason, jmqiTls),
+					() => Native.MQPUT1(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferLength, data, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pPutMsgOpts, pmoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQPUT1(Hconn,MQOD,MQMD,MQPMO,int,ByteBuffer,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQINQ(Hconn hconn, Hobj hobj, int selectorCount, int[] selectors, int intAttrCount, int[] intAttrs, int charAttrLength, byte[] charAttrs, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[] { hconn, hobj, selectorCount, selectors, intAttrCount, intAttrs, charAttrLength, charAttrs, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[] { hconn, hobj, selectorCount, selectors, intAttrCount, intAttrs, charAttrLength, charAttrs, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] selectorBuf = this.writeIntegers(selectors, selectorCount);
 				byte[] intAttrBuf = this.writeIntegers(intAttrs, intAttrCount);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqInquireTask(this, this.env, lhconn, qmName, rxpb, lhobj, selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQINQ(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason);
-				}
+				call.run(() => new MqInquireTask(this, this.env, lhconn, qmName, rxpb, lhobj, selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason, jmqiTls),
+					() => Native.MQINQ(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason));
 				this.readIntegers(intAttrBuf, intAttrs, intAttrCount);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQSET(Hconn hconn, Hobj hobj, int selectorCount, int[] selectors, int intAttrCount, int[] intAttrs, int charAttrLength, byte[] charAttrs, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[] { hconn, hobj, selectorCount, selectors, intAttrCount, intAttrs, charAttrLength, charAttrs, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[] { hconn, hobj, selectorCount, selectors, intAttrCount, intAttrs, charAttrLength, charAttrs, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] selectorBuf = this.writeIntegers(selectors, selectorCount);
 				byte[] intAttrBuf = this.writeIntegers(intAttrs, intAttrCount);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqsetRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQSET(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason);
-				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
-			}
+				call.run(() => new MqsetRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason, jmqiTls),
+					() => Native.MQSET(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), selectorCount, selectorBuf, intAttrCount, intAttrBuf, charAttrLength, charAttrs, pCompCode, pReason));
+			});
 		}
 
 
 		public override void MQCMIT(Hconn hconn, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQCMIT(Hconn,Pint,Pint)", new object[] { hconn, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)", new object[] { hconn, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new CommitRunnable(this, this.env, lhconn, qmName, rxpb, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQCMIT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, pCompCode, pReason);
-				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQCMIT(Hconn,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCMIT(Hconn,Pint,Pint)");
-			}
+				call.run(() => new CommitRunnable(this, this.env, lhconn, qmName, rxpb, pCompCode, pReason, jmqiTls),
+					() => Native.MQCMIT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, pCompCode, pReason));
+			});
 		}
 
 
 		public override void MQBACK(Hconn hconn, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQBACK(Hconn,Pint,Pint)", new object[] { hconn, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)", new object[] { hconn, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new BackoutRunnable(this, this.env, lhconn, qmName, rxpb, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQBACK(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, pCompCode, pReason);
-				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQBACK(Hconn,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBACK(Hconn,Pint,Pint)");
-			}
+				call.run(() => new BackoutRunnable(this, this.env, lhconn, qmName, rxpb, pCompCode, pReason, jmqiTls),
+					() => Native.MQBACK(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, pCompCode, pReason));
+			});
 		}
 
 
 		public override void MQBEGIN(Hconn hconn, MQBO pBeginOptions, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQBEGIN(Hconn,MQBO,Pint,Pint)", new object[] { hconn, pBeginOptions, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)", new object[] { hconn, pBeginOptions, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] boBuf = this.writeStructure(pBeginOptions, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqBeginTask(this, this.env, lhconn, qmName, rxpb, boBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQBEGIN(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, boBuf, pCompCode, pReason);
-				}
+				call.run(() => new MqBeginTask(this, this.env, lhconn, qmName, rxpb, boBuf, pCompCode, pReason, jmqiTls),
+					() => Native.MQBEGIN(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, boBuf, pCompCode, pReason));
 				this.readStructure(pBeginOptions, boBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQBEGIN(Hconn,MQBO,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN(Hconn,MQBO,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQSTAT(Hconn hconn, int type, MQSTS pStatus, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQSTAT(Hconn,int,MQSTS,Pint,Pint)", new object[] { hconn, type, pStatus, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", new object[] { hconn, type, pStatus, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] stsBuf = this.writeStructure(pStatus, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqstatRunnable(this, this.env, lhconn, qmName, rxpb, type, stsBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQSTAT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, type, stsBuf, pCompCode, pReason);
-				}
+				call.run(() => new MqstatRunnable(this, this.env, lhconn, qmName, rxpb, type, stsBuf, pCompCode, pReason, jmqiTls),
+					() => Native.MQSTAT(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, type, stsBuf, pCompCode, pReason));
 				this.readStructure(pStatus, stsBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQSTAT(Hconn,int,MQSTS,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQSUB(Hconn hconn, MQSD pSubDesc, Phobj pHobj, Phobj pHsub, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", new object[] { hconn, pSubDesc, pHobj, pHsub, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", new object[] { hconn, pSubDesc, pHobj, pHsub, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				// The object handle may name a queue the caller opened already; the subscription handle is
 				// always new.
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, pHobj.getHobj());
@@ -1237,864 +484,144 @@ namespace com.ibm.mq.jmqi.local
 				LocalHobj lhsub = new LocalHobj(this.env);
 				lhsub.setHconn(lhconn);
 				byte[] sdBuf = this.writeStructure(pSubDesc, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MqsubRunnable(this, this.env, lhconn, qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQSUB(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason);
-				}
+				call.run(() => new MqsubRunnable(this, this.env, lhconn, qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason, jmqiTls),
+					() => Native.MQSUB(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason));
 				this.readStructure(pSubDesc, sdBuf, jmqiTls);
 				if (pCompCode.x != 2)
 				{
 					lhobj.setHobj(pHobj);
 					lhsub.setHobj(pHsub);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUB(Hconn,MQSD,Phobj,Phobj,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQSUBRQ(Hconn hconn, Hobj hsub, int action, MQSRO pSubRqOpts, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", new object[] { hconn, hsub, action, pSubRqOpts, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", new object[] { hconn, hsub, action, pSubRqOpts, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhsub = LocalHobj.getLocalHobj(this.env, hsub);
 				byte[] sroBuf = this.writeStructure(pSubRqOpts, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SubscribeRunnable(this, this.env, lhconn, qmName, rxpb, lhsub, action, sroBuf, pCompCode, pReason));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQSUBRQ(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhsub, action, sroBuf, pCompCode, pReason);
-				}
+				call.run(() => new SubscribeRunnable(this, this.env, lhconn, qmName, rxpb, lhsub, action, sroBuf, pCompCode, pReason),
+					() => Native.MQSUBRQ(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhsub, action, sroBuf, pCompCode, pReason));
 				this.readStructure(pSubRqOpts, sroBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSUBRQ(Hconn,Hobj,int,MQSRO,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQCRTMH(Hconn hconn, MQCMHO pCrtMsgHOpts, Phmsg pHmsg, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", new object[] { hconn, pCrtMsgHOpts, pHmsg, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", new object[] { hconn, pCrtMsgHOpts, pHmsg, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] cmhoBuf = this.writeStructure(pCrtMsgHOpts, jmqiTls);
 				// The native call stores the new handle's value in this object.
 				HmsgImpl hmsg = new HmsgImpl(this.env, 0L);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new CreateMessageHandleTask(this, this.env, lhconn, qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQCRTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason);
-				}
+				call.run(() => new CreateMessageHandleTask(this, this.env, lhconn, qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason, jmqiTls),
+					() => Native.MQCRTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason));
 				if (pCompCode.x != 2)
 				{
 					pHmsg.setHmsg(hmsg);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCRTMH(Hconn,MQCMHO,Phmsg,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQDLTMH(Hconn hconn, Phmsg pHmsg, MQDMHO pDltMsgHOpts, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", new object[] { hconn, pHmsg, pDltMsgHOpts, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", new object[] { hconn, pHmsg, pDltMsgHOpts, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				Hmsg hmsg = pHmsg.getHmsg();
 				byte[] dmhoBuf = this.writeStructure(pDltMsgHOpts, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new DeleteMessageHandleTask(this, this.env, lhconn, qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQDLTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason);
-				}
+				call.run(() => new DeleteMessageHandleTask(this, this.env, lhconn, qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason, jmqiTls),
+					() => Native.MQDLTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason));
 				if (pCompCode.x != 2)
 				{
 					pHmsg.setHmsg(hmsg);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMH(Hconn,Phmsg,MQDMHO,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQSETMP(Hconn hconn, Hmsg hmsg, MQSMPO pSetPropOpts, MQCHARV pName, PropertyDescriptor pPropDesc, int type, int valueLength, java.nio.ByteBuffer value, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hmsg, pSetPropOpts, pName, pPropDesc, type, valueLength, value, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hmsg, pSetPropOpts, pName, pPropDesc, type, valueLength, value, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] smpoBuf = this.writeStructure(pSetPropOpts, jmqiTls);
 				byte[] nameBuf = this.writeCharv(pName);
 				byte[] pdBuf = this.writeStructure(pPropDesc, jmqiTls);
 				byte[] data = LocalMQ.inputBytes(value, valueLength);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SetMpRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), smpoBuf, nameBuf, pdBuf, type, valueLength, data, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQSETMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), smpoBuf, nameBuf, pdBuf, type, valueLength, data, pCompCode, pReason);
-				}
+				call.run(() => new SetMpRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), smpoBuf, nameBuf, pdBuf, type, valueLength, data, pCompCode, pReason, jmqiTls),
+					() => Native.MQSETMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), smpoBuf, nameBuf, pdBuf, type, valueLength, data, pCompCode, pReason));
 				this.readStructure(pSetPropOpts, smpoBuf, jmqiTls);
 				this.readStructure(pPropDesc, pdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQSETMP(Hconn,Hmsg,MQSMPO,MQCHARV,PropertyDescriptor,int,int,ByteBuffer,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQINQMP(Hconn hconn, Hmsg hmsg, MQIMPO pInqPropOpts, MQCHARV pName, PropertyDescriptor pPropDesc, Pint pType, int valueLength, java.nio.ByteBuffer value, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pInqPropOpts, pName, pPropDesc, pType, valueLength, value, pDataLength, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pInqPropOpts, pName, pPropDesc, pType, valueLength, value, pDataLength, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] impoBuf = this.writeStructure(pInqPropOpts, jmqiTls);
 				byte[] nameBuf = this.writeCharv(pName);
 				byte[] pdBuf = this.writeStructure(pPropDesc, jmqiTls);
 				byte[] data = LocalMQ.outputBytes(value);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new InquireMpRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), impoBuf, nameBuf, pdBuf, pType, valueLength, data, pCompCode, pReason, pDataLength, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQINQMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), impoBuf, nameBuf, pdBuf, pType, valueLength, data, pCompCode, pReason, pDataLength);
-				}
+				call.run(() => new InquireMpRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), impoBuf, nameBuf, pdBuf, pType, valueLength, data, pCompCode, pReason, pDataLength, jmqiTls),
+					() => Native.MQINQMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), impoBuf, nameBuf, pdBuf, pType, valueLength, data, pCompCode, pReason, pDataLength));
 				this.readStructure(pInqPropOpts, impoBuf, jmqiTls);
 				this.readStructure(pPropDesc, pdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQINQMP(Hconn,Hmsg,MQIMPO,MQCHARV,PropertyDescriptor,Pint,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQDLTMP(Hconn hconn, Hmsg hmsg, MQDMPO pDltPropOpts, MQCHARV pName, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", new object[] { hconn, hmsg, pDltPropOpts, pName, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", new object[] { hconn, hmsg, pDltPropOpts, pName, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] dmpoBuf = this.writeStructure(pDltPropOpts, jmqiTls);
 				byte[] nameBuf = this.writeCharv(pName);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new DeleteTempDynamicQueueRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), dmpoBuf, nameBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQDLTMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), dmpoBuf, nameBuf, pCompCode, pReason);
-				}
+				call.run(() => new DeleteTempDynamicQueueRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), dmpoBuf, nameBuf, pCompCode, pReason, jmqiTls),
+					() => Native.MQDLTMP(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), dmpoBuf, nameBuf, pCompCode, pReason));
 				this.readStructure(pDltPropOpts, dmpoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDLTMP(Hconn,Hmsg,MQDMPO,MQCHARV,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQMHBUF(Hconn hconn, Hmsg hmsg, MQMHBO pMsgHBufOpts, MQCHARV pName, MQMD pMsgDesc, int bufferLength, java.nio.ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pMsgHBufOpts, pName, pMsgDesc, bufferLength, buffer, pDataLength, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pMsgHBufOpts, pName, pMsgDesc, bufferLength, buffer, pDataLength, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] mhboBuf = this.writeStructure(pMsgHBufOpts, jmqiTls);
 				byte[] nameBuf = this.writeCharv(pName);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] data = LocalMQ.outputBytes(buffer);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new MessageHandleBufferRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), mhboBuf, nameBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQMHBUF(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), mhboBuf, nameBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason);
-				}
+				call.run(() => new MessageHandleBufferRunnable(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), mhboBuf, nameBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls),
+					() => Native.MQMHBUF(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), mhboBuf, nameBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason));
 				this.readStructure(pMsgHBufOpts, mhboBuf, jmqiTls);
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQMHBUF(Hconn,Hmsg,MQMHBO,MQCHARV,MQMD,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void MQBUFMH(Hconn hconn, Hmsg hmsg, MQBMHO pBufMsgHOpts, MQMD pMsgDesc, int bufferLength, java.nio.ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pBufMsgHOpts, pMsgDesc, bufferLength, buffer, pDataLength, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hmsg, pBufMsgHOpts, pMsgDesc, bufferLength, buffer, pDataLength, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] bmhoBuf = this.writeStructure(pBufMsgHOpts, jmqiTls);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] data = LocalMQ.outputBytes(buffer);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new BufferMessageHandleTask(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), bmhoBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.MQBUFMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), bmhoBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason);
-				}
+				call.run(() => new BufferMessageHandleTask(this, this.env, lhconn, qmName, rxpb, hmsg.getLongHandle(), bmhoBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls),
+					() => Native.MQBUFMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg.getLongHandle(), bmhoBuf, mdBuf, bufferLength, data, pDataLength, pCompCode, pReason));
 				this.readStructure(pBufMsgHOpts, bmhoBuf, jmqiTls);
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQBUFMH(Hconn,Hmsg,MQBMHO,MQMD,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void jmqiPut(Hconn hconn, Hobj hobj, MQMD pMsgDesc, MQPMO pPutMsgOpts, java.nio.ByteBuffer[] buffers, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, buffers, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, buffers, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
@@ -2117,98 +644,18 @@ namespace com.ibm.mq.jmqi.local
 						arrays[i] = LocalMQ.inputBytes(buffers[i], lengths[i]);
 					}
 				}
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new PutRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.jmqiPut(LocalMQ.traceNative(this), lhconn.getValue(), lhobj.getValue(), mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason);
-				}
+				call.run(() => new PutRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls),
+					() => Native.jmqiPut(LocalMQ.traceNative(this), lhconn.getValue(), lhobj.getValue(), mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pPutMsgOpts, pmoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut(Hconn,Hobj,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void jmqiPut1(Hconn hconn, MQOD pObjDesc, MQMD pMsgDesc, MQPMO pPutMsgOpts, java.nio.ByteBuffer[] buffers, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", new object[] { hconn, pObjDesc, pMsgDesc, pPutMsgOpts, buffers, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", new object[] { hconn, pObjDesc, pMsgDesc, pPutMsgOpts, buffers, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] odBuf = this.writeStructure(pObjDesc, jmqiTls);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
@@ -2231,99 +678,19 @@ namespace com.ibm.mq.jmqi.local
 						arrays[i] = LocalMQ.inputBytes(buffers[i], lengths[i]);
 					}
 				}
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new PutOneRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.jmqiPut1(LocalMQ.traceNative(this), lhconn.getValue(), odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason);
-				}
+				call.run(() => new PutOneRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls),
+					() => Native.jmqiPut1(LocalMQ.traceNative(this), lhconn.getValue(), odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pPutMsgOpts, pmoBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiPut1(Hconn,MQOD,MQMD,MQPMO,ByteBuffer [ ],Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void lpiSPIInquireNamedSubscribers(Hconn hconn, byte[] callOptions, int subNameLength, byte[] subName, int bufferLength, byte[] buffer, Pint pReturnedLength, Pint pSubscriberCount, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", new object[] { hconn, callOptions, subNameLength, subName, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", new object[] { hconn, callOptions, subNameLength, subName, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				// The name is passed as exactly subNameLength bytes.
 				byte[] nameBytes = subName;
 				if (subName != null && subName.Length != subNameLength)
@@ -2331,468 +698,84 @@ namespace com.ibm.mq.jmqi.local
 					nameBytes = new byte[subNameLength];
 					global::System.Array.Copy(subName, 0, nameBytes, 0, global::System.Math.Min(subNameLength, subName.Length));
 				}
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new InquireNamedSubscribersRunnable(this, this.env, lhconn, qmName, rxpb, callOptions, nameBytes, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.lpiSPIInquireNamedSubscribers(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, callOptions, nameBytes, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason);
-				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPIInquireNamedSubscribers(Hconn,byte [ ],int,byte [ ],int,byte [ ],Pint,Pint,Pint,Pint)");
-			}
+				call.run(() => new InquireNamedSubscribersRunnable(this, this.env, lhconn, qmName, rxpb, callOptions, nameBytes, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason),
+					() => Native.lpiSPIInquireNamedSubscribers(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, callOptions, nameBytes, bufferLength, buffer, pReturnedLength, pSubscriberCount, pCompCode, pReason));
+			});
 		}
 
 
 		public override void spiActivateMessage(Hconn hconn, SpiActivate pActivate, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", new object[] { hconn, pActivate, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", new object[] { hconn, pActivate, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] activateBuf = this.writeStructure(pActivate, jmqiTls);
 				// This call has no worker-thread form: it always runs on the calling thread.
-				if (this.adapterIsRRS)
-				{
-					lhconn.enterCall();
-					entered = lhconn;
-				}
-				Native.spiActivateMessage(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, activateBuf, pCompCode, pReason);
+				call.runHere(() => Native.spiActivateMessage(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, activateBuf, pCompCode, pReason));
 				this.readStructure(pActivate, activateBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiActivateMessage(Hconn,SpiActivate,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiGet(Hconn hconn, Hobj hobj, MQMD pMsgDesc, MQGMO pGetMsgOpts, SpiGetOptions pSpiGetOpts, int bufferLength, java.nio.ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pGetMsgOpts, pSpiGetOpts, bufferLength, buffer, pDataLength, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pGetMsgOpts, pSpiGetOpts, bufferLength, buffer, pDataLength, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] gmoBuf = this.writeStructure(pGetMsgOpts, jmqiTls);
 				byte[] spiGetBuf = this.writeStructure(pSpiGetOpts, jmqiTls);
 				byte[] data = LocalMQ.outputBytes(buffer);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new GetRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, gmoBuf, spiGetBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.spiGet(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, gmoBuf, spiGetBuf, bufferLength, data, pDataLength, pCompCode, pReason);
-				}
+				call.run(() => new GetRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, gmoBuf, spiGetBuf, bufferLength, data, pDataLength, pCompCode, pReason, jmqiTls),
+					() => Native.spiGet(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, gmoBuf, spiGetBuf, bufferLength, data, pDataLength, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pGetMsgOpts, gmoBuf, jmqiTls);
 				this.readStructure(pSpiGetOpts, spiGetBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiGet(Hconn,Hobj,MQMD,MQGMO,SpiGetOptions,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiOpen(Hconn hconn, MQOD pObjDesc, SpiOpenOptions pSpiOpenOpts, Phobj pHobj, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", new object[] { hconn, pObjDesc, pSpiOpenOpts, pHobj, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", new object[] { hconn, pObjDesc, pSpiOpenOpts, pHobj, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = new LocalHobj(this.env);
 				lhobj.setHconn(lhconn);
 				byte[] odBuf = this.writeStructure(pObjDesc, jmqiTls);
 				byte[] spiOpenBuf = this.writeStructure(pSpiOpenOpts, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SpiOpenRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, spiOpenBuf, lhobj, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.spiOpen(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, spiOpenBuf, lhobj, pCompCode, pReason);
-				}
+				call.run(() => new SpiOpenRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, spiOpenBuf, lhobj, pCompCode, pReason, jmqiTls),
+					() => Native.spiOpen(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, spiOpenBuf, lhobj, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				this.readStructure(pSpiOpenOpts, spiOpenBuf, jmqiTls);
 				if (pCompCode.x != 2)
 				{
 					lhobj.setHobj(pHobj);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiPut(Hconn hconn, Hobj hobj, MQMD pMsgDesc, MQPMO pPutMsgOpts, SpiPutOptions pSpiPutOpts, int bufferLength, java.nio.ByteBuffer buffer, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, pSpiPutOpts, bufferLength, buffer, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", new object[] { hconn, hobj, pMsgDesc, pPutMsgOpts, pSpiPutOpts, bufferLength, buffer, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
 				byte[] spiPutBuf = this.writeStructure(pSpiPutOpts, jmqiTls);
 				byte[] data = LocalMQ.inputBytes(buffer, bufferLength);
 				// This call has no worker-thread form: it always runs on the calling thread.
-				if (this.adapterIsRRS)
-				{
-					lhconn.enterCall();
-					entered = lhconn;
-				}
-				Native.spiPut(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, pmoBuf, spiPutBuf, bufferLength, data, pCompCode, pReason);
+				call.runHere(() => Native.spiPut(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj.getValue(), mdBuf, pmoBuf, spiPutBuf, bufferLength, data, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
 				this.readStructure(pPutMsgOpts, pmoBuf, jmqiTls);
 				this.readStructure(pSpiPutOpts, spiPutBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiPut(Hconn,Hobj,MQMD,MQPMO,SpiPutOptions,int,ByteBuffer,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiSubscribe(Hconn hconn, LpiSD pLpiSD, MQSD pSubDesc, Phobj pHobj, Phobj pHsub, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", new object[] { hconn, pLpiSD, pSubDesc, pHobj, pHsub, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", new object[] { hconn, pLpiSD, pSubDesc, pHobj, pHsub, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, pHobj.getHobj());
 				lhobj.setHconn(lhconn);
 				LocalHobj lhsub = new LocalHobj(this.env);
@@ -2805,21 +788,8 @@ namespace com.ibm.mq.jmqi.local
 					pLpiSD.writeToBuffer(lpiSdBuf, 0, LocalMQ.ptrSize, LocalMQ.swap, LocalMQ.nativeCp, jmqiTls, true);
 				}
 				byte[] sdBuf = this.writeStructure(pSubDesc, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SubscribeTask(this, this.env, lhconn, qmName, rxpb, lpiSdBuf, sdBuf, lhobj, lhsub, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.lpiSpiSubscribe(LocalMQ.traceNative(this), lhconn.getValue(), lpiSdBuf, sdBuf, rxpb, qmName, lhobj, lhsub, pCompCode, pReason);
-				}
+				call.run(() => new SubscribeTask(this, this.env, lhconn, qmName, rxpb, lpiSdBuf, sdBuf, lhobj, lhsub, pCompCode, pReason, jmqiTls),
+					() => Native.lpiSpiSubscribe(LocalMQ.traceNative(this), lhconn.getValue(), lpiSdBuf, sdBuf, rxpb, qmName, lhobj, lhsub, pCompCode, pReason));
 				this.readStructure(pLpiSD, lpiSdBuf, jmqiTls);
 				this.readStructure(pSubDesc, sdBuf, jmqiTls);
 				if (pCompCode.x != 2)
@@ -2827,434 +797,57 @@ namespace com.ibm.mq.jmqi.local
 					lhobj.setHobj(pHobj);
 					lhsub.setHobj(pHsub);
 				}
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiUnsubscribe(Hconn hconn, LpiUSD pUnsubDesc, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", new object[] { hconn, pUnsubDesc, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", new object[] { hconn, pUnsubDesc, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] usdBuf = this.writeStructure(pUnsubDesc, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new UnsubscribeRunnable(this, this.env, lhconn, qmName, rxpb, usdBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.lpiSpiUnsubscribe(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, usdBuf, pCompCode, pReason);
-				}
+				call.run(() => new UnsubscribeRunnable(this, this.env, lhconn, qmName, rxpb, usdBuf, pCompCode, pReason, jmqiTls),
+					() => Native.lpiSpiUnsubscribe(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, usdBuf, pCompCode, pReason));
 				this.readStructure(pUnsubDesc, usdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiUnsubscribe(Hconn,LpiUSD,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public override void spiSyncPoint(Hconn hconn, SpiSyncPointOptions pSyncPointOpts, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", new object[] { hconn, pSyncPointOpts, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", new object[] { hconn, pSyncPointOpts, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] optsBuf = this.writeStructure(pSyncPointOpts, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SyncPointRunnable(this, this.env, lhconn, qmName, rxpb, optsBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.spiSyncPoint(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, optsBuf, pCompCode, pReason);
-				}
+				call.run(() => new SyncPointRunnable(this, this.env, lhconn, qmName, rxpb, optsBuf, pCompCode, pReason, jmqiTls),
+					() => Native.spiSyncPoint(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, optsBuf, pCompCode, pReason));
 				this.readStructure(pSyncPointOpts, optsBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint(Hconn,SpiSyncPointOptions,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public virtual void spiNotify(Hconn hconn, int options, LpiNotifyDetails pNotifyDetails, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			this.runVerb("spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", new object[] { hconn, options, pNotifyDetails, pCompCode, pReason }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", new object[] { hconn, options, pNotifyDetails, pCompCode, pReason });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] detailsBuf = this.writeStructure(pNotifyDetails, jmqiTls);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new SpiNotifyRunnable(this, this.env, lhconn, qmName, rxpb, options, detailsBuf, pCompCode, pReason, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.spiNotify(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, options, detailsBuf, pCompCode, pReason);
-				}
+				call.run(() => new SpiNotifyRunnable(this, this.env, lhconn, qmName, rxpb, options, detailsBuf, pCompCode, pReason, jmqiTls),
+					() => Native.spiNotify(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, options, detailsBuf, pCompCode, pReason));
 				this.readStructure(pNotifyDetails, detailsBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiNotify(Hconn,int,LpiNotifyDetails,Pint,Pint)");
-			}
+			});
 		}
 
 
 		public virtual void vpiConvertData(Hconn hconn, int encoding, int ccsid, int options, bool callExitOnLenErr, MQMD pMsgDesc, java.nio.ByteBuffer buffer, Pint pDataLength, int availableLength, int bufferLength, Pint pCompCode, Pint pReason, Pint pReturnedLength)
 		{
-			if (Trace.isOn)
+			this.runVerb("vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", new object[] { hconn, encoding, ccsid, options, callExitOnLenErr, pMsgDesc, buffer, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength }, hconn, pCompCode, pReason, (lhconn, qmName, rxpb, jmqiTls, call) =>
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", new object[] { hconn, encoding, ccsid, options, callExitOnLenErr, pMsgDesc, buffer, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength });
-			}
-			LocalTls localTls = (LocalTls)this.sysenv.getComponentTls(this.jmqiCompId);
-			JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-			LocalHconn entered = null;
-			try
-			{
-				LocalHconn lhconn = this.getLocalHconn(hconn);
-				byte[] qmName = lhconn.getQMNameBytes();
-				byte[] rxpb = this.getRxpbBytes(lhconn, localTls, jmqiTls);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				// The data is converted in place in the caller's buffer.
 				byte[] data = LocalMQ.outputBytes(buffer);
-				if (this.useWorkerThread && !jmqiTls.isAsyncConsumeThread(hconn))
-				{
-					lhconn.syncExec(new VpiConvertDataRunnable(this, this.env, lhconn, qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength, jmqiTls));
-				}
-				else
-				{
-					// entered is set only after enterCall succeeds, so the finally block leaves only a call
-					// that was entered.
-					if (this.adapterIsRRS)
-					{
-						lhconn.enterCall();
-						entered = lhconn;
-					}
-					Native.vpiConvertData(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength);
-				}
+				call.run(() => new VpiConvertDataRunnable(this, this.env, lhconn, qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength, jmqiTls),
+					() => Native.vpiConvertData(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, encoding, ccsid, options, callExitOnLenErr, mdBuf, data, pDataLength, availableLength, bufferLength, pCompCode, pReason, pReturnedLength));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
-			}
-			catch (JmqiException ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 1);
-				}
-				jmqiTls.lastException = ex;
-				pCompCode.x = ex.getCompCode();
-				pReason.x = ex.getReason();
-			}
-			catch (UnsatisfiedLinkError ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 2);
-				}
-				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
-				pReason.x = 2298;
-			}
-			catch (System.Exception ex)
-			{
-				if (Trace.isOn)
-				{
-					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 3);
-				}
-				this.castUnexpectedException("vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", 1, ex);
-			}
-			finally
-			{
-				if (Trace.isOn)
-				{
-					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)");
-				}
-				if (entered != null)
-				{
-					try
-					{
-						entered.leaveCall();
-					}
-					catch (JmqiException ex)
-					{
-						if (Trace.isOn)
-						{
-							Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)", ex, 4);
-						}
-						// A leaveCall failure overwrites the codes of the call itself.
-						jmqiTls.lastException = ex;
-						pCompCode.x = ex.getCompCode();
-						pReason.x = ex.getReason();
-					}
-				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "vpiConvertData(Hconn,int,int,int,boolean,MQMD,ByteBuffer,Pint,int,int,Pint,Pint,Pint)");
-			}
+			});
 		}
 
 	}
