@@ -126,6 +126,32 @@ namespace com.ibm.mq.jmqi.local
 		}
 
 		/// <summary>
+		/// Each buffer as its backing array with the start and length of its remaining bytes, so the
+		/// message is sent as one without copying the parts together. Returns the number of buffers.
+		/// </summary>
+		private static int gatherBuffers(java.nio.ByteBuffer[] buffers, out byte[][] arrays, out int[] offsets, out int[] lengths)
+		{
+			int bufferCount = buffers == null ? 0 : buffers.Length;
+			arrays = new byte[bufferCount][];
+			offsets = new int[bufferCount];
+			lengths = new int[bufferCount];
+			for (int i = 0; i < bufferCount; i++)
+			{
+				lengths[i] = buffers[i].remaining();
+				if (buffers[i].hasArray())
+				{
+					arrays[i] = buffers[i].array();
+					offsets[i] = buffers[i].position();
+				}
+				else
+				{
+					arrays[i] = LocalMQ.inputBytes(buffers[i], lengths[i]);
+				}
+			}
+			return bufferCount;
+		}
+
+		/// <summary>
 		/// The array a native call writes its output into: the buffer's own backing array, so the
 		/// caller reads the result from the buffer it passed.
 		/// </summary>
@@ -625,25 +651,7 @@ namespace com.ibm.mq.jmqi.local
 				LocalHobj lhobj = LocalHobj.getLocalHobj(this.env, hobj);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
-				// Each buffer is passed as its backing array with the start and length of its remaining bytes,
-				// so the message is sent as one without copying the parts together.
-				int bufferCount = buffers == null ? 0 : buffers.Length;
-				byte[][] arrays = new byte[bufferCount][];
-				int[] offsets = new int[bufferCount];
-				int[] lengths = new int[bufferCount];
-				for (int i = 0; i < bufferCount; i++)
-				{
-					lengths[i] = buffers[i].remaining();
-					if (buffers[i].hasArray())
-					{
-						arrays[i] = buffers[i].array();
-						offsets[i] = buffers[i].position();
-					}
-					else
-					{
-						arrays[i] = LocalMQ.inputBytes(buffers[i], lengths[i]);
-					}
-				}
+				int bufferCount = LocalMQ.gatherBuffers(buffers, out byte[][] arrays, out int[] offsets, out int[] lengths);
 				call.run(() => new PutRunnable(this, this.env, lhconn, qmName, rxpb, lhobj, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls),
 					() => Native.jmqiPut(LocalMQ.traceNative(this), lhconn.getValue(), lhobj.getValue(), mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason));
 				this.readStructure(pMsgDesc, mdBuf, jmqiTls);
@@ -659,25 +667,7 @@ namespace com.ibm.mq.jmqi.local
 				byte[] odBuf = this.writeStructure(pObjDesc, jmqiTls);
 				byte[] mdBuf = this.writeStructure(pMsgDesc, jmqiTls);
 				byte[] pmoBuf = this.writeStructure(pPutMsgOpts, jmqiTls);
-				// Each buffer is passed as its backing array with the start and length of its remaining bytes,
-				// so the message is sent as one without copying the parts together.
-				int bufferCount = buffers == null ? 0 : buffers.Length;
-				byte[][] arrays = new byte[bufferCount][];
-				int[] offsets = new int[bufferCount];
-				int[] lengths = new int[bufferCount];
-				for (int i = 0; i < bufferCount; i++)
-				{
-					lengths[i] = buffers[i].remaining();
-					if (buffers[i].hasArray())
-					{
-						arrays[i] = buffers[i].array();
-						offsets[i] = buffers[i].position();
-					}
-					else
-					{
-						arrays[i] = LocalMQ.inputBytes(buffers[i], lengths[i]);
-					}
-				}
+				int bufferCount = LocalMQ.gatherBuffers(buffers, out byte[][] arrays, out int[] offsets, out int[] lengths);
 				call.run(() => new PutOneRunnable(this, this.env, lhconn, qmName, rxpb, odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason, jmqiTls),
 					() => Native.jmqiPut1(LocalMQ.traceNative(this), lhconn.getValue(), odBuf, mdBuf, pmoBuf, bufferCount, arrays, offsets, lengths, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
