@@ -46,16 +46,23 @@ namespace com.ibm.mq.jmqi.remote.api
 			}
 		}
 
+		/// <summary>Reads a reply whose structures lie in its buffer from offset (after the RfpMQAPI header) to end.</summary>
+		private delegate void ReplyReader(RfpMQAPI reply, int offset, int end);
+
+		/// <summary>The work of a verb inside its call on a client connection.</summary>
+		private delegate void ConnectionCall(RemoteTls tls, RemoteHconn remoteHconn, RemoteSession session);
+
 		/// <summary>
-		/// Sends an MQI request on the session and receives its reply, which must have segment type
-		/// replyType (else an FFST and MQRC_UNEXPECTED_ERROR). The reply's completion and reason codes go
-		/// into pCompCode and pReason; the caller releases the reply with session.releaseReceivedTSH.
+		/// Sends an MQI request on the session and receives its reply (for a get, the first segment of
+		/// it), which must have segment type replyType (else an FFST and MQRC_UNEXPECTED_ERROR). The
+		/// reply's completion and reason codes go into pCompCode and pReason; read, when given, reads the
+		/// reply, which is released after it.
 		/// </summary>
-		private RfpMQAPI mqiExchange(RemoteTls tls, RemoteSession session, RfpMQAPI request, int replyType, string fid, Pint pCompCode, Pint pReason)
+		private void mqiExchange(RemoteTls tls, RemoteSession session, RfpMQAPI request, int replyType, string fid, Pint pCompCode, Pint pReason, ReplyReader read = null, bool getReply = false)
 		{
 			bool swap = session.isSwap();
 			session.sendTSH(tls, request);
-			RfpMQAPI reply = session.receiveMQIFlow(tls);
+			RfpMQAPI reply = getReply ? session.receive1stGetReplyTSH(tls) : session.receiveMQIFlow(tls);
 			if (reply.getSegmentType() != replyType)
 			{
 				java.util.HashMap info = new java.util.HashMap();
@@ -73,15 +80,30 @@ namespace com.ibm.mq.jmqi.remote.api
 			}
 			pCompCode.x = reply.getCompCode(swap);
 			pReason.x = reply.getReasonCode(swap);
-			return reply;
+			try
+			{
+				if (read != null)
+				{
+					int start = reply.getRfpOffset();
+					read(reply, start + reply.hdrSize(), start + reply.getTransLength());
+				}
+			}
+			finally
+			{
+				session.releaseReceivedTSH(reply);
+			}
 		}
 
-		/// <summary>A request of the given segment type, carrying the object handle (0 for none).</summary>
-		private RfpMQAPI newRequest(RemoteSession session, int segmentType, int handle)
+		/// <summary>
+		/// A request of the given segment type, carrying the object handle (0 for none); offset is where
+		/// its structures start, after the RfpMQAPI header.
+		/// </summary>
+		private RfpMQAPI newRequest(RemoteSession session, int segmentType, int handle, out int offset)
 		{
 			RfpMQAPI request = session.allocateMQAPI(segmentType);
 			request.setControlFlags1(48);
 			request.setHandle(handle, session.isSwap());
+			offset = request.getRfpOffset() + request.hdrSize();
 			return request;
 		}
 
@@ -110,28 +132,97 @@ namespace com.ibm.mq.jmqi.remote.api
 			sysenv.getJmqiTls(getTls()).lastException = e;
 		}
 
+		/// <summary>Trace entry (with args) and exit around call, and the flight recorder's under the name recorded when one is given.</summary>
+		private void traced(string fid, string recorded, object[] args, System.Action call)
+		{
+			if (Trace.isOn)
+			{
+				Trace.entry(this, CLASS, fid, args);
+			}
+			if (recorded != null && flightRecorder.bcf)
+			{
+				flightRecorder.entry(recorded);
+			}
+			call();
+			if (recorded != null && flightRecorder.bcf)
+			{
+				flightRecorder.exit(recorded);
+			}
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, fid);
+			}
+		}
+
+		/// <summary>Trace entry (with args) and exit around a call with a result, which the exit shows.</summary>
+		private T traced<T>(string fid, object[] args, System.Func<T> call)
+		{
+			if (Trace.isOn)
+			{
+				Trace.entry(this, CLASS, fid, args);
+			}
+			T result = call();
+			if (Trace.isOn)
+			{
+				Trace.exit(this, CLASS, fid, result);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// A verb on a client connection: the codes start at 0 (and the thread's last exception is cleared
+		/// when clearLast); the connection enters a call (callAllowedWhenAsyncStarted as given), its session
+		/// must be connected, call does the work and the call is left with the reason. beforeEnter may refuse
+		/// the call by throwing once the connection is known; afterLeave runs when the call was left without
+		/// an exception. A JmqiException sets the codes (failed). Returns the connection's session (null
+		/// when the handle is not a client connection).
+		/// </summary>
+		private RemoteSession onConnection(string fid, Hconn hconn, bool clearLast, bool callAllowedWhenAsyncStarted, Pint pCompCode, Pint pReason, ConnectionCall call, System.Action beforeEnter = null, ConnectionCall afterLeave = null)
+		{
+			RemoteTls tls = getTls();
+			if (clearLast)
+			{
+				sysenv.getJmqiTls(tls).lastException = null;
+			}
+			pCompCode.x = 0;
+			pReason.x = 0;
+			RemoteSession session = null;
+			try
+			{
+				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
+				session = remoteHconn.getSession();
+				if (beforeEnter != null)
+				{
+					beforeEnter();
+				}
+				remoteHconn.enterCall(tls.isDispatchThread, callAllowedWhenAsyncStarted);
+				try
+				{
+					session.checkIfDisconnected();
+					call(tls, remoteHconn, session);
+				}
+				finally
+				{
+					remoteHconn.leaveCall(pReason.x);
+				}
+				if (afterLeave != null)
+				{
+					afterLeave(tls, remoteHconn, session);
+				}
+			}
+			catch (JmqiException e)
+			{
+				failed(e, fid, pCompCode, pReason);
+			}
+			return session;
+		}
+
 		// ------------------------------------------------------------------ connect / disconnect
 
 		public override void MQCONNX(string name, MQCNO cno, Phconn pHconn, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
-			{
-				Trace.entry(this, CLASS, "MQCONNX(String,MQCNO,Phconn,Pint,Pint)", new object[] { name, cno, pHconn, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.MQCONNX");
-			}
 			// MQCONNX is jmqiConnect with no JMQI connect options and no parent connection.
-			jmqiConnect(name, null, cno, null, pHconn, pCompCode, pReason);
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.MQCONNX");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, "MQCONNX(String,MQCNO,Phconn,Pint,Pint)");
-			}
+			traced("MQCONNX(String,MQCNO,Phconn,Pint,Pint)", "RemoteFAP.MQCONNX", new object[] { name, cno, pHconn, pCompCode, pReason }, () => jmqiConnect(name, null, cno, null, pHconn, pCompCode, pReason));
 		}
 
 		/// <summary>
@@ -146,141 +237,121 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override void jmqiConnect(string name, JmqiConnectOptions jmqiConnectOpts, MQCNO cnoP, Hconn parentHconn, Phconn pHconn, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "jmqiConnect(String,JmqiConnectOptions,MQCNO,Hconn,Phconn,Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, "RemoteFAP.jmqiConnect", new object[] { name, jmqiConnectOpts, cnoP, parentHconn, pHconn, pCompCode, pReason }, () =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { name, jmqiConnectOpts, cnoP, parentHconn, pHconn, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.jmqiConnect");
-			}
-			RemoteTls tls = getTls();
-			JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
-			jmqiTls.lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			RemoteSession session = null;
-			try
-			{
-				MQCNO cno = cnoP != null ? cnoP : env.newMQCNO();
-				JmqiConnectOptions jco = jmqiConnectOpts != null ? jmqiConnectOpts : sysenv.newJmqiConnectOptions();
-				string qmName = name == null ? "" : name;
-				com.ibm.mq.exits.MQCD mqcd = cno.getClientConn();
-				if (mqcd == null)
-				{
-					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2058, null);
-					if (Trace.isOn)
-					{
-						Trace.throwing(this, CLASS, fid, e, 1);
-					}
-					throw e;
-				}
-				session = connectionFactory.getSession(tls, cno, cno.getSecurityParms(), mqcd, cno.getSslConfig(), qmName, jco.getFlags(), jco.getSslSocketFactory(), jco.getCrlCertStores(), jco.getUserIdentifier(), jco.getPassword(), jco.getSecurityExit(), jco.getSecurityExitUserData(), jco.getSendExits(), jco.getSendExitsUserData(), jco.getReceiveExits(), jco.getReceiveExitsUserData(), jco.getExitClassPath(), jco.getQueueManagerCCSID(), jco.getFapLevel());
-				session.setOriginalQueueManagerName(qmName);
-
-				bool swap = session.isSwap();
-				JmqiCodepage cp = session.getCp();
-				RfpMQAPI request = newRequest(session, 129, 0);
-				int offset = request.getRfpOffset() + request.hdrSize();
-				RfpMQCONN conn = (RfpMQCONN)session.getRfp(4, request, offset);
-				conn.setQMgrName(qmName, cp, jmqiTls);
-				string applName = jco.getApplicationName();
-				conn.setApplName(applName == null ? "" : applName, cp, jmqiTls);
-				conn.setApplType(28, swap);
-				conn.setAcctToken(new byte[32]);
-				conn.setOptions(cno.getOptions(), swap);
-				conn.setXOptions(0, swap);
-				RfpFAPMQCNO fapcno = (RfpFAPMQCNO)session.getRfp(8, request, offset + RfpMQCONN.SIZE_TO_FAPMQCNO);
-				fapcno.initEyecatcher();
-				fapcno.setVersion(RfpFAPMQCNO.rfpFAPMQCNO_CURRENT_VERSION, swap);
-				byte[] connTag = cno.getConnTag();
-				fapcno.setConnTag(connTag != null && connTag.Length >= 128 ? connTag : new byte[128]);
-				int end = offset + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT;
-				byte[] reconnectionId = jco.getReconnectionId();
-				if (reconnectionId != null && reconnectionId.Length >= 24)
-				{
-					conn.setReconnectionId(reconnectionId);
-					string reconnectionQmId = jco.getReconnectionQmId();
-					conn.setReconnectionQmId(reconnectionQmId == null ? "" : reconnectionQmId, cp, jmqiTls);
-					end += 24 + 48;
-				}
-				completeRequest(request, end, 0);
-
-				RfpMQAPI reply = mqiExchange(tls, session, request, 145, fid, pCompCode, pReason);
-				string connectedName = null;
+				RemoteTls tls = getTls();
+				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+				jmqiTls.lastException = null;
+				pCompCode.x = 0;
+				pReason.x = 0;
+				RemoteSession session = null;
 				try
 				{
-					int replyOffset = reply.getRfpOffset() + reply.hdrSize();
-					if (reply.getTransLength() >= reply.hdrSize() + RfpMQCONN.SIZE_FAP2)
+					MQCNO cno = cnoP != null ? cnoP : env.newMQCNO();
+					JmqiConnectOptions jco = jmqiConnectOpts != null ? jmqiConnectOpts : sysenv.newJmqiConnectOptions();
+					string qmName = name == null ? "" : name;
+					com.ibm.mq.exits.MQCD mqcd = cno.getClientConn();
+					if (mqcd == null)
 					{
-						RfpMQCONN replyConn = (RfpMQCONN)session.getRfp(4, reply, replyOffset);
-						connectedName = replyConn.getQMgrName(cp, jmqiTls);
-					}
-					if (pCompCode.x != 2 && reply.getTransLength() >= reply.hdrSize() + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT)
-					{
-						RfpFAPMQCNO replyCno = (RfpFAPMQCNO)session.getRfp(8, reply, replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO);
-						byte[] connectionId = new byte[24];
-						replyCno.getConnectionId(connectionId);
-						session.setConnectionId(connectionId);
-					}
-				}
-				finally
-				{
-					session.releaseReceivedTSH(reply);
-				}
-				if (pCompCode.x == 2)
-				{
-					session.disconnect(tls);
-					session = null;
-				}
-				else
-				{
-					if (connectedName != null && connectedName.Trim().Length > 0)
-					{
-						qmName = connectedName.Trim();
-					}
-					else if (session.getRemoteQmgrName() != null)
-					{
-						qmName = session.getRemoteQmgrName().Trim();
-					}
-					RemoteHconn hconn = new RemoteHconn(env, session, qmName, cno);
-					hconn.setJmqiConnectionOptions(jco);
-					hconn.setApplicationName(applName);
-					hconn.setShareOption(cno.getOptions() & (32 | 64 | 128));
-					hconn.setParent(parentHconn as RemoteHconn);
-					pHconn.setHconn(hconn);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-				if (session != null)
-				{
-					try
-					{
-						session.disconnect(tls);
-					}
-					catch (JmqiException e2)
-					{
+						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2058, null);
 						if (Trace.isOn)
 						{
-							Trace.catchBlock(this, CLASS, fid, e2, 2);
+							Trace.throwing(this, CLASS, fid, e, 1);
+						}
+						throw e;
+					}
+					session = connectionFactory.getSession(tls, cno, cno.getSecurityParms(), mqcd, cno.getSslConfig(), qmName, jco.getFlags(), jco.getSslSocketFactory(), jco.getCrlCertStores(), jco.getUserIdentifier(), jco.getPassword(), jco.getSecurityExit(), jco.getSecurityExitUserData(), jco.getSendExits(), jco.getSendExitsUserData(), jco.getReceiveExits(), jco.getReceiveExitsUserData(), jco.getExitClassPath(), jco.getQueueManagerCCSID(), jco.getFapLevel());
+					session.setOriginalQueueManagerName(qmName);
+
+					bool swap = session.isSwap();
+					JmqiCodepage cp = session.getCp();
+					RfpMQAPI request = newRequest(session, 129, 0, out int offset);
+					RfpMQCONN conn = (RfpMQCONN)session.getRfp(4, request, offset);
+					conn.setQMgrName(qmName, cp, jmqiTls);
+					string applName = jco.getApplicationName();
+					conn.setApplName(applName == null ? "" : applName, cp, jmqiTls);
+					conn.setApplType(28, swap);
+					conn.setAcctToken(new byte[32]);
+					conn.setOptions(cno.getOptions(), swap);
+					conn.setXOptions(0, swap);
+					RfpFAPMQCNO fapcno = (RfpFAPMQCNO)session.getRfp(8, request, offset + RfpMQCONN.SIZE_TO_FAPMQCNO);
+					fapcno.initEyecatcher();
+					fapcno.setVersion(RfpFAPMQCNO.rfpFAPMQCNO_CURRENT_VERSION, swap);
+					byte[] connTag = cno.getConnTag();
+					fapcno.setConnTag(connTag != null && connTag.Length >= 128 ? connTag : new byte[128]);
+					int end = offset + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT;
+					byte[] reconnectionId = jco.getReconnectionId();
+					if (reconnectionId != null && reconnectionId.Length >= 24)
+					{
+						conn.setReconnectionId(reconnectionId);
+						string reconnectionQmId = jco.getReconnectionQmId();
+						conn.setReconnectionQmId(reconnectionQmId == null ? "" : reconnectionQmId, cp, jmqiTls);
+						end += 24 + 48;
+					}
+					completeRequest(request, end, 0);
+
+					string connectedName = null;
+					mqiExchange(tls, session, request, 145, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
+					{
+						if (replyEnd >= replyOffset + RfpMQCONN.SIZE_FAP2)
+						{
+							RfpMQCONN replyConn = (RfpMQCONN)session.getRfp(4, reply, replyOffset);
+							connectedName = replyConn.getQMgrName(cp, jmqiTls);
+						}
+						if (pCompCode.x != 2 && replyEnd >= replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT)
+						{
+							RfpFAPMQCNO replyCno = (RfpFAPMQCNO)session.getRfp(8, reply, replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO);
+							byte[] connectionId = new byte[24];
+							replyCno.getConnectionId(connectionId);
+							session.setConnectionId(connectionId);
+						}
+					});
+					if (pCompCode.x == 2)
+					{
+						session.disconnect(tls);
+						session = null;
+					}
+					else
+					{
+						if (connectedName != null && connectedName.Trim().Length > 0)
+						{
+							qmName = connectedName.Trim();
+						}
+						else if (session.getRemoteQmgrName() != null)
+						{
+							qmName = session.getRemoteQmgrName().Trim();
+						}
+						RemoteHconn hconn = new RemoteHconn(env, session, qmName, cno);
+						hconn.setJmqiConnectionOptions(jco);
+						hconn.setApplicationName(applName);
+						hconn.setShareOption(cno.getOptions() & (32 | 64 | 128));
+						hconn.setParent(parentHconn as RemoteHconn);
+						pHconn.setHconn(hconn);
+					}
+				}
+				catch (JmqiException e)
+				{
+					failed(e, fid, pCompCode, pReason);
+					if (session != null)
+					{
+						try
+						{
+							session.disconnect(tls);
+						}
+						catch (JmqiException e2)
+						{
+							if (Trace.isOn)
+							{
+								Trace.catchBlock(this, CLASS, fid, e2, 2);
+							}
 						}
 					}
 				}
-			}
-			if (pCompCode.x == 2)
-			{
-				pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.jmqiConnect");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+				if (pCompCode.x == 2)
+				{
+					pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
+				}
+			});
 		}
 
 		/// <summary>
@@ -290,87 +361,57 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override void MQDISC(Phconn pHconn, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "MQDISC(Phconn,Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, "RemoteFAP.MQDISC", new object[] { pHconn, pCompCode, pReason }, () =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { pHconn, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.MQDISC");
-			}
-			RemoteTls tls = getTls();
-			pCompCode.x = 0;
-			pReason.x = 0;
-			RemoteHconn hconn = null;
-			try
-			{
-				hconn = getRemoteHconn(tls, pHconn.getHconn());
-				RemoteSession session = hconn.getSession();
-				hconn.enterCall(tls.isDispatchThread, true);
+				RemoteTls tls = getTls();
+				pCompCode.x = 0;
+				pReason.x = 0;
+				RemoteHconn hconn = null;
 				try
 				{
-					if (!session.isDisconnected())
+					hconn = getRemoteHconn(tls, pHconn.getHconn());
+					RemoteSession session = hconn.getSession();
+					hconn.enterCall(tls.isDispatchThread, true);
+					try
 					{
-						RfpMQAPI request = newRequest(session, 130, 0);
-						completeRequest(request, request.getRfpOffset() + request.hdrSize(), 0);
-						try
+						if (!session.isDisconnected())
 						{
-							RfpMQAPI reply = mqiExchange(tls, session, request, 146, fid, pCompCode, pReason);
-							session.releaseReceivedTSH(reply);
-						}
-						finally
-						{
-							hconn.setDisconnected();
-							session.disconnect(tls);
+							RfpMQAPI request = newRequest(session, 130, 0, out int end);
+							completeRequest(request, end, 0);
+							try
+							{
+								mqiExchange(tls, session, request, 146, fid, pCompCode, pReason);
+							}
+							finally
+							{
+								hconn.setDisconnected();
+								session.disconnect(tls);
+							}
 						}
 					}
-				}
-				finally
-				{
-					hconn.leaveCall(pReason.x);
-				}
-				pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-				if (hconn != null && pReason.x == 2009)
-				{
-					// A broken connection leaves nothing to disconnect from.
+					finally
+					{
+						hconn.leaveCall(pReason.x);
+					}
 					pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
 				}
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.MQDISC");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+				catch (JmqiException e)
+				{
+					failed(e, fid, pCompCode, pReason);
+					if (hconn != null && pReason.x == 2009)
+					{
+						// A broken connection leaves nothing to disconnect from.
+						pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
+					}
+				}
+			});
 		}
 
 		// ------------------------------------------------------------------ open / close
 
 		public override void MQOPEN(Hconn hconn, MQOD od, int options, Phobj pHobj, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
-			{
-				Trace.entry(this, CLASS, "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", new object[] { hconn, od, java.lang.Integer.valueOf(options), pHobj, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.MQOPEN");
-			}
-			openInternal(hconn, od, options, null, pHobj, pCompCode, pReason);
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.MQOPEN");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)");
-			}
+			traced("MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", "RemoteFAP.MQOPEN", new object[] { hconn, od, java.lang.Integer.valueOf(options), pHobj, pCompCode, pReason }, () => openInternal(hconn, od, options, null, pHobj, pCompCode, pReason));
 		}
 
 		/// <summary>
@@ -380,16 +421,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		/// </summary>
 		public virtual RemoteSession spiOpen(Hconn hconn, MQOD od, SpiOpenOptions options, Phobj phobj, Pint pCompCode, Pint pReason, object unused)
 		{
-			if (Trace.isOn)
-			{
-				Trace.entry(this, CLASS, "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint,Object)", new object[] { hconn, od, options, phobj, pCompCode, pReason });
-			}
-			RemoteSession session = openInternal(hconn, od, options.getOptions(), options, phobj, pCompCode, pReason);
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, "spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint,Object)", session);
-			}
-			return session;
+			return traced("spiOpen(Hconn,MQOD,SpiOpenOptions,Phobj,Pint,Pint,Object)", new object[] { hconn, od, options, phobj, pCompCode, pReason }, () => openInternal(hconn, od, options.getOptions(), options, phobj, pCompCode, pReason));
 		}
 
 		/// <summary>
@@ -402,113 +434,81 @@ namespace com.ibm.mq.jmqi.remote.api
 		private RemoteSession openInternal(Hconn hconn, MQOD od, int options, SpiOpenOptions spiOptions, Phobj pHobj, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "openInternal(Hconn,MQOD,int,SpiOpenOptions,Phobj,Pint,Pint)";
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			RemoteSession session = null;
-			try
+			return onConnection(fid, hconn, true, false, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, false);
-				try
-				{
-					session.checkIfDisconnected();
-					bool swap = session.isSwap();
-					JmqiCodepage cp = session.getCp();
-					JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
-					RfpMQAPI request = newRequest(session, 131, 0);
-					int offset = request.getRfpOffset() + request.hdrSize();
-					byte[] buffer = request.getRfpBuffer();
-					int odStart = offset;
-					// Over the channel the MQOD's strings carry only their text: the space a caller reserves for a reply (vsBufSize) is not sent, so the reader finds the options right after it.
-					od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
-					offset = od.writeToBuffer(buffer, offset, 4, swap, cp, jmqiTls);
-					int optionsOffset = offset;
-					Int32Codec.writeI32(options, buffer, offset, swap);
-					offset += 4;
-					int privOffset = offset;
-					RfpMQOPEN_PRIV priv = (RfpMQOPEN_PRIV)session.getRfp(9, request, offset);
-					priv.initEyecatcher();
-					priv.setVersion(RfpMQOPEN_PRIV.rfpMQOPEN_PRIV_VERSION_1, swap);
-					priv.setLength(RfpMQOPEN_PRIV.SIZE_V1, swap);
-					priv.setDefPersistence(0, swap);
-					priv.setDefPutResponseType(0, swap);
-					priv.setDefReadAhead(0, swap);
-					priv.setPropertyControl(spiOptions != null ? spiOptions.getPropertyControl() : 0, swap);
-					offset += RfpMQOPEN_PRIV.SIZE_V1;
-					completeRequest(request, offset, 0);
+				bool swap = session.isSwap();
+				JmqiCodepage cp = session.getCp();
+				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+				RfpMQAPI request = newRequest(session, 131, 0, out int offset);
+				byte[] buffer = request.getRfpBuffer();
+				int odStart = offset;
+				// Over the channel the MQOD's strings carry only their text: the space a caller reserves for a reply (vsBufSize) is not sent, so the reader finds the options right after it.
+				od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
+				offset = od.writeToBuffer(buffer, offset, 4, swap, cp, jmqiTls);
+				int optionsOffset = offset;
+				Int32Codec.writeI32(options, buffer, offset, swap);
+				offset += 4;
+				RfpMQOPEN_PRIV priv = (RfpMQOPEN_PRIV)session.getRfp(9, request, offset);
+				priv.initEyecatcher();
+				priv.setVersion(RfpMQOPEN_PRIV.rfpMQOPEN_PRIV_VERSION_1, swap);
+				priv.setLength(RfpMQOPEN_PRIV.SIZE_V1, swap);
+				priv.setDefPersistence(0, swap);
+				priv.setDefPutResponseType(0, swap);
+				priv.setDefReadAhead(0, swap);
+				priv.setPropertyControl(spiOptions != null ? spiOptions.getPropertyControl() : 0, swap);
+				offset += RfpMQOPEN_PRIV.SIZE_V1;
+				completeRequest(request, offset, 0);
 
-					RemoteProxyQueue proxyQueue = null;
-					RemoteProxyQueueManager pqm = remoteHconn.getProxyQueueManager();
-					if (pqm != null && (options & (1 | 2 | 4 | 8)) != 0)
-					{
-						proxyQueue = pqm.createProxyQueue(tls);
-					}
-					RfpMQAPI reply = mqiExchange(tls, session, request, 147, fid, pCompCode, pReason);
-					int handle;
-					int defPersistence = 0;
-					int defPutResponse = 1;
-					int defReadAhead = 0;
-					int propertyControl = spiOptions != null ? spiOptions.getPropertyControl() : 0;
-					try
-					{
-						handle = reply.getHandle(swap);
-						byte[] replyBuffer = reply.getRfpBuffer();
-						int replyStart = reply.getRfpOffset();
-						int replyOffset = replyStart + reply.hdrSize();
-						int replyEnd = replyStart + reply.getTransLength();
-						if (pCompCode.x != 2 && replyEnd >= replyOffset + (optionsOffset - odStart) + 4)
-						{
-							int afterOd = od.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-							int replyPriv = afterOd + 4;
-							if (replyEnd >= replyPriv + RfpMQOPEN_PRIV.SIZE_V1)
-							{
-								RfpMQOPEN_PRIV rpriv = (RfpMQOPEN_PRIV)session.getRfp(9, reply, replyPriv);
-								defPersistence = rpriv.getDefPersistence(swap);
-								defPutResponse = rpriv.getDefPutResponseType(swap);
-								defReadAhead = rpriv.getDefReadAhead(swap);
-								propertyControl = rpriv.getPropertyControl(swap);
-							}
-						}
-					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
-					if (pCompCode.x == 2)
-					{
-						pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
-					}
-					else
-					{
-						RemoteHobj remoteHobj = new RemoteHobj(env, handle, proxyQueue, od.getObjectName(), od.getObjectType(), options, defPersistence, defPutResponse, defReadAhead, od);
-						if (proxyQueue != null)
-						{
-							pqm.setIdentifier(tls, proxyQueue, remoteHobj);
-						}
-						if (spiOptions != null)
-						{
-							spiOptions.setDefPersistence(defPersistence);
-							spiOptions.setDefPutResponseType(defPutResponse);
-							spiOptions.setDefReadAhead(defReadAhead);
-							spiOptions.setPropertyControl(propertyControl);
-						}
-						remoteHconn.addHobj(remoteHobj);
-						pHobj.setHobj(remoteHobj);
-					}
-				}
-				finally
+				RemoteProxyQueue proxyQueue = null;
+				RemoteProxyQueueManager pqm = remoteHconn.getProxyQueueManager();
+				if (pqm != null && (options & (1 | 2 | 4 | 8)) != 0)
 				{
-					remoteHconn.leaveCall(pReason.x);
+					proxyQueue = pqm.createProxyQueue(tls);
 				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			return session;
+				int handle = 0;
+				int defPersistence = 0;
+				int defPutResponse = 1;
+				int defReadAhead = 0;
+				int propertyControl = spiOptions != null ? spiOptions.getPropertyControl() : 0;
+				mqiExchange(tls, session, request, 147, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
+				{
+					handle = reply.getHandle(swap);
+					if (pCompCode.x != 2 && replyEnd >= replyOffset + (optionsOffset - odStart) + 4)
+					{
+						int afterOd = od.readFromBuffer(reply.getRfpBuffer(), replyOffset, 4, swap, cp, jmqiTls);
+						int replyPriv = afterOd + 4;
+						if (replyEnd >= replyPriv + RfpMQOPEN_PRIV.SIZE_V1)
+						{
+							RfpMQOPEN_PRIV rpriv = (RfpMQOPEN_PRIV)session.getRfp(9, reply, replyPriv);
+							defPersistence = rpriv.getDefPersistence(swap);
+							defPutResponse = rpriv.getDefPutResponseType(swap);
+							defReadAhead = rpriv.getDefReadAhead(swap);
+							propertyControl = rpriv.getPropertyControl(swap);
+						}
+					}
+				});
+				if (pCompCode.x == 2)
+				{
+					pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
+				}
+				else
+				{
+					RemoteHobj remoteHobj = new RemoteHobj(env, handle, proxyQueue, od.getObjectName(), od.getObjectType(), options, defPersistence, defPutResponse, defReadAhead, od);
+					if (proxyQueue != null)
+					{
+						pqm.setIdentifier(tls, proxyQueue, remoteHobj);
+					}
+					if (spiOptions != null)
+					{
+						spiOptions.setDefPersistence(defPersistence);
+						spiOptions.setDefPutResponseType(defPutResponse);
+						spiOptions.setDefReadAhead(defReadAhead);
+						spiOptions.setPropertyControl(propertyControl);
+					}
+					remoteHconn.addHobj(remoteHobj);
+					pHobj.setHobj(remoteHobj);
+				}
+			});
 		}
 
 		/// <summary>
@@ -519,36 +519,11 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override void MQCLOSE(Hconn hconn, Phobj pHobj, int options, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "MQCLOSE(Hconn,Phobj,int,Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, "RemoteFAP.MQCLOSE", new object[] { hconn, pHobj, java.lang.Integer.valueOf(options), pCompCode, pReason }, () =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, pHobj, java.lang.Integer.valueOf(options), pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.MQCLOSE");
-			}
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				RemoteSession session = remoteHconn.getSession();
-				RemoteHobj hobj = pHobj.getHobj() as RemoteHobj;
-				if (hobj == null)
+				RemoteHobj hobj = null;
+				onConnection(fid, hconn, true, true, pCompCode, pReason, (tls, remoteHconn, session) =>
 				{
-					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2019, null);
-					if (Trace.isOn)
-					{
-						Trace.throwing(this, CLASS, fid, e, 1);
-					}
-					throw e;
-				}
-				remoteHconn.enterCall(tls.isDispatchThread, true);
-				try
-				{
-					session.checkIfDisconnected();
 					RemoteProxyQueue pq = hobj.getProxyQueue();
 					if (pq != null)
 					{
@@ -556,39 +531,34 @@ namespace com.ibm.mq.jmqi.remote.api
 					}
 					else
 					{
-						bool swap = session.isSwap();
-						RfpMQAPI request = newRequest(session, 132, hobj.getIntegerHandle());
-						int offset = request.getRfpOffset() + request.hdrSize();
+						RfpMQAPI request = newRequest(session, 132, hobj.getIntegerHandle(), out int offset);
 						RfpMQCLOSE close = (RfpMQCLOSE)session.getRfp(5, request, offset);
-						close.setOptions(options, swap);
+						close.setOptions(options, session.isSwap());
 						completeRequest(request, offset + RfpMQCLOSE.SIZE, 0);
-						RfpMQAPI reply = mqiExchange(tls, session, request, 148, fid, pCompCode, pReason);
-						session.releaseReceivedTSH(reply);
+						mqiExchange(tls, session, request, 148, fid, pCompCode, pReason);
 					}
-				}
-				finally
+				}, () =>
 				{
-					remoteHconn.leaveCall(pReason.x);
-				}
-				// A quiescing close that leaves messages to consume (2458) keeps the handle open.
-				if (pCompCode.x != 2 && pReason.x != 2458)
+					hobj = pHobj.getHobj() as RemoteHobj;
+					if (hobj == null)
+					{
+						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2019, null);
+						if (Trace.isOn)
+						{
+							Trace.throwing(this, CLASS, fid, e, 1);
+						}
+						throw e;
+					}
+				}, (tls, remoteHconn, session) =>
 				{
-					remoteHconn.removeHobj(hobj);
-					pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.MQCLOSE");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+					// A quiescing close that leaves messages to consume (2458) keeps the handle open.
+					if (pCompCode.x != 2 && pReason.x != 2458)
+					{
+						remoteHconn.removeHobj(hobj);
+						pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
+					}
+				});
+			});
 		}
 
 		// ------------------------------------------------------------------ put / get
@@ -603,126 +573,89 @@ namespace com.ibm.mq.jmqi.remote.api
 		public virtual RemoteSession jmqiPutMessageWithProps(Hconn hconn, Hobj hobj, MQOD od, MQMD md, MQPMO pmo, int bufferLength, ByteBuffer buffer, ByteBuffer[] buffers, int numBuffers, Triplet[] triplets, int callType, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "jmqiPutMessageWithProps(Hconn,Hobj,MQOD,MQMD,MQPMO,int,ByteBuffer,ByteBuffer[],int,Triplet[],int,Pint,Pint)";
-			if (Trace.isOn)
+			return traced(fid, new object[] { hconn, hobj, od, md, pmo, java.lang.Integer.valueOf(bufferLength), buffer, buffers, java.lang.Integer.valueOf(numBuffers), triplets, java.lang.Integer.valueOf(callType), pCompCode, pReason }, () => onConnection(fid, hconn, true, false, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, hobj, od, md, pmo, java.lang.Integer.valueOf(bufferLength), buffer, buffers, java.lang.Integer.valueOf(numBuffers), triplets, java.lang.Integer.valueOf(callType), pCompCode, pReason });
-			}
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			RemoteSession session = null;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, false);
-				try
+				bool swap = session.isSwap();
+				JmqiCodepage cp = session.getCp();
+				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+				bool put1 = callType == 135;
+				RfpMQAPI request = newRequest(session, put1 ? 135 : 134, put1 ? 0 : handleOf(hobj), out int offset);
+				byte[] rfpBuffer = request.getRfpBuffer();
+				if (put1)
 				{
-					session.checkIfDisconnected();
-					bool swap = session.isSwap();
-					JmqiCodepage cp = session.getCp();
-					JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
-					bool put1 = callType == 135;
-					RfpMQAPI request = newRequest(session, put1 ? 135 : 134, put1 ? 0 : handleOf(hobj));
-					int offset = request.getRfpOffset() + request.hdrSize();
-					byte[] rfpBuffer = request.getRfpBuffer();
-					if (put1)
-					{
-						od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
-						offset = od.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
-					}
-					offset = md.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
-					offset = pmo.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
+					od.getObjectString().setRemote(true); od.getSelectionString().setRemote(true); od.getResObjectString().setRemote(true);
+					offset = od.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
+				}
+				offset = md.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
+				offset = pmo.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
 
-					// The message data, as one array from the start or as the buffers given.
-					int dataLength = 0;
-					byte[] single = null;
-					ByteBuffer[] multi = null;
-					if (buffers != null && numBuffers > 0)
+				// The message data, as one array from the start or as the buffers given.
+				int dataLength = 0;
+				byte[] single = null;
+				ByteBuffer[] multi = null;
+				if (buffers != null && numBuffers > 0)
+				{
+					multi = buffers;
+					for (int i = 0; i < numBuffers; i++)
 					{
-						multi = buffers;
-						for (int i = 0; i < numBuffers; i++)
-						{
-							dataLength += buffers[i].remaining();
-						}
+						dataLength += buffers[i].remaining();
 					}
-					else if (buffer != null && bufferLength > 0)
+				}
+				else if (buffer != null && bufferLength > 0)
+				{
+					// The data are the buffer's first bufferLength bytes, wherever its position stands.
+					dataLength = bufferLength;
+					if (buffer.hasArray())
 					{
-						// The data are the buffer's first bufferLength bytes, wherever its position stands.
-						dataLength = bufferLength;
-						if (buffer.hasArray())
-						{
-							single = buffer.array();
-						}
-						else
-						{
-							single = new byte[bufferLength];
-							int position = buffer.position();
-							buffer.position(0);
-							buffer.get(single, 0, bufferLength);
-							buffer.position(position);
-						}
+						single = buffer.array();
 					}
+					else
+					{
+						single = new byte[bufferLength];
+						int position = buffer.position();
+						buffer.position(0);
+						buffer.get(single, 0, bufferLength);
+						buffer.position(position);
+					}
+				}
 
-					Int32Codec.writeI32(dataLength, rfpBuffer, offset, swap);
-					offset += 4;
-					if (triplets != null && triplets.Length > 0)
-					{
-						// The properties (RfpMPH: eyecatcher, version, length, the triplets) follow the
-						// data length, written where they go.
-						RfpMPH mph = new RfpMPH(env, rfpBuffer, offset);
-						mph.setTriplets(triplets);
-						offset = mph.writeToBuffer(4, swap, cp, jmqiTls);
-					}
-					completeRequest(request, offset, dataLength);
-					if (multi != null)
-					{
-						request.setUserDataMulti(multi, numBuffers);
-					}
-					else if (single != null)
-					{
-						request.setUserDataSingle(single, dataLength);
-					}
+				Int32Codec.writeI32(dataLength, rfpBuffer, offset, swap);
+				offset += 4;
+				if (triplets != null && triplets.Length > 0)
+				{
+					// The properties (RfpMPH: eyecatcher, version, length, the triplets) follow the
+					// data length, written where they go.
+					RfpMPH mph = new RfpMPH(env, rfpBuffer, offset);
+					mph.setTriplets(triplets);
+					offset = mph.writeToBuffer(4, swap, cp, jmqiTls);
+				}
+				completeRequest(request, offset, dataLength);
+				if (multi != null)
+				{
+					request.setUserDataMulti(multi, numBuffers);
+				}
+				else if (single != null)
+				{
+					request.setUserDataSingle(single, dataLength);
+				}
 
-					RfpMQAPI reply = mqiExchange(tls, session, request, put1 ? 151 : 150, fid, pCompCode, pReason);
-					try
+				mqiExchange(tls, session, request, put1 ? 151 : 150, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
+				{
+					byte[] replyBuffer = reply.getRfpBuffer();
+					if (replyEnd > replyOffset)
 					{
-						byte[] replyBuffer = reply.getRfpBuffer();
-						int replyOffset = reply.getRfpOffset() + reply.hdrSize();
-						int replyEnd = reply.getRfpOffset() + reply.getTransLength();
+						if (put1)
+						{
+							replyOffset = od.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
+						}
+						replyOffset = md.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
 						if (replyEnd > replyOffset)
 						{
-							if (put1)
-							{
-								replyOffset = od.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-							}
-							replyOffset = md.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-							if (replyEnd > replyOffset)
-							{
-								pmo.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-							}
+							pmo.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
 						}
 					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
-				}
-				finally
-				{
-					remoteHconn.leaveCall(pReason.x);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid, session);
-			}
-			return session;
+				});
+			}));
 		}
 
 		public override void jmqiPut1WithTriplets(Hconn hconn, MQOD od, MQMD md, MQPMO pmo, ByteBuffer[] buffers, Triplet[] triplets, Pint pCompCode, Pint pReason)
@@ -741,24 +674,8 @@ namespace com.ibm.mq.jmqi.remote.api
 
 		public override void MQGET(Hconn hconn, Hobj hobj, MQMD md, MQGMO gmo, int bufferLength, ByteBuffer buffer, Pint pDataLength, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
-			{
-				Trace.entry(this, CLASS, "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, pDataLength, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry("RemoteFAP.MQGET");
-			}
 			// The get goes through the handle's proxy queue when it has one, else as a single flow.
-			jmqiGetInternal(hconn, hobj, md, gmo, bufferLength, buffer, pDataLength, pCompCode, pReason);
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit("RemoteFAP.MQGET");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, "MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)");
-			}
+			traced("MQGET(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Pint,Pint)", "RemoteFAP.MQGET", new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, pDataLength, pCompCode, pReason }, () => jmqiGetInternal(hconn, hobj, md, gmo, bufferLength, buffer, pDataLength, pCompCode, pReason));
 		}
 
 		/// <summary>
@@ -771,92 +688,40 @@ namespace com.ibm.mq.jmqi.remote.api
 		public virtual void jmqiGetMessageWithProps(Hconn hconn, Hobj hobj, MQMD md, MQGMO gmo, int bufferLength, ByteBuffer buffer, Pint pDataLength, Triplet[] triplets, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "jmqiGetMessageWithProps(Hconn,Hobj,MQMD,MQGMO,int,ByteBuffer,Pint,Triplet[],Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, null, new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, pDataLength, triplets, pCompCode, pReason }, () => onConnection(fid, hconn, false, false, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, pDataLength, triplets, pCompCode, pReason });
-			}
-			RemoteTls tls = getTls();
-			pCompCode.x = 0;
-			pReason.x = 0;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				RemoteSession session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, false);
-				try
-				{
-					session.checkIfDisconnected();
-					bool swap = session.isSwap();
-					JmqiCodepage cp = session.getCp();
-					JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
-					RfpMQAPI request = newRequest(session, 133, handleOf(hobj));
-					int start = request.getRfpOffset();
-					int offset = start + request.hdrSize();
-					byte[] rfpBuffer = request.getRfpBuffer();
-					offset = md.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
-					offset = gmo.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
-					Int32Codec.writeI32(bufferLength, rfpBuffer, offset, swap);
-					offset += 4;
-					completeRequest(request, offset, bufferLength);
+				bool swap = session.isSwap();
+				JmqiCodepage cp = session.getCp();
+				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+				RfpMQAPI request = newRequest(session, 133, handleOf(hobj), out int offset);
+				byte[] rfpBuffer = request.getRfpBuffer();
+				offset = md.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
+				offset = gmo.writeToBuffer(rfpBuffer, offset, 4, swap, cp, jmqiTls);
+				Int32Codec.writeI32(bufferLength, rfpBuffer, offset, swap);
+				offset += 4;
+				completeRequest(request, offset, bufferLength);
 
-					session.sendTSH(tls, request);
-					RfpMQAPI reply = session.receive1stGetReplyTSH(tls);
-					try
-					{
-						if (reply.getSegmentType() != 149)
-						{
-							java.util.HashMap info = new java.util.HashMap();
-							info.put("SegmentType", java.lang.Integer.valueOf(reply.getSegmentType()));
-							info.put("Description", "Unexpected flow received from server");
-							Trace.ffst(this, fid, "01", info, null);
-							JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-							if (Trace.isOn)
-							{
-								Trace.throwing(this, CLASS, fid, e, 1);
-							}
-							throw e;
-						}
-						pCompCode.x = reply.getCompCode(swap);
-						pReason.x = reply.getReasonCode(swap);
-						byte[] replyBuffer = reply.getRfpBuffer();
-						int replyStart = reply.getRfpOffset();
-						int replyOffset = replyStart + reply.hdrSize();
-						int replyEnd = replyStart + reply.getTransLength();
-						if (replyEnd > replyOffset)
-						{
-							replyOffset = md.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-							replyOffset = gmo.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
-						}
-						int dataLength = 0;
-						if (replyEnd >= replyOffset + 4)
-						{
-							dataLength = Int32Codec.readI32(replyBuffer, replyOffset, swap);
-							replyOffset += 4;
-						}
-						pDataLength.x = dataLength;
-						if (dataLength > 0 && buffer != null && bufferLength > 0)
-						{
-							session.receiveSpannedMQIData(tls, reply, replyOffset - replyStart, buffer, System.Math.Min(dataLength, bufferLength));
-						}
-					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
-				}
-				finally
+				mqiExchange(tls, session, request, 149, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
 				{
-					remoteHconn.leaveCall(pReason.x);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+					byte[] replyBuffer = reply.getRfpBuffer();
+					if (replyEnd > replyOffset)
+					{
+						replyOffset = md.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
+						replyOffset = gmo.readFromBuffer(replyBuffer, replyOffset, 4, swap, cp, jmqiTls);
+					}
+					int dataLength = 0;
+					if (replyEnd >= replyOffset + 4)
+					{
+						dataLength = Int32Codec.readI32(replyBuffer, replyOffset, swap);
+						replyOffset += 4;
+					}
+					pDataLength.x = dataLength;
+					if (dataLength > 0 && buffer != null && bufferLength > 0)
+					{
+						session.receiveSpannedMQIData(tls, reply, replyOffset - reply.getRfpOffset(), buffer, System.Math.Min(dataLength, bufferLength));
+					}
+				}, true);
+			}));
 		}
 
 		// ------------------------------------------------------------------ inquire / set / stat
@@ -883,113 +748,69 @@ namespace com.ibm.mq.jmqi.remote.api
 		private void attributes(bool inquire, Hconn hconn, Hobj hobj, int selectorCount, int[] selectors, int intAttrCount, int[] intAttrs, int charAttrLength, byte[] charAttrs, Pint pCompCode, Pint pReason)
 		{
 			string fid = inquire ? "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)" : "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, inquire ? "RemoteFAP.MQINQ" : "RemoteFAP.MQSET", new object[] { hconn, hobj, java.lang.Integer.valueOf(selectorCount), selectors, java.lang.Integer.valueOf(intAttrCount), intAttrs, java.lang.Integer.valueOf(charAttrLength), charAttrs, pCompCode, pReason }, () => onConnection(fid, hconn, true, true, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, hobj, java.lang.Integer.valueOf(selectorCount), selectors, java.lang.Integer.valueOf(intAttrCount), intAttrs, java.lang.Integer.valueOf(charAttrLength), charAttrs, pCompCode, pReason });
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.entry(inquire ? "RemoteFAP.MQINQ" : "RemoteFAP.MQSET");
-			}
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				RemoteSession session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, true);
-				try
+				bool swap = session.isSwap();
+				RfpMQAPI request = newRequest(session, inquire ? 137 : 136, handleOf(hobj), out int offset);
+				byte[] rfpBuffer = request.getRfpBuffer();
+				if (inquire)
 				{
-					session.checkIfDisconnected();
-					bool swap = session.isSwap();
-					RfpMQAPI request = newRequest(session, inquire ? 137 : 136, handleOf(hobj));
-					int start = request.getRfpOffset();
-					int offset = start + request.hdrSize();
-					byte[] rfpBuffer = request.getRfpBuffer();
-					if (inquire)
+					RfpMQINQ inq = (RfpMQINQ)session.getRfp(6, request, offset);
+					inq.setSelectorCount(selectorCount, swap);
+					inq.setIntAttrCount(intAttrCount, swap);
+					inq.setCharAttrLength(charAttrLength, swap);
+					offset += RfpMQINQ.SIZE;
+				}
+				else
+				{
+					RfpMQSET set = (RfpMQSET)session.getRfp(7, request, offset);
+					set.setSelectorCount(selectorCount, swap);
+					set.setIntAttrCount(intAttrCount, swap);
+					set.setCharAttrLength(charAttrLength, swap);
+					offset += RfpMQSET.SIZE;
+				}
+				for (int i = 0; i < selectorCount; i++)
+				{
+					Int32Codec.writeI32(selectors[i], rfpBuffer, offset, swap);
+					offset += 4;
+				}
+				if (!inquire)
+				{
+					for (int i = 0; i < intAttrCount; i++)
 					{
-						RfpMQINQ inq = (RfpMQINQ)session.getRfp(6, request, offset);
-						inq.setSelectorCount(selectorCount, swap);
-						inq.setIntAttrCount(intAttrCount, swap);
-						inq.setCharAttrLength(charAttrLength, swap);
-						offset += RfpMQINQ.SIZE;
-					}
-					else
-					{
-						RfpMQSET set = (RfpMQSET)session.getRfp(7, request, offset);
-						set.setSelectorCount(selectorCount, swap);
-						set.setIntAttrCount(intAttrCount, swap);
-						set.setCharAttrLength(charAttrLength, swap);
-						offset += RfpMQSET.SIZE;
-					}
-					for (int i = 0; i < selectorCount; i++)
-					{
-						Int32Codec.writeI32(selectors[i], rfpBuffer, offset, swap);
+						Int32Codec.writeI32(intAttrs[i], rfpBuffer, offset, swap);
 						offset += 4;
 					}
-					if (!inquire)
+					if (charAttrLength > 0)
 					{
-						for (int i = 0; i < intAttrCount; i++)
-						{
-							Int32Codec.writeI32(intAttrs[i], rfpBuffer, offset, swap);
-							offset += 4;
-						}
-						if (charAttrLength > 0)
-						{
-							System.Array.Copy(charAttrs, 0, rfpBuffer, offset, charAttrLength);
-							offset += charAttrLength;
-						}
-						completeRequest(request, offset, 0);
+						System.Array.Copy(charAttrs, 0, rfpBuffer, offset, charAttrLength);
+						offset += charAttrLength;
 					}
-					else
-					{
-						completeRequest(request, offset, 4 * intAttrCount + charAttrLength);
-					}
-					RfpMQAPI reply = mqiExchange(tls, session, request, inquire ? 153 : 152, fid, pCompCode, pReason);
-					try
-					{
-						if (inquire && pCompCode.x != 2)
-						{
-							byte[] replyBuffer = reply.getRfpBuffer();
-							int replyStart = reply.getRfpOffset();
-							int replyEnd = replyStart + reply.getTransLength();
-							int replyOffset = replyStart + reply.hdrSize() + RfpMQINQ.SIZE + 4 * selectorCount;
-							for (int i = 0; i < intAttrCount && replyOffset + 4 <= replyEnd; i++)
-							{
-								intAttrs[i] = Int32Codec.readI32(replyBuffer, replyOffset, swap);
-								replyOffset += 4;
-							}
-							int chars = System.Math.Min(charAttrLength, replyEnd - replyOffset);
-							if (chars > 0)
-							{
-								System.Array.Copy(replyBuffer, replyOffset, charAttrs, 0, chars);
-							}
-						}
-					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
+					completeRequest(request, offset, 0);
 				}
-				finally
+				else
 				{
-					remoteHconn.leaveCall(pReason.x);
+					completeRequest(request, offset, 4 * intAttrCount + charAttrLength);
 				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (flightRecorder.bcf)
-			{
-				flightRecorder.exit(inquire ? "RemoteFAP.MQINQ" : "RemoteFAP.MQSET");
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+				mqiExchange(tls, session, request, inquire ? 153 : 152, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
+				{
+					if (inquire && pCompCode.x != 2)
+					{
+						byte[] replyBuffer = reply.getRfpBuffer();
+						replyOffset += RfpMQINQ.SIZE + 4 * selectorCount;
+						for (int i = 0; i < intAttrCount && replyOffset + 4 <= replyEnd; i++)
+						{
+							intAttrs[i] = Int32Codec.readI32(replyBuffer, replyOffset, swap);
+							replyOffset += 4;
+						}
+						int chars = System.Math.Min(charAttrLength, replyEnd - replyOffset);
+						if (chars > 0)
+						{
+							System.Array.Copy(replyBuffer, replyOffset, charAttrs, 0, chars);
+						}
+					}
+				});
+			}));
 		}
 
 		/// <summary>MQCMIT (segment type 138, reply 154): the RfpMQAPI header alone.</summary>
@@ -1006,42 +827,14 @@ namespace com.ibm.mq.jmqi.remote.api
 
 		private void syncpoint(int segmentType, string fid, Hconn hconn, Pint pCompCode, Pint pReason)
 		{
-			if (Trace.isOn)
+			traced(fid, null, new object[] { hconn, pCompCode, pReason }, () => onConnection(fid, hconn, true, true, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, pCompCode, pReason });
-			}
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				RemoteSession session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, true);
-				try
-				{
-					session.checkIfDisconnected();
-					RfpMQAPI request = newRequest(session, segmentType, 0);
-					completeRequest(request, request.getRfpOffset() + request.hdrSize(), 0);
-					RfpMQAPI reply = mqiExchange(tls, session, request, segmentType + 16, fid, pCompCode, pReason);
-					session.releaseReceivedTSH(reply);
-					remoteHconn.unsetInTransaction();
-					remoteHconn.unsetTransactionDoomed();
-				}
-				finally
-				{
-					remoteHconn.leaveCall(pReason.x);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+				RfpMQAPI request = newRequest(session, segmentType, 0, out int end);
+				completeRequest(request, end, 0);
+				mqiExchange(tls, session, request, segmentType + 16, fid, pCompCode, pReason);
+				remoteHconn.unsetInTransaction();
+				remoteHconn.unsetTransactionDoomed();
+			}));
 		}
 
 		/// <summary>
@@ -1051,60 +844,25 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override void MQSTAT(Hconn hconn, int type, MQSTS stat, Pint pCompCode, Pint pReason)
 		{
 			const string fid = "MQSTAT(Hconn,int,MQSTS,Pint,Pint)";
-			if (Trace.isOn)
+			traced(fid, null, new object[] { hconn, java.lang.Integer.valueOf(type), stat, pCompCode, pReason }, () => onConnection(fid, hconn, true, true, pCompCode, pReason, (tls, remoteHconn, session) =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { hconn, java.lang.Integer.valueOf(type), stat, pCompCode, pReason });
-			}
-			RemoteTls tls = getTls();
-			sysenv.getJmqiTls(tls).lastException = null;
-			pCompCode.x = 0;
-			pReason.x = 0;
-			try
-			{
-				RemoteHconn remoteHconn = getRemoteHconn(tls, hconn);
-				RemoteSession session = remoteHconn.getSession();
-				remoteHconn.enterCall(tls.isDispatchThread, true);
-				try
+				bool swap = session.isSwap();
+				JmqiCodepage cp = session.getCp();
+				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
+				RfpMQAPI request = newRequest(session, 141, 0, out int offset);
+				RfpMQSTAT rstat = (RfpMQSTAT)session.getRfp(15, request, offset);
+				rstat.setType(type, swap);
+				offset += RfpMQSTAT.SIZE;
+				offset = stat.writeToBuffer(request.getRfpBuffer(), offset, 4, swap, cp, jmqiTls);
+				completeRequest(request, offset, 0);
+				mqiExchange(tls, session, request, 157, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
 				{
-					session.checkIfDisconnected();
-					bool swap = session.isSwap();
-					JmqiCodepage cp = session.getCp();
-					JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
-					RfpMQAPI request = newRequest(session, 141, 0);
-					int offset = request.getRfpOffset() + request.hdrSize();
-					RfpMQSTAT rstat = (RfpMQSTAT)session.getRfp(15, request, offset);
-					rstat.setType(type, swap);
-					offset += RfpMQSTAT.SIZE;
-					offset = stat.writeToBuffer(request.getRfpBuffer(), offset, 4, swap, cp, jmqiTls);
-					completeRequest(request, offset, 0);
-					RfpMQAPI reply = mqiExchange(tls, session, request, 157, fid, pCompCode, pReason);
-					try
+					if (replyEnd > replyOffset + RfpMQSTAT.SIZE)
 					{
-						int replyStart = reply.getRfpOffset();
-						int replyOffset = replyStart + reply.hdrSize() + RfpMQSTAT.SIZE;
-						if (replyStart + reply.getTransLength() > replyOffset)
-						{
-							stat.readFromBuffer(reply.getRfpBuffer(), replyOffset, 4, swap, cp, jmqiTls);
-						}
+						stat.readFromBuffer(reply.getRfpBuffer(), replyOffset + RfpMQSTAT.SIZE, 4, swap, cp, jmqiTls);
 					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
-				}
-				finally
-				{
-					remoteHconn.leaveCall(pReason.x);
-				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid);
-			}
+				});
+			}));
 		}
 	}
 }

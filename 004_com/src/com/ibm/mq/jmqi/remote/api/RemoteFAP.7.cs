@@ -78,110 +78,100 @@ namespace com.ibm.mq.jmqi.remote.api
 		public virtual RfpVerbArray[] spiQuerySpi(RemoteSession session, Pint pCompCode, Pint pReason, bool enterCall)
 		{
 			const string fid = "spiQuerySpi(RemoteSession,Pint,Pint,boolean)";
-			if (Trace.isOn)
+			return traced(fid, new object[] { session, pCompCode, pReason, java.lang.Boolean.valueOf(enterCall) }, () =>
 			{
-				Trace.entry(this, CLASS, fid, new object[] { session, pCompCode, pReason, java.lang.Boolean.valueOf(enterCall) });
-			}
-			RfpVerbArray[] verbArrays = null;
-			RemoteTls tls = getTls();
-			RemoteHconn hconn = null;
-			try
-			{
-				if (!session.isSPISupported())
+				RfpVerbArray[] verbArrays = null;
+				RemoteTls tls = getTls();
+				RemoteHconn hconn = null;
+				try
 				{
-					notSupported(fid, pCompCode, pReason);
-				}
-				else
-				{
-					hconn = session.getHconn();
-					if (enterCall && hconn != null)
+					if (!session.isSPISupported())
 					{
-						hconn.enterCall(tls.isDispatchThread, true);
+						notSupported(fid, pCompCode, pReason);
 					}
 					else
 					{
-						hconn = null;
-					}
-					bool swap = session.isSwap();
-					RfpVerbArray queryArray = RfpVerbArray.getQuerySpi(env);
-					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI request = session.allocateMQAPI(140);
-					byte[] buffer = request.getRfpBuffer();
-					int offset = request.getRfpOffset() + request.hdrSize();
-					RfpINSPI inspi = RfpINSPI.getInstance(env, session, buffer, offset);
-					offset += inspi.getStructSize();
-					RfpQUERYSPIINOUT inout = RfpQUERYSPIINOUT.getInstance(env, session, buffer, offset, queryArray.getMaxInoutVersion());
-					offset += inout.getStructSize();
-					RfpQUERYSPIIN queryIn = RfpQUERYSPIIN.getInstance(env, session, buffer, offset, queryArray.getMaxInVersion());
-					int inOffset = offset;
-					offset += queryIn.getStructSize();
-					RfpQUERYSPIOUT queryOut = RfpQUERYSPIOUT.getInstance(env, session, buffer, 0, queryArray.getMaxOutVersion());
-					queryOut.setDefaultVersion(swap);
-					// Room for the verb table after the output structure.
-					int outLength = queryOut.getStructSize() + 64 * RfpVerbArray.getRequiredBufferSize();
-					inspi.setVerbId(1, swap);
-					inspi.setOutStructVersion((int)queryOut.getVersion(swap), swap);
-					inspi.setOutStructLength(outLength, swap);
-					inout.initEyecatcher();
-					inout.setDefaultVersion(swap);
-					inout.setLength(inout.getStructSize(), swap);
-					queryIn.initEyecatcher();
-					queryIn.setDefaultVersion(swap);
-					queryIn.setLength(queryIn.getStructSize(), swap);
-					request.setTransLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + queryIn.getStructSize());
-					request.setCallLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + outLength);
-					request.setControlFlags1(48);
-					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI reply = mqiExchange(tls, session, request, 156, fid, pCompCode, pReason);
-					try
-					{
-						if (pCompCode.x == 0)
+						hconn = session.getHconn();
+						if (enterCall && hconn != null)
 						{
-							queryOut.setRfpBuffer(reply.getRfpBuffer());
-							queryOut.setRfpOffset(reply.getRfpOffset() + inOffset);
-							if (!queryOut.checkID())
+							hconn.enterCall(tls.isDispatchThread, true);
+						}
+						else
+						{
+							hconn = null;
+						}
+						bool swap = session.isSwap();
+						RfpVerbArray queryArray = RfpVerbArray.getQuerySpi(env);
+						com.ibm.mq.jmqi.remote.rfp.RfpMQAPI request = session.allocateMQAPI(140);
+						byte[] buffer = request.getRfpBuffer();
+						int offset = request.getRfpOffset() + request.hdrSize();
+						RfpINSPI inspi = RfpINSPI.getInstance(env, session, buffer, offset);
+						offset += inspi.getStructSize();
+						RfpQUERYSPIINOUT inout = RfpQUERYSPIINOUT.getInstance(env, session, buffer, offset, queryArray.getMaxInoutVersion());
+						offset += inout.getStructSize();
+						RfpQUERYSPIIN queryIn = RfpQUERYSPIIN.getInstance(env, session, buffer, offset, queryArray.getMaxInVersion());
+						int inOffset = offset;
+						offset += queryIn.getStructSize();
+						RfpQUERYSPIOUT queryOut = RfpQUERYSPIOUT.getInstance(env, session, buffer, 0, queryArray.getMaxOutVersion());
+						queryOut.setDefaultVersion(swap);
+						// Room for the verb table after the output structure.
+						int outLength = queryOut.getStructSize() + 64 * RfpVerbArray.getRequiredBufferSize();
+						inspi.setVerbId(1, swap);
+						inspi.setOutStructVersion((int)queryOut.getVersion(swap), swap);
+						inspi.setOutStructLength(outLength, swap);
+						inout.initEyecatcher();
+						inout.setDefaultVersion(swap);
+						inout.setLength(inout.getStructSize(), swap);
+						queryIn.initEyecatcher();
+						queryIn.setDefaultVersion(swap);
+						queryIn.setLength(queryIn.getStructSize(), swap);
+						request.setTransLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + queryIn.getStructSize());
+						request.setCallLength(request.hdrSize() + inspi.getStructSize() + inout.getStructSize() + outLength);
+						request.setControlFlags1(48);
+						mqiExchange(tls, session, request, 156, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
+						{
+							if (pCompCode.x == 0)
 							{
-								JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-								if (Trace.isOn)
+								queryOut.setRfpBuffer(reply.getRfpBuffer());
+								queryOut.setRfpOffset(reply.getRfpOffset() + inOffset);
+								if (!queryOut.checkID())
 								{
-									Trace.throwing(this, CLASS, fid, e);
+									JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+									if (Trace.isOn)
+									{
+										Trace.throwing(this, CLASS, fid, e);
+									}
+									throw e;
 								}
-								throw e;
+								verbArrays = queryOut.getArray(swap);
 							}
-							verbArrays = queryOut.getArray(swap);
-						}
-					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
+						});
 					}
 				}
-			}
-			catch (JmqiException e)
-			{
-				failed(e, fid, pCompCode, pReason);
-				verbArrays = null;
-			}
-			finally
-			{
-				if (hconn != null)
+				catch (JmqiException e)
 				{
-					try
+					failed(e, fid, pCompCode, pReason);
+					verbArrays = null;
+				}
+				finally
+				{
+					if (hconn != null)
 					{
-						hconn.leaveCall(pReason.x);
-					}
-					catch (JmqiException e)
-					{
-						if (Trace.isOn)
+						try
 						{
-							Trace.catchBlock(this, CLASS, fid, e, 2);
+							hconn.leaveCall(pReason.x);
+						}
+						catch (JmqiException e)
+						{
+							if (Trace.isOn)
+							{
+								Trace.catchBlock(this, CLASS, fid, e, 2);
+							}
 						}
 					}
 				}
-			}
-			if (Trace.isOn)
-			{
-				Trace.exit(this, CLASS, fid, verbArrays);
-			}
-			return verbArrays;
+				return verbArrays;
+			});
 		}
 
 		public override void MQSUBRQ(Hconn hconn, Hobj hsub, int action, MQSRO subRqOpts, Pint pCompCode, Pint pReason)
@@ -280,7 +270,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			{
 				Trace.entry(this, CLASS, fid, new object[] { hconn, xaInfo, xid, java.lang.Integer.valueOf(rmid), java.lang.Integer.valueOf(flags) });
 			}
-			int rc;
+			int rc = 0;
 			RemoteTls tls = getTls();
 			RemoteHconn remoteHconn = null;
 			try
@@ -323,18 +313,10 @@ namespace com.ibm.mq.jmqi.remote.api
 						complete.setRetval(completeRetval.x, swap);
 						offset += com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE.SIZE;
 					}
-					int length = offset - request.getRfpOffset();
-					request.setTransLength(length);
-					request.setCallLength(recovered != null ? length + xidCount * com.ibm.mq.jmqi.remote.rfp.RfpXAID.getMaxLength() : length);
-					Pint pCompCode = env.newPint();
-					Pint pReason = env.newPint();
-					com.ibm.mq.jmqi.remote.rfp.RfpMQAPI reply = mqiExchange(tls, session, request, segmentType + 16, fid, pCompCode, pReason);
-					try
+					completeRequest(request, offset, recovered != null ? xidCount * com.ibm.mq.jmqi.remote.rfp.RfpXAID.getMaxLength() : 0);
+					mqiExchange(tls, session, request, segmentType + 16, fid, env.newPint(), env.newPint(), (reply, replyOffset, replyEnd) =>
 					{
 						rc = reply.getReturnCode(swap);
-						int replyStart = reply.getRfpOffset();
-						int replyOffset = replyStart + reply.hdrSize();
-						int replyEnd = replyStart + reply.getTransLength();
 						if (recovered != null && replyEnd >= replyOffset + com.ibm.mq.jmqi.remote.rfp.RfpXAIDS.SIZE_TO_XAIDS)
 						{
 							com.ibm.mq.jmqi.remote.rfp.RfpXAIDS xids = (com.ibm.mq.jmqi.remote.rfp.RfpXAIDS)session.getRfp(14, reply, replyOffset);
@@ -353,11 +335,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							completeHandle.x = complete.getHandle(swap);
 							completeRetval.x = complete.getRetval(swap);
 						}
-					}
-					finally
-					{
-						session.releaseReceivedTSH(reply);
-					}
+					});
 					if (segmentType == 163 && rc == 0)
 					{
 						session.setRmid(rmid);
