@@ -73,12 +73,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			RemoteHconn remoteHconn = hconn as RemoteHconn;
 			if (remoteHconn == null)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2018, null);
-				if (Trace.isOn)
-				{
-					Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "getRemoteHconn(RemoteTls,Hconn)", ex);
-				}
-				throw ex;
+				throw failure("getRemoteHconn(RemoteTls,Hconn)", 2018);
 			}
 			return remoteHconn;
 		}

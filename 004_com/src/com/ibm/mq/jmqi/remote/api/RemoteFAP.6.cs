@@ -71,12 +71,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				info.put("Description", "Unexpected flow received from server");
 				Trace.ffst(this, fid, "01", info, null);
 				session.releaseReceivedTSH(reply);
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-				if (Trace.isOn)
-				{
-					Trace.throwing(this, CLASS, fid, e);
-				}
-				throw e;
+				throw failure(fid, 2195);
 			}
 			pCompCode.x = reply.getCompCode(swap);
 			pReason.x = reply.getReasonCode(swap);
@@ -130,6 +125,24 @@ namespace com.ibm.mq.jmqi.remote.api
 			pCompCode.x = e.getCompCode();
 			pReason.x = e.getReason();
 			sysenv.getJmqiTls(getTls()).lastException = e;
+		}
+
+		/// <summary>The exception of a call that fails with MQCC_FAILED and reason, traced as thrown from fid (with its index when one is given).</summary>
+		private JmqiException failure(string fid, int reason, int index = -1)
+		{
+			JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
+			if (Trace.isOn)
+			{
+				if (index < 0)
+				{
+					Trace.throwing(this, CLASS, fid, e);
+				}
+				else
+				{
+					Trace.throwing(this, CLASS, fid, e, index);
+				}
+			}
+			return e;
 		}
 
 		/// <summary>Trace entry (with args) and exit around call, and the flight recorder's under the name recorded when one is given.</summary>
@@ -253,12 +266,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					com.ibm.mq.exits.MQCD mqcd = cno.getClientConn();
 					if (mqcd == null)
 					{
-						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2058, null);
-						if (Trace.isOn)
-						{
-							Trace.throwing(this, CLASS, fid, e, 1);
-						}
-						throw e;
+						throw failure(fid, 2058, 1);
 					}
 					session = connectionFactory.getSession(tls, cno, cno.getSecurityParms(), mqcd, cno.getSslConfig(), qmName, jco.getFlags(), jco.getSslSocketFactory(), jco.getCrlCertStores(), jco.getUserIdentifier(), jco.getPassword(), jco.getSecurityExit(), jco.getSecurityExitUserData(), jco.getSendExits(), jco.getSendExitsUserData(), jco.getReceiveExits(), jco.getReceiveExitsUserData(), jco.getExitClassPath(), jco.getQueueManagerCCSID(), jco.getFapLevel());
 					session.setOriginalQueueManagerName(qmName);
@@ -542,12 +550,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					hobj = pHobj.getHobj() as RemoteHobj;
 					if (hobj == null)
 					{
-						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2019, null);
-						if (Trace.isOn)
-						{
-							Trace.throwing(this, CLASS, fid, e, 1);
-						}
-						throw e;
+						throw failure(fid, 2019, 1);
 					}
 				}, (tls, remoteHconn, session) =>
 				{

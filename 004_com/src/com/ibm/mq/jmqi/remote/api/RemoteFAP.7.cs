@@ -31,12 +31,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		{
 			if (cbd.getCallbackFunction() == null && cbd.getCallbackName() == null && cbd.getCallbackType() != 2)
 			{
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2444, null);
-				if (Trace.isOn)
-				{
-					Trace.throwing(this, CLASS, "validateMQCBD(MQCBD)", e);
-				}
-				throw e;
+				throw failure("validateMQCBD(MQCBD)", 2444);
 			}
 		}
 
@@ -45,12 +40,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		{
 			if (ctlo == null)
 			{
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2484, null);
-				if (Trace.isOn)
-				{
-					Trace.throwing(this, CLASS, "validateMQCTLO(MQCTLO)", e);
-				}
-				throw e;
+				throw failure("validateMQCTLO(MQCTLO)", 2484);
 			}
 		}
 
@@ -136,12 +126,7 @@ namespace com.ibm.mq.jmqi.remote.api
 								queryOut.setRfpOffset(reply.getRfpOffset() + inOffset);
 								if (!queryOut.checkID())
 								{
-									JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-									if (Trace.isOn)
-									{
-										Trace.throwing(this, CLASS, fid, e);
-									}
-									throw e;
+									throw failure(fid, 2195);
 								}
 								verbArrays = queryOut.getArray(swap);
 							}
