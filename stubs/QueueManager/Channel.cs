@@ -93,7 +93,7 @@ namespace QueueManager
 			{
 				if (!closed)
 				{
-					Store.Log("channel from " + peer + ": " + e.Message);
+					Log(e.Message);
 				}
 			}
 			finally
@@ -110,6 +110,12 @@ namespace QueueManager
 				client.Close();
 				Store.Log("channel from " + peer + " closed");
 			}
+		}
+
+		/// <summary>A line of the log about this channel.</summary>
+		private void Log(string what)
+		{
+			Store.Log("channel from " + peer + ": " + what);
 		}
 
 		/// <summary>One segment: the 8 bytes that give its type and length (eyecatcher, transmission length), then the rest.</summary>
@@ -193,8 +199,8 @@ namespace QueueManager
 				break;
 			case 10:
 				// Connection authentication data (RfpCAUT): accepted, answered by a status segment without the error flag.
-				Store.Log("channel from " + peer + ": security data accepted");
-				SendEmpty(tsh, 5, 0, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0);
+				Log("security data accepted");
+				SendEmpty(tsh, 5, 0);
 				break;
 			case 12:
 				SocketAction(seg, tsh);
@@ -212,7 +218,7 @@ namespace QueueManager
 				break;
 			default:
 				// A flow the stand-in does not serve: an error status (flags 2 and 8, RfpESH return code 10, segment type unknown), then the channel ends.
-				Store.Log("channel from " + peer + ": segment type " + type + " not served");
+				Log("segment type " + type + " not served");
 				SendError(tsh, 10);
 				Close();
 				break;
@@ -239,12 +245,18 @@ namespace QueueManager
 			}
 		}
 
-		private void SendEmpty(RfpTSH req, int segmentType, int flags1, int requestId)
+		/// <summary>The request id a reply carries: the request's own on a conversation (TSHM), none on a plain TSH.</summary>
+		private static int ReplyId(RfpTSH req)
+		{
+			return req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0;
+		}
+
+		private void SendEmpty(RfpTSH req, int segmentType, int flags1)
 		{
 			int len = RfpTSH.tshHdrSize(req.getTshType());
 			byte[] b = new byte[len];
 			RfpTSH r = new RfpTSH(env, b, 0);
-			StartHeader(r, req, segmentType, requestId, flags1);
+			StartHeader(r, req, segmentType, ReplyId(req), flags1);
 			r.setTransLength(len);
 			Send(b, len);
 		}
@@ -256,7 +268,7 @@ namespace QueueManager
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			byte[] b = new byte[hdr + RfpESH.SIZE];
 			RfpTSH r = new RfpTSH(env, b, 0);
-			StartHeader(r, req, 5, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, RfpConst.rfpTCF_ERROR | RfpConst.rfpTCF_CLOSE_CHANNEL);
+			StartHeader(r, req, 5, ReplyId(req), RfpConst.rfpTCF_ERROR | RfpConst.rfpTCF_CLOSE_CHANNEL);
 			r.setTransLength(b.Length);
 			RfpESH esh = new RfpESH(env, b, hdr);
 			esh.setErrorDataLength(RfpESH.SIZE, swap);
@@ -314,7 +326,7 @@ namespace QueueManager
 			{
 				rid.setQueueManagerId(store.Identifier, cp, tls);
 			}
-			Store.Log("channel from " + peer + ": initial data, channel '" + id.getChannelName(cp, tls).Trim() + "', FAP level " + fapLevel
+			Log("initial data, channel '" + id.getChannelName(cp, tls).Trim() + "', FAP level " + fapLevel
 				+ ", CCSID " + ccsid + (negotiate ? ", asked to drop XA/SPI requests" : ", accepted") + (multiplexed ? ", shared conversations" : ""));
 			Send(reply, reply.Length);
 		}
@@ -329,7 +341,7 @@ namespace QueueManager
 			{
 				user = uid.getLongUserId(cp, tls).Trim();
 			}
-			Store.Log("channel from " + peer + ": user id '" + user + "'");
+			Log("user id '" + user + "'");
 		}
 
 		/// <summary>A heartbeat request is answered by a heartbeat with the response meaning of control flag 1.</summary>
@@ -339,7 +351,7 @@ namespace QueueManager
 			bool flag = (tsh.getControlFlags1() & RfpConst.rfpTCF_CONFIRM_REQUEST) != 0;
 			if (flag == flagMeansRequest)
 			{
-				SendEmpty(tsh, 9, flagMeansRequest ? 0 : 1, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0);
+				SendEmpty(tsh, 9, flagMeansRequest ? 0 : 1);
 			}
 		}
 
@@ -370,12 +382,12 @@ namespace QueueManager
 				RfpSOCKACT ra = new RfpSOCKACT(env, reply, hdr);
 				ra.setType(8, swap);
 				ra.setRequestId(0, swap);
-				Store.Log("channel from " + peer + ": conversation " + sa.getConversationId(swap) + " started");
+				Log("conversation " + sa.getConversationId(swap) + " started");
 				Send(reply, reply.Length);
 			}
 			else if (action == 2)
 			{
-				Store.Log("channel from " + peer + ": conversation " + sa.getConversationId(swap) + " ended");
+				Log("conversation " + sa.getConversationId(swap) + " ended");
 			}
 		}
 
@@ -386,7 +398,7 @@ namespace QueueManager
 			int hdr = RfpTSH.tshHdrSize(req.getTshType());
 			byte[] b = new byte[hdr + 16 + bodyLength];
 			RfpMQAPI r = new RfpMQAPI(env, b, 0);
-			StartHeader(r, req, segmentType, req.getTshType() == RfpTSH.TSH_TYPE_TSHM ? req.getRequestId() : 0, RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
+			StartHeader(r, req, segmentType, ReplyId(req), RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
 			r.setTransLength(b.Length);
 			r.setCallLength(b.Length);
 			r.setCompCode(compCode, swap);
@@ -416,7 +428,7 @@ namespace QueueManager
 					Connect(seg, tsh, bodyOffset, body);
 					break;
 				case 130:
-					Store.Log("channel from " + peer + ": MQDISC");
+					Log("MQDISC");
 					lock (handles)
 					{
 						// Only the handles this conversation opened: the others stay with their own connections.
@@ -454,24 +466,24 @@ namespace QueueManager
 				case 141:
 					// MQSTAT: RfpMQSTAT (type) and the MQSTS the client sent come back as they are: every put completes
 					// at once, so there is no asynchronous put status to report.
-					Store.Log("channel from " + peer + ": MQSTAT type " + new RfpMQSTAT(env, seg, bodyOffset).getType(tsh.getEncoding() == 2));
+					Log("MQSTAT type " + new RfpMQSTAT(env, seg, bodyOffset).getType(tsh.getEncoding() == 2));
 					SendApiReply(tsh, 157, body, body.Length, MQCC_OK, 0, api.getHandle(tsh.getEncoding() == 2));
 					break;
 				case 138:
 				case 139:
 					// Commit/backout: every put and get takes effect at once, so there is nothing to complete or undo.
-					Store.Log("channel from " + peer + ": " + (type == 138 ? "MQCMIT" : "MQBACK") + " (nothing under syncpoint)");
+					Log((type == 138 ? "MQCMIT" : "MQBACK") + " (nothing under syncpoint)");
 					SendApiReply(tsh, type + 16, body, body.Length, MQCC_OK, 0, 0);
 					break;
 				default:
-					Store.Log("channel from " + peer + ": MQI flow type " + type + " not served, reason " + MQRC_FUNCTION_NOT_SUPPORTED);
+					Log("MQI flow type " + type + " not served, reason " + MQRC_FUNCTION_NOT_SUPPORTED);
 					SendApiReply(tsh, type + 16, body, body.Length, MQCC_FAILED, MQRC_FUNCTION_NOT_SUPPORTED, api.getHandle(tsh.getEncoding() == 2));
 					break;
 				}
 			}
 			catch (Exception e) when (!(e is IOException))
 			{
-				Store.Log("channel from " + peer + ": MQI flow type " + type + " failed: " + e.Message);
+				Log("MQI flow type " + type + " failed: " + e.Message);
 				SendApiReply(tsh, type + 16, body, body.Length, MQCC_FAILED, MQRC_UNEXPECTED_ERROR, 0);
 			}
 		}
@@ -495,7 +507,7 @@ namespace QueueManager
 				cno.setCapabilityFlags(RfpFAPMQCNO.rfpCF_SPCAP_NOT_SUPPORTED, swap);
 				cno.setConnectionId(store.NewMsgId());
 			}
-			Store.Log("channel from " + peer + ": MQCONN to '" + qm + "' by '" + appl + "'" + (ok ? "" : " refused, reason " + MQRC_Q_MGR_NAME_ERROR));
+			Log("MQCONN to '" + qm + "' by '" + appl + "'" + (ok ? "" : " refused, reason " + MQRC_Q_MGR_NAME_ERROR));
 			SendApiReply(tsh, 145, body, body.Length, ok ? MQCC_OK : MQCC_FAILED, ok ? 0 : MQRC_Q_MGR_NAME_ERROR, 0);
 		}
 
@@ -519,7 +531,7 @@ namespace QueueManager
 			}
 			else if (objectType != MQOT_Q)
 			{
-				Store.Log("channel from " + peer + ": MQOPEN of object type " + objectType + " not served, reason " + MQRC_FUNCTION_NOT_SUPPORTED);
+				Log("MQOPEN of object type " + objectType + " not served, reason " + MQRC_FUNCTION_NOT_SUPPORTED);
 				SendApiReply(tsh, 147, body, body.Length, MQCC_FAILED, MQRC_FUNCTION_NOT_SUPPORTED, 0);
 				return;
 			}
@@ -550,7 +562,7 @@ namespace QueueManager
 				hobj = nextHobj++;
 				handles[hobj] = new OpenObject { Name = name, Type = objectType, Options = options, ConvId = ConvId(tsh) };
 			}
-			Store.Log("channel from " + peer + ": MQOPEN '" + name + "' options " + options + " -> handle " + hobj);
+			Log("MQOPEN '" + name + "' options " + options + " -> handle " + hobj);
 			SendApiReply(tsh, 147, body, body.Length, MQCC_OK, 0, hobj);
 		}
 
@@ -591,7 +603,7 @@ namespace QueueManager
 			{
 				known = handles.Remove(hobj);
 			}
-			Store.Log("channel from " + peer + ": MQCLOSE handle " + hobj + " options " + close.getOptions(swap) + (known ? "" : " unknown, reason " + MQRC_HOBJ_ERROR));
+			Log("MQCLOSE handle " + hobj + " options " + close.getOptions(swap) + (known ? "" : " unknown, reason " + MQRC_HOBJ_ERROR));
 			SendApiReply(tsh, 148, body, body.Length, known ? MQCC_OK : MQCC_FAILED, known ? 0 : MQRC_HOBJ_ERROR, hobj);
 		}
 
@@ -810,25 +822,20 @@ namespace QueueManager
 			while ((m = Take(o, gmo.getOptions(), match)) == null && !closed && store.Wait(deadline))
 			{
 			}
-			byte[] body;
-			int p = 0;
-			if (m == null)
+			// Without a message the reply carries the request's MQMD and no data.
+			if (m != null)
 			{
-				body = new byte[md.getRequiredBufferSize(4, cp) + gmo.getRequiredBufferSize(4, cp) + 4];
-				p = md.writeToBuffer(body, p, 4, swap, cp, tls);
-				p = gmo.writeToBuffer(body, p, 4, swap, cp, tls);
-				Int32Codec.writeI32(0, body, p, swap);
-				SendApiReply(tsh, 149, body, p + 4, MQCC_FAILED, MQRC_NO_MSG_AVAILABLE, hobj);
-				return;
+				gmo.setResolvedQName(o.Name);
 			}
-			gmo.setResolvedQName(o.Name);
-			body = new byte[m.Md.getRequiredBufferSize(4, cp) + gmo.getRequiredBufferSize(4, cp) + 4 + m.Data.Length];
-			p = m.Md.writeToBuffer(body, p, 4, swap, cp, tls);
+			MQMD replyMd = m == null ? md : m.Md;
+			byte[] data = m == null ? new byte[0] : m.Data;
+			byte[] body = new byte[replyMd.getRequiredBufferSize(4, cp) + gmo.getRequiredBufferSize(4, cp) + 4 + data.Length];
+			int p = replyMd.writeToBuffer(body, 0, 4, swap, cp, tls);
 			p = gmo.writeToBuffer(body, p, 4, swap, cp, tls);
-			Int32Codec.writeI32(m.Data.Length, body, p, swap);
+			Int32Codec.writeI32(data.Length, body, p, swap);
 			p += 4;
-			Array.Copy(m.Data, 0, body, p, m.Data.Length);
-			SendApiReply(tsh, 149, body, p + m.Data.Length, MQCC_OK, 0, hobj);
+			Array.Copy(data, 0, body, p, data.Length);
+			SendApiReply(tsh, 149, body, p + data.Length, m == null ? MQCC_FAILED : MQCC_OK, m == null ? MQRC_NO_MSG_AVAILABLE : 0, hobj);
 		}
 
 		/// <summary>
@@ -880,7 +887,7 @@ namespace QueueManager
 				int hdr = tsh.hdrSize();
 				byte[] b = new byte[hdr + RfpNOTIFICATION.SIZE_V1];
 				RfpTSH r = new RfpTSH(env, b, 0);
-				StartHeader(r, tsh, 15, tsh.getTshType() == RfpTSH.TSH_TYPE_TSHM ? tsh.getRequestId() : 0, RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
+				StartHeader(r, tsh, 15, ReplyId(tsh), RfpConst.rfpTCF_FIRST | RfpConst.rfpTCF_LAST);
 				r.setTransLength(b.Length);
 				RfpNOTIFICATION n = new RfpNOTIFICATION(env, b, hdr);
 				n.setVersion(1, swap);
@@ -912,7 +919,7 @@ namespace QueueManager
 				}
 				catch (Exception e)
 				{
-					Store.Log("channel from " + peer + ": waiting get ended: " + e.Message);
+					Log("waiting get ended: " + e.Message);
 				}
 			});
 			waiter.IsBackground = true;
@@ -1116,7 +1123,7 @@ namespace QueueManager
 					if (len == 0 || value == null || chars + len > charLength)
 					{
 						reason = MQRC_SELECTOR_ERROR;
-						Store.Log("channel from " + peer + ": MQINQ selector " + selector + " not served");
+						Log("MQINQ selector " + selector + " not served");
 						break;
 					}
 					DC().writeField(value, body, charsAt + chars, len, cp, tls);
@@ -1127,7 +1134,7 @@ namespace QueueManager
 					if (ints >= intCount || !IntAttr(o, selector, out int value))
 					{
 						reason = MQRC_SELECTOR_ERROR;
-						Store.Log("channel from " + peer + ": MQINQ selector " + selector + " not served");
+						Log("MQINQ selector " + selector + " not served");
 						break;
 					}
 					Int32Codec.writeI32(value, body, intsAt + 4 * ints, swap);
@@ -1165,7 +1172,7 @@ namespace QueueManager
 					int value = Int32Codec.readI32(seg, intsAt + 4 * ints, swap);
 					ints++;
 					store.SetAttr(o.Name, selector, value);
-					Store.Log("channel from " + peer + ": MQSET '" + o.Name + "' attribute " + selector + " = " + value);
+					Log("MQSET '" + o.Name + "' attribute " + selector + " = " + value);
 				}
 			}
 			SendApiReply(tsh, 152, body, body.Length, MQCC_OK, 0, hobj);
