@@ -100,7 +100,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						RfpQUERYSPIINOUT inout = RfpQUERYSPIINOUT.getInstance(env, session, buffer, offset, queryArray.getMaxInoutVersion());
 						offset += inout.getStructSize();
 						RfpQUERYSPIIN queryIn = RfpQUERYSPIIN.getInstance(env, session, buffer, offset, queryArray.getMaxInVersion());
-						int inOffset = offset;
+						int inOffset = offset - request.getRfpOffset();   // where the output structure stands, from the flow's start
 						offset += queryIn.getStructSize();
 						RfpQUERYSPIOUT queryOut = RfpQUERYSPIOUT.getInstance(env, session, buffer, 0, queryArray.getMaxOutVersion());
 						queryOut.setDefaultVersion(swap);
