@@ -5,8 +5,6 @@ namespace java.io
 	{
 		public static readonly char separatorChar = System.IO.Path.DirectorySeparatorChar;
 		public static readonly string separator = separatorChar.ToString();
-		public static readonly char pathSeparatorChar = System.IO.Path.PathSeparator;
-		public static readonly string pathSeparator = pathSeparatorChar.ToString();
 
 		private readonly string path;
 
@@ -81,18 +79,6 @@ namespace java.io
 		public virtual long lastModified() =>
 			exists() ? new System.DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0L;
 
-		public virtual bool delete()
-		{
-			try
-			{
-				if (isDirectory()) System.IO.Directory.Delete(path);
-				else if (System.IO.File.Exists(path)) System.IO.File.Delete(path);
-				else return false;
-				return true;
-			}
-			catch (System.Exception) { return false; }
-		}
-
 		public virtual bool createNewFile()
 		{
 			try
@@ -128,8 +114,6 @@ namespace java.io
 			if (names == null || filter == null) return names;
 			return System.Array.FindAll(names, n => filter.accept(this, n));
 		}
-
-		public virtual File[] listFiles() => listFiles((FilenameFilter)null);
 
 		public virtual File[] listFiles(FilenameFilter filter)
 		{

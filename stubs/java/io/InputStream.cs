@@ -1,7 +1,7 @@
 // Stand-in for the Java class library (java.io.InputStream): members as the converted code calls them.
 namespace java.io
 {
-	public abstract class InputStream : java.lang.Object, Closeable
+	public abstract class InputStream : java.lang.Object
 	{
 		public abstract int read();
 
@@ -45,6 +45,5 @@ namespace java.io
 		public virtual void close() { }
 		public virtual void mark(int readlimit) { }
 		public virtual void reset() => throw new IOException("mark/reset not supported");
-		public virtual bool markSupported() => false;
 	}
 }

@@ -6,12 +6,10 @@ namespace java.lang
     [global::System.Serializable]
     public sealed class Float : Number, Comparable
     {
-        public const float NaN = float.NaN;
         public static readonly Class TYPE = Class.forType(typeof(float));
         private readonly float value;
 
         public Float(float value) { this.value = value; }
-        public Float(double value) { this.value = (float)value; }
         public Float(string s) : this(parseFloat(s)) { }
 
         public static Float valueOf(float f) => new Float(f);

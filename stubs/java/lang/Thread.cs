@@ -5,13 +5,11 @@ namespace java.lang
 {
     public class Thread : Object, Runnable
     {
-        public const int MIN_PRIORITY = 1, NORM_PRIORITY = 5, MAX_PRIORITY = 10;
+        public const int NORM_PRIORITY = 5, MAX_PRIORITY = 10;
         private static int threadNumber;
-        private static long nextId;
         [global::System.ThreadStatic] private static Thread current;
 
         private readonly Runnable target;
-        private readonly long id = Interlocked.Increment(ref nextId);
         private ThreadGroup group;
         private volatile string name;
         private bool daemon;
@@ -25,8 +23,6 @@ namespace java.lang
         public Thread(Runnable target) : this(null, target, null) { }
         public Thread(Runnable target, string name) : this(null, target, name ?? throw new NullPointerException("name cannot be null")) { }
         public Thread(string name) : this(null, null, name ?? throw new NullPointerException("name cannot be null")) { }
-        public Thread(ThreadGroup group, Runnable target) : this(group, target, null) { }
-        public Thread(ThreadGroup group, string name) : this(group, null, name ?? throw new NullPointerException("name cannot be null")) { }
 
         public Thread(ThreadGroup group, Runnable target, string name)
         {
@@ -92,17 +88,8 @@ namespace java.lang
 
         public string getName() => name;
         public void setName(string name) { this.name = name ?? throw new NullPointerException("name cannot be null"); }
-        public long getId() => id;
         public ThreadGroup getThreadGroup() => isAlive() || thread == null ? group : null;
         public int getPriority() => priority;
-
-        public void setPriority(int newPriority)
-        {
-            if (newPriority < MIN_PRIORITY || newPriority > MAX_PRIORITY) throw new IllegalArgumentException();
-            priority = global::System.Math.Min(newPriority, group?.getMaxPriority() ?? MAX_PRIORITY);
-            var t = thread;
-            if (t != null && t.IsAlive) t.Priority = dotnetPriority(priority);
-        }
 
         private static ThreadPriority dotnetPriority(int p) => p <= 2 ? ThreadPriority.Lowest : p <= 4 ? ThreadPriority.BelowNormal : p == 5 ? ThreadPriority.Normal : p <= 8 ? ThreadPriority.AboveNormal : ThreadPriority.Highest;
 
@@ -149,7 +136,6 @@ namespace java.lang
             catch (ThreadInterruptedException) { throw interruptedException(); }
         }
 
-        public static void sleep(long millis, int nanos) => sleep(millis + (nanos >= 500000 ? 1 : 0));
         public static void yield() => global::System.Threading.Thread.Yield();
         public static bool holdsLock(object obj) => Monitor.IsEntered(obj ?? throw new NullPointerException());
 
@@ -179,8 +165,6 @@ namespace java.lang
             pendingStop = obj;
             interrupt();
         }
-
-        public StackTraceElement[] getStackTrace() => current == this ? StackTraceElement.fromTrace(new global::System.Diagnostics.StackTrace(1, true)) : new StackTraceElement[0];
 
         public override string toString() => "Thread[" + name + "," + priority + "," + (group?.getName() ?? "") + "]";
     }

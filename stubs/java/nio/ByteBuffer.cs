@@ -39,8 +39,6 @@ namespace java.nio
 			return hb;
 		}
 
-		public ByteOrder order() => bigEndian ? ByteOrder.BIG_ENDIAN : ByteOrder.LITTLE_ENDIAN;
-
 		public ByteBuffer order(ByteOrder bo)
 		{
 			bigEndian = bo == ByteOrder.BIG_ENDIAN;
@@ -49,8 +47,6 @@ namespace java.nio
 
 		public override ByteBuffer position(int newPosition) { base.position(newPosition); return this; }
 		public override ByteBuffer limit(int newLimit) { base.limit(newLimit); return this; }
-		public override ByteBuffer mark() { base.mark(); return this; }
-		public override ByteBuffer reset() { base.reset(); return this; }
 		public override ByteBuffer clear() { base.clear(); return this; }
 		public override ByteBuffer flip() { base.flip(); return this; }
 		public override ByteBuffer rewind() { base.rewind(); return this; }
@@ -78,12 +74,6 @@ namespace java.nio
 		{
 			if (readOnly) throw new ReadOnlyBufferException();
 			hb[offset + nextPutIndex()] = b;
-			return this;
-		}
-
-		public virtual ByteBuffer put(int index, byte b)
-		{
-			hb[W(checkIndex(index))] = b;
 			return this;
 		}
 
@@ -123,17 +113,12 @@ namespace java.nio
 		}
 
 		public virtual char getChar() => (char)Read(offset + nextGetIndex(2), 2);
-		public virtual char getChar(int index) => (char)Read(offset + checkIndex(index, 2), 2);
 		public virtual short getShort() => (short)Read(offset + nextGetIndex(2), 2);
-		public virtual short getShort(int index) => (short)Read(offset + checkIndex(index, 2), 2);
 		public virtual int getInt() => (int)Read(offset + nextGetIndex(4), 4);
 		public virtual int getInt(int index) => (int)Read(offset + checkIndex(index, 4), 4);
 		public virtual long getLong() => Read(offset + nextGetIndex(8), 8);
-		public virtual long getLong(int index) => Read(offset + checkIndex(index, 8), 8);
 		public virtual float getFloat() => System.BitConverter.Int32BitsToSingle(getInt());
-		public virtual float getFloat(int index) => System.BitConverter.Int32BitsToSingle(getInt(index));
 		public virtual double getDouble() => System.BitConverter.Int64BitsToDouble(getLong());
-		public virtual double getDouble(int index) => System.BitConverter.Int64BitsToDouble(getLong(index));
 
 		private ByteBuffer PutRel(int n, long v)
 		{
@@ -149,17 +134,12 @@ namespace java.nio
 		}
 
 		public virtual ByteBuffer putChar(char v) => PutRel(2, v);
-		public virtual ByteBuffer putChar(int index, char v) => PutAbs(index, 2, v);
 		public virtual ByteBuffer putShort(short v) => PutRel(2, v);
-		public virtual ByteBuffer putShort(int index, short v) => PutAbs(index, 2, v);
 		public virtual ByteBuffer putInt(int v) => PutRel(4, v);
 		public virtual ByteBuffer putInt(int index, int v) => PutAbs(index, 4, v);
 		public virtual ByteBuffer putLong(long v) => PutRel(8, v);
-		public virtual ByteBuffer putLong(int index, long v) => PutAbs(index, 8, v);
 		public virtual ByteBuffer putFloat(float v) => PutRel(4, System.BitConverter.SingleToInt32Bits(v));
-		public virtual ByteBuffer putFloat(int index, float v) => PutAbs(index, 4, System.BitConverter.SingleToInt32Bits(v));
 		public virtual ByteBuffer putDouble(double v) => PutRel(8, System.BitConverter.DoubleToInt64Bits(v));
-		public virtual ByteBuffer putDouble(int index, double v) => PutAbs(index, 8, System.BitConverter.DoubleToInt64Bits(v));
 
 		public override string toString() => "java.nio.HeapByteBuffer[pos=" + position() + " lim=" + limit() + " cap=" + capacity() + "]";
 

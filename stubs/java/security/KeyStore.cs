@@ -29,7 +29,6 @@ namespace java.security
 		public static KeyStore getInstance(string type, Provider provider) => getInstance(type);
 
 		public string getType() => type;
-		public Provider getProvider() => provider;
 
 		private System.Collections.Generic.Dictionary<string, X509Certificate2> Entries => entries ?? throw new KeyStoreException("Uninitialized keystore");
 
@@ -72,7 +71,6 @@ namespace java.security
 			return v.elements();
 		}
 		public bool containsAlias(string alias) => Entries.ContainsKey(alias.ToLowerInvariant());
-		public int size() => Entries.Count;
 		public bool isKeyEntry(string alias) => Entries.TryGetValue(alias.ToLowerInvariant(), out var c) && c.HasPrivateKey;
 		public bool isCertificateEntry(string alias) => Entries.TryGetValue(alias.ToLowerInvariant(), out var c) && !c.HasPrivateKey;
 

@@ -7,10 +7,7 @@ namespace java.security.cert
 
 		protected Certificate(string type) { this.type = type; }
 
-		public string getType() => type;
 		public abstract byte[] getEncoded();
-		public abstract java.security.PublicKey getPublicKey();
-		public abstract void verify(java.security.PublicKey key);
 
 		public override bool equals(object other) =>
 			other == this || (other is Certificate c && System.Linq.Enumerable.SequenceEqual(c.getEncoded(), getEncoded()));

@@ -5,7 +5,6 @@ namespace java.util.logging
 	{
 		private volatile Formatter formatter;
 		private volatile Level level = Level.ALL;
-		private string encoding;
 
 		protected Handler() { }
 
@@ -15,8 +14,6 @@ namespace java.util.logging
 
 		public virtual void setFormatter(Formatter newFormatter) { formatter = newFormatter ?? throw new java.lang.NullPointerException(); }
 		public virtual Formatter getFormatter() => formatter;
-		public virtual void setEncoding(string encoding) { this.encoding = encoding; }
-		public virtual string getEncoding() => encoding;
 		public virtual void setLevel(Level newLevel) { level = newLevel ?? throw new java.lang.NullPointerException(); }
 		public virtual Level getLevel() => level;
 

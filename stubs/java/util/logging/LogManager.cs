@@ -52,22 +52,5 @@ namespace java.util.logging
 			}
 			return Root;
 		}
-
-		public virtual Logger getLogger(string name) { lock (loggers) return loggers.TryGetValue(name, out Logger l) ? l : null; }
-
-		public virtual void reset()
-		{
-			lock (loggers)
-			{
-				foreach (var l in loggers.Values)
-				{
-					foreach (var h in l.getHandlers()) { try { h.close(); } catch (System.Exception) { } l.removeHandler(h); }
-					if (l != Root) l.setLevel(null);
-				}
-				Root.setLevel(Level.INFO);
-			}
-		}
-
-		public virtual string getProperty(string name) => null;
 	}
 }

@@ -23,7 +23,6 @@ namespace java.util.zip
 			pending.Write(b, off, len);
 		}
 
-		public virtual void setInput(byte[] b) => setInput(b, 0, b.Length);
 		public virtual bool finished() => output != null && outPos == output.Length;
 
 		private void Decode()
@@ -60,8 +59,6 @@ namespace java.util.zip
 			return n;
 		}
 
-		public virtual int inflate(byte[] b) => inflate(b, 0, b.Length);
-
 		public virtual void reset()
 		{
 			pending = new MemoryStream();
@@ -69,7 +66,5 @@ namespace java.util.zip
 			outPos = 0;
 			bytesRead = bytesWritten = 0;
 		}
-
-		public virtual void end() => reset();
 	}
 }
