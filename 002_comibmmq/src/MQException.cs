@@ -13,7 +13,6 @@ namespace com.ibm.mq
 		// The constants callers name through this class: those CMQC holds by its names, the
 		// rest by value.
 		public const int MQCC_OK = com.ibm.mq.constants.CMQC.MQCC_OK;
-		public const int MQCC_WARNING = com.ibm.mq.constants.CMQC.MQCC_WARNING;
 		public const int MQCC_FAILED = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 		public const int MQRC_NONE = com.ibm.mq.constants.CMQC.MQRC_NONE;
 		// 2005: RemoteCompressor.cs defines MQRC_BUFFER_LENGTH_ERROR = 2005.

@@ -5,6 +5,5 @@ namespace com.ibm.mq.jms
 	/// </summary>
 	public interface ConnectionBrowser
 	{
-		[global::IKVM.Attributes.Throws("javax.jms.JMSException")]void close();
 	}
 }

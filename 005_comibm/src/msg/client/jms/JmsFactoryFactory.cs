@@ -21,24 +21,6 @@ namespace com.ibm.msg.client.jms
 			return com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl.getInstance(connectionTypeName);
 		}
 
-		[Throws(new string[]
-		{
-			"javax.jms.JMSException"
-		})]
-		public static JmsFactoryFactory getInstance(int connectionType)
-		{
-			return com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl.getInstance(connectionType);
-		}
-
-		[Throws(new string[]
-		{
-			"javax.jms.JMSException"
-		})]
-		public static JmsFactoryFactory getInstance(java.util.HashMap filter)
-		{
-			return com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl.getInstance(filter);
-		}
-
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public abstract JmsCapabilityContext getCapabilities();
 

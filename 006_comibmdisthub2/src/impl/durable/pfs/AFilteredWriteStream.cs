@@ -20,8 +20,6 @@ namespace com.ibm.disthub2.impl.durable.pfs
 
 		internal APersistentFilteringService pfs;
 
-		internal static DebugObject debugObject = new DebugObject("AFilteredWriteStream");
-
 		public AFilteredWriteStream(long l, APersistentFilteringService.PubendInfo apfspi, APersistentFilteringService apfs)
 		{
 			this.p = l;

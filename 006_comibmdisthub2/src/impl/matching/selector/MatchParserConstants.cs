@@ -35,13 +35,10 @@ namespace com.ibm.disthub2.impl.matching.selector
 		public const int TRUE = 31;
 		public const int FALSE = 32;
 		public const int EMPTY = 33;
-		public const int ISA = 34;
 		public const int IDENTIFIER = 35;
 		public const int QUOTED_IDENTIFIER = 36;
 		public const int INTEGER_LITERAL = 40;
 		public const int FLOATING_POINT_LITERAL = 41;
 		public const int STRING_LITERAL = 43;
-
-		public const int DEFAULT = 0;
 	}
 }

@@ -21,11 +21,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 
 			object remove(object key);
 
-			int size();
-
 			int getNextUniqueId();
-
-			int evalCacheSize();
 		}
 
 		public int type;

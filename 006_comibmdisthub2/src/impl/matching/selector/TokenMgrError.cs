@@ -10,9 +10,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 	public class TokenMgrError : java.lang.Error
 	{
 		public const int LEXICAL_ERROR = 0; // Value assigned here
-		public const int STATIC_LEXER_ERROR = 1; // Value assigned here
 		public const int INVALID_LEXICAL_STATE = 2; // Value assigned here
-		public const int LOOP_DETECTED = 3; // Value assigned here
 
 		internal int errorCode;
 

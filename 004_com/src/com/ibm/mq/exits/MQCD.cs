@@ -239,39 +239,9 @@ namespace com.ibm.mq.exits
 			return securityExit;
 		}
 
-		public virtual void setSecurityExit(string securityExit)
-		{
-			this.securityExit = securityExit;
-		}
-
-		public virtual string getSendExit()
-		{
-			return sendExit;
-		}
-
-		public virtual void setSendExit(string sendExit)
-		{
-			this.sendExit = sendExit;
-		}
-
-		public virtual string getReceiveExit()
-		{
-			return receiveExit;
-		}
-
-		public virtual void setReceiveExit(string receiveExit)
-		{
-			this.receiveExit = receiveExit;
-		}
-
 		public virtual void setSecurityUserData(string securityUserData)
 		{
 			this.securityUserData = securityUserData;
-		}
-
-		public virtual string getSecurityUserData()
-		{
-			return securityUserData;
 		}
 
 		public virtual void setSendUserData(string sendUserData)
@@ -279,19 +249,9 @@ namespace com.ibm.mq.exits
 			this.sendUserData = sendUserData;
 		}
 
-		public virtual string getSendUserData()
-		{
-			return sendUserData;
-		}
-
 		public virtual void setReceiveUserData(string receiveUserData)
 		{
 			this.receiveUserData = receiveUserData;
-		}
-
-		public virtual string getReceiveUserData()
-		{
-			return receiveUserData;
 		}
 
 		public virtual int getSendExitsDefined()
@@ -302,26 +262,6 @@ namespace com.ibm.mq.exits
 		public virtual int getReceiveExitsDefined()
 		{
 			return receiveExitsDefined;
-		}
-
-		public virtual string getUserIdentifier()
-		{
-			return userIdentifier;
-		}
-
-		public virtual void setUserIdentifier(string userIdentifier)
-		{
-			this.userIdentifier = userIdentifier;
-		}
-
-		public virtual string getPassword()
-		{
-			return password;
-		}
-
-		public virtual void setPassword(string password)
-		{
-			this.password = password;
 		}
 
 		public virtual void setRemoteUserIdentifier(string remoteUserIdentifier)
@@ -339,24 +279,9 @@ namespace com.ibm.mq.exits
 			this.sslCipherSpec = sslCipherSpec;
 		}
 
-		public virtual string getSslCipherSpec()
-		{
-			return sslCipherSpec;
-		}
-
 		public virtual void setSslPeerName(string sslPeerName)
 		{
 			this.sslPeerName = sslPeerName;
-		}
-
-		public virtual string getSslPeerName()
-		{
-			return sslPeerName;
-		}
-
-		public virtual int getPropertyControl()
-		{
-			return propertyControl;
 		}
 
 		/// <summary>A copy whose lists are its own, so changing the copy leaves this definition alone.</summary>

@@ -37,15 +37,6 @@ namespace com.ibm.mq.jmqi
 			return accessible;
 		}
 
-		public virtual string getEnvironmentProperty(string name)
-		{
-			if (!environmentAccessible)
-			{
-				return null;
-			}
-			return (string) java.security.AccessController.doPrivileged(new EnvironmentPropertyAction(this, name));
-		}
-
 		/// <summary>"64" or "32": the pointer width of the running process.</summary>
 		public static string getBitmode()
 		{

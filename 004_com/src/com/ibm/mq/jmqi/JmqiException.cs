@@ -10,7 +10,6 @@ namespace com.ibm.mq.jmqi
 	public class JmqiException : java.lang.Exception
 	{
 		public const int NO_AMQ_MESSAGE = 0;
-		public const int AMQ3501 = 3501;
 		public const int AMQ6047 = 6047;
 		public const int AMQ6051 = 6051;
 		public const int AMQ6052 = 6052;

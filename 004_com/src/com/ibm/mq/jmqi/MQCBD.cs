@@ -96,11 +96,6 @@ namespace com.ibm.mq.jmqi
 			return callbackName;
 		}
 
-		public virtual void setCallbackName(string callbackName)
-		{
-			this.callbackName = callbackName;
-		}
-
 		public virtual int getMaxMsgLength()
 		{
 			return maxMsgLength;

@@ -102,11 +102,6 @@ namespace com.ibm.mq.jmqi
 			this.fipsRequired = fipsRequired;
 		}
 
-		public virtual void setFipsRequired(bool fipsRequired)
-		{
-			this.fipsRequired = fipsRequired ? 1 : 0;
-		}
-
 		public override bool equals(object obj)
 		{
 			MQSCO other = obj as MQSCO;

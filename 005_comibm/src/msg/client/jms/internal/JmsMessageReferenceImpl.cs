@@ -13,8 +13,6 @@ namespace com.ibm.msg.client.jms.@internal
 	[IKVM.Attributes.Implements(new string[] { "com.ibm.msg.client.jms.JmsMessageReference" })]
 	public class JmsMessageReferenceImpl : java.lang.Object, com.ibm.msg.client.jms.JmsMessageReference, java.lang.Cloneable.__Interface
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsMessageReferenceImpl.java";
-
 		private readonly string connectionTypeName;
 		private ProviderMessageReference messageDelegate;
 

@@ -25,8 +25,6 @@ namespace com.ibm.msg.client.wmq.@internal
 	public class WMQConnection : WMQPropertyContext, WMQCommonConnection, ProviderConnection, WMQConsumerOwner, JmsPropertyContext, JmsReadablePropertyContext, java.io.Serializable.__Interface, java.util.Map
 	{
 		private const long serialVersionUID = 1L; // Value assigned here
-		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
-		public const string sccsid1 = "@(#) com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQConnection.java";
 		private const string CLASSNAME = "com.ibm.msg.client.wmq.internal.WMQConnection";
 
 		[NonSerialized]

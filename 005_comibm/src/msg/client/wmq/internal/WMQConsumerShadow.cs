@@ -23,7 +23,6 @@ namespace com.ibm.msg.client.wmq.@internal
 	public abstract class WMQConsumerShadow : java.lang.Object
 	{
 		public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQConsumerShadow.java";
-		public const string receiveConversionCCSIDPropertyName = "com.ibm.msg.client.wmq.receiveConversionCCSID";
 		private const string CLASSNAME = "com.ibm.msg.client.wmq.internal.WMQConsumerShadow";
 
 		// MQOO_*, MQGMO_*, MQSO_* values the options are built from.

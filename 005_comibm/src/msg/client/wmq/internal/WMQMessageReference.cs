@@ -17,7 +17,6 @@ namespace com.ibm.msg.client.wmq.@internal
 	[global::IKVM.Attributes.Implements(new string[] { "com.ibm.msg.client.provider.ProviderMessageReference" })]
 	public class WMQMessageReference : java.lang.Object, ProviderMessageReference, java.lang.Cloneable.__Interface
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQMessageReference.java";
 		private const string CLASSNAME = "com.ibm.msg.client.wmq.internal.WMQMessageReference";
 
 		private byte[] token;

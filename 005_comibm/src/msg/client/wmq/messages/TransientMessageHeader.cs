@@ -12,8 +12,6 @@ namespace com.ibm.msg.client.wmq.messages {
     /// </summary>
     [System.Serializable]
     public abstract class TransientMessageHeader : TransientMessageProps {
-        public new const string sccsid = "@(#) com.ibm.msg.client.wmq.factories/src/com/ibm/msg/client/wmq/messages/TransientMessageHeader.java";
-
         /// <summary>jms_text, jms_bytes, jms_map, jms_stream, jms_object or jms_none: the body kind of the message.</summary>
         protected internal string messageClass;
 

@@ -10,8 +10,6 @@ namespace com.ibm.mq.ese.config
 	[Serializable]
 	public class ConfigException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/config/ConfigException.java";
-
 		public ConfigException(string messageid) : base(messageid)
 		{
 		}

@@ -12,8 +12,6 @@ namespace com.ibm.mq.ese.config
 	/// </summary>
 	public class PkiConfig : java.lang.Object
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/config/PkiConfig.java";
-
 		public PkiSpec pkiSpec;
 
 		private readonly List<string> invalidKeys = new List<string>();

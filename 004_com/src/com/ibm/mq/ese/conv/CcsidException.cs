@@ -10,25 +10,11 @@ namespace com.ibm.mq.ese.conv
 	[Serializable]
 	public class CcsidException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/conv/CcsidException.java";
-
 		public CcsidException(string messageid) : base(messageid)
 		{
 		}
 
-		public CcsidException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
-		{
-		}
-
 		public CcsidException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
-		{
-		}
-
-		public CcsidException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public CcsidException(Exception cause) : base(cause)
 		{
 		}
 

@@ -10,8 +10,6 @@ namespace com.ibm.mq.ese.core
 	[Serializable]
 	public class IncorrectHeaderException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/core/IncorrectHeaderException.java";
-
 		private int reason;
 
 		/// <summary>The MQ reason code that the failed call reports.</summary>
@@ -24,19 +22,7 @@ namespace com.ibm.mq.ese.core
 		{
 		}
 
-		public IncorrectHeaderException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
-		{
-		}
-
-		public IncorrectHeaderException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
-		{
-		}
-
 		public IncorrectHeaderException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public IncorrectHeaderException(Exception cause) : base(cause)
 		{
 		}
 

@@ -9,8 +9,6 @@ namespace com.ibm.mq.ese.core
 	/// </summary>
 	public class SecurityProvider : java.lang.Object
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/core/SecurityProvider.java";
-
 		private static readonly object initLock = new object();
 
 		private static bool initialized;

@@ -9,8 +9,6 @@ namespace com.ibm.mq.ese.nls
 	/// </summary>
 	public class AmsErrorMessages : java.lang.Object
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/nls/AmsErrorMessages.java";
-
 		public const string AMS_CANT_LOAD_CERTIFICATE = "AMS_CANT_LOAD_CERTIFICATE";
 		public const string AMS_CANT_LOAD_PRIVATE_KEY = "AMS_CANT_LOAD_PRIVATE_KEY";
 		public const string AMS_DECIPHER_KEY_FAILED = "AMS_DECIPHER_KEY_FAILED";

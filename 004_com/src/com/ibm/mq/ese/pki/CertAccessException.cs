@@ -10,24 +10,6 @@ namespace com.ibm.mq.ese.pki
 	[Serializable]
 	public class CertAccessException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/CertAccessException.java";
-
-		public CertAccessException(string messageid) : base(messageid)
-		{
-		}
-
-		public CertAccessException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
-		{
-		}
-
-		public CertAccessException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
-		{
-		}
-
-		public CertAccessException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
 		public CertAccessException(Exception cause) : base(cause)
 		{
 		}

@@ -10,25 +10,11 @@ namespace com.ibm.mq.ese.pki
 	[Serializable]
 	public class CrlAccessException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/CrlAccessException.java";
-
-		public CrlAccessException(string messageid) : base(messageid)
-		{
-		}
-
-		public CrlAccessException(string messageid, java.util.Map inserts) : base(messageid, (java.util.HashMap) inserts)
-		{
-		}
-
 		public CrlAccessException(string messageid, java.util.Map inserts, Exception cause) : base(messageid, (java.util.HashMap) inserts, cause)
 		{
 		}
 
 		public CrlAccessException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public CrlAccessException(Exception cause) : base(cause)
 		{
 		}
 

@@ -10,25 +10,7 @@ namespace com.ibm.mq.ese.pki
 	[Serializable]
 	public class InvalidCertificateException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/InvalidCertificateException.java";
-
-		public InvalidCertificateException(string messageid) : base(messageid)
-		{
-		}
-
-		public InvalidCertificateException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
-		{
-		}
-
 		public InvalidCertificateException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
-		{
-		}
-
-		public InvalidCertificateException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public InvalidCertificateException(Exception cause) : base(cause)
 		{
 		}
 

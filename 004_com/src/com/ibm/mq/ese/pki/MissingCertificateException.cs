@@ -10,8 +10,6 @@ namespace com.ibm.mq.ese.pki
 	[Serializable]
 	public class MissingCertificateException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/pki/MissingCertificateException.java";
-
 		public MissingCertificateException(string messageid) : base(messageid)
 		{
 		}
@@ -20,15 +18,7 @@ namespace com.ibm.mq.ese.pki
 		{
 		}
 
-		public MissingCertificateException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
-		{
-		}
-
 		public MissingCertificateException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public MissingCertificateException(Exception cause) : base(cause)
 		{
 		}
 

@@ -10,25 +10,11 @@ namespace com.ibm.mq.ese.prot
 	[Serializable]
 	public class IllegalAlgorithmNameException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/prot/IllegalAlgorithmNameException.java";
-
-		public IllegalAlgorithmNameException(string messageid) : base(messageid)
-		{
-		}
-
-		public IllegalAlgorithmNameException(string messageid, java.util.HashMap inserts) : base(messageid, inserts)
-		{
-		}
-
 		public IllegalAlgorithmNameException(string messageid, java.util.HashMap inserts, Exception cause) : base(messageid, inserts, cause)
 		{
 		}
 
 		public IllegalAlgorithmNameException(string messageid, Exception cause) : base(messageid, cause)
-		{
-		}
-
-		public IllegalAlgorithmNameException(Exception cause) : base(cause)
 		{
 		}
 

@@ -11,8 +11,6 @@ namespace com.ibm.mq.ese.prot
 	[Serializable]
 	public class IllegalProtectionTypeException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/prot/IllegalProtectionTypeException.java";
-
 		private readonly string qop;
 
 		private IllegalProtectionTypeException(string qop, java.util.HashMap inserts, Exception cause) : base(com.ibm.mq.ese.nls.AmsErrorMessages.AMS_MESSAGE_PROTECTION_FAILED, inserts, cause)

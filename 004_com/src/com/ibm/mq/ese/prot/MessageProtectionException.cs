@@ -10,8 +10,6 @@ namespace com.ibm.mq.ese.prot
 	[Serializable]
 	public class MessageProtectionException : AMBIException
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/prot/MessageProtectionException.java";
-
 		public MessageProtectionException(string messageid) : base(messageid)
 		{
 		}

@@ -12,8 +12,6 @@ namespace com.ibm.mq.ese.service
 	/// </summary>
 	public class UserMapServiceImpl : java.lang.Object, UserMapService
 	{
-		public const string sccsid = "@(#) com.ibm.mq.ese/src/com/ibm/mq/ese/service/UserMapServiceImpl.java";
-
 		private const string CLASS = "com.ibm.mq.ese.service.UserMapServiceImpl";
 
 		public UserMapServiceImpl()

@@ -14,10 +14,6 @@ namespace com.ibm.mq.jmqi.@internal
 	/// </summary>
 	public sealed class JmqiTools : java.lang.Object
 	{
-		public const string FFST_KEY_INSERT3 = "Insert3";
-		public const string FFST_KEY_INSERT4 = "Insert4";
-		public const string FFST_KEY_INSERT5 = "Insert5";
-
 		private const int XAER_RMERR = -3;
 		private const int XAER_RMFAIL = -7;
 		private const int XA_RETRY = 4;
@@ -230,16 +226,6 @@ namespace com.ibm.mq.jmqi.@internal
 		public static string getRegistryPropertyInternal(string name)
 		{
 			return null;
-		}
-
-		public static string getRegistryProperty(string name)
-		{
-			return (string) java.security.AccessController.doPrivileged(new RegistryPropertyAction(name));
-		}
-
-		public static java.io.FileInputStream newFileInputStream(string fileName)
-		{
-			return (java.io.FileInputStream) java.security.AccessController.doPrivileged(new FileInputStreamAction(fileName));
 		}
 
 		public static java.lang.ClassLoader getThreadContextClassLoader()

@@ -18,8 +18,6 @@ namespace com.ibm.msg.client.commonservices
 	/// </summary>
 	public sealed class CommonServices : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/CommonServices.java";
-
 		/// <summary>Module numbers for isModuleInitialized: set once a service has been handed out.</summary>
 		public const int MODULE_NLS = 1; // Value assigned here
 		public const int MODULE_LOG = 2; // Value assigned here
@@ -79,14 +77,6 @@ namespace com.ibm.msg.client.commonservices
 			lock (listeners)
 			{
 				eventListeners.Add(listener);
-			}
-		}
-
-		public static void removeCSIListener(@internal.CSIEventListener listener)
-		{
-			lock (listeners)
-			{
-				eventListeners.Remove(listener);
 			}
 		}
 

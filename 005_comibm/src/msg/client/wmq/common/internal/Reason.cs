@@ -12,8 +12,6 @@ namespace com.ibm.msg.client.wmq.common.@internal
 	/// </summary>
 	public class Reason : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/Reason.java";
-
 		/// <summary>Reasons that leave the connection to the queue manager unusable.</summary>
 		private static readonly int[] connectionBroken = new int[] {
 			2009, // MQRC_CONNECTION_BROKEN

@@ -15,8 +15,6 @@ namespace com.ibm.mq.jmqi.remote.rfp
 	/// </summary>
 	public class RfpTSH : RfpStructure
 	{
-		public const int TSH_TYPE_TSH = 0; // Value assigned here
-		public const int TSH_TYPE_TSHC = 1; // Value assigned here
 		public const int TSH_TYPE_TSHM = 2;
 
 		private const int SIZEOF_TSH = 28; // Value assigned here

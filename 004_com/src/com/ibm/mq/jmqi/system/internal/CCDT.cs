@@ -38,17 +38,6 @@ namespace com.ibm.mq.jmqi.system.@internal
 			return ccdt.channels;
 		}
 
-		public virtual java.net.URL getURL()
-		{
-			return url;
-		}
-
-		/// <summary>The channel definitions of the table.</summary>
-		public virtual java.util.Iterator iterator()
-		{
-			return new ChannelDefinitionIterator(this);
-		}
-
 		private void read()
 		{
 			java.io.InputStream input = url.openStream();

@@ -8,27 +8,11 @@ namespace com.ibm.mq.jmqi.system.@internal
 	/// </summary>
 	public class ChannelListEntry : JmqiObject
 	{
-		private ChannelEntry firstChannel;
 		private string channelFile;
 
 		public ChannelListEntry(JmqiEnvironment env)
 			: base(env)
 		{
-		}
-
-		public virtual ChannelEntry getFirstChannel()
-		{
-			return firstChannel;
-		}
-
-		public virtual void setFirstChannel(ChannelEntry firstChannel)
-		{
-			this.firstChannel = firstChannel;
-		}
-
-		public virtual string getChannelFile()
-		{
-			return channelFile;
 		}
 
 		public virtual void setChannelFile(string channelFile)

@@ -13,8 +13,6 @@ namespace com.ibm.msg.client.commonservices.componentmanager
 	/// </summary>
 	public class ComponentManager : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/componentmanager/ComponentManager.java";
-
 		private static ComponentManager instance;
 
 		private static readonly object instanceLock = new object();

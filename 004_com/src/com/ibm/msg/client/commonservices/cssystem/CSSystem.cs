@@ -9,8 +9,6 @@ namespace com.ibm.msg.client.commonservices.cssystem
 	/// </summary>
 	public class CSSystem : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/cssystem/CSSystem.java";
-
 		/// <summary>
 		/// The platforms told apart. The code names some of them under more than one name:
 		/// z/OS as OS_ZSERIES, PLATFORM_ZOS, Z and bqp; IBM i as OS_ISERIES and bqq; NonStop as

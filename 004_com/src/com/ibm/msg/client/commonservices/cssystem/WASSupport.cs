@@ -6,8 +6,6 @@ namespace com.ibm.msg.client.commonservices.cssystem
 	/// </summary>
 	public class WASSupport : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/cssystem/WASSupport.java";
-
 		/// <summary>What the application server tells of its environment and transactions.</summary>
 		public interface WASRuntimeHelper
 		{

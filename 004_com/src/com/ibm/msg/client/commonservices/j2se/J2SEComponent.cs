@@ -6,8 +6,6 @@ namespace com.ibm.msg.client.commonservices.j2se
 	/// </summary>
 	public class J2SEComponent : com.ibm.msg.client.commonservices.componentmanager.Component
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/J2SEComponent.java";
-
 		public J2SEComponent()
 		{
 			this.name = "com.ibm.msg.client.commonservices.j2se";

@@ -16,8 +16,6 @@ namespace com.ibm.msg.client.commonservices.j2se
 	/// </summary>
 	public class NLSServices : java.lang.Object, CSPNLSServices
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/NLSServices.java";
-
 		private readonly Dictionary<string, java.util.ResourceBundle> catalogues = new Dictionary<string, java.util.ResourceBundle>();
 
 		public NLSServices()

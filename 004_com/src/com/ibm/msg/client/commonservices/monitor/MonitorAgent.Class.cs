@@ -7,13 +7,7 @@ namespace com.ibm.msg.client.commonservices.monitor
 	/// </summary>
 	public class MonitorAgent : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/monitor/MonitorAgent.java";
-
-		private const string domain = "com.ibm.msg.client";
-
 		private static javax.management.MBeanServer mBeanServer;
-
-		private static bool initialized;
 
 		private MonitorAgent()
 		{
@@ -23,40 +17,6 @@ namespace com.ibm.msg.client.commonservices.monitor
 		internal static javax.management.MBeanServer bzb()
 		{
 			return mBeanServer;
-		}
-
-		public static void initialize()
-		{
-			lock (typeof(MonitorAgent))
-			{
-				if (!initialized)
-				{
-					mBeanServer = (javax.management.MBeanServer)java.security.AccessController.doPrivileged(new GetPlatformMBeanServerAction());
-					initialized = true;
-				}
-			}
-		}
-
-		/// <summary>Registers the bean unless its name is taken; a refusal or a bad name registers nothing.</summary>
-		public static void registerMBean(object mbean, string type, string name)
-		{
-			initialize();
-			if (mBeanServer == null)
-			{
-				return;
-			}
-			try
-			{
-				string objectName = domain + ":" + ((type == null) ? "" : ("type=" + type + ",")) + "name=" + name;
-				java.security.AccessController.doPrivileged(new RegisterMBeanAction(new javax.management.ObjectName(objectName), name, mbean));
-			}
-			catch (System.Exception e)
-			{
-				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.commonservices.monitor.MonitorAgent", "registerMBean(Object,String,String)", e);
-				}
-			}
 		}
 	}
 }

@@ -12,8 +12,6 @@ namespace com.ibm.msg.client.commonservices.nls
 	/// </summary>
 	public class NLSServices : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/nls/NLSServices.java";
-
 		private static CSPNLSServices services;
 
 		private static bool initialized;

@@ -12,8 +12,6 @@ namespace com.ibm.msg.client.commonservices.propertystore
 	/// </summary>
 	public class PIPropertyStore : java.lang.Object, CSPPropertyStore
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/propertystore/PIPropertyStore.java";
-
 		private sealed class Registration
 		{
 			internal object defaultValue;

@@ -14,8 +14,6 @@ namespace com.ibm.msg.client.commonservices.propertystore
 	/// </summary>
 	public class PropertyStore : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/propertystore/PropertyStore.java";
-
 		/// <summary>Told when a property's value is set after registration.</summary>
 		public interface PropertyListener
 		{
@@ -227,12 +225,6 @@ namespace com.ibm.msg.client.commonservices.propertystore
 		{
 			apply(s => s.SetProperty(name, value));
 			notifyListeners(name, value);
-		}
-
-		[IKVM.Attributes.Throws("com.ibm.msg.client.commonservices.propertystore.PropertiesFileException")]
-		public static void addPropertiesFile(string name, string path, bool required)
-		{
-			apply(s => s.addPropertiesFile(name, path, required));
 		}
 
 		public static void addPropertyListener(string name, PropertyListener listener)

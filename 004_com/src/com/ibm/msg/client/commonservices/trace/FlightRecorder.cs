@@ -11,8 +11,6 @@ namespace com.ibm.msg.client.commonservices.trace
 	/// </summary>
 	public class FlightRecorder : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/trace/FlightRecorder.java";
-
 		private const int bufferSize = 1000;
 
 		private static readonly bool on = ((java.lang.Boolean)java.security.AccessController.doPrivileged(new FlightRecorderPropertyReader())).booleanValue();

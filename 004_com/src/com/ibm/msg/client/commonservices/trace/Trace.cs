@@ -12,8 +12,6 @@ namespace com.ibm.msg.client.commonservices.trace
 	/// </summary>
 	public class Trace : java.lang.Object
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/trace/Trace.java";
-
 		/// <summary>Levels passed to the tracer; a call is written when its level is at most the trace level.</summary>
 		private const int EXCEPTION_LEVEL = 3; // Value assigned here
 		private const int ENTRY_EXIT_LEVEL = 6; // Value assigned here
@@ -594,14 +592,6 @@ namespace com.ibm.msg.client.commonservices.trace
 			if (isOn)
 			{
 				doData(EXCEPTION_LEVEL, parentClass, null, methodSignature, description, data);
-			}
-		}
-
-		public static void traceWarning(object parentClass, string className, string methodSignature, string description, object data)
-		{
-			if (isOn)
-			{
-				doData(EXCEPTION_LEVEL, parentClass, className, methodSignature, description, data);
 			}
 		}
 

@@ -12,7 +12,6 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 	[Serializable]
 	public abstract class WMQMessageHeader : WMQMessageProps
 	{
-		public new const string sccsid = "@(#) com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/messages/WMQMessageHeader.java";
 		private const string CLASS_NAME = "com.ibm.msg.client.wmq.common.internal.messages.WMQMessageHeader";
 
 		/// <summary>jms_text, jms_bytes, jms_map, jms_stream, jms_object or jms_none: the body kind written to the mcd folder.</summary>

@@ -14,8 +14,6 @@ namespace com.ibm.msg.client.commonservices.j2se.log
 	/// </summary>
 	public class DefaultLogger : java.lang.Object, CSPLog
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/log/DefaultLogger.java";
-
 		public const string outputNameProperty = "com.ibm.msg.client.commonservices.log.outputName";
 		public const string maxBytesProperty = "com.ibm.msg.client.commonservices.log.maxBytes";
 

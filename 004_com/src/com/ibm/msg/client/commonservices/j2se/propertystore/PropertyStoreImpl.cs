@@ -7,8 +7,6 @@ namespace com.ibm.msg.client.commonservices.j2se.propertystore
 	/// </summary>
 	public class PropertyStoreImpl : com.ibm.msg.client.commonservices.propertystore.PIPropertyStore
 	{
-		internal new const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/propertystore/PropertyStoreImpl.java";
-
 		public PropertyStoreImpl()
 		{
 		}

@@ -16,8 +16,6 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 	/// </summary>
 	public class DefaultTracer : java.lang.Object, CSPTrace
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/trace/DefaultTracer.java";
-
 		public const string outputNameProperty = "com.ibm.msg.client.commonservices.trace.outputName";
 		public const string countProperty = "com.ibm.msg.client.commonservices.trace.count";
 		public const string limitProperty = "com.ibm.msg.client.commonservices.trace.limit";

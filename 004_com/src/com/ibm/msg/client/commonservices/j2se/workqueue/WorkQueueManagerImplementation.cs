@@ -14,8 +14,6 @@ namespace com.ibm.msg.client.commonservices.j2se.workqueue
 	/// </summary>
 	public class WorkQueueManagerImplementation : java.lang.Object, com.ibm.msg.client.commonservices.provider.workqueue.CSPWorkQueueManager
 	{
-		internal const string sccsid = "@(#) com.ibm.msg.client.commonservices.j2se/src/com/ibm/msg/client/commonservices/j2se/workqueue/WorkQueueManagerImplementation.java";
-
 		private readonly object queueLock = new object();
 
 		private readonly SortedDictionary<int, Queue<WorkQueueItem>> queues = new SortedDictionary<int, Queue<WorkQueueItem>>();
