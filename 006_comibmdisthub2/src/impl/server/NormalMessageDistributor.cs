@@ -7,8 +7,5 @@ namespace com.ibm.disthub2.impl.server
 	/// </summary>
 	public class NormalMessageDistributor : java.lang.Object
 	{
-		public NormalMessageDistributor()
-		{
-		}
 	}
 }

@@ -1,4 +1,3 @@
-using com.ibm.disthub2.impl.client;
 using com.ibm.disthub2.impl.util;
 using com.ibm.disthub2.spi;
 

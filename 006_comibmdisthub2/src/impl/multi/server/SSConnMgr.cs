@@ -7,8 +7,5 @@ namespace com.ibm.disthub2.impl.multi.server
 	/// </summary>
 	public class SSConnMgr : java.lang.Object
 	{
-		public SSConnMgr()
-		{
-		}
 	}
 }

@@ -7,8 +7,5 @@ namespace com.ibm.disthub2.impl.multicast.server
 	/// </summary>
 	public class MulticastStatsSample : java.lang.Object
 	{
-		public MulticastStatsSample()
-		{
-		}
 	}
 }

@@ -39,10 +39,6 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			2186  // MQRC_GMO_ERROR
 		};
 
-		public Reason()
-		{
-		}
-
 		/// <summary>The exception for the message id, its inserts completed with the reason and completion code.</summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static javax.jms.JMSException createException(string messageId, java.util.HashMap inserts, int reason, int compCode, com.ibm.mq.jmqi.JmqiEnvironment env)
