@@ -20,7 +20,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
 		}
 		string propertyName = name;
 		// This prefix test is case-sensitive, while the getter lowercases before its "mq" test. A
@@ -38,7 +38,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 				MQException ex = new MQException(2, 2471, (object)this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.MQMessage", "setProperty(String,MQPropertyDescriptor,Object)", (System.Exception)ex);
+					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", (System.Exception)ex);
 				}
 				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 			}
@@ -114,7 +114,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setProperty(String,MQPropertyDescriptor,Object)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)");
 		}
 	}
 
@@ -128,12 +128,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setBytesProperty(String,MQPropertyDescriptor,byte [ ])", (object[])new object[3] { name, descriptor, value });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setBytesProperty(String,MQPropertyDescriptor,byte [ ])", (object[])new object[3] { name, descriptor, value });
 		}
 		setProperty(name, descriptor, (object)value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setBytesProperty(String,MQPropertyDescriptor,byte [ ])");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setBytesProperty(String,MQPropertyDescriptor,byte [ ])");
 		}
 	}
 
@@ -143,7 +143,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setByteProperty(String,MQPropertyDescriptor,byte)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setByteProperty(String,MQPropertyDescriptor,byte)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -153,7 +153,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, (object)Byte.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setByteProperty(String,MQPropertyDescriptor,byte)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setByteProperty(String,MQPropertyDescriptor,byte)");
 		}
 	}
 
@@ -163,7 +163,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setShortProperty(String,MQPropertyDescriptor,short)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,MQPropertyDescriptor,short)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -173,7 +173,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, (object)Short.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setShortProperty(String,MQPropertyDescriptor,short)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,MQPropertyDescriptor,short)");
 		}
 	}
 
@@ -183,7 +183,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setShortProperty(String,short)", (object[])new object[2]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,short)", (object[])new object[2]
 			{
 				name,
 				Short.valueOf(value)
@@ -193,7 +193,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setShortProperty(name, (MQPropertyDescriptor)null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setShortProperty(String,short)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,short)");
 		}
 	}
 
@@ -203,7 +203,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setIntProperty(String,MQPropertyDescriptor,int)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,MQPropertyDescriptor,int)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -213,7 +213,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, (object)Integer.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setIntProperty(String,MQPropertyDescriptor,int)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,MQPropertyDescriptor,int)");
 		}
 	}
 
@@ -223,7 +223,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setIntProperty(String,int)", (object[])new object[2]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,int)", (object[])new object[2]
 			{
 				name,
 				Integer.valueOf(value)
@@ -232,7 +232,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setIntProperty(name, (MQPropertyDescriptor)null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setIntProperty(String,int)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,int)");
 		}
 	}
 
@@ -242,7 +242,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setLongProperty(String,MQPropertyDescriptor,long)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,MQPropertyDescriptor,long)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -252,7 +252,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, (object)Long.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setLongProperty(String,MQPropertyDescriptor,long)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,MQPropertyDescriptor,long)");
 		}
 	}
 
@@ -262,7 +262,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setLongProperty(String,long)", (object[])new object[2]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,long)", (object[])new object[2]
 			{
 				name,
 				Long.valueOf(value)
@@ -271,7 +271,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setLongProperty(name, (MQPropertyDescriptor)null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setLongProperty(String,long)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,long)");
 		}
 	}
 
@@ -281,7 +281,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setFloatProperty(String,MQPropertyDescriptor,float)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setFloatProperty(String,MQPropertyDescriptor,float)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -293,7 +293,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, (object)new Float(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setFloatProperty(String,MQPropertyDescriptor,float)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setFloatProperty(String,MQPropertyDescriptor,float)");
 		}
 	}
 
@@ -303,7 +303,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setDoubleProperty(String,MQPropertyDescriptor,double)", (object[])new object[3]
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setDoubleProperty(String,MQPropertyDescriptor,double)", (object[])new object[3]
 			{
 				name,
 				descriptor,
@@ -313,7 +313,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		setProperty(name, descriptor, new Double(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setDoubleProperty(String,MQPropertyDescriptor,double)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setDoubleProperty(String,MQPropertyDescriptor,double)");
 		}
 	}
 
@@ -323,12 +323,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setStringProperty(String,MQPropertyDescriptor,String)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setStringProperty(String,MQPropertyDescriptor,String)", (object[])new object[3] { name, descriptor, value });
 		}
 		setProperty(name, descriptor, (object)value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setStringProperty(String,MQPropertyDescriptor,String)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setStringProperty(String,MQPropertyDescriptor,String)");
 		}
 	}
 
@@ -338,12 +338,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "setObjectProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setObjectProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
 		}
 		setProperty(name, descriptor, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "setObjectProperty(String,MQPropertyDescriptor,Object)");
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setObjectProperty(String,MQPropertyDescriptor,Object)");
 		}
 	}
 
@@ -357,7 +357,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getBooleanProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		bool flag;
@@ -370,13 +370,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			MQException ex = new MQException(2, 2473, (object)this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getBooleanProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
 			}
 			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getBooleanProperty(String,MQPropertyDescriptor)", (object)Boolean.valueOf(flag));
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (object)Boolean.valueOf(flag));
 		}
 		return flag;
 	}
@@ -392,7 +392,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
 		}
 		string propertyName = name;
 		object result = null;
@@ -401,7 +401,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			MQException ex = new MQException(2, 2471, (object)this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getProperty(String,MQPropertyDescriptor)", (System.Exception)ex, 1);
+				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (System.Exception)ex, 1);
 			}
 			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 		}
@@ -425,7 +425,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 				MQException ex2 = new MQException(2, 2471, (object)this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getProperty(String,MQPropertyDescriptor)", (System.Exception)ex2, 2);
+					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (System.Exception)ex2, 2);
 				}
 				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);
 			}
@@ -471,7 +471,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getProperty(String,MQPropertyDescriptor)", result);
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", result);
 		}
 		return result;
 	}
@@ -482,7 +482,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getBytesProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
 		}
 		// Unlike the scalar getters, a null stored value is returned as null rather than rejected.
 		// Only a non-null value of another type raises 2473.
@@ -499,7 +499,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 				MQException ex = new MQException(2, 2473, (object)this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getBytesProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
 				}
 				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 			}
@@ -507,7 +507,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getBytesProperty(String,MQPropertyDescriptor)", (object)array);
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (object)array);
 		}
 		return array;
 	}
@@ -518,7 +518,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getByteProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		byte byteValue;
@@ -533,13 +533,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			MQException ex = new MQException(2, 2473, (object)this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getByteProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
 			}
 			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getByteProperty(String,MQPropertyDescriptor)", (object)Byte.valueOf(byteValue));
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (object)Byte.valueOf(byteValue));
 		}
 		return byteValue;
 	}
@@ -550,7 +550,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getShortProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		short shortValue;
@@ -565,13 +565,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			MQException ex = new MQException(2, 2473, (object)this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, "com.ibm.mq.MQMessage", "getShortProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
 			}
 			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getShortProperty(String,MQPropertyDescriptor)", (object)Short.valueOf(shortValue));
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (object)Short.valueOf(shortValue));
 		}
 		return shortValue;
 	}
@@ -582,13 +582,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQMessage", "getShortProperty(String)", (object[])new object[1] { name });
+			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String)", (object[])new object[1] { name });
 		}
 		// Passes a null descriptor, so no descriptor attributes are returned to the caller.
 		short shortValue = getShortProperty(name, (MQPropertyDescriptor)null);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQMessage", "getShortProperty(String)", (object)Short.valueOf(shortValue));
+			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String)", (object)Short.valueOf(shortValue));
 		}
 		return shortValue;
 	}

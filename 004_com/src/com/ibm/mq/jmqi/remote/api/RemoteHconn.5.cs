@@ -310,7 +310,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual int getGlobalMessageIndex()
         {
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getGlobalMessageIndex()", "getter", (object)Integer.valueOf(globalMessageIndex));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getGlobalMessageIndex()", (object)"getter", (object)Integer.valueOf(globalMessageIndex));
             return globalMessageIndex;
         }
 
@@ -318,7 +318,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void setGlobalMessageIndex(int globalMessageIndex)
         {
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setGlobalMessageIndex(int)", "setter", (object)Integer.valueOf(globalMessageIndex));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setGlobalMessageIndex(int)", (object)"setter", (object)Integer.valueOf(globalMessageIndex));
             this.globalMessageIndex = globalMessageIndex;
         }
 
@@ -396,7 +396,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = session.isDisconnected() ? 1 : 0;
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isDisconnected()", "getter", (object)java.lang.Boolean.valueOf(flag != 0));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isDisconnected()", (object)"getter", (object)java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 

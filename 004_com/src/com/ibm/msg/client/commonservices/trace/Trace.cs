@@ -421,6 +421,23 @@ namespace com.ibm.msg.client.commonservices.trace
 			}
 		}
 
+		// The converted code also passes the class and method names typed as object ((object)"..."); these forms take them so.
+		public static void entry(object className, string methodSignature, params object[] parameters) => entry((string)className, methodSignature, parameters);
+
+		public static void entry(object parentClass, object className, object methodSignature, params object[] parameters) => entry(parentClass, (string)className, (string)methodSignature, parameters);
+
+		public static void exit(object className, string methodSignature) => exit((string)className, methodSignature);
+
+		public static void exit(object parentClass, object className, object methodSignature) => exit(parentClass, (string)className, (string)methodSignature);
+
+		public static void exit(object parentClass, object className, object methodSignature, object returnValue) => exit(parentClass, (string)className, (string)methodSignature, returnValue);
+
+		public static void throwing(object parentClass, object className, object methodSignature, Exception thrown) => throwing(parentClass, (string)className, (string)methodSignature, thrown);
+
+		public static void throwing(object parentClass, object className, object methodSignature, Exception thrown, int index) => throwing(parentClass, (string)className, (string)methodSignature, thrown, index);
+
+		public static void data(object parentClass, string className, string methodSignature, object description, object value) => data(parentClass, className, methodSignature, (string)description, value);
+
 		// exit
 
 		public static void exit(string className, string methodSignature)

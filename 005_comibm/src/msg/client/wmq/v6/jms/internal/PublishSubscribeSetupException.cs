@@ -29,12 +29,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public static void main(string[] args)
 		{
 			if (Trace.isOn)
-				Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])", new object[1]
+				Trace.entry((object)"com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])", new object[1]
 				{
 				  (object) args
 				});
 			if (Trace.isOn)
-				Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])");
+				Trace.exit((object)"com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])");
 		}
 		
 		/// <summary>
