@@ -3,6 +3,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 {
 	using System.Runtime.CompilerServices;
 
+	using global::com.ibm.@internal.jruntime.console;
 	using global::com.ibm.mq.commonservices.@internal.trace;
 	using global::ikvm.@internal;
 	using global::IKVM.Runtime;

@@ -8,6 +8,7 @@ using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.local.@internal.adapters;
 using com.ibm.mq.jmqi.system;
+using com.ibm.mq.jmqi.system.coverage;
 using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using java.io;

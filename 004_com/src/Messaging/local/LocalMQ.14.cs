@@ -7,6 +7,7 @@ using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.local.@internal.adapters;
+using com.ibm.mq.provider.i18n;
 using IKVM.Runtime;
 using java.io;
 using java.lang;

@@ -5,6 +5,8 @@ using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system;
+using Messaging.local.@internal.@base;
+using Messaging.local.@internal;
 using com.ibm.mq.jmqi.local.@internal.@base;
 using com.ibm.mq.jmqi.local.@internal;
 using com.ibm.mq.jmqi.@internal;

@@ -3,6 +3,7 @@ using com.ibm.msg.client.commonservices.trace;
 using IKVM.Runtime;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
+using Messaging.local.@internal.@base;
 using com.ibm.mq.jmqi.local.@internal.@base;
 using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;

@@ -1,6 +1,7 @@
 using System;
 
 using com.ibm.msg.client.commonservices.cssystem;
+using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
 

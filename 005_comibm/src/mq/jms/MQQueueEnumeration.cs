@@ -5,6 +5,7 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.@internal;
 using ikvm.runtime;
 using javax.jms;
+using java.beans;
 using java.io;
 using java.lang;
 using java.util;

@@ -7,6 +7,7 @@ using ikvm.runtime;
 using javax.jms;
 using javax.naming;
 using javax.naming.spi;
+using java.beans;
 using java.io;
 using java.lang;
 using java.util;

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using com.ibm.msg.client.commonservices;
 using com.ibm.msg.client.commonservices.j2se;
+using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.mq.jms;

@@ -3,6 +3,7 @@ using System.Diagnostics;
 
 using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.nls;
 using Trace = com.ibm.msg.client.commonservices.trace.Trace;

@@ -3,6 +3,7 @@ namespace com.ibm.msg.client.provider
     using com.ibm.msg.client.jms;
     using com.ibm.msg.client.jms.@internal;
     using com.ibm.msg.client.wmq.common.@internal;
+    using com.ibm.msg.client.wmq.compat.jms.@internal;
     using java.io;
     using java.lang;
     using java.util;

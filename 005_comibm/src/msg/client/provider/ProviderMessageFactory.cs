@@ -3,6 +3,7 @@ using System;
 namespace com.ibm.msg.client.provider
 {
     using com.ibm.msg.client.jms.@internal;
+    using com.ibm.msg.client.wmq.compat.jms.@internal;
     using com.ibm.msg.client.wmq.@internal;
 
     /**

@@ -2,6 +2,7 @@ namespace com.ibm.disthub2.impl.durable.pfs
 {
 	using System;
 	using System.Runtime.CompilerServices;
+	using Ikvm.Extensions;
 	using ikvm.extensions;
 	using IKVM.Attributes;
 

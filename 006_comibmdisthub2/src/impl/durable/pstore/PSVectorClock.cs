@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using com.ibm.disthub2.impl.client;
+using com.ibm.disthub2.impl.common;
 using com.ibm.disthub2.spi;
 using ikvm.@internal;
 using ikvm.lang;

@@ -7,6 +7,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 	// Description:
 	// Describes the interface to the Adapter classes.
 
+	using Messaging.local.@internal.@base;
 	using com.ibm.mq.jmqi.local.@internal.@base;
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;

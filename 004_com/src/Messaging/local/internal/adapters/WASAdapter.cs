@@ -4,6 +4,7 @@ using java.lang;
 
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
+using Messaging.local;
 using com.ibm.mq.jmqi.local;
 using com.ibm.mq.jmqi.system;
 using com.ibm.msg.client.commonservices.trace;

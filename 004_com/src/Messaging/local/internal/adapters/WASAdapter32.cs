@@ -1,6 +1,7 @@
 using java.lang;
 
 using com.ibm.mq.jmqi;
+using Messaging.local;
 using com.ibm.mq.jmqi.local;
 using com.ibm.msg.client.commonservices.trace;
 

@@ -7,6 +7,7 @@ namespace com.ibm.msg.client.wmq.factories
 	using global::com.ibm.msg.client.jms.@internal;
 	using global::com.ibm.msg.client.provider;
 	using global::com.ibm.msg.client.wmq.common.@internal;
+	using global::com.ibm.msg.client.wmq.factories.@internal;
 	using IKVM.Attributes;
 	using java.lang;
 	using java.security;

@@ -1,17 +1,30 @@
 using System;
 using com.ibm.mq;
+using com.ibm.mq.headers;
 using com.ibm.mq.jmqi;
+using com.ibm.mq.jmqi.query;
 using com.ibm.mq.jmqi.remote.api;
 using com.ibm.mq.jmqi.system;
+using com.ibm.mq.pcf;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.commonservices.j2se;
+using com.ibm.msg.client.commonservices.j2se.channel.channel;
+using com.ibm.msg.client.commonservices.j2se.channel.exception;
+using com.ibm.msg.client.commonservices.j2se.wsocket;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.admin;
 using com.ibm.msg.client.jms.@internal;
+using com.ibm.msg.client.jms.jndi;
 using com.ibm.mq.constants;
 using com.ibm.mq.ese.core;
+using com.ibm.mq.ese.debug;
+using com.ibm.mq.ese.mcast;
 using com.ibm.mq.ese.pki;
+using com.ibm.wsif.util;
+using com.ibm.ws.logging;
+using com.ibm.ws.security.core.crl;
+using com.ibm.ws.wim.adapter.ldap.context;
 using ikvm.runtime;
 
 

@@ -10,6 +10,7 @@ using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.commonservices.nls;
 using java.io;
 using java.util;
+using com.ibm.mq.ese.resources;
 using com.ibm.mq.ese.util;
 namespace com.ibm.mq.ese.util
 {

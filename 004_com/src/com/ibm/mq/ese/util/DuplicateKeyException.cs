@@ -8,6 +8,7 @@ using java.lang;
 using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.commonservices.nls;
+using com.ibm.mq.ese.resources;
 using com.ibm.mq.ese.util;
 namespace com.ibm.mq.ese.util
 {

@@ -3,6 +3,7 @@ using com.ibm.mq.jmqi.@internal;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.commonservices.logging;
 
 namespace com.ibm.mq.jmqi.system
 {

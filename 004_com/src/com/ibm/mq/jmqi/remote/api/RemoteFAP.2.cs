@@ -2,7 +2,10 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.handles;
 using com.ibm.mq.jmqi.system.zrfp;
 using com.ibm.mq.jmqi.remote.impl;
+using com.ibm.msg.client.commonservices.info;
+using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.commonservices.trace.extensions;
 using com.ibm.msg.client.commonservices.cssystem;
 
 using java.lang;

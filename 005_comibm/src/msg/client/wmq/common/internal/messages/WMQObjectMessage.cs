@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using IKVM.Attributes;
 using global::IKVM.Runtime;
 using javax.jms;
+using com.ibm.msg.client.based.@internal;
 using com.ibm.msg.client.commonservices.j2se;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;

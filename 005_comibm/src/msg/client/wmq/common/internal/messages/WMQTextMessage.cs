@@ -5,6 +5,7 @@ using IKVM.Runtime;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.provider;
+using com.ibm.msg.client.wmq.compat.@base.@internal;
 
 namespace com.ibm.msg.client.wmq.common.@internal.messages
 {

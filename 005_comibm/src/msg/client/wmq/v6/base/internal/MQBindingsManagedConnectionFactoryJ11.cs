@@ -14,6 +14,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	using com.ibm.mq.jmqi;
 	using com.ibm.mq.jmqi.handles;
 	using com.ibm.msg.client.wmq.v6.@base.@internal;
+	using com.ibm.msg.client.wmq.v6.@base.properties;
 	using com.ibm.msg.client.commonservices.j2se;
 	using com.ibm.msg.client.commonservices.trace;
 	using com.ibm.msg.client.jms;

@@ -7,8 +7,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 	using com.ibm.mq.exits;
 	using com.ibm.mq.jmqi;
 	using com.ibm.msg.client.wmq.v6.@base.@internal;
+	using com.ibm.msg.client.wmq.v6.@base.properties;
 	using com.ibm.msg.client.commonservices.j2se;
 	using com.ibm.msg.client.commonservices.trace;
+	using com.ibm.msg.client.commonservices.utils;
 	using IKVM.Attributes;
 	using IKVM.Runtime;
 	using java.io;

@@ -1,11 +1,17 @@
 using System;
+using com.ibm.msg.client.commonservices.@base;
+using com.ibm.msg.client.commonservices.log;
 using com.ibm.msg.client.commonservices.Log;
 using com.ibm.msg.client.commonservices.nls;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.wmq.common.nls;
+using com.ibm.msg.client.commonservices.messaging.mapping;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.jms;
 using com.ibm.msg.client.wmq;
 using com.ibm.msg.client.wmq.common;
+using com.ibm.msg.client.wmq.compat.@base.@internal;
+using com.ibm.msg.client.wmq.compat.jms.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.v6.jms.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;

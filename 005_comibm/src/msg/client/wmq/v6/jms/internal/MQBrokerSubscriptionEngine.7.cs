@@ -5,6 +5,7 @@ using javax.jms;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
+using com.ibm.msg.client.wmq.v6.common.@internal;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {

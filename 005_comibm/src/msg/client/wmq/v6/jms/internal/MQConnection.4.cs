@@ -9,6 +9,7 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq;
 using com.ibm.msg.client.wmq.common.@internal;
+using com.ibm.msg.client.wmq.compat.common;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using com.ibm.msg.client.provider;
 
+using com.ibm.msg.client.wmq.common.binding;
 using com.ibm.mq;
 using com.ibm.msg.client.commonservices.trace;
 using com.ibm.msg.client.jms;

@@ -4,7 +4,10 @@ using com.ibm.msg.client.commonservices;
 using javax.jms;
 
 
+using com.ibm.msg.client.wmq.@internal.nls;
+using com.ibm.msg.client.wmq.overrides.@internal;
 using com.ibm.msg.client.wmq.common;
+using com.ibm.msg.client.wmq.compat.@base.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.factories;
 using com.ibm.msg.client.wmq.v6.@base.@internal;

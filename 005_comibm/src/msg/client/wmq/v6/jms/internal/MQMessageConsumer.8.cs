@@ -4,6 +4,7 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq.common.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
+using com.ibm.msg.client.wmq.v6.jms.resources;
 using IKVM.Attributes;
 using java.io;
 using java.lang;

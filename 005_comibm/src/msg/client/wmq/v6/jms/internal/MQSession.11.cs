@@ -12,6 +12,8 @@ using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq;
 using com.ibm.msg.client.wmq.common;
 using com.ibm.msg.client.wmq.common.@internal;
+using com.ibm.msg.client.wmq.compat.@base.@internal;
+using com.ibm.msg.client.wmq.compat.jms.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.v6.jms.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;

@@ -7,6 +7,7 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.@internal;
 using com.ibm.msg.client.provider;
 using com.ibm.msg.client.wmq.common.@internal;
+using com.ibm.msg.client.wmq.compat.@base.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.v6.jms.@internal;

@@ -3,7 +3,9 @@ using System;
 using com.ibm.msg.client.provider;
 using javax.jms;
 using com.ibm.mq;
+using com.ibm.msg.client.wmq.admin.@internal;
 using com.ibm.msg.client.wmq.factories;
+using com.ibm.msg.client.wmq.qos;
 using com.ibm.msg.client.commonservices.trace;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal

@@ -1,5 +1,6 @@
 using ikvm.@internal;
 using com.ibm.msg.client.commonservices.trace;
+using com.ibm.msg.client.wmq.@base.h.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using com.ibm.msg.client.wmq.v6.@base.@internal;
 using IKVM.Attributes;

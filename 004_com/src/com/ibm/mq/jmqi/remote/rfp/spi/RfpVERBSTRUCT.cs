@@ -1,4 +1,5 @@
 using System;
+using com.ibm.mq.jmqi.remote.@internal;
 
 namespace com.ibm.mq.jmqi.remote.rfp.spi {
 

@@ -1,5 +1,6 @@
 using System;
 using ikvm.runtime;
+using com.ibm.msg.client.commonservices.util;
 using com.ibm.msg.client.commonservices.trace;
 
 using com.ibm.msg.client.wmq.v6.jms.@internal.services;
