@@ -101,21 +101,25 @@ public class ProgramsTests
 		Assert.Matches(@"\d+ +--> Main.connect", output);
 		Assert.Matches(@"\d+ +QM1", output);
 		Assert.Matches(@"\d+ +<-- Worker.receive", output);
+		// Into a report file: the stream is never closed, so each line must reach the file as it is written.
+		string report = Path.Combine(Path.GetDirectoryName(file), "report.txt");
+		Assert.Equal(0, ProgramRunner.Run(Path.GetDirectoryName(file), "com.ibm.mq.jmqi.monitoring.FlightRecorderFormatter", file, report).Code);
+		Assert.Equal(output.Replace("Done", "").Trim(), File.ReadAllText(report).Trim());
 	}
 	[Fact]
 	public void LevelReports_DistHubAndMQJavaLevelFollowTheirSwitches()
 	{
-		// No manifest travels with a .NET assembly: the release reads as its code says then.
+		// The library assembly's title and "<version> - <level>" stand for the manifest's.
 		var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.DistHubJavaLevel", "-r", "-b");
 		Assert.Equal(0, code);
-		Assert.Equal(new[] { "DistHub Release: Unable to retrieve version info", "DistHub Build Type: null" }, output.TrimEnd().Split('\n'));
+		Assert.Equal(new[] { "DistHub Release: 7.5.0.6", "DistHub Build Type:" }, output.TrimEnd().Split('\n').Select(l => l.TrimEnd()));
 		Assert.StartsWith("com.ibm.disthub2.impl.util.DistHubJavaLevel", ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.DistHubJavaLevel", "-?").Output);
+		Assert.Equal(new[] { "Name:        MQClient", "Version:     7.5.0.6", "Level:       p750-006-160226", "Build Type:  Production" },
+			ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.MQJavaLevel").Output.TrimEnd().Split('\n'));
 		// -b drops the titles, -f6 keeps version (2) and level (4) only.
 		(code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.MQJavaLevel", "-b", "-f6");
 		Assert.Equal(0, code);
-		Assert.Equal(2, output.TrimEnd().Split('\n').Length);
-		Assert.DoesNotContain(":", output);
-		Assert.Equal(4, ProgramRunner.Run(Path.GetTempPath(), "com.ibm.mq.MQJavaLevel").Output.Split("Unable to retrieve").Length - 1);
+		Assert.Equal(new[] { "7.5.0.6", "p750-006-160226" }, output.TrimEnd().Split('\n'));
 	}
 
 	[Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the Java class library (java.io.FileOutputStream): members as the converted code calls them.
+// Stand-in for the Java class library (java.io.FileOutputStream): members as the converted code calls them; like Java's, it writes straight to the file (no buffer of its own).
 namespace java.io
 {
 	public class FileOutputStream : DotNetOutputStream
@@ -10,7 +10,7 @@ namespace java.io
 		private static System.IO.Stream Open(string name, bool append)
 		{
 			if (name == null) throw new java.lang.NullPointerException();
-			try { return new System.IO.FileStream(name, append ? System.IO.FileMode.Append : System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite | System.IO.FileShare.Delete); }
+			try { return new System.IO.FileStream(name, append ? System.IO.FileMode.Append : System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite | System.IO.FileShare.Delete, 0); }
 			catch (System.Exception e) when (e is System.IO.IOException || e is System.UnauthorizedAccessException || e is System.ArgumentException)
 			{
 				throw new FileNotFoundException(name + " (" + e.Message + ")");
