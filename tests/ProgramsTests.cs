@@ -151,33 +151,22 @@ public class ProgramsTests
 	[Fact]
 	public void SemaphoreClient_SendsConditionsToTheDaemonThenRunsTheCommand()
 	{
-		Assert.Equal("hello", ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-X", "echo", "hello").Output.Trim());
-		var daemon = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-		daemon.Start();
-		string port = ((System.Net.IPEndPoint) daemon.LocalEndpoint).Port.ToString();
-		var heard = new ConcurrentQueue<string>();
-		var served = System.Threading.Tasks.Task.Run(() =>
-		{
-			foreach (string reply in new[] { "ok x", "!! no such semaphore" })
-			{
-				using var c = daemon.AcceptTcpClient();
-				using var reader = new StreamReader(c.GetStream());
-				using var writer = new StreamWriter(c.GetStream()) { AutoFlush = true };
-				heard.Enqueue(reader.ReadLine());
-				writer.WriteLine(reply);
-			}
-		});
+		const string client = "com.ibm.disthub2.impl.util.SemaphoreClient";
+		Assert.Equal("hello", ProgramRunner.Run(Path.GetTempPath(), client, "-X", "echo", "hello").Output.Trim());
+		var daemon = SemaphoreDaemon.Daemon.Start(0);
+		string at = "127.0.0.1:" + ((System.Net.IPEndPoint) daemon.LocalEndpoint).Port;
 		try
 		{
-			var (code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-h", "127.0.0.1:" + port, "x=1;y>0", "-X", "echo", "ran");
-			Assert.Equal(0, code);
-			Assert.Equal(new[] { "ok x", "ran" }, output.Trim().Split('\n'));
-			(code, output) = ProgramRunner.Run(Path.GetTempPath(), "com.ibm.disthub2.impl.util.SemaphoreClient", "-h", "127.0.0.1:" + port, "z", "-X", "echo", "not run");
+			// The waiting client is held until a second client's set makes its condition hold.
+			var waiting = System.Threading.Tasks.Task.Run(() => ProgramRunner.Run(Path.GetTempPath(), client, "-h", at, "go>0", "-X", "echo", "released"));
+			Assert.False(waiting.Wait(3000));
+			Assert.Equal((0, "go=1\n"), ProgramRunner.Run(Path.GetTempPath(), client, "-h", at, "go=1"));
+			Assert.True(waiting.Wait(30000));
+			Assert.Equal((0, "go=1\nreleased\n"), waiting.Result);
+			var (code, output) = ProgramRunner.Run(Path.GetTempPath(), client, "-h", at, "go>x", "-X", "echo", "not run");
 			Assert.Equal(255, code);
-			Assert.Contains("!!Error: java.lang.Exception: Erroneous response line: !! no such semaphore", output);
+			Assert.Contains("!!Error: java.lang.Exception: Erroneous response line: !! bad item \"go>x\"", output);
 			Assert.DoesNotContain("not run", output);
-			Assert.True(served.Wait(5000));
-			Assert.Equal(new[] { "x=1;y>0 ", "z " }, heard);
 		}
 		finally
 		{
