@@ -45,18 +45,18 @@ public class MQPutTests
 		return "<PropValue><key>" + key + "</key><value>" + value + "</value><type>" + type + "</type></PropValue>";
 	}
 
-	// Takes the message off the stand-in's queue with the library's own client transport.
-	static (MQMD Md, string Body) Get(int port, string queue)
+	// Takes the message off the stand-in's queue with the library's own client transport (or its bindings, type LOCAL_SERVER).
+	static (MQMD Md, string Body) Get(int port, string queue, int type = JmqiFactory.REMOTE)
 	{
 		JmqiEnvironment env = JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
-		JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+		JmqiMQ mq = env.getMQI(type, 0);
 		Pint cc = env.newPint(0);
 		Pint rc = env.newPint(0);
 		MQCNO cno = env.newMQCNO();
 		com.ibm.mq.exits.MQCD cd = env.newMQCD();
 		cd.setConnectionName("127.0.0.1(" + port + ")");
 		cd.setChannelName("SYSTEM.DEF.SVRCONN");
-		cno.setClientConn(cd);
+		if (type == JmqiFactory.REMOTE) cno.setClientConn(cd);
 		Phconn phconn = env.newPhconn();
 		mq.MQCONNX("QM1", cno, phconn, cc, rc);
 		Assert.Equal(0, rc.x);
@@ -203,14 +203,31 @@ public class MQPutTests
 		}
 	}
 
-	// Job 11: with no host name MQPUT binds to a local queue manager, whose native library (a host) is absent.
+	// Job 11: with no host name MQPUT binds to a local queue manager, whose library's stand-in hands each call to the stand-in
+	// queue manager at MQ_BINDINGS_PORT (set here, so MQPUT inherits it); the message comes back through the bindings too.
+	// With nothing listening there, the connect fails as for a queue manager that is not available.
 	[Fact]
-	public void NoHostName_LocalBindingsReportMissingLibrary()
+	public void NoHostName_LocalBindingsPutAndGet()
 	{
+		TcpListener listener = QueueManager.Server.Start("QM1", 0);
+		Environment.SetEnvironmentVariable("MQ_BINDINGS_PORT", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
 		string dir = ProgramRunner.TempDir();
-		File.WriteAllText(Path.Combine(dir, "local.xml"), "<MQ><Manager>QM1</Manager><QueueName>Q1</QueueName><Message>m</Message></MQ>");
+		File.WriteAllText(Path.Combine(dir, "local.xml"), "<MQ><Manager>QM1</Manager><QueueName>MQPUT.Q5</QueueName><Message>from the settings</Message>"
+			+ "<MessageProperties>" + Prop("PRIORITY", "7", "INT") + Prop("myString", "hello", "STRING") + "</MessageProperties></MQ>");
+		try
+		{
+			Assert.Equal(1, RunMQPut(dir, "local.xml").Code);
+			var (md, body) = Get(0, "MQPUT.Q5", JmqiFactory.LOCAL_SERVER);
+			Assert.Equal(7, md.getPriority());
+			Assert.Contains("<myString>hello</myString>", body);
+			Assert.EndsWith("from the settings", body);
+		}
+		finally
+		{
+			listener.Stop();
+		}
 		var (code, output) = RunMQPut(dir, "local.xml");
 		Assert.Equal(0, code);
-		Assert.Contains("Error in SendMQ: Completion code 2, reason 2298", output);
+		Assert.Contains("Error in SendMQ: Completion code 2, reason 2059", output);
 	}
 }

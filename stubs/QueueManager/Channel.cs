@@ -15,7 +15,7 @@ using com.ibm.mq.jmqi.system;
 
 namespace QueueManager
 {
-	public class Channel
+	public partial class Channel
 	{
 		private static readonly JmqiEnvironment env = JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
 
@@ -118,7 +118,10 @@ namespace QueueManager
 			Store.Log("channel from " + peer + ": " + what);
 		}
 
-		/// <summary>One segment: the 8 bytes that give its type and length (eyecatcher, transmission length), then the rest.</summary>
+		/// <summary>
+		/// One segment: the 8 bytes that give its type and length (eyecatcher, transmission length), then the rest;
+		/// or a frame of the bindings library, whose 8 bytes are "BND " and its length (see Bindings.cs).
+		/// </summary>
 		private byte[] ReadSegment()
 		{
 			byte[] head = new byte[8];
@@ -126,10 +129,10 @@ namespace QueueManager
 			{
 				return null;
 			}
-			RfpTSH probe = new RfpTSH(env, head, 0);
-			probe.checkEyecatcher();
-			int length = probe.getTransLength();
-			if (length < RfpTSH.tshHdrSize(probe.getTshType()) || length > MAX_SEGMENT)
+			RfpTSH probe = IsBindings(head) ? null : new RfpTSH(env, head, 0);
+			probe?.checkEyecatcher();
+			int length = probe == null ? BitConverter.ToInt32(head, 4) : probe.getTransLength();
+			if (length < (probe == null ? 8 : RfpTSH.tshHdrSize(probe.getTshType())) || length > MAX_SEGMENT)
 			{
 				throw new IOException("segment length " + length + " out of range");
 			}
@@ -171,6 +174,11 @@ namespace QueueManager
 
 		private void Serve(byte[] seg)
 		{
+			if (IsBindings(seg))
+			{
+				ServeBindings(seg);
+				return;
+			}
 			RfpTSH tsh = new RfpTSH(env, seg, 0);
 			tsh.checkEyecatcher();
 			int type = tsh.getSegmentType();
@@ -428,18 +436,7 @@ namespace QueueManager
 					Connect(seg, tsh, bodyOffset, body);
 					break;
 				case 130:
-					Log("MQDISC");
-					lock (handles)
-					{
-						// Only the handles this conversation opened: the others stay with their own connections.
-						foreach (int h in new List<int>(handles.Keys))
-						{
-							if (handles[h].ConvId == ConvId(tsh))
-							{
-								handles.Remove(h);
-							}
-						}
-					}
+					Disconnect(ConvId(tsh));
 					SendApiReply(tsh, 146, body, body.Length, MQCC_OK, 0, 0);
 					break;
 				case 131:
@@ -464,15 +461,13 @@ namespace QueueManager
 					Inquire(seg, tsh, api, bodyOffset);
 					break;
 				case 141:
-					// MQSTAT: RfpMQSTAT (type) and the MQSTS the client sent come back as they are: every put completes
-					// at once, so there is no asynchronous put status to report.
-					Log("MQSTAT type " + new RfpMQSTAT(env, seg, bodyOffset).getType(tsh.getEncoding() == 2));
+					// MQSTAT: RfpMQSTAT (type) and the MQSTS the client sent come back as they are.
+					Status(new RfpMQSTAT(env, seg, bodyOffset).getType(tsh.getEncoding() == 2));
 					SendApiReply(tsh, 157, body, body.Length, MQCC_OK, 0, api.getHandle(tsh.getEncoding() == 2));
 					break;
 				case 138:
 				case 139:
-					// Commit/backout: every put and get takes effect at once, so there is nothing to complete or undo.
-					Log((type == 138 ? "MQCMIT" : "MQBACK") + " (nothing under syncpoint)");
+					Syncpoint(type == 138 ? "MQCMIT" : "MQBACK");
 					SendApiReply(tsh, type + 16, body, body.Length, MQCC_OK, 0, 0);
 					break;
 				default:
@@ -498,17 +493,51 @@ namespace QueueManager
 			bool swap = tsh.getEncoding() == 2;
 			JmqiTls tls = Tls();
 			RfpMQCONN conn = new RfpMQCONN(env, seg, bodyOffset);
-			string qm = conn.getQMgrName(cp, tls).Trim();
-			string appl = conn.getApplName(cp, tls).Trim();
-			bool ok = qm.Length == 0 || qm.StartsWith("*") || qm == store.Name;
+			bool ok = Accepts(conn.getQMgrName(cp, tls), "by '" + conn.getApplName(cp, tls).Trim() + "'");
 			if (body.Length >= RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT)
 			{
 				RfpFAPMQCNO cno = new RfpFAPMQCNO(env, body, RfpMQCONN.SIZE_TO_FAPMQCNO);
 				cno.setCapabilityFlags(RfpFAPMQCNO.rfpCF_SPCAP_NOT_SUPPORTED, swap);
 				cno.setConnectionId(store.NewMsgId());
 			}
-			Log("MQCONN to '" + qm + "' by '" + appl + "'" + (ok ? "" : " refused, reason " + MQRC_Q_MGR_NAME_ERROR));
 			SendApiReply(tsh, 145, body, body.Length, ok ? MQCC_OK : MQCC_FAILED, ok ? 0 : MQRC_Q_MGR_NAME_ERROR, 0);
+		}
+
+		/// <summary>Whether a connect to queue manager qm is accepted: this one's name, blank or '*...' (any); shown with how it came.</summary>
+		private bool Accepts(string qm, string how)
+		{
+			qm = qm.Trim();
+			bool ok = qm.Length == 0 || qm.StartsWith("*") || qm == store.Name;
+			Log("MQCONN to '" + qm + "' " + how + (ok ? "" : " refused, reason " + MQRC_Q_MGR_NAME_ERROR));
+			return ok;
+		}
+
+		/// <summary>MQDISC: the handles the conversation opened are closed; the others stay with their own connections.</summary>
+		private void Disconnect(int convId)
+		{
+			Log("MQDISC");
+			lock (handles)
+			{
+				foreach (int h in new List<int>(handles.Keys))
+				{
+					if (handles[h].ConvId == convId)
+					{
+						handles.Remove(h);
+					}
+				}
+			}
+		}
+
+		/// <summary>MQSTAT: every put completes at once, so there is no asynchronous put status to report.</summary>
+		private void Status(int type)
+		{
+			Log("MQSTAT type " + type);
+		}
+
+		/// <summary>Commit/backout: every put and get takes effect at once, so there is nothing to complete or undo.</summary>
+		private void Syncpoint(string verb)
+		{
+			Log(verb + " (nothing under syncpoint)");
 		}
 
 		/// <summary>
@@ -521,10 +550,25 @@ namespace QueueManager
 			bool swap = tsh.getEncoding() == 2;
 			JmqiTls tls = Tls();
 			MQOD od = env.newMQOD();
-			int end = ReadOD(od, seg, bodyOffset, swap, tls);
+			int end = ReadOD(od, seg, bodyOffset, 4, swap, tls);
 			int options = end + 4 <= seg.Length ? Int32Codec.readI32(seg, end, swap) : 0;
+			int hobj = OpenObject(od, options, ConvId(tsh), out int reason);
+			if (reason == 0)
+			{
+				od.writeToBuffer(body, 0, 4, swap, cp, tls);
+			}
+			SendApiReply(tsh, 147, body, body.Length, reason == 0 ? MQCC_OK : MQCC_FAILED, reason, hobj);
+		}
+
+		/// <summary>
+		/// Opens the object the MQOD names (a queue, defined by its first open, or the queue manager) and sets the
+		/// MQOD's resolved names; returns the new handle, or 0 with the reason it failed.
+		/// </summary>
+		private int OpenObject(MQOD od, int options, int convId, out int reason)
+		{
 			int objectType = od.getObjectType();
 			string name = od.getObjectName() == null ? "" : od.getObjectName().Trim();
+			reason = 0;
 			if (objectType == MQOT_Q_MGR)
 			{
 				name = store.Name;
@@ -532,13 +576,13 @@ namespace QueueManager
 			else if (objectType != MQOT_Q)
 			{
 				Log("MQOPEN of object type " + objectType + " not served, reason " + MQRC_FUNCTION_NOT_SUPPORTED);
-				SendApiReply(tsh, 147, body, body.Length, MQCC_FAILED, MQRC_FUNCTION_NOT_SUPPORTED, 0);
-				return;
+				reason = MQRC_FUNCTION_NOT_SUPPORTED;
+				return 0;
 			}
 			else if (name.Length == 0)
 			{
-				SendApiReply(tsh, 147, body, body.Length, MQCC_FAILED, MQRC_UNKNOWN_OBJECT_NAME, 0);
-				return;
+				reason = MQRC_UNKNOWN_OBJECT_NAME;
+				return 0;
 			}
 			else
 			{
@@ -555,27 +599,26 @@ namespace QueueManager
 			}
 			od.setResolvedQName(objectType == MQOT_Q ? name : "");
 			od.setResolvedQMgrName(store.Name);
-			od.writeToBuffer(body, 0, 4, swap, cp, tls);
 			int hobj;
 			lock (handles)
 			{
 				hobj = nextHobj++;
-				handles[hobj] = new OpenObject { Name = name, Type = objectType, Options = options, ConvId = ConvId(tsh) };
+				handles[hobj] = new OpenObject { Name = name, Type = objectType, Options = options, ConvId = convId };
 			}
 			Log("MQOPEN '" + name + "' options " + options + " -> handle " + hobj);
-			SendApiReply(tsh, 147, body, body.Length, MQCC_OK, 0, hobj);
+			return hobj;
 		}
 
 		/// <summary>
 		/// The MQOD a request carries: MQOD.readFromBuffer reads a reply's MQOD in this object's own version and skips
 		/// the version, object type and dynamic queue name, so those come from the flow first.
 		/// </summary>
-		private int ReadOD(MQOD od, byte[] seg, int pos, bool swap, JmqiTls tls)
+		private int ReadOD(MQOD od, byte[] seg, int pos, int ptrSize, bool swap, JmqiTls tls)
 		{
 			od.setVersion(Int32Codec.readI32(seg, pos + 4, swap));
 			od.setObjectType(Int32Codec.readI32(seg, pos + 8, swap));
 			od.setDynamicQName(DC().readMQField(seg, pos + 108, 48, cp, tls));
-			return od.readFromBuffer(seg, pos, 4, swap, cp, tls);
+			return od.readFromBuffer(seg, pos, ptrSize, swap, cp, tls);
 		}
 
 		/// <summary>The conversation a request came on (a TSHM names it; a TSH is the channel's only one).</summary>
@@ -597,14 +640,20 @@ namespace QueueManager
 		{
 			bool swap = tsh.getEncoding() == 2;
 			int hobj = api.getHandle(swap);
-			RfpMQCLOSE close = new RfpMQCLOSE(env, seg, bodyOffset);
+			bool known = CloseHandle(hobj, new RfpMQCLOSE(env, seg, bodyOffset).getOptions(swap));
+			SendApiReply(tsh, 148, body, body.Length, known ? MQCC_OK : MQCC_FAILED, known ? 0 : MQRC_HOBJ_ERROR, hobj);
+		}
+
+		/// <summary>MQCLOSE of a handle; false when the handle is not open.</summary>
+		private bool CloseHandle(int hobj, int options)
+		{
 			bool known;
 			lock (handles)
 			{
 				known = handles.Remove(hobj);
 			}
-			Log("MQCLOSE handle " + hobj + " options " + close.getOptions(swap) + (known ? "" : " unknown, reason " + MQRC_HOBJ_ERROR));
-			SendApiReply(tsh, 148, body, body.Length, known ? MQCC_OK : MQCC_FAILED, known ? 0 : MQRC_HOBJ_ERROR, hobj);
+			Log("MQCLOSE handle " + hobj + " options " + options + (known ? "" : " unknown, reason " + MQRC_HOBJ_ERROR));
+			return known;
 		}
 
 		/// <summary>
@@ -619,25 +668,11 @@ namespace QueueManager
 			int replyType = put1 ? 151 : 150;
 			int pos = bodyOffset;
 			MQOD od = null;
-			string queue;
 			int hobj = api.getHandle(swap);
 			if (put1)
 			{
 				od = env.newMQOD();
-				pos = ReadOD(od, seg, pos, swap, tls);
-				queue = od.getObjectName() == null ? "" : od.getObjectName().Trim();
-			}
-			else
-			{
-				OpenObject o = Handle(hobj);
-				if (o == null || o.Type != MQOT_Q)
-				{
-					byte[] rest = new byte[seg.Length - bodyOffset];
-					Array.Copy(seg, bodyOffset, rest, 0, rest.Length);
-					SendApiReply(tsh, replyType, rest, rest.Length, MQCC_FAILED, MQRC_HOBJ_ERROR, hobj);
-					return;
-				}
-				queue = o.Name;
+				pos = ReadOD(od, seg, pos, 4, swap, tls);
 			}
 			MQMD md = env.newMQMD();
 			pos = md.readFromBuffer(seg, pos, 4, swap, cp, tls);
@@ -672,10 +707,43 @@ namespace QueueManager
 			}
 			byte[] data = new byte[lengthField ? Math.Max(0, Math.Min(dataLength, seg.Length - pos)) : seg.Length - pos];
 			Array.Copy(seg, pos, data, 0, data.Length);
+			int reason = PutMessage(od, hobj, md, data, properties);
+			if (reason != 0)
+			{
+				SendApiReply(tsh, replyType, new byte[0], 0, MQCC_FAILED, reason, hobj);
+				return;
+			}
+			byte[] body = new byte[(od == null ? 0 : od.getRequiredBufferSize(4, cp)) + md.getRequiredBufferSize(4, cp) + pmo.getRequiredBufferSize(4, cp) + 4];
+			int p = 0;
+			if (od != null)
+			{
+				p = od.writeToBuffer(body, p, 4, swap, cp, tls);
+			}
+			p = md.writeToBuffer(body, p, 4, swap, cp, tls);
+			p = pmo.writeToBuffer(body, p, 4, swap, cp, tls);
+			if (lengthField)
+			{
+				Int32Codec.writeI32(data.Length, body, p, swap);
+				p += 4;
+			}
+			SendApiReply(tsh, replyType, body, p, MQCC_OK, 0, hobj);
+		}
+
+		/// <summary>
+		/// Puts a message on the queue the MQOD names (MQPUT1) or the handle has open (MQPUT): its message id (when
+		/// none) and put date and time are set, and the MQOD's resolved names; returns the reason it failed, or 0.
+		/// </summary>
+		private int PutMessage(MQOD od, int hobj, MQMD md, byte[] data, string properties)
+		{
+			OpenObject o = od == null ? Handle(hobj) : null;
+			if (od == null && (o == null || o.Type != MQOT_Q))
+			{
+				return MQRC_HOBJ_ERROR;
+			}
+			string queue = o != null ? o.Name : od.getObjectName() == null ? "" : od.getObjectName().Trim();
 			if (queue.Length == 0)
 			{
-				SendApiReply(tsh, replyType, new byte[0], 0, MQCC_FAILED, MQRC_UNKNOWN_OBJECT_NAME, hobj);
-				return;
+				return MQRC_UNKNOWN_OBJECT_NAME;
 			}
 			bool noMsgId = true;
 			foreach (byte x in md.getMsgId())
@@ -695,20 +763,7 @@ namespace QueueManager
 				od.setResolvedQName(queue);
 				od.setResolvedQMgrName(store.Name);
 			}
-			byte[] body = new byte[(od == null ? 0 : od.getRequiredBufferSize(4, cp)) + md.getRequiredBufferSize(4, cp) + pmo.getRequiredBufferSize(4, cp) + 4];
-			int p = 0;
-			if (od != null)
-			{
-				p = od.writeToBuffer(body, p, 4, swap, cp, tls);
-			}
-			p = md.writeToBuffer(body, p, 4, swap, cp, tls);
-			p = pmo.writeToBuffer(body, p, 4, swap, cp, tls);
-			if (lengthField)
-			{
-				Int32Codec.writeI32(data.Length, body, p, swap);
-				p += 4;
-			}
-			SendApiReply(tsh, replyType, body, p, MQCC_OK, 0, hobj);
+			return 0;
 		}
 
 		/// <summary>Whether an RfpMPH (message properties, eyecatcher "MPH ") starts at pos.</summary>
@@ -815,18 +870,8 @@ namespace QueueManager
 				SendApiReply(tsh, 149, new byte[0], 0, MQCC_FAILED, MQRC_HOBJ_ERROR, hobj);
 				return;
 			}
-			Func<StoredMessage, bool> match = Matcher(gmo.getMatchOptions(), md.getMsgId(), md.getCorrelId());
-			int wait = (gmo.getOptions() & MQGMO_WAIT) != 0 ? gmo.getWaitInterval() : 0;
-			DateTime deadline = wait < 0 ? DateTime.MaxValue : DateTime.UtcNow.AddMilliseconds(wait);
-			StoredMessage m;
-			while ((m = Take(o, gmo.getOptions(), match)) == null && !closed && store.Wait(deadline))
-			{
-			}
+			StoredMessage m = GetMessage(o, md, gmo);
 			// Without a message the reply carries the request's MQMD and no data.
-			if (m != null)
-			{
-				gmo.setResolvedQName(o.Name);
-			}
 			MQMD replyMd = m == null ? md : m.Md;
 			byte[] data = m == null ? new byte[0] : m.Data;
 			byte[] body = new byte[replyMd.getRequiredBufferSize(4, cp) + gmo.getRequiredBufferSize(4, cp) + 4 + data.Length];
@@ -836,6 +881,26 @@ namespace QueueManager
 			p += 4;
 			Array.Copy(data, 0, body, p, data.Length);
 			SendApiReply(tsh, 149, body, p + data.Length, m == null ? MQCC_FAILED : MQCC_OK, m == null ? MQRC_NO_MSG_AVAILABLE : 0, hobj);
+		}
+
+		/// <summary>
+		/// The message a get with this MQMD and MQGMO takes from the queue open as o, waiting up to the wait
+		/// interval; the MQGMO's resolved queue name is set. Null when none comes.
+		/// </summary>
+		private StoredMessage GetMessage(OpenObject o, MQMD md, MQGMO gmo)
+		{
+			Func<StoredMessage, bool> match = Matcher(gmo.getMatchOptions(), md.getMsgId(), md.getCorrelId());
+			int wait = (gmo.getOptions() & MQGMO_WAIT) != 0 ? gmo.getWaitInterval() : 0;
+			DateTime deadline = wait < 0 ? DateTime.MaxValue : DateTime.UtcNow.AddMilliseconds(wait);
+			StoredMessage m;
+			while ((m = Take(o, gmo.getOptions(), match)) == null && !closed && store.Wait(deadline))
+			{
+			}
+			if (m != null)
+			{
+				gmo.setResolvedQName(o.Name);
+			}
+			return m;
 		}
 
 		/// <summary>
@@ -1093,7 +1158,6 @@ namespace QueueManager
 		private void Inquire(byte[] seg, RfpTSH tsh, RfpMQAPI api, int bodyOffset)
 		{
 			bool swap = tsh.getEncoding() == 2;
-			JmqiTls tls = Tls();
 			int hobj = api.getHandle(swap);
 			RfpMQINQ inq = new RfpMQINQ(env, seg, bodyOffset);
 			int count = inq.getSelectorCount(swap);
@@ -1105,43 +1169,46 @@ namespace QueueManager
 			byte[] body = new byte[charsAt + charLength];
 			Array.Copy(seg, bodyOffset, body, 0, Math.Min(intsAt, seg.Length - bodyOffset));
 			OpenObject o = Handle(hobj);
-			if (o == null)
-			{
-				SendApiReply(tsh, 153, body, body.Length, MQCC_FAILED, MQRC_HOBJ_ERROR, hobj);
-				return;
-			}
-			int reason = 0;
-			int ints = 0;
-			int chars = 0;
+			int reason = o == null ? MQRC_HOBJ_ERROR : InquireAttributes(o, seg, selectorsAt, count, body, intsAt, intCount, charsAt, charLength, swap, body);
+			SendApiReply(tsh, 153, body, body.Length, reason == 0 ? MQCC_OK : MQCC_FAILED, reason, hobj);
+		}
+
+		/// <summary>
+		/// The attributes of o that count selectors (4-byte integers at selectorsAt) ask for, in selector order: the
+		/// integers (at most intCount) into ints at intsAt, the characters (at most charLength) into chars at charsAt.
+		/// Returns 2067 for an attribute the stand-in does not know, else 0.
+		/// </summary>
+		private int InquireAttributes(OpenObject o, byte[] selectors, int selectorsAt, int count, byte[] ints, int intsAt, int intCount, int charsAt, int charLength, bool swap, byte[] chars)
+		{
+			int intsDone = 0;
+			int charsDone = 0;
 			for (int i = 0; i < count; i++)
 			{
-				int selector = Int32Codec.readI32(seg, selectorsAt + 4 * i, swap);
+				int selector = Int32Codec.readI32(selectors, selectorsAt + 4 * i, swap);
 				if (selector >= 2001 && selector <= 4000)
 				{
 					int len = CharAttrLength(selector);
 					string value = CharAttr(o, selector);
-					if (len == 0 || value == null || chars + len > charLength)
+					if (len == 0 || value == null || charsDone + len > charLength)
 					{
-						reason = MQRC_SELECTOR_ERROR;
 						Log("MQINQ selector " + selector + " not served");
-						break;
+						return MQRC_SELECTOR_ERROR;
 					}
-					DC().writeField(value, body, charsAt + chars, len, cp, tls);
-					chars += len;
+					DC().writeField(value, chars, charsAt + charsDone, len, cp, Tls());
+					charsDone += len;
 				}
 				else
 				{
-					if (ints >= intCount || !IntAttr(o, selector, out int value))
+					if (intsDone >= intCount || !IntAttr(o, selector, out int value))
 					{
-						reason = MQRC_SELECTOR_ERROR;
 						Log("MQINQ selector " + selector + " not served");
-						break;
+						return MQRC_SELECTOR_ERROR;
 					}
-					Int32Codec.writeI32(value, body, intsAt + 4 * ints, swap);
-					ints++;
+					Int32Codec.writeI32(value, ints, intsAt + 4 * intsDone, swap);
+					intsDone++;
 				}
 			}
-			SendApiReply(tsh, 153, body, body.Length, reason == 0 ? MQCC_OK : MQCC_FAILED, reason, hobj);
+			return 0;
 		}
 
 		/// <summary>
@@ -1162,20 +1229,25 @@ namespace QueueManager
 				return;
 			}
 			int selectorsAt = bodyOffset + RfpMQSET.SIZE;
-			int intsAt = selectorsAt + 4 * count;
+			SetAttributes(o, seg, selectorsAt, count, seg, selectorsAt + 4 * count, intCount, swap);
+			SendApiReply(tsh, 152, body, body.Length, MQCC_OK, 0, hobj);
+		}
+
+		/// <summary>Keeps the integer attributes (at most intCount, at intsAt) that count selectors (at selectorsAt) name, on the queue open as o.</summary>
+		private void SetAttributes(OpenObject o, byte[] selectors, int selectorsAt, int count, byte[] values, int intsAt, int intCount, bool swap)
+		{
 			int ints = 0;
 			for (int i = 0; i < count; i++)
 			{
-				int selector = Int32Codec.readI32(seg, selectorsAt + 4 * i, swap);
+				int selector = Int32Codec.readI32(selectors, selectorsAt + 4 * i, swap);
 				if ((selector < 2001 || selector > 4000) && ints < intCount)
 				{
-					int value = Int32Codec.readI32(seg, intsAt + 4 * ints, swap);
+					int value = Int32Codec.readI32(values, intsAt + 4 * ints, swap);
 					ints++;
 					store.SetAttr(o.Name, selector, value);
 					Log("MQSET '" + o.Name + "' attribute " + selector + " = " + value);
 				}
 			}
-			SendApiReply(tsh, 152, body, body.Length, MQCC_OK, 0, hobj);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stands in for a queue manager: listens on 127.0.0.1 and serves the client channel of the
-// project's remote transport (com.ibm.mq.jmqi.remote), one Channel per accepted socket.
+// project's remote transport (com.ibm.mq.jmqi.remote) and the connections of the local bindings'
+// library (Bindings.cs), one Channel per accepted socket.
 using System;
 using System.Net;
 using System.Net.Sockets;

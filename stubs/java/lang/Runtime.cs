@@ -75,6 +75,7 @@ namespace java.lang
         // Looks for the mapped name in each java.library.path folder, then lets the platform search.
         public virtual void loadLibrary(string libname)
         {
+            if (libname == "mqjbnd") return; // the local queue manager's bindings library: com.ibm.mq.jmqi.local.internal.base.Native, in this assembly
             string file = System.mapLibraryName(libname);
             string path = System.getProperty("java.library.path") ?? "";
             foreach (string dir in path.Split(global::System.IO.Path.PathSeparator, global::System.StringSplitOptions.RemoveEmptyEntries))

@@ -107,8 +107,8 @@ namespace com.ibm.mq.jmqi.local
 		}
 
 		/// <summary>
-		/// The bytes to send from a buffer: its backing array when the data starts there, else a
-		/// copy of length bytes from its position.
+		/// The bytes to send from a buffer: its first length bytes, wherever its position stands
+		/// (its backing array, else a copy).
 		/// </summary>
 		private static byte[] inputBytes(java.nio.ByteBuffer buffer, int length)
 		{
@@ -116,12 +116,12 @@ namespace com.ibm.mq.jmqi.local
 			{
 				return null;
 			}
-			if (buffer.hasArray() && buffer.position() == 0)
+			if (buffer.hasArray())
 			{
 				return buffer.array();
 			}
-			byte[] copy = new byte[global::System.Math.Max(0, global::System.Math.Min(length, buffer.remaining()))];
-			buffer.duplicate().get(copy);
+			byte[] copy = new byte[length];
+			buffer.duplicate().position(0).get(copy);
 			return copy;
 		}
 
