@@ -279,7 +279,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 							throw new CL3Exception(-2147483645);
 						}
 						factor = 0;
-						while (value > 0)
+						do
 						{
 							if (--i2 >= 0)
 							{
@@ -290,6 +290,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 							value >>= 7;
 							factor = 128;
 						}
+						while (value > 0);
 						factor = 1;
 					}
 					else
@@ -304,7 +305,10 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				}
 				// The leftmost remaining arc is the first one. It is folded into the byte already
 				// written for the second arc. For example, "1.2.840" ends as 2A 86 48.
-				barr[i2] = (byte)(barr[i2] + value * 40);
+				if (i2 >= 0)
+				{
+					barr[i2] = (byte)(barr[i2] + value * 40);
+				}
 				return i2;
 			}
 			case 4:
@@ -347,8 +351,8 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 						if (i2 >= 0)
 						{
 							barr[i2] = (byte)(192 | ch >> 6);
+							barr[i2 + 1] = (byte)(128 | (ch & 63));
 						}
-						barr[i2 + 1] = (byte)(128 | (ch & 63));
 					}
 					else if (ch <= 65535)
 					{
@@ -356,9 +360,9 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 						if (i2 >= 0)
 						{
 							barr[i2] = (byte)(224 | ch >> 12);
+							barr[i2 + 1] = (byte)(128 | (ch >> 6 & 63));
+							barr[i2 + 2] = (byte)(128 | (ch & 63));
 						}
-						barr[i2 + 1] = (byte)(128 | (ch >> 6 & 63));
-						barr[i2 + 2] = (byte)(128 | (ch & 63));
 					}
 				}
 				return i2;
@@ -367,17 +371,19 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 			{
 				int value = ((java.lang.Integer)obj).intValue();
 				int start = i2;
+				int top = 0;
 				while (value != 0)
 				{
 					if (--i2 >= 0)
 					{
 						barr[i2] = (byte)value;
 					}
+					top = value & 128;
 					value = (int)((uint)value >> 8);
 				}
 				// This keeps the integer minimal but positive. Zero becomes a single 00, and 200
 				// becomes 00 C8, because a set top bit would read back as negative.
-				if (i2 == start || (sbyte)barr[i2] < 0)
+				if (i2 == start || top != 0)
 				{
 					if (--i2 >= 0)
 					{
