@@ -103,7 +103,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				int hashPos = size - 1 - (sbyte)HASH_DS[flag & 7];
 				// The hash of the eight-zero prefix, data and salt is stored just before the
 				// trailing 0xBC byte.
-				digest(flag, 6, block, 0, 8 + length + saltLength, block, hashPos);
+				digest(flag, 0, block, 0, 8 + length + saltLength, block, hashPos);
 				block[size - 1] = 0xBC;
 				int pos = hashPos - saltLength;
 				java.lang.System.arraycopy(salt, 0, block, pos, saltLength);
