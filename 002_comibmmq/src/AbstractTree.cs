@@ -265,14 +265,14 @@ namespace com.ibm.mq
 					Iterator enumerator = collection.iterator();
 					TreeElt treeElt = null;
 					bool flag = false;
-					// If no child matches, the loop ends with treeElt holding the last child
-					// visited, so that child is the one removed below.
+					// If no child matches, the loop ends with flag still false, so nothing is
+					// removed below.
 					while (!flag && enumerator.hasNext())
 					{
 						treeElt = (TreeElt)enumerator.next();
 						flag = element.Equals(treeElt.getElement());
 					}
-					if (treeElt != null)
+					if (flag)
 					{
 						// Descendants are removed before the child is detached from its parent, so
 						// the parent's child count still includes this child when
