@@ -147,7 +147,7 @@ namespace com.ibm.mq {
             }
             // userName and password are never null after construction, so Equals is called on them
             // directly. multiThread is a C# string, so == compares its contents.
-            if (num != 0 && userName.Equals(bindingsConnectionRequestInfo.userName) && password.Equals(bindingsConnectionRequestInfo.password) && num2 != 0 && connectOptions == bindingsConnectionRequestInfo.connectOptions && multiThread == bindingsConnectionRequestInfo.multiThread && objEquals(java.lang.String.newhelper(connTag), java.lang.String.newhelper(bindingsConnectionRequestInfo.connTag))) {
+            if (num != 0 && userName.Equals(bindingsConnectionRequestInfo.userName) && password.Equals(bindingsConnectionRequestInfo.password) && num2 != 0 && connectOptions == bindingsConnectionRequestInfo.connectOptions && multiThread == bindingsConnectionRequestInfo.multiThread && (connTag == null ? bindingsConnectionRequestInfo.connTag == null : bindingsConnectionRequestInfo.connTag != null && objEquals(java.lang.String.newhelper(connTag), java.lang.String.newhelper(bindingsConnectionRequestInfo.connTag)))) {
                 return true;
             }
             if (Trace.isOn) {
