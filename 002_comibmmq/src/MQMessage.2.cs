@@ -73,6 +73,10 @@ namespace com.ibm.mq
                     }
                     throw ex3;
                 }
+                if (charBuffer.position() == num && coderResult.isUnderflow())
+                {
+                    break;
+                }
                 num++;
             }
             // Running out of data before numberOfChars characters is reported as end of file, not
@@ -306,6 +310,10 @@ namespace com.ibm.mq
                             Trace.throwing(this, "com.ibm.mq.MQMessage", "readConvertedLine()", ex3, 2);
                         }
                         throw ex3;
+                    }
+                    if (charBuffer.position() == charsDecoded && coderResult.isUnderflow())
+                    {
+                        break;
                     }
                     int character = charBuffer.get(charsDecoded);
                     if (character == 10)

@@ -18,6 +18,8 @@ namespace java.nio.charset
 
 		public bool isError() => type >= MALFORMED_T;
 
+		public bool isUnderflow() => type == UNDERFLOW_T;
+
 		public void throwException()
 		{
 			switch (type)
