@@ -180,15 +180,15 @@ namespace com.ibm.mq
             if (b is global::java.lang.Integer)
             {
                 global::java.lang.Integer integer = (global::java.lang.Integer)b;
-                // Only 0 and 1 are accepted. Any other integer throws before jms.Dlv is written,
+                // Only 1 and 2 are accepted. Any other integer throws before jms.Dlv is written,
                 // so the table never records a rejected mode.
                 if (integer.intValue() == 1)
                 {
-                    setMQMDProperty("persistence", b);
+                    setMQMDProperty("persistence", global::java.lang.Integer.valueOf(0));
                 }
-                else if (integer.intValue() == 0)
+                else if (integer.intValue() == 2)
                 {
-                    setMQMDProperty("persistence", b);
+                    setMQMDProperty("persistence", global::java.lang.Integer.valueOf(1));
                 }
                 else
                 {
