@@ -411,9 +411,9 @@ namespace com.ibm.mq
 					// already holds a value, and setting "a" fails if "a.b.c" exists. The trailing
 					// dot stops "ab" from matching "a".
 					string childPrefix = new global::java.lang.StringBuilder().append(propertyName).append(".").toString();
-					// For a name with no dot, lastIndexOf returns -1, so the parent name here
-					// depends on how substring handles an end index of -1.
-					string parentName = global::java.lang.String.instancehelper_substring(propertyName, 0, global::java.lang.String.instancehelper_lastIndexOf(propertyName, "."));
+					// For a name with no dot, lastIndexOf returns -1, so there is no parent name
+					// and parentName is null.
+					string parentName = global::java.lang.String.instancehelper_lastIndexOf(propertyName, ".") < 0 ? null : global::java.lang.String.instancehelper_substring(propertyName, 0, global::java.lang.String.instancehelper_lastIndexOf(propertyName, "."));
 					if (global::java.lang.String.instancehelper_startsWith(existingName, childPrefix) || global::java.lang.String.instancehelper_equals(existingName, parentName))
 					{
 						// This clash raises a different reason code from the other naming checks,
