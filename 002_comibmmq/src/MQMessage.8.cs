@@ -23,9 +23,9 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
 		}
 		string propertyName = name;
-		// This prefix test is case-sensitive, while the getter lowercases before its "mq" test. A
-		// name like "MQx" therefore takes the JMS/usr branch here but the mq branch on read.
-		if (String.instancehelper_startsWith(propertyName, "mq"))
+		// This prefix test ignores case, as the getter's "mq" test does, so a name like "MQx"
+		// takes the mq branch both here and on read.
+		if (String.instancehelper_startsWith(String.instancehelper_toLowerCase(propertyName), "mq"))
 		{
 			propertyName = makeMqFolderExplicit(propertyName);
 		}
@@ -451,12 +451,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			{
 				MQPropertyDescriptor stored = (MQPropertyDescriptor)descriptors.elementAt(0);
 				// With more than one descriptor, the caller's descriptor is removed if present and
-				// then appended. This happens even when it was never stored, and even when it is
-				// null.
+				// then appended. Nothing is appended when it was never stored or is null.
 				if (descriptors.size() > 1)
 				{
-					descriptors.remove((object)descriptor);
-					descriptors.addElement((object)descriptor);
+					if (descriptors.remove((object)descriptor))
+					{
+						descriptors.addElement((object)descriptor);
+					}
 				}
 				// The caller's descriptor works as an output. Its context, copyOptions and support
 				// are overwritten from the first stored descriptor. A null descriptor just skips
