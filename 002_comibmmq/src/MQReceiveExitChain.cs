@@ -157,9 +157,9 @@ namespace com.ibm.mq
 			while (enumeration.hasMoreElements() && channelExitParms.exitResponse == 0)
 			{
 				com.ibm.mq.MQReceiveExit receiveExit = (com.ibm.mq.MQReceiveExit)enumeration.nextElement();
-				// The return value of each exit is ignored, so exits only affect the result by
-				// changing agentBuffer in place.
-				receiveExit.receiveExit(channelExitParms, channelDefinition, agentBuffer);
+				// The buffer returned by each exit is passed to the next exit and becomes the
+				// result.
+				agentBuffer = receiveExit.receiveExit(channelExitParms, channelDefinition, agentBuffer);
 				if ((receiveExit is com.ibm.mq.MQExternalReceiveExit))
 				{
 					// Only external exits report a reason code; the last external exit that ran
