@@ -132,9 +132,9 @@ namespace com.ibm.mq
             for (channelExitParms.exitResponse = 0; enumeration.hasMoreElements() && channelExitParms.exitResponse == 0;)
             {
                 MQSendExit mqsendExit = (MQSendExit)enumeration.nextElement();
-                // The returned buffer is ignored, and the original agentBuffer is what this method
+                // The returned buffer is passed to the next exit and is what this method
                 // returns.
-                mqsendExit.sendExit(channelExitParms, channelDefinition, agentBuffer);
+                agentBuffer = mqsendExit.sendExit(channelExitParms, channelDefinition, agentBuffer);
                 // Only native exits update reasonCode, so it keeps the value from the last native
                 // exit that ran.
                 if (mqsendExit is MQExternalSendExit)
