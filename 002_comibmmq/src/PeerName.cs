@@ -365,7 +365,7 @@ namespace com.ibm.mq
 
 			bool t1;
 			// A one-character pattern other than "*" throws at the index check further down.
-			if (pattern[0] == '*')
+			if (pattern.Length > 0 && pattern[0] == '*')
 			{
 				if (pattern[pattern.Length - 1] == '*')
 				{
@@ -384,7 +384,7 @@ namespace com.ibm.mq
 					return t1;
 				}
 			}
-			else if (pattern[pattern.Length - 1] == '*' && pattern[pattern.Length - 2] != '\\')
+			else if (pattern.Length > 0 && pattern[pattern.Length - 1] == '*' && pattern[pattern.Length - 2] != '\\')
 			{
 				t1 = searchname.StartsWith(pattern.Substring(0, (pattern.Length - 1) - (0)));
 				if (Trace.isOn)
