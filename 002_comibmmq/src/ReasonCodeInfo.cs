@@ -200,8 +200,8 @@ namespace com.ibm.mq
 				});
 			}
 			int num;
-			// The upper bound is exclusive, so only codes 2001 to 2361 are looked up.
-			if (reasonCode >= 2001 && reasonCode < 2362)
+			// The upper bound is inclusive, so codes 2001 to 2362 are looked up.
+			if (reasonCode >= 2001 && reasonCode <= 2362)
 			{
 				// The sbyte cast sign-extends, so a stored 255 becomes -1, the same as the
 				// out-of-range path.
@@ -236,7 +236,7 @@ namespace com.ibm.mq
 				});
 			}
 			int num;
-			if (reasonCode >= 2001 && reasonCode < 2362)
+			if (reasonCode >= 2001 && reasonCode <= 2362)
 			{
 				num = (int)((sbyte)ReasonCodeInfo.table[reasonCode - 2001]);
 			}
