@@ -60,6 +60,12 @@ public class ProgramsTests
 	}
 
 	[Fact]
+	public void ConsoleCommand_MissingProgram_ReportsFailureExitValue()
+	{
+		Assert.NotEqual(0, StartQM1(ProgramRunner.TempDir()).ExitValue);
+	}
+
+	[Fact]
 	public void TraceOn_WritesTraceFileWhereOutputNameSays()
 	{
 		string dir = ProgramRunner.TempDir();

@@ -279,6 +279,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 			{
 				var ex = ByteCodeHelper.MapException<IOException>(e,
 					ByteCodeHelper.MapFlags.NoRemapping);
+				num = -1;
 				trace.FFST(64, "ConsoleCommand.run", 0, 0,
 					new StringBuilder().append("IO exception occurred executing command : ").append(command)
 						.append(Common.LINE_SEPARATOR).append(Throwable.instancehelper_toString(ex)).toString());
