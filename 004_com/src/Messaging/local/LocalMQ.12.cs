@@ -105,12 +105,17 @@ namespace com.ibm.mq.jmqi.local
 					try
 					{
 						this.loadLib(alternateLibraryName);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+						{
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)");
+						}
+						return;
 					}
 					catch (global::com.ibm.mq.jmqi.JmqiException ex3)
 					{
 						alternateEx = ex3;
 					}
-					// A failure of the alternate library is only traced. The caller always
+					// A failure of the alternate library is only traced. The caller then
 					// receives the exception from the primary library.
 					if (alternateEx != null)
 					{
@@ -126,9 +131,8 @@ namespace com.ibm.mq.jmqi.local
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)", ex, 2);
 				}
-				// The primary library's exception is rethrown even when the alternate library
-				// loaded without error, so loadLib(Adapter) succeeds only when the primary library
-				// loads.
+				// The primary library's exception is rethrown when no alternate library loaded,
+				// so loadLib(Adapter) succeeds when either library loads.
 				throw ex;
 			}
 			bool is_on6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
