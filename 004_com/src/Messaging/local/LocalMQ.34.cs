@@ -240,6 +240,8 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPISubscriptionRequest(Hconn,Hobj,final int,LpiSRD,MQSRO,final Pint,final Pint)", e, 3);
+                // Any other failure is handed to castUnexpectedException, as in the other calls.
+                castUnexpectedException("lpiSPISubscriptionRequest(Hconn,Hobj,final int,LpiSRD,MQSRO,final Pint,final Pint)", 1, e);
             }
             finally
             {
