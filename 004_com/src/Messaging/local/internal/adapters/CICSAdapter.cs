@@ -139,7 +139,7 @@ public abstract class CICSAdapter : Adapter {
                 connOpts.readFromBuffer(pConnectOpts, 0, true, ptrSize, (swap != 0), nativeEncoding, jTls);
     
                 // If the structure's a Version 1 MQCNO, switch to Standard connect mode to CICS.
-                if (connOpts.getVersion() == 1 && connOpts.getOptions() == 0)
+                if (connOpts.getVersion() == 1)
                     requestedConnType = 0;
             }
         }
