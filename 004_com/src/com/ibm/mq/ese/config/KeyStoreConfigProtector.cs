@@ -201,9 +201,9 @@ namespace com.ibm.mq.ese.config
 			global::System.String encryptedPrivKeyPassword = pwa.encryptPassword(ksc.getPrivKeyPassword());
 			global::System.String[] result = new global::System.String[]{encryptedPassword, encryptedPrivKeyPassword};
 			global::System.String encryptedSecondaryKeyStorePassword = null;
-			// The check is on icpwa, not on the primary, so a composite with a PKCS#11 primary
-			// takes the display branch and prints no secondary keystore password.
-			if(icpwa is com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl)
+			// The check is on pwa, which is the primary for a composite, so a composite with a
+			// PKCS#11 primary takes the PKCS#11 branch and prints its secondary keystore password.
+			if(pwa is com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl)
 			{
 				char[] swd = ksc.getSecondaryKeyStorePass();
 				if(swd != null)
