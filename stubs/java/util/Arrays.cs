@@ -8,6 +8,7 @@ namespace java.util
 		public static List asList(params object[] a) => new ArrayView(a);
 
 		public static bool equals(byte[] a, byte[] b) => Same(a, b);
+		public static byte[] copyOf(byte[] a, int newLength) { var r = new byte[newLength]; System.Array.Copy(a, r, System.Math.Min(a.Length, newLength)); return r; }
 
 		private static bool Same<T>(T[] a, T[] b) where T : struct
 		{

@@ -207,30 +207,29 @@ namespace com.ibm.mq.ese.conv
                 byte[] origFormatData = header.getOrigFormatData();
                 byte[] dynamicQueueNameData = header.getDynamicQueueNameData();
 
-                // Both codepages are resolved outside the try block. A JmqiException thrown here
-                // is not caught below, so it is not wrapped in a CcsidException.
-                JmqiCodepage src_cp = JmqiCodepage.getJmqiCodepage(env, headerCCSID);
-                JmqiCodepage tgt_cp = JmqiCodepage.getJmqiCodepage(env, 1208);
-
                 try
                 {
+                    // Both codepages are resolved inside the try block. A JmqiException thrown here
+                    // is caught below, so it is wrapped in a CcsidException.
+                    JmqiCodepage src_cp = JmqiCodepage.getJmqiCodepage(env, headerCCSID);
+                    JmqiCodepage tgt_cp = JmqiCodepage.getJmqiCodepage(env, 1208);
+
                     // Either field may be null, and a null field is skipped. Both use the same
                     // pair of codepages.
                     if (origFormatData != null)
                     {
                         ByteBuffer buf = ByteBuffer.wrap(origFormatData);
                         ByteBuffer out_buff = dc.convertBuffer(buf, src_cp, tgt_cp);
-                        // The whole backing array is passed, not just the part up to limit(). The
-                        // setter receives every byte the buffer holds, which can differ from the
-                        // converted length.
-                        header.setOrigFormat(out_buff.array());
+                        // Only the part of the backing array up to limit() is passed, so the
+                        // setter receives exactly the converted length.
+                        header.setOrigFormat(Arrays.copyOf(out_buff.array(), out_buff.limit()));
                     }
 
                     if (dynamicQueueNameData != null)
                     {
                         ByteBuffer buf = ByteBuffer.wrap(dynamicQueueNameData);
                         ByteBuffer out_buff = dc.convertBuffer(buf, src_cp, tgt_cp);
-                        header.setDynamicQueueName(out_buff.array());
+                        header.setDynamicQueueName(Arrays.copyOf(out_buff.array(), out_buff.limit()));
                     }
                 }
                 catch (JmqiException mqe)
