@@ -10,10 +10,8 @@ namespace com.ibm.mq.ese.core
 
 		public object run()
 		{
-			new com.ibm.crypto.provider.IBMJCE();
-			// Getting here means the provider class could be created, yet the action still always
-			// ends by throwing NoClassDefFoundError.
-			throw new global::java.lang.NoClassDefFoundError("com.ibm.crypto.provider.IBMJCE");
+			// Getting here means the provider class could be created, so the new instance is returned.
+			return new com.ibm.crypto.provider.IBMJCE();
 		}
 	}
 
