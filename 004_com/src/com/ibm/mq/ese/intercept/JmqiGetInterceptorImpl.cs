@@ -821,7 +821,7 @@ namespace com.ibm.mq.ese.intercept
                     // A removed message that no longer fits after decryption and conversion cannot
                     // be fetched again. It is routed to error handling as
                     // MQRC_CONVERTED_MSG_TOO_BIG before being truncated into the caller's buffer.
-                    if (status.isRemoved && msgBufProcessor.getMqHeadersLength() + msgData.Length > ((global::java.nio.Buffer)param.buffer).capacity()
+                    if (status.isRemoved && msgBufProcessor.getMqHeadersLength() + msgData.Length > param.getMaxMsgLength()
                            && !isOptionSet(ctx.getOrigGmo().getOptions(), CMQC.MQGMO_ACCEPT_TRUNCATED_MSG))
                     {
                         java.util.HashMap props = new java.util.HashMap();
