@@ -79,6 +79,16 @@ namespace com.ibm.mq.ese.intercept
 				return;
 			}
 
+			// A failed subscribe (MQCC_FAILED) leaves no valid handles to register
+			if (cc.x == 2)
+			{
+				if (Trace.isOn)
+				{
+					Trace.exit((object) this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", (object) new object[]{hconn, subDesc, phobj, phsub, cc, rc});
+				}
+				return;
+			}
+
 			//Create SmqiObject for any destination object
 			SmqiObject destinationObject = new SmqiObject(phobj.getHobj(), connectionContext);
 
