@@ -599,7 +599,7 @@ namespace com.ibm.mq.ese.pki
 
         public override bool equals(object obj)
         {
-            return global::java.lang.String.instancehelper_equals(this.keyStoreFile, obj);
+            return (obj is global::com.ibm.mq.ese.pki.AbstractKeyStoreAccess) && global::java.lang.String.instancehelper_equals(this.keyStoreFile, ((global::com.ibm.mq.ese.pki.AbstractKeyStoreAccess)obj).keyStoreFile);
         }
 
         public virtual char[] decryptPassword(string encryptedPassword)
