@@ -10,6 +10,7 @@ namespace java.security.cert
 		public abstract java.security.Principal getSubjectDN();
 		public abstract java.security.Principal getIssuerDN();
 		public abstract java.math.BigInteger getSerialNumber();
+		public abstract javax.security.auth.x500.X500Principal getIssuerX500Principal();
 
 		internal static X509Certificate of(X2 cert) => new Impl(cert);
 
@@ -35,6 +36,7 @@ namespace java.security.cert
 			public override byte[] getEncoded() => cert.RawData;
 			public override java.security.Principal getSubjectDN() => new DN(cert.SubjectName);
 			public override java.security.Principal getIssuerDN() => new DN(cert.IssuerName);
+			public override javax.security.auth.x500.X500Principal getIssuerX500Principal() => new javax.security.auth.x500.X500Principal(cert.IssuerName);
 			public override java.math.BigInteger getSerialNumber() => new java.math.BigInteger(cert.SerialNumberBytes.ToArray());
 
 			public override string toString() => cert.ToString(true);

@@ -255,7 +255,7 @@ namespace com.ibm.mq.ese.pki
                         for (int l = 0; l < certs.Length; l++) {
                             X509Certificate cert = certs[l];
                             if (cert != null
-                                && cert.getIssuerDN().getName().Equals(certl.getIssuerX500Principal().getName())) {
+                                && cert.getIssuerX500Principal().Equals(certl.getIssuerX500Principal())) {
                                 // add to list of crl's, the one which is for the truststores issuer
                                 crlList.add(certl);
                                 if (Trace.isOn)
