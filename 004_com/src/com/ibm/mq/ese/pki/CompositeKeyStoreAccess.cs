@@ -407,7 +407,14 @@ namespace com.ibm.mq.ese.pki
             }
             // The primary's certificates come first, in the order the primary returned them,
             // followed by any secondary additions. When all is true and certificates are still
-            // missing after the merge, this method does not raise an error at this point.
+            // missing after the merge, a MissingCertificateException is thrown.
+            if (all && ((global::java.util.List)certificates).size() < requested)
+            {
+                global::java.util.HashMap missingInserts = new global::java.util.HashMap();
+                missingInserts.put("AMS_INSERT_RECIPIENTS_NAMES", com.ibm.mq.ese.util.TraceUtil.objectsAsString(dns.toArray()));
+                global::com.ibm.mq.ese.pki.MissingCertificateException.sl();
+                throw new global::com.ibm.mq.ese.pki.MissingCertificateException(com.ibm.mq.ese.nls.AmsErrorMessages.oi, missingInserts);
+            }
             global::java.security.cert.X509Certificate[] result = (global::java.security.cert.X509Certificate[])((global::java.util.List)certificates).toArray(new global::java.security.cert.X509Certificate[((global::java.util.List)certificates).size()]);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
