@@ -75,10 +75,11 @@ namespace com.ibm.mq.ese.pki
 						// The handle is cleared before the shared store is created, so no stale
 						// handle from an earlier store survives.
 						this.KeyStoreHandle = null;
-						global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.staticKS = global::java.security.KeyStore.getInstance("PKCS11IMPLKS", provider);
+						global::java.security.KeyStore ks = global::java.security.KeyStore.getInstance("PKCS11IMPLKS", provider);
 						// A null stream makes the provider open the token itself, and the password
 						// unlocks the token.
-						global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.staticKS.load((global::java.io.InputStream) null, this.keyStorePassword);
+						ks.load((global::java.io.InputStream) null, this.keyStorePassword);
+						global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.staticKS = ks;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							string info = provider.getInfo();
