@@ -1152,7 +1152,7 @@ namespace com.ibm.mq.ese.service
 								// Each failed conversion doubles the target size, capped at
 								// maxMsgLength; for example 1000 bytes of data tries 2000, then
 								// 4000, until it fits or the cap is reached.
-								if (pDataLength.x < maxMsgLength)
+								if (pDataLength.x < maxMsgLength && msgBufferReadSize < maxMsgLength)
 								{
 									msgBufferReadSize = Math.min(msgBufferReadSize * 2, maxMsgLength); // double the read buf for reget/convert
 									retryFSM = CONVERT_MESSAGE;
@@ -1264,8 +1264,9 @@ namespace com.ibm.mq.ese.service
 			int dlhSize = MQDLH.getSizeV1(DEFAULT_JMQI_POINTER_SIZE);
 			byte[] dlhBytes = new byte[dlhSize];
 			int encoding = mqmd.getEncoding();
-			// Only the integer part of the encoding decides byte order; a value of 2 writes the
-			// header big-endian and any other value writes it little-endian.
+			// Only the integer part of the encoding decides byte order. The flag is passed to
+			// writeToBuffer as its swap argument, so a value of 2 (reversed) writes the header
+			// little-endian and any other value writes it big-endian.
 			int intEncoding = encoding & 15; // MQENC_INTEGER_MASK
 
 			bool isBigEndian = (intEncoding == 2); // MQENC_INTEGER_REVERSED
