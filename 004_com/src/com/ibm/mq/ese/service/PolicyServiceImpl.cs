@@ -174,7 +174,7 @@ namespace com.ibm.mq.ese.service
 			md.setEncoding(273);
 			// The data is discarded; the caller only looks at cc and rc to see whether the queue
 			// holds any message.
-			this.mqService.getMessage(hconn, hPoliciesQueue, md, gmo, -1, int.MaxValue, null, datalen, cc, rc);
+			this.mqService.getMessage(hconn, hPoliciesQueue, md, gmo, -1, 0, null, datalen, cc, rc);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "browseFirstMessage(Hconn, Hobj, Pint, Pint)");
