@@ -50,6 +50,15 @@ namespace java.util
 			Parse(Encoding.Latin1.GetString(buf.ToArray()));
 		}
 
+		public virtual void load(java.io.Reader reader)
+		{
+			var text = new StringBuilder();
+			char[] b = new char[8192];
+			int n;
+			while ((n = reader.read(b, 0, b.Length)) > 0) text.Append(b, 0, n);
+			Parse(text.ToString());
+		}
+
 		private void Parse(string text)
 		{
 			int pos = 0, len = text.Length;

@@ -137,9 +137,9 @@ namespace com.ibm.mq.ese.util
 			}
 			string content = stringBuilder.toString();
 			string escaped = java.lang.String.instancehelper_replace(content, (java.lang.CharSequence)"\\", (java.lang.CharSequence)"\\\\");
-			// Both the reader and getBytes use the platform default encoding, so the bytes are
-			// read back the way they were decoded.
-			base.load(new ByteArrayInputStream(java.lang.String.instancehelper_getBytes(escaped)));
+			// The text is handed to the base loader as characters, so it is not decoded a second
+			// time.
+			base.load(new StringReader(escaped));
 		}
 
 		[LineNumberTable(new byte[]
