@@ -78,10 +78,19 @@ namespace com.ibm.mq.jmqi
 			buffer.append("!V").append(version);
 			buffer.append("!JMQI_EXCEPTION");
 			buffer.append("!").append(removeInvalidChars(java.lang.Object.instancehelper_getClass(throwable).getName()));
-			JmqiException jmqiException = (JmqiException) throwable;
-			buffer.append("!").append(removeInvalidChars(jmqiException.getMessage()));
-			buffer.append("!").append(jmqiException.getCompCode());
-			buffer.append("!").append(jmqiException.getReason());
+			JmqiException jmqiException = throwable as JmqiException;
+			if (jmqiException != null)
+			{
+				buffer.append("!").append(removeInvalidChars(jmqiException.getMessage()));
+				buffer.append("!").append(jmqiException.getCompCode());
+				buffer.append("!").append(jmqiException.getReason());
+			}
+			else
+			{
+				buffer.append("!").append(removeInvalidChars(java.lang.Throwable.instancehelper_getMessage(throwable)));
+				buffer.append("!");
+				buffer.append("!");
+			}
 			java.lang.StackTraceElement[] stackTrace = java.lang.Throwable.instancehelper_getStackTrace(throwable);
 			buffer.append("!").append(writeByteList(stackTrace, 1));
 			buffer.append("!EXCEPTION_DETAILS!");
@@ -168,12 +177,11 @@ namespace com.ibm.mq.jmqi
 			string reason = replaceInvalidChars(parts[6]);
 			java.lang.StackTraceElement[] stackTrace = (java.lang.StackTraceElement[]) readByteList(parts[7]);
 
-			string[] details = java.lang.String.instancehelper_split(parts[9], "&");
-			string amqXXXX = replaceInvalidChars(valueOfEntry(details[5]));
-			string[] inserts = (string[]) readByteList(valueOfEntry(details[6]));
-
 			if (className == ikvm.@internal.ClassLiteral<JmqiException>.Value.getName())
 			{
+				string[] details = java.lang.String.instancehelper_split(parts[9], "&");
+				string amqXXXX = replaceInvalidChars(valueOfEntry(details[5]));
+				string[] inserts = (string[]) readByteList(valueOfEntry(details[6]));
 				exception = new JmqiException((JmqiEnvironment) null, java.lang.Integer.parseInt(amqXXXX), inserts, java.lang.Integer.parseInt(compCode), java.lang.Integer.parseInt(reason), cause);
 				java.lang.Throwable.instancehelper_setStackTrace(exception, stackTrace);
 			}
