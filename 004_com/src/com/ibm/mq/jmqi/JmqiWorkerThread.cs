@@ -45,6 +45,11 @@ namespace com.ibm.mq.jmqi
 		/// </summary>
 		private bool hasAborted;
 
+		/// <summary>
+		/// set by the worker once the handed-over job has finished, so syncExec knows when to return.
+		/// </summary>
+		private bool jobDone;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public static void InitializeStatics()
@@ -155,6 +160,7 @@ namespace com.ibm.mq.jmqi
 						// job is written only while this monitor is held and isRunning is true, so
 						// the worker sees it after its wait returns.
 						job = aJob;
+						jobDone = false;
 						
 						// Wake the worker, then wait: wait releases the monitor, which lets run()
 						// leave its own wait and take the job.
@@ -164,9 +170,23 @@ namespace com.ibm.mq.jmqi
 						{
 							
 							// Returns after the worker's notify following the job. An interrupt
-							// also ends the wait, and then the caller returns before the job has
-							// run.
-							java.lang.Object.instancehelper_wait(this);
+							// does not end the wait; it is restored once the job has run.
+							bool interrupted = false;
+							while (!jobDone)
+							{
+								try
+								{
+									java.lang.Object.instancehelper_wait(this);
+								}
+								catch (java.lang.InterruptedException it)
+								{
+									if (Trace.isOn)
+										Trace.catchBlock(this, "com.ibm.mq.jmqi.JmqiWorkerThread", "syncExec(final JmqiRunnable)",it, 2);
+									interrupted = true;
+								}
+							}
+							if (interrupted)
+								java.lang.Thread.currentThread().interrupt();
 						}
 						catch (java.lang.InterruptedException it)
 						{
@@ -256,6 +276,7 @@ namespace com.ibm.mq.jmqi
 						job.jmqiRunnableException = e;
 					}
 					
+					jobDone = true;
 					java.lang.Object.instancehelper_notify(this);
 				}
 				catch (java.lang.InterruptedException it)
