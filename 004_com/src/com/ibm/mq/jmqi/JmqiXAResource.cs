@@ -303,8 +303,8 @@ namespace com.ibm.mq.jmqi
 				if (proceed)
 				{
 					// While other references remain, xa_close is skipped and rc stays 0. The
-					// instance is still marked closed and its hconn cleared, so this caller's
-					// handle stops working while other holders may still be using it.
+					// instance is then left open with its hconn, so other holders can keep
+					// using it.
 					bool canClose = !this.isActive && remainingRefs == 0;
 					if (canClose)
 					{
@@ -335,8 +335,11 @@ namespace com.ibm.mq.jmqi
 					bool closed = rc == 0 || ignoreErrors;
 					if (closed)
 					{
-						this.isClosed = true;
-						this.hconn = null;
+						if (remainingRefs == 0)
+						{
+							this.isClosed = true;
+							this.hconn = null;
+						}
 					}
 					else
 					{
