@@ -262,9 +262,9 @@ namespace com.ibm.mq.jmqi
 			bufferOffset += globalTransactionIdLength;
 			System.Array.Copy(buffer, bufferOffset, branchQualifier, 0, branchQualifierLength);
 
-			// This is a fixed count, not the bytes just consumed. Unlike writeToBuffer, it does
-			// not depend on the lengths read.
-			int length = 140;
+			// This is the fixed slot size that allocateBuffer gives each identifier, not the bytes
+			// just consumed, so the next identifier is read from the start of its own slot.
+			int length = 152;
 			
 			if (Trace.isOn)
 			{
