@@ -694,7 +694,7 @@ namespace com.ibm.mq.jmqi {
     	    }
 
     	    // The variable string area with the ldapUserName in it.
-    	    if (ldapUserLengthOffset > 0) {
+    	    if (ldapUserName != null) {
         
     		// Set the offset and length now.
     		byte[] ba;
@@ -719,6 +719,12 @@ namespace com.ibm.mq.jmqi {
     		// exactly the fixed size plus the name length.
     		Array.Copy(ba, 0, buffer, newOffset, ba.Length);
     		newOffset += ba.Length;
+    	    }
+    	    else
+    	    {
+    		ldapUserName_cachedBytes = null;
+    		dc.writeI32(0, buffer, ldapUserLengthOffset, swap);
+    		dc.writeI32(0, buffer, ldapUserLengthOffset_notused, swap);
     	    }
 
     	    if (Trace.isOn)
