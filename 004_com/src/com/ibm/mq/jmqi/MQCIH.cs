@@ -915,8 +915,8 @@ namespace com.ibm.mq.jmqi
 			// before any byte is written.
 			int strucLength = getSize(env, version, ptrSize);
 			mqHeader.setStrucLength(strucLength);
-			// The common header is written at offset, and the body follows at the size it reports.
-			o += mqHeader.writeToBuffer(buffer, offset, ptrSize, swap, cp, tls);
+			// The common header is written at offset, and the body follows at the end offset it returns.
+			o = mqHeader.writeToBuffer(buffer, offset, ptrSize, swap, cp, tls);
 
 			dc.writeI32(returnCode, buffer, o, swap);
 			o += SIZEOF_RETURNCODE;
