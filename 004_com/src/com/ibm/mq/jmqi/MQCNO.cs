@@ -211,6 +211,7 @@ namespace com.ibm.mq.jmqi
 
 			if (version >= 5)
 			{
+				java.lang.System.arraycopy(connectionId, 0, buffer, localOffset, SIZEOF_CONNECTION_ID);
 				localOffset += SIZEOF_CONNECTION_ID;
 
 				idxSecurityParmsOffset = localOffset;
