@@ -382,7 +382,7 @@ namespace com.ibm.mq.constants
 		public static readonly byte[] MQCI_NONE = new byte[MQ_CORREL_ID_LENGTH];
 		public static readonly byte[] MQGI_NONE = new byte[MQ_GROUP_ID_LENGTH];
 		public static readonly byte[] MQMTOK_NONE = new byte[16];
-		public static readonly byte[] MQITII_NONE = new byte[4];
+		public static readonly byte[] MQITII_NONE = new byte[16];
 		public static readonly byte[] MQSID_NONE = new byte[40];
 		public static readonly byte[] MQCT_NONE = new byte[128];
 		public static readonly byte[] MQCFAC_NONE = new byte[8];

@@ -15,15 +15,15 @@ namespace com.ibm.mq.jmqi
 	{
 		public const string sccsid3 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi/src/com/ibm/mq/jmqi/MQIIH.java";
 
-		private const int SIZEOF_LTERMOVERRIDE = 4;
+		private const int SIZEOF_LTERMOVERRIDE = 8;
 
-		private const int SIZEOF_MFSMAPNAME = 4;
+		private const int SIZEOF_MFSMAPNAME = 8;
 
-		private const int SIZEOF_REPLYTOFORMAT = 4;
+		private const int SIZEOF_REPLYTOFORMAT = 8;
 
-		private const int SIZEOF_AUTHENTICATOR = 4;
+		private const int SIZEOF_AUTHENTICATOR = 8;
 
-		private const int SIZEOF_TRANINSTANCEID = 4;
+		private const int SIZEOF_TRANINSTANCEID = 16;
 
 		private const int SIZEOF_TRANSTATE = 1;
 
@@ -98,11 +98,11 @@ namespace com.ibm.mq.jmqi
 				});
 			}
 			int num = MQHeader.getSize(env, ptrSize);
-			// The body adds a fixed 24 bytes to the common header: four 4-byte text fields (16), a
-			// 4-byte transaction instance id (4) and the 4-byte state/mode/scope/reserved block
+			// The body adds a fixed 52 bytes to the common header: four 8-byte text fields (32), a
+			// 16-byte transaction instance id (16) and the 4-byte state/mode/scope/reserved block
 			// (4). If the body layout changes, this total and the length check in
 			// readBodyFromBuffer must change with it.
-			num += 24;
+			num += 52;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.MQIIH", "getSizeV1(JmqiEnvironment,int)", global::java.lang.Integer.valueOf(num));
@@ -164,19 +164,19 @@ namespace com.ibm.mq.jmqi
 			// JmqiSystemEnvironment.
 			JmqiDC dC = ((JmqiSystemEnvironment)this.env).getDC();
 			MQHeader mqHeader = this.getMqHeader();
-			this.lTermOverride = dC.readMQField(buffer, num, 4, cp, tls);
-			num += 4;
-			this.mfsMapName = dC.readMQField(buffer, num, 4, cp, tls);
-			num += 4;
-			this.replyToFormat = dC.readMQField(buffer, num, 4, cp, tls);
-			num += 4;
-			this.authenticator = dC.readMQField(buffer, num, 4, cp, tls);
-			num += 4;
-			// A fresh four-byte array is allocated, so the stored id never shares storage with the
+			this.lTermOverride = dC.readMQField(buffer, num, 8, cp, tls);
+			num += 8;
+			this.mfsMapName = dC.readMQField(buffer, num, 8, cp, tls);
+			num += 8;
+			this.replyToFormat = dC.readMQField(buffer, num, 8, cp, tls);
+			num += 8;
+			this.authenticator = dC.readMQField(buffer, num, 8, cp, tls);
+			num += 8;
+			// A fresh sixteen-byte array is allocated, so the stored id never shares storage with the
 			// caller's buffer.
-			this.tranInstanceId = new byte[4];
-			global::System.Array.Copy(buffer, num, this.tranInstanceId, 0, 4);
-			num += 4;
+			this.tranInstanceId = new byte[16];
+			global::System.Array.Copy(buffer, num, this.tranInstanceId, 0, 16);
+			num += 16;
 			// The last four bytes hold TranState, CommitMode, SecurityScope and one reserved byte.
 			// Each is one byte, per the SIZEOF_* constants, so together they are read as a single
 			// four-character field.
@@ -353,7 +353,7 @@ namespace com.ibm.mq.jmqi
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQIIH", "setTranInstanceId(byte [ ])", "setter", tranInstanceId);
 			}
 			// The array is stored by reference, so later changes by the caller show up in the next
-			// write. writeToBuffer needs at least four bytes here.
+			// write. writeToBuffer needs at least sixteen bytes here.
 			this.tranInstanceId = tranInstanceId;
 		}
 
@@ -441,21 +441,21 @@ namespace com.ibm.mq.jmqi
 			// is written. The length sent on the wire therefore always matches the body written
 			// below, whatever value the constructor stored.
 			mqHeader.setStrucLength(size);
-			// The common header goes first, and its returned byte count moves the write position
-			// to the start of the body.
-			num += mqHeader.writeToBuffer(buffer, offset, ptrSize, swap, cp, tls);
-			dC.writeMQField(this.lTermOverride, buffer, num, 4, cp, tls);
-			num += 4;
-			dC.writeMQField(this.mfsMapName, buffer, num, 4, cp, tls);
-			num += 4;
-			dC.writeMQField(this.replyToFormat, buffer, num, 4, cp, tls);
-			num += 4;
-			dC.writeMQField(this.authenticator, buffer, num, 4, cp, tls);
-			num += 4;
-			// Copies exactly four bytes. A tranInstanceId shorter than four bytes makes Array.Copy
-			// throw, and any bytes beyond the fourth are ignored.
-			global::System.Array.Copy(this.tranInstanceId, 0, buffer, num, 4);
-			num += 4;
+			// The common header goes first, and its returned end offset is the start of the
+			// body.
+			num = mqHeader.writeToBuffer(buffer, offset, ptrSize, swap, cp, tls);
+			dC.writeMQField(this.lTermOverride, buffer, num, 8, cp, tls);
+			num += 8;
+			dC.writeMQField(this.mfsMapName, buffer, num, 8, cp, tls);
+			num += 8;
+			dC.writeMQField(this.replyToFormat, buffer, num, 8, cp, tls);
+			num += 8;
+			dC.writeMQField(this.authenticator, buffer, num, 8, cp, tls);
+			num += 8;
+			// Copies exactly sixteen bytes. A tranInstanceId shorter than sixteen bytes makes Array.Copy
+			// throw, and any bytes beyond the sixteenth are ignored.
+			global::System.Array.Copy(this.tranInstanceId, 0, buffer, num, 16);
+			num += 16;
 			// The trailing blank fills the reserved byte, so the block is always four characters
 			// wide and matches the four bytes that readBodyFromBuffer expects.
 			char[] value = new char[]
@@ -508,7 +508,7 @@ namespace com.ibm.mq.jmqi
 				}
 				throw ex;
 			}
-			num += this.readBodyFromBuffer(buffer, num, ptrSize, swap, cp, tls);
+			num = this.readBodyFromBuffer(buffer, num, ptrSize, swap, cp, tls);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQIIH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", global::java.lang.Integer.valueOf(num));
