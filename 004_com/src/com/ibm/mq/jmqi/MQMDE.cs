@@ -383,7 +383,7 @@ namespace com.ibm.mq.jmqi
 			MQHeader mqHeader = getMqHeader();
 			// The header is read first because its structure id and length decide whether the rest
 			// of the buffer can be read as this structure.
-			num += mqHeader.readFromBuffer(buffer, offset, ptrSize, swap, cp, tls);
+			num = mqHeader.readFromBuffer(buffer, offset, ptrSize, swap, cp, tls);
 			string strucId = mqHeader.getStrucId();
 			// Only the four-character id "MDE " (with a trailing space) is accepted; any other id
 			// fails before the body is touched.
@@ -396,11 +396,9 @@ namespace com.ibm.mq.jmqi
 				}
 				throw ex;
 			}
-			// readBodyFromBuffer returns an absolute position, not a count, so adding it to num
-			// (which already equals offset plus the header's return) yields a value that is only
-			// right when the two returns work out that way; callers rely on the returned value as
-			// given.
-			num += this.readBodyFromBuffer(buffer, num, ptrSize, swap, cp, tls);
+			// readBodyFromBuffer returns an absolute position, not a count, so it replaces num
+			// rather than being added to it; callers rely on the returned value as given.
+			num = this.readBodyFromBuffer(buffer, num, ptrSize, swap, cp, tls);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.MQMDE", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(num));
