@@ -172,6 +172,31 @@ public class MQPutTests
 		}
 	}
 
+	// Job 3 with a property whose text takes three UTF-8 bytes a character: the RFH2 folder is sized for it.
+	[Fact]
+	public void JMS_PropertyOfThreeByteCharacters_ArrivesInTheUsrFolder()
+	{
+		TcpListener listener = QueueManager.Server.Start("QM1", 0);
+		int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+		try
+		{
+			string dir = ProgramRunner.TempDir();
+			string text = new string('\u65E5', 300);
+			File.WriteAllText(Path.Combine(dir, "settings.xml"), Settings("JMS", port, "QM1", "MQPUT.Q4", "<MessageProperties>" + Prop("myText", text, "STRING") + "</MessageProperties>"));
+
+			var (code, output) = RunMQPut(dir, "settings.xml");
+
+			Assert.Equal(1, code);
+			Assert.EndsWith("SendJMS: Succesfull Send", output.TrimEnd());
+			var (md, body) = Get(port, "MQPUT.Q4");
+			Assert.Contains("<myText>" + text + "</myText>", body);
+		}
+		finally
+		{
+			listener.Stop();
+		}
+	}
+
 	[Fact]
 	public void ExitCodes_SettingsMessageAndRefusedSend()
 	{

@@ -283,7 +283,7 @@ namespace com.ibm.mq.jmqi
 							continue;
 
 						/* 4 bytes for the length field plus an estimate for the converted data */
-						len += (4 + ((data.Length + 3) * 2));
+						len += (4 + ((data.Length * 3) + 3));
 					}
 				}
 
