@@ -662,6 +662,7 @@ namespace com.ibm.mq.jmqi
 			required += 10240;
 			required += 10240;
 			required += 10240;
+			required += 10240;
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.MQSD", "getMaximumRequiredBufferSize(int,JmqiCodepage)", required);
@@ -750,7 +751,7 @@ namespace com.ibm.mq.jmqi
 			curPos += 32;
 			/* pubApplIdentityData */
 			com.ibm.mq.jmqi.system.JmqiCodepage utf8 = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(env, 1208);
-			dc.writeField(pubApplIdentityData, buffer, curPos, 32, utf8, tls);
+			dc.writeField(pubApplIdentityData, buffer, curPos, 32, cp, tls);
 			curPos += 32;
 			// Second alignment gap, before the selectionString descriptor. readFromBuffer repeats
 			// this call with the same arguments.
