@@ -699,6 +699,10 @@ namespace com.ibm.mq.jmqi
 			offset += 48;
 			this.objectQMgrName = dc.readMQField(buffer, offset, 48, cp, tls);
 			offset += 48;
+			this.resolvedObjectName = dc.readMQField(buffer, offset, 48, cp, tls);
+			offset += 48;
+			this.resolvedQMgrName = dc.readMQField(buffer, offset, 48, cp, tls);
+			offset += 48;
 			if (this.version >= 2)
 			{
 				// Each MQCHARV may point at data past the fixed part. getEndPosAligned is measured
@@ -749,7 +753,7 @@ namespace com.ibm.mq.jmqi
 		public override void addFieldsToFormatter(JmqiStructureFormatter fmt)
 		{
 			// The formatter lists every field, including ones that readFromBuffer does not fill,
-			// such as the resolved names. Those show as whatever was last set.
+			// such as the version 2 fields of a version 1 structure. Those show as whatever was last set.
 			fmt.add("version", this.version);
 			fmt.add("compCode", this.compCode);
 			fmt.add("reason", this.reason);
