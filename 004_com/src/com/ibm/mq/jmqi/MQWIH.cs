@@ -229,9 +229,9 @@ namespace com.ibm.mq.jmqi {
             // always matches the bytes that follow, whatever the header held before.
             int size = MQWIH.getSize(env, version, ptrSize);
             h.setStrucLength(size);
-            // The header is written at the original offset, and its returned length moves
-            // offsetVar to where the body starts.
-            offsetVar = offsetVar + h.writeToBuffer(buffer, offset, ptrSize, swap ? true : false, cp, tls);
+            // The header is written at the original offset, and its returned end offset is
+            // where the body starts.
+            offsetVar = h.writeToBuffer(buffer, offset, ptrSize, swap ? true : false, cp, tls);
             dc.writeMQField(this.serviceName, buffer, offsetVar, SIZEOF_SERVICENAME, 
                 cp, tls);
             offsetVar += SIZEOF_SERVICENAME;
@@ -287,7 +287,7 @@ namespace com.ibm.mq.jmqi {
                 }
                 throw jmqiEx;
             }
-            offsetVar += this.readBodyFromBuffer(buffer, offsetVar, ptrSize, swap ? true : false, cp, tls);
+            offsetVar = this.readBodyFromBuffer(buffer, offsetVar, ptrSize, swap ? true : false, cp, tls);
             if (Trace.isOn) {
                 Trace
                         .exit(
