@@ -1250,12 +1250,12 @@ namespace com.ibm.mq.jmqi.@internal
 			try
 			{
 				byte[] b = java.lang.String.instancehelper_getBytes(src, cp.charsetId);
-				int len = targ.Length;
+				int len = targ.Length - targOffset;
 				// A positive fsize caps the copy, and zero or a negative value leaves only the
-				// array length as a cap. Padding runs only for fsize >= 0 and stops at the end of
-				// targ.
+				// room left in the array as a cap. Padding runs only for fsize >= 0 and stops at
+				// the end of targ.
 				if (fsize > 0)
-					len = Math.Min(targ.Length, fsize);
+					len = Math.Min(len, fsize);
                 
 				int max = Math.Min(len, b.Length) + targPos;
 				int j = 0;
@@ -1272,7 +1272,7 @@ namespace com.ibm.mq.jmqi.@internal
 						targ[targPos++] = (byte) cp.spaceByte;
 					}
 				}
-				if (max < b.Length)
+				if (max - targOffset < b.Length)
 				{
 					// When this branch is taken the result is zero or negative, which writeString
 					// reports as a conversion exception.
