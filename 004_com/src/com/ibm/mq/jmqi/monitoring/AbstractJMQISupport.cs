@@ -19,6 +19,7 @@ namespace com.ibm.mq.jmqi.monitoring
 		{
 			// Subclasses read env from this field; the base constructor receives the same env.
 			this.env = env;
+			this.@delegate = mq;
 		}
 	}
 }
