@@ -79,13 +79,14 @@ namespace com.ibm.mq.jmqi.remote.api
 				pReason.x = 0;
 				this.validateMQCTLO(pControlOpts);
 				// Option bit 8192 makes the call fail when the connection is quiescing; this path
-				// calls leaveCall itself and returns, and the finally block calls leaveCall again
-				// because inCall is still set.
+				// calls leaveCall itself and returns, and clears inCall so the finally block does
+				// not leave again.
 				if ((((pControlOpts.getOptions() & 8192) != 0) && remoteHconn.isQuiescing()))
 				{
 					pCompCode.x = 2;
 					pReason.x = 2202;
 					remoteHconn.leaveCall(pReason.x);
+					inCall = 0;
 					if (flightRecorder.bcf)
 					{
 						flightRecorder.exit("RemoteFAP.MQCTL 1");
@@ -321,7 +322,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			// the reconnect is still in progress; once reconnection has failed, its recorded
 			// failure replaces the reason. This runs after the finally block, so leaveCall has
 			// already seen the original reason.
-			if (0 != pReason.x && remoteHconn.isReconnectable())
+			if (0 != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
 			{
 				if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !remoteHconn.hasFailed())
 				{
