@@ -274,9 +274,15 @@ namespace com.ibm.mq.jmqi.remote.api
                 (object) global::java.lang.Integer.valueOf(reason)
               });
             // Usability is checked before the notify lock is released. If checkUsable throws,
-            // leaveCall is skipped and notifyLock stays held.
-            this.checkUsable();
-            this.leaveCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.notifyLock, reason);
+            // notifyLock is still released before the exception propagates.
+            try
+            {
+                this.checkUsable();
+            }
+            finally
+            {
+                this.leaveCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.notifyLock, reason);
+            }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
             global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
