@@ -106,7 +106,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					// held. The counts are stored so the same depth can be restored afterwards.
 					int callReentrantCount = fullyReleaseCallLock();
 					int dispatchReentrantCount = fullyReleaseDispatchLock();
-					reconnect(session);
+					reconnect(currentSession);
 					// Locks are taken back in the reverse order of their release, dispatch first
 					// and call last. This keeps the order consistent with other paths, such as
 					// checkUsable, that release and reacquire them the same way.
