@@ -161,10 +161,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 // Only a public no-argument constructor is looked up. Any load or construction
                 // failure is wrapped as a JmqiException with reason 2486, with the cause attached.
                 Constructor constructor = @class.getConstructor(new Class[0]);
-                object obj = constructor.newInstance(new object[1]
-                {
-          (object) "",
-                });
+                object obj = constructor.newInstance(new object[0]);
                 if (Trace.isOn)
                     Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", obj);
                 return obj;
