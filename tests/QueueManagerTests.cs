@@ -213,6 +213,46 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void APutFromABufferWithRoomBeforeItsDataArrivesWhole()
+		{
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+				MQOD od = env.newMQOD();
+				od.setObjectName("B.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(phconn.getHconn(), od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				// The data start 64 bytes into the array, so there is room for a header in front of them.
+				byte[] data = Encoding.UTF8.GetBytes("from a buffer with room before its data");
+				byte[] array = new byte[64 + data.Length];
+				System.Array.Copy(data, 0, array, 64, data.Length);
+				System.Threading.Tasks.Task put = System.Threading.Tasks.Task.Run(() =>
+					((com.ibm.mq.jmqi.system.JmqiSP) mq).jmqiPut(phconn.getHconn(), phobj.getHobj(), env.newMQMD(), env.newMQPMO(),
+						new java.nio.ByteBuffer[] { java.nio.ByteBuffer.wrap(array, 64, data.Length) }, cc, rc));
+				Assert.True(put.Wait(5000), "the put did not end");
+				Assert.Equal(0, rc.x);
+				Assert.Equal("from a buffer with room before its data", Get(env, mq, phconn.getHconn(), phobj.getHobj(), MQGMO_WAIT | MQGMO_NO_SYNCPOINT, 3000, cc, rc));
+				mq.MQCLOSE(phconn.getHconn(), phobj, 0, cc, rc);
+				Assert.Equal(0, rc.x);
+				mq.MQDISC(phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
 		private static string Get(JmqiEnvironment env, JmqiMQ mq, Hconn hconn, Hobj hobj, int options, int wait, Pint cc, Pint rc)
 		{
 			MQGMO gmo = env.newMQGMO();

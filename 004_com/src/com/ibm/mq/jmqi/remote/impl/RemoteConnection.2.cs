@@ -171,11 +171,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 								com.ibm.msg.client.commonservices.trace.Trace.data(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "Completed TSH send, tshBytesAvailable: " + tshBytesAvailable + " flows sent: " + flowCount, null);
 						}
 						// This moves the unsent tail up behind the header so that the normal path
-						// below continues from it. Flag 32 is then set on the TSH.
+						// below continues from it. The flags on the TSH are then cleared.
 						bytesInTshBuffer = bytesInTshBuffer - position;
 						Array.Copy(tshInitBufferLocal, position, tshInitBufferLocal, tshInitRfpOffset + tshHdrSize, bytesInTshBuffer);
 						bytesInTshBuffer = bytesInTshBuffer + tshHdrSize;
-						tsh.setControlFlags1(32);
+						tsh.setControlFlags1(0);
 					}
 					startTSHSegment(tls, remoteSession, compress, segType, tsh.getTshType(), roundedTransmissionSize);
 					int tshBytesToSend = bytesInTshBuffer;
@@ -256,12 +256,13 @@ namespace com.ibm.mq.jmqi.remote.impl
 					tsh.setTransLength(tshBytesToSend);
 					tsh.hardenTransLength();
 					// This is a zero-copy path. When a single user buffer has at least tshHdrSize
-					// spare bytes before its data, the header is written into that gap and both go
+					// spare bytes before its data and the header buffer holds only the header, the
+					// header is written into that gap and both go
 					// in one send. For example, with startPlace+offset = 40 and a 28-byte header,
 					// the header goes at 12. The overwritten bytes are saved first and restored in
 					// the finally, so the caller's buffer is left as it was even if the send
 					// fails.
-					if (buffCnt == 1 && startPlace + offset >= tshHdrSize)
+					if (buffCnt == 1 && startPlace + offset >= tshHdrSize && bytesInTshBuffer == tshHdrSize)
 					{
 						int prefixOffset = startPlace + offset - tshHdrSize;
 						if (tls.tshBackupBuff == null || tls.tshBackupBuff.Length < tshHdrSize)
