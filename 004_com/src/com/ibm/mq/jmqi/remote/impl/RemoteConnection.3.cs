@@ -416,7 +416,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 						{
 							// A negative count from receive is treated as a failed read and raised
 							// as an exception.
-							bytesRead = receive(b, bytesInBuffer, b.Length - bytesInBuffer);
+							bytesRead = receive(b, position + bytesInBuffer, b.Length - (position + bytesInBuffer));
 							if (bytesRead < 0)
 							{
 								JmqiException jmqiExc2 = new JmqiException(env, JmqiException.AMQ9208, new string[] {Convert.ToString(bytesRead), bytesRead.ToString("x"), getRemoteHostDescr(), getTrpType()}, 2, 2009, null);
