@@ -588,7 +588,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 						case 5:
 							{
-								break;
+								JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+								if (Trace.isOn)
+									Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
+										e, 8);
+								throw e;
 							}
 
 						case 6:
