@@ -326,14 +326,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 			if (waitQ)
 			{
-				// A noMsgTime of 0 means no deadline is set yet. It is initialised here, but
-				// timeRemaining still uses the old value of 0, so it is negative and the first
-				// call always fires.
+				// A noMsgTime of 0 means no deadline is set yet. It is initialised here to one
+				// wait interval ahead, and timeRemaining uses that new deadline.
 				long waitRefresh = proxyQueue.getNoMsgTime();
 				int waitLimit = proxyQueue.getMqcbGmo().getWaitInterval();
 				if (waitRefresh == 0L)
 				{
-					proxyQueue.setNoMsgTime((long)(now + waitLimit));
+					waitRefresh = (long)(now + waitLimit);
+					proxyQueue.setNoMsgTime(waitRefresh);
 				}
 
 				long timeRemaining = waitRefresh - now;
