@@ -106,8 +106,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 				if (drive)
 				{
 					this.requestMutex(tls);
-					this.driveConsumer(this.env.newPint(0));
-					this.releaseMutex(tls);
+					try
+					{
+						this.driveConsumer(this.env.newPint(0));
+					}
+					finally
+					{
+						this.releaseMutex(tls);
+					}
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
