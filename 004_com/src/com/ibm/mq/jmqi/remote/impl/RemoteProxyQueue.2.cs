@@ -611,7 +611,10 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                 // -201326593 is ~0xC000000 and clears bits 0x4000000 and 0x8000000, whichever exit
                 // was taken.
-                status &= -201326593;
+                lock (statusSync)
+                {
+                    status &= -201326593;
+                }
                 if (mutexHeld)
                 {
                     releaseMutex(tls);

@@ -175,7 +175,10 @@ namespace com.ibm.mq.jmqi.remote.impl
 			bool swap = callSession.isSwap();
 			if ((status & 8) != 0)
 			{
-				status &= -9;
+				lock (statusSync)
+				{
+					status &= -9;
+				}
 			}
 			if (asyncConsumer && (status & 33554432) != 0)
 			{

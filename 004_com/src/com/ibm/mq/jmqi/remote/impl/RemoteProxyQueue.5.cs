@@ -145,13 +145,19 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 					if (encoding != msgDesc.getEncoding())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 						encoding = msgDesc.getEncoding();
 					}
 
 					if (codedCharSetId != msgDesc.getCodedCharSetId())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 						codedCharSetId = msgDesc.getCodedCharSetId();
 					}
 					if (Trace.isOn)
@@ -266,7 +272,10 @@ namespace com.ibm.mq.jmqi.remote.impl
 				{
 					if (encoding != msgDesc.getEncoding() || codedCharSetId != msgDesc.getCodedCharSetId())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 					}
 				}
 
