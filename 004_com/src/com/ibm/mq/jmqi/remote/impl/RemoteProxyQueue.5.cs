@@ -288,7 +288,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				// the newer flags.
 				if ((status & rpqNEW_SERVER_SUPPORTED_FLAGS) == rpqNEW_SERVER_SUPPORTED_FLAGS)
 				{
-					if (canStream)
+					if (canStream && outOfDate == 0)
 					{
 						queueStatus |= qsSTREAMING;
 					}
