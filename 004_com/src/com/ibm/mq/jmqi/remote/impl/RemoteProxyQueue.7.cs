@@ -218,6 +218,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         // the message's own array.
                         java.nio.ByteBuffer msgData = java.nio.ByteBuffer.allocate(msg.getMsgData().Length);
                         msgData = msgData.put(msg.getMsgData());
+                        msgData.flip();
                         try
                         {
                             callback.consumer(this.hconn, msg.getMsgDesc(), this.getMqcbGmo(), msgData, this.callbackCBC);
