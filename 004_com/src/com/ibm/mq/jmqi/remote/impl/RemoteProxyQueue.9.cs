@@ -32,11 +32,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 					sourceOffset = @async.getRfpOffset() + 55;
 					if (resolvedQueueNameLength != 0)
 					{
-						// Names shorter than 48 bytes are read one byte short; a full 48-byte name
-						// is read whole.
+						// Names shorter than 48 bytes are read whole, as is a full 48-byte
+						// name.
 						if (resolvedQueueNameLength < 48)
 						{
-							lastResolvedQName = dc.readField(rfpBuffer, sourceOffset, resolvedQueueNameLength - 1, fap_cp, ptls);
+							lastResolvedQName = dc.readField(rfpBuffer, sourceOffset, resolvedQueueNameLength, fap_cp, ptls);
 						}
 						else
 						{
