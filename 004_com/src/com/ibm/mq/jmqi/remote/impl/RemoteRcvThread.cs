@@ -302,18 +302,6 @@ namespace com.ibm.mq.jmqi.remote.impl
 						break;
 					}
 		
-					// For exchange TSHs, the session is given the header before the encoding check
-					// below, using a conversation id read without byte swapping.
-					if (ftsh.getTshType() == 2)
-					{
-						int convId = ftsh.getConvId(false);
-						RemoteSession session = remoteConnection.getSessionByConvId(convId);
-						if (session != null)
-						{
-							session.processReceivedTsh(tls, ftsh);
-						}
-					}
-		
 					// The remote encoding is taken from each header. A change flips the byte-swap
 					// setting used to read every later id.
 					if (remoteConnection.getRemoteEncoding() != ftsh.getEncoding())
@@ -348,6 +336,21 @@ namespace com.ibm.mq.jmqi.remote.impl
 					// Decide whether we need to distribute the received TSH to the session
 					// that it is for...
 					int useIdSwap = (remoteConnection.isSwap()?1:0);
+
+					// For exchange TSHs, the session is given the header once the encoding is
+					// known, using a conversation id read with the current byte-swap setting.
+					// Replies to exchanges (odd request ids from 3) are processed by
+					// deliverExchangeReply; sync replies (0) and async flows (1) only here.
+					int earlyRequestId = ftsh.getRequestId(useIdSwap != 0);
+					if (ftsh.getTshType() == 2 && (earlyRequestId % 2 == 0 || earlyRequestId == 1))
+					{
+						int convId = ftsh.getConvId(useIdSwap != 0);
+						RemoteSession session = remoteConnection.getSessionByConvId(convId);
+						if (session != null)
+						{
+							session.processReceivedTsh(tls, ftsh);
+						}
+					}
 					switch (ftsh.getTshType())
 					{
 						case 2:
