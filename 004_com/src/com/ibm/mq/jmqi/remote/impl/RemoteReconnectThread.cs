@@ -390,7 +390,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 								// Not yet due, so this only contributes to how long to sleep. The
 								// sleep time is reset to 0 on every pass, so it reflects only the
 								// list as it stands now.
-								if (delayTime < -timeToWake)
+								if (delayTime == 0 || delayTime > -timeToWake)
 								{
 									if (Trace.isOn)
 									{
