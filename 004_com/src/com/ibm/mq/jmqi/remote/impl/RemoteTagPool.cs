@@ -163,7 +163,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					// The reply is read at the same offset from its start as the input structure
 					// had in the request, so the output structure is expected to sit where the
 					// input one was sent.
-					serverOut.setRfpOffset(reply.getRfpOffset() + serverInOffset);
+					serverOut.setRfpOffset(reply.getRfpOffset() + (serverInOffset - serverApi.getRfpOffset()));
 					
 					// ensure that this is the returned data of the right type
 					if (!serverOut.checkID())
