@@ -350,7 +350,7 @@ namespace com.ibm.mq.jmqi.remote.util
 
 		  // Copy to previous buffer
 
-		  if (segmentType == SEGMENT_MQGET_REPLY)
+		  if (segmentType == SEGMENT_MQGET_REPLY && (controlFlags2 & 0x01) != 0)
 		  {
 			// The decoded descriptors become the base for the next XOR; the tail is zeroed so a
 			// shorter version does not leave stale bytes from a longer earlier one. Sender and
@@ -375,7 +375,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			  }
 			}
 		  }
-		  else if (segmentType == SEGMENT_MQPUT_REPLY || segmentType == SEGMENT_MQPUT1_REPLY)
+		  else if ((segmentType == SEGMENT_MQPUT_REPLY || segmentType == SEGMENT_MQPUT1_REPLY) && (controlFlags2 & 0x01) != 0)
 		  {
 			Array.Copy(result, headerStart + odSize, previousPutMQMD, 0, gmdSize);
 
@@ -397,7 +397,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			  }
 			}
 		  }
-		  else if (segmentType == SEGMENT_ASYNC_MESSAGE)
+		  else if (segmentType == SEGMENT_ASYNC_MESSAGE && (controlFlags2 & 0x01) != 0)
 		  {
 			Array.Copy(result, compressedHeaderEnd, previousAsyncMQMD, 0, gmdSize);
 
@@ -654,7 +654,8 @@ namespace com.ibm.mq.jmqi.remote.util
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "compressMsgSegment(RfpTSH,int,int,int,boolean)", "Compression increases header length - undoing", ""); //$NON-NLS-1$ //$NON-NLS-2$
 			  Array.Copy(mqmd, 0, buffer, headerEnd + odSize, gmdSize);
 			  Array.Copy(mqmdgmopmo, 0, buffer, headerEnd + odSize + gmdSize, pmdSize);
-			  Array.Copy(result, headerEnd + 4 + odSize, buffer, headerEnd + odSize, offset - (headerEnd + odSize));
+			  Array.Copy(buffer, headerEnd, result, headerEnd + 4, offset - headerEnd);
+			  pos = offset + 4;
 			}
 			else
 			{
