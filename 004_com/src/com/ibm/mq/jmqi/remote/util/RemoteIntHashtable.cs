@@ -194,7 +194,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			}
 			int bucket = java.lang.Math.abs(key % capacity);
 			// Lookup goes through get, which also makes the old entry the cached one; it is
-			// unlinked below but the cache is not moved to the new entry.
+			// unlinked below and the cache is moved to the new entry.
 			RemoteIntHashtableEntry oldEntry = get(key);
 			if (null != oldEntry)
 			{
@@ -220,9 +220,13 @@ namespace com.ibm.mq.jmqi.remote.util
 				{
 					prev.htNext = entry;
 				}
+				lastAccessed = entry;
 				// Clears the displaced entry's links and ownership so it can be put into a table
 				// again.
-				oldEntry.htReset();
+				if (oldEntry != entry)
+				{
+					oldEntry.htReset();
+				}
 			}
 			else
 			{
