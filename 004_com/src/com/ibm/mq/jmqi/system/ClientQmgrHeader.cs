@@ -157,10 +157,9 @@ namespace com.ibm.mq.jmqi.system
             size_ += SIZEOF_VERSION;
             size_ += SIZEOF_LENGTH;
             size_ += SIZEOF_COUNT;
-            // The fixed part is 4+4+4+4+20 = 36 bytes, which matches
-            // ClientQmgrHeader_LENGTH_1_32BIT. ptrSize is not used here, so the result is always
-            // 36, even for 64 and 128 bit pointers.
-            size_ += SIZEOF_CLIENT_ID;
+            // The fixed part is 4+4+4+4 bytes plus the MQCHARV descriptor for ptrSize, which
+            // matches ClientQmgrHeader_LENGTH_1_32BIT, _64BIT or _128BIT.
+            size_ += MQCHARV.getSize(ptrSize);
             return size_;
         }
 
