@@ -323,7 +323,7 @@ public class LpiSD : AbstractMqiStructure
         {
             Trace.entry("com.ibm.mq.jmqi.system.LpiSD", "getCurrentSize(int)", new Object[]{java.lang.Integer.valueOf(ptrSize)});
         }
-        var size = getSizeV1(ptrSize);
+        var size = getSizeV2(ptrSize);
         if (Trace.isOn)
         {
             Trace.exit("com.ibm.mq.jmqi.system.LpiSD", "getCurrentSize(int)", java.lang.Integer.valueOf(size));
