@@ -262,8 +262,8 @@ namespace com.ibm.mq.jmqi.system
 		{
 			int num = 0;
 			// The running total follows the order in writeToBuffer: id, version, options, user id,
-			// security id, subscription id, alignment. The subName descriptor counts as 20 bytes
-			// here, followed by the action counter.
+			// security id, subscription id, alignment. The subName descriptor counts at its size
+			// for this pointer width, followed by the action counter.
 			num += 4;
 			num += 4;
 			num += 4;
@@ -271,7 +271,7 @@ namespace com.ibm.mq.jmqi.system
 			num += 40;
 			num += 24;
 			num += JmqiTools.padding(ptrSize, 0, 0, 8);
-			num += 20;
+			num += MQCHARV.getSize(ptrSize);
 			return num + 4;
 		}
 
