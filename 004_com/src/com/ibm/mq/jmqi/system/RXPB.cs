@@ -683,18 +683,17 @@ namespace com.ibm.mq.jmqi.system
 			}
 
 			ptr += SIZEOF_ID;
-			// The version and flags fields are stepped over here, so version and flags keep
-			// whatever values this object already held.
+			// The version and flags fields are read from the buffer.
+			version = dc.readI32(buffer, ptr, _swap);
 			ptr += SIZEOF_VERSION;
 
 			Array.Copy(buffer, ptr, ctxTkn, 0, SIZEOF_CTXTKN);
 			ptr += SIZEOF_CTXTKN;
 
+			flags = dc.readI32(buffer, ptr, _swap);
 			ptr += SIZEOF_FLAGS;
 
-			// The layout is chosen from this object's own version, not from the version field in
-			// the buffer, so setVersion must match the sender's version before reading or every
-			// later offset shifts.
+			// The layout is chosen from the version field read from the buffer.
 			if (version >= RXPB_VERSION_2)
 			{
 				ptr += ptrSize;
