@@ -573,6 +573,10 @@ namespace com.ibm.mq.jmqi.system
 			// Things we only do for version 3 and above
 			if (version >= lpiOPENOPT_VERSION_3)
 			{
+				// Skip the padding written for word alignment
+				int padding = JmqiTools.padding(ptrSize, 0, 0, 0);
+				pos += padding;
+
 				// Read AMS flags.
 				amsFlags = dc.readI32(buffer, pos, byteswap != 0);
 				pos += SIZEOF_AMS_FLAGS;
