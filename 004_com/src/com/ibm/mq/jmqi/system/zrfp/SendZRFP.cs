@@ -272,11 +272,10 @@ namespace com.ibm.mq.jmqi.system.zrfp
 						base.nullNode.setName(key);
 						break;
 					}
-				// Type 11 sets no node. zrfprop then keeps the node from the previous property, or
-				// stays null if this is the first one.
+				// Type 11 sets no node, so the property is skipped and nothing is written for it.
 				case 11:
 					{
-						break;
+						continue;
 					}
 				default:
 					{
