@@ -148,17 +148,17 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[IKVM.Attributes.Throws(new string[]{"com.ibm.mq.jmqi.JmqiException"})]
 		public static int computeParentStructLength(string name, JmqiCodepage writeCp, JmqiDC dc)
 		{
-			// For code page 1208, names of 3, 4 or 5 characters return 16 without encoding the
-			// name.
+			// For code page 1208, names of 3, 4 or 5 characters that encode to one byte per
+			// character return 16.
+			byte[] cmqstr = dc.getStrBytes(name, writeCp);
+			int strLen = cmqstr.Length;
 			if (writeCp.ccsid == 1208)
 			{
 				int nameLength = name.Length;
 				// For utf-8 codepage 
-				if (nameLength == 3 || nameLength == 4 || nameLength == 5)
+				if ((nameLength == 3 || nameLength == 4 || nameLength == 5) && strLen == nameLength)
 					return 16;
 			}
-			byte[] cmqstr = dc.getStrBytes(name, writeCp);
-			int strLen = cmqstr.Length;
 			// The 10 header bytes plus the encoded name are rounded up by the padding the DC
 			// object reports for that total.
 			int headerLength = 10;
