@@ -139,7 +139,7 @@ try{
 bais = new global::java.io.ByteArrayInputStream(bytes);
 ois = new global::java.io.ObjectInputStream(bais);
 this.parameters = (global::java.util.HashMap)ois.readObject();
-this.results = (global::java.util.HashMap)ois.readObject();
+this.results = (global::java.util.Map)ois.readObject();
 int state = ois.readInt();
 this.setState(state);
 this.uid = (string)ois.readObject();
