@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.commonservices.j2se.commandmanager
 		[Signature("Ljava/util/HashMap<Ljava/lang/String;Lcom/ibm/msg/client/commonservices/provider/commandmanager/CommandHandler;>;")]
 		private java.util.HashMap handlers;
 		
-		private com.ibm.msg.client.commonservices.provider.commandmanager.CommandInitiator server;
+		private volatile com.ibm.msg.client.commonservices.provider.commandmanager.CommandInitiator server;
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CommandManagerImpl():base()
@@ -118,7 +118,11 @@ namespace com.ibm.msg.client.commonservices.j2se.commandmanager
 			}
 			
 			// Stop net Listener
-			server.stop();
+			com.ibm.msg.client.commonservices.provider.commandmanager.CommandInitiator currentServer = server;
+			if (currentServer != null)
+			{
+				currentServer.stop();
+			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
