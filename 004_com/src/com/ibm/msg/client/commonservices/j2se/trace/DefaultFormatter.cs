@@ -442,11 +442,14 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			internal int getIndentationLevel()
 			{
 				int result = 0;
-				bool flag = DefaultFormatter.indents.containsKey(Thread.currentThread());
-				if (flag)
+				lock (DefaultFormatter.indents)
 				{
-					Integer integer = (Integer)DefaultFormatter.indents.get(Thread.currentThread());
-					result = integer.intValue();
+					bool flag = DefaultFormatter.indents.containsKey(Thread.currentThread());
+					if (flag)
+					{
+						Integer integer = (Integer)DefaultFormatter.indents.get(Thread.currentThread());
+						result = integer.intValue();
+					}
 				}
 				return result;
 			}
@@ -458,7 +461,10 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			})]
 			internal void setIndentationLevel(int level)
 			{
-				DefaultFormatter.indents.put(Thread.currentThread(), Integer.valueOf(level));
+				lock (DefaultFormatter.indents)
+				{
+					DefaultFormatter.indents.put(Thread.currentThread(), Integer.valueOf(level));
+				}
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
