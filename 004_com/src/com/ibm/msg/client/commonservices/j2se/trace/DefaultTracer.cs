@@ -101,8 +101,9 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			}
 			else
 			{
-				// When it is the same handler it is only added again and the stored format is left
+				// When it is the same handler it stays registered once and the stored format is left
 				// as it is.
+				DefaultTracer.setRootLogger(Tracer).removeHandler(TargetHandler);
 				DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
 			}
 
