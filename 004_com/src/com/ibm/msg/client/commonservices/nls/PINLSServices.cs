@@ -67,13 +67,13 @@ namespace com.ibm.msg.client.commonservices.nls {
             // "MSG1, a, 3", and key "MSG1" with no inserts gives "MSG1".
             java.lang.StringBuffer message = new java.lang.StringBuffer(key);
             // A null or empty inserts array leaves just the key. A null element inside the array
-            // is passed to instancehelper_toString and is not skipped here.
+            // is appended as "null" and is not skipped here.
             if (((inserts != null) 
                         && (inserts.Length > 0))) {
                 for (int n = 0; (n < inserts.Length); n++) {
                     // Every insert is appended after ", " in array order, and its toString text is
                     // used as is.
-                    message.append((", " + java.lang.Object.instancehelper_toString(inserts[n])));
+                    message.append((", " + ((inserts[n] == null) ? "null" : java.lang.Object.instancehelper_toString(inserts[n]))));
                 }
             }
             string retVal = message.toString();
