@@ -25,6 +25,8 @@ namespace com.ibm.jms
 		private const string STREAM_ELT_NAME = "elt";
 		private static java.io.ObjectStreamField[] serialPersistentFields;
 		internal static bool ds;
+		// Returned by readField for a nil element, so it is not taken for the end of the body.
+		private static readonly object NIL_ELEMENT = new object();
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public static void dt()
@@ -50,9 +52,9 @@ namespace com.ibm.jms
 		}
 		
 		
-		// Parses one element from the tokenizer and returns its typed value. Returns null at a
-		// "/stream" token, at a nil element, on a malformed element or when tokens run out, and
-		// that null ends the caller's loop.
+		// Parses one element from the tokenizer and returns its typed value. Returns NIL_ELEMENT
+		// at a nil element. Returns null at a "/stream" token, on a malformed element or when
+		// tokens run out, and that null ends the caller's loop.
 		private object readField(java.util.StringTokenizer tokenizer)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -105,7 +107,7 @@ namespace com.ibm.jms
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.jms.JMSStreamMessage", "readField(StringTokenizer)", null, 3);
 					}
-					return null;
+					return NIL_ELEMENT;
 				}
 				int typeIndex = token.IndexOf(" dt=", StringComparison.Ordinal);
 				string type;
@@ -294,7 +296,7 @@ namespace com.ibm.jms
 			}
 			else if (value == null)
 			{
-				// Null is written as a nil element with no content, which readField reads back as
+				// Null is written as a nil element with no content, which readObject restores as
 				// null.
 				buffer.append(" xsi:nil='true'>");
 				buffer.append("</");
@@ -606,8 +608,8 @@ namespace com.ibm.jms
 			}
 		}
 		
-		// Reverses backReference for the five named references. An '&' followed by anything else
-		// makes the whole result null.
+		// Reverses backReference for the five named references and hexadecimal character
+		// references. An '&' followed by anything else makes the whole result null.
 		private string expandRefs(string text)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -659,6 +661,12 @@ namespace com.ibm.jms
 					{
 						stringBuffer.append('"');
 						i += 5;
+					}
+					else if (text[i + 1] == '#' && text[i + 2] == 'x')
+					{
+						int end = text.IndexOf(';', i);
+						stringBuffer.append(java.lang.Character.toChars(java.lang.Integer.parseInt(text.Substring(i + 3, end - i - 3), 16)));
+						i = end;
 					}
 					else
 					{
@@ -1220,15 +1228,19 @@ namespace com.ibm.jms
 				{
 					java.util.StringTokenizer tokenizer = new java.util.StringTokenizer(body, "<>");
 					bool more = true;
-					// Each parsed element is appended to the new delegate in order. The first null
-					// from readField stops the loop, whether it comes from running out of tokens,
-					// a nil element, a malformed element or a value that fails to convert.
+					// Each parsed element is appended to the new delegate in order, a nil element
+					// as null. The first null from readField stops the loop, whether it comes from
+					// running out of tokens, a malformed element or a value that fails to convert.
 					while (more)
 					{
 						object element = this.readField(tokenizer);
 						if (element == null)
 						{
 							more = false;
+						}
+						else if (element == NIL_ELEMENT)
+						{
+							this.writeObject((object)null);
 						}
 						else
 						{

@@ -16,6 +16,7 @@ namespace java.lang
 
         public static Character valueOf(char c) => c < 128 ? cache[c] ??= new Character(c) : new Character(c);
 
+        public static char[] toChars(int codePoint) => char.ConvertFromUtf32(codePoint).ToCharArray();
         public static int digit(char ch, int radix) => digit((int)ch, radix);
         public static int digit(int cp, int radix)
         {
