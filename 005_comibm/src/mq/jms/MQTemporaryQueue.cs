@@ -235,7 +235,7 @@ namespace com.ibm.mq.jms
 		{
 			// Equality rests on propertyDelegate, so wrappers around the same destination are
 			// equal. Null and anything that is not a TemporaryQueue are unequal.
-			return (object)(obj as TemporaryQueue) != null && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
+			return (object)(obj as TemporaryQueue) != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
 		}
 
 		[LineNumberTable(296)]
