@@ -365,7 +365,7 @@ namespace com.ibm.mq.jms.admin
 					// Text is upper-cased before lookup, so "connectionbroken" resolves to
 					// CONNECTIONBROKEN and gives 1.
 					string text = global::java.lang.String.instancehelper_toUpperCase((string)value);
-					result = APAEX.APAEXEnum.stringToVal(text);
+					result = APAEX.stringToVal(text);
 				}
 				else
 				{
