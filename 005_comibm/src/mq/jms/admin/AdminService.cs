@@ -830,11 +830,13 @@ namespace com.ibm.mq.jms.admin
                 if (!cctx.Equals(ictx))
                 {
                     // The chain is kept newest-first, so index 0 holds the parent of the current
-                    // context. Moving up pops that entry. At the initial context nothing changes.
+                    // context. Moving up pops that entry; the name list keeps the current name
+                    // first, so the parent's name is read after the pop. At the initial context
+                    // nothing changes.
                     cctx = (Context)parentChain.get(0);
-                    cctxString = (String)parentChainString.get(0);
                     parentChain.remove(0);
                     parentChainString.remove(0);
+                    cctxString = (String)parentChainString.get(0);
                 }
             }
             else
@@ -853,6 +855,7 @@ namespace com.ibm.mq.jms.admin
                     // both the current context and the path unchanged.
                     Context holdContext = cctx;
                     cctx = (Context)cctx.lookup(name);
+                    cctxString = name;
                     parentChain.add(0, holdContext);
                     parentChainString.add(0, name);
                 }
@@ -873,6 +876,7 @@ namespace com.ibm.mq.jms.admin
                             }
                             Context holdContext = cctx;
                             cctx = (Context)cctx.lookup(prefix + name);
+                            cctxString = prefix + name;
                             parentChain.add(0, holdContext);
                             parentChainString.add(0, prefix + name);
                         }
