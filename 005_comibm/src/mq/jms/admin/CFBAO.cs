@@ -214,10 +214,10 @@ namespace com.ibm.mq.jms.admin
 					throw ex;
 				}
 			}
-			// Multicast is accepted only when the transport type is 4 or 2. For any other type, a
-			// present MCAST value is rejected unless it equals "DISABLED". If MCAST is absent, it
-			// passes.
-			if ((transportType != 4) && (transportType != 2) && (AP.getProperty(ipropMCAST, props)) != null && !AP.getProperty(ipropMCAST, props).Equals("DISABLED"))
+			// Multicast is accepted only when the transport type is 2 (DIRECT), the one transport
+			// that reads it. For any other type, a present MCAST value is rejected unless it equals
+			// "DISABLED". If MCAST is absent, it passes.
+			if ((transportType != 2) && (AP.getProperty(ipropMCAST, props)) != null && !AP.getProperty(ipropMCAST, props).Equals("DISABLED"))
 			{
 				System.String s = ConfigEnvironment.getMessage("JMSADM4053");
 				BAOException ex = new BAOException(3,s,null);
