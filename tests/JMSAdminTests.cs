@@ -39,4 +39,31 @@ public class JMSAdminTests
 		Assert.DoesNotMatch(@"MYQ\s+com\.ibm\.mq\.jms\.MQQueue\b", listed);
 		Directory.Delete(dir, true);
 	}
+
+	// ALTER with HOSTNAME or PORT on a connection name list without a port ("h1") changes the list instead of ending the tool.
+	[Fact]
+	public void AlterHostAndPort_OnConnectionNameWithoutPort()
+	{
+		string dir = ProgramRunner.TempDir();
+		string ctx = Path.Combine(dir, "ctx");
+		Directory.CreateDirectory(ctx);
+		File.WriteAllText(Path.Combine(dir, "JMSAdmin.config"),
+			"INITIAL_CONTEXT_FACTORY=com.sun.jndi.fscontext.RefFSContextFactory\n" +
+			"PROVIDER_URL=" + new Uri(ctx).AbsoluteUri + "\n" +
+			"SECURITY_AUTHENTICATION=none\n");
+
+		var run = ProgramRunner.RunWith(dir, null,
+			"DEF QCF(MYQCF) TRAN(CLIENT) CNLIST(h1)\n" +
+			"ALTER QCF(MYQCF) HOST(h2)\n" +
+			"DIS QCF(MYQCF)\n" +
+			"ALTER QCF(MYQCF) PORT(1415)\n" +
+			"DIS QCF(MYQCF)\n" +
+			"END\n",
+			"com.ibm.mq.jms.admin.JMSAdmin", "-cfg", "JMSAdmin.config");
+		Assert.Equal(0, run.Code);
+		Assert.Contains("CONNECTIONNAMELIST(h2)", run.Output);
+		Assert.Contains("CONNECTIONNAMELIST(h2(1415))", run.Output);
+		Assert.Contains("Stopping the administration tool.", run.Output);
+		Directory.Delete(dir, true);
+	}
 }

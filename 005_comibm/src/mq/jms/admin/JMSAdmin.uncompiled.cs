@@ -848,6 +848,10 @@ namespace com.ibm.mq.jms.admin
 										//  Get port
 										conn = java.lang.String.instancehelper_substring(conn, openBrace);
 									}
+									else
+									{
+										conn = "";
+									}
 								}
 								else
 								{
@@ -867,6 +871,10 @@ namespace com.ibm.mq.jms.admin
 								props.put("CONNECTIONNAMELIST", pValue + conn);
 							}
 						}
+						else
+						{
+							props.put(longName, pValue);
+						}
 					}
 					else if (java.lang.String.instancehelper_equalsIgnoreCase(longName, "PORT") && hostDone == 0)
 					{
@@ -880,11 +888,30 @@ namespace com.ibm.mq.jms.admin
 							int openBrace = java.lang.String.instancehelper_indexOf(conn, '(');
 							int closeBrace = java.lang.String.instancehelper_indexOf(conn, ')');
 
-							String h = java.lang.String.instancehelper_substring(conn, 0, openBrace + 1);
-							String p = java.lang.String.instancehelper_substring(conn, closeBrace);
+							String h;
+							String p;
+							if (openBrace == -1)
+							{
+								int comma = java.lang.String.instancehelper_indexOf(conn, ',');
+								if (comma == -1)
+								{
+									comma = java.lang.String.instancehelper_length(conn);
+								}
+								h = java.lang.String.instancehelper_substring(conn, 0, comma) + "(";
+								p = ")" + java.lang.String.instancehelper_substring(conn, comma);
+							}
+							else
+							{
+								h = java.lang.String.instancehelper_substring(conn, 0, openBrace + 1);
+								p = java.lang.String.instancehelper_substring(conn, closeBrace);
+							}
 
 							String f = h + pValue + p;
 							props.put("CONNECTIONNAMELIST", f);
+						}
+						else
+						{
+							props.put(longName, pValue);
 						}
 					}
 					else
