@@ -117,9 +117,11 @@ namespace com.ibm.msg.client.jms.admin
 				while (propertyNames.hasMoreElements())
 				{
 					string text = (string)propertyNames.nextElement();
-					// Addresses follow the order of getPropertyNames; each value is stored in its
-					// string form, which is all the object factory receives back.
-					reference.add(new StringRefAddr(text, java.lang.Object.instancehelper_toString(getObjectProperty(text))));
+					// Addresses follow the order of getPropertyNames; each non-null value is stored in
+					// its string form (a null value as a null address), which is all the object
+					// factory receives back.
+					object value = getObjectProperty(text);
+					reference.add(new StringRefAddr(text, (value == null) ? null : java.lang.Object.instancehelper_toString(value)));
 				}
 			}
 			catch (JMSException ex)
