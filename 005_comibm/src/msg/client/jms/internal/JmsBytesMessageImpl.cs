@@ -1131,6 +1131,9 @@ namespace com.ibm.msg.client.jms.@internal
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "readDouble()");
 
+			if (requiresInit)
+				lazyInit();
+			int storedEncoding = integerEncoding;
 			try
 			{
 				// readLong takes its byte order from integerEncoding, so the field is set to match
@@ -1182,6 +1185,10 @@ namespace com.ibm.msg.client.jms.@internal
 					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "readDouble()", e, 2);
 				throw e;
 			}
+			finally
+			{
+				integerEncoding = storedEncoding;
+			}
 		}
 
 		[Throws(new string[] { "javax.jms.JMSException" })]
@@ -1190,6 +1197,9 @@ namespace com.ibm.msg.client.jms.@internal
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "readFloat()");
 
+			if (requiresInit)
+				lazyInit();
+			int storedEncoding = integerEncoding;
 			try
 			{
 				switch (floatEncoding)
@@ -1239,6 +1249,10 @@ namespace com.ibm.msg.client.jms.@internal
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "readFloat()", e, 2);
 				throw e;
+			}
+			finally
+			{
+				integerEncoding = storedEncoding;
 			}
 		}
 
