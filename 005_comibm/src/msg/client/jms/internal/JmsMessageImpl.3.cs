@@ -165,7 +165,7 @@ namespace com.ibm.msg.client.jms.@internal
 
     /// <summary>
     /// The reply address is converted once and stored. Any failure in reading or converting it is
-    /// swallowed, so the caller gets null instead of an exception, and a later call tries again.
+    /// traced and passed on to the caller, and a later call tries again.
     /// </summary>
     public virtual Destination getJMSReplyTo()
     {
@@ -182,8 +182,11 @@ namespace com.ibm.msg.client.jms.@internal
         if (toAsString != null)
           this.jmsReplyTo = this.providerDestToJmsDest(toAsString);
       }
-      catch(Exception)
+      catch(Exception ex)
       {
+        if (Trace.isOn)
+          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", ex);
+        throw;
       }
       if (Trace.isOn)
         Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", "getter", (object) this.jmsReplyTo);
