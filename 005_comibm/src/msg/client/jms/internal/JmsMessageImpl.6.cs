@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.jms.@internal
 
 			// String property validation map
 			java.util.HashMap stringValidator = new java.util.HashMap();
-			stringValidator.put(ClassLiteral<java.lang.Boolean>.Value, new JmsBooleanPropertyValidator());
+			stringValidator.put(ClassLiteral<java.lang.Boolean>.Value, new JmsStringPropertyValidator());
 			stringValidator.put(ClassLiteral<java.lang.Byte>.Value, new JmsStringPropertyValidator());
 			stringValidator.put(ClassLiteral<java.lang.Short>.Value, new JmsStringPropertyValidator());
 			stringValidator.put(ClassLiteral<java.lang.Integer>.Value, new JmsStringPropertyValidator());
