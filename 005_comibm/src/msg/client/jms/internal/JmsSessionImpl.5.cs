@@ -350,7 +350,7 @@ namespace com.ibm.msg.client.jms.@internal
 					providerDestination = JmsDestinationImplProxy.getProviderDestination(jmsDestinationImpl);
 				}
 				ProviderMessageReference providerMessageReference = this.providerSession.recreateMessageReference(flatMR, providerDestination);
-				if (providerMessageReference.isManagedQueue())
+				if (providerDestination != null && providerMessageReference.isManagedQueue())
 				{
 					providerDestination.setDestType(3);
 				}
