@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.jms.@internal
 		private new const long serialVersionUID = 4101671711366200546L;
 		private global::com.ibm.msg.client.provider.ProviderStreamMessage providerStreamMessage;
 		// True while readBytes has returned part of a byte array element and more calls are needed
-		// for it. Outside the constructors only readBytes changes it.
+		// for it. Outside the constructors only readBytes and reset change it.
 		private bool partReadBytesElement;
 		// The byte array element readBytes is working through.
 		private byte[] bytesElement;
@@ -1135,6 +1135,9 @@ namespace com.ibm.msg.client.jms.@internal
 			// again at the first field.
 			setBodyReadOnly();
 			providerStreamMessage.reset();
+			partReadBytesElement = false;
+			bytesElement = null;
+			bytesElementOffset = 0;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "reset()");
