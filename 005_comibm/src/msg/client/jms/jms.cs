@@ -171,7 +171,7 @@ namespace com.ibm.msg.client.jms
         
         public const string JMS_CORRELATIONID = "JMSCorrelationID";
         
-        public const string JMS_REPLYTO = "JMSReplyto";
+        public const string JMS_REPLYTO = "JMSReplyTo";
         
         public const string JMS_TYPE = "JMSType";
         
@@ -552,7 +552,7 @@ namespace com.ibm.msg.client.jms
             
             public const string JMS_CORRELATIONID = "JMSCorrelationID";
             
-            public const string JMS_REPLYTO = "JMSReplyto";
+            public const string JMS_REPLYTO = "JMSReplyTo";
             
             public const string JMS_TYPE = "JMSType";
             
