@@ -429,7 +429,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         }
         /// <summary>
         /// Validator for the character set identifier, which must be a non-negative whole number
-        /// and must be 1208 in connection mode 0.
+        /// and must be 1208 in connection modes 2 and 4.
         /// </summary>
         [SourceFile("WMQDestination.java"), Serializable(), InnerClass(null, Modifiers.Static), Modifiers(Modifiers.Super)]
         internal sealed class WMQCCSIDPropertyValidator : WMQStandardValidators.WMQPropertyValidator
@@ -534,8 +534,8 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 return result;
             }
             /// <summary>
-            /// In connection mode 0 only CCSID 1208 passes; in every other mode any CCSID is
-            /// accepted. For example, 819 with mode 0 returns false, but 819 with mode 1 returns
+            /// In connection modes 2 and 4 only CCSID 1208 passes; in every other mode any CCSID is
+            /// accepted. For example, 819 with mode 2 returns false, but 819 with mode 0 returns
             /// true.
             /// </summary>
             [LineNumberTable(new byte[] { 160, 144, 103, 186, 119, 114, 103, 183, 162, 103, 183 }), Throws(new string[] { "javax.jms.JMSException" }), MethodImpl(MethodImplOptions.NoInlining)]
@@ -551,7 +551,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 }
                 // Both values are read from the context, so this check depends on both properties
                 // having already been set.
-                if (((JmsPropertyContext)context).getIntProperty("CCSID") != 1208 && ((JmsPropertyContext)context).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)
+                if (((JmsPropertyContext)context).getIntProperty("CCSID") != 1208 && (((JmsPropertyContext)context).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 2 || ((JmsPropertyContext)context).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 4))
                 {
                     if (Trace.isOn)
                     {
