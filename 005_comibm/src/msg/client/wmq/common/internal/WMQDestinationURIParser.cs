@@ -259,6 +259,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				throw e;
 			}
 			uriName = newUri;
+			uriOutputTxtBaseCacheValid = false;
 			if (dontCache == 1)
 			{
 				uriOutputTxtBaseCache = prefixToIgnore;
