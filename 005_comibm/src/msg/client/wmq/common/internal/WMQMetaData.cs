@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					// With "7.5.0" this gives major 7 and minor 5; with "7" the whole text becomes
 					// the major number.
 					providerMajorVersion = java.lang.Integer.parseInt(parts[0]);
-					if (parts.Length > 2)
+					if (parts.Length > 1)
 						providerMinorVersion = java.lang.Integer.parseInt(parts[1]);
 				}
 				else
