@@ -330,9 +330,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					}
 					else
 					{
-						// This lookup uses valueIn as given, without trimming, so a key with
-						// surrounding spaces finds no entry and yields null.
-						canVal = mapping.get(valueIn);
+						// String values are trimmed for this lookup, so a key with surrounding
+						// spaces finds the same entry as the key without them.
+						canVal = mapping.get((valueIn is string) ? ((string) valueIn).Trim() : valueIn);
 					}
 				}
 				WMQValidationInterface.WMQPropertyValidatorDatatype outData = new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, canVal);
