@@ -277,6 +277,10 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			{
 				New_Value.append(" dt='r8'>");
 			}
+			else if (New_Token is global::java.lang.Number)
+			{
+				New_Value.append(">");
+			}
 			else if (New_Token is byte[])
 			{
 				New_Value.append(" dt='bin.hex'>");
@@ -372,9 +376,9 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			// makes nextToken throw NoSuchElementException, not a JMSException.
 			for (string token = tokenizer.nextToken(); !global::java.lang.String.instancehelper_equals(token, "/map"); token = tokenizer.nextToken())
 			{
-				// Only start tags longer than "elt" are rewritten. A bare <elt> and the end tag
-				// "/elt" are left as they are.
-				if (global::java.lang.String.instancehelper_length(token) > 3 && global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(token, 0, 3), "elt"))
+				// Only start tags that begin with "elt name=" are rewritten. A bare <elt>, the end
+				// tag "/elt" and tags named after the entry are left as they are.
+				if (global::java.lang.String.instancehelper_length(token) > 9 && global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(token, 0, 9), "elt name="))
 				{
 					token = _handleIllegalCharacters(token);
 				}
@@ -408,11 +412,16 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				}
 				if (isNil)
 				{
-					int spaceIndex = global::java.lang.String.instancehelper_indexOf(token, " ");
+					int spaceIndex = global::java.lang.String.instancehelper_indexOf(token, " xsi:nil");
+					int dtIndex = global::java.lang.String.instancehelper_indexOf(token, " dt=");
+					if (dtIndex != -1 && dtIndex < spaceIndex)
+					{
+						spaceIndex = dtIndex;
+					}
 					string dataType = "'string'";
-					// Cutting at the first space keeps only the name and discards the nil marker
-					// and any type. A nil element always gives null, passed through
-					// deformatElement as a string type.
+					// Cutting before the nil marker or the type keeps only the name, spaces
+					// included. A nil element always gives null, passed through deformatElement
+					// as a string type.
 					token = global::java.lang.String.instancehelper_substring(token, 0, spaceIndex);
 					if (!isEmpty)
 					{
