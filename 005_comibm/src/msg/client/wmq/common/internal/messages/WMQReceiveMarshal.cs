@@ -52,6 +52,8 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		
 		private static int cachedCcsid2;
 		
+		private static readonly object codepageCacheLock = new object();
+		
 		static WMQReceiveMarshal()
 		{
 			if (Trace.isOn)
@@ -97,7 +99,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", new object[]{java.lang.Integer.valueOf(messageBodyStyle)});
 			}
-			int offset = 0;
+			int offset = this.bufferStart;
 			string mcdFolder = null;
 			string usrFolder = null;
 			string jmsFolder = null;
@@ -159,19 +161,22 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 						ccsid = previousCcsid;
 					}
 					com.ibm.mq.jmqi.system.JmqiCodepage codepage;
-					if (WMQReceiveMarshal.cachedCcsid2 == ccsid && WMQReceiveMarshal.cachedJmqiCodepage2 != null)
+					lock (WMQReceiveMarshal.codepageCacheLock)
 					{
-						codepage = WMQReceiveMarshal.cachedJmqiCodepage2;
-					}
-					else
-					{
-						codepage = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(this.env, ccsid);
-						if (codepage == null)
+						if (WMQReceiveMarshal.cachedCcsid2 == ccsid && WMQReceiveMarshal.cachedJmqiCodepage2 != null)
 						{
-							WMQMarshalUtils.throwBadCcsidException(ccsid);
+							codepage = WMQReceiveMarshal.cachedJmqiCodepage2;
 						}
-						WMQReceiveMarshal.cachedCcsid2 = ccsid;
-						WMQReceiveMarshal.cachedJmqiCodepage2 = codepage;
+						else
+						{
+							codepage = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(this.env, ccsid);
+							if (codepage == null)
+							{
+								WMQMarshalUtils.throwBadCcsidException(ccsid);
+							}
+							WMQReceiveMarshal.cachedCcsid2 = ccsid;
+							WMQReceiveMarshal.cachedJmqiCodepage2 = codepage;
+						}
 					}
 					// The low nibble of the encoding decides the byte order. For example, 273 & 15
 					// = 1 reads as is, while 546 & 15 = 2 swaps.
