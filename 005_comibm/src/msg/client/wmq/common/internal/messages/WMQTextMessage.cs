@@ -274,9 +274,9 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					cSet
 				});
 			}
-			// An endIndex of -1 means the whole input length is taken. Otherwise, for example,
+			// An endIndex of -1 means the rest of the input from startIndex is taken. Otherwise, for example,
 			// startIndex 4 and endIndex 10 copy 6 bytes.
-			int num = (endIndex != -1) ? (endIndex - startIndex) : input.Length;
+			int num = (endIndex != -1) ? (endIndex - startIndex) : (input.Length - startIndex);
 			// The bytes are copied into a new array, so the body does not share the caller's
 			// array.
 			byte[] array = new byte[num];
