@@ -109,7 +109,7 @@ namespace com.ibm.msg.client.wmq.factories
 				// this exact spelling.
 				WMQConnectionFactory.propertyValidators.put("brokerVersion", versionValidator);
 				versionValidator = new com.ibm.msg.client.wmq.factories.WMQConnectionFactory.WMQBrokerVersionPropertyValidator(1);
-				WMQConnectionFactory.propertyValidators.put("BROKERVERPUBQ", versionValidator);
+				WMQConnectionFactory.propertyValidators.put("BROKERVER", versionValidator);
 				versionValidator = new com.ibm.msg.client.wmq.factories.WMQConnectionFactory.WMQBrokerVersionPropertyValidator(2);
 				WMQConnectionFactory.propertyValidators.put("BVER", versionValidator);
 				var ccsidValidator = new com.ibm.msg.client.wmq.factories.WMQConnectionFactory.WMQQMgrCCSIDPropertyValidator(4);
