@@ -160,16 +160,16 @@ namespace com.ibm.msg.client.wmq.factories
             else if (directConnMode == 1)
             {
                 dhSessConfig.AUTH_PROTOCOLS = "SR";
-                dhSessConfig.SSL_CIPHER_SUITES = "SSL_RSA_WITH_RC4_128_SHA";
+                string suppliedCipherSuite = connectionProps.getStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE");
+                dhSessConfig.SSL_CIPHER_SUITES = suppliedCipherSuite != null ? suppliedCipherSuite : "SSL_RSA_WITH_RC4_128_SHA";
 
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    string suppliedCipherSuite = connectionProps.getStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE");
                     if (suppliedCipherSuite != null)
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "WARNING: User specified ciphersuite " + suppliedCipherSuite + " ignored for DIRECTAUTH", null);
+                            com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "User specified ciphersuite " + suppliedCipherSuite + " used for DIRECTAUTH", null);
                         }
 
                     }
