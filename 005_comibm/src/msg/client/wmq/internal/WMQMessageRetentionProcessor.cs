@@ -170,8 +170,8 @@ namespace com.ibm.msg.client.wmq.@internal
         try
         {
           if (this.poisonHandler == null) {
-            // The poison handler is built on the first message only. It keeps the session and
-            // handle of the consumer that existed at that moment.
+            // The poison handler is built on the first message after each rebuild. It keeps the
+            // session and handle of the consumer that existed at that moment.
             this.poisonHandler = new WMQPoison(this.session, this.destination, this.consumer.getHobj(), null);
           }
           // Each message that reaches this listener is handed to backout handling with a fixed
@@ -198,20 +198,20 @@ namespace com.ibm.msg.client.wmq.@internal
         if (Trace.isOn) {
           Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQMessageRetentionAgent", "updateSelector()");
         }
-        // While any browser has a null selector, nothing here is rebuilt or closed.
+        // While any browser has a null selector, the consumer and session are closed and not rebuilt.
         if (this.nullSelectors == 0)
         {
           Iterator localIterator = this.browsers.values().iterator();
           if (localIterator.hasNext())
           {
             // The built selector joins every stored selector. For "a=1" and "b=2" it reads
-            // NOT((a=1) AND (b=2)).
+            // NOT((a=1) OR (b=2)).
             java.lang.StringBuilder localStringBuilder = new java.lang.StringBuilder("NOT((");
             localStringBuilder.append((string)localIterator.next());
             localStringBuilder.append(")");
             while (localIterator.hasNext())
             {
-              localStringBuilder.append(" AND (");
+              localStringBuilder.append(" OR (");
               localStringBuilder.append((string)localIterator.next());
               localStringBuilder.append(")");
             }
@@ -254,6 +254,7 @@ namespace com.ibm.msg.client.wmq.@internal
               localObject = localWMQConnectionBrowser;
             }
             ((JmsPropertyContext)localObject).setIntProperty("XMSC_ACKNOWLEDGE_MODE", 0);
+            this.poisonHandler = null;
             // The session takes the acknowledge mode of 0 that was set on the context just above.
             this.session = (WMQSession)localWMQConnection.createSession((JmsPropertyContext)localObject);
             this.session.start();
@@ -280,6 +281,23 @@ namespace com.ibm.msg.client.wmq.@internal
               }
               catch (JMSException) {}
             }
+          }
+        }
+        else
+        {
+          if (this.consumer != null) {
+            try
+            {
+              this.consumer.close(false);
+            }
+            catch (JMSException) {}
+          }
+          if (this.session != null) {
+            try
+            {
+              this.session.close(false);
+            }
+            catch (JMSException) {}
           }
         }
         if (Trace.isOn) {
