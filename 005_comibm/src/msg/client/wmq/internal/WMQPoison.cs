@@ -713,6 +713,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			if (null == text)
 			{
 				this.deadletter(message, null, replyToQMgr, 2085);
+				return;
 			}
 			WMQPoison.PoisonMessage poisonMessage = null;
 			Pint pint = this.env.newPint();
