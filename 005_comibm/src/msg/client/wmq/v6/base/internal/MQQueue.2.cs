@@ -123,7 +123,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                                     Trace.traceData(this, "correlation id: ", message.getCorrelationId());
                                 }
                                 this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reasonCode);
-                                if (completionCode.x != 0 && this.reason.x == 2010)
+                                if (completionCode.x != 0 && reasonCode.x == 2010)
                                 {
                                     if (Trace.isOn)
                                         Trace.traceData(this, "Retrying MQGET with buffer size reduced to " + (object)dataLength.x, null);
