@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		protected internal static bool zSeries;
 
-		// Starts true and is only ever set true.
+		// Starts true. resolveV2Support recomputes it for bind types 1 and 2.
 		private bool v2StructuresSupported;
 
 		private static com.ibm.mq.jmqi.JmqiEnvironment jmqiEnv;
@@ -1333,6 +1333,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// On platform 1, command level 600 or higher enables QAT2 and level 530 or
 					// higher enables V2 structures. Example: level 550 gives V2 but not QAT2. On
 					// other platforms the V2 threshold is 500.
+					this.v2StructuresSupported = false;
 					if (platform == 1)
 					{
 						if (cmdLevel >= 600)
@@ -1366,9 +1367,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "resolveV2Support(Hconn,Hobj,Pint,Pint)", java.lang.Boolean.valueOf(this.v2StructuresSupported));
 			}
-			// v2StructuresSupported starts true in the constructor. This method only ever sets it
-			// to true, so it always returns true. A JmqiException is reported through pCompCode
-			// and pReason instead of the return value.
+			// v2StructuresSupported starts true in the constructor. For bind types 1 and 2 it is
+			// true only when the command level meets the threshold. A JmqiException is reported
+			// through pCompCode and pReason instead of the return value.
 			return this.v2StructuresSupported;
 		}
 
