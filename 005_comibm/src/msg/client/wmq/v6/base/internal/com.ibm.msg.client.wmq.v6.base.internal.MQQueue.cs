@@ -121,13 +121,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 						// Both names come back in one buffer, in selector order.
 						queue.inquire(selectors, null, buffer);
 						string names = global::System.Text.Encoding.Default.GetString(buffer);
-						string remoteQMgrName = names.Substring(0, 47);
+						string remoteQMgrName = names.Substring(0, 48);
 						string remoteQName = names.Substring(MQ_Q_NAME_LENGTH);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "remote queue, resolves to=" + remoteQMgrName + "/" + remoteQName, null);
 						}
-						MQQueue remoteQueue = mgr.accessQueue(names, 8224);
+						MQQueue remoteQueue = mgr.accessQueue(remoteQName, 8224, remoteQMgrName, null, null);
 						// The result of the resolved remote definition is returned as this queue's
 						// answer.
 						bool remoteHigh = remoteQueue.isNPMClassHigh();
