@@ -653,11 +653,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal{
 
             try
 			{
-				// The loop counts bytes by reading dis until read returns -1. For example, 9000
-				// bytes read from the start arrive as 4000, 4000, 1000, then -1.
+				// The loop counts bytes by reading a separate stream over body until read returns
+				// -1, so the read position of dis is left as it was. For example, 9000
+				// bytes arrive as 4000, 4000, 1000, then -1.
+				DataInputStream counter = new DataInputStream(new ByteArrayInputStream(body));
 				while (true)
 				{
-					int read = dis.read(temp);
+					int read = counter.read(temp);
 					if (read < 0)
 					    break;
 					length += read;
