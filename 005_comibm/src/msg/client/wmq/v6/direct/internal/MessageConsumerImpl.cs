@@ -1282,6 +1282,28 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				{
 					JMSException je = ConfigEnvironment.newException("MQJMS1102");
 
+					// Release the subscription and receive queue registered above
+					try
+					{
+						if (subInfo.isJMSdurable)
+						{
+							connection.deactivate(subInfo.reconnId);
+						}
+						else
+						{
+							connection.unsubscribe(subInfo.subid);
+						}
+					}
+					catch (java.lang.Exception ex3)
+					{
+						if (Trace.isOn)
+						{
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "<init>(WMQDestination,String,String,boolean,int,SessionImpl,JmsPropertyContext)", ex3, 3);
+						}
+					}
+					active = false;
+					receiveQueue.close(null, true);
+
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "<init>(WMQDestination,String,String,boolean,int,SessionImpl,JmsPropertyContext)", je, 7);
