@@ -348,9 +348,9 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				if (value is byte[])
 				{
-					// A byte array is not stored as given. The entry holds an empty string
-					// instead, so a later getBytesProperty on this name returns zero bytes.
-					this.props.put(name, (global::System.Object)"");
+					// A byte array is stored as given, so a later getBytesProperty on this
+					// name returns the same bytes.
+					this.props.put(name, value);
 				}
 				else
 				{
@@ -1293,11 +1293,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			else
 			{
-				// Only topic destinations are accepted for reply-to, in URI form. A queue raises
+				// Only topic destinations are accepted for reply-to, stored by plain name. A queue raises
 				// InvalidDestinationException MQJMS0003, and null clears the reply string.
 				if (replyTo.isTopic())
 				{
-					this.setReplyString(replyTo.toURI());
+					this.setReplyString(replyTo.getName());
 				}
 				else
 				{
@@ -3133,8 +3133,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSReplyToAsString(String)", "setter", (global::System.Object)replyTo);
 			}
-			// The reply string is stored exactly as given, with no prefix stripping, unlike
-			// setJMSDestinationAsString.
+			// As in setJMSDestinationAsString, a leading "topic://" is stripped, because the
+			// reply string holds the plain topic name and getJMSReplyToAsString adds the scheme.
+			if (replyTo != null && global::java.lang.String.instancehelper_startsWith(replyTo, "topic://"))
+			{
+				replyTo = global::java.lang.String.instancehelper_substring(replyTo, 8);
+			}
 			this.setReplyString(replyTo);
 		}
 		
