@@ -237,8 +237,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				// MapException turns the .NET exception into its Java form. If it is not a
 				// java.lang.Exception, the result is null and the original is rethrown with its
-				// stack intact. Any other Java exception is only traced, and obj keeps its default
-				// value.
+				// stack intact. Any other Java exception is traced and rethrown as a
+				// JMSException.
 				global::java.lang.Exception e = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
 				if (e == null)
 				{
@@ -248,6 +248,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.ObjectMessageImpl", "getObject()", e, 3);
 				}
+				string text = "MQJMS1061";
+				string errorMessage = ConfigEnvironment.getErrorMessage(text);
+				global::javax.jms.JMSException jmsException = new global::javax.jms.JMSException(errorMessage, text);
+				jmsException.initCause(e);
+				jmsException.setLinkedException(e);
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+				{
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.ObjectMessageImpl", "getObject()", jmsException, 3);
+				}
+				throw jmsException;
 			}
 			if (global::com.ibm.msg.client.wmq.v6.direct.@internal.ObjectMessageImpl.debug.debugIt(64))
 			{
