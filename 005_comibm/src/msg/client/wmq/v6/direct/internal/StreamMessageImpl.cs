@@ -110,6 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    debug.debug(-165922073994779L, "clearBody");
 	readOnly = false;
 	fields = new Vector();
+	lastField = -1;
 	buf = null;
 	setFields(fields);
 	if (debug.debugIt(64))
