@@ -203,7 +203,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				else if (interfaces[i].getName().Equals("javax.jms.ProviderMapMessage"))
 				{
 					message = (MapMessageImpl) session.createMapMessage();
-					var mapNames = ((ProviderMapMessage) message).getMapNames();
+					var mapNames = ((ProviderMapMessage) pm).getMapNames();
 					while (mapNames.hasMoreElements())
 					{
 						var name = (String) mapNames.nextElement();
