@@ -399,7 +399,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             // Closes with no causing exception and marks the close as requested by the
             // application.
-            base.close((java.lang.Exception) null, true);
+            this.close((java.lang.Exception) null, true);
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicSessionImpl", "close()");
@@ -456,7 +456,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                 java.util.Vector producersCopy = (java.util.Vector) producers.clone();
                 for (int i = 0; i < producersCopy.size(); i++)
                 {
-                    com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageProducer producer = (com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageProducer) producersCopy.elementAt(i);
+                    MessageProducerImpl producer = (MessageProducerImpl) producersCopy.elementAt(i);
                     try
                     {
                         // Producers are always closed with true, whatever appClose was passed in.
