@@ -297,9 +297,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								Trace.traceData(this, "ProviderMessage has reason text '" + reasonText + "'", null);
 							}
 							// A message counts as a deregistration reply if it has the DeregSub
-							// command, or if its reason text names the not-registered case, either
-							// by name or by number.
-							if (String.instancehelper_equals("DeregSub", (object)command) || String.instancehelper_equals("MQRCCF_NOT_REGISTERED", (object)reasonText) || String.instancehelper_equals(Integer.toString(3073), (object)reasonText))
+							// command, or if it names the not-registered case, by name in its
+							// reason text or by number (3073) in its reason.
+							if (String.instancehelper_equals("DeregSub", (object)command) || String.instancehelper_equals("MQRCCF_NOT_REGISTERED", (object)reasonText) || String.instancehelper_equals(Integer.toString(3073), (object)reason))
 							{
 								// Completion code "0" gives category 1. Any other code, or no code
 								// at all, gives category 6.
