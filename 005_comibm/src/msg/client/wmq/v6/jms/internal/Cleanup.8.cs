@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal
 			// before it is read.
 			com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(text, "");
 			string stringProperty = com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty(text);
-			if (stringProperty != null)
+			if (stringProperty != null && stringProperty.Length > 0)
 			{
 				// Upper-casing makes the match case-insensitive, so "safe" and "Safe" both give 1.
 				stringProperty = stringProperty.ToUpper();
