@@ -223,6 +223,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 											// back as a string.
 											buffer.append(" dt='r8'>");
 										}
+										else
+										{
+											buffer.append(">");
+										}
 									}
 								}
 							}
@@ -615,7 +619,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					string tempPropertyName;
 					// Name-style tags (elt name="...") are rewritten to the plain "name dt='...'"
 					// form, so the code below handles both styles the same way.
-					if (((String.instancehelper_length(topLevel) > 3) && Object.instancehelper_equals(String.instancehelper_substring(topLevel, 0, 3), "elt")))
+					if (((String.instancehelper_length(topLevel) > 9) && Object.instancehelper_equals(String.instancehelper_substring(topLevel, 0, 9), "elt name=")))
 					{
 						tempPropertyName = topLevel;
 						tempPropertyName = this._handleIllegalCharacters(tempPropertyName);
@@ -652,10 +656,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						isThereEndingSlash = 1;
 					}
-					// Nil entry: the name ends at the first space and the value is stored as null.
+					// Nil entry: the name ends before the first attribute and the value is stored as null.
 					if (hasXsiNil != 0)
 					{
-						int whiteSpace = String.instancehelper_indexOf(tempPropertyName, " ");
+						int whiteSpace = String.instancehelper_indexOf(tempPropertyName, " xsi:nil");
+						int dtPos = String.instancehelper_indexOf(tempPropertyName, " dt=");
+						if ((dtPos != -1) && (dtPos < whiteSpace))
+						{
+							whiteSpace = dtPos;
+						}
 						string type = "'string'";
 						tempPropertyName = String.instancehelper_substring(tempPropertyName, 0, whiteSpace);
 						if ((isThereEndingSlash == 0))
