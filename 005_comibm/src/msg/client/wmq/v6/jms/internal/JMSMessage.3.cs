@@ -249,6 +249,31 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			while (true);
 			
+			// A folder with no message class element falls back to fbClass, as an unknown
+			// domain does.
+			if (msg == null)
+			{
+				if (CLASS_TEXT.Equals(fbClass))
+				{
+					msg = (JMSMessage) ((MQSession) session).createTextMessage();
+					msg.isNullMessage = false;
+				}
+				else if (CLASS_BYTES.Equals(fbClass))
+				{
+					msg = (JMSMessage) ((MQSession) session).createBytesMessage();
+				}
+				else
+				{
+					javax.jms.JMSException ex = new JMSNullMessage(jmsStrings).newMessageFormatException(1014);
+					
+					if (Trace.isOn)
+					{
+						Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseMcdFolder(ProviderSession,JMSStringResources,String,String,boolean)", ex, 4);
+					}
+					throw ikvm.runtime.Util.mapException(ex);
+				}
+			}
+			
 			if (predefType != null)
 			{
 				java.lang.StringBuffer urlBuffer = new java.lang.StringBuffer();
