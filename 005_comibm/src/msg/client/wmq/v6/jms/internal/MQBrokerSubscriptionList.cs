@@ -50,6 +50,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			try
 			{
+				lock (ikvm.@internal.ClassLiteral<MQBrokerSubscriptionList>.Value)
+				{
 				if (openSubscriptions.containsKey(fullName))
 				{
 					javax.jms.JMSException jmsex = ConfigEnvironment.newException("MQJMS3023");
@@ -64,6 +66,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					throw ikvm.runtime.Util.mapException(jmsex);
 				}
 				openSubscriptions.put(fullName, mqs);
+				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQBrokerSubscriptionList", "getSubscription(String,MQSession)", java.lang.Boolean.valueOf(true));
