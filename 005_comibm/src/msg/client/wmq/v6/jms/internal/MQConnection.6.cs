@@ -404,9 +404,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			else {
 				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Sub Engine already registered with this connection", null);
 			}
-			// With the broker store, the queue manager is not held by the engine, so it is
-			// disconnected here. A failed disconnect is only traced.
-			if (this.getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE") == 1) {
+			// With the broker store, a queue manager created here is not held by the engine, so it
+			// is disconnected here. A failed disconnect is only traced.
+			if ((this.getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE") == 1) && ((global::System.Object) queueManager != (global::System.Object) this.qm)) {
 				try {
 					queueManager.disconnect();
 				}
