@@ -168,7 +168,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (activate)
 				{
-					this.agent.activate(this.connection);
+					try
+					{
+						this.agent.activate(this.connection);
+					}
+					catch (JMSException)
+					{
+						lock (this.qaLock)
+						{
+							this.qAgentActive = false;
+						}
+						throw;
+					}
 				}
 			}
 			catch (JMSException ex)
