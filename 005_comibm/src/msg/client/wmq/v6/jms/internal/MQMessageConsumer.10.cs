@@ -168,8 +168,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             else
                 gmo.matchOptions = 0;
 
-            // getOptions is captured here, before the failIfQuiesce bit is added to gmo.options
-            // below. In the point-to-point constructor it is captured after.
+            // getOptions is captured here, before the failIfQuiesce bit is added below, so that
+            // bit is added to getOptions as well as to gmo.options.
             getOptions = gmo.options;
             browseOptions = browseOptions | 16;
             acceptOptions = acceptOptions | 320;
@@ -179,6 +179,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             if (topicSpec.getIntProperty("failIfQuiesce") == 1)
             {
                 gmo.options |= 8192;
+                getOptions |= 8192;
                 browseOptions |= 8192;
                 acceptOptions |= 8192;
                 deleteOptions |= 8192;
