@@ -148,8 +148,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                         }
                     }
                     // Whatever happened to the backout, the MQ error is rethrown wrapped as
-                    // MQJMS1079, so the close and commit below are skipped and the queue handles
-                    // opened above stay open.
+                    // MQJMS1079, so the commit below is skipped; the queue handles opened above
+                    // are closed first.
+                    try {
+                        if (deadLetterQueue != null) {
+                            deadLetterQueue.close();
+                        }
+                    } catch (com.ibm.mq.MQException closeFailure) {
+                    }
+                    try {
+                        if (replyQueue != null) {
+                            replyQueue.close();
+                        }
+                    } catch (com.ibm.mq.MQException closeFailure) {
+                    }
                     javax.jms.JMSException failure = ConfigEnvironment.newException("MQJMS1079");
                     failure.setLinkedException(mqFailure);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -186,6 +198,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                             com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int)", backoutFailure, 5);
                         }
+                    }
+                    // The queue handles opened above are closed before the rethrow, as on the MQ
+                    // failure path.
+                    try {
+                        if (deadLetterQueue != null) {
+                            deadLetterQueue.close();
+                        }
+                    } catch (com.ibm.mq.MQException closeFailure) {
+                    }
+                    try {
+                        if (replyQueue != null) {
+                            replyQueue.close();
+                        }
+                    } catch (com.ibm.mq.MQException closeFailure) {
                     }
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int)", jmsFailure, 3);
