@@ -869,9 +869,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// target queue reports isNPMClassHigh.
 					if (destination.getIntProperty("deliveryMode") == 3 && !destination.isNPHighCheckDone())
 					{
-						if (this.queue != null)
+						if (queue != null)
 						{
-							destination.setNPHighSupported(!(session.getPersistenceFromMD() || destination.getIntProperty("targetClient") == 1 || destination.getIntProperty("messageBody") == 1 || !this.queue.isNPMClassHigh()));
+							destination.setNPHighSupported(!(session.getPersistenceFromMD() || destination.getIntProperty("targetClient") == 1 || destination.getIntProperty("messageBody") == 1 || !queue.isNPMClassHigh()));
 						}
 						else
 						{
@@ -1801,28 +1801,42 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				bool reopen = false;
 				if (destPubQueue != null && destPubQueue.Length != 0)
 				{
-					if (!pubQueueName.Equals(destPubQueue))
-					{
-						pubQueueName = destPubQueue;
-						reopen = true;
-					}
+					pubQueueName = destPubQueue;
+				}
+				// The open queue's name comes back padded from the open, so both are trimmed.
+				if (mqPubQ != null && (mqPubQ.name == null || !pubQueueName.Trim().Equals(mqPubQ.name.Trim())))
+				{
+					reopen = true;
 				}
 				// brokerPubQMgr remembers the queue manager last used for the publication queue. A
-				// destination naming a different one opens mqPubQ again, and so does a call made
-				// while mqPubQ is null.
-				if (destPubQMgr != null && destPubQMgr.Length != 0)
+				// destination naming a different one, or none after one that did, opens mqPubQ
+				// again, and so does a call made while mqPubQ is null.
+				string pubQMgrName = (destPubQMgr != null && destPubQMgr.Length != 0) ? destPubQMgr : null;
+				if (pubQMgrName == null ? brokerPubQMgr != null : !pubQMgrName.Equals(brokerPubQMgr))
 				{
-					if (!destPubQMgr.Equals(brokerPubQMgr))
-					{
-						brokerPubQMgr = destPubQMgr;
-						reopen = true;
-					}
+					brokerPubQMgr = pubQMgrName;
+					reopen = true;
 				}
 				if (reopen || mqPubQ == null)
 				{
 					try
 					{
+						MQQueue oldPubQ = mqPubQ;
 						mqPubQ = qm.accessQueue(pubQueueName, 48, brokerPubQMgr, (string)null, (string)null);
+						if (oldPubQ != null && oldPubQ != mqPubQ && oldPubQ.isOpen())
+						{
+							try
+							{
+								oldPubQ.close();
+							}
+							catch (com.ibm.mq.MQException closeException)
+							{
+								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
+								{
+									com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("Exception closing previous mqPubQ: ").append(closeException.getMessage()).append(" Reason: ").append(closeException.reasonCode).toString(), null);
+								}
+							}
+						}
 					}
 					catch (com.ibm.mq.MQException accessException)
 					{
