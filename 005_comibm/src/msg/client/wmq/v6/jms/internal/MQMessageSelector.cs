@@ -367,6 +367,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 // For a special selector the raw text is kept for getSelector, and no parse tree
                 // is built.
                 this.specialSelector = selector;
+                this.selectorTree = null;
+                this.matchParser = null;
             }
             else
             {
