@@ -312,8 +312,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							global::com.ibm.mq.jms.BrokerCommandFailedException failed = (global::com.ibm.mq.jms.BrokerCommandFailedException) jmsException;
 							// Same fallback rule as above: these two reason codes switch
-							// permanently to the queue store. Any other broker failure skips this
-							// branch and the old queue entry is still removed below.
+							// permanently to the queue store. Any other broker failure is
+							// rethrown and the old queue entry is kept.
 							if (failed.getReason() == 3083 || failed.getReason() == 2337)
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "new broker commands not recognized. Returning new queueSubscription", (object) null);
@@ -338,6 +338,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								return queueSubscription;
 							}
 						}
+						throw jmsException;
 					}
 					queueSubscription.close();
 					if (queueSubStore != null)
