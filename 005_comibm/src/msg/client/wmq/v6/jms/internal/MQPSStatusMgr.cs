@@ -565,13 +565,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			String qmConnectionName;
 			
 			if (mqProperties.get("transport").Equals("MQSeries Bindings"))
-				qmConnectionName = qmgrName;
+				qmConnectionName = qmgrName.Trim();
 			else
-				qmConnectionName = qmgrName + mqProperties.get("hostname") + mqProperties.get("channel") + mqProperties.get("port");
+				qmConnectionName = qmgrName.Trim() + mqProperties.get("hostname") + mqProperties.get("channel") + mqProperties.get("port");
 			
 			lock (MQPSStatusMgr.statusMgrConnectionsLock)
 			{
-				StatusMgrConnection smc = (StatusMgrConnection) statusMgrConnections.get(qmConnectionName);
+				StatusMgrConnection smc = (statusMgrConnections == null) ? null : (StatusMgrConnection) statusMgrConnections.get(qmConnectionName);
 				
 				if (smc != null)
 				{
@@ -618,7 +618,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (MQPSStatusMgr.statusMgrConnections != null && statusMgrConnections.isEmpty())
 				{
 					// The table is nulled only when empty. addConnection recreates it on demand,
-					// but removeConnection assumes it exists.
+					// and removeConnection treats a missing table as no connection found.
 					MQPSStatusMgr.statusMgrConnections = null;
 				}
 			}
