@@ -402,12 +402,30 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 				}
 				// A temporary internal session is used only to resolve names. It is closed before
-				// the agent is built. If a resolve call throws, the close on the next lines is
-				// skipped.
+				// the agent is built. If a resolve call throws, the session is closed before the
+				// exception is passed on.
 				MQSession mqsession = (MQSession)(object)connection.createSessionInternal(true, 0, 0);
-				string text = MQQueueAgent.resolveQmgrName(mqsession);
-				string text2 = MQQueueAgent.resolveQmgrID(mqsession, text);
-				string qName = MQQueueAgent.resolveQueue(mqsession, queueName);
+				string text;
+				string text2;
+				string qName;
+				try
+				{
+					text = MQQueueAgent.resolveQmgrName(mqsession);
+					text2 = MQQueueAgent.resolveQmgrID(mqsession, text);
+					qName = MQQueueAgent.resolveQueue(mqsession, queueName);
+				}
+				catch
+				{
+					// A failure to close is dropped, so the resolve error is the one passed on.
+					try
+					{
+						mqsession.close(false);
+					}
+					catch (global::javax.jms.JMSException)
+					{
+					}
+					throw;
+				}
 				// The agent id is the queue manager id, the queue name and the connection's
 				// identity hash in hex, joined by "/". For example, "QMID/Q1/1a2b3c" gives each
 				// connection its own id for the same queue.
