@@ -409,6 +409,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (Trace.isOn) {
 						Trace.traceData(this, "ProviderMessage to discard has disappeared! Continue as normal", null);
 					}
+					if (Trace.isOn) {
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "discard(MQMessageReference,int)");
+					}
+					return;
 				}
 				else if ((mqMessage != null) && (mqMessage.persistence == 0)) {
 					if (Trace.isOn) {
@@ -563,6 +567,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (Trace.isOn) {
 						Trace.traceData(this, "ProviderMessage to dead-letter has disappeared! Continue as normal", null);
 					}
+					if (Trace.isOn) {
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "deadLetter(MQMessageReference,int)");
+					}
+					return;
 				}
 				else if ((providerMQMsg != null) && (providerMQMsg.persistence == 0)) {
 					if (Trace.isOn) {
@@ -623,7 +631,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					inserts.put("XMSC_INSERT_MESSAGE_ID", Utils.bytesToHex(providerMQMsg.messageId));
 					inserts.put("XMSC_INSERT_DESTINATION_NAME", this.qName);
 					inserts.put("XMSC_INSERT_QUEUE_MANAGER_NAME", this.mqQueueManager.name);
-					inserts.put("XMSC_INSERT_STRING", dlqName.Substring(0, 48));
+					// The name is trimmed when read, and is null when the inquire failed for a
+					// non-persistent message; it is cut to 48 characters only when longer.
+					inserts.put("XMSC_INSERT_STRING", (dlqName == null || dlqName.Length <= 48) ? dlqName : dlqName.Substring(0, 48));
 					com.ibm.msg.client.commonservices.Log.Log.log(this, "deadLetter()", "MQJMS1116", inserts);
 				}
 			}
