@@ -236,6 +236,27 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		// <summary>
+		// Closes the input handle used for a destructive get; a failure to close is only traced.
+		// </summary>
+		private void closeDeqQueue(com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue q)
+		{
+			try
+			{
+				if (q != null)
+				{
+					q.close();
+				}
+			}
+			catch (com.ibm.mq.MQException e)
+			{
+				if (Trace.isOn)
+				{
+					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "closeDeqQueue(MQQueue)", (System.Exception)e);
+				}
+			}
+		}
+
+		// <summary>
 		// Get the queue being browsed.
 		// 
 		// </summary>
@@ -364,6 +385,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					try
 					{
 						queue.getMsg2(tempMessage, gmo);
+						gmo.options = (gmo.options & ~MQConstants_Fields.MQGMO_BROWSE_FIRST) | MQConstants_Fields.MQGMO_BROWSE_NEXT;
 						retMessage = tempMessage.createJMSMessage(session, destination);
 
 						// If backoutthreshold is 0, or the backoutcount is less than the threshold no further action needed, 
@@ -411,11 +433,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 											Trace.data((object)this, "Destructively got message has a backout count below the threshold, aborting requeue", (object)null);
 										}
 										session.getQM().backout();
+										closeDeqQueue(deqq);
 										retMessage = null;
-										// continue jumps past the selector check and the
-										// BROWSE_NEXT switch at the bottom of the loop, so the
-										// next pass still uses whatever browse options the
-										// previous pass left in place.
+										// continue jumps past the selector check; the browse
+										// options were already switched to BROWSE_NEXT right
+										// after the browse get.
 										continue;
 									}
 								}
@@ -429,6 +451,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									// Any failure of the destructive get is rolled back and the
 									// message is skipped, so the browse never fails because of it.
 									session.getQM().backout(); // rollback read
+									closeDeqQueue(deqq);
 									retMessage = null;
 									continue;
 								}
@@ -478,6 +501,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 										{
 											Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse2, 1);
 										}
+										closeDeqQueue(deqq);
 										throw jmse2;
 									}
 								}
@@ -485,6 +509,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// The commit makes the syncpointed get and the put to the backout
 								// or dead-letter queue take effect together. The message is never
 								// returned to the browser.
+								closeDeqQueue(deqq);
 								session.getQM().commit();
 								retMessage = null;
 							}
@@ -1392,6 +1417,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// ignore, we are already handling an exception
 					}
 
+					closeDeqQueue(dlqq);
+					closeDeqQueue(brqq);
 					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1079");
 					jmse.setLinkedException(mqe);
 					if (Trace.isOn)
@@ -1446,6 +1473,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe3, 5);
 						}
 					}
+					closeDeqQueue(dlqq);
+					closeDeqQueue(brqq);
 					if (Trace.isOn)
 					{
 						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", e, 3);
@@ -1454,7 +1483,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 			}
 
-			// Handles are closed only on the success path, before the commit that makes the
+			// On the success path the handles are closed before the commit that makes the
 			// dead-lettering final.
 			try
 			{
