@@ -427,6 +427,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (cbInputQueue != null)
 						{
 							cbInputQueue.close();
+							cbInputQueue = null;
 						}
 						cbInputQueue = queueManager.accessQueue(messageQueueName, 8194);
 						lastQueueName = messageQueueName;
