@@ -921,6 +921,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // from the connection.
             int openOptions = 33;
             bool subscriberCreated = false;
+            bool entryAdded = false;
             if (subscription.getMQTopic() != null && subscription.getMQTopic().getIntProperty("failIfQuiesce") == 1)
                 openOptions |= 8192;
             else if (connection.getFailIfQuiesce() == 1)
@@ -980,6 +981,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     // checkExists is true, so a second durable subscription with the same name
                     // fails with MQJMS3013 instead of adding a duplicate entry.
                     byte[] corrId = addSubscriptionEntry(adminQueue, subscription, true);
+                    entryAdded = true;
                     subscription.setCorrelationId(corrId);
                 }
                 catch (global::javax.jms.JMSException err)
@@ -988,7 +990,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscriptionEngine", "createNewDurableSubscription(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQQueueSubscription)", err, 2);
                     try
                     {
+                        if (!subscription.isSharedQueue())
+                            subscriberQueue.closeOptions = 2;
                         subscriberQueue.close();
+                        subscriberQueue = null;
                     }
                     catch (global::com.ibm.mq.MQException closeErr)
                     {
@@ -1104,7 +1109,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
                 // The admin entry is kept when broker or queue cleanup failed. That leaves a 't'
                 // record for getResolvedSubscription to find and retry later.
-                if (!cleanupFailed)
+                if (!cleanupFailed && entryAdded)
                     removeSubscriptionEntry(adminQueue, subscription);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscriptionEngine", "createNewDurableSubscription(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQQueueSubscription)", failure, 5);
