@@ -37,7 +37,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						try {
 							// A wakeup is no proof that the state changed, so the loop rechecks
 							// it. The (int) cast truncates waits longer than int.MaxValue ms.
-							System.Threading.Monitor.Wait(stateChangeSem, (int)(endTime - waitTime));
+							if (state == 0)
+								System.Threading.Monitor.Wait(stateChangeSem, (int)(endTime - waitTime));
 						}
 						catch (System.Threading.ThreadInterruptedException e) {
 							if (Trace.isOn)
