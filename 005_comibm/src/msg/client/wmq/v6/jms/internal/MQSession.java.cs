@@ -32,7 +32,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             }
             // Acknowledge mode 2 and ASF calls commit straight on the queue manager. The
             // commit-required flag is cleared only when that commit returns without an
-            // MQException. An MQException is traced here and not passed to the caller.
+            // MQException. An MQException is traced here and passed to the caller as a
+            // JMSException.
             if (this.calledByAsf || this.acknowledgeMode == 2)
             {
                 try
@@ -44,6 +45,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     if (Trace.isOn)
                         Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) mqe);
+                    JMSException commitException = ConfigEnvironment.newException("MQJMS2009");
+                    commitException.setLinkedException((Exception) mqe);
+                    if (Trace.isOn)
+                        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) commitException, 3);
+                    throw commitException;
                 }
                 if (Trace.isOn)
                     Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 2);
