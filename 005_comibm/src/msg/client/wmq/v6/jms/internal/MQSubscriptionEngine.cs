@@ -220,9 +220,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			MQQueue subscriberQueue;
 			try
 			{
-				// The order of these tests matters. A shared name that ends in '*' skips this
-				// branch and is opened directly as the shared queue.
-				if (java.lang.String.instancehelper_endsWith(queueName, "*") && !shared)
+				// The order of these tests matters. Any name that ends in '*', shared or not,
+				// takes this branch and is opened through the model queue.
+				if (java.lang.String.instancehelper_endsWith(queueName, "*"))
 				{
 					// NonDurable queues can't be shared no matter what you say, so if we're non-durable, we're
 					// opening a whole bunch of queues.  If we're opening a shared subscriber queue and the
