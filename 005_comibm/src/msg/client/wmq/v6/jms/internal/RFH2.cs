@@ -799,10 +799,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 					if (nameValueLength > 0)
 					{
-						// The extra 4 covers the NameValueLength int itself. This adds to the
-						// current strucLength rather than resetting it, so the result depends on
-						// what strucLength held before this call.
-						strucLength = strucLength + nameValueLength + 4;
+						// The extra 4 covers the NameValueLength int itself. The length is
+						// computed from the fixed size, so it does not depend on what
+						// strucLength held before this call.
+						strucLength = MQRFH_STRUC_LENGTH_FIXED_2 + nameValueLength + 4;
 					}
 				}
 				else
