@@ -554,10 +554,6 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "PscrFolder is " + pscrFolder, null);
 					}
-					if (pscrFolder != null)
-					{
-						parsePubSubFolder(pscrFolder);
-					}
 				}
 				// if our folder exists, parse it
 				start = nameValueString.IndexOf("<psc>");
