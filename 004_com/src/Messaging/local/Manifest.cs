@@ -401,12 +401,12 @@ namespace com.ibm.mq.jmqi.local.@internal
                 {
                     if (pBuffer != null)
                     {
-                        // After put, the buffer's position equals pBuffer.Length and its limit
-                        // equals its capacity. For a 100-byte message that is position 100 of 100,
-                        // so the consumer must flip or rewind the buffer before reading. An empty
-                        // array gives a zero-capacity buffer, not null.
+                        // The buffer is flipped after put, so the consumer reads it from position
+                        // 0 up to pBuffer.Length. An empty array gives a zero-capacity buffer, not
+                        // null.
                         byteBuffer = ByteBuffer.allocate(pBuffer.Length);
                         byteBuffer.put(pBuffer);
+                        byteBuffer.flip();
                     }
                     else
                     {
