@@ -83,6 +83,7 @@ namespace com.ibm.disthub2.impl.jms {
       if(debug.debugIt(debugEntry)) debug.debug(entryPoint,"clearBody");
       readOnly = false;
       fields = new java.util.Vector();
+      lastField = -1;
       buf = null;
       setFields(fields);
       if(debug.debugIt(debugExit)) debug.debug(exitPoint,"clearBody");
