@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			  {
 			      // Recovery is skipped on the reconnect thread itself, so the reconnect logic
 			      // never recurses into another reconnect from inside its own work.
-			      if (hConn.isReconnectable() && !threadIsReconnectThread())
+			      if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
 			      {
 			          // A reconnect is tried only for reason codes the connection classes as
 			          // reconnectable and only while the connection is not already marked failed;
@@ -285,7 +285,7 @@ namespace com.ibm.mq.jmqi.remote.api
            // If the operation failed, try to re-connect and retry
            if (0 != pReason.x)
            {
-                if (hConn.isReconnectable() && !threadIsReconnectThread())
+                if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
                 {
                     // Same gating as the open path: reconnectable reason code and a connection not
                     // yet marked failed.
@@ -383,7 +383,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		      // Reconnect and retry follow the same pattern as the get path; exceptions from the
 		      // reconnect or the recursive retry are ignored here and show only through the
 		      // failure check below.
-		      if (hConn.isReconnectable() && !threadIsReconnectThread())
+		      if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
 		      {
 		      	 if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !hConn.hasFailed())
 	              {
@@ -436,7 +436,7 @@ namespace com.ibm.mq.jmqi.remote.api
                // If the operation failed, try to re-connect and retry
                if (0 != pReason.x)
                {
-                    if (hConn.isReconnectable() && !threadIsReconnectThread())
+                    if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
                     {
                         if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !hConn.hasFailed())
                		    {
@@ -491,7 +491,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		       // If the operation failed, try to re-connect and retry
 		       if (0 != pReason.x)
 		       {
-		      	  if (hConn.isReconnectable() && !threadIsReconnectThread())
+		      	  if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
 		      	  {
 		      	  	  if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !hConn.hasFailed())
 		          	  {
@@ -551,7 +551,7 @@ namespace com.ibm.mq.jmqi.remote.api
           // If the operation failed, try to re-connect and retry
           if (0 != pReason.x)
           {
-              if (hConn.isReconnectable() && !threadIsReconnectThread())
+              if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
               {
               	  if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !hConn.hasFailed())
 		          {
