@@ -215,7 +215,7 @@ namespace com.ibm.mq.jms
 		{
 			// Equality rests on propertyDelegate. Null and anything that is not a TemporaryTopic
 			// are unequal.
-			return (object)(obj as TemporaryTopic) != null && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
+			return (object)(obj as TemporaryTopic) != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
 		}
 
 		[LineNumberTable(271)]
