@@ -136,13 +136,13 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 		}
 
-		/// <summary>The broker version: unspecified (-1), version 1 (0) or version 2 (1) (brokerVersion, BROKERVERPUBQ, BVER): one of -1, 0, 1.</summary>
+		/// <summary>The broker version: unspecified (-1), version 1 (0) or version 2 (1) (brokerVersion, BROKERVER, BVER): one of -1, 0, 1.</summary>
 		[System.Serializable]
 		internal sealed class WMQBrokerVersionPropertyValidator : WMQStandardValidators.WMQPropertyValidator
 		{
 			public WMQBrokerVersionPropertyValidator(int validationContext) : base(validationContext)
 			{
-				nameProperty(this, validationContext, "BROKERVERPUBQ", "BVER", "brokerVersion");
+				nameProperty(this, validationContext, "BROKERVER", "BVER", "brokerVersion");
 			}
 
 			[IKVM.Attributes.Throws(new string[] { "javax.jms.JMSException" })]
