@@ -522,6 +522,11 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 6), (global::System.Object)"quot;")) {
                 ret.append('"');
                 i += 5;
+              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 3), (global::System.Object)"#x")) {
+                // A hexadecimal character reference, as backReference writes for a surrogate pair.
+                int end = global::java.lang.String.instancehelper_indexOf(str, ';', i);
+                ret.append(global::java.lang.Character.toChars(global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(str, i + 3, end), 16)));
+                i = end;
               } else {
                 global::java.util.HashMap hashMap = new global::java.util.HashMap();
                 hashMap.put((global::System.Object)"XMSC_INSERT_STRING", (global::System.Object)new global::java.lang.StringBuilder().append('&')
