@@ -335,6 +335,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         stringBuffer.append('"');
                         i += 5;
                     }
+                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 3), (object)"#x"))
+                    {
+                        // A hexadecimal character reference, as backReference writes for a
+                        // surrogate pair.
+                        int end = java.lang.String.instancehelper_indexOf(value, ';', i);
+                        stringBuffer.append(java.lang.Character.toChars(java.lang.Integer.parseInt(java.lang.String.instancehelper_substring(value, i + 3, end), 16)));
+                        i = end;
+                    }
                     else
                     {
                         // The error text carries the ampersand plus the three chars that followed
