@@ -443,7 +443,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 			}
 			// A leading star with a trailing star is a contains test, so "*ACME*" matches
 			// "XACMEY". A leading star alone is an ends-with test.
-			if (String.instancehelper_charAt(pattern, 0) == '*')
+			if (String.instancehelper_length(pattern) > 0 && String.instancehelper_charAt(pattern, 0) == '*')
 			{
 				// A lone "*" was handled above, so the substring between the stars is never
 				// negative.
@@ -465,7 +465,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 			}
 			// A trailing star is a wildcard unless it is escaped by a backslash; an escaped star
 			// falls through to exact comparison.
-			if (String.instancehelper_charAt(pattern, String.instancehelper_length(pattern) - 1) == '*' && String.instancehelper_charAt(pattern, String.instancehelper_length(pattern) - 2) != '\\')
+			if (String.instancehelper_length(pattern) > 0 && String.instancehelper_charAt(pattern, String.instancehelper_length(pattern) - 1) == '*' && String.instancehelper_charAt(pattern, String.instancehelper_length(pattern) - 2) != '\\')
 			{
 				int startsWith = String.instancehelper_startsWith(upperValue, String.instancehelper_substring(pattern, 0, String.instancehelper_length(pattern) - 1)) ? 1 : 0;
 				if (Trace.isOn)
