@@ -23,7 +23,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		/// </summary>
 		private int bufferEnd;
 		
-		private int bufferStart;
+		protected internal int bufferStart;
 		
 		protected internal int ccsidFromLastHeaderBeforeBody;
 		

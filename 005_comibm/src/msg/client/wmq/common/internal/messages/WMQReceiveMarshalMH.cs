@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", new object[] { (object)(global::java.lang.Integer.valueOf(messageBodyStyle)) });
             }
-            int bufferPosn = 0;
+            int bufferPosn = this.bufferStart;
             global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment jmqiEnv = (global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)(object)@env;
             global::com.ibm.msg.client.wmq.common.WMQThreadLocalStorage wmqTLS = this.owner.getThreadLocalStorage();
             global::com.ibm.mq.jmqi.system.JmqiTls jmqiTLS = jmqiEnv.getJmqiTls(wmqTLS);
@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
                 global::com.ibm.mq.jmqi.system.zrfp.ReceiveZRFP receiveZRFP = null;
                 // Property reading is done only when the first 32-bit value at the start of the
                 // buffer matches this marker. Otherwise receiveZRFP stays null, no triplets are
-                // collected, and bufferPosn stays 0.
+                // collected, and bufferPosn stays at the data start.
                 if (eyeCatcher == 1515341392)
                 {
                     // Read the properties - reuse the reader held in thread local storage if there is one
