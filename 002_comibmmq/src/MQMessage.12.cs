@@ -372,6 +372,7 @@ namespace com.ibm.mq
 
 		private static string decodeRfh2Text(string text)
 		{
+			text = System.Text.RegularExpressions.Regex.Replace(text, "&#x([0-9a-fA-F]+);", m => char.ConvertFromUtf32(System.Convert.ToInt32(m.Groups[1].Value, 16)));
 			return text.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&quot;", "\"").Replace("&apos;", "'").Replace("&amp;", "&");
 		}
 
