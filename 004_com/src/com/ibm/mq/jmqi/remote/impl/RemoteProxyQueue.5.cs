@@ -145,13 +145,19 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 					if (encoding != msgDesc.getEncoding())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 						encoding = msgDesc.getEncoding();
 					}
 
 					if (codedCharSetId != msgDesc.getCodedCharSetId())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 						codedCharSetId = msgDesc.getCodedCharSetId();
 					}
 					if (Trace.isOn)
@@ -266,7 +272,10 @@ namespace com.ibm.mq.jmqi.remote.impl
 				{
 					if (encoding != msgDesc.getEncoding() || codedCharSetId != msgDesc.getCodedCharSetId())
 					{
-						status |= rpqQSTATUS_UPDATED;
+						lock (statusSync)
+						{
+							status |= rpqQSTATUS_UPDATED;
+						}
 					}
 				}
 
@@ -279,7 +288,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				// the newer flags.
 				if ((status & rpqNEW_SERVER_SUPPORTED_FLAGS) == rpqNEW_SERVER_SUPPORTED_FLAGS)
 				{
-					if (canStream)
+					if (canStream && outOfDate == 0)
 					{
 						queueStatus |= qsSTREAMING;
 					}
