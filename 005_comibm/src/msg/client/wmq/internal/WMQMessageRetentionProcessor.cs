@@ -199,10 +199,9 @@ namespace com.ibm.msg.client.wmq.@internal
           Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQMessageRetentionAgent", "updateSelector()");
         }
         // While any browser has a null selector, the consumer and session are closed and not rebuilt.
-        if (this.nullSelectors == 0)
         {
           Iterator localIterator = this.browsers.values().iterator();
-          if (localIterator.hasNext())
+          if (this.nullSelectors == 0 && localIterator.hasNext())
           {
             // The built selector joins every stored selector. For "a=1" and "b=2" it reads
             // NOT((a=1) OR (b=2)).
@@ -265,7 +264,7 @@ namespace com.ibm.msg.client.wmq.@internal
           }
           else
           {
-            // With no browsers left and none with a null selector, the consumer and session are
+            // With no browsers left, or any with a null selector, the consumer and session are
             // closed, and close failures are ignored.
             if (this.consumer != null) {
               try
@@ -281,23 +280,6 @@ namespace com.ibm.msg.client.wmq.@internal
               }
               catch (JMSException) {}
             }
-          }
-        }
-        else
-        {
-          if (this.consumer != null) {
-            try
-            {
-              this.consumer.close(false);
-            }
-            catch (JMSException) {}
-          }
-          if (this.session != null) {
-            try
-            {
-              this.session.close(false);
-            }
-            catch (JMSException) {}
           }
         }
         if (Trace.isOn) {
