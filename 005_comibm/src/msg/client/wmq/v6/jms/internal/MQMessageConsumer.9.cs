@@ -150,18 +150,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     // Whatever happened to the backout, the MQ error is rethrown wrapped as
                     // MQJMS1079, so the commit below is skipped; the queue handles opened above
                     // are closed first.
-                    try {
-                        if (deadLetterQueue != null) {
-                            deadLetterQueue.close();
-                        }
-                    } catch (com.ibm.mq.MQException closeFailure) {
-                    }
-                    try {
-                        if (replyQueue != null) {
-                            replyQueue.close();
-                        }
-                    } catch (com.ibm.mq.MQException closeFailure) {
-                    }
+                    closeIgnoringFailure(deadLetterQueue);
+                    closeIgnoringFailure(replyQueue);
                     javax.jms.JMSException failure = ConfigEnvironment.newException("MQJMS1079");
                     failure.setLinkedException(mqFailure);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -201,18 +191,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     }
                     // The queue handles opened above are closed before the rethrow, as on the MQ
                     // failure path.
-                    try {
-                        if (deadLetterQueue != null) {
-                            deadLetterQueue.close();
-                        }
-                    } catch (com.ibm.mq.MQException closeFailure) {
-                    }
-                    try {
-                        if (replyQueue != null) {
-                            replyQueue.close();
-                        }
-                    } catch (com.ibm.mq.MQException closeFailure) {
-                    }
+                    closeIgnoringFailure(deadLetterQueue);
+                    closeIgnoringFailure(replyQueue);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int)", jmsFailure, 3);
                     }
@@ -347,6 +327,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "setMessageListenerT(ProviderMessageListener)");
+            }
+        }
+
+        // Closes a queue opened by deadLetter on a failure path; a failure to close is ignored, as
+        // the failure being handled is the one reported.
+        private void closeIgnoringFailure(com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue queue) {
+            try {
+                if (queue != null) {
+                    queue.close();
+                }
+            } catch (com.ibm.mq.MQException) {
             }
         }
     }
