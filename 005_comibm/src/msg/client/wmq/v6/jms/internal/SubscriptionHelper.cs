@@ -853,15 +853,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else if (reason == 3078)
 						{
-							if (alternativeUserId == null)
+							if (alternativeUserId == null && commandFailed.getUserId() != null)
 							{
 								if (Trace.isOn)
 								{
 									Trace.traceData(SubscriptionHelper.CLASSNAME, "retrying deregister with set_id_ctxt", null);
 								}
-								// This takes the user id from the 3078 reply. If that id is null,
-								// a later 3078 retries once more, because the check here is on
-								// null.
+								// This takes the user id from the 3078 reply. A reply without a
+								// user id is not retried and the failure is kept.
 								alternativeUserId = commandFailed.getUserId();
 								retry = true;
 							}
