@@ -291,10 +291,10 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				// Ending while still reading a key, or straight after a separator, means a key
 				// with no value or a trailing comma, so it is rejected.
-				if (state == DNSYMBOL || state == DNCLEAR)
+				if (state == DNSYMBOL || state == DNCLEAR || state == DNQVALUE)
 				{
-					// An unterminated quoted value ends in the quoted-value state and is neither
-					// stored nor rejected here.
+					// An unterminated quoted value ends in the quoted-value state and is rejected
+					// here as well.
 					MQException ex4 = new MQException(2, 2399, this);
 					if (Trace.isOn)
 					{
