@@ -411,6 +411,11 @@ namespace com.ibm.disthub2.impl.admin
                 trackId = ((TrackableThread)currentThread).getTrackingId();
             }
 
+            if (trackId < 0)
+            {
+                return;
+            }
+
             long[] obj = sgdstats.gdNackMsgsRcvdByThread;
             int num = trackId;
             long[] array = obj;
@@ -432,6 +437,11 @@ namespace com.ibm.disthub2.impl.admin
             if (currentThread is TrackableThread)
             {
                 trackId = ((TrackableThread)currentThread).getTrackingId();
+            }
+
+            if (trackId < 0)
+            {
+                return;
             }
 
             long[] obj = sgdstats.gdNackMsgsSentByThread;
