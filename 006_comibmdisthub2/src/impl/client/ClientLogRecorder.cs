@@ -78,7 +78,7 @@ namespace com.ibm.disthub2.impl.client
         protected internal override void verify(java.util.Properties p, bool flag)
         {
             base.verify(p, flag);
-            if (p.getProperty("LOG_FILE").Length != 0) throw new IllegalParameterException();
+            if (p.getProperty("LOG_FILE").Length == 0) throw new IllegalParameterException();
         }
         private java.util.Date datedate = new java.util.Date();
         /// <summary> 
@@ -138,7 +138,10 @@ namespace com.ibm.disthub2.impl.client
             base.stop();
             if (null != fileDump)
             {
-                fileDump.close();
+                if (fileDump != java.lang.System.err && fileDump != java.lang.System.@out)
+                {
+                    fileDump.close();
+                }
                 fileDump = null;
             }
         }
