@@ -120,7 +120,7 @@ namespace com.ibm.disthub2.impl.client
 				int timeoutcnt = conn.baseConfig.PING_TIMEOUT_MULTIPLE;
 				if (ping_interval <= 0)
 					break;
-				long timeToDestroy;
+				long timeToDestroy = java.lang.System.currentTimeMillis() + ping_interval;
 				try
 				{
 					long timeNow = java.lang.System.currentTimeMillis();
@@ -161,8 +161,7 @@ namespace com.ibm.disthub2.impl.client
 				{
 					if (debug.debugIt(16))
 						debug.debug(- 153415734321212L, "caught: " + ex);
-					// Any other failure goes straight to the next check without waiting.
-					continue;
+					// Any other failure falls through to the wait before the next check.
 				}
 				try
 				{
