@@ -1323,9 +1323,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			debug.debug(-165922073994779L, "connectionDropped");
 		}
 		// A durable connection reports the drop to the subscription listener as
-		// ERROR_CONNECTION_DROPPED. Otherwise a null entry is queued to the dispatcher.
+		// ERROR_CONNECTION_DROPPED. Otherwise a null entry is queued to the dispatcher. Nothing is
+		// reported before the dispatcher exists.
 		bool flag2 = durable_connection;
-		if (flag2)
+		if (dispatcher == null)
+		{
+		}
+		else if (flag2)
 		{
 			dispatcher.sublistener.exception(new MinimalIOException(-5, ExceptionBuilder.buildReasonString(-46578067, null)));
 		}
@@ -2113,7 +2117,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			debug.debug(-165922073994779L, "extractQueryResults");
 		}
 		int num = 0;
-		MessageBodyHandle[] table = mdh.getTable(81);
+		MessageBodyHandle[] table = mdh.getTable(84);
 		array = new string[table.Length];
 		for (int i = 0; i < table.Length; i++)
 		{
