@@ -73,6 +73,7 @@ namespace com.ibm.disthub2.impl.durable
 		private static int initSize = 8;
 		private static int nextAvail = - 1;
 		private static FastHashtable[] pool = new FastHashtable[initSize];
+		private static readonly System.Object poolLock = new System.Object();
 		
 		private long initialLag;
 		private long catchupStart;
@@ -93,6 +94,9 @@ namespace com.ibm.disthub2.impl.durable
 			{
 				debug.debug(-157801339138874L, "DSStreamInfo", this + "pid=" + l1 + "," + "[" + l2 + "," + l3 + "]");
 			}
+			pid = l1;
+			relrcvd = l2;
+			tmin = l3;
 			subend = se;
 			container = dsi;
 			pfsRdr = frs;
@@ -174,7 +178,7 @@ namespace com.ibm.disthub2.impl.durable
 		/// </summary>
 		public static void  putDTickScratch(FastHashtable fh)
 		{
-			lock (pool)
+			lock (poolLock)
 			{
 				if (nextAvail == 0)
 				{
@@ -540,7 +544,7 @@ namespace com.ibm.disthub2.impl.durable
 		/// </summary>
 		public static FastHashtable getDTickScratch()
 		{
-			lock (pool)
+			lock (poolLock)
 			{
 				if (nextAvail < pool.Length)
 				{
@@ -643,7 +647,11 @@ namespace com.ibm.disthub2.impl.durable
 				{
 					if (l3 <= l2)
 					{
-						DCuriousStr.remove(lObj);
+						DTickNRTExpiryHandle eX = (DTickNRTExpiryHandle) DCuriousStr.remove(lObj);
+						if (eX != null)
+						{
+							eX.removeDTick(lObj);
+						}
 						outstandingDTicks--;
 					}
 				}
@@ -1065,6 +1073,7 @@ namespace com.ibm.disthub2.impl.durable
 				}
 				ro = aro;
 				ro.registerCleanListener(this);
+				timerHdl = enclosingInstance.tpool.setTimer(scope, this);
 			}
 			
 			private void InitBlock(DSStreamInfo enclosingInstance)
