@@ -463,11 +463,12 @@ namespace com.ibm.disthub2.impl.durable
                 while (i >= 0)
                 {
                     var l = (Long)this.catchupPubends.elementAt(i);
-                    var dsStreamInfo = (DSStreamInfo)this.dsStrs.elementAt(i);
-                    if ((object)dsStreamInfo == dummyStream) {
+                    object dsStreamObj = this.dsStrs.elementAt(i);
+                    if (dsStreamObj == dummyStream) {
                         i--;
                         continue;
                     }
+                    var dsStreamInfo = (DSStreamInfo)dsStreamObj;
                     dsStreamInfo.init();
                     if (catchupPubends.indexOf(l) == -1)
                     {
