@@ -59,7 +59,7 @@ namespace com.ibm.disthub2.impl.durable
 			if (obj is DurableSubscriptionTarget)
 			{
 				DurableSubscriptionTarget durableSubscriptionTarget = (DurableSubscriptionTarget)obj;
-				if (object.ReferenceEquals(this.durableSubId, durableSubscriptionTarget.durableSubId))
+				if (string.Equals(this.durableSubId, durableSubscriptionTarget.durableSubId))
 				{
 					return true;
 				}
