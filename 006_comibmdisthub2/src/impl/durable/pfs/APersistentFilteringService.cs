@@ -170,9 +170,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 					this.lastIndexStableSubs.delete(text);
 				}
 				java.util.Enumeration elements = this.setOfPubends.elements();
-				// Only the first pubend from the enumeration is passed to makeLastIndicesAccurate;
+				// Every pubend from the enumeration is passed to makeLastIndicesAccurate;
 				// a pubend missing from lastIndexStable starts from stamp 0.
-				if (elements.hasMoreElements())
+				while (elements.hasMoreElements())
 				{
 					APersistentFilteringService.PubendInfo pubendInfo2 = (APersistentFilteringService.PubendInfo) elements.nextElement();
 					object obj = pubendInfo2.lstream;
