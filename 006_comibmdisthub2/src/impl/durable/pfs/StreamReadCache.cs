@@ -79,13 +79,22 @@ namespace com.ibm.disthub2.impl.durable.pfs
 		}
 
 		/// <summary>
-		/// Reads without taking the lock. A missing index throws instead of returning null, so
+		/// Reads under the read lock. A missing index throws instead of returning null, so
 		/// callers treat a miss as an error.
 		/// </summary>
 		public virtual LogDElement get(long l)
 		{
 			Long l2 = new Long(l);
-			LogDElement result = (LogDElement)this.cache.get(l2);
+			LogDElement result;
+			this.rwLock.acquireReadLock();
+			try
+			{
+				result = (LogDElement)this.cache.get(l2);
+			}
+			finally
+			{
+				this.rwLock.releaseReadLock();
+			}
 			if (result == null)
 			{
 				throw new NoClassDefFoundError("com.ibm.disthub2.impl.util.log.LogStreamTS");
