@@ -561,11 +561,11 @@ namespace com.ibm.disthub2.impl.formats
 		}
 		
 		/// <summary>
-		/// Keeps the current frame for reuse; framelen is left unchanged.
+		/// Keeps the current frame for reuse; framelen is cleared along with length.
 		/// </summary>
 		public virtual void  reset()
 		{
-			length = offset = 0;
+			length = framelen = offset = 0;
 			next = null;
 			spare = true;
 		}
