@@ -93,15 +93,14 @@ namespace com.ibm.disthub2.impl.formats
 				getCases[i] = arr;
 			}
 
-			// tableMaps is sized by varBias, which the encoder set from the target's field count,
-			// while the entry-level constructor sizes it by the source's field count; an entry
-			// index must still fall below varBias to decode.
-			tableMaps = new CompatibilityMap[varBias];
+			// tableMaps is keyed by source field index, which is always below indices.Length
+			// (source fields followed by source variants), so that length bounds every entry.
+			tableMaps = new CompatibilityMap[indices.Length];
 			int t = getLength(barr, pos);
 			for (i = 0; i < t; ++i)
 			{
 				j = Schema.getCount(barr, pos);
-				// An index outside 0..varBias-1 would land outside tableMaps, so the input is
+				// An index outside 0..tableMaps.Length-1 would land outside tableMaps, so the input is
 				// rejected as malformed rather than left to fail on the store.
 				if (j < 0 || j >= tableMaps.Length)
 				{
