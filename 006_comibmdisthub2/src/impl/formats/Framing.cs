@@ -164,7 +164,7 @@ public sealed class
         }
         int i = 0;
         if (((sbyte) barr[6] & 2) == 2) i = (sbyte) barr[7]
-            + 1 + 4;
+            + 1 + ((sbyte) barr[6] == 14 ? 4 : 0);
         int j = 9 + i;
         if (debugObject.debugIt(64)) {
             debugObject.debug(-142394261359015L, "propagationBodyOffset", new java.lang.Integer(j));
