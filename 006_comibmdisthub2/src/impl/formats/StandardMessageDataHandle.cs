@@ -742,6 +742,8 @@ namespace com.ibm.disthub2.impl.formats {
         
         private int readjust (int a, int b, int c) {
         	int d = com.ibm.disthub2.impl.util.ArrayUtil.readInt(this.contents, b);
+        	if (d == -1)
+        		d = 0;
         	if (c == d)
         		return b;
         	for (int e = this.map.fields[a].offsetIndex + 1; e < this.oTable.Length; e++) {
@@ -844,6 +846,7 @@ namespace com.ibm.disthub2.impl.formats {
         	if (b == null)
         		b = nullTable;
         	this.cache[a] = b;
+        	this.cache2[a] = null;
         	if (assembledForField(a)) {
         		int c = getAbsoluteOffset(a);
         		int d;
@@ -1409,7 +1412,7 @@ namespace com.ibm.disthub2.impl.formats {
         	}
         	if (a == -3) {
         		this.cache2[i] = obj;
-        		this.cache[i] = serialize(java.io.Serializable.Cast(obj));
+        		this.cache[i] = obj = serialize(java.io.Serializable.Cast(obj));
         	}
         	else {
         		this.cache[i] = obj;
@@ -1418,6 +1421,8 @@ namespace com.ibm.disthub2.impl.formats {
         		int e = getAbsoluteOffset(i);
         		if (a < 1) {
         			int f = getLength(obj);
+        			if (a == -1)
+        				f += 10;
         			e = readjust(i, e, f);
         		}
         		writeObject(obj, (byte)a, this.contents, e);
