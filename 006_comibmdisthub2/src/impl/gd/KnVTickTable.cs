@@ -77,6 +77,7 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual void clear()
 		{
 			table.clear();
+			currSize = 0;
 			ageq.setPrev(ageq);
 			ageq.setNext(ageq);
 		}
