@@ -128,7 +128,11 @@ namespace com.ibm.disthub2.impl.jms
 							if (topicToSusbcriptions.containsKey(mtarr[i].topic))
 							{
 								com.ibm.disthub2.impl.util.FastVector tmp_v = (FastVector) topicToSusbcriptions.get(mtarr[i].topic);
-								java.util.Enumeration subs_enum = tmp_v.elements();
+								FastVector subs_copy = new FastVector();
+								java.util.Enumeration copy_enum = tmp_v.elements();
+								while (copy_enum.hasMoreElements())
+									subs_copy.addElement(copy_enum.nextElement());
+								java.util.Enumeration subs_enum = subs_copy.elements();
 								while (subs_enum.hasMoreElements())
 								{
 									SubscriptionInfo tmp_si = (SubscriptionInfo) subs_enum.nextElement();
@@ -152,7 +156,7 @@ namespace com.ibm.disthub2.impl.jms
 									if (topicToSusbcriptions.containsKey(pmt.topic))
 									{
 										FastVector tmp_v = (FastVector) topicToSusbcriptions.get(pmt.topic);
-										java.util.Enumeration subs_enum = tmp_v.elements();
+										java.util.Enumeration subs_enum = ((FastVector) tmp_v.clone()).elements();
 										while (subs_enum.hasMoreElements())
 										{
 											SubscriptionInfo tmp_si = (SubscriptionInfo) subs_enum.nextElement();
