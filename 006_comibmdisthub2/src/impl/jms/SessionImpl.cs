@@ -191,8 +191,8 @@ namespace com.ibm.disthub2.impl.jms
 			// below returns early.
 			active = false;
 			parentConnection.closed(this);
-			// Delivery is stopped on the dispatcher and on every consumer before the dispatcher
-			// reference is dropped.
+			// Delivery is stopped on every consumer, and on a dispatcher owned by this session,
+			// before the dispatcher reference is dropped.
 			stop();
 			
 			// Only a dispatcher owned by this session is closed. A shared dispatcher keeps serving
@@ -222,8 +222,12 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			
 			stopped = true;
-			// When dispatch is shared, this stops the dispatcher that other sessions use as well.
-			dispatcher.stop();
+			// When dispatch is shared, a session that is closing leaves the dispatcher running for
+			// the other sessions.
+			if (s_dispatcher == null || active)
+			{
+				dispatcher.stop();
+			}
 			
 			java.util.Vector consumersCopy = (java.util.Vector) consumers.clone();
 			
