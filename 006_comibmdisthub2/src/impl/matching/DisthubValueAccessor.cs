@@ -80,9 +80,9 @@ namespace com.ibm.disthub2.impl.matching
 			{
 				if (i.name.Equals(this.nameOf(symbolTable.indexNames[num])))
 				{
-					// Indices above the field count are variant choices, and they are read as
+					// Indices from the field count on are variant choices, and they are read as
 					// numbers.
-					if (num > flatSchema.fields.Length)
+					if (num >= flatSchema.fields.Length)
 					{
 						if (!i.mayBeNumeric())
 						{
@@ -176,15 +176,16 @@ namespace com.ibm.disthub2.impl.matching
 			{
 				symbolTable = (SymbolTable)((object[])obj)[0];
 			}
+			FlatSchema flatSchema = (obj == null) ? this.schema : (FlatSchema)((object[])obj)[1];
 			// Only a nested table with nested contents can open a new context.
-			if (!(symbolTable.indexNames[num] is SymbolTable) || this.schema.fields[num].contents == null)
+			if (!(symbolTable.indexNames[num] is SymbolTable) || flatSchema.fields[num].contents == null)
 			{
 				throw new java.lang.IllegalStateException();
 			}
 			return new object[]
 			{
 				symbolTable.indexNames[num],
-				this.schema.fields[num].contents
+				flatSchema.fields[num].contents
 			};
 		}
 		
