@@ -510,10 +510,11 @@ namespace com.ibm.disthub2.impl.matching
                     {
                         sr.reset();
                         this.pessimisticGetAdmin(str, sr);
+                        innerException = null;
                     }
                     // A failure from the lock-free lookup is held back until the generation check
-                    // has run. It is then still reported, wrapped, even if the locked retry gave
-                    // good results.
+                    // has run. It is then reported, wrapped, only if no locked retry replaced the
+                    // results.
                     if (innerException != null)
                     {
                         string s = ExceptionBuilder.buildReasonString(-1200843245, new object[] { innerException });
@@ -794,8 +795,8 @@ namespace com.ibm.disthub2.impl.matching
         }
 
         /// <summary>
-        /// Only the AdminSpace is cleared. The adminSubs table still holds its entries, so the
-        /// admin listings and counts are unaffected.
+        /// Clears both the AdminSpace and the adminSubs table, so the admin listings and counts
+        /// are emptied as well.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public void clearAdmin()
@@ -803,6 +804,7 @@ namespace com.ibm.disthub2.impl.matching
             if (MatchSpace.debug.debugIt(32))
                 MatchSpace.debug.debug(-165922073994779L, (object)"clearAdmin");
             this.admin.clear();
+            this.adminSubs.clear();
             if (!MatchSpace.debug.debugIt(64))
                 return;
             MatchSpace.debug.debug(-142394261359015L, (object)"clearAdmin");
