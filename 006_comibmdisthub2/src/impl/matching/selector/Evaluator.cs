@@ -279,12 +279,12 @@ namespace com.ibm.disthub2.impl.matching.selector
 							if (!(rightValue is BooleanValue) && useCoercion && rightValue != null)
 								rightValue = Evaluator.castToBoolean(rightValue);
 							
-							// Null operands become unknown so the three-valued and/or rules decide
+							// Null or non-boolean operands become unknown so the three-valued and/or rules decide
 							// the result; for example, false AND unknown is still false.
-							if (leftValue == null)
+							if (!(leftValue is BooleanValue))
 								leftValue = BooleanValue.lc;
 							
-							if (rightValue == null)
+							if (!(rightValue is BooleanValue))
 								rightValue = BooleanValue.lc;
 							
 							if (op.op == OpAnd)
@@ -785,9 +785,9 @@ namespace com.ibm.disthub2.impl.matching.selector
 			for (EvalContext currentContext = s.successor(null); currentContext != null; currentContext = s.successor(currentContext))
 			{
 				
-				// The predicate result is cast to BooleanValue directly, so a predicate that
-				// yields null or a non-boolean throws here.
-				if (((BooleanValue) eval(op.operands[1], currentContext, useCoercion)).booleanValue())
+				// A predicate that yields null or a non-boolean does not select the element.
+				object predValue = eval(op.operands[1], currentContext, useCoercion);
+				if (predValue is BooleanValue && ((BooleanValue) predValue).booleanValue())
 				{
 					// Index counts only matching elements; for example, index 1 returns the second
 					// element whose predicate is true.
