@@ -397,9 +397,10 @@ namespace com.ibm.disthub2.impl.matching.selector
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override System.Object clone()
 		{
-			// The base clone is taken to share the operands array, so each slot is overwritten
-			// with a deep copy of its child.
+			// The base clone would share the operands array, so the copy gets its own array and
+			// each slot holds a deep copy of its child.
 			Operator ret = (Operator) base.clone();
+			ret.operands = new Selector[operands.Length];
 			for (int i = 0; i < operands.Length; i++)
 				ret.operands[i] = (Selector) operands[i].clone();
 			return ret;
