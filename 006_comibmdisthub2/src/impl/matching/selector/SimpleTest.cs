@@ -111,10 +111,14 @@ namespace com.ibm.disthub2.impl.matching.selector {
 				case ID:
 				case NOTID:
 				case NULL:
-					return kind == st.kind;
-				// NOT NULL is implied by every other kind of test. Copying st's conditions over
-				// this one therefore gives their conjunction, and it always succeeds.
+					return kind == st.kind || (kind != NULL && st.kind == NOTNULL);
+				// NOT NULL is implied by every other kind of test but IS NULL. Copying st's
+				// conditions over this one therefore gives their conjunction; with IS NULL there is
+				// none.
 				case NOTNULL:
+					if (st.kind == NULL) {
+						return false;
+					}
 					absorb(st);
 					return true;
 				case STRINGEQ: 
