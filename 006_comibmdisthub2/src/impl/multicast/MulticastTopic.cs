@@ -61,15 +61,15 @@ namespace com.ibm.disthub2.impl.multicast
 			
 			
 			/// <summary>
-			/// Removes only the oldest queued key number, and drops that key whether or not it
-			/// matches. Returns the key only when l is at the head of the queue, otherwise null. An
+			/// Removes queued key numbers from the oldest up to and including l, and drops each
+			/// older key on the way. Returns the key for l, or null if l is not queued. An
 			/// empty queue also returns null.
 			/// </summary>
 			public virtual byte[] getKey(long l)
 			{
 				// This method takes no lock, unlike addKey and hasKey, so callers must not depend
 				// on it being atomic with them.
-				if (keyStack.size() > 0)
+				while (keyStack.size() > 0)
 				{
 					long l2 = (long) ((System.Int64) keyStack.remove(0));
 					if (l == l2)
@@ -443,8 +443,7 @@ namespace com.ibm.disthub2.impl.multicast
 			if (keyManager != null && keyManager.keys.containsKey((System.Int64) gx))
 			{
 				timeStamp = gx;
-				// getKey returns this key only if gx is at the head of the queue. If not,
-				// setSecurity gets null and security is turned off.
+				// getKey drops any older pending keys and returns the key numbered gx.
 				setSecurity(keyManager.getKey(gx), false);
 				gx = 0;
 				
