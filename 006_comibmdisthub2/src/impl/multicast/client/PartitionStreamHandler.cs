@@ -65,10 +65,11 @@ namespace com.ibm.disthub2.impl.multicast.client
                 0, 231, 55, 233, 75, 143, 103})]
         public override void onMessage(byte[] barr)
         {
-            // Every pending listener gets a reference to the same array, not a copy. The base
-            // handler still receives each message as well.
+            // Every pending listener gets a reference to the same array, not a copy. The
+            // registered listeners still receive each message as well.
             if (!this.created)
             {
+                object[] objArray;
                 lock (this.partitionListeners)
                 {
                     for (int i = 0; i < this.partitionListeners.m_count; i++)
@@ -91,7 +92,15 @@ namespace com.ibm.disthub2.impl.multicast.client
                         // for good.
                         v.addElement((object)barr);
                     }
+                    // Read under the lock that addMulticastMessageReceiver registers under, so a
+                    // listener gets this message either from its buffer or here.
+                    objArray = this.listenersCopy;
                 }
+                for (int i = 0; i < objArray.Length; i++)
+                {
+                    ((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)objArray[i]).onMessage(this.topic, barr);
+                }
+                return;
             }
             base.onMessage(barr);
         }
@@ -140,8 +149,8 @@ namespace com.ibm.disthub2.impl.multicast.client
                 lock (this.partitionListeners)
                 {
                     // A pending listener first gets its buffered messages replayed in arrival
-                    // order, then leaves the pending list. After that, the base class delivers new
-                    // messages to it.
+                    // order, then leaves the pending list and is registered with the base class
+                    // under the same lock, so no message falls between the two.
                     if (this.partitionListeners.contains((object)mmr))
                     {
                         if (this.listenerBuffers.containsKey(global::java.lang.Object.instancehelper_toString((object)mmr)))
@@ -158,12 +167,14 @@ namespace com.ibm.disthub2.impl.multicast.client
                         }
                         this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
                     }
+                    base.addMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
                     // This checks the shared list, so it may also be empty because another handler
                     // removed the entries.
                     if (this.partitionListeners.size() == 0)
                     {
                         this.created = true;
                     }
+                    return;
                 }
             }
             base.addMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
@@ -175,17 +186,20 @@ namespace com.ibm.disthub2.impl.multicast.client
         public override void removeMulticastMessageReceiver(
             global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver mmr)
         {
-            // Unlike the add path, this does not lock partitionListeners, and it leaves any
+            // Like the add path, this locks partitionListeners, but it leaves any
             // buffered messages for this listener in listenerBuffers.
             if (!this.created)
             {
-                if (this.partitionListeners.contains((object)mmr))
+                lock (this.partitionListeners)
                 {
-                    this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
-                }
-                if (this.partitionListeners.size() == 0)
-                {
-                    this.created = true;
+                    if (this.partitionListeners.contains((object)mmr))
+                    {
+                        this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
+                    }
+                    if (this.partitionListeners.size() == 0)
+                    {
+                        this.created = true;
+                    }
                 }
             }
             base.removeMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
