@@ -1053,7 +1053,7 @@ namespace com.ibm.disthub2.impl.util
 				InitBlock(enclosingInstance);
 				ins = null;
 				zpc = 0;
-				enclosingInstance.clientCount++;
+				Interlocked.Increment(ref enclosingInstance.clientCount);
 			}
 
 			/// <summary>
@@ -1202,7 +1202,7 @@ namespace com.ibm.disthub2.impl.util
 					base.deregisterClient();
 					// Must pair with the increment in the constructor; RdrChecker only scans while
 					// this count is non-zero.
-					enclosingInstance.clientCount--;
+					Interlocked.Decrement(ref enclosingInstance.clientCount);
 
 					if (ASocketThreadPool.debug.debugIt(64))
 					{
