@@ -119,8 +119,9 @@ namespace com.ibm.disthub2.impl.util
 				Queue queue = (Queue)queueVec.m_data[i];
 				queue.makeEmptyAndClean();
 			}
-			// Only the list is reset; the key table still maps to the emptied queues.
+			// Both the list and the key table are reset.
 			queueVec.reset();
+			queues = new FastHashtable();
 			qCursor = 0;
 		}
 
