@@ -15,6 +15,7 @@ namespace com.ibm.disthub2.impl.util
 		private int nextAvail;
 		private object[] pool;
 		private int limit;
+		private readonly object poolLock = new object();
 
 		public abstract object construct();
 
@@ -43,7 +44,7 @@ namespace com.ibm.disthub2.impl.util
 
 		public virtual void setPoolLimit(int i)
 		{
-			lock (pool)
+			lock (poolLock)
 			{
 				limit = i;
 				// Shrinking keeps the last i entries and destructs the dropped ones until it
@@ -76,7 +77,7 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public virtual object getObject()
 		{
-			lock (pool)
+			lock (poolLock)
 			{
 				if (nextAvail < pool.Length)
 				{
@@ -91,7 +92,7 @@ namespace com.ibm.disthub2.impl.util
 
 		public virtual void putObject(object obj)
 		{
-			lock (pool)
+			lock (poolLock)
 			{
 				// With no free slot, the array grows, doubling but capped at the limit, and
 				// existing objects shift to its upper end. Length 4 with no limit becomes 8 and
