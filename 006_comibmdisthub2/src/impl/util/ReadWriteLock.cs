@@ -25,16 +25,25 @@ namespace com.ibm.disthub2.impl.util
 		{
 			// Waits until no readers are held. An interrupt ends the wait early, returning without
 			// that guarantee.
-			while (this.rdrs > 0)
+			ReadWriteLock readWriteLock;
+			Monitor.Enter(readWriteLock = this);
+			try
 			{
-				try
+				while (this.rdrs > 0)
 				{
-					java.lang.Object.instancehelper_wait(this);
+					try
+					{
+						java.lang.Object.instancehelper_wait(this);
+					}
+					catch (java.lang.InterruptedException)
+					{
+						break;
+					}
 				}
-				catch (java.lang.InterruptedException)
-				{
-					break;
-				}
+			}
+			finally
+			{
+				Monitor.Exit(readWriteLock);
 			}
 		}
 		/// <summary>
