@@ -387,7 +387,11 @@ namespace com.ibm.disthub2.impl.util
 					// A wildcard at the current start leaves nothing before it, so the row is
 					// emptied.
 					if (i == s)
+					{
 							row.reset();
+							if (i == len - 1 || i == len - 2)
+								rows.addElement(new System.Object[0]);
+					}
 					else
 					{
 							makeRow(row, str, (char) single, s, 
