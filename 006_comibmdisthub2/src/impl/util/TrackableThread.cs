@@ -11,7 +11,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		int getTrackingId();
 		
-		public static readonly global::com.ibm.disthub2.impl.util.TrackableThread.UniqueIdMaker idMaker;
+		public static readonly global::com.ibm.disthub2.impl.util.TrackableThread.UniqueIdMaker idMaker = new global::com.ibm.disthub2.impl.util.TrackableThread.UniqueIdMaker();
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute()]
 		public static class __Fields
