@@ -71,9 +71,9 @@ namespace com.ibm.disthub2.spi
 		[MethodImpl(MethodImplOptions.NoInlining|MethodImplOptions.Synchronized)]
 		public virtual void  suspend()
 		{
-			// A registered service can also be suspended, since only the stopped state is
+			// A registered service cannot be suspended, so stopped and registered states are
 			// rejected.
-			if (state == ST_STOPPED)
+			if (state == ST_STOPPED || state == ST_REGISTERED)
 			{
 				throw new ServiceNotStartedException();
 			}
