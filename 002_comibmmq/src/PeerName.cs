@@ -178,13 +178,12 @@ namespace com.ibm.mq
 					}
 				}
 
-				// The last unquoted value has no closing separator, so it is stored here. A quoted
-				// value left open is dropped without error.
+				// The last unquoted value has no closing separator, so it is stored here.
 				if (state == DNVALUE)
 					setValue(t, v.Trim());
 				// Ending inside or before an attribute name means an incomplete pair such as "CN"
-				// or "CN=a," and is an error.
-				if (state == DNSYMBOL || state == DNCLEAR)
+				// or "CN=a," and is an error, and so is a quoted value left open.
+				if (state == DNSYMBOL || state == DNCLEAR || state == DNQVALUE)
 				{
 					System.Exception delillmq = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_SSL_PEER_NAME_ERROR, this);
 					if (Trace.isOn)
