@@ -563,10 +563,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                                 global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscriptionEngine", "sendBrokerCommand(MQQueueSubscription,int,boolean)", err_5, 5);
                             int reason = err_5.getReason();
                             // A retry for reason 3078 happens only once, while userId is still
-                            // null. A second 3078 is thrown.
+                            // null, and only with a user id from the reply. Any other 3078 is thrown.
                             if (reason == 3078)
                             {
-                                if (userId == null)
+                                if (userId == null && err_5.getUserId() != null)
                                 {
                                     userId = err_5.getUserId();
                                     retry = true;
