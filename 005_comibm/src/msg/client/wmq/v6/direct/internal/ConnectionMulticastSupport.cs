@@ -142,12 +142,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 							existing.setSecurity(null, false);
 							if (this.topicToSusbcriptions.containsKey((object) update.topic)) {
 								global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) update.topic);
-								global::java.util.Enumeration eC = clients.elements();
+								global::java.util.Enumeration eC = ((global::com.ibm.disthub2.impl.util.FastVector) clients.clone()).elements();
 								while (eC.hasMoreElements()) {
 									com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl client = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) eC.nextElement();
-									// deregisterTopic removes the client from this same vector
-									// while it is being enumerated, so the loop relies on how
-									// FastVector enumeration behaves under removal.
+									// deregisterTopic removes the client from the vector, so a
+									// copy is enumerated.
 									this.deregisterTopic(client, existing);
 								}
 							}
@@ -163,7 +162,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 									partitionTopic.setSecurity(null, false);
 									if (this.topicToSusbcriptions.containsKey((object) partitionTopic.topic)) {
 										global::com.ibm.disthub2.impl.util.FastVector partitionClients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) partitionTopic.topic);
-										global::java.util.Enumeration ePC = partitionClients.elements();
+										global::java.util.Enumeration ePC = ((global::com.ibm.disthub2.impl.util.FastVector) partitionClients.clone()).elements();
 										while (ePC.hasMoreElements()) {
 											com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl partitionClient = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) ePC.nextElement();
 											this.deregisterTopic(partitionClient, partitionTopic);
