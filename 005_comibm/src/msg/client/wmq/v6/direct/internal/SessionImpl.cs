@@ -407,8 +407,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// while the close is still running.
 				this.active = false;
 				this.parentConnection.closed(this);
-				// Stops the dispatcher and every consumer before any consumer is closed, so the
-				// closing runs with delivery halted.
+				// Stops every consumer, and a dispatcher owned by this session, before any consumer
+				// is closed, so the closing runs with delivery halted.
 				this.stop();
 				bool flag2 = this.consumers != null;
 				if (flag2)
@@ -557,7 +557,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		}
 
 		// Halts delivery by setting stopped, stopping the dispatcher if one is still held, then
-		// stopping each consumer. close() calls this before it drops the dispatcher.
+		// stopping each consumer. close() calls this before it drops the dispatcher; a shared
+		// dispatcher is then left running for the other sessions.
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual void stop()
 		{
@@ -572,7 +573,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				SessionImpl.debug.debug(-165922073994779L, "stop");
 			}
 			this.stopped = true;
-			flag = (this.dispatcher != null);
+			flag = (this.dispatcher != null && (global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.s_dispatcher == null || this.active));
 			if (flag)
 			{
 				this.dispatcher.stop();
