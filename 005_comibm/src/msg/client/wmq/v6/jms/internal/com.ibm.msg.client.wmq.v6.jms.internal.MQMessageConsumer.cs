@@ -280,6 +280,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         if (format.StartsWith("MQH", global::System.StringComparison.Ordinal))
                         {
                             message.writeTo(output, characterSet, true);
+                            output.flush();
+                            reportMessage.write(outputStream.toByteArray());
                         }
                     }
                     catch (IOException io)
