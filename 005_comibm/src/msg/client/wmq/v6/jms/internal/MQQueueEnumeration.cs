@@ -917,12 +917,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					int characterSet = message.getCharacterSet();
 					try
 					{
-						// With WITH_DATA, only formats starting with "MQH" are written, and they
-						// go to a local stream that is never attached to rptMsg, so the report has
-						// no body.
+						// With WITH_DATA, only formats starting with "MQH" are written, through a
+						// local stream that is then copied into rptMsg.
 						if (format.StartsWith("MQH", System.StringComparison.Ordinal))
 						{
 							message.writeTo(dos, characterSet, true);
+							dos.flush();
+							rptMsg.write(baou.toByteArray());
 						}
 					}
 					catch (java.io.IOException e)
