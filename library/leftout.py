@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Rewrites each part's LeftOut.props: the files of parts 001-006 that don't compile yet, each with its reason.
+"""Rewrites library/LeftOut.props: the library's files that don't compile yet, each with its reason.
 
 Builds library/Library.csproj, leaves out every file that has an error (the first error is its reason),
 and builds again until nothing fails. Entries whose reason starts with "kept:" (a second copy of a class,
@@ -11,7 +11,7 @@ a file that can't be made to compile) are written by hand and stay.
 import os, re, subprocess, sys, html
 
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
-PARTS = sorted(d for d in os.listdir(ROOT) if re.match(r"00[1-6]_", d))
+PARTS = ["library"]
 ENTRY = re.compile(r'<Compile Remove="\$\(MSBuildThisFileDirectory\)([^"]+)" />\s*<!-- (.*) -->')
 ERROR = re.compile(r"^(/[^(]+)\(\d+,\d+\): error (CS\d+): (.*?)(?: \[[^\]]*\])?$")
 
@@ -22,7 +22,7 @@ def read(part):
 
 
 def write(part, entries):
-    lines = ["<Project>", "  <!-- Files of this part not yet built, each with its reason (library/leftout.py writes it). -->", "  <ItemGroup>"]
+    lines = ["<Project>", "  <!-- Files of the library not yet built, each with its reason (library/leftout.py writes it). -->", "  <ItemGroup>"]
     for path in sorted(entries):
         reason = html.escape(entries[path].replace("--", "- -"), quote=False)
         lines.append(f'    <Compile Remove="$(MSBuildThisFileDirectory){path}" /> <!-- {reason} -->')
@@ -71,7 +71,7 @@ def main():
             return 0
         outside = [f for f in errors if f.split(os.sep)[0] not in PARTS]
         if outside or not errors:
-            print("errors outside the parts (or none parsed):")
+            print("errors outside the library (or none parsed):")
             print("\n".join(l for l in out.splitlines() if "error" in l)[:5000])
             return 1
         for f, reason in errors.items():

@@ -8,17 +8,17 @@ using com.ibm.mq.jmqi;
 using com.ibm.mq.jmqi.handles;
 using Xunit;
 
-// The program MQPUT (007_MQPUT), run as a child process against the stand-in queue manager started here:
+// The program MQPUT, run as a child process against the stand-in queue manager started here:
 // job 1 (<MQ> settings with descriptor fields and named properties), job 2 (<MQSTR>), job 3 (<JMS>), job 4 (exit codes).
 public class MQPutTests
 {
-	// MQPUT.dll beside this test assembly's configuration: 007_MQPUT/bin/<configuration>/<framework>/.
+	// MQPUT.dll beside this test assembly's configuration: MQPUT/bin/<configuration>/<framework>/.
 	static string MQPutDll
 	{
 		get
 		{
 			DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-			return Path.Combine(ProgramRunner.RepoRoot, "007_MQPUT", "bin", framework.Parent.Name, framework.Name, "MQPUT.dll");
+			return Path.Combine(ProgramRunner.RepoRoot, "MQPUT", "bin", framework.Parent.Name, framework.Name, "MQPUT.dll");
 		}
 	}
 

@@ -1,7 +1,7 @@
 using com.ibm.mq;
 using Xunit;
 
-// Part 002's MQMessage: the body as jobs 1 and 2 write it, strings in the message's CCSID and numbers in its encoding.
+// MQMessage (com.ibm.mq): the body as jobs 1 and 2 write it, strings in the message's CCSID and numbers in its encoding.
 public class MessageTests
 {
 	static byte[] Body(MQMessage m)

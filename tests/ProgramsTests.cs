@@ -11,7 +11,7 @@ using CsTrace = com.ibm.mq.commonservices.@internal.trace.Trace;
 // The programs: console commands (job 9), trace and FFST (job 10), the main programs (jobs 6 and 8).
 public class ProgramsTests
 {
-	// Part 003's trace reads its settings once per process: switched on here, writing to one folder.
+	// The trace of com.ibm.mq.commonservices reads its settings once per process: switched on here, writing to one folder.
 	static readonly string DiagDir = ProgramRunner.TempDir();
 
 	static ProgramsTests()

@@ -4,7 +4,7 @@ using com.ibm.mq.jmqi.system;
 using com.ibm.mq.jmqi.@internal;
 using Xunit;
 
-// Part 004's MQI structures as the client transport writes and the other side reads them, in either byte order.
+// The MQI structures (com.ibm.mq.jmqi) as the client transport writes and the other side reads them, in either byte order.
 public class StructureTests
 {
 	static readonly JmqiEnvironment Env = JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
