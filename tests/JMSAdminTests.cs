@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// Job 7: JMSAdmin defines, displays and deletes administered objects in the file-system naming context.
+// JMSAdmin defines, displays and deletes administered objects in the file-system naming context.
 public class JMSAdminTests
 {
 	[Fact]

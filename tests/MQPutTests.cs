@@ -9,7 +9,7 @@ using com.ibm.mq.jmqi.handles;
 using Xunit;
 
 // The program MQPUT, run as a child process against the stand-in queue manager started here:
-// job 1 (<MQ> settings with descriptor fields and named properties), job 2 (<MQSTR>), job 3 (<JMS>), job 4 (exit codes).
+// <MQ> settings with descriptor fields and named properties, <MQSTR>, <JMS>, and the exit codes.
 public class MQPutTests
 {
 	// MQPUT.dll beside this test assembly's configuration: MQPUT/bin/<configuration>/<framework>/.
@@ -137,7 +137,7 @@ public class MQPutTests
 		}
 	}
 
-	// Job 3: <JMS> settings send a JMS text message through the provider; it arrives as an RFH2 message.
+	// <JMS> settings send a JMS text message through the provider; it arrives as an RFH2 message.
 	[Fact]
 	public void JMS_TextMessageWithTypeAndProperty_ArrivesAsRfh2()
 	{
@@ -172,7 +172,7 @@ public class MQPutTests
 		}
 	}
 
-	// Job 3 with a property whose text takes three UTF-8 bytes a character: the RFH2 folder is sized for it.
+	// <JMS> with a property whose text takes three UTF-8 bytes a character: the RFH2 folder is sized for it.
 	[Fact]
 	public void JMS_PropertyOfThreeByteCharacters_ArrivesInTheUsrFolder()
 	{
@@ -228,7 +228,7 @@ public class MQPutTests
 		}
 	}
 
-	// Job 11: with no host name MQPUT binds to a local queue manager, whose library's stand-in hands each call to the stand-in
+	// With no host name MQPUT binds to a local queue manager, whose library's stand-in hands each call to the stand-in
 	// queue manager at MQ_BINDINGS_PORT (set here, so MQPUT inherits it); the message comes back through the bindings too.
 	// With nothing listening there, the connect fails as for a queue manager that is not available.
 	[Fact]

@@ -1,7 +1,7 @@
 using com.ibm.mq;
 using Xunit;
 
-// MQMessage (com.ibm.mq): the body as jobs 1 and 2 write it, strings in the message's CCSID and numbers in its encoding.
+// MQMessage (com.ibm.mq): the body as MQPUT's <MQ> and <MQSTR> settings write it, strings in the message's CCSID and numbers in its encoding.
 public class MessageTests
 {
 	static byte[] Body(MQMessage m)
@@ -52,7 +52,7 @@ public class MessageTests
 	}
 }
 
-// Job 1's path in process: named properties of every type put through MQQueueManager/MQQueue to the stand-in,
+// MQPUT's <MQ> path in process: named properties of every type put through MQQueueManager/MQQueue to the stand-in,
 // carried in the flow's properties, and read back from the message got.
 public class MessagePropertiesTests
 {

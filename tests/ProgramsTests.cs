@@ -8,7 +8,7 @@ using com.ibm.mq.commonservices.@internal.console;
 using Xunit;
 using CsTrace = com.ibm.mq.commonservices.@internal.trace.Trace;
 
-// The programs: console commands (job 9), trace and FFST (job 10), the main programs (jobs 6 and 8).
+// The programs: console commands, trace and FFST, the main programs.
 public class ProgramsTests
 {
 	// The trace of com.ibm.mq.commonservices reads its settings once per process: switched on here, writing to one folder.

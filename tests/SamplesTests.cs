@@ -3,7 +3,7 @@ using System.Net;
 using System.Net.Sockets;
 using Xunit;
 
-// Job 5: the JMQI samples put lines from standard input, browse them back and get them off, over MQSERVER.
+// The JMQI samples put lines from standard input, browse them back and get them off, over MQSERVER.
 public class SamplesTests
 {
 	[Fact]
