@@ -20,7 +20,6 @@ using com.ibm.msg.client.jms;
 using com.ibm.msg.client.jms.admin;
 using com.ibm.msg.client.jms.@internal;
 using com.ibm.msg.client.provider;
-using PropertyNamesEnumeration = com.ibm.msg.client.wmq.v6.jms.@internal.az;
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
 	public abstract partial class JMSMessage : java.lang.Object, JmsPropertyContext, JmsReadablePropertyContext, java.io.Serializable.__Interface, java.util.Map, ProviderMessage, System.Runtime.Serialization.ISerializable

@@ -7,9 +7,6 @@ using com.ibm.msg.client.provider;
 using java.lang;
 using java.util;
 using javax.jms;
-using JMSException_1 = com.ibm.msg.client.wmq.v6.jms.@internal.be;
-using JMSMessageFormatException_2 = com.ibm.msg.client.wmq.v6.jms.@internal.bh;
-using JMSMessageFormatException_3 = com.ibm.msg.client.wmq.v6.jms.@internal.bj;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
@@ -400,7 +397,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			
 			System.String msg = jmsStrings.getErrorMessage(value, o);
 			
-			JMSException_1 ex = new JMSException_1(this, msg, jmsStrings.getNativeKey(value));
+			LinkedJMSInsertException ex = new LinkedJMSInsertException(this, msg, jmsStrings.getNativeKey(value));
 			
 			if (Trace.isOn)
 			{
@@ -420,7 +417,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int value = 6;
 			System.String msg = jmsStrings.getErrorMessage(value);
 			
-			JMSMessageFormatException_2 ex = new JMSMessageFormatException_2(this, msg, jmsStrings.getNativeKey(value));
+			LinkedMessageFormatException ex = new LinkedMessageFormatException(this, msg, jmsStrings.getNativeKey(value));
 			
 			if (Trace.isOn)
 			{
@@ -439,7 +436,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			
 			System.String msg = jmsStrings.getErrorMessage(value, o);
 			
-			JMSMessageFormatException_3 ex = new JMSMessageFormatException_3(this, msg, jmsStrings.getNativeKey(value));
+			LinkedMessageFormatInsertException ex = new LinkedMessageFormatInsertException(this, msg, jmsStrings.getNativeKey(value));
 			
 			if (Trace.isOn)
 			{

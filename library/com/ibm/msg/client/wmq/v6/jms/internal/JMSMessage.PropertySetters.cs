@@ -12,9 +12,6 @@ using javax.jms;
 using @java.io;
 using @java.lang;
 using @java.util;
-using MessageEOFException = com.ibm.msg.client.wmq.v6.jms.@internal.bg;
-using MessageNotReadableException = com.ibm.msg.client.wmq.v6.jms.@internal.bk;
-using ResourceAllocationException = com.ibm.msg.client.wmq.v6.jms.@internal.bb;
 
 namespace com.ibm.msg.client.wmq.v6.jms.@internal
 {
@@ -100,7 +97,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // match.
             int errorCode = 5;
             string message = jmsStrings.getErrorMessage(errorCode);
-            MessageEOFException exc = new MessageEOFException(this, message, jmsStrings.getNativeKey(errorCode));
+            LinkedMessageEOFException exc = new LinkedMessageEOFException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
                 Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException()", (object)exc);
@@ -118,7 +115,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // Error code 7 selects both the message text and the native key for this exception.
             int errorCode = 7;
             string message = jmsStrings.getErrorMessage(errorCode);
-            MessageNotReadableException exc = new MessageNotReadableException(this, message, jmsStrings.getNativeKey(errorCode));
+            LinkedMessageNotReadableException exc = new LinkedMessageNotReadableException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
                 Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException()", (object)exc);
@@ -136,7 +133,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // Error code 9 selects both the message text and the native key for this exception.
             int errorCode = 9;
             string message = jmsStrings.getErrorMessage(errorCode);
-            ResourceAllocationException exc = new ResourceAllocationException(this, message, jmsStrings.getNativeKey(errorCode));
+            LinkedResourceAllocationException exc = new LinkedResourceAllocationException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
                 Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException()", (object)exc);

@@ -53,7 +53,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", new object[] { java.lang.Integer.valueOf(reason) }); }
             string message = this.jmsStrings.getErrorMessage(reason);
-            bi exception = new bi(this, message, this.jmsStrings.getNativeKey(reason));
+            LinkedMessageFormatReasonException exception = new LinkedMessageFormatReasonException(this, message, this.jmsStrings.getNativeKey(reason));
             /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", (object)exception); }
             return exception;
         }

@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// The eoqTimeout lookup runs inside doPrivileged so the property read runs with
 				// this code's own permissions rather than the caller's. A null result falls back
 				// to -1.
-				Long eoqTimeoutValue = (Long)AccessController.doPrivileged(new bm(this));
+				Long eoqTimeoutValue = (Long)AccessController.doPrivileged(new EoqTimeoutPropertyAction(this));
 				if (eoqTimeoutValue != null)
 				{
 					if (Trace.isOn)

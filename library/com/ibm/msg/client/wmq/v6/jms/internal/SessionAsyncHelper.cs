@@ -32,10 +32,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.SessionAsyncHelper", "<init>(MQConnection,MQSession)");
 		}
 
-		// The thread is built by a privileged action (bq): named, a daemon, not started.
+		// The thread is built by a privileged action (CreateDaemonThreadAction): named, a daemon, not started.
 		private java.lang.Thread createThread(java.lang.Runnable runnable, string threadName)
 		{
-			return (java.lang.Thread)java.security.AccessController.doPrivileged(new bq(this, runnable, threadName));
+			return (java.lang.Thread)java.security.AccessController.doPrivileged(new CreateDaemonThreadAction(this, runnable, threadName));
 		}
 
 		internal void addReceiver(MQMessageConsumer consumer)

@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException", "()Ljavax.jms.JMSException;")]
-	internal sealed class bk : MessageNotReadableException
+	internal sealed class LinkedMessageNotReadableException : MessageNotReadableException
 	{
 		private const long serialVersionUID = -3701015364679331753L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5799), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bk(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageNotReadableException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bk(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageNotReadableException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

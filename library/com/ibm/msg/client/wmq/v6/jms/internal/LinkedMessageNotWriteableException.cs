@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotWriteableException", "()Ljavax.jms.JMSException;")]
-	internal sealed class ba : MessageNotWriteableException
+	internal sealed class LinkedMessageNotWriteableException : MessageNotWriteableException
 	{
 		private const long serialVersionUID = -1958471774800933551L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5837), MethodImpl(MethodImplOptions.NoInlining)]
-		internal ba(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageNotWriteableException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected ba(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageNotWriteableException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

@@ -18,11 +18,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
     [EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.SessionAsyncHelper", "createThread", "(Ljava.lang.Runnable;Ljava.lang.String;)Ljava.lang.Thread;")]
     [Implements(new string[] {
             "java.security.PrivilegedAction"})]
-    internal sealed class bq : global::java.lang.Object, global::java.security.PrivilegedAction {
+    internal sealed class CreateDaemonThreadAction : global::java.lang.Object, global::java.security.PrivilegedAction {
         
         [LineNumberTable(198)]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bq(SessionAsyncHelper helper, global::java.lang.Runnable runnable, string threadName) {
+        internal CreateDaemonThreadAction(SessionAsyncHelper helper, global::java.lang.Runnable runnable, string threadName) {
             this.helper = helper;
             this.runnable = runnable;
             this.threadName = threadName;

@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException", "()Ljavax.jms.JMSException;")]
-	internal sealed class bh : MessageFormatException
+	internal sealed class LinkedMessageFormatException : MessageFormatException
 	{
 		private const long serialVersionUID = -7104407445704689018L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5685), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bh(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageFormatException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bh(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageFormatException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

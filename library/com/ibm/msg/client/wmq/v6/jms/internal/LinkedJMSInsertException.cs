@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException", "(ILjava.lang.Object;)Ljavax.jms.JMSException;")]
-	internal sealed class be : JMSException
+	internal sealed class LinkedJMSInsertException : JMSException
 	{
 		private const long serialVersionUID = -7941672008307698281L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5573), MethodImpl(MethodImplOptions.NoInlining)]
-		internal be(JMSMessage message, string reason, string errorCode)
+		internal LinkedJMSInsertException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected be(SerializationInfo info, StreamingContext context)
+		protected LinkedJMSInsertException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

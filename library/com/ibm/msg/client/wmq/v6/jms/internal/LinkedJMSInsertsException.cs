@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException", "(ILjava.lang.Object;Ljava.lang.Object;)Ljavax.jms.JMSException;")]
-	internal sealed class bf : JMSException
+	internal sealed class LinkedJMSInsertsException : JMSException
 	{
 		private const long serialVersionUID = 4241609402337085932L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5612), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bf(JMSMessage message, string reason, string errorCode)
+		internal LinkedJMSInsertsException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bf(SerializationInfo info, StreamingContext context)
+		protected LinkedJMSInsertsException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

@@ -16,7 +16,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[Modifiers(Modifiers.Super)]
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
-	internal sealed class az : java.lang.Object, Enumeration
+	internal sealed class PropertyNamesEnumeration : java.lang.Object, Enumeration
 	{
 		[Modifiers(Modifiers.Final | Modifiers.Synthetic)]
 		internal Iterator iterator;
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5236), MethodImpl(MethodImplOptions.NoInlining)]
-		internal az(JMSMessage message, Iterator propertyIterator)
+		internal PropertyNamesEnumeration(JMSMessage message, Iterator propertyIterator)
 		{
 			jmsMessage = message;
 			iterator = propertyIterator;

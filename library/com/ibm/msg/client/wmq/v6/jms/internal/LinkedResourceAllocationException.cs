@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException", "()Ljavax.jms.JMSException;")]
-	internal sealed class bb : ResourceAllocationException
+	internal sealed class LinkedResourceAllocationException : ResourceAllocationException
 	{
 		private const long serialVersionUID = 3777406741865360456L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(5875)]
-		internal bb(JMSMessage message, string reason, string errorCode)
+		internal LinkedResourceAllocationException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bb(SerializationInfo info, StreamingContext context)
+		protected LinkedResourceAllocationException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException", "()Ljavax.jms.JMSException;")]
-	internal sealed class bg : MessageEOFException
+	internal sealed class LinkedMessageEOFException : MessageEOFException
 	{
 		private const long serialVersionUID = 6478073496630946705L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5648), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bg(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageEOFException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bg(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageEOFException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

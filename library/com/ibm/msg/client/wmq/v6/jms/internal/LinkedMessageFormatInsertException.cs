@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException", "(ILjava.lang.Object;)Ljavax.jms.JMSException;")]
-	internal sealed class bj : MessageFormatException
+	internal sealed class LinkedMessageFormatInsertException : MessageFormatException
 	{
 		private const long serialVersionUID = 3803930645470321505L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(5761)]
-		internal bj(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageFormatInsertException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bj(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageFormatInsertException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

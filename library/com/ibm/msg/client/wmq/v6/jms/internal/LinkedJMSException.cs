@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException", "(I)Ljavax.jms.JMSException;")]
-	internal sealed class bd : JMSException
+	internal sealed class LinkedJMSException : JMSException
 	{
 		private const long serialVersionUID = 3777406741865360456L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5536), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bd(JMSMessage message, string reason, string errorCode)
+		internal LinkedJMSException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bd(SerializationInfo info, StreamingContext context)
+		protected LinkedJMSException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}

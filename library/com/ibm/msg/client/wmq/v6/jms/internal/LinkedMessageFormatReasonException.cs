@@ -17,7 +17,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 	[SourceFile("JMSMessage.java")]
 	[InnerClass(null, 0)]
 	[EnclosingMethod("com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException", "(I)Ljavax.jms.JMSException;")]
-	internal sealed class bi : MessageFormatException
+	internal sealed class LinkedMessageFormatReasonException : MessageFormatException
 	{
 		private const long serialVersionUID = 4875574440026796740L;
 
@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal JMSMessage jmsMessage;
 
 		[LineNumberTable(5723), MethodImpl(MethodImplOptions.NoInlining)]
-		internal bi(JMSMessage message, string reason, string errorCode)
+		internal LinkedMessageFormatReasonException(JMSMessage message, string reason, string errorCode)
 			: base(reason, errorCode)
 		{
 			jmsMessage = message;
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}
 
 		[HideFromJava]
-		protected bi(SerializationInfo info, StreamingContext context)
+		protected LinkedMessageFormatReasonException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
 		}
