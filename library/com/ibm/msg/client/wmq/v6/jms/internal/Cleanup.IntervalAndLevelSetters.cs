@@ -43,7 +43,7 @@ public virtual void setCleanupInterval(long interval){
 					// While the thread runs, the interval cannot be set when the current level is
 					// 3 or 4, so 3 and 4 must never coexist with a running thread and a changed
 					// interval.
-					if (aki && (getCleanupLevel() == 3 || getCleanupLevel() == 4))
+					if (running && (getCleanupLevel() == 3 || getCleanupLevel() == 4))
 					{
 						string text = ConfigEnvironment.getMessage("MQJMS3043");
 						javax.jms.IllegalStateException ex = new javax.jms.IllegalStateException(text);
@@ -54,7 +54,7 @@ public virtual void setCleanupInterval(long interval){
 						throw ex;
 					}
 					cleanupInterval = interval;
-					if (aki)
+					if (running)
 					{
 						// Wakes the cleanup thread waiting on runLock so it acts on the new
 						// interval at once instead of after the old wait expires; notifyAll
@@ -135,7 +135,7 @@ public virtual void setCleanupLevel(int levelP){
 					// concurrent setCleanupInterval cannot interleave between the test and the
 					// write; levels 3 and 4 are refused only while the thread runs and the
 					// interval is above zero.
-					if (aki && (val == 3 || val == 4) && getCleanupInterval() > 0)
+					if (running && (val == 3 || val == 4) && getCleanupInterval() > 0)
 					{
 						string text = ConfigEnvironment.getMessage("MQJMS3043");
 						javax.jms.IllegalStateException ex = new javax.jms.IllegalStateException(text);
@@ -146,7 +146,7 @@ public virtual void setCleanupLevel(int levelP){
 						throw ex;
 					}
 					cleanupLevel = val;
-					if (aki)
+					if (running)
 					{
 						java.lang.Object.instancehelper_notifyAll(runLock);
 					}

@@ -13,7 +13,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.exceptionListener = null;
 			this.printWriter = null;
 			this.runLock = new java.lang.Object();
-			this.aki = false;
+			this.running = false;
 			// 3600000 is in milliseconds if the interval is read as such, which gives one hour (60
 			// * 60 * 1000).
 			this.cleanupInterval = 3600000L;

@@ -28,9 +28,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     if (qMgr == null) {
                         qMgr = conn.createQMNonXA();
                     }
-                    // aki is set under runLock before any check can throw, so the finally block
+                    // running is set under runLock before any check can throw, so the finally block
                     // always clears it and wakes any thread blocked in stop().
-                    this.aki = true;
+                    this.running = true;
                     cleanupLevel = this.getCleanupLevel();
                     sleepTime = this.getCleanupInterval();
                     // Level 0 means cleanup is not allowed, so the run ends at once through the
@@ -192,9 +192,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 if (Trace.isOn) {
                     Trace.finallyBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "run(MQConnection)");
                 }
-                // Clearing aki and calling notifyAll releases any thread waiting in stop().
+                // Clearing running and calling notifyAll releases any thread waiting in stop().
                 lock (this.runLock) {
-                    this.aki = false;
+                    this.running = false;
                     java.lang.Object.instancehelper_notifyAll(this.runLock);
                 }
             }
@@ -218,14 +218,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         }
     
         /// <summary>
-        /// Reads aki without taking runLock, so the result can lag behind a run that is just
+        /// Reads running without taking runLock, so the result can lag behind a run that is just
         /// starting or ending.
         /// </summary>
         public virtual bool isRunning() {
             if (Trace.isOn) {
-                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "isRunning()", "getter", ((object)(java.lang.Boolean.valueOf(this.aki))));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "isRunning()", "getter", ((object)(java.lang.Boolean.valueOf(this.running))));
             }
-            return this.aki;
+            return this.running;
         }
     
         /// <summary>
@@ -239,13 +239,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             lock (this.runLock) {
                 // notifyAll is sent only on the first request, waking the sleeping run so it sees
                 // endCleanup without waiting out the interval.
-                if (this.aki && !this.endCleanup) {
+                if (this.running && !this.endCleanup) {
                     this.endCleanup = true;
                     java.lang.Object.instancehelper_notifyAll(this.runLock);
                 }
-                // Waits until run() clears aki. An in-progress pass is not interrupted, so this
+                // Waits until run() clears running. An in-progress pass is not interrupted, so this
                 // can last as long as performCleanup does.
-                while (this.aki) {
+                while (this.running) {
                     if (Trace.isOn) {
                         Trace.traceData(this, "Cleanup still running: wait", null);
                     }

@@ -81,7 +81,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		private object runLock;
 
-		private bool aki;
+		private bool running;
 
 		private long cleanupInterval;
 

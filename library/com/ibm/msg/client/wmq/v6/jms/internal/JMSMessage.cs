@@ -210,7 +210,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         private static object HELD_INTERNAL;
         
         [global::System.Runtime.CompilerServices.SpecialName()]
-        private static ikvm.@internal.CallerID alg;
+        private static ikvm.@internal.CallerID callerID;
         
         [global::IKVM.Attributes.Throws(new string[] {
             "javax.jms.JMSException"})]

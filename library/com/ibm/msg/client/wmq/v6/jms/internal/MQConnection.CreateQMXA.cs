@@ -32,7 +32,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				// that reads them happen as one step, so another thread cannot change the map in
 				// between. The five entries stay in the map after this returns.
 				lock (map) {
-					this.mqProperties.put("Group", MQConnection.alz);
+					this.mqProperties.put("Group", MQConnection.xaConnectionGroup);
 					this.mqProperties.put("XAReq", java.lang.Boolean.valueOf(true));
 					this.mqProperties.put("Thread affinity", java.lang.Boolean.valueOf(true));
 					this.mqProperties.put("SPI", "SPI_ENABLE");
@@ -72,9 +72,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				bool flag2 = this.initialQm != null;
 				if (flag2) {
 					Hconn hconn = this.initialQm.getHconn();
-					// The check is skipped whenever ama is set. In that case a null Hconn fails on
+					// The check is skipped whenever assertionsDisabled is set. In that case a null Hconn fails on
 					// the next line instead.
-					bool flag3 = MQConnection.ama || hconn != null;
+					bool flag3 = MQConnection.assertionsDisabled || hconn != null;
 					if (!flag3) {
 						throw new AssertionError();
 					}

@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				MQQueueManager mQQueueManager;
 				lock (mqProperties)
 				{
-					mqProperties.put("Group", aly);
+					mqProperties.put("Group", nonXAConnectionGroup);
 					mqProperties.put("XAReq", java.lang.Boolean.valueOf(false));
 					mqProperties.put("Thread affinity", java.lang.Boolean.valueOf(false));
 					mqProperties.put("SPI", "SPI_ENABLE");

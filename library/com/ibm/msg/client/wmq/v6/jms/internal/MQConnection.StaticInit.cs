@@ -8,9 +8,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		// header data size and sweep time are registered in the property store.
 		static MQConnection()
 		{
-			aly = new java.lang.Object();
-			alz = new java.lang.Object();
-			ama = !ikvm.@internal.ClassLiteral<MQConnection>.Value.desiredAssertionStatus();
+			nonXAConnectionGroup = new java.lang.Object();
+			xaConnectionGroup = new java.lang.Object();
+			assertionsDisabled = !ikvm.@internal.ClassLiteral<MQConnection>.Value.desiredAssertionStatus();
 			HEADERSIZE_PROPERTY = "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection.headerDataSize"; // Value assigned here
 			SWEEPTIME_PROPERTY = "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection.sweep_time"; // Value assigned here
 		}

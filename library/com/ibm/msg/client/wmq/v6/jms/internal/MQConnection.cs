@@ -16,7 +16,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		private const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/jms/internal/MQConnection.java";
 
-		internal static object aly;
+		internal static object nonXAConnectionGroup;
 
 		// The three state codes are distinct values stored in the volatile state field, so one
 		// field records whether the connection is stopped, started or closed.
@@ -26,7 +26,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		private const int STATE_STOPPED = 0;
 
-		internal static object alz;
+		internal static object xaConnectionGroup;
 
 		private int brkOptLevel;
 
@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		private global::com.ibm.msg.client.wmq.common.@internal.WMQMetaData metaData;
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		internal static bool ama;
+		internal static bool assertionsDisabled;
 
 		[global::System.Runtime.CompilerServices.SpecialName]
 		private static global::ikvm.@internal.CallerID callerID;

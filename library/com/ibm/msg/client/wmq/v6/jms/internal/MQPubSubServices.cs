@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				lock (session.getBrokerResponseLock())
 				{
 					session.replyQ = null;
-					session.aot = false;
+					session.responsePending = false;
 				}
 			}
 			if (Trace.isOn)
@@ -60,7 +60,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				Trace.entry(this, CLASS, "closePubSub(MQSession)", new object[] { session });
 			}
-			if (session.aot)
+			if (session.responsePending)
 			{
 				getBrokerResponse(session, new MQMsg2(), false);
 			}
@@ -83,7 +83,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			lock (session.getBrokerResponseLock())
 			{
-				if (!wait && !session.aot)
+				if (!wait && !session.responsePending)
 				{
 					if (Trace.isOn)
 					{
@@ -129,7 +129,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					throw ex;
 				}
-				session.aot = false;
+				session.responsePending = false;
 				inputMessage.clearMessageData();
 				inputMessage.appendByteArray(response.getMessageData());
 				inputMessage.setFormat(response.getFormat());
@@ -147,7 +147,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// <summary>Whether a response is awaited for this session.</summary>
 		internal virtual bool checkForResponse(MQSession session)
 		{
-			bool result = session.aot;
+			bool result = session.responsePending;
 			if (Trace.isOn)
 			{
 				Trace.data(this, CLASS, "checkForResponse(MQSession)", "getter", java.lang.Boolean.valueOf(result));

@@ -324,7 +324,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (this.responseOnCommit == on)
 						{
 							this.responseOnCommit = false;
-							this.aot = true;
+							this.responsePending = true;
 							this.responsePutTime = global::java.lang.System.currentTimeMillis();
 							// When checkForResponse reports a pending reply, the broker response
 							// is read while the transaction lock is still held. A JMSException

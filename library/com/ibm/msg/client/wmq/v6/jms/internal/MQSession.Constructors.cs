@@ -16,7 +16,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		protected internal MQSession(MQConnection connection, bool transacted, int acknowledgeMode) : base((com.ibm.msg.client.jms.JmsPropertyContext)connection)
 		{
 			this.asyncHelper = null;
-			this.aos = new BrokerConnectionInfo(null, null, null);
+			this.brokerConnectionInfo = new BrokerConnectionInfo(null, null, null);
 			this.brokerTimeout = 120000;
 			this.cbInputQueue = null;
 			this.checkInterval = 0;
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.responseInterval = 0;
 			this.responseOnCommit = false;
 			this.responsePutTime = 0L;
-			this.aot = false;
+			this.responsePending = false;
 			this.state = 0;
 			this.stateChangeSem = new object();
 			this.transactionLock = new TransactionLock(null);
@@ -195,7 +195,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             : base((com.ibm.msg.client.jms.JmsPropertyContext)null)
 		{
 			this.asyncHelper = null;
-			this.aos = new BrokerConnectionInfo(null, null, null);
+			this.brokerConnectionInfo = new BrokerConnectionInfo(null, null, null);
 			this.brokerTimeout = 120000;
 			this.cbInputQueue = null;
 			this.checkInterval = 0;
@@ -227,7 +227,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.responseInterval = 0;
 			this.responseOnCommit = false;
 			this.responsePutTime = 0L;
-			this.aot = false;
+			this.responsePending = false;
 			this.state = 0;
 			this.stateChangeSem = new object();
 			this.transactionLock = new TransactionLock(null);
@@ -299,11 +299,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// qm is assigned only after the name lookups. The lookups use the parameter, not this
 			// field, so their order does not depend on this line.
 			this.qm = qm;
-			this.aos.controlQ = controlQName;
-			this.aos.streamQ = streamQName;
+			this.brokerConnectionInfo.controlQ = controlQName;
+			this.brokerConnectionInfo.streamQ = streamQName;
 			// The subscribe command suffix is built from the stream queue name. A null streamQName
 			// is concatenated into it as an empty string.
-			this.SUBSCRIBE_CMD_POSTFIX = MQPS_STREAM_NAME_B + this.aos.streamQ + MQPS_Q_NAME_B;
+			this.SUBSCRIBE_CMD_POSTFIX = MQPS_STREAM_NAME_B + this.brokerConnectionInfo.streamQ + MQPS_Q_NAME_B;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "<init>(MQQueueManager,String,String)");
@@ -372,9 +372,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (replyQ != null)
 				{
-					// When aot is set, a broker reply is still pending. It is collected before the
+					// When responsePending is set, a broker reply is still pending. It is collected before the
 					// reply queue closes, so the reply is not left unread.
-					if (aot)
+					if (responsePending)
 					{
 						try
 						{

@@ -20,12 +20,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       // This is true when assertions are disabled for this class. Type checks guarded by it are
       // then skipped.
-      aou = !ikvm.@internal.ClassLiteral<MQSession>.Value.desiredAssertionStatus();
+      assertionsDisabled = !ikvm.@internal.ClassLiteral<MQSession>.Value.desiredAssertionStatus();
       if (Trace.isOn)
         Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "static", "SCCS id", (object) sccsid);
       // The string resources are created once per type and shared by every session and every
       // message it creates.
-      aor = (JMSStringResources) new MQJMSStringResources();
+      jmsStringResources = (JMSStringResources) new MQJMSStringResources();
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       [HideFromJava]
       get
       {
-        return aor;
+        return jmsStringResources;
       }
     }
 
@@ -59,14 +59,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       [HideFromJava]
       get
       {
-        return aos;
+        return brokerConnectionInfo;
       }
       [HideFromJava]
       set
       {
         // The stored value must be a BrokerConnectionInfo or null. Any other type throws
         // InvalidCastException here.
-        aos = (BrokerConnectionInfo) value;
+        brokerConnectionInfo = (BrokerConnectionInfo) value;
       }
     }
 
@@ -374,7 +374,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       // This check runs only when assertions are enabled, and only after consume has already taken
       // the message. With assertions off, a wrong reference type fails on the cast below with an
       // InvalidCastException instead.
-      if (!aou && !(messageReference is MQMessageReference))
+      if (!assertionsDisabled && !(messageReference is MQMessageReference))
         throw new java.lang.AssertionError();
       ((MQMessageReference) messageReference).setJMSMessage(providerMessage, 2);
       if (!Trace.isOn)

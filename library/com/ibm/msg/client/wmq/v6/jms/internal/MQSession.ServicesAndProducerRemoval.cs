@@ -262,12 +262,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					"responseRequested(long,byte [ ])",
 					new object[]{putTime, correlId});
 
-			// Without a transaction, the publish time is stored with aot set. In a transaction,
+			// Without a transaction, the publish time is stored with responsePending set. In a transaction,
 			// only responseOnCommit is set, and responsePutTime is left unchanged.
 			if (!transacted)
 			{// if there's no transaction then we
 				// want to flush the async-session consumers
-				aot = true;
+				responsePending = true;
 				responsePutTime = putTime;
 			}
 			// we want to commit later

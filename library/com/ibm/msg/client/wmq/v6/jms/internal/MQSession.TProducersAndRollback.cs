@@ -64,9 +64,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						throw ex;
 					}
 				}
-				// The remote queue manager name defaults to aos.qmName. A non-empty
+				// The remote queue manager name defaults to brokerConnectionInfo.qmName. A non-empty
 				// per-destination value replaces it.
-				String remoteQmName = aos.qmName;
+				String remoteQmName = brokerConnectionInfo.qmName;
 				if (dest.isTopic())
 				{
 					String pubQRemote = dest.getStringProperty("XMSC_WMQ_BROKER_PUBQ_QMGR");

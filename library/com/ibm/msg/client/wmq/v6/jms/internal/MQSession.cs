@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     protected internal const int DIST_TRAN_XA = 1;
 
-    internal static JMSStringResources aor;
+    internal static JMSStringResources jmsStringResources;
 
     private const int MQCA_QSG_NAME = 2040;
 
@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     private SessionAsyncHelper asyncHelper;
 
-    internal BrokerConnectionInfo aos;
+    internal BrokerConnectionInfo brokerConnectionInfo;
 
     protected internal int brkOptLevel;
 
@@ -150,7 +150,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     protected internal long responsePutTime;
 
-    protected internal bool aot;
+    protected internal bool responsePending;
 
     protected internal byte[] sessionName;
 
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     private object brokerResponseLock;
 
-    internal static bool aou;
+    internal static bool assertionsDisabled;
 
     /// <summary>
     /// Every message is built with the shared jmsStrings resources; if that static field is still
@@ -348,9 +348,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       if (Trace.isOn)
       {
-        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getBrk()", "getter", aos);
+        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getBrk()", "getter", brokerConnectionInfo);
       }
-      return aos;
+      return brokerConnectionInfo;
     }
 
     protected internal virtual MQQueue getResponseQueue()
