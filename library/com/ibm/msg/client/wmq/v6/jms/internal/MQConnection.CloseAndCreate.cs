@@ -155,9 +155,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// Only an open state (0 or 1) moves to 2. The barrier publishes the new state
 				// before browsers and sessions are told to close, so they see the connection as
 				// closed.
-				if (state == 1 || state == 0)
+				if (state == STATE_STARTED || state == STATE_STOPPED)
 				{
-					state = 2;
+					state = STATE_CLOSED;
 					System.Threading.Thread.MemoryBarrier();
 					notifyBrowsers();
 					notifySessions();
@@ -167,7 +167,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// A second close on a closed connection (state 2) passes through and releases
 					// whatever resources are still held. Any other state is recorded as an FFST
 					// and rejected with MQJMS1005.
-					if (state != 2)
+					if (state != STATE_CLOSED)
 					{
 						HashMap hashMap = new HashMap();
 						hashMap.put("WMQJMS Exception", ConfigEnvironment.newException("MQJMS1005", java.lang.String.valueOf(state), "STATE_CLOSED"));

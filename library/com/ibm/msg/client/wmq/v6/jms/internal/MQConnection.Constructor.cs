@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.resolvedQMName = "";
 			this.servicesMgr = null;
 			this.sessions = new Vector();
-			this.state = 0;
+			this.state = STATE_STOPPED;
 			System.Threading.Thread.MemoryBarrier();
 			this.supportsQAT2 = false;
 			this.targetClientMatching = true;

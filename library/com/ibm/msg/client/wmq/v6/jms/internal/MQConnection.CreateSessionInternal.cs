@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// The parameter checks run before the closed-state check, so bad arguments on a
 				// closed connection report the argument error, not MQJMS1004.
-				if (this.state == 2)
+				if (this.state == STATE_CLOSED)
 				{
 					string text = "MQJMS1004";
 					string errorMessage = ConfigEnvironment.getErrorMessage(text);
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.addSession(mqsession);
 				// A session created while the connection is running starts at once. In any other
 				// state it stays stopped until notifySessions starts it.
-				if (this.state == 1)
+				if (this.state == STATE_STARTED)
 				{
 					try
 					{

@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 // State 2 is rejected before the started/stopped checks, so a closed connection
                 // can never be restarted; callers get an IllegalStateException, not a silent
                 // no-op.
-                if (state == 2)
+                if (state == STATE_CLOSED)
                 {
                     //1004A
                     String errorCode = "MQJMS1004";
@@ -129,7 +129,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 // A closed connection cannot be stopped either; it reports the same MQJMS1004 code
                 // as start().
-                if (state == 2)
+                if (state == STATE_CLOSED)
                 {
                     //1005A
                     String errorCode = "MQJMS1004";

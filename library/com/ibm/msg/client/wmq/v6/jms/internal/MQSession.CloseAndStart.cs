@@ -43,7 +43,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// Only a started session or one in state 0 is closed here. A session already
 				// closed falls through, so a repeated close still runs the cleanup below; any
 				// other state raises MQJMS1005.
-				if (state == STATE_STARTED || state == 0)
+				if (state == STATE_STARTED || state == STATE_STOPPED)
 				{
 					// Acknowledge modes 1 and 3 acknowledge pending messages before closing. A
 					// failure is only traced, so close still proceeds to back out, close children
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// RRS global transaction is in progress. Under mode 1 (XA) or an active RRS
 					// transaction the outcome belongs to the transaction coordinator, so the queue
 					// manager is left untouched.
-					if (distTransactionMode == 0 || (distTransactionMode == 2 && !Utils.isRRSTransactionInProgress()))
+					if (distTransactionMode == DIST_TRAN_NONE || (distTransactionMode == DIST_TRAN_RRS && !Utils.isRRSTransactionInProgress()))
 					{
 						try
 						{
@@ -157,7 +157,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					else if (Trace.isOn)
 					{
-						if (distTransactionMode == 1)
+						if (distTransactionMode == DIST_TRAN_XA)
 							Trace.traceData(this, "not calling qm.backout since we are under XA", null);
 						else
 							Trace.traceData(this, "not calling qm.backout since an RRS global transaction is in progress", null);
@@ -175,7 +175,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					// An XA-aware session keeps its queue manager connection open here, so qm is
 					// never nulled on this path.
-					if (distTransactionMode == 1)
+					if (distTransactionMode == DIST_TRAN_XA)
 					{
 						if (Trace.isOn)
 							Trace.traceData(this, "qm.disc postponed because this session is XA aware", null);
@@ -291,7 +291,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					// Only state 0 moves to started, and waiters on stateChangeSem are woken; any
 					// other unexpected state raises MQJMS1005.
-					if (state == 0)
+					if (state == STATE_STOPPED)
 					{
 						state = STATE_STARTED;
 						lock (this.stateChangeSem)

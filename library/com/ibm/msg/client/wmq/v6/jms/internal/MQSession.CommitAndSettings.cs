@@ -100,7 +100,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // Distributed transaction modes 1 and 2 always report no inherited-transaction
             // support. They do not query the queue manager and do not set the checked flag, so a
             // later call in another mode will still run the check.
-            if (this.distTransactionMode == 1 || this.distTransactionMode == 2)
+            if (this.distTransactionMode == DIST_TRAN_XA || this.distTransactionMode == DIST_TRAN_RRS)
             {
                 this.ITXSupported = false;
             }
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual bool isStarted()
         {
             // Only state 1 counts as started. The closed state 2 is neither started nor stopped.
-            int num = this.state == 1 ? 1 : 0;
+            int num = this.state == STATE_STARTED ? 1 : 0;
             if (Trace.isOn)
                 Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStarted()", "getter", (object) Boolean.valueOf(num != 0));
             return num != 0;
@@ -281,7 +281,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             // Only state 0 counts as stopped. This is the same value that keeps waitForStart
             // looping.
-            int num = this.state != 0 ? 0 : 1;
+            int num = this.state != STATE_STOPPED ? 0 : 1;
             if (Trace.isOn)
                 Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStopped()", "getter", (object) Boolean.valueOf(num != 0));
             return num != 0;
@@ -300,7 +300,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 // wait. A missed or early notify therefore delays the caller by at most one
                 // interval before the state is read again, and spurious wakeups just loop. Only
                 // state 0 (stopped) keeps the caller waiting here.
-                while (this.state == 0)
+                while (this.state == STATE_STOPPED)
                 {
                     lock (this.stateChangeSem)
                     {

@@ -24,7 +24,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.commitLock = new object();
 			this.connection = null;
 			this.deadLetterQueue = null;
-			this.distTransactionMode = 0;
+			this.distTransactionMode = DIST_TRAN_NONE;
 			this.ITXSupportChecked = false;
 			this.ITXSupported = false;
 			this.lastQueueName = null;
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.responseOnCommit = false;
 			this.responsePutTime = 0L;
 			this.responsePending = false;
-			this.state = 0;
+			this.state = STATE_STOPPED;
 			this.stateChangeSem = new object();
 			this.transactionLock = new TransactionLock(null);
 			this.brokerResponseLock = new BrokerResponseLock(null);
@@ -203,7 +203,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.commitLock = new object();
 			this.connection = null;
 			this.deadLetterQueue = null;
-			this.distTransactionMode = 0;
+			this.distTransactionMode = DIST_TRAN_NONE;
 			this.ITXSupportChecked = false;
 			this.ITXSupported = false;
 			this.lastQueueName = null;
@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.responseOnCommit = false;
 			this.responsePutTime = 0L;
 			this.responsePending = false;
-			this.state = 0;
+			this.state = STATE_STOPPED;
 			this.stateChangeSem = new object();
 			this.transactionLock = new TransactionLock(null);
 			this.brokerResponseLock = new BrokerResponseLock(null);

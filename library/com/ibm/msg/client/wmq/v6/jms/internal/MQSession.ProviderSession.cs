@@ -473,7 +473,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       // Either source is enough to count as global. The transaction-in-progress check runs only
       // when distTransactionMode is not 1.
-      bool flag = this.distTransactionMode == 1 || Utils.isRRSTransactionInProgress();
+      bool flag = this.distTransactionMode == DIST_TRAN_XA || Utils.isRRSTransactionInProgress();
       if (Trace.isOn)
         Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isInGlobalTransaction()", "getter", (object) java.lang.Boolean.valueOf(flag));
       return flag;

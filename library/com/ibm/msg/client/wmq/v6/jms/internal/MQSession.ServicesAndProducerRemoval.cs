@@ -32,12 +32,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			try {
 				// Loops until the state leaves 0 or the deadline passes. A timeout of 0 or less
 				// skips the wait, and the switch below then sees whatever state is current.
-				while (state == 0 && waitTime < endTime) {
+				while (state == STATE_STOPPED && waitTime < endTime) {
 					lock (stateChangeSem) {
 						try {
 							// A wakeup is no proof that the state changed, so the loop rechecks
 							// it. The (int) cast truncates waits longer than int.MaxValue ms.
-							if (state == 0)
+							if (state == STATE_STOPPED)
 								System.Threading.Monitor.Wait(stateChangeSem, (int)(endTime - waitTime));
 						}
 						catch (System.Threading.ThreadInterruptedException e) {

@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 			try
 			{
-				if (state == 2)
+				if (state == STATE_CLOSED)
 				{
 					string @string = ConfigEnvironment.getErrorMessage("MQJMS1024");
 					com.ibm.mq.jms.SessionClosedException ex = new com.ibm.mq.jms.SessionClosedException(@string);
@@ -58,12 +58,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					throw ex;
 				}
-				if (state == 1)
+				if (state == STATE_STARTED)
 				{
 					// The state is set to stopped before taking the transaction lock, so no new
 					// transactional work begins. Taking and releasing the lock with an empty body
 					// then waits for any work already holding it to finish.
-					state = 0;
+					state = STATE_STOPPED;
 					lock (transactionLock)
 					{
 					}
@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else
 				{
-					if (state != 0)
+					if (state != STATE_STOPPED)
 					{
 						JMSException ex = ConfigEnvironment.newException("MQJMS1005", Integer.toString(state), "STATE_STOPPED");
 						if (Trace.isOn)
