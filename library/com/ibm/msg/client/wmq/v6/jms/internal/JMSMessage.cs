@@ -241,8 +241,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             }
             // The message text and the native key both come from the same resource key. The
             // resulting exception carries both of them.
-            string message = jmsStrings.getErrorMessage(((int)(key)));
-            global::javax.jms.JMSException jmse = new LinkedJMSException(this, message, jmsStrings.getNativeKey(((int)(key))));
+            string message = jmsStrings.getErrorMessage(key);
+            global::javax.jms.JMSException jmse = new LinkedJMSException(this, message, jmsStrings.getNativeKey(key));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", ((object)(jmse)));
             }

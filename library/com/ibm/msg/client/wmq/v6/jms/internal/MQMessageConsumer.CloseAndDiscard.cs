@@ -219,7 +219,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     // The MQ error is wrapped so that callers receive a JMSException with the
                     // cause linked.
                     JMSException jmsException = ConfigEnvironment.newException("MQJMS1082");
-                    jmsException.setLinkedException((Exception) mqException);
+                    jmsException.setLinkedException(mqException);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
                             "discard(MQJMSMessage,int)", (Exception) jmsException, 2);
@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         "discard(MQJMSMessage,int)", (Exception) commitException, 6);
                 // A commit failure is always raised, whatever the message persistence.
                 JMSException jmsException2 = ConfigEnvironment.newException("MQJMS1082");
-                jmsException2.setLinkedException((Exception) commitException);
+                jmsException2.setLinkedException(commitException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
                         "discard(MQJMSMessage,int)", (Exception) jmsException2, 4);

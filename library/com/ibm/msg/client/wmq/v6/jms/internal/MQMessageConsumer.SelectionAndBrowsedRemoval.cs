@@ -55,7 +55,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// An IOException is wrapped in a JMSException, so callers only ever see
 					// JMSException.
 					JMSException ex2 = ConfigEnvironment.newException("MQJMS1000");
-					ex2.setLinkedException((java.lang.Exception)ex);
+					ex2.setLinkedException(ex);
 					if (Trace.isOn)
 						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex2, 2);
 					throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);
@@ -194,7 +194,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							Trace.traceData((object)this, "Unexpected reason code from getMsg2()", (object)null);
 						com.ibm.mq.MQException ex = new com.ibm.mq.MQException(-1, reason, (object)this);
 						JMSException ex2 = ConfigEnvironment.newException("MQJMS2002");
-						ex2.setLinkedException((java.lang.Exception)ex);
+						ex2.setLinkedException(ex);
 						if (Trace.isOn)
 							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", (System.Exception)ex2, 1);
 						throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);

@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     if (Trace.isOn)
                         Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) mqe);
                     JMSException commitException = ConfigEnvironment.newException("MQJMS2009");
-                    commitException.setLinkedException((Exception) mqe);
+                    commitException.setLinkedException(mqe);
                     if (Trace.isOn)
                         Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) commitException, 3);
                     throw commitException;

@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "static", "SCCS id", (object) sccsid);
       // The string resources are created once per type and shared by every session and every
       // message it creates.
-      jmsStringResources = (JMSStringResources) new MQJMSStringResources();
+      jmsStringResources = new MQJMSStringResources();
     }
 
     /// <summary>

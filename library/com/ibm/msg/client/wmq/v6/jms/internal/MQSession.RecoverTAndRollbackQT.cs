@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value, 1);
 								}
 								global::javax.jms.JMSException ex3 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
-								ex3.setLinkedException((global::java.lang.Exception)value);
+								ex3.setLinkedException(value);
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex3, 3);
@@ -131,7 +131,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value2, 2);
 					}
 					global::javax.jms.JMSException ex6 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
-					ex6.setLinkedException((global::java.lang.Exception)value2);
+					ex6.setLinkedException(value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex6, 4);
@@ -226,7 +226,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)value2, 1);
 					}
 					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
-					ex4.setLinkedException((global::java.lang.Exception)value2);
+					ex4.setLinkedException(value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)ex4, 3);
@@ -321,7 +321,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)value3, 1);
 					}
 					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
-					ex4.setLinkedException((global::java.lang.Exception)value3);
+					ex4.setLinkedException(value3);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)ex4, 3);

@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, ((new global::java.lang.StringBuilder()).append("createTProducer failed to access publish queue because of ").append(mqex)).toString(), null);
 					global::javax.jms.JMSException jmsex = ConfigEnvironment.newException("MQJMS2008", pubQName);
-					jmsex.setLinkedException((global::java.lang.Exception)mqex);
+					jmsex.setLinkedException(mqex);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)jmsex, 3);
 					throw jmsex;
