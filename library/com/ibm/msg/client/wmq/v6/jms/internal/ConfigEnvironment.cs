@@ -1,87 +1,51 @@
+// The admin tool (com.ibm.mq.jms.admin) and the direct transport name ConfigEnvironment without
+// its package; this alias joins them to the one class below.
+global using ConfigEnvironment = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment;
+
 namespace com.ibm.msg.client.wmq.v6.@jms.@internal
 {
-	using System;
+	using com.ibm.msg.client.commonservices.nls;
 
 	/// <summary>
-	/// A JMSException that also records its linked exception as its Java cause, so cause chains
-	/// show it.
+	/// Message texts and exceptions by message key (MQJMSnnnn, JMSADMnnnn): the text comes from
+	/// the catalogue registered for the key's namespace, or is the key with its inserts. The
+	/// exceptions carry the key as their error code and take their linked exception as cause.
 	/// </summary>
-	[Serializable]
-	internal sealed class LinkedCauseException : javax.jms.JMSException
+	public sealed class ConfigEnvironment : java.lang.Object
 	{
-		private const long serialVersionUID = 6379119249339477479L;
+		// The administration tool's messages (JMSADM) come from its catalogue.
+		static ConfigEnvironment()
+		{
+			NLSServices.addCatalogue("com.ibm.mq.jms.admin.resources.JMSADM_MessageResourceBundle", "JMSADM");
+		}
 
-		internal LinkedCauseException(string reason, string errorCode)
-			: base(reason, errorCode)
+		private ConfigEnvironment()
 		{
 		}
 
-		/// <summary>
-		/// initCause succeeds only once and throws IllegalStateException if a cause is already set.
-		/// That is ignored, so the linked exception is still stored but the first cause wins.
-		/// </summary>
-		public override void setLinkedException(java.lang.Exception linked)
+		public static string getMessage(string key, params object[] inserts)
 		{
-			base.setLinkedException(linked);
-			try
-			{
-				java.lang.Throwable.instancehelper_initCause(this, linked);
-			}
-			catch (java.lang.IllegalStateException)
-			{
-			}
-		}
-	}
-
-	/// <summary>
-	/// Same cause linking as LinkedCauseException, as a separate exception type.
-	/// </summary>
-	[Serializable]
-	internal sealed class LinkedCauseInsertException : javax.jms.JMSException
-	{
-		private const long serialVersionUID = 2990027238128327166L;
-
-		internal LinkedCauseInsertException(string reason, string errorCode)
-			: base(reason, errorCode)
-		{
+			return NLSServices.getMessage(key, inserts);
 		}
 
-		public override void setLinkedException(java.lang.Exception linked)
+		public static string getErrorMessage(string key, params object[] inserts)
 		{
-			base.setLinkedException(linked);
-			try
-			{
-				java.lang.Throwable.instancehelper_initCause(this, linked);
-			}
-			catch (java.lang.IllegalStateException)
-			{
-			}
-		}
-	}
-
-	/// <summary>
-	/// Same cause linking as LinkedCauseException, as a separate exception type.
-	/// </summary>
-	[Serializable]
-	internal sealed class LinkedCauseInsertsException : javax.jms.JMSException
-	{
-		private const long serialVersionUID = -8647387277816259906L;
-
-		internal LinkedCauseInsertsException(string reason, string errorCode)
-			: base(reason, errorCode)
-		{
+			return getMessage(key, inserts);
 		}
 
-		public override void setLinkedException(java.lang.Exception linked)
+		public static javax.jms.JMSException newException(string key)
 		{
-			base.setLinkedException(linked);
-			try
-			{
-				java.lang.Throwable.instancehelper_initCause(this, linked);
-			}
-			catch (java.lang.IllegalStateException)
-			{
-			}
+			return new LinkedCauseException(getErrorMessage(key), key);
+		}
+
+		public static javax.jms.JMSException newException(string key, object insert)
+		{
+			return new LinkedCauseInsertException(getErrorMessage(key, insert), key);
+		}
+
+		public static javax.jms.JMSException newException(string key, object insert1, object insert2)
+		{
+			return new LinkedCauseInsertsException(getErrorMessage(key, insert1, insert2), key);
 		}
 	}
 }
