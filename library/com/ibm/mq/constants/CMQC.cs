@@ -50,7 +50,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQCBC_VERSION_2 = 2
 ;
-		// Value assigned here, not evidenced by the code: the lowest bit free in the callback options (4 delivers stop calls, 512 deregister calls: Manifest.cs, LocalMQ.13.cs).
+		// Value assigned here, not evidenced by the code: the lowest bit free in the callback options (4 delivers stop calls, 512 deregister calls: LocalProxyConsumer.cs, LocalMQ.MQCB.cs).
 		public const int MQCBDO_START_CALL = 1
 ;
 		public const int MQCBF_NONE = 0
@@ -132,7 +132,7 @@ namespace com.ibm.mq.constants
 ;
 		public const int MQGMO_MARK_BROWSE_CO_OP = 2097152
 ;
-		public const int MQGMO_MARK_BROWSE_HANDLE = 1048576 // the mark bit RemoteProxyQueue.6.cs pairs with 8388608 as 2097152 (MQGMO_MARK_BROWSE_CO_OP) with 4194304
+		public const int MQGMO_MARK_BROWSE_HANDLE = 1048576 // the mark bit RemoteProxyQueue.GmoChecksAndCopyOut.cs pairs with 8388608 as 2097152 (MQGMO_MARK_BROWSE_CO_OP) with 4194304
 ;
 		// Value assigned here, not evidenced by the code: a bit of the options that RemoteProxyQueue never streams (1930) and no evidenced option uses.
 		public const int MQGMO_MARK_SKIP_BACKOUT = 8
@@ -303,7 +303,7 @@ namespace com.ibm.mq.constants
 		// Value assigned here, not evidenced by the code: a reason code from the top of the 2xxx range, distinct from every reason code the code names or compares.
 		public const int MQRC_OPTIONS_CHANGED = 2993
 ;
-		public const int MQRC_OPTIONS_ERROR = 2046 // as LocalMQ.17.cs and RemoteProxyQueue.6.cs give it for options refused
+		public const int MQRC_OPTIONS_ERROR = 2046 // as LocalMQ.spiConnect.cs and RemoteProxyQueue.GmoChecksAndCopyOut.cs give it for options refused
 ;
 		public const int MQRC_Q_MGR_QUIESCING = 2161
 ;
