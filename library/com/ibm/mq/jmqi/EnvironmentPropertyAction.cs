@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi
 				}
 				// Clears the owning environment's flag so callers can tell that access was
 				// refused. The result stays null.
-				JmqiEnvironment.ux(OwningEnvironment, false);
+				JmqiEnvironment.accessSetEnvironmentAccessible(OwningEnvironment, false);
 			}
 			if (Trace.isOn)
 			{

@@ -31,7 +31,7 @@ namespace com.ibm.mq.jmqi
 		}
 
 		/// <summary>Sets the flag that records whether environment variables can be read.</summary>
-		internal static bool ux(JmqiEnvironment env, bool accessible)
+		internal static bool accessSetEnvironmentAccessible(JmqiEnvironment env, bool accessible)
 		{
 			env.environmentAccessible = accessible;
 			return accessible;

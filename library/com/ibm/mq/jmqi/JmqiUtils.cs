@@ -10,7 +10,7 @@ namespace com.ibm.mq.jmqi
 	public sealed class JmqiUtils : java.lang.Object
 	{
 		/// <summary>Starts a new indented line in trace output.</summary>
-		public static readonly string vi = "\n    ";
+		public static readonly string NEWLINE_INDENT = "\n    ";
 
 		private JmqiUtils()
 		{

@@ -84,17 +84,17 @@ namespace com.ibm.mq.jmqi.@internal
 			java.security.AccessController.doPrivileged(new IniFilePrivilegedAction(this, env));
 		}
 
-		internal static JmqiIniFile[] xt(Configuration owner)
+		internal static JmqiIniFile[] accessIniFiles(Configuration owner)
 		{
 			return owner.iniFiles;
 		}
 
-		internal static string xu(Configuration owner)
+		internal static string accessClientIniPath(Configuration owner)
 		{
 			return owner.clientIniPath;
 		}
 
-		internal static string xv(Configuration owner)
+		internal static string accessUserIniPath(Configuration owner)
 		{
 			return owner.userIniPath;
 		}

@@ -49,16 +49,16 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			// Slot 0 takes the file for the first path from the owner, slot 1 the second; the
 			// array must hold at least two entries.
-			JmqiIniFile[] array = global::com.ibm.mq.jmqi.@internal.Configuration.xt(Owner);
+			JmqiIniFile[] array = global::com.ibm.mq.jmqi.@internal.Configuration.accessIniFiles(Owner);
 			int num = 0;
 			// JmqiIniFile.bnt() is called before each construction, keeping that order for both
 			// files.
 			JmqiIniFile.bnt();
-			array[num] = new JmqiIniFile(Environment, global::com.ibm.mq.jmqi.@internal.Configuration.xu(Owner));
-			JmqiIniFile[] array2 = global::com.ibm.mq.jmqi.@internal.Configuration.xt(Owner);
+			array[num] = new JmqiIniFile(Environment, global::com.ibm.mq.jmqi.@internal.Configuration.accessClientIniPath(Owner));
+			JmqiIniFile[] array2 = global::com.ibm.mq.jmqi.@internal.Configuration.accessIniFiles(Owner);
 			int num2 = 1;
 			JmqiIniFile.bnt();
-			array2[num2] = new JmqiIniFile(Environment, global::com.ibm.mq.jmqi.@internal.Configuration.xv(Owner));
+			array2[num2] = new JmqiIniFile(Environment, global::com.ibm.mq.jmqi.@internal.Configuration.accessUserIniPath(Owner));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.internal.null", "run()", null);

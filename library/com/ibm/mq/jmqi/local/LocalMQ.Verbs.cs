@@ -178,22 +178,22 @@ namespace com.ibm.mq.jmqi.local
 
 		// The accessors through which the task classes reach this instance's private members.
 
-		internal static int awo(LocalMQ mq, bool b)
+		internal static int accessGetJmqiDiscOptions(LocalMQ mq, bool b)
 		{
 			return mq.getJmqiDiscOptions(b);
 		}
 
-		internal static void awp(LocalMQ mq, int options, bool traceNative, LocalHconn hconn, byte[] qmName, byte[] rxpb, Pint pCompCode, Pint pReason)
+		internal static void accessDisconnect(LocalMQ mq, int options, bool traceNative, LocalHconn hconn, byte[] qmName, byte[] rxpb, Pint pCompCode, Pint pReason)
 		{
 			mq.disconnect(options, traceNative, hconn, qmName, rxpb, pCompCode, pReason);
 		}
 
-		internal static bool awq(LocalMQ mq)
+		internal static bool accessIsPrepared(LocalMQ mq)
 		{
 			return mq.isPrepared;
 		}
 
-		internal static void awr(LocalMQ mq, bool prepared)
+		internal static void accessSetPrepared(LocalMQ mq, bool prepared)
 		{
 			mq.isPrepared = prepared;
 		}
@@ -201,7 +201,7 @@ namespace com.ibm.mq.jmqi.local
 		/// <summary>
 		/// The caller's access control context, under which the native library is loaded.
 		/// </summary>
-		private java.security.AccessControlContext aws()
+		private java.security.AccessControlContext getAccessControlContext()
 		{
 			return java.security.AccessController.getContext();
 		}

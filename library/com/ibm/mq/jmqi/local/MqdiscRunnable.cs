@@ -44,11 +44,11 @@ namespace com.ibm.mq.jmqi.local
 			try
 			{
 				this.Hconn.enterCall();
-				// The value from awo is passed straight into awp, so these two calls must stay in
+				// The value from accessGetJmqiDiscOptions is passed straight into accessDisconnect, so these two calls must stay in
 				// this order.
-				int value = LocalMQ.awo(this.Owner, true);
+				int value = LocalMQ.accessGetJmqiDiscOptions(this.Owner, true);
 				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
-				LocalMQ.awp(this.Owner, value, traceNative, this.Hconn, this.HandleBuffer, this.ResultBuffer, this.CompCode, this.Reason);
+				LocalMQ.accessDisconnect(this.Owner, value, traceNative, this.Hconn, this.HandleBuffer, this.ResultBuffer, this.CompCode, this.Reason);
 			}
 			catch (JmqiException ex)
 			{

@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi.local
 				Tls.lastException = ex;
 				// Exceptions are translated into an XA error code instead of MQ completion and
 				// reason codes.
-				CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex);
+				CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex);
 			}
 			catch (java.lang.UnsatisfiedLinkError unsatisfiedLinkError)
 			{
@@ -66,7 +66,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", unsatisfiedLinkError, 2);
 				}
-				CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), unsatisfiedLinkError);
+				CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), unsatisfiedLinkError);
 			}
 			finally
 			{
@@ -86,7 +86,7 @@ namespace com.ibm.mq.jmqi.local
 					}
 					Tls.lastException = ex;
 					// As in BackoutRunnable, a leaveCall failure replaces the code from the close.
-					CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex);
+					CompCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex);
 				}
 			}
 			if (Trace.isOn)

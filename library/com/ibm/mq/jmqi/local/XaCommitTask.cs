@@ -84,7 +84,7 @@ namespace com.ibm.mq.jmqi.local {
           com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", callException, 1);
         }
         this.ThreadLocals.lastException = callException;
-        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), callException);
+        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), callException);
       } catch (System.Exception mapException) {
         // Of all other exceptions, only UnsatisfiedLinkError, such as a missing native library, is
         // turned into an XA code. Everything else is rethrown after leaveCall has run.
@@ -96,7 +96,7 @@ namespace com.ibm.mq.jmqi.local {
         }
         // Unlike the JmqiException path, a link error does not replace lastException. Only
         // ReturnCode changes.
-        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), linkError);
+        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), linkError);
       }
       finally {
         if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -112,7 +112,7 @@ namespace com.ibm.mq.jmqi.local {
             com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveException, 3);
           }
           this.ThreadLocals.lastException = leaveException;
-          this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), leaveException);
+          this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), leaveException);
         }
       }
       // Exit is traced only on normal completion. A rethrown exception skips it.

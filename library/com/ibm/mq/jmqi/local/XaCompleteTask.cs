@@ -83,7 +83,7 @@ namespace com.ibm.mq.jmqi.local {
         }
         // Kept as the thread's last exception so the cause behind the XA code can be read later.
         this.ThreadLocals.lastException = callException;
-        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), callException);
+        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), callException);
       } catch (System.Exception mapException) {
         // Only a link error is mapped to an XA code. Other exceptions propagate after leaveCall.
         java.lang.UnsatisfiedLinkError linkError = global::IKVM.Runtime.ByteCodeHelper.MapException<java.lang.UnsatisfiedLinkError>(mapException, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
@@ -93,7 +93,7 @@ namespace com.ibm.mq.jmqi.local {
           com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
         }
         // lastException is left unchanged on this path.
-        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), linkError);
+        this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), linkError);
       }
       finally {
         if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -108,7 +108,7 @@ namespace com.ibm.mq.jmqi.local {
             com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveException, 3);
           }
           this.ThreadLocals.lastException = leaveException;
-          this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Provider), leaveException);
+          this.ReturnCode.x = com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Provider), leaveException);
         }
       }
       if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {

@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.local
 				// The exception is kept in thread state so the caller can report the cause, not
 				// just the XA code.
 				ThreadState.lastException = e;
-				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 			}
 			catch (java.lang.UnsatisfiedLinkError e)
 			{
@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library is turned into an XA error code but is not stored in
 				// lastException.
-				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 			}
 			finally
 			{
@@ -109,7 +109,7 @@ namespace com.ibm.mq.jmqi.local
 					ThreadState.lastException = e;
 					// A failure here overwrites any earlier return code, including a successful
 					// one from the native call.
-					ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+					ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 				}
 			}
 			if (Trace.isOn)

@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.local
 				// Records the failure for the calling thread before it is reduced to an XA error
 				// code.
 				ThreadState.lastException = e;
-				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 			}
 			catch (java.lang.UnsatisfiedLinkError e)
 			{
@@ -90,7 +90,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Only the XA code reports a missing native library; lastException is left
 				// unchanged.
-				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+				ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 			}
 			finally
 			{
@@ -113,7 +113,7 @@ namespace com.ibm.mq.jmqi.local
 					ThreadState.lastException = e;
 					// A release failure replaces whatever return code was set earlier, including
 					// success.
-					ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), e);
+					ReturnCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), e);
 				}
 			}
 			if (Trace.isOn)

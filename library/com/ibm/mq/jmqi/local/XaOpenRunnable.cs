@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.local
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 				Tls.lastException = ex;
-				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex);
+				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex);
 			}
 			catch (global::java.lang.UnsatisfiedLinkError unsatisfiedLinkError)
 			{
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", unsatisfiedLinkError, 2);
 				}
-				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), unsatisfiedLinkError);
+				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), unsatisfiedLinkError);
 			}
 			finally
 			{
@@ -106,7 +106,7 @@ namespace com.ibm.mq.jmqi.local
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex2, 3);
 					}
 					Tls.lastException = ex2;
-					ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex2);
+					ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex2);
 				}
 			}
 			// Exit is traced only on normal completion, since no exception leaves run.

@@ -75,7 +75,7 @@ namespace com.ibm.mq.jmqi.local
 				// The exception is kept on the thread for later inspection, and the caller sees
 				// only the mapped XA code.
 				Tls.lastException = ex;
-				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex);
+				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex);
 			}
 			catch (global::java.lang.UnsatisfiedLinkError unsatisfiedLinkError)
 			{
@@ -83,7 +83,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", unsatisfiedLinkError, 2);
 				}
-				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), unsatisfiedLinkError);
+				ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), unsatisfiedLinkError);
 			}
 			finally
 			{
@@ -103,7 +103,7 @@ namespace com.ibm.mq.jmqi.local
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex2, 3);
 					}
 					Tls.lastException = ex2;
-					ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(Owner), ex2);
+					ResultCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(Owner), ex2);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     // This runs only for the two success codes. Any other code from the native
                     // call is left in ReturnCodeHolder as it is.
-                    LocalMQ.awr(Owner, true);
+                    LocalMQ.accessSetPrepared(Owner, true);
                 }
             }
             catch (JmqiException jmqiException)
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.local
                 // cause after getting only an error code.
                 Tls.lastException = jmqiException;
                 ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                    LocalMQ.awq(Owner), jmqiException);
+                    LocalMQ.accessIsPrepared(Owner), jmqiException);
             }
             catch (java.lang.UnsatisfiedLinkError linkError)
             {
@@ -100,7 +100,7 @@ namespace com.ibm.mq.jmqi.local
                 }
 
                 ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                    LocalMQ.awq(Owner), linkError);
+                    LocalMQ.accessIsPrepared(Owner), linkError);
             }
             finally
             {
@@ -128,7 +128,7 @@ namespace com.ibm.mq.jmqi.local
                     // This overwrites any code set earlier, including a success code. A failed
                     // leave therefore always reports an error.
                     ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                        LocalMQ.awq(Owner), leaveException);
+                        LocalMQ.accessIsPrepared(Owner), leaveException);
                 }
             }
 

@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.local
                 // cause after getting only an error code.
                 Tls.lastException = jmqiException;
                 ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                    LocalMQ.awq(Owner), jmqiException);
+                    LocalMQ.accessIsPrepared(Owner), jmqiException);
             }
             catch (java.lang.UnsatisfiedLinkError linkError)
             {
@@ -96,7 +96,7 @@ namespace com.ibm.mq.jmqi.local
                 }
 
                 ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                    LocalMQ.awq(Owner), linkError);
+                    LocalMQ.accessIsPrepared(Owner), linkError);
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.local
                     // This overwrites the native result. A recover that succeeded but then failed
                     // to leave reports an error code.
                     ReturnCodeHolder.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(
-                        LocalMQ.awq(Owner), leaveException);
+                        LocalMQ.accessIsPrepared(Owner), leaveException);
                 }
             }
 

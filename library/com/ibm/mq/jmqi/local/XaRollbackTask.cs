@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
 				Tls.lastException = ex2;
 				// A failure from enterCall or the native call becomes an XA error code, and the
 				// exception is kept in Tls for the caller to inspect.
-				ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.awq(LocalMq), ex2);
+				ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(LocalMq), ex2);
 			}
 			catch (java.lang.UnsatisfiedLinkError jmvce)
 			{
@@ -97,7 +97,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library still yields an XA error code, but Tls.lastException is
 				// left unchanged because this is not a JmqiException.
-				ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.awq(LocalMq), jmvce);
+				ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(LocalMq), jmvce);
 			}
 			finally
 			{
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.local
 					Tls.lastException = ex3;
 					// A failure in leaveCall overwrites any code already in ReturnCode, including
 					// a successful rollback result.
-					ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.awq(LocalMq), ex3);
+					ReturnCode.x = JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(LocalMq), ex3);
 				}
 			}
 			if (Trace.isOn)

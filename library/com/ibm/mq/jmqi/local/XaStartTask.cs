@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.local
         this.Tls.lastException = error;
         // A JmqiException is translated into an XA error code through the owner's helper, and the
         // exception is also kept in Tls so the caller can inspect the cause after run returns.
-        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Owner), error);
+        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Owner), error);
       }
       catch (global::System.Exception ex)
       {
@@ -90,7 +90,7 @@ namespace com.ibm.mq.jmqi.local
           global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) linkError, 2);
         // Unlike the JmqiException path, a link error is not stored in Tls.lastException, so
         // callers see only the mapped code.
-        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Owner), (global::System.Exception) linkError);
+        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Owner), (global::System.Exception) linkError);
       }
       finally
       {
@@ -110,7 +110,7 @@ namespace com.ibm.mq.jmqi.local
           this.Tls.lastException = leaveError;
           // A failure while leaving overwrites the code produced by the native call, so a
           // successful start can still be reported as an error.
-          this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.awq(this.Owner), leaveError);
+          this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Owner), leaveError);
         }
       }
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -33,10 +33,10 @@ namespace com.ibm.mq.jmqi.monitoring
 		{
 			// Also registers the new buffer against the current thread in the recorder's map. This
 			// lets buffers of all threads be found for dumping, and it happens once per thread.
-			CircularBuffer circularBuffer = new CircularBuffer(FlightRecorder.bci());
-			lock (FlightRecorder.bcj(Recorder))
+			CircularBuffer circularBuffer = new CircularBuffer(FlightRecorder.accessBufferSize());
+			lock (FlightRecorder.accessThreadBuffers(Recorder))
 			{
-				FlightRecorder.bcj(Recorder).put(java.lang.Thread.currentThread(), circularBuffer);
+				FlightRecorder.accessThreadBuffers(Recorder).put(java.lang.Thread.currentThread(), circularBuffer);
 			}
 			return circularBuffer;
 		}

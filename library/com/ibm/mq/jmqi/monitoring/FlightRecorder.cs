@@ -37,12 +37,12 @@ namespace com.ibm.mq.jmqi.monitoring
 			buffers = new CircularBufferThreadLocal(this);
 		}
 
-		internal static int bci()
+		internal static int accessBufferSize()
 		{
 			return bufferSize;
 		}
 
-		internal static java.util.HashMap bcj(FlightRecorder recorder)
+		internal static java.util.HashMap accessThreadBuffers(FlightRecorder recorder)
 		{
 			return recorder.threadBuffers;
 		}

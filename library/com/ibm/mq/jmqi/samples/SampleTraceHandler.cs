@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.samples
 				{
 					// Get it in plain array record form so we can dump using
 					// our utilities.
-					output.append(JmqiUtils.vi);
+					output.append(JmqiUtils.NEWLINE_INDENT);
 					// Dumps from index 0 up to the buffer's limit, whatever its current position
 					// is.
 					java.nio.ByteBuffer byteBuffer = (java.nio.ByteBuffer) data;
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jmqi.samples
 				{
 					// Get it in plain array record form so we can dump using
 					// our utilities.
-					output.append(JmqiUtils.vi);
+					output.append(JmqiUtils.NEWLINE_INDENT);
 					byte[] dataValue = (byte[]) data;
 					// The whole array is dumped, from 0 to its length.
 					JmqiUtils.hexDump(dataValue, null, 0, dataValue.Length, output);

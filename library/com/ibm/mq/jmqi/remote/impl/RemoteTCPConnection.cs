@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		}
 
 		/// <summary>The socket of a connection, for the privileged connect action.</summary>
-		internal static java.net.Socket bhe(RemoteTCPConnection connection)
+		internal static java.net.Socket accessSocket(RemoteTCPConnection connection)
 		{
 			return connection.socket;
 		}

@@ -33,7 +33,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 			}
 		}
 
-		internal static java.util.Set bnj(CCDT ccdt)
+		internal static java.util.Set accessChannels(CCDT ccdt)
 		{
 			return ccdt.channels;
 		}

@@ -13,7 +13,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 			: base()
 		{
 			ccdtOwner = owner;
-			inner = ((Set)CCDT.bnj(ccdtOwner)).iterator();
+			inner = ((Set)CCDT.accessChannels(ccdtOwner)).iterator();
 		}
 
 		public MQCD next()
