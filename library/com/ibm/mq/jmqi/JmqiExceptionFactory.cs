@@ -182,7 +182,7 @@ namespace com.ibm.mq.jmqi
 				string[] details = java.lang.String.instancehelper_split(parts[9], "&");
 				string amqXXXX = replaceInvalidChars(valueOfEntry(details[5]));
 				string[] inserts = (string[]) readByteList(valueOfEntry(details[6]));
-				exception = new JmqiException((JmqiEnvironment) null, java.lang.Integer.parseInt(amqXXXX), inserts, java.lang.Integer.parseInt(compCode), java.lang.Integer.parseInt(reason), cause);
+				exception = new JmqiException(null, java.lang.Integer.parseInt(amqXXXX), inserts, java.lang.Integer.parseInt(compCode), java.lang.Integer.parseInt(reason), cause);
 				java.lang.Throwable.instancehelper_setStackTrace(exception, stackTrace);
 			}
 			return exception;

@@ -280,7 +280,7 @@ namespace com.ibm.mq.jmqi
     {
       // Carries no inserts, because the failure comes from malformed field data rather than from a
       // caught exception.
-      return new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ null, null, null }, 2, 2195, (Exception) null);
+      return new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ null, null, null }, 2, 2195, null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

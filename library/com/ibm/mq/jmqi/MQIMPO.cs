@@ -118,7 +118,7 @@ namespace com.ibm.mq.jmqi
 				}
 			default:
 				{
-					global::com.ibm.mq.jmqi.JmqiException up = new global::com.ibm.mq.jmqi.JmqiException(env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 2464, (global::System.Exception)null);
+					global::com.ibm.mq.jmqi.JmqiException up = new global::com.ibm.mq.jmqi.JmqiException(env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2464, null);
 					throw up;
 				}
 			}
@@ -373,7 +373,7 @@ namespace com.ibm.mq.jmqi
 			// touched, so a failed read leaves this object unchanged.
 			if (!structId.Equals("IMPO"))
 			{
-				global::com.ibm.mq.jmqi.JmqiException up = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 2464, (global::System.Exception)null);
+				global::com.ibm.mq.jmqi.JmqiException up = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2464, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQIMPO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", up);
 				throw up;

@@ -57,22 +57,22 @@ namespace com.ibm.mq.jmqi
         {
             version = 1;
             objectType = 1;
-            objectName = (string) null;
-            objectQMgrName = (string) null;
+            objectName = null;
+            objectQMgrName = null;
             dynamicQName = "AMQ.*";
-            alternateUserId = (string) null;
+            alternateUserId = null;
             recsPresent = 0;
             knownDestCount = 0;
             unknownDestCount = 0;
             invalidDestCount = 0;
-            objectRecords = (ObjectRecord[]) null;
-            responseRecords = (MQRR[]) null;
+            objectRecords = null;
+            responseRecords = null;
             alternateSecurityId = new byte[40];
-            resolvedQName = (string) null;
-            resolvedQMgrName = (string) null;
-            objectString = (MQCHARV) null;
-            selectionString = (MQCHARV) null;
-            resObjectString = (MQCHARV) null;
+            resolvedQName = null;
+            resolvedQMgrName = null;
+            objectString = null;
+            selectionString = null;
+            resObjectString = null;
             resolvedType = 0;
             if (Trace.isOn)
             {
@@ -168,7 +168,7 @@ namespace com.ibm.mq.jmqi
             }
             else
             {
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2044, (Exception) null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2044, null);
                 throw jmqiException;
             }
             return size;
@@ -675,7 +675,7 @@ namespace com.ibm.mq.jmqi
                 // matching reason code.
                 if (this.objectRecords == null && this.responseRecords == null)
                 {
-                    JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2154, (Exception) null);
+                    JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2154, null);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 1);
@@ -686,7 +686,7 @@ namespace com.ibm.mq.jmqi
                 {
                     if (this.objectRecords.Length < this.recsPresent)
                     {
-                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2155, (Exception) null);
+                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2155, null);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 2);
@@ -707,7 +707,7 @@ namespace com.ibm.mq.jmqi
                 {
                     if (this.responseRecords.Length < this.recsPresent)
                     {
-                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2156, (Exception) null);
+                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2156, null);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 3);
@@ -764,7 +764,7 @@ namespace com.ibm.mq.jmqi
             string structId = dc.readMQField(buffer, pos, 4, cp, tls);
             if (!structId.Equals("OD  "))
             {
-                JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2044, (Exception) null);
+                JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2044, null);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException);

@@ -1134,7 +1134,7 @@ namespace com.ibm.mq.jmqi.@internal
 			h.put("srcPos:", java.lang.Integer.valueOf(srcPos));
 			h.put("array", JmqiTools.arrayToHexString(y));
 			
-			Trace.ffst((Object) this, cat, java.lang.Integer.toString(line), h, (java.lang.Class) null);
+			Trace.ffst((Object) this, cat, java.lang.Integer.toString(line), h, null);
 			if (Trace.isOn)
 				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "ucs2ConversionErrorFFST(int,int,byte [ ],int,int,int,int)");
 		}

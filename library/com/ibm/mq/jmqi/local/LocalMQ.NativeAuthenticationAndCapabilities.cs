@@ -177,7 +177,7 @@ namespace com.ibm.mq.jmqi.local {
                 hashMap.put("pReason.x", (object)java.lang.Integer.valueOf(reason.x));
                 hashMap.put("Exception summary", (object)JmqiTools.getExSumm(lastException));
                 hashMap.put("Description", (object)"Unexpected Exception");
-                Trace.ffst(this, "run()", "01", (Map)hashMap, (java.lang.Class)null);
+                Trace.ffst(this, "run()", "01", (Map)hashMap, null);
                 if(Trace.isOn) {
                     Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "checkCmdLevel(Hconn)", lastException, 1);
                 }
@@ -199,7 +199,7 @@ namespace com.ibm.mq.jmqi.local {
                 string[] inserts = new string[]{null, null, adapterLevelText, qmgrLevelText};
                 // The exception uses completion code 2 and reason 2012, and it is also stored as
                 // the thread's last exception before being thrown.
-                JmqiException lastException = new JmqiException(env, JmqiException.AMQ8562, inserts, 2, 2012, (Exception)null);
+                JmqiException lastException = new JmqiException(env, JmqiException.AMQ8562, inserts, 2, 2012, null);
                 jmqiTls.lastException = lastException;
                 if(Trace.isOn) {
                     Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "checkCmdLevel(Hconn)", lastException, 2);

@@ -67,7 +67,7 @@ namespace com.ibm.mq.jmqi.local
       JmqiTls jmqiTls = this.sysenv.getJmqiTls(componentTls);
       // Non-null only after enterCall has run, so that leaveCall is paired with a successful
       // enterCall.
-      LocalHconn localHconn1 = (LocalHconn) null;
+      LocalHconn localHconn1 = null;
       JmqiDC dc = this.sysenv.getDC();
       bool flag = false;
       try
@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi.local
         // receives null for it.
         if (CSSystem.currentPlatform() != CSSystem.Platform.bqp)
         {
-          numArray1 = (byte[]) null;
+          numArray1 = null;
         }
         else
         {
@@ -98,7 +98,7 @@ namespace com.ibm.mq.jmqi.local
         byte[] numArray2;
         if (objectSelector == null)
         {
-          numArray2 = (byte[]) null;
+          numArray2 = null;
         }
         else
         {
@@ -109,7 +109,7 @@ namespace com.ibm.mq.jmqi.local
         byte[] numArray3;
         if (pSelectors == null)
         {
-          numArray3 = (byte[]) null;
+          numArray3 = null;
         }
         else
         {
@@ -122,11 +122,11 @@ namespace com.ibm.mq.jmqi.local
         }
         // This is an output-only buffer. It is allocated zeroed and filled by the native call. Its
         // size follows IntAttrCount, not pIntAttrs.Length.
-        byte[] numArray4 = pIntAttrs == null ? (byte[]) null : new byte[IntAttrCount * 4];
+        byte[] numArray4 = pIntAttrs == null ? null : new byte[IntAttrCount * 4];
         byte[] numArray5;
         if (filterElement == null)
         {
-          numArray5 = (byte[]) null;
+          numArray5 = null;
         }
         else
         {

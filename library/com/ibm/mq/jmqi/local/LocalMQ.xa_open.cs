@@ -72,7 +72,7 @@ public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, Jmqi
 				hashMap.put("xa_info", xa_info);
 				hashMap.put("xa_info_bytearray_string", xa_info2);
 				hashMap.put("Description", "unexpected XA failure");
-				Trace.ffst(this, "xa_open(Hconn,String,final int,final int)", "01", hashMap, (Class)null);
+				Trace.ffst(this, "xa_open(Hconn,String,final int,final int)", "01", hashMap, null);
 			}
 		}
 		catch (JmqiException jmqiException)

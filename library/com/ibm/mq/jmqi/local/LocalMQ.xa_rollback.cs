@@ -41,14 +41,14 @@ namespace com.ibm.mq.jmqi.local
             Pint p = env.newPint(0);
             LocalTls localTls = (LocalTls) this.sysenv.getComponentTls(this.jmqiCompId);
             JmqiTls jmqiTls = this.sysenv.getJmqiTls(localTls);
-            LocalHconn localHconn3 = (LocalHconn) null;
+            LocalHconn localHconn3 = null;
             try
             {
                 byte[] bytes;
                 // A null xid is passed on as a null buffer rather than rejected here.
                 if (xid == null)
                 {
-                    bytes = (byte[])null;
+                    bytes = null;
                 }
                 else
                 {

@@ -394,14 +394,14 @@ public class JmqiConnectOptions : JmqiObject
     protected internal JmqiConnectOptions( JmqiEnvironment env )
       : base(env)
     {
-        this.ccdtUrl = (URL) null;
-        this.sslSocketFactory = (javax.net.ssl.SSLSocketFactory) null;
-        this.crlCertStores = (Collection) null;
+        this.ccdtUrl = null;
+        this.sslSocketFactory = null;
+        this.crlCertStores = null;
         // The CCSID, command level and platform all start at -1 and keep that value until their
         // setters are called.
         this.queueManagerCCSID = -1;
-        this.userIdentifier = (string) null;
-        this.password = (string) null;
+        this.userIdentifier = null;
+        this.password = null;
         this.cmdLevel = -1;
         this.platform = -1;
         // Sharing conversations and FAP level start at 0.
@@ -410,17 +410,17 @@ public class JmqiConnectOptions : JmqiObject
         // The default reconnection timeout is 1800. It applies whenever setReconnectionTimeout is
         // never called.
         this.reconnectionTimeout = 1800;
-        this.reconnectionId = (byte[]) null;
-        this.reconnectionQmId = (string) null;
-        this.wasLocalUOWIDAdapter = (JmqiConnectOptions.JmqiOptionAdapter) null;
+        this.reconnectionId = null;
+        this.reconnectionQmId = null;
+        this.wasLocalUOWIDAdapter = null;
         this.wasReconnectQmgr = false;
         this.securityExit = (object) null;
-        this.securityExitUserData = (string) null;
+        this.securityExitUserData = null;
         this.sendExits = (object) null;
-        this.sendExitsUserData = (string) null;
+        this.sendExitsUserData = null;
         this.receiveExits = (object) null;
-        this.receiveExitsUserData = (string) null;
-        this.exitClassPath = (string) null;
+        this.receiveExitsUserData = null;
+        this.exitClassPath = null;
         if (Trace.isOn)
             Trace.entry((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "<init>(JmqiEnvironment)", new object[1]
             {

@@ -243,7 +243,7 @@ namespace com.ibm.mq.jmqi.local.@internal
                     ((java.util.Map)hashMap).put("Throwable class", java.lang.Object.instancehelper_getClass(ex).getName());
                     ((java.util.Map)hashMap).put("Throwable message", java.lang.Throwable.instancehelper_getMessage(ex));
                     ((java.util.Map)hashMap).put("Description", "unexpected throwable caught");
-                    com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "1", (java.util.Map)hashMap, (java.lang.Class)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "1", (java.util.Map)hashMap, null);
                 }
                 catch (Exception)
                 {

@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.local.@internal
 			hashMap.put("Insert5", ins5);
 			// The probe number is passed as its decimal string, and no class is named for the
 			// report.
-			com.ibm.msg.client.commonservices.trace.Trace.ffst("jmqi.local", TraceNames.getName(funcID), Integer.toString(probe), hashMap, (java.lang.Class)null);
+			com.ibm.msg.client.commonservices.trace.Trace.ffst("jmqi.local", TraceNames.getName(funcID), Integer.toString(probe), hashMap, null);
 		}
 	}
 }

@@ -35,7 +35,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			// Registering returns the component id that MQCB later uses to fetch this component's
 			// thread-local state.
 			if ((object) jmqiEnv is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)
-				this.jmqiCompId = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment) (object) jmqiEnv).registerComponent((global::com.ibm.mq.jmqi.system.JmqiComponent) this);
+				this.jmqiCompId = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment) (object) jmqiEnv).registerComponent(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)");
 		}
@@ -96,8 +96,8 @@ namespace com.ibm.mq.jmqi.remote.api
 			com.ibm.mq.jmqi.system.JmqiTls jmqiTls = sysenv.getJmqiTls((com.ibm.mq.jmqi.system.JmqiComponentTls) remoteTls);
 			// The last exception for this thread is cleared, so it reflects only this call's
 			// reconnection failure, if any.
-			jmqiTls.lastException = (JmqiException) null;
-			global::com.ibm.mq.jmqi.remote.impl.RemoteSession remoteSession = (global::com.ibm.mq.jmqi.remote.impl.RemoteSession) null;
+			jmqiTls.lastException = null;
+			global::com.ibm.mq.jmqi.remote.impl.RemoteSession remoteSession = null;
 			try {
 				remoteHconn = getRemoteHconn(remoteTls, hConn);
 				remoteSession = remoteHconn.getSession();
@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// a lower level the call fails with reason 2298.
 				if (remoteSession.getParentConnection().getFapLevel() < 9)
 				{
-					JmqiException jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2298, (global::System.Exception) null);
+					JmqiException jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2298, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException2, 1);
 					throw jmqiException2;
@@ -114,7 +114,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// fails with reason 2012.
 				if (!remoteSession.getParentConnection().isMultiplexingEnabled())
 				{
-					JmqiException jmqiException4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2012, (global::System.Exception) null);
+					JmqiException jmqiException4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2012, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException4, 2);
 					throw jmqiException4;
@@ -175,7 +175,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					// was supplied.
 					if (remoteMqcb.getCallbackType() == 2)
 					{
-						hobj = (com.ibm.mq.jmqi.handles.Hobj) null;
+						hobj = null;
 						// The event handler is set up again only for reconnectable connections.
 						if (remoteHconn.isReconnectable())
 							remoteHconn.setupEventHandler(remoteMqcb, operation);
@@ -282,7 +282,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			if (flightRecorder.bcf)
 				flightRecorder.entry("RemoteFAP.MQCONN");
 			// MQCONN is jmqiConnect with no connect options, no MQCNO and no existing handle.
-			this.jmqiConnect(name, (com.ibm.mq.jmqi.system.JmqiConnectOptions) null, (MQCNO) null, (com.ibm.mq.jmqi.handles.Hconn) null, pHconn, pCompCode, pReason);
+			this.jmqiConnect(name, null, null, null, pHconn, pCompCode, pReason);
 			if (flightRecorder.bcf)
 				flightRecorder.exit("RemoteFAP.MQCONN");
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

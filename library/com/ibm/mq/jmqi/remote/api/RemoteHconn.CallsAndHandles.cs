@@ -32,7 +32,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void checkDispatchable(global::com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue pq)
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", new object[1]
               {
                 (object) pq
@@ -52,7 +52,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 1);
                     return;
                 }
@@ -69,7 +69,7 @@ namespace com.ibm.mq.jmqi.remote.api
                     lock (this.dispatchQMutex)
                     {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
                           , "checkDispatchable(RemoteProxyQueue)", new global::java.lang.StringBuilder().append("checking ").append(this.dispatchQueueList.size()).append(" queues").toString(), (object)null);
                         global::java.util.Iterator iterator = this.dispatchQueueList.iterator();
                         // The loop does not stop at the first dispatchable queue. It keeps
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 2);
                     return;
                 }
@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.remote.api
             finally
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                    global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)");
                 // The lock is released in finally, so an exception from the dispatch thread calls
                 // cannot leave it held.
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 3);
         }
 
@@ -139,7 +139,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void setupCallback( int operation )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setupCallback(int)", new object[1]
               {
                 (object) global::java.lang.Integer.valueOf(operation)
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setupCallback(int)");
         }
 
@@ -189,7 +189,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int registerFlag = register ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "eligibleForReconnect(RemoteSession,boolean)", new object[2]
               {
                 (object) failedSession,
@@ -207,7 +207,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // set, because nothing here ever clears it.
             int eligible = global::com.ibm.mq.jmqi.remote.api.RemoteHconn.reconnectThread.eligibleForReconnect(this, failedSession, registerFlag != 0) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "eligibleForReconnect(RemoteSession,boolean)", (object)global::java.lang.Boolean.valueOf(eligible != 0));
             return eligible != 0;
         }
@@ -222,7 +222,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = isDispatchThread ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterNotifyCall(boolean)", new object[1]
               {
                 (object) global::java.lang.Boolean.valueOf(flag != 0)
@@ -230,10 +230,10 @@ namespace com.ibm.mq.jmqi.remote.api
             // Notify calls serialise on notifyLock rather than callLock, so they do not wait
             // behind ordinary calls. The third argument is always true, so notify calls are
             // allowed while async consume is started.
-            this.enterCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.notifyLock, flag != 0, true);
+            this.enterCall(this.notifyLock, flag != 0, true);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterNotifyCall(boolean)");
         }
 
@@ -244,18 +244,18 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void setInactive()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInactive()");
             // The dispatch thread is told first and then the reference is dropped, so later
             // dispatch requests will fetch a new thread.
             if (this.dispatchThread != null)
             {
                 this.dispatchThread.setHconnInactive();
-                this.setDispatchThread((global::com.ibm.mq.jmqi.remote.impl.RemoteDispatchThread)null);
+                this.setDispatchThread(null);
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInactive()");
         }
 
@@ -268,7 +268,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void leaveNotifyCall( int reason )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveNotifyCall(int)", new object[1]
               {
                 (object) global::java.lang.Integer.valueOf(reason)
@@ -281,11 +281,11 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             finally
             {
-                this.leaveCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.notifyLock, reason);
+                this.leaveCall(this.notifyLock, reason);
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveNotifyCall(int)");
         }
 
@@ -305,7 +305,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void reconnect( global::com.ibm.mq.jmqi.remote.impl.RemoteSession failedSession )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", new object[1]
               {
                 (object) failedSession
@@ -319,9 +319,9 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     // An ineligible connection fails at once with completion code 2 and reason
                     // 2548, and no wait takes place.
-                    global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, (global::System.String[])null, 2, 2548, (global::System.Exception)null);
+                    global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2548, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
                       , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)jmqiException, 1);
                     throw jmqiException;
                 }
@@ -338,7 +338,7 @@ namespace com.ibm.mq.jmqi.remote.api
                         // An interrupt is traced and swallowed, and the loop waits again. An
                         // interrupted caller therefore still blocks until reconnection finishes.
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this
                           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)interruptedException);
                     }
                 }
@@ -350,20 +350,20 @@ namespace com.ibm.mq.jmqi.remote.api
                     if (this.reconnectionFailureException != null)
                     {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
-                          , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)this.reconnectionFailureException, 2);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
+                          , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", this.reconnectionFailureException, 2);
                         throw this.reconnectionFailureException;
                     }
-                    global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, (global::System.String[])null, this.reconnectionFailureCompCode, this.reconnectionFailureReason, (global::System.Exception)null);
+                    global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, this.reconnectionFailureCompCode, this.reconnectionFailureReason, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
                       , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)jmqiException, 3);
                     throw jmqiException;
                 }
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)");
         }
 
@@ -374,7 +374,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual global::System.String getQmName()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmName()", "getter", (object)this.qmName);
             return this.qmName;
         }
@@ -392,7 +392,7 @@ namespace com.ibm.mq.jmqi.remote.api
             int flag2 = callAllowedWhenAsyncStarted ? 1 : 0;
             int flag3 = doCheck ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(boolean,boolean,boolean)", new object[3]
               {
                 (object) global::java.lang.Boolean.valueOf(flag1 != 0),
@@ -404,10 +404,10 @@ namespace com.ibm.mq.jmqi.remote.api
             if (flag3 != 0)
                 this.checkUsable();
             // Ordinary calls serialise on callLock, which isInUse also reports on.
-            this.enterCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.callLock, flag1 != 0, flag2 != 0);
+            this.enterCall(this.callLock, flag1 != 0, flag2 != 0);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(boolean,boolean,boolean)");
         }
 
@@ -419,7 +419,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             global::com.ibm.mq.jmqi.remote.impl.RemoteProxyQueueManager proxyQueueManager = this.proxyQueueManager;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getProxyQueueManager()", "getter", (object)proxyQueueManager);
             return proxyQueueManager;
         }
@@ -431,7 +431,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual global::com.ibm.mq.constants.QmgrSplCapability getQmgrSplCapability()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmgrSplCapability()", "getter", (object)this.qmgrSplCapability);
             return this.qmgrSplCapability;
         }
@@ -443,7 +443,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool addHobj(global::com.ibm.mq.jmqi.remote.api.RemoteHobj remoteHobj)
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHobj(RemoteHobj)", new object[1]
               {
                 (object) remoteHobj
@@ -451,7 +451,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // The return value is false if the handle was already in the set.
             int added = this.hobjs.add((object)remoteHobj) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHobj(RemoteHobj)", (object)global::java.lang.Boolean.valueOf(added != 0));
             return added != 0;
         }
@@ -466,17 +466,17 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = ignored ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveCall(int,boolean)", new object[2]
               {
                 (object) global::java.lang.Integer.valueOf(reason),
                 (object) global::java.lang.Boolean.valueOf(flag != 0)
               });
             // The ignored flag is only traced and has no effect on the release.
-            this.leaveCall((global::com.ibm.mq.jmqi.remote.util.ReentrantMutex)this.callLock, reason);
+            this.leaveCall(this.callLock, reason);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveCall(int,boolean)");
         }
 
@@ -490,7 +490,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // switches sessions.
             global::com.ibm.mq.jmqi.system.JmqiCodepage cp = this.session.getCp();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getCodePage()", "getter", (object)cp);
             return cp;
         }
@@ -502,7 +502,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool addHsub( global::com.ibm.mq.jmqi.remote.api.RemoteHsub remoteHsub )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHsub(RemoteHsub)", new object[1]
               {
                 (object) remoteHsub
@@ -510,7 +510,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // The return value is false if the subscription was already in the set.
             int added = this.hsubs.add((object)remoteHsub) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHsub(RemoteHsub)", (object)global::java.lang.Boolean.valueOf(added != 0));
             return added != 0;
         }
@@ -525,7 +525,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // enterCall and not by notify calls.
             int flag = this.callLock.isLocked() ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isInUse()", "Returns:", (object)global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
@@ -540,7 +540,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool removeHobj( global::com.ibm.mq.jmqi.handles.Hobj handle )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "removeHobj(Hobj)", new object[1]
               {
                 (object) handle
@@ -588,7 +588,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             // A handle of any other type is left alone and false is returned.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "removeHobj(Hobj)", (object)global::java.lang.Boolean.valueOf(removed != 0));
             return removed != 0;
         }
@@ -600,7 +600,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void setInTransaction()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInTransaction()");
             // Sets bit 67108864, which is 0x4000000. The barrier makes the flag change visible to
             // other threads without taking a lock.
@@ -608,7 +608,7 @@ namespace com.ibm.mq.jmqi.remote.api
             global::System.Threading.Thread.MemoryBarrier();
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInTransaction()");
         }
 
@@ -622,7 +622,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = this.session.isSPISupported() ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isSPISupported()", "getter", (object)global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
@@ -637,7 +637,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             long maximumMessageLength = this.session.getMaximumMessageLength();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getMaximumMessageLength()", "getter", (object)global::java.lang.Long.valueOf(maximumMessageLength));
             return maximumMessageLength;
         }
@@ -652,7 +652,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // the in-transaction bit.
             int flag = (this.acFlags & 134217728) == 0 ? 0 : 1;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isTransactionDoomed()", "getter", (object)global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
@@ -664,7 +664,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void unsetInTransaction()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "unsetInTransaction()");
             // -67108865 is ~0x4000000, so this clears only the in-transaction bit set by
             // setInTransaction. The doomed bit 0x8000000 is left as it is.
@@ -672,7 +672,7 @@ namespace com.ibm.mq.jmqi.remote.api
             global::System.Threading.Thread.MemoryBarrier();
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)((global::com.ibm.mq.jmqi.remote.api.RemoteHconn)this)
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "unsetInTransaction()");
         }
     }

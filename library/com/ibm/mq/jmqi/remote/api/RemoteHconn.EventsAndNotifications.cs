@@ -581,7 +581,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				{
 					global::java.lang.StringBuffer buffer = new global::java.lang.StringBuffer();
 					com.ibm.mq.jmqi.@internal.JmqiTools.hexDump(response.getRfpBuffer(), null, response.getRfpOffset(), response.getTransLength(), buffer);
-					global::com.ibm.mq.jmqi.JmqiException rfpEx = new global::com.ibm.mq.jmqi.JmqiException(env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, (string[]) null, 2, 2195, (global::System.Exception) null);
+					global::com.ibm.mq.jmqi.JmqiException rfpEx = new global::com.ibm.mq.jmqi.JmqiException(env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotificationReconnectable(RemoteTls,int,int,int,boolean,RemoteSession)", (global::System.Exception) rfpEx);

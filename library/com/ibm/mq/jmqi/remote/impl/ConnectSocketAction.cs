@@ -26,13 +26,13 @@ namespace com.ibm.mq.jmqi.remote.impl
 				int timeout = this.ClientConfig.getIntValue(com.ibm.mq.jmqi.@internal.Configuration.TCP_CONNECT_TIMEOUT);
 				if (timeout == -1)
 				{
-					global::com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection.accessSocket(this.Owner).connect((global::java.net.SocketAddress)this.Endpoint);
+					global::com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection.accessSocket(this.Owner).connect(this.Endpoint);
 				}
 				else
 				{
 					// Converts seconds to milliseconds, for example 30 becomes 30000. A value of 0
 					// passes 0, and values above about 2147483 overflow int.
-					global::com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection.accessSocket(this.Owner).connect((global::java.net.SocketAddress)this.Endpoint, timeout * 1000);
+					global::com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection.accessSocket(this.Owner).connect(this.Endpoint, timeout * 1000);
 				}
 			}
 			catch (global::java.io.IOException exp)

@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							hashMap.put("SegmentType", java.lang.Integer.valueOf(rfpTSH2.getSegmentType()));
 							hashMap.put("ControlFlags1", java.lang.Integer.valueOf(rfpTSH2.getControlFlags1()));
 							hashMap.put("Description", "Unexpected flow received during negotiation");
-							Trace.ffst(this, "sendUidFlow(RemoteTls)", "02", hashMap, (java.lang.Class)null);
+							Trace.ffst(this, "sendUidFlow(RemoteTls)", "02", hashMap, null);
 							JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
 							if (Trace.isOn)
 							{

@@ -421,7 +421,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             // and reason 2257.
             if(md.getVersion() < 1 || md.getVersion() > 2)
             {
-                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 2257, (Exception)null);
+                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2257, null);
                 if(Trace.isOn)
                 {
                     Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQMD(MQMD)", (Exception)e);
@@ -444,7 +444,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             // and reason 2256.
             if(gmo.getVersion() < 1 || gmo.getVersion() > 4)
             {
-                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 2256, (Exception)null);
+                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2256, null);
                 if(Trace.isOn)
                 {
                     Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQGMO(MQGMO)", (Exception)e);

@@ -134,7 +134,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         parms.put("rfpBuffer", bufferDump);
                         parms.put("Description", "Unexpected notification code");
 
-                        Trace.ffst(this, "receiveNotification(RemoteTls,RfpTSH,RfpNOTIFICATION)", "01", parms, (Class)null);
+                        Trace.ffst(this, "receiveNotification(RemoteTls,RfpTSH,RfpNOTIFICATION)", "01", parms, null);
                         break;
                 }
 

@@ -500,7 +500,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                             // not release.
                             HashMap hashMap = new HashMap();
                             hashMap.put("Description", "Thread interrupted while waiting for lock");
-                            Trace.ffst(this, methodSignature, "01", hashMap, (Class)null);
+                            Trace.ffst(this, methodSignature, "01", hashMap, null);
                             pCompCode.x = 2;
                             pReason.x = 2195;
                             if (Trace.isOn)
@@ -514,7 +514,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         {
                             // The failure is raised with completion 2 and reason 2009 and cleared
                             // so it is not raised again.
-                            JmqiException exception = new JmqiException(env, JmqiException.AMQ9213, (string[])null, 2, 2009, connectionFailure);
+                            JmqiException exception = new JmqiException(env, JmqiException.AMQ9213, null, 2, 2009, connectionFailure);
                             connectionFailure = null;
                             if (Trace.isOn)
                             {

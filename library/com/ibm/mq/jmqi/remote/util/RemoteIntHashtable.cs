@@ -455,7 +455,7 @@ namespace com.ibm.mq.jmqi.remote.util
 
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
 		{
-			return new IterableEnumerator((Iterable)this);
+			return new IterableEnumerator(this);
 		}
 
 		/// <summary>
