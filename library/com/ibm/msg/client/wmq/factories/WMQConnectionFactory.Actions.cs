@@ -29,12 +29,12 @@ namespace com.ibm.msg.client.wmq.factories
 
 		// WMQMessageSelectionPropertyValidator.updateMessageSelectionFlag: records on the factory
 		// that its message selection was set explicitly.
-		internal sealed class ak : java.lang.Object, java.security.PrivilegedAction
+		internal sealed class MessageSelectionFlagUpdateAction : java.lang.Object, java.security.PrivilegedAction
 		{
 			private readonly global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator validator;
 			private readonly object properties;
 
-			internal ak(global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator validator, object properties)
+			internal MessageSelectionFlagUpdateAction(global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator validator, object properties)
 			{
 				this.validator = validator;
 				this.properties = properties;
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.factories
 
 		internal sealed partial class WMQPortPropertyValidator
 		{
-			private static ikvm.@internal.CallerID aaw;
+			private static ikvm.@internal.CallerID callerID;
 
 			// updatePortFlag: records on the factory that its port was set explicitly.
 			internal sealed class PortFlagUpdateAction : java.lang.Object, java.security.PrivilegedAction

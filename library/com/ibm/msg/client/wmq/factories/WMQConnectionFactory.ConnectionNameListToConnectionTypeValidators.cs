@@ -86,7 +86,7 @@ namespace com.ibm.msg.client.wmq.factories
                   (object) a,
                   b
                 });
-              if (!WMQConnectionFactory.WMQConnectionNameListPropertyValidator.aak && !(b is string) && !(b is WMQConnectionNameList))
+              if (!WMQConnectionFactory.WMQConnectionNameListPropertyValidator.assertionsDisabled && !(b is string) && !(b is WMQConnectionNameList))
                 throw new global::java.lang.AssertionError();
               WMQConnectionNameList connectionNameList;
               // A value that is already parsed is passed through unchanged. Either way the result
@@ -116,7 +116,7 @@ namespace com.ibm.msg.client.wmq.factories
                   // More than two parts, for example from "a(1)(2)", fails this check only when
                   // assertions are enabled. Otherwise the entry is skipped silently, because
                   // neither branch below handles it.
-                  if (!WMQConnectionFactory.WMQConnectionNameListPropertyValidator.aak && strArray3.Length != 1 && strArray3.Length != 2)
+                  if (!WMQConnectionFactory.WMQConnectionNameListPropertyValidator.assertionsDisabled && strArray3.Length != 1 && strArray3.Length != 2)
                     throw new global::java.lang.AssertionError();
                   if (strArray3.Length == 2)
                   {
@@ -254,14 +254,14 @@ namespace com.ibm.msg.client.wmq.factories
             }
 
             // Set when assertions are disabled for the factory class.
-            internal static bool aak;
+            internal static bool assertionsDisabled;
 
             [LineNumberTable((ushort) 5434)]
             static WMQConnectionNameListPropertyValidator()
             {
-              // aak is true when assertions are disabled. The assert checks in this class then do
+              // assertionsDisabled is true when assertions are disabled. The assert checks in this class then do
               // nothing.
-              aak = !ikvm.@internal.ClassLiteral<WMQConnectionFactory>.Value.desiredAssertionStatus();
+              assertionsDisabled = !ikvm.@internal.ClassLiteral<WMQConnectionFactory>.Value.desiredAssertionStatus();
             }
 
             [HideFromJava]

@@ -678,7 +678,7 @@ namespace com.ibm.msg.client.wmq.factories
 				// this code's own permissions.
 				if (a is MQConnectionFactory)
 				{
-					AccessController.doPrivileged(new ak(this, a), getCallerID());
+					AccessController.doPrivileged(new MessageSelectionFlagUpdateAction(this, a), getCallerID());
 				}
 				if (Trace.isOn)
 				{

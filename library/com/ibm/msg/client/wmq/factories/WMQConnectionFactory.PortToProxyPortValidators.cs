@@ -207,10 +207,10 @@ namespace com.ibm.msg.client.wmq.factories
             private static global::ikvm.@internal.CallerID GetCallerID(){
                 // The caller identity is created on first use and the same object is reused
                 // afterwards.
-                if ((aaw == null)){
-                    aaw = new global::com.ibm.msg.client.wmq.factories.WMQConnectionFactory.WMQPortPropertyValidator.CallerIdentity();
+                if ((callerID == null)){
+                    callerID = new global::com.ibm.msg.client.wmq.factories.WMQConnectionFactory.WMQPortPropertyValidator.CallerIdentity();
                 }
-                return aaw;
+                return callerID;
             }
             
             [global::IKVM.Attributes.HideFromJavaAttribute()]
