@@ -820,7 +820,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		}
 
 		/// <summary>
-		/// Reports deletion only when vo is set; in every other case the destination never reads as
+		/// Reports deletion only when temporary is set; in every other case the destination never reads as
 		/// deleted, whatever hasBeenDeleted holds.
 		/// </summary>
 		[LineNumberTableAttribute(new byte[] { 176, 69, 103, 144, 104, 103, 188, 167,
@@ -833,9 +833,8 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isDeleted()");
 			}
-			bool vo = this.vo;
 			bool result;
-			if (vo)
+			if (this.temporary)
 			{
 				bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (flag2)

@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 
 		private bool hasBeenDeleted;
 
-		private bool vo;
+		private bool temporary;
 
 		protected internal WMQCommonConnection connection;
 
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "<init>(boolean,int,String,ProviderConnection,JmsPropertyContext)", new object[] { java.lang.Boolean.valueOf(temporary), java.lang.Integer.valueOf(type), uri, providerConnection, props });
 			}
 			destType = type;
-			vo = temporary;
+			this.temporary = temporary;
 			// The cast throws if the connection given is not a WMQCommonConnection; null passes
 			// through.
 			connection = (WMQCommonConnection)providerConnection;
@@ -425,7 +425,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			// Only a temporary destination may be deleted; any other kind records a failure-data
 			// entry and throws JMSCMQ0003 before the connection is touched.
-			if (!vo)
+			if (!temporary)
 			{
 				Trace.ffst(this, "delete()", "XM002001", (java.util.HashMap)null, (java.lang.Class)null);
 				JMSException ex = (JMSException)NLSServices.createException("JMSCMQ0003", (java.util.HashMap)null);
@@ -485,7 +485,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 		}
 
-		// vo records whether the destination was built as temporary; nothing shown here changes it
+		// temporary records whether the destination was built as temporary; nothing shown here changes it
 		// after construction.
 		[LineNumberTable(new byte[] { 172, 183, 103, 191, 1 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -493,9 +493,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isTemporary()", "getter", java.lang.Boolean.valueOf(vo));
+				Trace.data(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isTemporary()", "getter", java.lang.Boolean.valueOf(temporary));
 			}
-			return vo;
+			return temporary;
 		}
 
 		[LineNumberTable(new byte[] { 172, 194, 106, 103, 187 })]
