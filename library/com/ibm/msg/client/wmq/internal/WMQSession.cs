@@ -326,7 +326,7 @@ namespace com
 											// reference for a destination, using its subscription
 											// id. It is reused for later references to an equal
 											// destination.
-											asfConsumer = new ar(this, this, this, wmqdestination, null, false, null, wmqmessageReference.getSubID());
+											asfConsumer = new AsfConsumerShadow(this, this, this, wmqdestination, null, false, null, wmqmessageReference.getSubID());
 											asfConsumer.initialize();
 											asfDestination = wmqdestination;
 											asfSubName = null;

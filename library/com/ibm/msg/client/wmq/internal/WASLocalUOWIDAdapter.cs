@@ -5,7 +5,7 @@ namespace com.ibm.msg.client.wmq.@internal
 /// Adapter passed into connect options so the long option is computed lazily from server and
 /// connection state.
 /// </summary>
-internal sealed class ao : global::java.lang.Object, global::com.ibm.mq.jmqi.system.JmqiConnectOptions.JmqiOptionAdapter
+internal sealed class WASLocalUOWIDAdapter : global::java.lang.Object, global::com.ibm.mq.jmqi.system.JmqiConnectOptions.JmqiOptionAdapter
 {
     internal global::com.ibm.msg.client.commonservices.cssystem.WASSupport.WASRuntimeHelper runtimeHelper;
 
@@ -49,7 +49,7 @@ internal sealed class ao : global::java.lang.Object, global::com.ibm.mq.jmqi.sys
         return value;
     }
 
-    internal ao(global::com.ibm.msg.client.wmq.@internal.WMQConnection connection, global::com.ibm.msg.client.commonservices.cssystem.WASSupport.WASRuntimeHelper runtimeHelper)
+    internal WASLocalUOWIDAdapter(global::com.ibm.msg.client.wmq.@internal.WMQConnection connection, global::com.ibm.msg.client.commonservices.cssystem.WASSupport.WASRuntimeHelper runtimeHelper)
     {
         this.connection = connection;
         this.runtimeHelper = runtimeHelper;

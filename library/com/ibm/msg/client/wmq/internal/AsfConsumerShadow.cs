@@ -4,13 +4,13 @@ namespace com.ibm.msg.client.wmq.@internal
     [global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.msg.client.wmq.internal.WMQSession", "loadMessageReference", "(Lcom.ibm.msg.client.provider.ProviderMessageReference;)V")]
     [global::IKVM.Attributes.SourceFile("WMQSession.java")]
     [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Synchronized)]
-    internal sealed class ar : global::com.ibm.msg.client.wmq.@internal.WMQSyncConsumerShadow
+    internal sealed class AsfConsumerShadow : global::com.ibm.msg.client.wmq.@internal.WMQSyncConsumerShadow
     {
         [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         internal global::com.ibm.msg.client.wmq.@internal.WMQSession session;
         /// <summary>The id of the subscription whose message the reference names (null for a queue).</summary>
         internal byte[] subId;
-        internal ar(global::com.ibm.msg.client.wmq.@internal.WMQSession session, global::com.ibm.msg.client.jms.JmsPropertyContext jmsProps, global::com.ibm.msg.client.wmq.@internal.WMQSession owner, global::com.ibm.msg.client.wmq.common.@internal.WMQDestination destination, string selector, bool nolocal, string subscriptionName, byte[] subId) : base(jmsProps, owner, destination, selector, nolocal, subscriptionName)
+        internal AsfConsumerShadow(global::com.ibm.msg.client.wmq.@internal.WMQSession session, global::com.ibm.msg.client.jms.JmsPropertyContext jmsProps, global::com.ibm.msg.client.wmq.@internal.WMQSession owner, global::com.ibm.msg.client.wmq.common.@internal.WMQDestination destination, string selector, bool nolocal, string subscriptionName, byte[] subId) : base(jmsProps, owner, destination, selector, nolocal, subscriptionName)
         {
             this.session = session;
             this.subId = subId;
@@ -69,7 +69,7 @@ namespace com.ibm.msg.client.wmq.@internal
             return options;
         }
         [global::IKVM.Attributes.HideFromJava]
-        static ar()
+        static AsfConsumerShadow()
         {
             // Runs the base type's static setup before this type is used.
             global::com.ibm.msg.client.wmq.@internal.WMQSyncConsumerShadow.aeu();
