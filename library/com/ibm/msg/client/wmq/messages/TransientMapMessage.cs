@@ -84,7 +84,7 @@ namespace com.ibm.msg.client.wmq.messages
 			// The enumeration wraps this message's own key set iterator rather than a snapshot.
 			// The convert methods only read the body while they walk it.
 			java.util.Iterator iterator = this.mapBody.keySet().iterator();
-			_1_MapNamesEnumeration enumeration = new _1_MapNamesEnumeration(this, iterator);
+			MapNamesEnumeration enumeration = new MapNamesEnumeration(this, iterator);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMapMessage", "getMapNames()", enumeration);

@@ -9,17 +9,17 @@ namespace com.ibm.msg.client.wmq.messages
     /// Adapts a java.util.Iterator to java.util.Enumeration so callers that expect an Enumeration
     /// can walk the map message's entry names.
     /// </summary>
-    internal sealed class _1_MapNamesEnumeration : java.lang.Object, java.util.Enumeration
+    internal sealed class MapNamesEnumeration : java.lang.Object, java.util.Enumeration
     {
         internal java.util.Iterator iter;
 
         internal com.ibm.msg.client.wmq.messages.TransientMapMessage _this;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal _1_MapNamesEnumeration(com.ibm.msg.client.wmq.messages.TransientMapMessage var_1_TransientMapMessage, java.util.Iterator iter)
+        internal MapNamesEnumeration(com.ibm.msg.client.wmq.messages.TransientMapMessage message, java.util.Iterator iter)
         {
             // The owning message is held but never read here.
-            this._this = var_1_TransientMapMessage;
+            this._this = message;
             this.iter = iter;
         }
 
