@@ -12,11 +12,11 @@ namespace com.ibm.msg.client.wmq.factories
 		}
 
 		// getProcessUserId: the user name the process runs under.
-		internal sealed class PrivilegedAction_WMQConnectionFactory_1 : java.lang.Object, java.security.PrivilegedAction
+		internal sealed class ProcessUserIdAction : java.lang.Object, java.security.PrivilegedAction
 		{
 			private readonly WMQConnectionFactory this_0;
 
-			internal PrivilegedAction_WMQConnectionFactory_1(WMQConnectionFactory this_0)
+			internal ProcessUserIdAction(WMQConnectionFactory this_0)
 			{
 				this.this_0 = this_0;
 			}

@@ -339,7 +339,7 @@ namespace com.ibm.msg.client.wmq.factories {
                 Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getProcessUserId()");
 
             // PRIVILEGED ACTION
-            String processUserId = (String)java.security.AccessController.doPrivileged(new PrivilegedAction_WMQConnectionFactory_1(this));
+            String processUserId = (String)java.security.AccessController.doPrivileged(new ProcessUserIdAction(this));
             // END PRIVILEGED ACTION
 
             if (Trace.isOn)
