@@ -47,8 +47,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				this.destPropsChanged = false;
 			}
 			string str3 = this.uriParser.getURI();
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "toURI()", str3);
 			}
@@ -65,8 +64,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool containsAnyWildcard()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "containsAnyWildcard()");
 			}
@@ -79,15 +77,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			catch (global::javax.jms.JMSException ex)
 			{
-				bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "containsAnyWildcard()", ex);
 				}
 			}
 			int num2 = this.uriParser.containsAnyWildcard(num) ? 1 : 0;
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "containsAnyWildcard()", global::java.lang.Boolean.valueOf(num2 != 0));
 			}
@@ -102,14 +98,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool containsWildcard()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "containsWildcard()");
 			}
 			int num = this.uriParser.containsWildcard() ? 1 : 0;
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "containsWildcard()", global::java.lang.Boolean.valueOf(num != 0));
 			}
@@ -473,8 +467,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			103, 178 })]
 		public override object mapFromCanonical(string keyIn, object valueIn)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapFromCanonical(String,Object)", new object[]
 				{
@@ -492,8 +485,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				{
 					global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype wmqpropertyValidatorDatatype = wmqpropertyValidator.fromCanonical(keyIn, valueIn);
 					object value = wmqpropertyValidatorDatatype.getValue();
-					bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag4)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapFromCanonical(String,Object)", value, 1);
 					}
@@ -501,8 +493,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				else
 				{
-					bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag5)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapFromCanonical(String,Object)", valueIn, 2);
 					}
@@ -511,8 +502,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			else
 			{
-				bool flag6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag6)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapFromCanonical(String,Object)", valueIn, 3);
 				}
@@ -532,8 +522,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			69, 103, 178 })]
 		public override string getCanonicalKey(string keyIn)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getCanonicalKey(String)", new object[]
 				{
@@ -554,8 +543,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				if (flag4)
 				{
 					string domainName = wmqpropertyValidator.getDomainName(4);
-					bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag5)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getCanonicalKey(String)", domainName, 1);
 					}
@@ -563,8 +551,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				else
 				{
-					bool flag6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag6)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getCanonicalKey(String)", keyIn, 2);
 					}
@@ -573,8 +560,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			else
 			{
-				bool flag7 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag7)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getCanonicalKey(String)", keyIn, 3);
 				}
@@ -594,8 +580,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			104, 103, 178 })]
 		public override global::java.util.Vector mapToCanonical(string keyIn, object valueIn)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapToCanonical(String,Object)", new object[]
 				{
@@ -620,8 +605,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype wmqpropertyValidatorDatatype = wmqpropertyValidator.toCanonical(keyIn, valueIn);
 					vector.@add(wmqpropertyValidatorDatatype.getName());
 					vector.@add(wmqpropertyValidatorDatatype.getValue());
-					bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag5)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapToCanonical(String,Object)", vector, 1);
 					}
@@ -631,8 +615,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				{
 					vector.@add(keyIn);
 					vector.@add(valueIn);
-					bool flag6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag6)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapToCanonical(String,Object)", vector, 2);
 					}
@@ -643,8 +626,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			{
 				vector.@add(keyIn);
 				vector.@add(valueIn);
-				bool flag7 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag7)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "mapToCanonical(String,Object)", vector, 3);
 				}
@@ -666,8 +648,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			183, 226, 72, 103, 183 })]
 		public override bool validate(object name, object value)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "validate(Object,Object)", new object[]
 				{
@@ -691,8 +672,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				if (flag4)
 				{
 					bool flag5 = ((global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)obj).validate(value, this.jmsPropertyContext);
-					bool flag6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag6)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "validate(Object,Object)", global::java.lang.Boolean.valueOf(flag5), 1);
 					}
@@ -700,8 +680,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				else
 				{
-					bool flag7 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag7)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Unable to find validator for property " + name + " - skipping validation", null);
 					}
@@ -709,8 +688,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					map.put("XMSC_INSERT_KEY", name);
 					map.put("XMSC_INSERT_VALUE", value);
 					global::com.ibm.msg.client.commonservices.Log.Log.log(this, "validate(Object name, Object value)", "JMSCMQ0007", map);
-					bool flag8 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag8)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "validate(Object,Object)", global::java.lang.Boolean.valueOf(true), 2);
 					}
@@ -719,8 +697,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			else
 			{
-				bool flag9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag9)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "validate(Object,Object)", global::java.lang.Boolean.valueOf(true), 3);
 				}
@@ -741,8 +718,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			178, 162, 104, 103, 179 })]
 		public override string crossPropertyValidate()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()");
 			}
@@ -768,13 +744,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						}
 						catch (global::javax.jms.JMSException jmsExcp)
 						{
-							bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (flag4)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()", jmsExcp);
 							}
-							bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (flag5)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceWarning(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()", jmsExcp);
 							}
@@ -799,8 +773,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			string result;
 			if (flag8)
 			{
-				bool flag9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag9)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()", null, 1);
 				}
@@ -809,8 +782,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			else
 			{
 				string text = stringBuilder.toString();
-				bool flag10 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag10)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()", text, 2);
 				}
@@ -828,16 +800,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool isDeleted()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isDeleted()");
 			}
 			bool result;
 			if (this.temporary)
 			{
-				bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isDeleted()", global::java.lang.Boolean.valueOf(this.hasBeenDeleted), 1);
 				}
@@ -845,8 +815,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			else
 			{
-				bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isDeleted()", global::java.lang.Boolean.valueOf(false), 2);
 				}
@@ -863,8 +832,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[LineNumberTableAttribute(new byte[] { 176, 89, 103, 186, 109, 103, 182 })]
 		public virtual bool isScopedBy(global::com.ibm.msg.client.wmq.common.@internal.WMQCommonConnection conn)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isScopedBy(WMQCommonConnection)", new object[]
 				{
@@ -872,8 +840,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				});
 			}
 			int num = global::java.lang.Object.instancehelper_equals(conn, this.connection) ? 1 : 0;
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "isScopedBy(WMQCommonConnection)", global::java.lang.Boolean.valueOf(num != 0));
 			}

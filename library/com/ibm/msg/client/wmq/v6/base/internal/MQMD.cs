@@ -100,8 +100,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]private static string setNumberToLength(string number,int width)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setNumberToLength(String,int)", new object[]{number,Integer.valueOf(width)});
 			}
@@ -126,8 +125,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					result = number;
 				}
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setNumberToLength(String,int)", result);
 			}
@@ -136,8 +134,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]private string[] convertCalendarToStrings(GregorianCalendar calendar)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "convertCalendarToStrings(GregorianCalendar)", new object[]{calendar});
 			}
@@ -225,8 +222,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			array[0] = java.lang.String.newhelper(array2);
 			array[1] = java.lang.String.newhelper(array3);
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "convertCalendarToStrings(GregorianCalendar)", array);
 			}
@@ -237,8 +233,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int num = ascii ? 1 : 0;
 			int num2 = invariant ? 1 : 0;
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeStringFromBytes(byte [ ],int,boolean,boolean)", new object[]{bytes,Integer.valueOf(ccsid),java.lang.Boolean.valueOf(num != 0),java.lang.Boolean.valueOf(num2 != 0)});
 			}
@@ -299,8 +294,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				catch (UnsupportedEncodingException ex)
 				{
-					bool flag2 = Trace.isOn;
-					if (flag2)
+					if (Trace.isOn)
 					{
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeStringFromBytes(byte [ ],int,boolean,boolean)", ex);
 					}
@@ -309,16 +303,14 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// charset name.
 					this.cachedCcsidStr = null;
 					MQException ex2 = new MQException(2, 2195, "MQJE046", this.cachedCcsidStr);
-					bool flag3 = Trace.isOn;
-					if (flag3)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeStringFromBytes(byte [ ],int,boolean,boolean)", ex2);
 					}
 					throw ex2;
 				}
 			}
-			bool flag4 = Trace.isOn;
-			if (flag4)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeStringFromBytes(byte [ ],int,boolean,boolean)", result);
 			}
@@ -331,8 +323,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]protected internal byte[] setArrayToLength(byte[] array,int length)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", new object[]{array,Integer.valueOf(length)});
 			}
@@ -370,21 +361,18 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					throw;
 				}
-				bool flag2 = Trace.isOn;
-				if (flag2)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", ex4);
 				}
 				MQException ex5 = new MQException(2, 2195, "MQJE044");
-				bool flag3 = Trace.isOn;
-				if (flag3)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", ex5);
 				}
 				throw ex5;
 			}
-			bool flag4 = Trace.isOn;
-			if (flag4)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", array2);
 			}
@@ -393,8 +381,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]protected internal GregorianCalendar getDateAndTime(string date,string time)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getDateAndTime(String,String)", new object[]{date,time});
 			}
@@ -439,8 +426,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				gregorianCalendar = new GregorianCalendar();
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getDateAndTime(String,String)", gregorianCalendar);
 			}
@@ -451,8 +437,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int num = ascii ? 1 : 0;
 			int num2 = invariant ? 1 : 0;
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", new object[]{text,Integer.valueOf(ccsid),java.lang.Boolean.valueOf(num != 0),java.lang.Boolean.valueOf(num2 != 0)});
 			}
@@ -516,23 +501,20 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				catch (UnsupportedEncodingException ex)
 				{
-					bool flag2 = Trace.isOn;
-					if (flag2)
+					if (Trace.isOn)
 					{
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", ex);
 					}
 					this.cachedCcsidStr = null;
 					MQException ex2 = new MQException(2, 2195, "MQJE046", this.cachedCcsidStr);
-					bool flag3 = Trace.isOn;
-					if (flag3)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", ex2);
 					}
 					throw ex2;
 				}
 			}
-			bool flag4 = Trace.isOn;
-			if (flag4)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", array);
 			}
@@ -541,8 +523,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]static MQMD()
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "static", "SCCS id", sccsid);
 			}
@@ -554,8 +535,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static string getDate(GregorianCalendar calendar)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getDate(GregorianCalendar)", new object[]{calendar});
 			}
@@ -570,8 +550,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				result = "        ";
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getDate(GregorianCalendar)", result);
 			}
@@ -580,8 +559,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]internal static string getTime(GregorianCalendar calendar)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getTime(GregorianCalendar)", new object[]{calendar});
 			}
@@ -596,8 +574,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				result = "        ";
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getTime(GregorianCalendar)", result);
 			}
@@ -651,8 +628,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "<init>()");
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "<init>()");
 			}
@@ -710,8 +686,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]public virtual int getVersion()
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "getVersion()", "getter", Integer.valueOf(this.version));
 			}
@@ -720,8 +695,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]public DataInputStream readFrom(DataInputStream dataBuffer,int ccsid,bool ccsidIsAscii)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", new object[]{dataBuffer,Integer.valueOf(ccsid),java.lang.Boolean.valueOf(ccsidIsAscii)});
 			}
@@ -732,8 +706,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (flag2)
 			{
 				MQException ex = new MQException(2, 2195, "MQJE043");
-				bool flag3 = Trace.isOn;
-				if (flag3)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", ex, 1);
 				}
@@ -750,8 +723,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (flag4)
 			{
 				MQException ex2 = new MQException(2, 2195, "MQJE042", text);
-				bool flag5 = Trace.isOn;
-				if (flag5)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", ex2, 2);
 				}
@@ -825,8 +797,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				this.messageFlags = 0;
 				this.originalLength = -1;
 			}
-			bool flag6 = Trace.isOn;
-			if (flag6)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", dataBuffer);
 			}
@@ -835,8 +806,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]protected internal void setDateAndTime(int year,int month,int day,int hour,int minute,int second,int millis)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setDateAndTime(int,int,int,int,int,int,int)", new object[]{Integer.valueOf(year),Integer.valueOf(month),Integer.valueOf(day),Integer.valueOf(hour),Integer.valueOf(minute),Integer.valueOf(second),Integer.valueOf(millis)});
 			}
@@ -852,8 +822,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			this.putDateTime.setTimeZone(MQMD.GMT);
 			this.putDateTime.set(14, millis);
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setDateAndTime(int,int,int,int,int,int,int)");
 			}
@@ -861,8 +830,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]public virtual void setVersion(int version)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", new object[]{Integer.valueOf(version)});
 			}
@@ -871,8 +839,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (flag2)
 			{
 				MQException ex = new MQException(2, 2026, this, "MQJI013", "" + version);
-				bool flag3 = Trace.isOn;
-				if (flag3)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", ex, 1);
 				}
@@ -906,16 +873,14 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				if (flag7)
 				{
 					MQException ex = new MQException(2, 2026, this, "MQJE055");
-					bool flag8 = Trace.isOn;
-					if (flag8)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", ex, 2);
 					}
 					throw ex;
 				}
 			}
-			bool flag9 = Trace.isOn;
-			if (flag9)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)");
 			}
@@ -932,8 +897,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			int result;
 			if (flag2)
 			{
-				bool flag3 = Trace.isOn;
-				if (flag3)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "sizeOfMQMD()", Integer.valueOf(324), 1);
 				}
@@ -941,8 +905,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			else
 			{
-				bool flag4 = Trace.isOn;
-				if (flag4)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "sizeOfMQMD()", Integer.valueOf(364), 2);
 				}
@@ -1005,8 +968,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]public DataOutputStream writeTo(DataOutputStream dataBuffer,int ccsid,bool ccsidIsAscii)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "writeTo(java.io.DataOutputStream,int,boolean)", new object[]{dataBuffer,Integer.valueOf(ccsid),java.lang.Boolean.valueOf(ccsidIsAscii)});
 			}
@@ -1050,8 +1012,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					throw;
 				}
-				bool flag2 = Trace.isOn;
-				if (flag2)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "writeTo(java.io.DataOutputStream,int,boolean)", ex4);
 				}
@@ -1101,8 +1062,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				dataBuffer.writeInt(this.messageFlags);
 				dataBuffer.writeInt(this.originalLength);
 			}
-			bool flag4 = Trace.isOn;
-			if (flag4)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "writeTo(java.io.DataOutputStream,int,boolean)", dataBuffer);
 			}

@@ -2059,8 +2059,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool isInGlobalTransaction()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.SessionImpl", "isInGlobalTransaction()", "getter", global::java.lang.Boolean.valueOf(false));
 			}
@@ -2117,8 +2116,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		// Creates debug and cryptorand; makeUnlikely draws its random bytes from cryptorand.
 		static SessionImpl()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.SessionImpl", "static", "SCCS id", (object)SessionImpl.sccsid);
 			}
