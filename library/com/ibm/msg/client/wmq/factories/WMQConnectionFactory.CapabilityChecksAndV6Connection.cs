@@ -241,7 +241,7 @@ namespace com.ibm.msg.client.wmq.factories {
                 if (brokerVersion != 1 && messageSelection == 1) {
                     // user has asked us to do message selection in the broker, so we have to fail,
                     // as it cant do message selection.
-                    javax.jms.JMSException ex = (javax.jms.JMSException)(object)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ3036", (java.util.HashMap)null);
+                    javax.jms.JMSException ex = (javax.jms.JMSException)(object)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ3036", null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createV6ProviderConnection(JmsPropertyContext)", ex, 1);
                     throw ex;
@@ -324,10 +324,10 @@ namespace com.ibm.msg.client.wmq.factories {
             }
 
             // Client connections are not allowed
-            com.ibm.msg.client.commonservices.Log.Log.log(this, "checkClientConnectionAllowed()", "JMSFMQ0005", (java.util.HashMap)null);
+            com.ibm.msg.client.commonservices.Log.Log.log(this, "checkClientConnectionAllowed()", "JMSFMQ0005", null);
             // The refusal is both logged and thrown, so the log entry appears even if the caller
             // catches the exception.
-            javax.jms.JMSException ex = (javax.jms.JMSException)(object)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ0005", (java.util.HashMap)null);
+            javax.jms.JMSException ex = (javax.jms.JMSException)(object)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ0005", null);
             if (Trace.isOn)
                 Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "checkClientConnectionAllowed()", ex);
             throw ex;

@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.wmq.factories
 				connectionProps.setIntProperty("XMSC_WMQ_CONNECTION_MODE", 0);
 				// The cipher suite is removed for the mode 0 attempt and kept in text so that it
 				// can be put back only when retrying in mode 1.
-				text = (string)((Map)connectionProps).remove("XMSC_WMQ_SSL_CIPHER_SUITE");
+				text = (string)connectionProps.remove("XMSC_WMQ_SSL_CIPHER_SUITE");
 			}
 			// Modes 4 and 2 always get a direct connection with provider version "7", whatever the
 			// provider version or override says.
@@ -219,7 +219,7 @@ namespace com.ibm.msg.client.wmq.factories
 					bool flag19 = array.Length == 0;
 					if (flag19)
 					{
-						Trace.ffst(this, "createProviderConnection", "XT001002", (HashMap)null, ClassLiteral<JMSException>.Value);
+						Trace.ffst(this, "createProviderConnection", "XT001002", null, ClassLiteral<JMSException>.Value);
 					}
 					// If parsing fails, num3 keeps 6 and so selects V6, unless the ffst call
 					// throws.

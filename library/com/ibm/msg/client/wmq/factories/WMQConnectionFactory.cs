@@ -152,7 +152,7 @@ namespace com.ibm.msg.client.wmq.factories
 
             com.ibm.disthub2.impl.client.SessionConfig dhSessConfig = new com.ibm.disthub2.impl.client.SessionConfig();
             string directSocketType = "tcp";
-            int directConnMode = ((com.ibm.msg.client.jms.JmsPropertyContext)connectionProps).getIntProperty("XMSC_RTT_DIRECT_AUTH");
+            int directConnMode = connectionProps.getIntProperty("XMSC_RTT_DIRECT_AUTH");
             if (directConnMode == 0)
             {
                 dhSessConfig.AUTH_PROTOCOLS = "PM";
@@ -213,7 +213,7 @@ namespace com.ibm.msg.client.wmq.factories
             }
 
             // Determine any HTTP wrapping and overrides
-            int connMode = ((com.ibm.msg.client.jms.JmsPropertyContext)connectionProps).getIntProperty("XMSC_WMQ_CONNECTION_MODE");
+            int connMode = connectionProps.getIntProperty("XMSC_WMQ_CONNECTION_MODE");
             string directProxyHostname = connectionProps.getStringProperty("XMSC_RTT_PROXY_HOSTNAME");
             int directProxyPort = connectionProps.getIntProperty("XMSC_RTT_PROXY_PORT");
             if (directProxyHostname != null && !directProxyHostname.Equals(""))
@@ -302,7 +302,7 @@ namespace com.ibm.msg.client.wmq.factories
 
             int jmqiConnMode = -1;
 
-            int connMode = ((com.ibm.msg.client.jms.JmsPropertyContext)connectionProps).getIntProperty("XMSC_WMQ_CONNECTION_MODE");
+            int connMode = connectionProps.getIntProperty("XMSC_WMQ_CONNECTION_MODE");
             if (connMode == 0)
             {
                 if (connectionProps.getStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE") != null)

@@ -35,10 +35,10 @@ namespace com.ibm.msg.client.wmq.@internal
             options |= 2;
             // Clears the lowest bit whether or not the base set it, e.g. 7 becomes 6 and 6 stays
             // 6.
-            options &= ~(int)(1);
+            options &= ~1;
             // AND with -1 (all bits set) leaves the value unchanged.
             options &= -1;
-            options &= ~(int)(1048576);
+            options &= ~1048576;
             // The Integer is boxed only when tracing is on.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -61,7 +61,7 @@ namespace com.ibm.msg.client.wmq.@internal
             options &= -1;
             // Cleared after the OR above, so this bit is off in the result even if the base set
             // it.
-            options &= ~(int)(1048576);
+            options &= ~1048576;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.null", "computeSubscriptionOptions()", global::java.lang.Integer.valueOf(options));

@@ -186,7 +186,7 @@ namespace com
 								// XN008004 with a JMSException class.
 								if (null == subscriptionName || subscriptionName.Length == 0)
 								{
-									Trace.ffst(this, "createDurableSubscriber", "XN008004", (global::java.util.HashMap)null, ClassLiteral<JMSException>.Value);
+									Trace.ffst(this, "createDurableSubscriber", "XN008004", null, ClassLiteral<JMSException>.Value);
 								}
 								string fullSubName = createFullSubscriptionName(subscriptionName);
 								WMQMessageConsumer wmqmessageConsumer = new WMQMessageConsumer((com.ibm.msg.client.wmq.common.@internal.WMQDestination)destination, this, fullSubName, selector, i != 0, propertyContext);
@@ -925,7 +925,7 @@ namespace com
 											hashMap.put("Operation", null != operation ? operation.ToString() : "<null>");
 											hashMap.put("JMSException1", exception);
 											hashMap.put("JMSException2", exception2);
-											Trace.ffst(this, "operationPerformed", "XN008007", hashMap, (Class)null);
+											Trace.ffst(this, "operationPerformed", "XN008007", hashMap, null);
 										}
 									}
 								}
@@ -1503,7 +1503,7 @@ namespace com
 											propertyContext
 										});
 									}
-									limit = ((JmsReadablePropertyContext)propertyContext).getIntProperty("XMSC_WMQ_SEND_CHECK_COUNT");
+									limit = propertyContext.getIntProperty("XMSC_WMQ_SEND_CHECK_COUNT");
 									off = 0 == limit;
 									if (Trace.isOn)
 									{

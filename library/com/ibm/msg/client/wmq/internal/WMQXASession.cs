@@ -83,7 +83,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		{
 			"javax.jms.JMSException"
 		})]
-		internal WMQXASession(WMQConnection connection, JmsPropertyContext options) : base(connection, (int)0, options)
+		internal WMQXASession(WMQConnection connection, JmsPropertyContext options) : base(connection, 0, options)
 		{
 			this.closed = false;
 			if (Trace.isOn)

@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.wmq.messages
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.messages.TransientMapMessage", "hasMoreElements()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMapMessage", "hasMoreElements()");
             }
             // Each call only asks the iterator and never advances it, so repeated calls return the
             // same answer.
@@ -37,7 +37,7 @@ namespace com.ibm.msg.client.wmq.messages
             {
                 // Trace.isOn is re-read, so if tracing is turned on mid-call an exit record may
                 // appear without its entry.
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.messages.null", "hasMoreElements()", (object)java.lang.Boolean.valueOf(flag));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.null", "hasMoreElements()", java.lang.Boolean.valueOf(flag));
             }
             return flag;
         }
@@ -47,14 +47,14 @@ namespace com.ibm.msg.client.wmq.messages
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.messages.TransientMapMessage", "nextElement()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMapMessage", "nextElement()");
             }
             // Past the last name this throws whatever the iterator throws, and the exit trace is
             // not written.
             object element = iter.next();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.messages.null", "nextElement()", element);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.null", "nextElement()", element);
             }
             return element;
         }

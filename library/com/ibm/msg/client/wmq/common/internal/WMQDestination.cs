@@ -406,7 +406,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public WMQDestination(int destType, string name, JmsPropertyContext props)
-			: this(false, destType, name, (ProviderConnection)null, props)
+			: this(false, destType, name, null, props)
 		{
 		}
 
@@ -427,8 +427,8 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			// entry and throws JMSCMQ0003 before the connection is touched.
 			if (!temporary)
 			{
-				Trace.ffst(this, "delete()", "XM002001", (java.util.HashMap)null, (java.lang.Class)null);
-				JMSException ex = (JMSException)NLSServices.createException("JMSCMQ0003", (java.util.HashMap)null);
+				Trace.ffst(this, "delete()", "XM002001", null, null);
+				JMSException ex = (JMSException)NLSServices.createException("JMSCMQ0003", null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "delete()", ex);
@@ -570,7 +570,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getFailIfQuiesce()", (object)java.lang.Integer.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "getFailIfQuiesce()", java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}

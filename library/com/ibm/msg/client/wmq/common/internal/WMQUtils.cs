@@ -189,7 +189,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				return null;
 			byte[] newBuffer;
 			newBuffer = new byte[newLength];
-			global::System.Array.Copy((global::System.Array)input, (int)startIndex, (global::System.Array)newBuffer, (int)0, newLength);
+			global::System.Array.Copy(input, startIndex, newBuffer, 0, newLength);
 			return newBuffer;
 		}
 		

@@ -27,7 +27,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 completionCode.x = 2;
                 reasonCode.x = 2026;
                 if (Trace.isOn)
-                    Trace.traceData(this, "getMsg2Int (cc=" + (object)completionCode + ", rc=" + (object)reasonCode.x + ")", null);
+                    Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                 if (Trace.isOn)
                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 1);
             }
@@ -39,7 +39,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                     completionCode.x = 2;
                     reasonCode.x = 2005;
                     if (Trace.isOn)
-                        Trace.traceData(this, "getMsg2Int (cc=" + (object)completionCode + ", rc=" + (object)reasonCode.x + ")", null);
+                        Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                     if (Trace.isOn)
                         Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 2);
                 }
@@ -50,7 +50,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         completionCode.x = 2;
                         reasonCode.x = 2186;
                         if (Trace.isOn)
-                            Trace.traceData(this, "getMsg2Int (cc=" + (object)completionCode + ", rc=" + (object)reasonCode.x + ")", null);
+                            Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                         if (Trace.isOn)
                             Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 3);
                     }
@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                             completionCode.x = 2;
                             reasonCode.x = 2018;
                             if (Trace.isOn)
-                                Trace.traceData(this, "getMsg2Int (cc=" + (object)completionCode + ", rc=" + (object)reasonCode.x + ")", null);
+                                Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                             if (Trace.isOn)
                                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 4);
                         }
@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                                 completionCode.x = 2;
                                 reasonCode.x = 2019;
                                 if (Trace.isOn)
-                                    Trace.traceData(this, "getMsg2Int (cc=" + (object)completionCode + ", rc=" + (object)reasonCode.x + ")", null);
+                                    Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                                 if (Trace.isOn)
                                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 5);
                             }
@@ -118,20 +118,20 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                             {
                                 if (Trace.isOn)
                                 {
-                                    Trace.traceData(this, "get options = " + (object)getOptions.options + "\nwait interval = " + (object)getOptions.waitInterval, null);
+                                    Trace.traceData(this, "get options = " + getOptions.options + "\nwait interval = " + getOptions.waitInterval, null);
                                     Trace.traceData(this, "message id: ", message.getMessageId());
                                     Trace.traceData(this, "correlation id: ", message.getCorrelationId());
                                 }
-                                this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reasonCode);
+                                this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, buffer.limit(), buffer, dataLength, completionCode, reasonCode);
                                 if (completionCode.x != 0 && reasonCode.x == 2010)
                                 {
                                     if (Trace.isOn)
-                                        Trace.traceData(this, "Retrying MQGET with buffer size reduced to " + (object)dataLength.x, null);
+                                        Trace.traceData(this, "Retrying MQGET with buffer size reduced to " + dataLength.x, null);
                                     buffer = java.nio.ByteBuffer.wrap(new byte[dataLength.x]);
-                                    this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reasonCode);
+                                    this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, buffer.limit(), buffer, dataLength, completionCode, reasonCode);
                                 }
                                 if (Trace.isOn)
-                                    Trace.traceData(this, "ProviderMessage is " + (object)dataLength.x + " bytes long.", null);
+                                    Trace.traceData(this, "ProviderMessage is " + dataLength.x + " bytes long.", null);
                                 // The caller's match options are put back whenever an identifier
                                 // was swapped out, whether or not the get succeeded.
                                 if (savedMessageId != null || savedCorrelationId != null)
@@ -149,9 +149,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                                 // The data length can exceed the buffer limit, so the smaller
                                 // value is passed. For example, a 100-byte buffer with a reported
                                 // length of 250 hands on 100 bytes.
-                                message.setMessageData(buffer, java.lang.Math.min(((java.nio.Buffer)buffer).limit(), dataLength.x));
+                                message.setMessageData(buffer, java.lang.Math.min(buffer.limit(), dataLength.x));
                                 if (Trace.isOn)
-                                    Trace.traceData(this, "getMsg2Int completed with cc=" + (object)completionCode.x + ", rc=" + (object)reasonCode.x + ")", null);
+                                    Trace.traceData(this, "getMsg2Int completed with cc=" + completionCode.x + ", rc=" + reasonCode.x + ")", null);
                                 if (Trace.isOn)
                                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "getMsg2Int(MQMsg2,MQGetMessageOptions,int,Pint,Pint)", 6);
                             }

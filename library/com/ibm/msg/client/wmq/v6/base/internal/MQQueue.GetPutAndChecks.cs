@@ -115,16 +115,16 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			checkGet(message, getMessageOptions, "spiGet(MQMsg2,MQGetMessageOptions,int)");
 			com.ibm.mq.jmqi.handles.Pint dataLength = MQQueue.jmqiEnv.newPint();
 			java.nio.ByteBuffer buffer = java.nio.ByteBuffer.wrap(new byte[DefaultMsgLength]);
-			osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reason);
+			osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			if (completionCode.x != 0 && reason.x == 2080)
 			{
 				// Too small: again with a buffer of the length reported.
 				buffer = java.nio.ByteBuffer.wrap(new byte[dataLength.x]);
-				osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reason);
+				osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			}
 			if (completionCode.x != 2)
 			{
-				message.setMessageData(buffer, java.lang.Math.min(((java.nio.Buffer)buffer).limit(), dataLength.x));
+				message.setMessageData(buffer, java.lang.Math.min(buffer.limit(), dataLength.x));
 			}
 			checkResult("spiGet(MQMsg2,MQGetMessageOptions,int)");
 		}
@@ -158,15 +158,15 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			com.ibm.mq.jmqi.handles.Pint dataLength = MQQueue.jmqiEnv.newPint();
 			java.nio.ByteBuffer buffer = java.nio.ByteBuffer.wrap(new byte[bufferSize > 0 ? bufferSize : DefaultMsgLength]);
-			osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reason);
+			osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			if (completionCode.x != 0 && reason.x == 2080 && bufferSize <= 0)
 			{
 				buffer = java.nio.ByteBuffer.wrap(new byte[dataLength.x]);
-				osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, ((java.nio.Buffer)buffer).limit(), buffer, dataLength, completionCode, reason);
+				osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			}
 			if (completionCode.x != 2)
 			{
-				message.setMessageData(buffer, java.lang.Math.min(((java.nio.Buffer)buffer).limit(), dataLength.x));
+				message.setMessageData(buffer, java.lang.Math.min(buffer.limit(), dataLength.x));
 			}
 			return reason.x;
 		}

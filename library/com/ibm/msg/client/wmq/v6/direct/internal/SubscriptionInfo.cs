@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", (object)global::java.lang.Boolean.valueOf(true), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", global::java.lang.Boolean.valueOf(true), 1);
 				}
 				return true;
 			}
@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", (object)global::java.lang.Boolean.valueOf(false), 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", global::java.lang.Boolean.valueOf(false), 2);
 				}
 				return false;
 			}
@@ -64,23 +64,23 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", (object)global::java.lang.Boolean.valueOf(true), 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", global::java.lang.Boolean.valueOf(true), 3);
 				}
 				return true;
 			}
 			// Without a trailing star the trimmed strings must be exactly equal; comparison is
 			// case sensitive.
-			if (global::java.lang.String.instancehelper_equals(a, (object)b))
+			if (global::java.lang.String.instancehelper_equals(a, b))
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", (object)global::java.lang.Boolean.valueOf(true), 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", global::java.lang.Boolean.valueOf(true), 4);
 				}
 				return true;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", (object)global::java.lang.Boolean.valueOf(false), 5);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardFieldMatch(String,String)", global::java.lang.Boolean.valueOf(false), 5);
 			}
 			return false;
 		}
@@ -177,7 +177,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			bool matched = wildcardFieldMatch(topicName, match.topicName) && wildcardFieldMatch(qMgrName, match.qMgrName) && wildcardFieldMatch(qName, match.qName) && wildcardFieldMatch(userId, match.userId) && wildcardFieldMatch(regTime, match.regTime) && wildcardFieldMatch(correlId, match.correlId);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardMatch(SubscriptionInfo)", (object)global::java.lang.Boolean.valueOf(matched));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.SubscriptionInfo", "wildcardMatch(SubscriptionInfo)", global::java.lang.Boolean.valueOf(matched));
 			}
 			return matched;
 		}
