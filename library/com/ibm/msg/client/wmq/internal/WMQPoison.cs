@@ -497,7 +497,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "getBrowsedMessage(MQGMO,Pint,Phobj)", "Unable to obtain message as msgToken is unavailable, aborting poison message handling");
 					}
-					rc.x = 2033;
+					rc.x = CMQC.MQRC_NO_MSG_AVAILABLE;
 				}
 				this.checkJmqiCallSuccess("jmqiGet", "JMSWMQ0030", this.destination.getName(), compCode, rc, "XN00S010");
 				poisonMessage = new WMQPoison.PoisonMessage(this, mqmd, new ByteBuffer[]
@@ -543,9 +543,9 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "backoutRequeue(PoisonMessage)", Integer.valueOf(2362), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "backoutRequeue(PoisonMessage)", Integer.valueOf(CMQC.MQRC_BACKOUT_THRESHOLD_REACHED), 1);
 				}
-				return 2362;
+				return CMQC.MQRC_BACKOUT_THRESHOLD_REACHED;
 			}
 			try
 			{
@@ -590,9 +590,9 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "backoutRequeue(PoisonMessage)", Integer.valueOf(2195), 3);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "backoutRequeue(PoisonMessage)", Integer.valueOf(CMQC.MQRC_UNEXPECTED_ERROR), 3);
 				}
-				return 2195;
+				return CMQC.MQRC_UNEXPECTED_ERROR;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1195,7 +1195,7 @@ namespace com.ibm.msg.client.wmq.@internal
 							Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.DestinationAttrs", "<init>(String,boolean,int)", ex3, 2);
 						}
 						MQException ex4 = (MQException)ex3.getLinkedException();
-						if (null != ex4 && ex4.reasonCode == 2035)
+						if (null != ex4 && ex4.reasonCode == CMQC.MQRC_NOT_AUTHORIZED)
 						{
 							this.BOThresh = 0;
 							if (Trace.isOn)

@@ -98,7 +98,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				if (message == null)
 				{
-					MQException nullMessageException = new MQException(2, 2026, this, "MQJI025");
+					MQException nullMessageException = new MQException(MQC.MQCC_FAILED, MQC.MQRC_MD_ERROR, this, "MQJI025");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "get(MQMessage,MQGetMessageOptions)", nullMessageException, 1);
@@ -107,7 +107,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				if (getMessageOptions == null)
 				{
-					MQException nullOptionsException = new MQException(2, 2186, this, "MQJI026");
+					MQException nullOptionsException = new MQException(MQC.MQCC_FAILED, MQC.MQRC_GMO_ERROR, this, "MQJI026");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "get(MQMessage,MQGetMessageOptions)", nullOptionsException, 2);
@@ -187,7 +187,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				if (!connected || osession == null)
 				{
-					MQException notConnectedException = new MQException(2, 2018, this, "MQJI002");
+					MQException notConnectedException = new MQException(MQC.MQCC_FAILED, MQC.MQRC_HCONN_ERROR, this, "MQJI002");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "get(MQMessage,MQGetMessageOptions)", notConnectedException, 3);
@@ -196,7 +196,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				if (!resourceOpen)
 				{
-					MQException notOpenException = new MQException(2, 2019, this, "MQJI027");
+					MQException notOpenException = new MQException(MQC.MQCC_FAILED, MQC.MQRC_HOBJ_ERROR, this, "MQJI027");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueue", "get(MQMessage,MQGetMessageOptions)", notOpenException, 4);
@@ -212,7 +212,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				osession.MQGET(hconn, phobj.getHobj(), mqMessage, getMessageOptions, baseJavaGetBuffer.limit(), baseJavaGetBuffer, dataLength, completionCode, reason);
 				// With reason 2010 the buffer is rebuilt at the length the call reported, and the
 				// get is tried once more.
-				if (completionCode.x != 0 && reason.x == 2010)
+				if (completionCode.x != 0 && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
 				{
 					if (Trace.isOn)
 					{
@@ -230,7 +230,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// the first call, so a get that failed and overwrote these fields still matches
 				// and converts as the caller asked. The loop ends only when the reason is no
 				// longer 2080, with the buffer resized each time to the length the call reported.
-				while (completionCode.x != 0 && reason.x == 2080)
+				while (completionCode.x != 0 && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
 				{
 					if (Trace.isOn)
 					{
@@ -313,7 +313,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (message == null)
 			{
 				compCode.x = 2;
-				reason.x = 2026;
+				reason.x = MQC.MQRC_MD_ERROR;
 				if (Trace.isOn)
 				{
 					Trace.traceData(this, "getMsg2Int (cc=" + compCode.x + ", rc=" + reason.x, null);
@@ -326,7 +326,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			else if (getMessageOptions == null)
 			{
 				compCode.x = 2;
-				reason.x = 2186;
+				reason.x = MQC.MQRC_GMO_ERROR;
 				if (Trace.isOn)
 				{
 					Trace.traceData(this, "getMsg2Int (cc=" + compCode.x + ", rc=" + reason.x, null);
@@ -372,7 +372,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				if (!connected || osession == null)
 				{
 					compCode.x = 2;
-					reason.x = 2018;
+					reason.x = MQC.MQRC_HCONN_ERROR;
 					if (Trace.isOn)
 					{
 						Trace.traceData(this, "getMsg2Int (cc=" + compCode.x + ", rc=" + reason.x, null);
@@ -385,7 +385,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				else if (!resourceOpen)
 				{
 					compCode.x = 2;
-					reason.x = 2019;
+					reason.x = MQC.MQRC_HOBJ_ERROR;
 					if (Trace.isOn)
 					{
 						Trace.traceData(this, "getMsg2Int (cc=" + compCode.x + ", rc=" + reason.x, null);
@@ -404,7 +404,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 						Trace.traceData(this, "correlation id: ", message.getCorrelationId());
 					}
 					osession.MQGET(hconn, phobj.getHobj(), message, getMessageOptions, byteBuffer.limit(), byteBuffer, dataLength, compCode, reason);
-					if (compCode.x != 0 && reason.x == 2010)
+					if (compCode.x != 0 && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
 					{
 						if (Trace.isOn)
 						{
@@ -421,7 +421,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// Same regrow loop as in get, but it also stores the new size in
 					// DefaultMsgLength, so later calls start with a buffer at least as large as
 					// the largest recent message.
-					while (compCode.x != 0 && reason.x == 2080)
+					while (compCode.x != 0 && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
 					{
 						Trace.traceData(this, "Retrying MQGET with increased buffer size.", null);
 						DefaultMsgLength = dataLength.x;
@@ -457,7 +457,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// grows. After smallMsgsBufferReductionThreshold such gets in a row, the size
 					// drops back to Default_DefaultMsgLength. Any message filling at least half
 					// the buffer resets the count.
-					if (compCode.x != 2 || reason.x == 2033)
+					if (compCode.x != MQC.MQCC_FAILED || reason.x == MQC.MQRC_NO_MSG_AVAILABLE)
 					{
 						if (DefaultMsgLength > dataLength.x * 2)
 						{
