@@ -4,11 +4,11 @@ namespace com.ibm.mq.constants
 {
 	/// <summary>
 	/// Whether a queue manager holds security policies for message protection. A connection whose
-	/// queue manager does not say (the local bindings) reports kv, "UNKNOWN".
+	/// queue manager does not say (the local bindings) reports UNKNOWN.
 	/// </summary>
 	public sealed class QmgrSplCapability : java.lang.Enum
 	{
-		public static QmgrSplCapability kv;
+		public static QmgrSplCapability UNKNOWN;
 
 		private QmgrSplCapability(string name, int ordinal)
 			: base(name, ordinal)
@@ -17,7 +17,7 @@ namespace com.ibm.mq.constants
 
 		static QmgrSplCapability()
 		{
-			kv = new QmgrSplCapability("UNKNOWN", 0);
+			UNKNOWN = new QmgrSplCapability("UNKNOWN", 0);
 		}
 	}
 }

@@ -121,7 +121,7 @@ namespace com.ibm.mq.@internal {
             global::com.ibm.mq.@internal.MQCommonServices.classInitialisationComplete = false;
             global::com.ibm.mq.@internal.MQCommonServices.threads = new global::com.ibm.mq.@internal.DaemonThreadPool();
             global::com.ibm.mq.@internal.MQCommonServices.threadPool = new global::com.ibm.mq.@internal.DaemonThreadPoolFactory();
-            global::com.ibm.mq.@internal.MQCommonServices.propertyHandler = new global::com.ibm.mq.@internal.m();
+            global::com.ibm.mq.@internal.MQCommonServices.propertyHandler = new global::com.ibm.mq.@internal.SystemPropertyHandler();
             try {
                 // Ordering matters: the factory and property handler must be built before this
                 // call, because the environment is created from them; a JmqiException here aborts

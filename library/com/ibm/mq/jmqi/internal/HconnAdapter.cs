@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.@internal
 
 		public virtual com.ibm.mq.constants.QmgrSplCapability getQmgrSplCapability()
 		{
-			return com.ibm.mq.constants.QmgrSplCapability.kv;
+			return com.ibm.mq.constants.QmgrSplCapability.UNKNOWN;
 		}
 	}
 }

@@ -1170,7 +1170,7 @@ namespace com.ibm.mq.jmqi.local
 		public virtual com.ibm.mq.constants.QmgrSplCapability getQmgrSplCapability()
 		{
 			// Always returns the same constant, whatever the queue manager is.
-			return com.ibm.mq.constants.QmgrSplCapability.kv;
+			return com.ibm.mq.constants.QmgrSplCapability.UNKNOWN;
 		}
 	}
 }

@@ -118,7 +118,7 @@ namespace com.ibm.mq.commonservices.@internal.command
 			t.entry(64, "StartIKeyManProgram.start");
 			getIKeyManProgramPath(t);
 			string text2;
-			if (CommonServices.cu == 1)
+			if (CommonServices.currentPlatform == 1)
 			{
 				text2 = "strmqikm";
 			}

@@ -127,7 +127,7 @@ namespace com.ibm.mq.commonservices.@internal.command
 		{
 			t.entry(64, "StartQueueManager.start");
 			string text;
-			if (CommonServices.cu == 1)
+			if (CommonServices.currentPlatform == 1)
 			{
 				text = new StringBuilder().append("strmqm ").append(getStartMethod(t)).append(getOptions(t))
 					.toString();

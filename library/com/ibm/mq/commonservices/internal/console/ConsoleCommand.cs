@@ -132,7 +132,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 				}
 			}
 
-			switch (CommonServices.cu)
+			switch (CommonServices.currentPlatform)
 			{
 				case 1:
 					{

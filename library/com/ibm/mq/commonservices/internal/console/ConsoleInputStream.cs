@@ -5,7 +5,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 {
 	/// <summary>
 	/// Wraps a child process stream in a reader whose code page follows the default locale's
-	/// language, but only when CommonServices.cu is 1.
+	/// language, but only when CommonServices.currentPlatform is 1.
 	/// </summary>
 	public class ConsoleInputStream : java.lang.Object
 	{
@@ -16,9 +16,9 @@ namespace com.ibm.mq.commonservices.@internal.console
 			t.entry(64, "ConsoleInputStream.ConsoleInputStream");
 			string language = java.util.Locale.getDefault().getLanguage();
 			// French, Portuguese, German and Spanish use Cp850, Russian Cp866, Hungarian, Polish
-			// and Czech Cp852; every other language, or cu other than 1, uses the platform
+			// and Czech Cp852; every other language, or currentPlatform other than 1, uses the platform
 			// default.
-			if (com.ibm.mq.commonservices.@internal.utils.CommonServices.cu == 1 && (java.lang.String.instancehelper_equalsIgnoreCase(language, "fr") || java.lang.String.instancehelper_equalsIgnoreCase(language, "pt") || java.lang.String.instancehelper_equalsIgnoreCase(language, "de") || java.lang.String.instancehelper_equalsIgnoreCase(language, "es")))
+			if (com.ibm.mq.commonservices.@internal.utils.CommonServices.currentPlatform == 1 && (java.lang.String.instancehelper_equalsIgnoreCase(language, "fr") || java.lang.String.instancehelper_equalsIgnoreCase(language, "pt") || java.lang.String.instancehelper_equalsIgnoreCase(language, "de") || java.lang.String.instancehelper_equalsIgnoreCase(language, "es")))
 			{
 				try
 				{
@@ -29,7 +29,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 					inputStreamReader = new java.io.InputStreamReader(@is);
 				}
 			}
-			else if (com.ibm.mq.commonservices.@internal.utils.CommonServices.cu == 1 && java.lang.String.instancehelper_equalsIgnoreCase(language, "ru"))
+			else if (com.ibm.mq.commonservices.@internal.utils.CommonServices.currentPlatform == 1 && java.lang.String.instancehelper_equalsIgnoreCase(language, "ru"))
 			{
 				try
 				{
@@ -40,7 +40,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 					inputStreamReader = new java.io.InputStreamReader(@is);
 				}
 			}
-			else if (com.ibm.mq.commonservices.@internal.utils.CommonServices.cu == 1 && (java.lang.String.instancehelper_equalsIgnoreCase(language, "hu") || java.lang.String.instancehelper_equalsIgnoreCase(language, "pl") || java.lang.String.instancehelper_equalsIgnoreCase(language, "cs")))
+			else if (com.ibm.mq.commonservices.@internal.utils.CommonServices.currentPlatform == 1 && (java.lang.String.instancehelper_equalsIgnoreCase(language, "hu") || java.lang.String.instancehelper_equalsIgnoreCase(language, "pl") || java.lang.String.instancehelper_equalsIgnoreCase(language, "cs")))
 			{
 				try
 				{

@@ -4,7 +4,7 @@ using com.ibm.mq.commonservices.@internal.trace;
 namespace com.ibm.mq.commonservices.@internal.utils
 {
 	/// <summary>
-	/// The process-wide state of these services: the platform they run on (cu: 1 Windows, 2
+	/// The process-wide state of these services: the platform they run on (currentPlatform: 1 Windows, 2
 	/// Linux, 3 AIX, 4 Solaris, 5 HP-UX, 0 any other) and the trace name tables of each component.
 	/// </summary>
 	public sealed class CommonServices : java.lang.Object
@@ -14,7 +14,7 @@ namespace com.ibm.mq.commonservices.@internal.utils
 		/// </summary>
 		private const int COMPONENT_ID = 64; // Value assigned here
 
-		public static int cu = platform();
+		public static int currentPlatform = platform();
 
 		private CommonServices()
 		{

@@ -4,7 +4,7 @@ namespace com.ibm.mq.@internal
 	/// The property handler the queue manager classes give the JMQI environment: settings come
 	/// from the system properties; null when not set.
 	/// </summary>
-	public class m : java.lang.Object, com.ibm.mq.jmqi.JmqiPropertyHandler
+	public class SystemPropertyHandler : java.lang.Object, com.ibm.mq.jmqi.JmqiPropertyHandler
 	{
 		public virtual string getProperty(string name)
 		{
