@@ -33,7 +33,7 @@ namespace com.ibm.mq
 			{
 				mgr.unregisterDistributionList(this);
 			}
-			cn = false;
+			isOpenFlag = false;
 			openStatus = false;
 			mgr = null;
 			connectionReference = null;
@@ -205,7 +205,7 @@ namespace com.ibm.mq
 			if (completionCode.x == 2)
 			{
 				resourceOpen = false;
-				cn = false;
+				isOpenFlag = false;
 				openStatus = false;
 				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(completionCode.x, reason.x, this);
 				qMgr.errorOccurred(mQException);
@@ -216,7 +216,7 @@ namespace com.ibm.mq
 				throw mQException;
 			}
 			resourceOpen = true;
-			cn = true;
+			isOpenFlag = true;
 			openStatus = true;
 			mgr = qMgr;
 			this.openOptions = openOptions;

@@ -42,7 +42,7 @@ public int openOptions;
 		[System.Obsolete]
 		[java.lang.DeprecatedAttribute]
 		[System.NonSerialized]
-public bool cn;
+public bool isOpenFlag;
 		[System.NonSerialized]
 		protected internal bool openStatus;
 		[System.Obsolete]
@@ -109,7 +109,7 @@ public int closeOptions;
 			this.name = "";
 			// Default open options value is 32. close uses closeOptions, which starts at 0.
 			this.openOptions = 32;
-			this.cn = false;
+			this.isOpenFlag = false;
 			this.openStatus = false;
 			this.connectionReference = null;
 			this.closeOptions = 0;
@@ -251,7 +251,7 @@ public int closeOptions;
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
-			// Not being connected is a silent no-op, and in that case cn and openStatus are left
+			// Not being connected is a silent no-op, and in that case isOpenFlag and openStatus are left
 			// unchanged.
 			bool notConnected = !this.connected || this.cm == null;
 			if (notConnected)
@@ -283,7 +283,7 @@ public int closeOptions;
 				}
 				// Both open flags are cleared even when the handle was not open, so isOpen()
 				// reports false after any connected close.
-				this.cn = false;
+				this.isOpenFlag = false;
 				this.openStatus = false;
 				bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (traceExit)
@@ -1005,7 +1005,7 @@ public int closeOptions;
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setOpen(boolean)", "setter", java.lang.Boolean.valueOf(open));
 			}
 			// Both flags are kept in step. close(bool) clears both of them too.
-			this.cn = open;
+			this.isOpenFlag = open;
 			this.openStatus = open;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

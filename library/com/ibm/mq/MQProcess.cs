@@ -172,7 +172,7 @@ namespace com.ibm.mq
 			qMgr.registerProcess(this);
 			this.name = processName;
 			this.openOptions = openOptions;
-			this.cn = true;
+			this.isOpenFlag = true;
 			this.openStatus = true;
 			parentQmgr = qMgr;
 			connectionReference = qMgr;
