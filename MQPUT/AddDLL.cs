@@ -87,9 +87,7 @@ namespace MQPUT
 		{
 			Assembly execAssembly = Assembly.GetExecutingAssembly();
 
-			string[] arrLibraries = execAssembly.GetManifestResourceNames();
-
-			foreach (string DLLResName in arrLibraries)
+			foreach (string DLLResName in execAssembly.GetManifestResourceNames())
 			{
 				if (Strings.Right(DLLResName, 4).ToUpper() == ".DLL")
 				{
@@ -119,10 +117,7 @@ namespace MQPUT
 			{
 				Assembly execAssembly = Assembly.GetExecutingAssembly();
 
-				AssemblyName[] arrRefAssemblies = execAssembly.GetReferencedAssemblies();
-
-
-				foreach (AssemblyName assemblyName in arrRefAssemblies)
+				foreach (AssemblyName assemblyName in execAssembly.GetReferencedAssemblies())
 				{
 					// Only the simple name before the first comma is compared, so any version or
 					// key token of a referenced assembly matches. A name without a comma makes

@@ -42,11 +42,11 @@ namespace MQPUT
 			using (Stream stm = curAsm.GetManifestResourceStream(embeddedResource))
 			{
 				if (stm == null)
-					throw (new Exception(embeddedResource + Convert.ToString(" is not found in Embedded Resources.")));
+					throw (new Exception(embeddedResource + " is not found in Embedded Resources."));
 
 				// Reads the whole stream in one call, so a resource longer than int range or a
 				// short read would leave bytes missing.
-				ba = new byte[(int)(stm.Length - 1 + 1)];
+				ba = new byte[(int)(stm.Length)];
 				stm.Read(ba, 0, (int)(stm.Length));
 
 				try

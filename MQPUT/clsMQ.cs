@@ -350,8 +350,7 @@ namespace MQPUT
                 {
                     try
                     {
-                        String key = KVP.Key;
-                        switch (key)
+                        switch (KVP.Key)
                         {
                             case "CCSID":
                                 PropValue PV = KVP.Value;
@@ -364,7 +363,6 @@ namespace MQPUT
                                 }
                                 else
                                 {
-                                    PV = KVP.Value;
                                     com.ibm.mq.MQEnvironment.CCSID = Conversions.ToInteger(PV.value);
                                 }
                                 break;
@@ -393,8 +391,7 @@ namespace MQPUT
                 {
                     try
                     {
-                        String key = KVP.Key;
-                        switch (key)
+                        switch (KVP.Key)
                         {
                             case "OPENOPTIONS":
                                 QC.openOptions = Conversions.ToInteger(KVP.Value.value);
@@ -454,8 +451,7 @@ namespace MQPUT
                 {
                     try
                     {
-                        String key = KVP.Key;
-                        switch (key)
+                        switch (KVP.Key)
                         {
                             case "EXPIRATION":
                                 String v = KVP.Value.value.ToUpper();
@@ -502,8 +498,7 @@ namespace MQPUT
                                 // The entry's type, not its value, decides whether this sets the
                                 // reply-to queue or the reply-to queue manager. Only one REPLYTO
                                 // entry can exist, so only one of the two can be set per send.
-                                String replyType = KVP.Value.type;
-                                switch (replyType)
+                                switch (KVP.Value.type)
                                 {
                                     case "QUEUEMANAGER":
                                         MQM.replyToQueueManagerName = KVP.Value.value;
@@ -542,8 +537,7 @@ namespace MQPUT
                                 // The type selects a fixed padded format name. The value is used
                                 // only when the type is not recognised, and in that case it is
                                 // copied as given, without padding.
-                                String fType = KVP.Value.type;
-                                switch (fType)
+                                switch (KVP.Value.type)
                                 {
                                     case "STRING":
                                     case "MQSTR":
@@ -573,8 +567,7 @@ namespace MQPUT
                             default: //Message Property!
                                 // An unknown type skips the property silently: no exception, so no
                                 // line in the report.
-                                String Type = KVP.Value.type;
-                                switch (Type)
+                                switch (KVP.Value.type)
                                 {
                                     case "STRING":
                                     case "CHAR":
@@ -713,9 +706,7 @@ namespace MQPUT
                 {
                     try
                     {
-                        PropValue PV = KVP.Value;
-                        String type = PV.type;
-                        switch (type)
+                        switch (KVP.Value.type)
                         {
                             case "STRING":
                                 cf.setStringProperty(KVP.Value.key, KVP.Value.value);
@@ -755,8 +746,8 @@ namespace MQPUT
                 }
 
                 conn = cf.createConnection();
-                // Non-transacted session. In JMS, 1 is AUTO_ACKNOWLEDGE.
-                session = conn.createSession(false, 1);
+                // Non-transacted session.
+                session = conn.createSession(false, Session.AUTO_ACKNOWLEDGE);
                 queue = session.createQueue(pQueueName);
                 producer = session.createProducer(queue);
 
@@ -772,9 +763,7 @@ namespace MQPUT
                 {
                     try
                     {
-                        String key = KVP.Key;
-
-                        switch (key)
+                        switch (KVP.Key)
                         {
                             case "JMSEXPIRATION":
                             case "EXPIRATION":
@@ -830,8 +819,7 @@ namespace MQPUT
                                 // TOPIC and QUEUE use the value as the destination name. Both
                                 // temporary kinds ignore the value and create a new destination on
                                 // this session.
-                                String replyType = KVP.Value.type;
-                                switch (replyType)
+                                switch (KVP.Value.type)
                                 {
                                     case "TOPIC":
                                         message.setJMSReplyTo(session.createTopic(KVP.Value.value));
@@ -854,8 +842,7 @@ namespace MQPUT
                                 message.setJMSTimestamp(Conversions.ToLong(KVP.Value.value));
                                 break;
                             case "JMSDESTINATION":
-                                String destType = KVP.Value.type;
-                                switch (destType)
+                                switch (KVP.Value.type)
                                 {
                                     case "TOPIC":
                                         message.setJMSDestination(session.createTopic(KVP.Value.value));
@@ -874,8 +861,7 @@ namespace MQPUT
                             default: //Last but not least... message properties!
                                 // Same type dispatch as SendMQ. CHAR is sent as a string property,
                                 // and unknown types are skipped silently.
-                                String type = KVP.Value.type;
-                                switch (type)
+                                switch (KVP.Value.type)
                                 {
                                     case "STRING":
                                     case "CHAR":

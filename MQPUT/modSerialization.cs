@@ -75,10 +75,8 @@ namespace MQPUT
 		//Used to convert a string to UTF8 array
 		private static byte[] StringToUTF8ByteArray(string XmlString)
 		{
-			byte[] encoding;
-			UTF8Encoding encoding_ = new UTF8Encoding();
-			encoding = encoding_.GetBytes(XmlString);
-			return encoding;
+			UTF8Encoding encoding = new UTF8Encoding();
+			return encoding.GetBytes(XmlString);
 		}
 	}
 }
