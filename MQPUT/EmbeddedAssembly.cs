@@ -19,7 +19,7 @@ namespace MQPUT
 {
 	public class EmbeddedAssembly
 	{
-		static Dictionary<string, Assembly> dic = null;
+		static Dictionary<string, Assembly> loadedAssemblies = null;
 
 		//***************************************************
 		//Loads referenced assembly contained as an embedded resource.
@@ -29,9 +29,9 @@ namespace MQPUT
 		//***************************************************
 		public static void Load(string embeddedResource, string fileName)
 		{
-			if ((dic == null))
+			if ((loadedAssemblies == null))
 			{
-				dic = new Dictionary<string, Assembly>();
+				loadedAssemblies = new Dictionary<string, Assembly>();
 			}
 
 			Assembly execAssembly;
@@ -55,7 +55,7 @@ namespace MQPUT
 					execAssembly = Assembly.Load(ba);
 					// Keyed by full name, which is what Get receives from the resolve event;
 					// loading the same assembly twice makes Add throw.
-					dic.Add(execAssembly.FullName, execAssembly);
+					loadedAssemblies.Add(execAssembly.FullName, execAssembly);
 					return;
 				}
 				catch (Exception exc)
@@ -106,7 +106,7 @@ namespace MQPUT
 
 			// LoadFile is used so the copy is loaded from that exact path, not found by probing.
 			execAssembly = Assembly.LoadFile(tempFile);
-			dic.Add(execAssembly.FullName, execAssembly);
+			loadedAssemblies.Add(execAssembly.FullName, execAssembly);
 		}
 
 		//***************************************************
@@ -117,13 +117,13 @@ namespace MQPUT
 		{
 			// Returns null both before any Load and for unknown names, so the caller falls back to
 			// the folder search.
-			if (dic == null || dic.Count == 0)
+			if (loadedAssemblies == null || loadedAssemblies.Count == 0)
 			{
 				return null;
 			}
-			else if (dic.ContainsKey(assemblyFullName))
+			else if (loadedAssemblies.ContainsKey(assemblyFullName))
 			{
-				return dic[assemblyFullName];
+				return loadedAssemblies[assemblyFullName];
 			}
 			else
 			{

@@ -322,8 +322,8 @@ namespace MQPUT
         {
             //First the Properties need to be set
 
-            com.ibm.mq.MQQueueManager QmgrC = null;
-            com.ibm.mq.MQQueue QC = null;
+            com.ibm.mq.MQQueueManager queueManager = null;
+            com.ibm.mq.MQQueue queue = null;
 
             String ret = "";
 
@@ -345,7 +345,7 @@ namespace MQPUT
 
                 // First pass over the connection properties. Only CCSID is read here, because it
                 // must be in place before connecting. Queue-level keys are applied in the second
-                // pass, once QC exists.
+                // pass, once queue exists.
                 foreach (KeyValuePair<String,PropValue> KVP in ConnProperties)
                 {
                     try
@@ -379,10 +379,10 @@ namespace MQPUT
                 }
 
                 //then the Queue connection
-                QmgrC = new com.ibm.mq.MQQueueManager(pManager);
+                queueManager = new com.ibm.mq.MQQueueManager(pManager);
                 // The queue is opened for output only. The queue manager name is also passed as
                 // the target manager.
-                QC = new com.ibm.mq.MQQueue(QmgrC, pQueueName, com.ibm.mq.MQC.MQOO_OUTPUT, pManager, "", "");
+                queue = new com.ibm.mq.MQQueue(queueManager, pQueueName, com.ibm.mq.MQC.MQOO_OUTPUT, pManager, "", "");
 
                 // Second pass: these keys change the already-open queue object, so they can only
                 // run after the constructor above. Unknown keys, including CCSID, are ignored in
@@ -394,34 +394,34 @@ namespace MQPUT
                         switch (KVP.Key)
                         {
                             case "OPENOPTIONS":
-                                QC.openOptions = Conversions.ToInteger(KVP.Value.value);
+                                queue.openOptions = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "ALTERNATEUSERID":
-                                QC.alternateUserId = KVP.Value.value;
+                                queue.alternateUserId = KVP.Value.value;
                                 break;
                             case "CLOSEOPTIONS":
-                                QC.closeOptions = Conversions.ToInteger(KVP.Value.value);
+                                queue.closeOptions = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "INHIBIT":
-                                QC.setInhibitPut(Conversions.ToInteger(KVP.Value.value));
+                                queue.setInhibitPut(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             case "QUEUEMANAGERCMDLEVEL":
-                                QC.setQueueManagerCmdLevel(Conversions.ToInteger(KVP.Value.value));
+                                queue.setQueueManagerCmdLevel(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             case "TRIGGERCONTROL":
-                                QC.setTriggerControl(Conversions.ToInteger(KVP.Value.value));
+                                queue.setTriggerControl(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             case "TRIGGERDATA":
-                                QC.setTriggerData(KVP.Value.value);
+                                queue.setTriggerData(KVP.Value.value);
                                 break;
                             case "TRIGGERDEPTH":
-                                QC.setTriggerDepth(Conversions.ToInteger(KVP.Value.value));
+                                queue.setTriggerDepth(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             case "TRIGGERMESAGEPRIORITY":
-                                QC.setTriggerMessagePriority(Conversions.ToInteger(KVP.Value.value));
+                                queue.setTriggerMessagePriority(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             case "TRIGGERTYPE":
-                                QC.setTriggerType(Conversions.ToInteger(KVP.Value.value));
+                                queue.setTriggerType(Conversions.ToInteger(KVP.Value.value));
                                 break;
                             default:
                                 break;
@@ -435,14 +435,14 @@ namespace MQPUT
 
                 //then we load the message
 
-                com.ibm.mq.MQMessage MQM = new com.ibm.mq.MQMessage();
-                MQM.writeString(pMessage);
+                com.ibm.mq.MQMessage mqMessage = new com.ibm.mq.MQMessage();
+                mqMessage.writeString(pMessage);
 
                 if (UseMQSTR)
                 {
                     // Format names are eight characters, padded with spaces. This value is set
                     // before the loop so that a FORMAT property can replace it.
-                    MQM.format = "MQSTR   ";
+                    mqMessage.format = "MQSTR   ";
                 }
 
                 // Switch keys are the upper-cased dictionary keys. Any key not listed below
@@ -459,40 +459,40 @@ namespace MQPUT
                                 // integer, otherwise the entry is reported and skipped.
                                 if (v == "UNLIMITED")
                                 {
-                                    MQM.expiry = com.ibm.mq.MQC.MQEI_UNLIMITED;
+                                    mqMessage.expiry = com.ibm.mq.MQC.MQEI_UNLIMITED;
                                 }
                                 else
                                 {
-                                    MQM.expiry = Conversions.ToInteger(KVP.Value.value);
+                                    mqMessage.expiry = Conversions.ToInteger(KVP.Value.value);
                                 }
                                 break;
                             case "DELIVERYMODE":
                                 String dMode = KVP.Value.value.ToUpper();
                                 if (dMode == "PERSISTANT" || dMode == "PER" || dMode == "1")
                                 {
-                                    MQM.persistence = com.ibm.mq.MQC.MQPER_PERSISTENT;
+                                    mqMessage.persistence = com.ibm.mq.MQC.MQPER_PERSISTENT;
                                     break;
                                 }
                                 if (dMode == "NONPERSISTANT" || dMode == "NON" || dMode == "0")
                                 {
-                                    MQM.persistence = com.ibm.mq.MQC.MQPER_NOT_PERSISTENT;
+                                    mqMessage.persistence = com.ibm.mq.MQC.MQPER_NOT_PERSISTENT;
                                     break;
                                 }
 
                                 // Values other than the recognised words are passed on as a raw
                                 // integer persistence value.
-                                MQM.persistence = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.persistence = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "MESSAGEID":
                                 // The ID is taken as the UTF-8 bytes of the text, for example
                                 // "ABC" becomes three bytes.
-                                MQM.messageId = Encoding.UTF8.GetBytes(KVP.Value.value);
+                                mqMessage.messageId = Encoding.UTF8.GetBytes(KVP.Value.value);
                                 break;
                             case "PRIORITY":
-                                MQM.priority = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.priority = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "CORRELATIONID":
-                                MQM.correlationId = Encoding.UTF8.GetBytes(KVP.Value.value);
+                                mqMessage.correlationId = Encoding.UTF8.GetBytes(KVP.Value.value);
                                 break;
                             case "REPLYTO":
                                 // The entry's type, not its value, decides whether this sets the
@@ -501,37 +501,37 @@ namespace MQPUT
                                 switch (KVP.Value.type)
                                 {
                                     case "QUEUEMANAGER":
-                                        MQM.replyToQueueManagerName = KVP.Value.value;
+                                        mqMessage.replyToQueueManagerName = KVP.Value.value;
                                         break;
                                     default: //QUEUE
-                                        MQM.replyToQueueName = KVP.Value.value;
+                                        mqMessage.replyToQueueName = KVP.Value.value;
                                         break;
                                 }
                                 break;
                             case "TYPE":
-                                MQM.messageType = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.messageType = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "CHARACTERSET":
                             case "CHARSET":
-                                MQM.characterSet = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.characterSet = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "APPIDDATA":
                             case "APPLICATIONIDDATA":
-                                MQM.applicationIdData = KVP.Value.value;
+                                mqMessage.applicationIdData = KVP.Value.value;
                                 break;
                             case "APPORGDATA":
                             case "APPLICATIONORIGINDATA":
-                                MQM.applicationOriginData = KVP.Value.value;
+                                mqMessage.applicationOriginData = KVP.Value.value;
                                 break;
                             case "BACKOUTCOUNT":
-                                MQM.backoutCount = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.backoutCount = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "ENCODING":
                             case "ENC":
-                                MQM.encoding = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.encoding = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "FEEDBACK":
-                                MQM.feedback = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.feedback = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "FORMAT":
                                 // The type selects a fixed padded format name. The value is used
@@ -542,27 +542,27 @@ namespace MQPUT
                                     case "STRING":
                                     case "MQSTR":
                                     case "MQFMT_STRING":
-                                        MQM.format = "MQSTR   ";
+                                        mqMessage.format = "MQSTR   ";
                                         break;
                                     case "NONE":
                                     case "MQFMT_NONE":
-                                        MQM.format = "        ";
+                                        mqMessage.format = "        ";
                                         break;
                                     default:
-                                        MQM.format = KVP.Value.value;
+                                        mqMessage.format = KVP.Value.value;
                                         break;
                                 }
                                 break;
                             case "MSGFLAGS":
                             case "MESSAGEFLAGS":
-                                MQM.messageFlags = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.messageFlags = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "MSGSEQNR":
                             case "MESSAGESEQUENCENUMBER":
-                                MQM.messageSequenceNumber = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.messageSequenceNumber = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             case "OFFSET":
-                                MQM.offset = Conversions.ToInteger(KVP.Value.value);
+                                mqMessage.offset = Conversions.ToInteger(KVP.Value.value);
                                 break;
                             default: //Message Property!
                                 // An unknown type skips the property silently: no exception, so no
@@ -571,28 +571,28 @@ namespace MQPUT
                                 {
                                     case "STRING":
                                     case "CHAR":
-                                        MQM.setStringProperty(KVP.Value.key, KVP.Value.value);
+                                        mqMessage.setStringProperty(KVP.Value.key, KVP.Value.value);
                                         break;
                                     case "DOUBLE":
-                                        MQM.setDoubleProperty(KVP.Value.key, Conversions.ToDouble(KVP.Value.value));
+                                        mqMessage.setDoubleProperty(KVP.Value.key, Conversions.ToDouble(KVP.Value.value));
                                         break;
                                     case "FLOAT":
-                                        MQM.setFloatProperty(KVP.Value.key, Conversions.ToSingle(KVP.Value.value));
+                                        mqMessage.setFloatProperty(KVP.Value.key, Conversions.ToSingle(KVP.Value.value));
                                         break;
                                     case "INT":
-                                        MQM.setIntProperty(KVP.Value.key, Conversions.ToInteger(KVP.Value.value));
+                                        mqMessage.setIntProperty(KVP.Value.key, Conversions.ToInteger(KVP.Value.value));
                                         break;
                                     case "LONG":
-                                        MQM.setLongProperty(KVP.Value.key, Conversions.ToLong(KVP.Value.value));
+                                        mqMessage.setLongProperty(KVP.Value.key, Conversions.ToLong(KVP.Value.value));
                                         break;
                                     case "SHORT":
-                                        MQM.setShortProperty(KVP.Value.key, Conversions.ToShort(KVP.Value.value));
+                                        mqMessage.setShortProperty(KVP.Value.key, Conversions.ToShort(KVP.Value.value));
                                         break;
                                     case "BOOLEAN":
-                                        MQM.setBooleanProperty(KVP.Value.key, Conversions.ToBoolean(KVP.Value.value));
+                                        mqMessage.setBooleanProperty(KVP.Value.key, Conversions.ToBoolean(KVP.Value.value));
                                         break;
                                     case "BYTE":
-                                        MQM.setByteProperty(KVP.Value.key, Conversions.ToByte(KVP.Value.value));
+                                        mqMessage.setByteProperty(KVP.Value.key, Conversions.ToByte(KVP.Value.value));
                                         break;
                                     default:
                                         break;
@@ -611,13 +611,13 @@ namespace MQPUT
                     // Diagnostic line showing the CCSID, format, encoding and character set that
                     // will actually be used. It sits in its own try so that a failure here cannot
                     // prevent the put.
-                    ret += "CSSID: " + com.ibm.mq.MQEnvironment.CCSID + ", Format: '" + MQM.format + "', Encoding: " + MQM.encoding + ", Characterset: " + MQM.characterSet + "\r\n";
+                    ret += "CSSID: " + com.ibm.mq.MQEnvironment.CCSID + ", Format: '" + mqMessage.format + "', Encoding: " + mqMessage.encoding + ", Characterset: " + mqMessage.characterSet + "\r\n";
                 }
                 catch (Exception F)
                 {
                 }
 
-                QC.put(MQM);
+                queue.put(mqMessage);
 
                 // Only reached if put returned without throwing.
                 pSuccesfullSend = true;
@@ -629,18 +629,18 @@ namespace MQPUT
                 ret += "Error in SendMQ: " + F.Message;
             }
 
-            // Cleanup runs on both the success path and the error path. QC or QmgrC may still be
+            // Cleanup runs on both the success path and the error path. queue or queueManager may still be
             // null when connecting failed; the exceptions that follow are swallowed. The queue is
             // closed before its manager.
             try
             {
-                QC.close();
+                queue.close();
             }
             catch (Exception F) { }
 
             try
             {
-                QmgrC.close();
+                queueManager.close();
             }
             catch (Exception F) { }
 

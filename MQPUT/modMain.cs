@@ -20,36 +20,36 @@ namespace MQPUT
 				// found through the resolve handler.
 				AddDLL.LoadDLL(""); // Add embedded DLLs to the application
 
-				ReadOnlyCollection<string> ARGS = My.MyProject.Application.CommandLineArgs;
+				ReadOnlyCollection<string> args = My.MyProject.Application.CommandLineArgs;
 				string settings;
 				string message;
 
 				settings = "";
 				message = "";
 
-				if (ARGS.Count < 1)
+				if (args.Count < 1)
 				{
 					Console.WriteLine("Use first argument for settings file!");
 					Environment.Exit(-1);
 					return;
 				}
 
-				ReadFile(ARGS[0], ref settings);
+				ReadFile(args[0], ref settings);
 				// A missing file and an empty file are both read as "" and give the same exit
 				// code.
 				if (Operators.CompareString(settings, "", false) == 0)
 				{
-					Console.WriteLine("Settings File does not exists or is empty!: " + ARGS[0]);
+					Console.WriteLine("Settings File does not exists or is empty!: " + args[0]);
 					Environment.Exit(-1);
 					return;
 				}
 
-				if (ARGS.Count > 1)
+				if (args.Count > 1)
 				{
-					ReadFile(ARGS[1], ref message);
+					ReadFile(args[1], ref message);
 					if (Operators.CompareString(message, "", false) == 0)
 					{
-						Console.WriteLine("Message File does not exist or is empty!: " + ARGS[1]);
+						Console.WriteLine("Message File does not exist or is empty!: " + args[1]);
 						Environment.Exit(-2);
 						return;
 					}

@@ -18,16 +18,16 @@ namespace MQPUT
 		{
 			try
 			{
-				XmlSerializerNamespaces xml_namespaces = new XmlSerializerNamespaces();
+				XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
 				string xml = null;
-				xml_namespaces.Add("", "");
+				namespaces.Add("", "");
 
 
-				XmlSerializer SERIALIZER = new XmlSerializer(typeof(T));
+				XmlSerializer serializer = new XmlSerializer(typeof(T));
 
-				StringWriter STREAM = new StringWriter();
-				SERIALIZER.Serialize(STREAM, obj, xml_namespaces);
-				xml = STREAM.ToString();
+				StringWriter writer = new StringWriter();
+				serializer.Serialize(writer, obj, namespaces);
+				xml = writer.ToString();
 
 				//Remove header, given by .net.
 				xml = Strings.Mid(xml, 42);
