@@ -467,7 +467,7 @@ namespace com.ibm.mq
 			        message.setMessageData(newMessage, newMessage.limit(), msgLength.x);
 
 			        // Check whether we need to remove the RFH2 after a get.
-			        if ((completionCode.x == 0) || (completionCode.x == 1))
+			        if ((completionCode.x == MQConstants.MQCC_OK) || (completionCode.x == MQConstants.MQCC_WARNING))
 			        {
 			            int objPropControl = 0;
 
@@ -504,7 +504,7 @@ namespace com.ibm.mq
 			        }
                     // A warning from the get still throws here, after the message data has been
                     // stored. The caller therefore gets both the data and the exception.
-                    if (completionCode.x != 0)
+                    if (completionCode.x != MQConstants.MQCC_OK)
 					{
 						throw new MQException(completionCode.x,reason.x,this,cm.getLastJmqiException());
 					}
@@ -703,7 +703,7 @@ namespace com.ibm.mq
 
 			getMessageOptions.updateFromJMQIStructure();
 
-			if (pCompletionCode.x == 0)
+			if (pCompletionCode.x == MQConstants.MQCC_OK)
 			{
 				// The stored length is limited to maxMsgSize, so a truncated message is never
 				// reported as longer than the caller allowed. For example, with a maxMsgSize of

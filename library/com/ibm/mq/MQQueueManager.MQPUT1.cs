@@ -20,15 +20,15 @@ namespace com.ibm.mq
 			MQException ex = null;
 			if (!connected)
 			{
-				ex = new MQException(2, 2018, this, "MQJI002");
+				ex = new MQException(MQException.MQCC_FAILED, 2018, this, "MQJI002");
 			}
 			else if (message == null)
 			{
-				ex = new MQException(2, MQException.MQRC_MD_ERROR, this, "MQJI028");
+				ex = new MQException(MQException.MQCC_FAILED, MQException.MQRC_MD_ERROR, this, "MQJI028");
 			}
 			else if (putMessageOptions == null)
 			{
-				ex = new MQException(2, MQException.MQRC_PMO_ERROR, this, "MQJI029");
+				ex = new MQException(MQException.MQCC_FAILED, MQException.MQRC_PMO_ERROR, this, "MQJI029");
 			}
 			if (ex != null)
 			{
@@ -79,7 +79,7 @@ namespace com.ibm.mq
 			{
 				message.performProcessingAfterPut();
 			}
-			if (completionCode.x != 0 || reason.x != 0)
+			if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
 			{
 				ex = new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
 				errorOccurred(ex);
