@@ -325,7 +325,7 @@ namespace com.ibm.mq.ese.config
 			// non-ASCII character, so the field is not listed twice.
 			if (this.containsNonAscii(this.keyStorePassword))
 			{
-				com.ibm.mq.ese.nls.AmsErrorMessages.log(ClassName, "validate()", com.ibm.mq.ese.nls.AmsErrorMessages.ou);
+				com.ibm.mq.ese.nls.AmsErrorMessages.log(ClassName, "validate()", com.ibm.mq.ese.nls.AmsErrorMessages.NON_ASCII_PASSWORD);
 				errorArray.add(".keystore_pass");
 			}
 			if (this.isValidPrivateKeyPassword(strProvider))

@@ -34,7 +34,7 @@ namespace com.ibm.mq.ese.config
 			}
 			global::java.util.HashMap inserts = new global::java.util.HashMap();
 			inserts.put((System.Object) "AMS_INSERT_FILENAME", (System.Object) jmqiJarWithPath);
-			global::System.String usageText = NLSServices.getMessage(com.ibm.mq.ese.nls.AmsErrorMessages.nq, inserts);
+			global::System.String usageText = NLSServices.getMessage(com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_PROTECTOR_USAGE, inserts);
 			global::java.lang.System.@out.println(usageText);
 		}
 
@@ -72,7 +72,7 @@ namespace com.ibm.mq.ese.config
 				global::java.util.HashMap msgInserts = new global::java.util.HashMap();
 				msgInserts.put((System.Object) "AMS_INSERT_CONFIG_KEY", (System.Object) e.getKey());
 				// A key given twice in the configuration file is reported with that key's name.
-				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.oy, msgInserts, (global::System.Exception) e);
+				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.DUPLICATE_CONFIG_KEY, msgInserts, (global::System.Exception) e);
 			}
 			catch(global::java.io.IOException e)
 			{

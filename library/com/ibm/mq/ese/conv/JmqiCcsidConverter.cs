@@ -107,7 +107,7 @@ namespace com.ibm.mq.ese.conv
                 // ll() is called before each CcsidException is constructed in this class; keep the
                 // pairing if a new throw site is added.
                 CcsidException.ll();
-                CcsidException e = new CcsidException(AmsErrorMessages.np);
+                CcsidException e = new CcsidException(AmsErrorMessages.MESSAGE_CCSID_ZERO);
                 throw e;
             }
 

@@ -828,7 +828,7 @@ namespace com.ibm.mq.ese.intercept
                         props.put("AMS_INSERT_Q_NAME", ctx.getSmqiObject().getResolvedName());
                         props.put("AMS_INSERT_MQ_COMPLETION_CODE", new java.lang.Integer(CMQC.MQCC_FAILED).toString());
                         props.put("AMS_INSERT_MQ_REASON_CODE", new java.lang.Integer(CMQC.MQRC_CONVERTED_MSG_TOO_BIG).toString());
-                        EseMQException e = new EseMQException(AmsErrorMessages.rp, props);
+                        EseMQException e = new EseMQException(AmsErrorMessages.CONVERTED_MSG_TOO_BIG, props);
                         e.setReason(CMQC.MQRC_CONVERTED_MSG_TOO_BIG);
                         onException(ctx, param, methodName, status, e, CMQC.MQRC_CONVERTED_MSG_TOO_BIG);
                     }

@@ -45,8 +45,8 @@ namespace com.ibm.mq.ese.nls
 		public const string nm = "AMS_nm";
 		public const string nn = "AMS_nn";
 		public const string no = "AMS_no";
-		public const string np = "AMS_np";
-		public const string nq = "AMS_nq";
+		public const string MESSAGE_CCSID_ZERO = "AMS_np";
+		public const string KEYSTORE_PROTECTOR_USAGE = "AMS_nq";
 		public const string nt = "AMS_nt";
 		public const string nu = "AMS_nu";
 		public const string nx = "AMS_nx";
@@ -57,18 +57,18 @@ namespace com.ibm.mq.ese.nls
 		public const string of = "AMS_of";
 		public const string og = "AMS_og";
 		public const string oh = "AMS_oh";
-		public const string oi = "AMS_oi";
+		public const string RECIPIENT_CERTIFICATES_MISSING = "AMS_oi";
 		public const string oj = "AMS_oj";
 		public const string ok = "AMS_ok";
 		public const string ol = "AMS_ol";
 		public const string oo = "AMS_oo";
 		public const string oq = "AMS_oq";
 		public const string ot = "AMS_ot";
-		public const string ou = "AMS_ou";
-		public const string oy = "AMS_oy";
+		public const string NON_ASCII_PASSWORD = "AMS_ou";
+		public const string DUPLICATE_CONFIG_KEY = "AMS_oy";
 		public const string pa = "AMS_pa";
 		public const string pl = "AMS_pl";
-		public const string pn = "AMS_pn";
+		public const string SENDER_DN_MISSING = "AMS_pn";
 		public const string qo = "AMS_qo";
 		public const string qq = "AMS_qq";
 		public const string qy = "AMS_qy";
@@ -82,7 +82,7 @@ namespace com.ibm.mq.ese.nls
 		public const string rl = "AMS_rl";
 		public const string rn = "AMS_rn";
 		public const string ro = "AMS_ro";
-		public const string rp = "AMS_rp";
+		public const string CONVERTED_MSG_TOO_BIG = "AMS_rp";
 
 		private AmsErrorMessages()
 		{

@@ -211,7 +211,7 @@ namespace com.ibm.mq.ese.pki
                 global::java.util.HashMap map = new global::java.util.HashMap();
                 map.put("AMS_INSERT_RECIPIENTS_NAMES", global::com.ibm.mq.ese.util.TraceUtil.objectsAsString(dns.toArray()));
                 global::com.ibm.mq.ese.pki.MissingCertificateException.EnsureLoaded();
-                throw new global::com.ibm.mq.ese.pki.MissingCertificateException(global::com.ibm.mq.ese.nls.AmsErrorMessages.oi, map);
+                throw new global::com.ibm.mq.ese.pki.MissingCertificateException(global::com.ibm.mq.ese.nls.AmsErrorMessages.RECIPIENT_CERTIFICATES_MISSING, map);
             }
             // Filled slots always form a prefix, so any nulls are at the end. With 3 names and 2
             // found, this returns a 2-element array.
@@ -638,7 +638,7 @@ namespace com.ibm.mq.ese.pki
                 if (chars[i] > '\u007f')
                 {
                     global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-                    throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.ou);
+                    throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.NON_ASCII_PASSWORD);
                 }
                 array[i] = (byte)chars[i];
             }

@@ -354,7 +354,7 @@ namespace com.ibm.mq.ese.pki
                     // empty. Null is therefore replaced by an empty array before it is formatted.
                     inserts.put("AMS_INSERT_RECIPIENTS_NAMES", com.ibm.mq.ese.util.TraceUtil.objectsAsString(dns != null ? dns.toArray() : new object[0]));
                     global::com.ibm.mq.ese.pki.MissingCertificateException.sl();
-                    global::com.ibm.mq.ese.pki.MissingCertificateException exception = new global::com.ibm.mq.ese.pki.MissingCertificateException(com.ibm.mq.ese.nls.AmsErrorMessages.oi, inserts);
+                    global::com.ibm.mq.ese.pki.MissingCertificateException exception = new global::com.ibm.mq.ese.pki.MissingCertificateException(com.ibm.mq.ese.nls.AmsErrorMessages.RECIPIENT_CERTIFICATES_MISSING, inserts);
                     throw exception;
                 }
                 return new global::java.security.cert.X509Certificate[0];
@@ -413,7 +413,7 @@ namespace com.ibm.mq.ese.pki
                 global::java.util.HashMap missingInserts = new global::java.util.HashMap();
                 missingInserts.put("AMS_INSERT_RECIPIENTS_NAMES", com.ibm.mq.ese.util.TraceUtil.objectsAsString(dns.toArray()));
                 global::com.ibm.mq.ese.pki.MissingCertificateException.sl();
-                throw new global::com.ibm.mq.ese.pki.MissingCertificateException(com.ibm.mq.ese.nls.AmsErrorMessages.oi, missingInserts);
+                throw new global::com.ibm.mq.ese.pki.MissingCertificateException(com.ibm.mq.ese.nls.AmsErrorMessages.RECIPIENT_CERTIFICATES_MISSING, missingInserts);
             }
             global::java.security.cert.X509Certificate[] result = (global::java.security.cert.X509Certificate[])((global::java.util.List)certificates).toArray(new global::java.security.cert.X509Certificate[((global::java.util.List)certificates).size()]);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

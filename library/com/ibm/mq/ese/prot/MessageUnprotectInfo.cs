@@ -65,7 +65,7 @@ namespace com.ibm.mq.ese.prot
 			{
 				HashMap hashMap = new HashMap();
 				hashMap.put("AMS_INSERT_CERTIFICATE_SUBJECT", "");
-				MessageProtectionException ex = new MessageProtectionException(AmsErrorMessages.pn, hashMap);
+				MessageProtectionException ex = new MessageProtectionException(AmsErrorMessages.SENDER_DN_MISSING, hashMap);
 				// The IllegalArgumentException cause records which argument failed.
 				ex.initCause(new IllegalArgumentException("senderDN == null"));
 				throw ex;

@@ -82,7 +82,7 @@ namespace com.ibm.mq.ese.service
 			{
 				java.util.HashMap inserts = new java.util.HashMap();
 				inserts.put("AMS_INSERT_CONFIG_KEY", e.getKey());
-				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.oy, inserts, e);
+				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.DUPLICATE_CONFIG_KEY, inserts, e);
 			}
 			catch (java.io.IOException e)
 			{
