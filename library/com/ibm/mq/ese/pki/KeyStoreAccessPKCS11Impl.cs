@@ -95,21 +95,19 @@ namespace com.ibm.mq.ese.pki
 					global::java.util.Arrays.fill(this.keyStorePassword, '\0');
 				}
 			}
-			catch (global::java.security.GeneralSecurityException w)
+			catch (global::java.security.GeneralSecurityException e)
 			{
-				global::java.util.HashMap x = new global::java.util.HashMap();
-				x.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
+				global::java.util.HashMap inserts = new global::java.util.HashMap();
+				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				global::com.ibm.mq.ese.core.AMBIException @as = new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, x, (global::System.Exception) w);
-				throw @as;
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, inserts, (global::System.Exception) e);
 			}
-			catch (global::java.io.IOException bb)
+			catch (global::java.io.IOException e)
 			{
-				global::java.util.HashMap x = new global::java.util.HashMap();
-				x.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
+				global::java.util.HashMap inserts = new global::java.util.HashMap();
+				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				global::com.ibm.mq.ese.core.AMBIException @as = new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, x, (global::System.Exception) bb);
-				throw @as;
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, inserts, (global::System.Exception) e);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
