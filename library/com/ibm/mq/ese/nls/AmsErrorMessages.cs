@@ -54,7 +54,7 @@ namespace com.ibm.mq.ese.nls
 		public const string oa = "AMS_oa";
 		public const string ob = "AMS_ob";
 		public const string oc = "AMS_oc";
-		public const string of = "AMS_of";
+		public const string KEYSTORE_LOAD_FAILED = "AMS_of";
 		public const string og = "AMS_og";
 		public const string oh = "AMS_oh";
 		public const string RECIPIENT_CERTIFICATES_MISSING = "AMS_oi";

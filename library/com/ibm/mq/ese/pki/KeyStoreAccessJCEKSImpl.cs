@@ -58,7 +58,7 @@ namespace com.ibm.mq.ese.pki
 			{
 				global::java.util.HashMap x = new global::java.util.HashMap();
 				x.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
-				throw new AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, x, e);
+				throw new AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, x, e);
 			}
 			finally
 			{

@@ -100,14 +100,14 @@ namespace com.ibm.mq.ese.pki
 				global::java.util.HashMap inserts = new global::java.util.HashMap();
 				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, inserts, (global::System.Exception) e);
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, (global::System.Exception) e);
 			}
 			catch (global::java.io.IOException e)
 			{
 				global::java.util.HashMap inserts = new global::java.util.HashMap();
 				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.of, inserts, (global::System.Exception) e);
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, (global::System.Exception) e);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
