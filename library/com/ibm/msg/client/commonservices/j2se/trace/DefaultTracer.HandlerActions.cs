@@ -21,7 +21,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.DefaultTracer", "setTraceHandler", "(Lcom.ibm.msg.client.commonservices.trace.TraceHandler;)V")]
 	[SourceFile("DefaultTracer.java")]
 	[Modifiers(Modifiers.Super)]
-	internal sealed class ga : Object, PrivilegedAction
+	internal sealed class AddTraceHandlerAction : Object, PrivilegedAction
 	{
 		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
 		internal Handler TargetHandler;
@@ -31,7 +31,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(557)]
-		internal ga(DefaultTracer tracer, Handler handler)
+		internal AddTraceHandlerAction(DefaultTracer tracer, Handler handler)
 		{
 			Tracer = tracer;
 			TargetHandler = handler;
@@ -66,7 +66,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.DefaultTracer", "setTraceHandler", "(Ljava.util.logging.Handler;)V")]
 	[SourceFile("DefaultTracer.java")]
 	[Modifiers(Modifiers.Super)]
-	internal sealed class gb : Object, PrivilegedAction
+	internal sealed class ReplaceHandlerAction : Object, PrivilegedAction
 	{
 		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
 		internal Handler TargetHandler;
@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(584)]
-		internal gb(DefaultTracer tracer, Handler handler)
+		internal ReplaceHandlerAction(DefaultTracer tracer, Handler handler)
 		{
 			Tracer = tracer;
 			TargetHandler = handler;

@@ -263,14 +263,14 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		public virtual void setTraceHandler(Handler handler)
 		{
 			outputOpened = true;
-			java.security.AccessController.doPrivileged(new gb(this, handler));
+			java.security.AccessController.doPrivileged(new ReplaceHandlerAction(this, handler));
 		}
 
 		public virtual void setTraceHandler(com.ibm.msg.client.commonservices.trace.TraceHandler newHandler)
 		{
 			outputOpened = true;
 			Handler wrapper = new TraceHandlerWrapper(newHandler);
-			java.security.AccessController.doPrivileged(new ga(this, wrapper));
+			java.security.AccessController.doPrivileged(new AddTraceHandlerAction(this, wrapper));
 			traceHandler = wrapper;
 		}
 

@@ -10,7 +10,7 @@ namespace com.ibm.msg.client.jms.@internal
 	[IKVM.Attributes.EnclosingMethodAttribute("com.ibm.msg.client.jms.internal.JmsReadablePropertyContextImpl", "getPropertyNames", "()Ljava.util.Enumeration;")]
 	[IKVM.Attributes.SourceFileAttribute("JmsReadablePropertyContextImpl.java")]
 	[IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
-	internal sealed class aa : java.lang.Object, java.util.Enumeration
+	internal sealed class PropertyNameIteratorEnumeration : java.lang.Object, java.util.Enumeration
 	{
 		
 		[IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Synthetic | IKVM.Attributes.Modifiers.Final)]
@@ -21,7 +21,7 @@ namespace com.ibm.msg.client.jms.@internal
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[IKVM.Attributes.LineNumberTableAttribute(303)]
-		internal aa(JmsReadablePropertyContextImpl outer, java.util.Iterator names)
+		internal PropertyNameIteratorEnumeration(JmsReadablePropertyContextImpl outer, java.util.Iterator names)
 		{
 			// The outer context is stored but never read here.
 			context = outer;
