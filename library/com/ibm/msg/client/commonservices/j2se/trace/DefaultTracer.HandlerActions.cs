@@ -45,13 +45,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		public object run()
 		{
 			// Adding first means the root logger always has a handler between the two calls.
-			DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
-			Handler handler = DefaultTracer.setTraceHandler(Tracer);
+			DefaultTracer.getLoggerForHandlers(Tracer).addHandler(TargetHandler);
+			Handler handler = DefaultTracer.getTraceHandler(Tracer);
 			// No previous handler on first install, so there is nothing to remove.
 			bool flag = handler != null;
 			if (flag)
 			{
-				DefaultTracer.setRootLogger(Tracer).removeHandler(handler);
+				DefaultTracer.getLoggerForHandlers(Tracer).removeHandler(handler);
 			}
 
 			return null;
@@ -91,11 +91,11 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		{
 			// A handler different from the current one replaces it: add the new one, remove the
 			// old one, record the new one, then clear the stored text format.
-			bool flag = DefaultTracer.setTraceHandler(Tracer) != TargetHandler;
+			bool flag = DefaultTracer.getTraceHandler(Tracer) != TargetHandler;
 			if (flag)
 			{
-				DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
-				DefaultTracer.setRootLogger(Tracer).removeHandler(DefaultTracer.setTraceHandler(Tracer));
+				DefaultTracer.getLoggerForHandlers(Tracer).addHandler(TargetHandler);
+				DefaultTracer.getLoggerForHandlers(Tracer).removeHandler(DefaultTracer.getTraceHandler(Tracer));
 				DefaultTracer.setTraceHandler(Tracer, TargetHandler);
 				DefaultTracer.setTraceHandlerTextFormat(Tracer, null);
 			}
@@ -103,8 +103,8 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			{
 				// When it is the same handler it stays registered once and the stored format is left
 				// as it is.
-				DefaultTracer.setRootLogger(Tracer).removeHandler(TargetHandler);
-				DefaultTracer.setRootLogger(Tracer).addHandler(TargetHandler);
+				DefaultTracer.getLoggerForHandlers(Tracer).removeHandler(TargetHandler);
+				DefaultTracer.getLoggerForHandlers(Tracer).addHandler(TargetHandler);
 			}
 
 			return null;

@@ -69,17 +69,17 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 
 		// Accessors used by the privileged actions beside this class.
 
-		internal static Logger bvd(DefaultTracer tracer)
+		internal static Logger getLogger(DefaultTracer tracer)
 		{
 			return tracer.logger;
 		}
 
-		internal static Logger setRootLogger(DefaultTracer tracer)
+		internal static Logger getLoggerForHandlers(DefaultTracer tracer)
 		{
 			return tracer.logger;
 		}
 
-		internal static Handler setTraceHandler(DefaultTracer tracer)
+		internal static Handler getTraceHandler(DefaultTracer tracer)
 		{
 			return tracer.traceHandler;
 		}
@@ -94,43 +94,43 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			return tracer.traceHandlerTextFormat = format;
 		}
 
-		internal static Handler bvf(DefaultTracer tracer, Handler handler)
+		internal static Handler setFileHandler(DefaultTracer tracer, Handler handler)
 		{
 			return tracer.fileHandler = handler;
 		}
 
-		internal static string bvh(DefaultTracer tracer)
+		internal static string getOutputFileName(DefaultTracer tracer)
 		{
 			return tracer.outputFileName;
 		}
 
-		internal static string bvi(DefaultTracer tracer, string fileName)
+		internal static string setOutputFileName(DefaultTracer tracer, string fileName)
 		{
 			return tracer.outputFileName = fileName;
 		}
 
-		internal static bool bvj(DefaultTracer tracer)
+		internal static bool getCompress(DefaultTracer tracer)
 		{
 			return tracer.compress;
 		}
 
-		internal static int bvk(DefaultTracer tracer)
+		internal static int getLimit(DefaultTracer tracer)
 		{
 			return tracer.limit;
 		}
 
-		internal static int bvl(DefaultTracer tracer)
+		internal static int getCount(DefaultTracer tracer)
 		{
 			return tracer.count;
 		}
 
-		internal static bool bvm(DefaultTracer tracer)
+		internal static bool getAppend(DefaultTracer tracer)
 		{
 			return tracer.append;
 		}
 
 		/// <summary>A new report file name.</summary>
-		internal static string bvo(DefaultTracer tracer)
+		internal static string getFfstFileName(DefaultTracer tracer)
 		{
 			lock (tracer.ffstLock)
 			{
@@ -138,19 +138,19 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			}
 		}
 
-		internal static string bvp(DefaultTracer tracer)
+		internal static string getPid(DefaultTracer tracer)
 		{
 			return PID;
 		}
 
 		/// <summary>The report body: the header lines built from the failure.</summary>
-		internal static string bvq(DefaultTracer tracer, string message)
+		internal static string getFfstBody(DefaultTracer tracer, string message)
 		{
 			return com.ibm.msg.client.commonservices.trace.Trace.lineSeparator + message;
 		}
 
 		/// <summary>The stack of the reporting thread, closing the report body.</summary>
-		internal static string bvr(DefaultTracer tracer)
+		internal static string getReportingThreadStack(DefaultTracer tracer)
 		{
 			string separator = com.ibm.msg.client.commonservices.trace.Trace.lineSeparator;
 			System.Text.StringBuilder text = new System.Text.StringBuilder();
@@ -159,13 +159,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			return text.ToString();
 		}
 
-		internal static string bvs()
+		internal static string getFfstTimestamp()
 		{
 			return DateTime.Now.ToString("ddd MMM dd HH:mm:ss yyyy");
 		}
 
 		/// <summary>Counts a written report, so the next one gets a new name.</summary>
-		internal static void bvt(DefaultTracer tracer)
+		internal static void countFfst(DefaultTracer tracer)
 		{
 			lock (tracer.ffstLock)
 			{

@@ -14,7 +14,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
     {
         public string run()
         {
-            string filename = DefaultTracer.bvo(this.Tracer);
+            string filename = DefaultTracer.getFfstFileName(this.Tracer);
             try
             {
                 StringBuffer stringBuffer = new StringBuffer("----------------------------------START FFST------------------------------------");
@@ -24,8 +24,8 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                 // with %PID% replaced in the trace path.
                 if (this.FilePath == null)
                 {
-                    string pid = DefaultTracer.bvp(this.Tracer);
-                    string pathname = String.instancehelper_replaceAll(DefaultTracer.bvh(this.Tracer), "%PID%", pid);
+                    string pid = DefaultTracer.getPid(this.Tracer);
+                    string pathname = String.instancehelper_replaceAll(DefaultTracer.getOutputFileName(this.Tracer), "%PID%", pid);
                     File parentFile = new File(pathname).getParentFile();
                     file = new File(parentFile, "FFDC");
                 }
@@ -53,7 +53,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                 // returns the same name again, and that existing file is then appended to.
                 while (!file2.createNewFile())
                 {
-                    string name = DefaultTracer.bvo(this.Tracer);
+                    string name = DefaultTracer.getFfstFileName(this.Tracer);
                     if (String.instancehelper_equals(file2.getName(), name))
                     {
                         break;
@@ -61,13 +61,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                     file2 = new File(file, name);
                 }
                 stringBuffer.append(file2.getAbsoluteFile()).append(" PID:").append(DefaultTracer.PID);
-                stringBuffer.append(DefaultTracer.bvq(this.Tracer, this.Message));
+                stringBuffer.append(DefaultTracer.getFfstBody(this.Tracer, this.Message));
                 // Append mode, so a reused file keeps its earlier reports.
                 FileWriter fileWriter = new FileWriter(file2, true);
-                string valToWrite = DefaultTracer.bvr(this.Tracer);
+                string valToWrite = DefaultTracer.getReportingThreadStack(this.Tracer);
                 stringBuffer.append(valToWrite);
                 stringBuffer.append(com.ibm.msg.client.commonservices.trace.Trace.lineSeparator);
-                stringBuffer.append("First Failure Symptom Report completed at ").append(DefaultTracer.bvs());
+                stringBuffer.append("First Failure Symptom Report completed at ").append(DefaultTracer.getFfstTimestamp());
                 stringBuffer.append(com.ibm.msg.client.commonservices.trace.Trace.lineSeparator);
                 stringBuffer.append("------------------------------------END FFST------------------------------------");
                 stringBuffer.append(com.ibm.msg.client.commonservices.trace.Trace.lineSeparator);
@@ -75,7 +75,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                 fileWriter.flush();
                 fileWriter.close();
                 filename = file2.getCanonicalPath();
-                DefaultTracer.bvt(this.Tracer);
+                DefaultTracer.countFfst(this.Tracer);
             }
             catch (System.Exception ex)
             {

@@ -13,12 +13,12 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
         {
             try
             {
-                DefaultTracer.bvd(this.Tracer).setLevel(this.Level);
+                DefaultTracer.getLogger(this.Tracer).setLevel(this.Level);
             }
             catch (AccessControlException)
             {
             }
-            DefaultTracer.bvd(this.Tracer).setUseParentHandlers(false);
+            DefaultTracer.getLogger(this.Tracer).setUseParentHandlers(false);
             return null;
         }
 

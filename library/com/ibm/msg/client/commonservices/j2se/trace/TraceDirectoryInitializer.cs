@@ -15,7 +15,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
     {
         public object run()
         {
-            File file = new File(DefaultTracer.bvh(this.Tracer));
+            File file = new File(DefaultTracer.getOutputFileName(this.Tracer));
             File file2;
             // When the configured path is not an existing directory it is taken as a file, and its
             // parent (or "." if it has none) is the directory.
@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                 {
                     // When the configured path is a directory, the file name is appended, so the
                     // output file becomes canonical-directory plus separator plus FileName.
-                    DefaultTracer.bvi(this.Tracer, new StringBuilder().append(file.getCanonicalPath()).append(File.separator).append(this.FileName).toString());
+                    DefaultTracer.setOutputFileName(this.Tracer, new StringBuilder().append(file.getCanonicalPath()).append(File.separator).append(this.FileName).toString());
                 }
                 catch (IOException ex3)
                 {
@@ -45,7 +45,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                     // the result of run.
                     return ex2;
                 }
-                file = new File(DefaultTracer.bvh(this.Tracer));
+                file = new File(DefaultTracer.getOutputFileName(this.Tracer));
             }
             if (!file2.exists())
             {
@@ -57,9 +57,9 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                     if (num == 0)
                     {
                         HashMap hashMap = new HashMap();
-                        hashMap.put("OutputFileName", DefaultTracer.bvh(this.Tracer));
+                        hashMap.put("OutputFileName", DefaultTracer.getOutputFileName(this.Tracer));
                         com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "initialize()", "XS005001", hashMap, null);
-                        DefaultTracer.bvi(this.Tracer, null);
+                        DefaultTracer.setOutputFileName(this.Tracer, null);
                     }
                 }
             }
@@ -73,7 +73,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                     hashMap2.put("TraceFile", file.toString());
                     hashMap2.put("TraceDirectory", file2.toString());
                     com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "initialize()", "XS005002", hashMap2, null);
-                    DefaultTracer.bvi(this.Tracer, null);
+                    DefaultTracer.setOutputFileName(this.Tracer, null);
                 }
             }
             catch (System.Exception ex5)
@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                 hashMap3.put("TraceDirectory", file2.toString());
                 hashMap3.put("exception", ex7);
                 com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "initialize()", "XS005003", hashMap3, null);
-                DefaultTracer.bvi(this.Tracer, null);
+                DefaultTracer.setOutputFileName(this.Tracer, null);
             }
             return null;
         }

@@ -16,19 +16,19 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
         {
             try
             {
-                if (DefaultTracer.bvj(this.Tracer))
+                if (DefaultTracer.getCompress(this.Tracer))
                 {
                     JarFileHandler.setPID(this.ProcessId);
                     // Every ".trc" in the path becomes ".trz". replaceAll takes a regex, so the
                     // dot matches any character.
-                    DefaultTracer.bvi(this.Tracer, String.instancehelper_replaceAll(DefaultTracer.bvh(this.Tracer), ".trc", ".trz"));
+                    DefaultTracer.setOutputFileName(this.Tracer, String.instancehelper_replaceAll(DefaultTracer.getOutputFileName(this.Tracer), ".trc", ".trz"));
                     // Reserved is called before the handler is built, and the PID is set first.
                     JarFileHandler.Reserved();
-                    DefaultTracer.bvf(this.Tracer, new JarFileHandler(DefaultTracer.bvh(this.Tracer), DefaultTracer.bvk(this.Tracer), DefaultTracer.bvl(this.Tracer), DefaultTracer.bvm(this.Tracer)));
+                    DefaultTracer.setFileHandler(this.Tracer, new JarFileHandler(DefaultTracer.getOutputFileName(this.Tracer), DefaultTracer.getLimit(this.Tracer), DefaultTracer.getCount(this.Tracer), DefaultTracer.getAppend(this.Tracer)));
                 }
                 else
                 {
-                    DefaultTracer.bvf(this.Tracer, new FileHandler(DefaultTracer.bvh(this.Tracer), DefaultTracer.bvk(this.Tracer), DefaultTracer.bvl(this.Tracer), DefaultTracer.bvm(this.Tracer)));
+                    DefaultTracer.setFileHandler(this.Tracer, new FileHandler(DefaultTracer.getOutputFileName(this.Tracer), DefaultTracer.getLimit(this.Tracer), DefaultTracer.getCount(this.Tracer), DefaultTracer.getAppend(this.Tracer)));
                 }
             }
             catch (IOException ex)

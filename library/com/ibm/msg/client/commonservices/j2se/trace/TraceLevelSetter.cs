@@ -12,7 +12,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
     {
         public object run()
         {
-            DefaultTracer.bvd(this.Tracer).setLevel(this.Level);
+            DefaultTracer.getLogger(this.Tracer).setLevel(this.Level);
             return null;
         }
 
