@@ -40,10 +40,10 @@ namespace com.ibm.msg.client.commonservices.componentmanager
         {
             try
             {
-                // The two nulls are passed straight to ComponentManager.bqb. The caller gets
+                // The two nulls are passed straight to ComponentManager.createComponents. The caller gets
                 // either a Component[] or an exception as a plain object and has to test the type
                 // to tell them apart.
-                global::com.ibm.msg.client.commonservices.componentmanager.Component[] loaded = global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.bqb(this.Manager, this.Components, (string)null, (global::java.util.Map)null);
+                global::com.ibm.msg.client.commonservices.componentmanager.Component[] loaded = global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.createComponents(this.Manager, this.Components, (string)null, (global::java.util.Map)null);
                 return (object)loaded;
             }
             catch (sl.Exception caught)

@@ -80,7 +80,7 @@ namespace com.ibm.msg.client.commonservices.componentmanager
 		}
 
 		/// <summary>Creates the components named in the list, keeping those of the type (any when null) that accept the filters.</summary>
-		internal static Component[] bqb(ComponentManager manager, java.util.ArrayList classNames, string type, java.util.Map filters)
+		internal static Component[] createComponents(ComponentManager manager, java.util.ArrayList classNames, string type, java.util.Map filters)
 		{
 			System.Collections.Generic.List<Component> result = new System.Collections.Generic.List<Component>();
 			for (int i = 0; i < classNames.size(); i++)

@@ -132,7 +132,7 @@ namespace com.ibm.msg.client.commonservices.cssystem
 		}
 
 		/// <summary>Loads the class: {class, null}, or {null, the ClassNotFoundException}.</summary>
-		internal static object[] bqm(string className, java.lang.Class callerClass, int flags)
+		internal static object[] loadClass(string className, java.lang.Class callerClass, int flags)
 		{
 			try
 			{

@@ -4,7 +4,7 @@ namespace com.ibm.msg.client.commonservices.cssystem
 {
 	/// <summary>
 	/// Privileged action that loads a class by name for a caller; it only carries its three inputs
-	/// to CSSystem.bqm and returns what that yields.
+	/// to CSSystem.loadClass and returns what that yields.
 	/// </summary>
 	[global::IKVM.Attributes.ImplementsAttribute(new string[] {
 		"java.security.PrivilegedAction"})]
@@ -25,8 +25,8 @@ namespace com.ibm.msg.client.commonservices.cssystem
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.cssystem.CSSystem", "run()");
 			}
 			// Trace.isOn is read again after the call rather than cached, so tracing switched on
-			// or off during bqm affects only the exit record.
-			object[] result = CSSystem.bqm(ClassName, CallerClass, Flags);
+			// or off during loadClass affects only the exit record.
+			object[] result = CSSystem.loadClass(ClassName, CallerClass, Flags);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				// The exit record names a different class string from the entry record, so trace

@@ -21,7 +21,7 @@ namespace com.ibm.msg.client.commonservices.j2se
 		public global::java.util.ResourceBundle run()
 		{
 			// The default locale is read when run executes, not when the action is built.
-			global::java.util.ResourceBundle bundle = NLSServices.bry(Services, CatalogueName, ResourceClass, global::java.util.Locale.getDefault());
+			global::java.util.ResourceBundle bundle = NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.getDefault());
 			return bundle;
 		}
 
@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.commonservices.j2se
 
 		public global::java.util.ResourceBundle run()
 		{
-			global::java.util.ResourceBundle bundle = NLSServices.bry(Services, CatalogueName, ResourceClass, global::java.util.Locale.US);
+			global::java.util.ResourceBundle bundle = NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.US);
 			return bundle;
 		}
 

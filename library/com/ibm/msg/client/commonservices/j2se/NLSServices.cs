@@ -23,7 +23,7 @@ namespace com.ibm.msg.client.commonservices.j2se
 		}
 
 		/// <summary>The bundle of that name in the locale, or null when there is none.</summary>
-		internal static java.util.ResourceBundle bry(NLSServices services, string catalogueName, java.lang.Class resourceClass, java.util.Locale locale)
+		internal static java.util.ResourceBundle loadBundle(NLSServices services, string catalogueName, java.lang.Class resourceClass, java.util.Locale locale)
 		{
 			try
 			{

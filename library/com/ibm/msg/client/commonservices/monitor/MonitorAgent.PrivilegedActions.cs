@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.commonservices.monitor
 			{
 				// The registration check and the register call below are separate steps, so
 				// another registration of the same name can still happen between them.
-				if (MonitorAgent.bzb().isRegistered(MBeanName))
+				if (MonitorAgent.getMBeanServer().isRegistered(MBeanName))
 				{
 					Trace.data("com.ibm.msg.client.commonservices.monitor.MonitorAgent.registerMBeanInnerClass", "run()2", "MBean already registered:", MBeanLabel);
 					// A null return means nothing was registered, either because the name was
@@ -97,7 +97,7 @@ namespace com.ibm.msg.client.commonservices.monitor
 					return null;
 				}
 				Trace.data("com.ibm.msg.client.commonservices.monitor.MonitorAgent.registerMBeanInnerClass", "run()2", "Registering MBean:", MBeanLabel);
-				instance = MonitorAgent.bzb().registerMBean(MBeanInstance, MBeanName);
+				instance = MonitorAgent.getMBeanServer().registerMBean(MBeanInstance, MBeanName);
 			}
 			catch (AccessControlException e)
 			{

@@ -14,7 +14,7 @@ namespace com.ibm.msg.client.commonservices.monitor
 		}
 
 		/// <summary>The platform MBean server, or null when access to it was refused.</summary>
-		internal static javax.management.MBeanServer bzb()
+		internal static javax.management.MBeanServer getMBeanServer()
 		{
 			return mBeanServer;
 		}

@@ -38,7 +38,7 @@ namespace com.ibm.msg.client.commonservices.nls
 				// Initialisation must come before the listener is removed; if it throws, removal
 				// is skipped and the listener stays registered.
 				NLSServices.initialize();
-				NLSServices.bzf(false);
+				NLSServices.setListening(false);
 				CommonServices.removeCSIListener(this);
 			}
 			catch (CSIException e)

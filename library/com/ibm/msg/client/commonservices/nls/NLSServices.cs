@@ -74,7 +74,7 @@ namespace com.ibm.msg.client.commonservices.nls
 		}
 
 		/// <summary>Sets whether a listener waits for common services.</summary>
-		internal static bool bzf(bool listen)
+		internal static bool setListening(bool listen)
 		{
 			return listening = listen;
 		}

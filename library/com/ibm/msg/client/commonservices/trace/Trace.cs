@@ -164,7 +164,7 @@ namespace com.ibm.msg.client.commonservices.trace
 		}
 
 		/// <summary>Applies a comma-separated list of package names as included (true) or excluded (false).</summary>
-		internal static void cac(string packages, bool include)
+		internal static void applyPackageFilter(string packages, bool include)
 		{
 			foreach (string token in packages.Split(','))
 			{

@@ -30,13 +30,13 @@ namespace com.ibm.msg.client.commonservices.trace
 			{
 				if (java.lang.String.instancehelper_equals(name, "com.ibm.msg.client.commonservices.trace.include"))
 				{
-					// The flag passed to cac is true for the include filter and false for the
+					// The flag passed to applyPackageFilter is true for the include filter and false for the
 					// exclude filter; other property names are ignored.
-					Trace.cac((string)value, true);
+					Trace.applyPackageFilter((string)value, true);
 				}
 				else if (java.lang.String.instancehelper_equals(name, "com.ibm.msg.client.commonservices.trace.exclude"))
 				{
-					Trace.cac((string)value, false);
+					Trace.applyPackageFilter((string)value, false);
 				}
 			}
 		}

@@ -34,7 +34,7 @@ namespace com.ibm.msg.client.commonservices.j2se.log
 		{
 		}
 
-		internal static Logger bte(DefaultLogger defaultLogger)
+		internal static Logger getLogger(DefaultLogger defaultLogger)
 		{
 			return defaultLogger.logger;
 		}

@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.commonservices.j2se.log
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.j2se.log.DefaultLogger", "run()");
             }
             global::java.util.ArrayList arrayList = new global::java.util.ArrayList();
-            global::java.util.logging.Handler[] handlers = global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.bte(this.Logger).getHandlers();
+            global::java.util.logging.Handler[] handlers = global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.getLogger(this.Logger).getHandlers();
             global::java.util.logging.Handler[] handlerArray = handlers;
             int length = handlerArray.Length;
             int num = 0;
@@ -77,7 +77,7 @@ namespace com.ibm.msg.client.commonservices.j2se.log
             ; iterator.hasNext(); 
             ) {
                 global::java.util.logging.Handler handler = ((global::java.util.logging.Handler)(iterator.next()));
-                global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.bte(this.Logger).addHandler(handler);
+                global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.getLogger(this.Logger).addHandler(handler);
             }
             // Removal works from the collected list, not from the logger's live array. With
             // attached {A, B} and requested {B, C}, C is added and then A is removed, leaving {B,
@@ -87,7 +87,7 @@ namespace com.ibm.msg.client.commonservices.j2se.log
             ; iterator.hasNext(); 
             ) {
                 global::java.util.logging.Handler handler = ((global::java.util.logging.Handler)(iterator.next()));
-                global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.bte(this.Logger).removeHandler(handler);
+                global::com.ibm.msg.client.commonservices.j2se.log.DefaultLogger.getLogger(this.Logger).removeHandler(handler);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 // The exit trace names a different class string from the entry trace, so entry and
