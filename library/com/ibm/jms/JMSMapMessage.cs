@@ -33,7 +33,7 @@ namespace com.ibm.jms
 		// Set once in the static constructor to the negation of desiredAssertionStatus(), so it is
 		// false when assertions are enabled for this class.
 		[Modifiers(Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
-		internal static bool dj;
+		internal static bool assertionsDisabled;
 
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 
@@ -58,7 +58,7 @@ namespace com.ibm.jms
 			JMSMessage.dn();
 			// This must be assigned here, before any instance exists, because the default
 			// constructor reads it.
-			JMSMapMessage.dj = !(bool)ClassLiteral<JMSMapMessage>.Value.desiredAssertionStatus();
+			JMSMapMessage.assertionsDisabled = !(bool)ClassLiteral<JMSMapMessage>.Value.desiredAssertionStatus();
 			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.jms.JMSMapMessage", "static", "SCCS id", JMSMapMessage.sccsid);
@@ -97,9 +97,9 @@ namespace com.ibm.jms
 				Trace.entry(this, "com.ibm.jms.JMSMapMessage", "<init>()");
 			}
 			
-			// When assertions are enabled, dj is false and this constructor always throws. When
+			// When assertions are enabled, assertionsDisabled is false and this constructor always throws. When
 			// they are disabled, it builds a message with no further checks.
-			if (!JMSMapMessage.dj)
+			if (!JMSMapMessage.assertionsDisabled)
 			{
 				string text = "Do not call a message's default constructor, use javax.jms.Session methods instead";
 				throw new AssertionError((object)text);

@@ -24,7 +24,7 @@ namespace com.ibm.jms
 		private const string STREAM_BODY_NAME = "stream";
 		private const string STREAM_ELT_NAME = "elt";
 		private static java.io.ObjectStreamField[] serialPersistentFields;
-		internal static bool ds;
+		internal static bool assertionsDisabled;
 		// Returned by readField for a nil element, so it is not taken for the end of the body.
 		private static readonly object NIL_ELEMENT = new object();
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -747,7 +747,7 @@ namespace com.ibm.jms
 		}
 		
 		// Throws AssertionError only when assertions are enabled for this class; with assertions
-		// off, ds is true and construction proceeds.
+		// off, assertionsDisabled is true and construction proceeds.
 		[Obsolete]
 		public JMSStreamMessage()
 		{
@@ -755,7 +755,7 @@ namespace com.ibm.jms
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.jms.JMSStreamMessage", "<init>()");
 			}
-			if (!com.ibm.jms.JMSStreamMessage.ds)
+			if (!com.ibm.jms.JMSStreamMessage.assertionsDisabled)
 			{
 				string message = "Do not call a message's default constructor, use javax.jms.Session methods instead";
 				throw new java.lang.AssertionError(message);
@@ -1330,7 +1330,7 @@ namespace com.ibm.jms
 			com.ibm.jms.JMSMessage.dn();
 			// True when assertions are disabled for this class; the default constructor uses it to
 			// decide whether to throw.
-			com.ibm.jms.JMSStreamMessage.ds = !ikvm.@internal.ClassLiteral<com.ibm.jms.JMSStreamMessage>.Value.desiredAssertionStatus();
+			com.ibm.jms.JMSStreamMessage.assertionsDisabled = !ikvm.@internal.ClassLiteral<com.ibm.jms.JMSStreamMessage>.Value.desiredAssertionStatus();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.jms.JMSStreamMessage", "static", "SCCS id", com.ibm.jms.JMSStreamMessage.sccsid);

@@ -14,7 +14,7 @@ namespace com.ibm.mq.jms.admin
 		/// <summary>
 		/// The list of all the known AP's
 		/// </summary>
-		internal static AP[] ln;
+		internal static AP[] allProperties;
 
 		public const string YES = "YES";
 
@@ -50,7 +50,7 @@ namespace com.ibm.mq.jms.admin
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return ln;
+				return allProperties;
 			}
 		}
 
@@ -88,7 +88,7 @@ namespace com.ibm.mq.jms.admin
 		/// </summary>
 		private static void createMapsIfNecessary()
 		{
-			// The maps are built once, under a lock on the type, from every entry in ln; both
+			// The maps are built once, under a lock on the type, from every entry in allProperties; both
 			// lookups call this first, so neither map is read before it exists.
 			lock (typeof(com.ibm.mq.jms.admin.AP))
 			{
@@ -96,9 +96,9 @@ namespace com.ibm.mq.jms.admin
 				{
 					long2shortMap = new java.util.HashMap();
 					short2longMap = new java.util.HashMap();
-					foreach (AP p in ln)
+					foreach (AP p in allProperties)
 					{
-						// If two settings share a long or short name, the later entry in ln
+						// If two settings share a long or short name, the later entry in allProperties
 						// replaces the earlier one in that map.
 						long2shortMap.put(p.longName(), p.shortName());
 						short2longMap.put(p.shortName(), p.longName());
@@ -184,7 +184,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			// Every setting must be listed here to be known by name; a setting left out of this
 			// array cannot be resolved by getLongName, getShortName or getProperty.
-			ln = new AP[] {new APCCS(), new APDESC(), new APENC(), new APEXP(), new APAPPNAME(), new APPER(), new APPRI(), new APTC(), new APTCM(), new APVER(), new APQU(), new APQMGR(), new APTOP(), new APBDSUB(), new APCCDSUB(), new APCCDT(), new APTRAN(), new APPORT(), new APMBS(), new APPINT(), new APCHAN(), new APTM(), new APCID(), new APHOST(), new APRCX(), new APSCX(), new APSDX(), new APRCXI(), new APSCXI(), new APSDXI(), new APSPAG(), new APUCP(), new APMRET(), new APBCON(), new APBPUB(), new APBSUB(), new APBQM(), new APCCSUB(), new APBVER(), new APMSEL(), new APSRI(), new APPAI(), new APSS(), new APCL(), new APCLINT(), new APCLS(), new APSCRL(), new APSPEER(), new APSCPHS(), new APFIQ(), new APRESCAN(), new APLA(), new APTBPUBQ(), new APTBQM(), new APTQP(), new APSBRWS(), new APMCAST(), new APDAUTH(), new APPHOST(), new APPPORT(), new APMBSZ(), new APSRC(), new APHC(), new APMC(), new APCNTAG(), new APCNOPT(), new APRCISO(), new APPRDUR(), new APNTFY(), new APOPPUB(), new APSFIPS(), new APSCALD(), new APPVER(), new APSCC(), new APTTP(), new APWCFMT(), new APRACP(), new APRAALD(), new APPAALD(), new APMNST(), new APAEX(), new APWMB(), new APWMRE(), new APWMWE(), new APWMMC(), new APRTOST(), new APCRT(), new APCNLIST(), new APCROPT(), new APRCCS(), new APRCNV()};
+			allProperties = new AP[] {new APCCS(), new APDESC(), new APENC(), new APEXP(), new APAPPNAME(), new APPER(), new APPRI(), new APTC(), new APTCM(), new APVER(), new APQU(), new APQMGR(), new APTOP(), new APBDSUB(), new APCCDSUB(), new APCCDT(), new APTRAN(), new APPORT(), new APMBS(), new APPINT(), new APCHAN(), new APTM(), new APCID(), new APHOST(), new APRCX(), new APSCX(), new APSDX(), new APRCXI(), new APSCXI(), new APSDXI(), new APSPAG(), new APUCP(), new APMRET(), new APBCON(), new APBPUB(), new APBSUB(), new APBQM(), new APCCSUB(), new APBVER(), new APMSEL(), new APSRI(), new APPAI(), new APSS(), new APCL(), new APCLINT(), new APCLS(), new APSCRL(), new APSPEER(), new APSCPHS(), new APFIQ(), new APRESCAN(), new APLA(), new APTBPUBQ(), new APTBQM(), new APTQP(), new APSBRWS(), new APMCAST(), new APDAUTH(), new APPHOST(), new APPPORT(), new APMBSZ(), new APSRC(), new APHC(), new APMC(), new APCNTAG(), new APCNOPT(), new APRCISO(), new APPRDUR(), new APNTFY(), new APOPPUB(), new APSFIPS(), new APSCALD(), new APPVER(), new APSCC(), new APTTP(), new APWCFMT(), new APRACP(), new APRAALD(), new APPAALD(), new APMNST(), new APAEX(), new APWMB(), new APWMRE(), new APWMWE(), new APWMMC(), new APRTOST(), new APCRT(), new APCNLIST(), new APCROPT(), new APRCCS(), new APRCNV()};
 		}
 	}
 
