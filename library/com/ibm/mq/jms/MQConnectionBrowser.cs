@@ -59,8 +59,7 @@ namespace com.ibm.mq.jms
 		{
 			// Reports the delegate's text, not this wrapper's, so trace output names the
 			// underlying browser.
-			string result = java.lang.Object.instancehelper_toString(commonConnBrowser);
-			return result;
+			return java.lang.Object.instancehelper_toString(commonConnBrowser);
 		}
 
 		// Java serialization matches on this value. Changing it stops existing serialized

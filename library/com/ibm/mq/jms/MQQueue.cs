@@ -718,8 +718,7 @@ namespace com.ibm.mq.jms
 		public override string toString()
 		{
 			// toString returns the URI-style queue name, not a field dump.
-			string result = this.getQueueName();
-			return result;
+			return this.getQueueName();
 		}
 		[global::IKVM.Attributes.LineNumberTable(new byte[]
 		{

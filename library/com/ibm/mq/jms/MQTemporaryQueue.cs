@@ -253,8 +253,7 @@ namespace com.ibm.mq.jms
 		public override string toString()
 		{
 			// With no delegate the text is the literal "<null>" instead of an exception.
-			string obj = (propertyDelegate != null ? java.lang.Object.instancehelper_toString(propertyDelegate) : "<null>");
-			return obj;
+			return (propertyDelegate != null ? java.lang.Object.instancehelper_toString(propertyDelegate) : "<null>");
 		}
 
 		[LineNumberTable(new byte[]

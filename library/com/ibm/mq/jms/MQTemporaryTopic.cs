@@ -232,8 +232,7 @@ namespace com.ibm.mq.jms
 		public override string toString()
 		{
 			// The text form is the delegate's own toString output.
-			string obj = java.lang.Object.instancehelper_toString(propertyDelegate);
-			return obj;
+			return java.lang.Object.instancehelper_toString(propertyDelegate);
 		}
 
 		[LineNumberTable(new byte[]

@@ -104,8 +104,7 @@ namespace com.ibm.mq.jms.admin
 				str.Append(" s1=" + s1);
 			if (s2 != null)
 				str.Append(" s2=" + s2);
-			System.String result = str.ToString();
-			return result;
+			return str.ToString();
 		}
 		//---------------------------------------------------------------------------
 		// Private variables.

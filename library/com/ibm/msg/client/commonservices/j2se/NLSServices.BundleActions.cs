@@ -21,8 +21,7 @@ namespace com.ibm.msg.client.commonservices.j2se
 		public global::java.util.ResourceBundle run()
 		{
 			// The default locale is read when run executes, not when the action is built.
-			global::java.util.ResourceBundle bundle = NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.getDefault());
-			return bundle;
+			return NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.getDefault());
 		}
 
 		/// <summary>
@@ -54,8 +53,7 @@ namespace com.ibm.msg.client.commonservices.j2se
 
 		public global::java.util.ResourceBundle run()
 		{
-			global::java.util.ResourceBundle bundle = NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.US);
-			return bundle;
+			return NLSServices.loadBundle(Services, CatalogueName, ResourceClass, global::java.util.Locale.US);
 		}
 
 		object global::java.security.PrivilegedAction.run()

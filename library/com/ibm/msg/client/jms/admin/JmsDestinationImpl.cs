@@ -489,8 +489,7 @@ namespace com.ibm.msg.client.jms.admin
 		// Gives the provider URI, so it is null until a provider destination exists.
 		public override string toString()
 		{
-			string result = toURI();
-			return result;
+			return toURI();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1466,8 +1466,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				cachedBytesToString = result.toString();
 			}
-			string result1 = new java.lang.StringBuilder().append(base.toString()).append("\n").append(cachedBytesToString).toString();
-			return result1;
+			return new java.lang.StringBuilder().append(base.toString()).append("\n").append(cachedBytesToString).toString();
 		}
 
 		// Appends two lowercase hex digits per byte and returns the sum of the unsigned byte

@@ -78,8 +78,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				// The stored value is converted back into the form that matches the name the
 				// caller used, which may differ from the canonical form.
-				object mappedValue = ((JmsValidationInterface)providerPropertyContext).mapFromCanonical(name, cachedValue);
-				return mappedValue;
+				return ((JmsValidationInterface)providerPropertyContext).mapFromCanonical(name, cachedValue);
 			}
 			return base.getObjectProperty(name);
 		}
@@ -213,8 +212,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (isProviderCachingEnabled()) {
 				flushCache();
 			}
-			global::java.util.Map properties = base.getProperties();
-			return properties;
+			return base.getProperties();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 251, 103, 109, 127, 3, 130, 190, 130, 109, 255, 0, 72, 226, 58, 97, 102, 109, 109, 109, 178, 103, 145 })]
@@ -568,8 +566,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 219, 141 })]
 		public virtual object get(object key) {
-			object value = getProperties().get(key);
-			return value;
+			return getProperties().get(key);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 228, 108, 103, 187 })]
@@ -583,8 +580,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 241, 108 })]
 		public virtual java.util.Set keySet() {
-			java.util.Set keys = getProperties().keySet();
-			return keys;
+			return getProperties().keySet();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 28, 103, 109, 103, 113, 122, 130, 218, 103, 103, 107, 140, 255, 12, 71, 226, 59, 98, 103, 110, 111, 147, 133, 103, 144 })]

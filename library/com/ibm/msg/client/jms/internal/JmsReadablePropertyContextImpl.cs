@@ -427,8 +427,7 @@ namespace com.ibm.msg.client.jms.@internal
       {
         builder.append(ikvm.runtime.Util.getClassFromObject(this).getName(), properties);
       }
-      string retval = builder.toString();
-      return retval;
+      return builder.toString();
     }
 
     public override int hashCode()

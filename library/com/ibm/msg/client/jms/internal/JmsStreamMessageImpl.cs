@@ -1183,8 +1183,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				return 0;
 			}
-			int num = global::java.lang.Object.instancehelper_hashCode(providerStreamMessage);
-			return num;
+			return global::java.lang.Object.instancehelper_hashCode(providerStreamMessage);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -43,8 +43,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public object nextElement()
 		{
 			// Past the last name, the iterator's own exception reaches the caller.
-			object element = iterator.next();
-			return element;
+			return iterator.next();
 		}
 	}
 }

@@ -581,8 +581,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			internal override StringBuilder formatObject(object obj, int maxLength)
 			{
 				byte[] bb = (byte[])obj;
-				StringBuilder result = TraceUtils.bytesToHex(bb, maxLength);
-				return result;
+				return TraceUtils.bytesToHex(bb, maxLength);
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
@@ -600,8 +599,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			internal override StringBuilder formatObjectDetailed(object obj, int maxLength)
 			{
 				byte[] toDump = (byte[])obj;
-				StringBuilder result = TraceUtils.getFormattedHexBytes(toDump, maxLength);
-				return result;
+				return TraceUtils.getFormattedHexBytes(toDump, maxLength);
 			}
 		}
 
