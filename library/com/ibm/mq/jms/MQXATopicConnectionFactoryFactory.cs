@@ -96,16 +96,14 @@ namespace com.ibm.mq.jms
 			MQXATopicConnectionFactory mqxatopicConnectionFactory = null;
 			// Non-Reference inputs, including null, are not handled and fall through to return
 			// null.
-			bool flag = obj is javax.naming.Reference;
-			if (flag)
+			if (obj is javax.naming.Reference)
 			{
 				javax.naming.Reference reference = (javax.naming.Reference)obj;
 				string className = reference.getClassName();
 				// The match is exact and by fully qualified class name, so a reference naming a
 				// subclass or any other factory type yields null, letting the naming service try
 				// other object factories.
-				bool flag2 = java.lang.String.instancehelper_equals(className, ikvm.@internal.ClassLiteral<MQXATopicConnectionFactory>.Value.getName());
-				if (flag2)
+				if (java.lang.String.instancehelper_equals(className, ikvm.@internal.ClassLiteral<MQXATopicConnectionFactory>.Value.getName()))
 				{
 					mqxatopicConnectionFactory = new MQXATopicConnectionFactory();
 					this.populateXATCF(mqxatopicConnectionFactory, reference);

@@ -68,8 +68,7 @@ namespace com.ibm.mq.jms.admin
 			try
 			{
 				int num;
-				bool flag = value is global::java.lang.Integer;
-				if (flag)
+				if (value is global::java.lang.Integer)
 				{
 					// An Integer is passed through unchecked, so a value such as 7 reaches the
 					// factory, which may reject it there.
@@ -77,8 +76,7 @@ namespace com.ibm.mq.jms.admin
 				}
 				else
 				{
-					bool flag2 = value is string;
-					if (flag2)
+					if (value is string)
 					{
 						string text = (string)value;
 						num = global::com.ibm.mq.jms.admin.APMSEL.stringToVal(text);
@@ -176,12 +174,10 @@ namespace com.ibm.mq.jms.admin
 				// The setting is looked up under the short name "MSEL". When it is absent (null),
 				// the method returns without touching the factory and without raising an error.
 				global::System.Object @object = global::com.ibm.mq.jms.admin.AP.getProperty("MSEL", props);
-				bool flag = @object != null;
-				if (flag)
+				if (@object != null)
 				{
 					int num = global::com.ibm.mq.jms.admin.APMSEL.objToInt(@object);
-					bool flag2 = obj is global::com.ibm.mq.jms.MQConnectionFactory;
-					if (flag2)
+					if (obj is global::com.ibm.mq.jms.MQConnectionFactory)
 					{
 						try
 						{
@@ -287,8 +283,7 @@ namespace com.ibm.mq.jms.admin
 				// A topic factory is accepted by name as well as the general factory type, and the
 				// cast on the next line treats both as MQConnectionFactory, so getMessageSelection
 				// is read through that type.
-				bool flag2 = obj is global::com.ibm.mq.jms.MQTopicConnectionFactory || obj is global::com.ibm.mq.jms.MQConnectionFactory;
-				if (flag2)
+				if (obj is global::com.ibm.mq.jms.MQTopicConnectionFactory || obj is global::com.ibm.mq.jms.MQConnectionFactory)
 				{
 					int messageSelection = ((global::com.ibm.mq.jms.MQConnectionFactory)obj).getMessageSelection();
 					string value = global::com.ibm.mq.jms.admin.APMSEL.valToString(messageSelection);
@@ -313,8 +308,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool flag3 = !flag;
-				if (flag3)
+				if (!flag)
 				{
 					bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if (on3)

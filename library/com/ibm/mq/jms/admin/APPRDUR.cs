@@ -39,8 +39,7 @@ namespace com.ibm.mq.jms.admin
 		})]
 		public static int objToInt(object value)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jms.admin.APPRDUR", "objToInt(Object)", new object[]
 				{
@@ -58,8 +57,7 @@ namespace com.ibm.mq.jms.admin
 				}
 				else
 				{
-					bool flag3 = value is string;
-					if (flag3)
+					if (value is string)
 					{
 						string text = (string)value;
 						num = APPRDUR.stringToVal(text);
@@ -69,16 +67,14 @@ namespace com.ibm.mq.jms.admin
 						string text = "value supplied as an unexpected object type";
 						string message = ConfigEnvironment.getErrorMessage("JMSADM1016", text);
 						JMSException ex = new JMSException(message, "JMSADM1016");
-						bool flag4 = Trace.isOn;
-						if (flag4)
+						if (Trace.isOn)
 						{
 							Trace.throwing("com.ibm.mq.jms.admin.APPRDUR", "objToInt(Object)", ex);
 						}
 						throw ex;
 					}
 				}
-				bool flag5 = Trace.isOn;
-				if (flag5)
+				if (Trace.isOn)
 				{
 					Trace.exit("com.ibm.mq.jms.admin.APPRDUR", "objToInt(Object)", java.lang.Integer.valueOf(num));
 				}
@@ -86,8 +82,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool flag6 = Trace.isOn;
-				if (flag6)
+				if (Trace.isOn)
 				{
 					Trace.finallyBlock("com.ibm.mq.jms.admin.APPRDUR", "objToInt(Object)");
 				}
@@ -104,8 +99,7 @@ namespace com.ibm.mq.jms.admin
 		})]
 		public static string valToString(int i)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jms.admin.APPRDUR", "valToString(int)", new object[]
 				{
@@ -133,15 +127,13 @@ namespace com.ibm.mq.jms.admin
 				string text2 = "broker version unexpected value " + i;
 				string message = ConfigEnvironment.getErrorMessage("JMSADM1016", text2);
 				JMSException ex = new JMSException(message, "JMSADM1016");
-				bool flag3 = Trace.isOn;
-				if (flag3)
+				if (Trace.isOn)
 				{
 					Trace.throwing("com.ibm.mq.jms.admin.APPRDUR", "valToString(int)", ex);
 				}
 				throw ex;
 			}
-			bool flag4 = Trace.isOn;
-			if (flag4)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.mq.jms.admin.APPRDUR", "valToString(int)", text);
 			}
@@ -157,8 +149,7 @@ namespace com.ibm.mq.jms.admin
 		})]
 		public static int stringToVal(string s)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jms.admin.APPRDUR", "stringToVal(String)", new object[]
 				{
@@ -176,8 +167,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			else
 			{
-				bool flag3 = java.lang.String.instancehelper_equals(text, APPRDUR.PROCESSING_UNKNOWN);
-				if (flag3)
+				if (java.lang.String.instancehelper_equals(text, APPRDUR.PROCESSING_UNKNOWN))
 				{
 					num = 0;
 				}
@@ -185,8 +175,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					// UNKNOWN and DEFAULT both map to 0, so a round trip is lossy: "DEFAULT" is
 					// stored as 0 and read back as "UNKNOWN".
-					bool flag4 = java.lang.String.instancehelper_equals(text, APPRDUR.PROCESSING_DEFAULT);
-					if (flag4)
+					if (java.lang.String.instancehelper_equals(text, APPRDUR.PROCESSING_DEFAULT))
 					{
 						num = 0;
 					}
@@ -195,8 +184,7 @@ namespace com.ibm.mq.jms.admin
 						// Any text other than SHORT, UNKNOWN or DEFAULT, including the empty
 						// string, is rejected here as an invalid PROCDUR value.
 						BAOException ex = new BAOException(4, APPRDUR.SHORTNAME, text);
-						bool flag5 = Trace.isOn;
-						if (flag5)
+						if (Trace.isOn)
 						{
 							Trace.throwing("com.ibm.mq.jms.admin.APPRDUR", "stringToVal(String)", ex);
 						}
@@ -204,8 +192,7 @@ namespace com.ibm.mq.jms.admin
 					}
 				}
 			}
-			bool flag6 = Trace.isOn;
-			if (flag6)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.mq.jms.admin.APPRDUR", "stringToVal(String)", java.lang.Integer.valueOf(num));
 			}
@@ -227,8 +214,7 @@ namespace com.ibm.mq.jms.admin
 		[Signature("(Ljava/lang/Object;Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;)V")]
 		public override void setObjectFromProperty(object obj, java.util.Map props)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", new object[]
 				{
@@ -241,14 +227,12 @@ namespace com.ibm.mq.jms.admin
 				// The property is looked up under the short name. When it is absent, the factory
 				// is left untouched and the method returns without error.
 				object property = AP.getProperty(APPRDUR.SHORTNAME, props);
-				bool flag2 = property != null;
-				if (flag2)
+				if (property != null)
 				{
 					// Conversion happens before the type check on obj. A bad value is therefore
 					// reported ahead of an unsupported target object.
 					int value = APPRDUR.objToInt(property);
-					bool flag3 = obj is MQConnectionFactory;
-					if (flag3)
+					if (obj is MQConnectionFactory)
 					{
 						try
 						{
@@ -257,8 +241,7 @@ namespace com.ibm.mq.jms.admin
 						}
 						catch (JMSException ex)
 						{
-							bool flag4 = Trace.isOn;
-							if (flag4)
+							if (Trace.isOn)
 							{
 								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex, 1);
 							}
@@ -266,8 +249,7 @@ namespace com.ibm.mq.jms.admin
 							// supplied directly, is reported as a BAOException carrying the
 							// numeric value as text.
 							BAOException ex2 = new BAOException(4, APPRDUR.SHORTNAME, java.lang.Integer.toString(value));
-							bool flag5 = Trace.isOn;
-							if (flag5)
+							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex2, 1);
 							}
@@ -279,8 +261,7 @@ namespace com.ibm.mq.jms.admin
 						string text = "object supplied as an unexpected type " + java.lang.Object.instancehelper_getClass(obj);
 						string message = ConfigEnvironment.getErrorMessage("JMSADM1016", text);
 						JMSException ex3 = new JMSException(message, "JMSADM1016");
-						bool flag6 = Trace.isOn;
-						if (flag6)
+						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex3, 2);
 						}
@@ -290,13 +271,11 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (BAOException ex4)
 			{
-				bool flag7 = Trace.isOn;
-				if (flag7)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex4, 2);
 				}
-				bool flag8 = Trace.isOn;
-				if (flag8)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex4, 3);
 				}
@@ -304,13 +283,11 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (JMSException ex6)
 			{
-				bool flag10 = Trace.isOn;
-				if (flag10)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex6, 3);
 				}
-				bool flag11 = Trace.isOn;
-				if (flag11)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)", ex6, 4);
 				}
@@ -318,14 +295,12 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool flag9 = Trace.isOn;
-				if (flag9)
+				if (Trace.isOn)
 				{
 					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)");
 				}
 			}
-			bool flag12 = Trace.isOn;
-			if (flag12)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APPRDUR", "setObjectFromProperty(Object,Hashtable)");
 			}
@@ -342,8 +317,7 @@ namespace com.ibm.mq.jms.admin
 		[Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;Ljava/lang/Object;)V")]
 		public override void setPropertyFromObject(java.util.Map props, object obj)
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APPRDUR", "setPropertyFromObject(Hashtable,Object)", new object[]
 				{
@@ -365,8 +339,7 @@ namespace com.ibm.mq.jms.admin
 					string text = "object is an unexpected type";
 					string message = ConfigEnvironment.getErrorMessage("JMSADM1016", text);
 					JMSException ex = new JMSException(message, "JMSADM1016");
-					bool flag3 = Trace.isOn;
-					if (flag3)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jms.admin.APPRDUR", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
@@ -381,14 +354,12 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool flag4 = Trace.isOn;
-				if (flag4)
+				if (Trace.isOn)
 				{
 					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APPRDUR", "setPropertyFromObject(Hashtable,Object)");
 				}
 			}
-			bool flag5 = Trace.isOn;
-			if (flag5)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APPRDUR", "setPropertyFromObject(Hashtable,Object)");
 			}
@@ -401,13 +372,11 @@ namespace com.ibm.mq.jms.admin
 		})]
 		public override string longName()
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APPRDUR", "longName()");
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APPRDUR", "longName()", APPRDUR.LONGNAME);
 			}
@@ -421,13 +390,11 @@ namespace com.ibm.mq.jms.admin
 		})]
 		public override string shortName()
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APPRDUR", "shortName()");
 			}
-			bool flag2 = Trace.isOn;
-			if (flag2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APPRDUR", "shortName()", APPRDUR.SHORTNAME);
 			}

@@ -51,8 +51,7 @@ namespace com.ibm.mq.jms.admin
 				// Only connection factories carry this setting; a destination or any other type is
 				// rejected.
 				bool flag = obj is MQConnectionFactory;
-				bool flag2 = flag;
-				if (flag2)
+				if (flag)
 				{
 					((MQConnectionFactory)obj).setTempTopicPrefix(value);
 				}
@@ -131,8 +130,7 @@ namespace com.ibm.mq.jms.admin
 			// A null prefix leaves the map unchanged, so an existing TEMPTOPICPREFIX entry is not
 			// cleared.
 			bool flag = text != null;
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				// The long name is the key written here, while setObjectFromProperty reads through
 				// the short name.

@@ -54,8 +54,7 @@ namespace com.ibm.mq.jms.admin
 				if (flag3)
 				{
 					bool flag4 = property is global::java.lang.Integer;
-					bool flag5 = flag4;
-					if (flag5)
+					if (flag4)
 					{
 						// Only exactly 1 enables pooling; 0, 2 or -1 all turn it off without an
 						// error.
@@ -65,8 +64,7 @@ namespace com.ibm.mq.jms.admin
 					else
 					{
 						bool flag6 = property is global::java.lang.Boolean;
-						bool flag7 = flag6;
-						if (flag7)
+						if (flag6)
 						{
 							value = ((global::java.lang.Boolean)property).booleanValue();
 						}
@@ -77,8 +75,7 @@ namespace com.ibm.mq.jms.admin
 							// the exception.
 							string text = global::java.lang.String.instancehelper_toUpperCase((string)property);
 							bool flag8 = global::java.lang.String.instancehelper_equals(text, NO);
-							bool flag9 = flag8;
-							if (flag9)
+							if (flag8)
 							{
 								value = false;
 							}
@@ -105,8 +102,7 @@ namespace com.ibm.mq.jms.admin
 					// Conversion happens before this type check, so a bad value is reported ahead
 					// of a wrong object type.
 					bool flag12 = obj is MQConnectionFactory;
-					bool flag13 = flag12;
-					if (flag13)
+					if (flag12)
 					{
 						((MQConnectionFactory)obj).setUseConnectionPooling(value);
 					}
@@ -203,8 +199,7 @@ namespace com.ibm.mq.jms.admin
 				// Only a null YES or NO constant could make this false; both branches above assign
 				// one of them.
 				bool flag5 = value != null;
-				bool flag6 = flag5;
-				if (flag6)
+				if (flag5)
 				{
 					props.put("USECONNPOOLING", value);
 				}

@@ -71,8 +71,7 @@ namespace com.ibm.mq.jms.admin
 			else
 			{
 				bool flag = obj is MQConnectionFactory;
-				bool flag2 = flag;
-				if (flag2)
+				if (flag)
 				{
 					num = ((MQConnectionFactory)obj).getVersion();
 				}

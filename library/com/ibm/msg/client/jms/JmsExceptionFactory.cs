@@ -56,8 +56,7 @@ namespace com.ibm.msg.client.jms
 		public JmsExceptionFactory(global::System.Exception e)
 		{
 			this.linkedExceptions = new global::java.util.ArrayList();
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "<init>(Throwable)", new object[] { e });
 			}
@@ -79,8 +78,7 @@ namespace com.ibm.msg.client.jms
 				}
 				catch (global::java.io.IOException ex2)
 				{
-					bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag3)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "<init>(Throwable)", ex2);
 					}
@@ -89,8 +87,7 @@ namespace com.ibm.msg.client.jms
 					break;
 				}
 			}
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "<init>(Throwable)");
 			}
@@ -105,8 +102,7 @@ namespace com.ibm.msg.client.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		private string collapseToString(global::System.Exception t)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "collapseToString(Throwable)", new object[] { t });
 			}
@@ -136,16 +132,14 @@ namespace com.ibm.msg.client.jms
 			}
 			catch (global::java.io.IOException ex)
 			{
-				bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "collapseToString(Throwable)", ex, 1);
 				}
 			}
 			stringBuffer.append("!" + stringBuffer2.toString());
 			stringBuffer.append("!EXCEPTION_DETAILS!");
-			bool flag3 = t is global::com.ibm.msg.client.jms.DetailedIllegalStateException || t is global::com.ibm.msg.client.jms.DetailedInvalidDestinationException || t is global::com.ibm.msg.client.jms.DetailedInvalidSelectorException || t is global::com.ibm.msg.client.jms.DetailedJMSException || t is global::com.ibm.msg.client.jms.DetailedJMSSecurityException || t is global::com.ibm.msg.client.jms.DetailedMessageEOFException || t is global::com.ibm.msg.client.jms.DetailedMessageFormatException || t is global::com.ibm.msg.client.jms.DetailedMessageNotReadableException || t is global::com.ibm.msg.client.jms.DetailedMessageNotWriteableException || t is global::com.ibm.msg.client.jms.DetailedResourceAllocationException || t is global::com.ibm.msg.client.jms.DetailedTransactionInProgressException || t is global::com.ibm.msg.client.jms.DetailedTransactionRolledBackException;
-			if (flag3)
+			if (t is global::com.ibm.msg.client.jms.DetailedIllegalStateException || t is global::com.ibm.msg.client.jms.DetailedInvalidDestinationException || t is global::com.ibm.msg.client.jms.DetailedInvalidSelectorException || t is global::com.ibm.msg.client.jms.DetailedJMSException || t is global::com.ibm.msg.client.jms.DetailedJMSSecurityException || t is global::com.ibm.msg.client.jms.DetailedMessageEOFException || t is global::com.ibm.msg.client.jms.DetailedMessageFormatException || t is global::com.ibm.msg.client.jms.DetailedMessageNotReadableException || t is global::com.ibm.msg.client.jms.DetailedMessageNotWriteableException || t is global::com.ibm.msg.client.jms.DetailedResourceAllocationException || t is global::com.ibm.msg.client.jms.DetailedTransactionInProgressException || t is global::com.ibm.msg.client.jms.DetailedTransactionRolledBackException)
 			{
 				global::com.ibm.msg.client.jms.JmsExceptionDetail jmsExceptionDetail = (global::com.ibm.msg.client.jms.JmsExceptionDetail)t;
 				stringBuffer.append("reason=").append(this.removeInvalidChars(global::java.lang.Throwable.instancehelper_getMessage(t)));
@@ -181,8 +175,7 @@ namespace com.ibm.msg.client.jms
 				}
 				catch (global::java.io.IOException ex2)
 				{
-					bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag4)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "collapseToString(Throwable)", ex2, 2);
 					}
@@ -190,8 +183,7 @@ namespace com.ibm.msg.client.jms
 				stringBuffer.append("&inserts=").append(stringBuffer3);
 			}
 			string result = stringBuffer.toString();
-			bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag5)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "collapseToString(Throwable)", result);
 			}
@@ -204,8 +196,7 @@ namespace com.ibm.msg.client.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual global::java.lang.Exception createException()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "createException()");
 			}
@@ -221,8 +212,7 @@ namespace com.ibm.msg.client.jms
 					global::System.Exception ex3 = (global::System.Exception)objectInputStream.readObject();
 					objectInputStream.close();
 					byteArrayInputStream.close();
-					bool flag2 = ex2 is global::javax.jms.JMSException;
-					if (flag2)
+					if (ex2 is global::javax.jms.JMSException)
 					{
 						((global::javax.jms.JMSException)ex2).setLinkedException((global::java.lang.Exception)ex3);
 					}
@@ -230,23 +220,20 @@ namespace com.ibm.msg.client.jms
 				}
 				catch (global::java.io.IOException ex4)
 				{
-					bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag3)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "createException()", ex4, 1);
 					}
 				}
 				catch (global::java.lang.ClassNotFoundException ex5)
 				{
-					bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (flag4)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "createException()", ex5, 2);
 					}
 				}
 			}
-			bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag5)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "createException()", ex);
 			}
@@ -266,8 +253,7 @@ namespace com.ibm.msg.client.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		private global::java.lang.Exception inflateFromString(string data)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", new object[] { data });
 			}
@@ -292,8 +278,7 @@ namespace com.ibm.msg.client.jms
 			}
 			catch (global::java.io.IOException ex2)
 			{
-				bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", ex2, 1);
 				}
@@ -301,8 +286,7 @@ namespace com.ibm.msg.client.jms
 			}
 			catch (global::java.lang.ClassNotFoundException ex3)
 			{
-				bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", ex3, 2);
 				}
@@ -344,94 +328,79 @@ namespace com.ibm.msg.client.jms
 			}
 			catch (global::java.io.IOException ex4)
 			{
-				bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag4)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", ex4, 3);
 				}
 			}
 			catch (global::java.lang.ClassNotFoundException ex5)
 			{
-				bool flag5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag5)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", ex5, 4);
 				}
 			}
-			bool flag6 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedIllegalStateException>.Value.getName());
-			if (flag6)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedIllegalStateException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedIllegalStateException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag7 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedInvalidDestinationException>.Value.getName());
-			if (flag7)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedInvalidDestinationException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedInvalidDestinationException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag8 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedInvalidSelectorException>.Value.getName());
-			if (flag8)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedInvalidSelectorException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedInvalidSelectorException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag9 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedJMSException>.Value.getName());
-			if (flag9)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedJMSException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedJMSException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag10 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedJMSSecurityException>.Value.getName());
-			if (flag10)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedJMSSecurityException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedJMSSecurityException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag11 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageEOFException>.Value.getName());
-			if (flag11)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageEOFException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedMessageEOFException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag12 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageFormatException>.Value.getName());
-			if (flag12)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageFormatException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedMessageFormatException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag13 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageNotReadableException>.Value.getName());
-			if (flag13)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageNotReadableException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedMessageNotReadableException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag14 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageNotWriteableException>.Value.getName());
-			if (flag14)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedMessageNotWriteableException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedMessageNotWriteableException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag15 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedResourceAllocationException>.Value.getName());
-			if (flag15)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedResourceAllocationException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedResourceAllocationException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag16 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedTransactionInProgressException>.Value.getName());
-			if (flag16)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedTransactionInProgressException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedTransactionInProgressException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag17 = global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedTransactionRolledBackException>.Value.getName());
-			if (flag17)
+			if (global::java.lang.String.instancehelper_equals(exceptionClass, ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.jms.DetailedTransactionRolledBackException>.Value.getName()))
 			{
 				ex = new global::com.ibm.msg.client.jms.DetailedTransactionRolledBackException(text2, s, s2, s3, hashMap);
 				global::java.lang.Throwable.instancehelper_setStackTrace(ex, array);
 			}
-			bool flag18 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag18)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "inflateFromString(String)", ex);
 			}
@@ -441,8 +410,7 @@ namespace com.ibm.msg.client.jms
 		[LineNumberTable(new byte[] { 161, 183, 103, 250, 76, 99, 103, 178, 162, 98, 113, 113, 145, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private string removeInvalidChars(string s)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "removeInvalidChars(String)", new object[] { s });
 			}
@@ -450,8 +418,7 @@ namespace com.ibm.msg.client.jms
 			string result;
 			if (flag2)
 			{
-				bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "removeInvalidChars(String)", null, 1);
 				}
@@ -463,8 +430,7 @@ namespace com.ibm.msg.client.jms
 				text = global::java.lang.String.instancehelper_replaceAll(text, "!", EXCLAMATION_POINT);
 				text = global::java.lang.String.instancehelper_replaceAll(text, "&", AMPERSAND);
 				text = global::java.lang.String.instancehelper_replaceAll(text, "=", EQUALS);
-				bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (flag4)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "removeInvalidChars(String)", text, 2);
 				}
@@ -476,8 +442,7 @@ namespace com.ibm.msg.client.jms
 		[LineNumberTable(new byte[] { 161, 217, 103, 250, 71, 98, 113, 113, 145, 103, 177 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private string replaceInvalidChars(string s)
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "replaceInvalidChars(String)", new object[] { s });
 			}
@@ -485,8 +450,7 @@ namespace com.ibm.msg.client.jms
 			text = global::java.lang.String.instancehelper_replaceAll(text, EXCLAMATION_POINT, "!");
 			text = global::java.lang.String.instancehelper_replaceAll(text, AMPERSAND, "&");
 			text = global::java.lang.String.instancehelper_replaceAll(text, EQUALS, "=");
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "replaceInvalidChars(String)", text);
 			}
@@ -496,14 +460,12 @@ namespace com.ibm.msg.client.jms
 		[Throws(new string[] { "java.io.ObjectStreamException" }), LineNumberTable(new byte[] { 102, 103, 208, 103, 103, 145 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private object readResolve()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "readResolve()");
 			}
 			global::java.lang.Exception ex = this.createException();
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.JmsExceptionFactory", "readResolve()", ex);
 			}
@@ -513,8 +475,7 @@ namespace com.ibm.msg.client.jms
 		[LineNumberTable(new byte[] { 21, 103, 187 })]
 		static JmsExceptionFactory()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.JmsExceptionFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/JmsExceptionFactory.java");
 			}

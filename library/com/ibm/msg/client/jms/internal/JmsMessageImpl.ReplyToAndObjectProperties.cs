@@ -30,15 +30,13 @@ namespace com.ibm.msg.client.jms.@internal
 			// the copy matches the provider-side naming.
 			com.ibm.msg.client.provider.ProviderDestination providerDestination = JmsDestinationImplProxy.getProviderDestination((com.ibm.msg.client.jms.admin.JmsDestinationImpl)sourceDest);
 			string name = providerDestination.getName();
-			bool flag = sourceDest is javax.jms.Queue;
-			if (flag)
+			if (sourceDest is javax.jms.Queue)
 			{
 				jmsDestinationImpl = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)instance.createQueue(name);
 			}
 			else
 			{
-				bool flag2 = sourceDest is javax.jms.Topic;
-				if (flag2)
+				if (sourceDest is javax.jms.Topic)
 				{
 					jmsDestinationImpl = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)instance.createTopic(name);
 				}
@@ -89,22 +87,19 @@ namespace com.ibm.msg.client.jms.@internal
 			// leaves no stale text form.
 			this.invalidateToStringCache();
 			this.jmsReplyTo = destination;
-			bool flag = destination == null;
-			if (flag)
+			if (destination == null)
 			{
 				this.providerMessage.setJMSReplyToAsString(null);
 			}
 			else
 			{
-				bool flag2 = destination is com.ibm.msg.client.jms.admin.JmsDestinationImpl;
-				if (flag2)
+				if (destination is com.ibm.msg.client.jms.admin.JmsDestinationImpl)
 				{
 					com.ibm.msg.client.jms.admin.JmsDestinationImpl jmsDestinationImpl = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)destination;
 					// A provider destination from another connection type is refused with
 					// JMSCC0003. This assumes XMSC_CONNECTION_TYPE_NAME is set on every
 					// JmsDestinationImpl; a null value here would throw.
-					bool flag3 = !jmsDestinationImpl.getStringProperty("XMSC_CONNECTION_TYPE_NAME").Equals(this.connectionTypeName);
-					if (flag3)
+					if (!jmsDestinationImpl.getStringProperty("XMSC_CONNECTION_TYPE_NAME").Equals(this.connectionTypeName))
 					{
 						java.util.HashMap hashMap = new java.util.HashMap();
 						hashMap.put("XMSC_INSERT_VALUE", jmsDestinationImpl.getStringProperty("XMSC_CONNECTION_TYPE_NAME"));
@@ -137,15 +132,13 @@ namespace com.ibm.msg.client.jms.@internal
 					// A foreign destination that is neither Queue nor Topic leaves the name null,
 					// and the provider destination is built from that.
 					string text = null;
-					bool flag4 = destination is javax.jms.Queue;
-					if (flag4)
+					if (destination is javax.jms.Queue)
 					{
 						text = ((javax.jms.Queue)destination).getQueueName();
 					}
 					else
 					{
-						bool flag5 = destination is javax.jms.Topic;
-						if (flag5)
+						if (destination is javax.jms.Topic)
 						{
 							text = ((javax.jms.Topic)destination).getTopicName();
 						}
@@ -162,8 +155,7 @@ namespace com.ibm.msg.client.jms.@internal
 						// Only Java exceptions are handled here. Anything that does not map to
 						// java.lang.Exception is rethrown as is.
 						java.lang.Exception ex = ex3 = IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(ex2, 0);
-						bool flag6 = ex3 == null;
-						if (flag6)
+						if (ex3 == null)
 						{
 							throw;
 						}
@@ -218,14 +210,12 @@ namespace com.ibm.msg.client.jms.@internal
 				// Only a type mismatch on a known JMS_IBM property (JMSCC0051 from
 				// checkSettablePropertyName) can be recovered here. Every other failure is
 				// rethrown unchanged.
-				bool flag2 = "JMSCC0051".Equals(errorCode, StringComparison.OrdinalIgnoreCase);
-				if (flag2)
+				if ("JMSCC0051".Equals(errorCode, StringComparison.OrdinalIgnoreCase))
 				{
 					java.lang.Class @class2 = (java.lang.Class)JmsMessageImpl.JMS_IBM_props.get(name);
 					// Properties declared as byte[] are never converted; a value of any other type
 					// is rejected outright.
-					bool flag3 = @class2 == ikvm.runtime.Util.getClassFromTypeHandle(typeof(byte[]).TypeHandle);
-					if (flag3)
+					if (@class2 == ikvm.runtime.Util.getClassFromTypeHandle(typeof(byte[]).TypeHandle))
 					{
 						bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 						if (isOn2)
@@ -238,8 +228,7 @@ namespace com.ibm.msg.client.jms.@internal
 					// supplied value type. A missing entry at either level gives a different error
 					// code: JMSCC0070 for the first, JMSCC0068 for the second.
 					java.util.Map map = (java.util.Map)JmsMessageImpl.jmsPropertyValidators.get(@class2);
-					bool flag4 = map == null;
-					if (flag4)
+					if (map == null)
 					{
 						java.util.HashMap hashMap = new java.util.HashMap();
 						hashMap.put("XMSC_INSERT_PROPERTY", name);
@@ -254,8 +243,7 @@ namespace com.ibm.msg.client.jms.@internal
 						throw ex4;
 					}
 					JMSMessagePropertyValueConverter jmsmessagePropertyValueConverter = (JMSMessagePropertyValueConverter)map.get(@class);
-					bool flag5 = jmsmessagePropertyValueConverter == null;
-					if (flag5)
+					if (jmsmessagePropertyValueConverter == null)
 					{
 						java.util.HashMap hashMap2 = new java.util.HashMap();
 						hashMap2.put("XMSC_INSERT_PROPERTY", name);
@@ -284,8 +272,7 @@ namespace com.ibm.msg.client.jms.@internal
 					throw ex;
 				}
 			}
-			bool flag6 = flag;
-			if (flag6)
+			if (flag)
 			{
 				((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
 				this.invalidateToStringCache();
@@ -294,8 +281,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				// Apart from converted values, only null, Boolean, Number and String pass.
 				// Converted values skip this test.
-				bool flag7 = obj == null || obj is java.lang.Boolean || obj is java.lang.Number || obj is string;
-				if (flag7)
+				if (obj == null || obj is java.lang.Boolean || obj is java.lang.Number || obj is string)
 				{
 					((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
 					this.invalidateToStringCache();
@@ -304,8 +290,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					// byte[] is accepted only for these four MQMD identifier properties; any other
 					// byte[] falls through to JMSCC0039.
-					bool flag8 = obj is byte[] && (name.Equals("JMS_IBM_MQMD_MsgId") || name.Equals("JMS_IBM_MQMD_CorrelId") || name.Equals("JMS_IBM_MQMD_AccountingToken") || name.Equals("JMS_IBM_MQMD_GroupId"));
-					if (flag8)
+					if (obj is byte[] && (name.Equals("JMS_IBM_MQMD_MsgId") || name.Equals("JMS_IBM_MQMD_CorrelId") || name.Equals("JMS_IBM_MQMD_AccountingToken") || name.Equals("JMS_IBM_MQMD_GroupId")))
 					{
 						((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
 						this.invalidateToStringCache();
@@ -360,8 +345,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			com.ibm.msg.client.jms.admin.JmsDestinationImpl jmsDestinationImpl = null;
 			// A null, empty or whitespace-only URI gives null instead of calling the factory.
-			bool flag = destUri != null && destUri.Trim().Length > 0;
-			if (flag)
+			if (destUri != null && destUri.Trim().Length > 0)
 			{
 				jmsDestinationImpl = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)this.providerJmsFactory.createDestination(destUri);
 			}
@@ -390,8 +374,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			// Null or empty names fail here with JMSCC0049. Other names go straight to the
 			// provider message, so reads skip the syntax checks that writes use.
-			bool flag = name == null || "".Equals(name);
-			if (flag)
+			if (name == null || "".Equals(name))
 			{
 				java.util.HashMap hashMap = new java.util.HashMap();
 				hashMap.put("XMSC_INSERT_PROPERTY", name);
@@ -421,8 +404,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			// Once the properties are marked read-only, every setter that calls this fails with
 			// JMSCC0045 before changing anything.
-			bool flag = this.propertiesReadOnly;
-			if (flag)
+			if (this.propertiesReadOnly)
 			{
 				java.util.HashMap hashMap = new java.util.HashMap();
 				hashMap.put("XMSC_INSERT_METHOD", methodName);
@@ -439,8 +421,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		private void checkPropName(string name, string method)
 		{
-			bool flag = name == null || "".Equals(name);
-			if (flag)
+			if (name == null || "".Equals(name))
 			{
 				java.lang.IllegalArgumentException ex = (java.lang.IllegalArgumentException)JmsErrorUtils.createException("JMSCC0043", null);
 				throw ex;
@@ -451,8 +432,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (!flag2)
 			{
 				// Reading name[0] is safe because null and empty names were rejected just above.
-				bool flag3 = !java.lang.Character.isJavaIdentifierStart(name[0]);
-				if (flag3)
+				if (!java.lang.Character.isJavaIdentifierStart(name[0]))
 				{
 					java.util.HashMap hashMap = new java.util.HashMap();
 					hashMap.put("XMSC_INSERT_PROPERTY", name);
@@ -462,8 +442,7 @@ namespace com.ibm.msg.client.jms.@internal
 				int i = 1;
 				while (i < name.Length)
 				{
-					bool flag4 = !java.lang.Character.isJavaIdentifierPart(name[i]);
-					if (flag4)
+					if (!java.lang.Character.isJavaIdentifierPart(name[i]))
 					{
 						java.util.HashMap hashMap2 = new java.util.HashMap();
 						hashMap2.put("XMSC_INSERT_PROPERTY", name);
@@ -485,17 +464,14 @@ namespace com.ibm.msg.client.jms.@internal
 			// Names without the JMS prefix are not restricted here. For JMS names the order is:
 			// the known JMS_IBM table with an exact class match, then JMSX names, and any other
 			// JMS name is rejected with JMSCC0050.
-			bool flag = name.StartsWith("JMS", StringComparison.Ordinal);
-			if (flag)
+			if (name.StartsWith("JMS", StringComparison.Ordinal))
 			{
-				bool flag2 = JmsMessageImpl.JMS_IBM_props.containsKey(name);
-				if (flag2)
+				if (JmsMessageImpl.JMS_IBM_props.containsKey(name))
 				{
 					java.lang.Class @class = (java.lang.Class)JmsMessageImpl.JMS_IBM_props.get(name);
 					// Classes are compared by identity, so a subclass or a boxed equivalent counts
 					// as a mismatch.
-					bool flag3 = @class != type;
-					if (flag3)
+					if (@class != type)
 					{
 						java.util.HashMap hashMap = new java.util.HashMap();
 						hashMap.put("XMSC_INSERT_PROPERTY", name);
@@ -507,13 +483,11 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				else
 				{
-					bool flag4 = name.StartsWith("JMSX", StringComparison.Ordinal);
-					if (flag4)
+					if (name.StartsWith("JMSX", StringComparison.Ordinal))
 					{
 						// These standard JMSX names are accepted without asking the provider. Any
 						// other JMSX name must appear in the provider metadata list.
-						bool flag5 = !name.Equals("JMSXGroupID") && !name.Equals("JMSXGroupSeq") && !name.Equals("JMSXUserID") && !name.Equals("JMSXAppID") && !name.Equals("JMSXDeliveryCount") && !name.Equals("JMSXState") && !name.Equals("JMSXProducerTXID") && !name.Equals("JMSXConsumerTXID") && !name.Equals("JMSXRcvTimestamp");
-						if (flag5)
+						if (!name.Equals("JMSXGroupID") && !name.Equals("JMSXGroupSeq") && !name.Equals("JMSXUserID") && !name.Equals("JMSXAppID") && !name.Equals("JMSXDeliveryCount") && !name.Equals("JMSXState") && !name.Equals("JMSXProducerTXID") && !name.Equals("JMSXConsumerTXID") && !name.Equals("JMSXRcvTimestamp"))
 						{
 							// A new enumeration is fetched on each call because the search below
 							// consumes it.
@@ -521,21 +495,18 @@ namespace com.ibm.msg.client.jms.@internal
 							bool flag7 = false;
 							for (;;)
 							{
-								bool flag8 = !this.jmsxPropertyNames.hasMoreElements();
-								if (flag8)
+								if (!this.jmsxPropertyNames.hasMoreElements())
 								{
 									break;
 								}
 								string text = (string)this.jmsxPropertyNames.nextElement();
-								bool flag9 = text.Equals(name);
-								if (flag9)
+								if (text.Equals(name))
 								{
 									flag7 = true;
 									break;
 								}
 							}
-							bool flag10 = !flag7;
-							if (flag10)
+							if (!flag7)
 							{
 								java.util.HashMap hashMap2 = new java.util.HashMap();
 								hashMap2.put("XMSC_INSERT_PROPERTY", name);
@@ -576,8 +547,7 @@ namespace com.ibm.msg.client.jms.@internal
 			this.checkSettablePropertyName(name, ikvm.runtime.Util.getClassFromTypeHandle(typeof(string).TypeHandle));
 			// JMS_TOG_ARM_Correlator is stored under JMS_IBM_ArmCorrelator. It is checked as a
 			// String-typed name first, under its own spelling.
-			bool flag = name.Equals("JMS_TOG_ARM_Correlator");
-			if (flag)
+			if (name.Equals("JMS_TOG_ARM_Correlator"))
 			{
 				((JmsPropertyContext)this.providerMessage).setObjectProperty("JMS_IBM_ArmCorrelator", val);
 			}

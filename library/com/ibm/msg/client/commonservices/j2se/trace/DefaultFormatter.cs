@@ -66,8 +66,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			// The message doubles as the record kind, so a plain message text that happens to
 			// equal a key such as "METHOD_EXIT" is formatted as that kind.
 			MsgFormatter formatter = (MsgFormatter)msgFormatAdapters.get(@record.getMessage());
-			bool flag = formatter == null;
-			if (flag)
+			if (formatter == null)
 			{
 				formatter = (MsgFormatter)msgFormatAdapters.get("TRACE_DATA");
 			}
@@ -132,8 +131,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			{
 				appendBaseMessage(@record, msg);
 				Exception exception = @record.getThrown();
-				bool flag = exception == null;
-				if (flag)
+				if (exception == null)
 				{
 					// A catch record without a throwable still prints a class name and message
 					// through this placeholder.
@@ -174,8 +172,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				msg.append(@record.getMessage());
 				msg.append('\n');
 				object[] parameters = @record.getParameters();
-				bool flag = parameters != null;
-				if (flag)
+				if (parameters != null)
 				{
 					indent(msg);
 					msg.append("Data:\n");
@@ -183,15 +180,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 					while (index < parameters.Length)
 					{
 						object p = parameters[index];
-						bool flag2 = p != null;
-						if (flag2)
+						if (p != null)
 						{
 							indent(msg);
 							msg.append('\t');
 							// Byte arrays get the detailed dump, capped by maxTraceBytes; every
 							// other type uses its own ToString.
-							bool flag3 = p is byte[];
-							if (flag3)
+							if (p is byte[])
 							{
 								msg.append((object)TraceUtils.formatObjectDetailed(p, DataOwner.maxTraceBytes));
 							}
@@ -238,8 +233,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				// than the entry line. The matching exit record lowers it again.
 				incrementIndents();
 				object[] parameters = @record.getParameters();
-				bool flag = parameters != null;
-				if (flag)
+				if (parameters != null)
 				{
 					indent(msg);
 					msg.append("params: \n");
@@ -247,15 +241,13 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 					while (index < parameters.Length)
 					{
 						object p = parameters[index];
-						bool flag2 = p != null;
-						if (flag2)
+						if (p != null)
 						{
 							indent(msg);
 							msg.append('\t');
 							msg.append(java.lang.Object.instancehelper_getClass(p));
 							msg.append(" = ");
-							bool flag3 = p is byte[];
-							if (flag3)
+							if (p is byte[])
 							{
 								// Entry parameters use the plain hex form, unlike the detailed
 								// dump in data records.
@@ -305,14 +297,12 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				object[] parameters = @record.getParameters();
 				// Only the first parameter is read as the return value; an empty non-null array
 				// would throw here, and format catches it.
-				bool flag = parameters != null && parameters[0] != null;
-				if (flag)
+				if (parameters != null && parameters[0] != null)
 				{
 					object obj = parameters[0];
 					indent(msg);
 					msg.append(" return = ");
-					bool flag2 = obj is byte[];
-					if (flag2)
+					if (obj is byte[])
 					{
 						msg.append((object)TraceUtils.bytesToHex((byte[])obj, ExitOwner.maxTraceBytes));
 					}
@@ -403,8 +393,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				int seconds = calendar.get(13);
 				// Each field is padded to two digits, and the raw millis follow, e.g. 9:05:07 at
 				// 1000 ms gives "09:05:07 [1000] ".
-				bool flag = hours < 10;
-				if (flag)
+				if (hours < 10)
 				{
 					buffer.append("0" + hours + ":");
 				}
@@ -412,8 +401,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				{
 					buffer.append(hours + ":");
 				}
-				bool flag2 = minutes < 10;
-				if (flag2)
+				if (minutes < 10)
 				{
 					buffer.append("0" + minutes + ":");
 				}
@@ -421,8 +409,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				{
 					buffer.append(minutes + ":");
 				}
-				bool flag3 = seconds < 10;
-				if (flag3)
+				if (seconds < 10)
 				{
 					buffer.append("0" + seconds + " ");
 				}
@@ -444,8 +431,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				int result = 0;
 				lock (DefaultFormatter.indents)
 				{
-					bool flag = DefaultFormatter.indents.containsKey(Thread.currentThread());
-					if (flag)
+					if (DefaultFormatter.indents.containsKey(Thread.currentThread()))
 					{
 						Integer integer = (Integer)DefaultFormatter.indents.get(Thread.currentThread());
 						result = integer.intValue();
@@ -504,8 +490,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				int level = getIndentationLevel();
 				// Depth is never allowed below zero, so an exit record with no matching entry
 				// leaves the level at 0.
-				bool flag = level > 0;
-				if (flag)
+				if (level > 0)
 				{
 					level--;
 				}

@@ -48,8 +48,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			DefaultTracer.getLoggerForHandlers(Tracer).addHandler(TargetHandler);
 			Handler handler = DefaultTracer.getTraceHandler(Tracer);
 			// No previous handler on first install, so there is nothing to remove.
-			bool flag = handler != null;
-			if (flag)
+			if (handler != null)
 			{
 				DefaultTracer.getLoggerForHandlers(Tracer).removeHandler(handler);
 			}
@@ -91,8 +90,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		{
 			// A handler different from the current one replaces it: add the new one, remove the
 			// old one, record the new one, then clear the stored text format.
-			bool flag = DefaultTracer.getTraceHandler(Tracer) != TargetHandler;
-			if (flag)
+			if (DefaultTracer.getTraceHandler(Tracer) != TargetHandler)
 			{
 				DefaultTracer.getLoggerForHandlers(Tracer).addHandler(TargetHandler);
 				DefaultTracer.getLoggerForHandlers(Tracer).removeHandler(DefaultTracer.getTraceHandler(Tracer));
