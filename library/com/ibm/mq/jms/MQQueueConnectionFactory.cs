@@ -197,7 +197,7 @@ namespace com.ibm.mq.jms {
             // The class name comes from the runtime type, so a subclass instance yields a
             // Reference naming the subclass. The object factory named is always
             // MQQueueConnectionFactoryFactory, with a null factory location.
-            Reference refToReturn = new Reference(java.lang.Object.instancehelper_getClass((object)((MQQueueConnectionFactory)this)).getName(), ikvm.@internal.ClassLiteral<MQQueueConnectionFactoryFactory>.Value.getName(), (string)null);
+            Reference refToReturn = new Reference(java.lang.Object.instancehelper_getClass((object)this).getName(), ikvm.@internal.ClassLiteral<MQQueueConnectionFactoryFactory>.Value.getName(), (string)null);
             // The base Reference is used only for its addresses. Every RefAddr it holds is copied,
             // in enumeration order, into the Reference returned here.
             Reference thisReference = base.getReference();

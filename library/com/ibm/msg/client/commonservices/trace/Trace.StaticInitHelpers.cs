@@ -19,8 +19,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			object result;
 			try
 			{
-				string property = java.lang.System.getProperty("com.ibm.msg.client.commonservices.trace.errorStream");
-				result = property;
+				result = java.lang.System.getProperty("com.ibm.msg.client.commonservices.trace.errorStream");
 			}
 			catch (AccessControlException)
 			{
@@ -48,8 +47,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			object result;
 			try
 			{
-				string property = java.lang.System.getProperty("com.ibm.msg.client.commonservices.trace.startup");
-				result = property;
+				result = java.lang.System.getProperty("com.ibm.msg.client.commonservices.trace.startup");
 			}
 			catch (AccessControlException)
 			{
