@@ -124,9 +124,9 @@ namespace com.ibm.mq.jmqi.local
 					RXPB rxpb = null;
 					int rxpbFlags = 0;
 					byte[] rxpbBuffer;
-					// The RXPB parameter block is built only on the bqp platform. Elsewhere a null
+					// The RXPB parameter block is built only on the PLATFORM_ZSERIES platform. Elsewhere a null
 					// buffer is passed to the adapter and nothing is read back after the call.
-					if (CSSystem.currentPlatform() != CSSystem.Platform.bqp)
+					if (CSSystem.currentPlatform() != CSSystem.Platform.PLATFORM_ZSERIES)
 					{
 						rxpbBuffer = null;
 					}

@@ -309,9 +309,9 @@ namespace com.ibm.mq.jmqi.local
 			stringBuffer.append(this.useSharedHconn);
 			global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", stringBuffer.ToString(), null);
 			// INHERIT RRS CONTEXT (bit 64) only takes effect on the platform CSSystem reports as
-			// bqp; on any other platform the bit is ignored and inheritRRSContext keeps its prior
+			// PLATFORM_ZSERIES; on any other platform the bit is ignored and inheritRRSContext keeps its prior
 			// value.
-			bool flag10 = (this.mqiOptions & 64) != 0 && global::com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == global::com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqp;
+			bool flag10 = (this.mqiOptions & 64) != 0 && global::com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == global::com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES;
 			if (flag10)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", "The option INHERIT RRS CONTEXT is set", null);

@@ -44,9 +44,9 @@ namespace com.ibm.mq.jmqi.local
 				LocalHobj lhobj = LocalHobj.getLocalHobj(env, hobj);
 				byte[] qmName = lhconn.getQMNameBytes();
 				byte[] rxpb;
-				// The RXPB block is built and passed only on the bqp platform. Everywhere else the
+				// The RXPB block is built and passed only on the PLATFORM_ZSERIES platform. Everywhere else the
 				// native call gets null.
-				if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqp)
+				if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES)
 				{
 					rxpb = null;
 				}

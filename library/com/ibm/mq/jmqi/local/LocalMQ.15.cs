@@ -32,9 +32,9 @@ namespace com.ibm.mq.jmqi.local {
 				LocalHconn callHconn = getLocalHconn(hconn);
 				byte[] qmNameBytes = callHconn.getQMNameBytes();
 				byte[] rxpbBuf;
-				// An RXPB block is built and passed only on the bqp platform. On every other
+				// An RXPB block is built and passed only on the PLATFORM_ZSERIES platform. On every other
 				// platform the native call gets null.
-				if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqp)
+				if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES)
 				{
 					rxpbBuf = null;
 				}

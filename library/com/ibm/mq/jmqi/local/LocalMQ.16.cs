@@ -51,9 +51,9 @@ namespace com.ibm.mq.jmqi.local
 					LocalHconn localHconn2 = this.getLocalHconn(phconn.getHconn());
 					byte[] qMNameBytes = localHconn2.getQMNameBytes();
 					byte[] array;
-					// The RXPB block is serialized only on the bqp platform; on every other
+					// The RXPB block is serialized only on the PLATFORM_ZSERIES platform; on every other
 					// platform the disconnect receives a null buffer.
-					if (CSSystem.currentPlatform() != CSSystem.Platform.bqp)
+					if (CSSystem.currentPlatform() != CSSystem.Platform.PLATFORM_ZSERIES)
 					{
 						array = null;
 					}

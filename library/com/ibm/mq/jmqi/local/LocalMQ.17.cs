@@ -92,9 +92,9 @@ namespace com.ibm.mq.jmqi.local
 					com.ibm.mq.jmqi.system.RXPB rxpb = null;
 					int savedRxpbFlags = 0;
 					byte[] rxpbBuffer;
-					// The RXPB block is built and sent only on the bqp platform. On all other
+					// The RXPB block is built and sent only on the PLATFORM_ZSERIES platform. On all other
 					// platforms the native call gets a null buffer.
-					if (!com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform().Equals(com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqp))
+					if (!com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform().Equals(com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES))
 					{
 						rxpbBuffer = null;
 					}

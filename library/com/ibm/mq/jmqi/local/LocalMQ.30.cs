@@ -28,9 +28,9 @@ namespace com.ibm.mq.jmqi.local {
                 LocalHconn localHconn = getLocalHconn(hconn);
                 byte[] qMNameBytes = localHconn.getQMNameBytes();
                 byte[] rxpbBytes;
-                // The RXPB block is built and passed only on the bqp platform; on every other
+                // The RXPB block is built and passed only on the PLATFORM_ZSERIES platform; on every other
                 // platform the native call receives null for it.
-                if(CSSystem.currentPlatform() != CSSystem.Platform.bqp) {
+                if(CSSystem.currentPlatform() != CSSystem.Platform.PLATFORM_ZSERIES) {
                     rxpbBytes = null;
                 } else {
                     RXPB updatedRxpb = localHconn.getUpdatedRxpb();

@@ -75,9 +75,9 @@ namespace com.ibm.mq.jmqi.local
         LocalHconn localHconn2 = this.getLocalHconn(hconn);
         byte[] qmNameBytes = localHconn2.getQMNameBytes();
         byte[] numArray1;
-        // The RXPB block is sent only on the bqp platform. Everywhere else the native call
+        // The RXPB block is sent only on the PLATFORM_ZSERIES platform. Everywhere else the native call
         // receives null for it.
-        if (CSSystem.currentPlatform() != CSSystem.Platform.bqp)
+        if (CSSystem.currentPlatform() != CSSystem.Platform.PLATFORM_ZSERIES)
         {
           numArray1 = (byte[]) null;
         }

@@ -83,9 +83,9 @@ namespace com.ibm.mq.jmqi.local
                 byte[] qmName = lh.getQMNameBytes();
                 byte[] rxpbBuf;
 
-                // The RXPB is serialised only on the bqp platform. On every other platform null is
+                // The RXPB is serialised only on the PLATFORM_ZSERIES platform. On every other platform null is
                 // passed to the native call in its place.
-                if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqp)
+                if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES)
                 {
                     rxpbBuf = null;
                 }

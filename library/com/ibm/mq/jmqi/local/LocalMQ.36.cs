@@ -23,12 +23,12 @@ namespace com.ibm.mq.jmqi.local
 	public abstract partial class LocalMQ : JmqiImplementation, JmqiMQ, JmqiSP, JmqiXA, JmqiComponent
 	{
 		/// <summary>
-		/// The RXPB block is built and passed only on the bqp platform; every other platform gives
+		/// The RXPB block is built and passed only on the PLATFORM_ZSERIES platform; every other platform gives
 		/// the native call null. The per-thread buffer is reused and only grows.
 		/// </summary>
 		private byte[] getRxpbBytes(LocalHconn lhconn, LocalTls localTls, JmqiTls jmqiTls)
 		{
-			if (CSSystem.currentPlatform() != CSSystem.Platform.bqp)
+			if (CSSystem.currentPlatform() != CSSystem.Platform.PLATFORM_ZSERIES)
 			{
 				return null;
 			}

@@ -261,7 +261,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 // On this platform lma is handed straight to System.load, so it must already be a
                 // full file path. The configured folder and the name mapping are never used here.
-                if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.bqq)
+                if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ISERIES)
                 {
                     global::java.lang.System.load(lma);
                 }

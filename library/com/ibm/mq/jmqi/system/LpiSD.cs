@@ -147,11 +147,11 @@ public class LpiSD : AbstractMqiStructure
         pos += 4;
         dc.writeI32(options, buffer, pos, swapValue != 0);
         pos += 4;
-        // The gap after options depends on pointer width, except for the bqq platform in bindings
+        // The gap after options depends on pointer width, except for the PLATFORM_ISERIES platform in bindings
         // mode, where it is always 4 bytes. readFromBuffer and getFieldSizeV1 always use the
         // pointer-width padding, so on that path the written layout need not match them.
         int sz;
-        if (CSSystem.currentPlatform() == CSSystem.Platform.bqq && bindingsValue != 0)
+        if (CSSystem.currentPlatform() == CSSystem.Platform.PLATFORM_ISERIES && bindingsValue != 0)
         {
             sz = 4;
         }
@@ -242,7 +242,7 @@ public class LpiSD : AbstractMqiStructure
         pos += 4;
         options = dc.readI32(buffer, pos, swapValue != 0);
         pos += 4;
-        // Always uses the pointer-width gap here; the bqq bindings-mode variant in writeToBuffer
+        // Always uses the pointer-width gap here; the PLATFORM_ISERIES bindings-mode variant in writeToBuffer
         // is not reflected on the read side.
         pos += JmqiTools.padding(ptrSize, 0, 4, 4);
         // subIdentity resolves its data relative to the structure start, so its string data can

@@ -224,7 +224,7 @@ public abstract partial class RemoteConnection : JmqiObject
 			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", new object[]{env});
 		}
 
-		if (CSSystem.currentPlatform().equals(CSSystem.Platform.bqw))
+		if (CSSystem.currentPlatform().equals(CSSystem.Platform.PLATFORM_NSS))
 		{
 			this.fapLevel = 10;
 		}

@@ -11,8 +11,8 @@ namespace com.ibm.msg.client.commonservices.cssystem
 	{
 		/// <summary>
 		/// The platforms told apart. The code names some of them under more than one name:
-		/// z/OS as OS_ZSERIES, PLATFORM_ZOS, Z and bqp; IBM i as OS_ISERIES and bqq; NonStop as
-		/// OS_NSS and bqw. An int conversion gives the ordinal, which CSSPlatformId names.
+		/// z/OS as OS_ZSERIES, PLATFORM_ZOS, Z and PLATFORM_ZSERIES; IBM i as OS_ISERIES and PLATFORM_ISERIES; NonStop as
+		/// OS_NSS and PLATFORM_NSS. An int conversion gives the ordinal, which CSSPlatformId names.
 		/// </summary>
 		public sealed class Platform : java.lang.Object
 		{
@@ -25,9 +25,9 @@ namespace com.ibm.msg.client.commonservices.cssystem
 
 			public static readonly Platform PLATFORM_ZOS = OS_ZSERIES;
 			public static readonly Platform Z = OS_ZSERIES;
-			public static readonly Platform bqp = OS_ZSERIES;
-			public static readonly Platform bqq = OS_ISERIES;
-			public static readonly Platform bqw = OS_NSS;
+			public static readonly Platform PLATFORM_ZSERIES = OS_ZSERIES;
+			public static readonly Platform PLATFORM_ISERIES = OS_ISERIES;
+			public static readonly Platform PLATFORM_NSS = OS_NSS;
 
 			private readonly string platformName;
 

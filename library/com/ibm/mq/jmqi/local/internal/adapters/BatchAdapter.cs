@@ -29,7 +29,7 @@ public abstract class BatchAdapter : Adapter {
 
 
     /// <summary>
-    /// Set only in the constructor and only on the bqp platform; on every other platform it stays
+    /// Set only in the constructor and only on the PLATFORM_ZSERIES platform; on every other platform it stays
     /// false, so connect() passes its arguments through unchanged.
     /// </summary>
     protected internal bool presumeAbortRequired = false;
@@ -43,7 +43,7 @@ public abstract class BatchAdapter : Adapter {
             Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.BatchAdapter", "<init>(JmqiEnvironment,LocalMQ)", new Object[] { env, mq });
 
         // Figure out whether the termination mode is set.
-        if (CSSystem.currentPlatform() == CSSystem.Platform.bqp) {
+        if (CSSystem.currentPlatform() == CSSystem.Platform.PLATFORM_ZSERIES) {
             // A null property counts the same as any value other than "compatibility", so an unset
             // configuration turns presume-abort on.
             String termMode = env.getConfiguration().getStringValue(com.ibm.mq.jmqi.@internal.Configuration.terminationModeProperty);
