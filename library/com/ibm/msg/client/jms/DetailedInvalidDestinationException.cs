@@ -7,7 +7,7 @@ namespace com.ibm.msg.client.jms {
 	// point.
 	[System.Serializable]
 	#endregion
-	[IKVM.Attributes.Implements(new string[]{((string)"com.ibm.msg.client.jms.JmsExceptionDetail")})]
+	[IKVM.Attributes.Implements(new string[]{"com.ibm.msg.client.jms.JmsExceptionDetail"})]
 	public class DetailedInvalidDestinationException : javax.jms.InvalidDestinationException, JmsExceptionDetail {
 		#region Constructors
 		
@@ -23,7 +23,7 @@ namespace com.ibm.msg.client.jms {
 			// Tracing is guarded by Trace.isOn so the argument array is only built when tracing is
 			// enabled.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "<init>(String" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
 				",String,String,String,Map<String , ? extends Object>)", (object[]) new object[]{(object) message, (object) id, (object) explanation, (object) useraction, (object) inserts});
 			// Explanation, user action and inserts are stored as given, with no copy and no null
 			// check; every getter and toString must therefore allow null.
@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.jms {
 			// show through getValue and getKeys.
 			this.inserts = inserts;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "<init>(String" +
+				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
 				",String,String,String,Map<String , ? extends Object>)");
 		}
 		
@@ -55,13 +55,13 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 139, 103, 176, 103, 103, 177})]
 		private object writeReplace() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "writeRe" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
 				"place()");
 			// Java serialization writes the factory object in place of this exception, so the
 			// receiving side gets whatever exception the factory rebuilds rather than this class.
 			JmsExceptionFactory jef = new JmsExceptionFactory((System.Exception) this);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "writeRe" +
+				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
 				"place()", (object) jef);
 			return jef;
 		}
@@ -80,8 +80,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{66, 103, 187})]
 		public virtual string getExplanation() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getExpl" +
-				"anation()", (string) "getter", (object) explanation);
+				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getExpl" +
+				"anation()", "getter", (object) explanation);
 			return explanation;
 		}
 		
@@ -95,8 +95,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{81, 103, 187})]
 		public virtual string getUserAction() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getUser" +
-				"Action()", (string) "getter", (object) useraction);
+				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getUser" +
+				"Action()", "getter", (object) useraction);
 			return useraction;
 		}
 		
@@ -111,22 +111,22 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{100, 103, 186, 105, 103, 178, 130, 114, 103, 178})]
 		public virtual string getValue(string insertKey) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getValu" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
 				"e(String)", (object[]) new object[]{(object) insertKey});
 			// With no inserts map at all, null is returned for every key, the same result as a key
 			// that is missing from a map.
 			if (null == (object) inserts) {
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getValu" +
-					"e(String)", (object) null, (int) 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
+					"e(String)", (object) null, 1);
 				return null;
 			}
 			// The cast to string throws if the value stored under this key is not a string, even
 			// though the map's declared value type allows any object.
 			string _insertValue = (string) inserts.get((object) insertKey);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getValu" +
-				"e(String)", (object) _insertValue, (int) 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
+				"e(String)", (object) _insertValue, 2);
 			return _insertValue;
 		}
 		
@@ -140,22 +140,22 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 65, 103, 176, 105, 103, 178, 130, 113, 103, 178})]
 		public virtual java.util.Iterator getKeys() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getKeys" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
 				"()");
 			// Callers must check for null here: with no inserts map there is no iterator, not an
 			// empty one.
 			if (null == (object) inserts) {
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getKeys" +
-					"()", (object) null, (int) 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
+					"()", (object) null, 1);
 				return null;
 			}
 			// The iterator runs over the live key set, so changing the map while iterating can
 			// fail in the usual Java way.
 			java.util.Iterator _key = inserts.keySet().iterator();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "getKeys" +
-				"()", (object) _key, (int) 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
+				"()", (object) _key, 2);
 			return _key;
 		}
 		
@@ -168,7 +168,7 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 91, 103, 186, 135, 255, 0, 72, 226, 58, 97, 103, 241, 69, 103, 176})]
 		public override void setLinkedException(java.lang.Exception ex) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "setLink" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
 				"edException(Exception)", (object[]) new object[]{(object) ex});
 			// The JMS linked exception is set first, so it is kept even if setting the cause below
 			// fails.
@@ -190,12 +190,12 @@ namespace com.ibm.msg.client.jms {
 				}
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "setLink" +
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
 						"edException(Exception)", (System.Exception) mapped);
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, (string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "setLink" +
+				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
 				"edException(Exception)");
 		}
 		
@@ -264,7 +264,7 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{159, 189, 103, 187})]
 		static DetailedInvalidDestinationException() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			    com.ibm.msg.client.commonservices.trace.Trace.data((string) "com.ibm.msg.client.jms.DetailedInvalidDestinationException", (string) "static", (string) "SCCS id", (object) ((string) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.clie" +
+			    com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedInvalidDestinationException", "static", "SCCS id", (object) ("@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.clie" +
 			    "nt.jms/src/com/ibm/msg/client/jms/DetailedInvalidDestinationException.java"));
 		}
 		
