@@ -63,7 +63,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// Each call builds a new, separate session on the same connection. Work done through
 			// it commits or rolls back on its own and never joins the global transaction this XA
 			// session is enlisted in.
-			javax.jms.Session session = new JmsSessionImplAnonymousInnerClassHelper(this);
+			javax.jms.Session session = new PlainTransactedSession(this);
 
 			if (JmsTraceUtils.isOn)
 				JmsTraceUtils.exit(this, "com.ibm.msg.client.jms.internal.JmsXASessionImpl", "getSession()", session);
@@ -197,7 +197,7 @@ namespace com.ibm.msg.client.jms.@internal
 		}
 	}
 
-    internal class JmsSessionImplAnonymousInnerClassHelper : JmsSessionImpl
+    internal class PlainTransactedSession : JmsSessionImpl
     {
         private readonly JmsXASessionImpl outerInstance;
 
@@ -206,7 +206,7 @@ namespace com.ibm.msg.client.jms.@internal
         /// transacted sessions, so AUTO_ACKNOWLEDGE has no effect here. The cast throws if the
         /// connection is not a JmsConnectionImpl.
         /// </summary>
-        internal JmsSessionImplAnonymousInnerClassHelper(JmsXASessionImpl outerInstance) : base(true, javax.jms.Session.AUTO_ACKNOWLEDGE, (JmsConnectionImpl)outerInstance.getConnection())
+        internal PlainTransactedSession(JmsXASessionImpl outerInstance) : base(true, javax.jms.Session.AUTO_ACKNOWLEDGE, (JmsConnectionImpl)outerInstance.getConnection())
         {
 
             this.outerInstance = outerInstance;
