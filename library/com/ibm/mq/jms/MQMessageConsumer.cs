@@ -23,7 +23,7 @@ namespace com.ibm.mq.jms
 	/// Deserialization constructor. All state restoration is left to the base class.
 	/// </summary>
 	[global::IKVM.Attributes.HideFromJavaAttribute]
-	protected MQMessageConsumer(global::System.Runtime.Serialization.SerializationInfo __1, global::System.Runtime.Serialization.StreamingContext __2) : base(__1, __2)
+	protected MQMessageConsumer(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : base(info, context)
 	{
 	}
 
