@@ -1,130 +1,168 @@
-using com.ibm.msg.client.commonservices.trace;
-using java.lang;
-using java.security;
-using IKVM.Attributes;
-using IKVM.Runtime;
+using System;
+using System.Collections.Generic;
+using com.ibm.msg.client.commonservices.provider.nls;
+
 namespace com.ibm.msg.client.commonservices.nls
 {
 	/// <summary>
-	/// One-shot listener: finishes language-service set-up once the shared services start, then
-	/// unregisters itself.
+	/// The static entry point for message catalogues: texts, explanations and user actions by
+	/// message key, and exceptions built from them. The work is done by the NLS services of the
+	/// common-services implementation; until they are up a placeholder stands in, and the
+	/// catalogues added meanwhile are handed on once they take over.
 	/// </summary>
-	[InnerClass(null, Modifiers.Static)]
-	[Implements(new string[] { "com.ibm.msg.client.commonservices.CSIListener" })]
-	[EnclosingMethod("com.ibm.msg.client.commonservices.nls.NLSServices", "initialize", "()V")]
-	[SourceFile("NLSServices.java")]
-	[Modifiers(Modifiers.Super)]
-	internal sealed class CsiInitializeListener : Object, CSIListener
+	public class NLSServices : java.lang.Object
 	{
-		[LineNumberTable(178)]
-		internal CsiInitializeListener()
-			: base()
-		{
-		}
+		private static CSPNLSServices services;
 
-		[LineNumberTable(new byte[]
+		private static bool initialized;
+
+		private static bool listening;
+
+		private static readonly object servicesLock = new object();
+
+		/// <summary>Catalogues added before the real services took over: bundle name, namespace, loading class.</summary>
+		private static List<object[]> catalogues = new List<object[]>();
+
+		static NLSServices()
 		{
-			160, 65, 103, 208, 101, 103, 248, 75, 226, 55,
-			97, 103, 209, 102, 109, 150, 103, 144
-		})]
-		public void onCSIInitialize()
-		{
-			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.NLSServices", "onCSIInitialize()");
-			}
+			services = new PINLSServices();
 			try
 			{
-				// Initialisation must come before the listener is removed; if it throws, removal
-				// is skipped and the listener stays registered.
-				NLSServices.initialize();
-				NLSServices.bzf(false);
-				CommonServices.removeCSIListener(this);
+				initialize();
 			}
-			catch (CSIException e)
+			catch (CSIException)
 			{
-				global::System.Exception ex = ByteCodeHelper.MapException<CSIException>(e, ByteCodeHelper.MapFlags.NoRemapping);
-				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+				// The listener registered by initialize finishes the set-up.
+			}
+			addCatalogue("com.ibm.msg.client.commonservices.resources.JMSCS_MessageResourceBundle", "JMSCS", ikvm.@internal.ClassLiteral<NLSServices>.Value);
+		}
+
+		private NLSServices()
+		{
+		}
+
+		[IKVM.Attributes.Throws("com.ibm.msg.client.commonservices.CSIException")]
+		public static void initialize()
+		{
+			lock (servicesLock)
+			{
+				if (initialized)
 				{
-					// A set-up failure is logged and recorded as a failure report rather than
-					// rethrown, so shared-service start-up continues.
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.nls.null", "onCSIInitialize()", ex);
+					return;
 				}
-				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				// The failure report carries the caught exception under the key "Exception".
-				hashMap.put("Exception", ex);
-				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "onCSIInitialize", "XC002001", hashMap, global::ikvm.@internal.ClassLiteral<CSIException>.Value);
-			}
-			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.null", "onCSIInitialize()");
+				try
+				{
+					CSPNLSServices newServices = CommonServices.getNLSServices();
+					foreach (object[] catalogue in catalogues)
+					{
+						add(newServices, (string)catalogue[0], (string)catalogue[1], (java.lang.Class)catalogue[2]);
+					}
+					catalogues = null;
+					services = newServices;
+					initialized = true;
+				}
+				catch (CSIException)
+				{
+					if (!listening)
+					{
+						listening = true;
+						CommonServices.addCSIListener(new CsiInitializeListener());
+					}
+					throw;
+				}
 			}
 		}
-	}
 
-	/// <summary>
-	/// Reads the operating-system name under elevated rights; it never returns null from the
-	/// fallback path, using an empty string instead.
-	/// </summary>
-	[InnerClass(null, Modifiers.Static)]
-	[Signature("Ljava/lang/Object;Ljava/security/PrivilegedAction<Ljava/lang/String;>;")]
-	[SourceFile("NLSServices.java")]
-	[EnclosingMethod("com.ibm.msg.client.commonservices.nls.NLSServices", "isWindowsLatinCodepage", "()Z")]
-	[Implements(new string[] { "java.security.PrivilegedAction" })]
-	[Modifiers(Modifiers.Super)]
-	internal sealed class OsNameAction : Object, PrivilegedAction
-	{
-		[LineNumberTable(new byte[]
+		/// <summary>Sets whether a listener waits for common services.</summary>
+		internal static bool setListening(bool listen)
 		{
-			160, 179, 103, 176, 107, 103, 178, 151, 97, 103,
-			177, 103, 150
-		})]
-		public string run()
+			return listening = listen;
+		}
+
+		public static void addCatalogue(string bundleName, string @namespace)
 		{
-			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+			addCatalogue(bundleName, @namespace, null);
+		}
+
+		public static void addCatalogue(string bundleName, string @namespace, java.lang.Class loadingClass)
+		{
+			lock (servicesLock)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.NLSServices", "run()");
+				if (catalogues != null)
+				{
+					catalogues.Add(new object[] { bundleName, @namespace, loadingClass });
+				}
+				add(services, bundleName, @namespace, loadingClass);
 			}
+		}
+
+		/// <summary>
+		/// A catalogue that cannot be found is traced and left out: the messages of its namespace
+		/// then read as their keys and inserts.
+		/// </summary>
+		private static void add(CSPNLSServices target, string bundleName, string @namespace, java.lang.Class loadingClass)
+		{
 			try
 			{
-				// The property itself may still be absent, in which case this returns null, unlike
-				// the refusal path below.
-				string text = java.lang.System.getProperty("os.name");
-				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.null", "run()", text, 1);
-				}
-				return text;
+				target.addCatalogue(bundleName, @namespace, loadingClass);
 			}
-			catch (AccessControlException e)
+			catch (java.util.MissingResourceException e)
 			{
-				global::System.Exception ex = ByteCodeHelper.MapException<AccessControlException>(e, ByteCodeHelper.MapFlags.NoRemapping);
-				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.nls.null", "run()", ex);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.commonservices.nls.NLSServices", "addCatalogue(String,String,Class)", e);
 				}
 			}
-			// Reached only when reading the property was refused; the empty string tells callers
-			// the name is unknown.
-			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
+		}
+
+		public static string getMessage(string key, params object[] inserts)
+		{
+			return services.getMessage(key, inserts);
+		}
+
+		public static string getMessage(string key, java.util.Map inserts)
+		{
+			return services.getMessage(key, asHashMap(inserts));
+		}
+
+		public static string getExplanation(string key, java.util.Map inserts)
+		{
+			return services.getExplanation(key, asHashMap(inserts));
+		}
+
+		public static string getUserAction(string key, java.util.Map inserts)
+		{
+			return services.getUserAction(key, asHashMap(inserts));
+		}
+
+		public static java.lang.Exception createException(string key, java.util.Map inserts)
+		{
+			return services.createException(key, asHashMap(inserts));
+		}
+
+		private static java.util.HashMap asHashMap(java.util.Map inserts)
+		{
+			if (inserts == null || inserts is java.util.HashMap)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.null", "run()", "", 2);
+				return (java.util.HashMap)inserts;
 			}
-			return "";
+			return new java.util.HashMap(inserts);
 		}
 
-		[LineNumberTable(292)]
-		internal OsNameAction()
-			: base()
+		/// <summary>True on Windows when the default encoding is a Windows Latin code page (Cp1250 to Cp1258).</summary>
+		public static bool isWindowsLatinCodepage()
 		{
-		}
-
-		[Modifiers(Modifiers.Public | Modifiers.Bridge | Modifiers.Synthetic)]
-		[LineNumberTable(292)]
-		object PrivilegedAction.run()
-		{
-			// The untyped interface method forwards to the typed one so both return the same name.
-			return run();
+			string osName = (string)java.security.AccessController.doPrivileged(new OsNameAction());
+			if (osName == null || !osName.StartsWith("Windows", StringComparison.OrdinalIgnoreCase))
+			{
+				return false;
+			}
+			int codepage = System.Text.Encoding.Default.CodePage;
+			if (OperatingSystem.IsWindows())
+			{
+				codepage = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
+			}
+			return codepage >= 1250 && codepage <= 1258;
 		}
 	}
 }
