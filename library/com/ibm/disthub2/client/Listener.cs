@@ -1,0 +1,7 @@
+namespace com.ibm.disthub2.client
+{
+    public interface Listener
+    {
+        void onMessage(com.ibm.disthub2.client.Message m);
+    }
+}

@@ -1,0 +1,7 @@
+namespace com.ibm.disthub2.client
+{
+    public interface ThreadProvider
+    {
+        void schedule(java.lang.Runnable work);
+    }
+}
