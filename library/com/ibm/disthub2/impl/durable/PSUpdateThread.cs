@@ -31,7 +31,7 @@ namespace com.ibm.disthub2.impl.durable
 		[LineNumberTable(new byte[] {16, 143})]
 		static PSUpdateThread()
 		{
-			dz = new com.ibm.disthub2.impl.client.DebugObject("PSUpdateThread");
+			debugObject = new com.ibm.disthub2.impl.client.DebugObject("PSUpdateThread");
 			idcount = 0;
 		}
 
@@ -74,7 +74,7 @@ namespace com.ibm.disthub2.impl.durable
 		internal object wuLock;
 		internal FastVector doneUnits;
 		internal FastVector lazyUnits;
-		internal static DebugObject dz;
+		internal static DebugObject debugObject;
 		internal static int idcount;
 		internal int myid;
 		internal long prevEndIter;
@@ -256,7 +256,7 @@ namespace com.ibm.disthub2.impl.durable
 		[LineNumberTable(new byte[] {160, 112, 112, 99, 139, 112, 147, 116, 216, 2, 97, 231, 57, 233, 74, 130, 99, 203, 223, 0, 2, 98, 163, 99, 203, 104, 138, 191, 2, 114, 117, 99, 137, 233, 59, 232, 71, 139, 114, 117, 105, 99, 137, 233, 58, 232, 73, 139, 102, 139, 122, 122, 154, 122, 127, 6, 143, 113, 116, 127, 160, 120, 127, 61, 140, 236, 69, 99, 116, 116, 148})]
 		public virtual void commitAndNotify()
 		{
-			bool isDebug = dz.debugIt(128);
+			bool isDebug = debugObject.debugIt(128);
 			if (isDebug)
 			{
 				thisStartIter = java.lang.System.currentTimeMillis();
@@ -359,9 +359,9 @@ namespace com.ibm.disthub2.impl.durable
 				// 5000 ms, for example after 50 iterations averaging 101 ms each.
 				if (totalUpdateCommitTime > 5000L)
 				{
-					if (dz.debugIt(128))
+					if (debugObject.debugIt(128))
 					{
-						dz.debug(-172628506547309L, (object) new java.lang.StringBuffer().append(myid).append("units=").append(totalUnits).append(" rows=").append(totalRows).append(" idle=").append(totalIdleTime).append(" time=").append(totalIterTime).append(" updateNcommit=").append(totalUpdateCommitTime).append(" justcommit=").append(totalJustCommitTime).append(" iter=").append(totalIter).append(" print=").append(thisEndIter - lastPrintTime).toString());
+						debugObject.debug(-172628506547309L, (object) new java.lang.StringBuffer().append(myid).append("units=").append(totalUnits).append(" rows=").append(totalRows).append(" idle=").append(totalIdleTime).append(" time=").append(totalIterTime).append(" updateNcommit=").append(totalUpdateCommitTime).append(" justcommit=").append(totalJustCommitTime).append(" iter=").append(totalIter).append(" print=").append(thisEndIter - lastPrintTime).toString());
 					}
 					totalIter = totalJustCommitTime = totalUpdateCommitTime = totalIterTime = totalIdleTime = totalRows = totalUnits = 0L;
 					lastPrintTime = thisEndIter;
@@ -393,7 +393,7 @@ namespace com.ibm.disthub2.impl.durable
 			[HideFromJava]
 			get
 			{
-				return dz;
+				return debugObject;
 			}
 		}
 	}

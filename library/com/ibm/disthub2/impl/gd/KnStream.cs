@@ -64,9 +64,9 @@ namespace com.ibm.disthub2.impl.gd
 					ki.changed = true;
 					if (knTickRange.type == 3)
 					{
-						if (gf.debugIt(128))
+						if (debugObject.debugIt(128))
 						{
-							gf.debug(-172628506547309L, "accumAndExpandSrange: V being turned into S");
+							debugObject.debug(-172628506547309L, "accumAndExpandSrange: V being turned into S");
 						}
 						removedV(knTickRange);
 					}
@@ -162,9 +162,9 @@ namespace com.ibm.disthub2.impl.gd
 			{
 				if (knTickRange.type == 1)
 				{
-					if (gf.debugIt(128))
+					if (debugObject.debugIt(128))
 					{
-						gf.debug(-172628506547309L, "V ignored since already turned into S");
+						debugObject.debug(-172628506547309L, "V ignored since already turned into S");
 					}
 					ki.value = null;
 				}
@@ -238,9 +238,9 @@ namespace com.ibm.disthub2.impl.gd
 						ki.changed = true;
 						if (knTickRange2.type == 3)
 						{
-							if (gf.debugIt(128))
+							if (debugObject.debugIt(128))
 							{
-								gf.debug(-172628506547309L, "accumSQS: V being turned into S");
+								debugObject.debug(-172628506547309L, "accumSQS: V being turned into S");
 							}
 							removedV(knTickRange2);
 						}
@@ -349,9 +349,9 @@ namespace com.ibm.disthub2.impl.gd
 			{
 				if (knTickRange.type == 3)
 				{
-					if (gf.debugIt(128))
+					if (debugObject.debugIt(128))
 					{
-						gf.debug(-172628506547309L, "Tick V turned into S");
+						debugObject.debug(-172628506547309L, "Tick V turned into S");
 					}
 					ki.changed = true;
 					removedV(knTickRange);
@@ -638,7 +638,7 @@ namespace com.ibm.disthub2.impl.gd
 
 		static KnStream()
 		{
-			gf = new DebugObject("KnStream");
+			debugObject = new DebugObject("KnStream");
 		}
 
 		private int linearSearchSize;
@@ -661,13 +661,13 @@ namespace com.ibm.disthub2.impl.gd
 
 		private int sweepThreshold;
 
-		internal static DebugObject gf;
+		internal static DebugObject debugObject;
 
 		protected internal static DebugObject debug
 		{
 			get
 			{
-				return KnStream.gf;
+				return KnStream.debugObject;
 			}
 		}
 	}

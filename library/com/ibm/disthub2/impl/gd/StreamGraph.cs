@@ -25,7 +25,7 @@ namespace com.ibm.disthub2.impl.gd
 	public partial class StreamGraph : ExpiryHandle, ServerLogConstants
 	{
 		private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
-		internal static DebugObject fp;
+		internal static DebugObject debugObject;
 		internal object areg; // GDControlHandler
 		internal object streamreg;
 		internal TimerThreadPool timerpool;
@@ -299,13 +299,13 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			get
 			{
-				return fp;
+				return debugObject;
 			}
 		}
 
 		static StreamGraph()
 		{
-			fp = new DebugObject("StreamGraph");
+			debugObject = new DebugObject("StreamGraph");
 		}
 	}
 

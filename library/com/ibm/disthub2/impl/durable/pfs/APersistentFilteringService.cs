@@ -28,13 +28,13 @@ namespace com.ibm.disthub2.impl.durable.pfs
 		internal LogDElement dummy;
 		internal com.ibm.disthub2.impl.gd.TimerThreadPool tpool;
 		internal com.ibm.disthub2.impl.util.ReadWriteLock glock;
-		internal static com.ibm.disthub2.impl.client.DebugObject dm;
+		internal static com.ibm.disthub2.impl.client.DebugObject debugObject;
 		internal com.ibm.disthub2.impl.util.Queue stampPairPool;
 		
 		[LineNumberTable(125)]
 		static  APersistentFilteringService()
 		{
-			dm = new com.ibm.disthub2.impl.client.DebugObject("APersistentFilteringService");
+			debugObject = new com.ibm.disthub2.impl.client.DebugObject("APersistentFilteringService");
 		}
 		
 		[Modifiers(Modifiers.Protected | Modifiers.Static | Modifiers.Final)]
@@ -43,7 +43,7 @@ namespace com.ibm.disthub2.impl.durable.pfs
 			[HideFromJava]
 			get
 			{
-				return dm;
+				return debugObject;
 			}
 			
 		}
@@ -133,9 +133,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 							{
 								java.lang.Long pubendId = (java.lang.Long) pubendIds.elementAt(i);
 								long ts = this.lastIndexStableSubs.get(durableSubId, pubendId.longValue());
-								if (dm.debugIt(16))
+								if (debugObject.debugIt(16))
 								{
-									dm.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pubendId).append("Subid=").append(durableSubId).append("lastIndexStableSubs=").append(ts).toString());
+									debugObject.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pubendId).append("Subid=").append(durableSubId).append("lastIndexStableSubs=").append(ts).toString());
 								}
 								vectorClock.set(pubendId, ts);
 							}
@@ -163,9 +163,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				while (iterator.hasNext())
 				{
 					string text = (string) iterator.next();
-					if (dm.debugIt(16))
+					if (debugObject.debugIt(16))
 					{
-						dm.debug(-153415734321212L, new java.lang.StringBuffer().append("Subid=").append(text).append("removing lastIndexStableSubs").toString());
+						debugObject.debug(-153415734321212L, new java.lang.StringBuffer().append("Subid=").append(text).append("removing lastIndexStableSubs").toString());
 					}
 					this.lastIndexStableSubs.delete(text);
 				}
@@ -182,9 +182,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 					{
 						stamp = this.lastIndexStable.get(pubendInfo2.p);
 					}
-					if (dm.debugIt(16))
+					if (debugObject.debugIt(16))
 					{
-						dm.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pl).append(" recovered lastIndexStable=").append(stamp).toString());
+						debugObject.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pl).append(" recovered lastIndexStable=").append(stamp).toString());
 					}
 					this.makeLastIndicesAccurate(pl, obj, stamp);
 				}
@@ -220,9 +220,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual com.ibm.disthub2.impl.durable.pfs.FilteredWriteStream open(long pubend)
 		{
-			if (dm.debugIt(32))
+			if (debugObject.debugIt(32))
 			{
-				dm.debug(-165922073994779L, "open", new java.lang.Long(pubend));
+				debugObject.debug(-165922073994779L, "open", new java.lang.Long(pubend));
 			}
 			object obj = new java.lang.Long(pubend);
 			APersistentFilteringService.PubendInfo pubendInfo = (APersistentFilteringService.PubendInfo) this.setOfPubends.get(obj);
@@ -232,9 +232,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				string str = java.lang.Long.toString(pubend);
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.util.log.LogVolume");
 			}
-			if (dm.debugIt(64))
+			if (debugObject.debugIt(64))
 			{
-				dm.debug(-142394261359015L, "open");
+				debugObject.debug(-142394261359015L, "open");
 			}
 			com.ibm.disthub2.impl.durable.pfs.AFilteredWriteStream aFilteredWriteStream = 
 				new com.ibm.disthub2.impl.durable.pfs.AFilteredWriteStream(pubend, pubendInfo, this);
@@ -246,9 +246,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void openSubscriber(DurableSubscriptionTarget dst)
 		{
-			if (dm.debugIt(32))
+			if (debugObject.debugIt(32))
 			{
-				dm.debug(-165922073994779L, "openSubscriber", dst.durableSubId);
+				debugObject.debug(-165922073994779L, "openSubscriber", dst.durableSubId);
 			}
 			com.ibm.disthub2.impl.util.VectorClock vectorClock = new com.ibm.disthub2.impl.util.VectorClock();
 			APersistentFilteringService.SubInfo subInfo = new APersistentFilteringService.SubInfo(this);
@@ -279,9 +279,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 			// whether openSubscriber has run.
 			dst.pfsdata.pfsSubInfo = subInfo;
 			dst.pfsdata.opened = true;
-			if (dm.debugIt(64))
+			if (debugObject.debugIt(64))
 			{
-				dm.debug(-142394261359015L, "openSubscriber");
+				debugObject.debug(-142394261359015L, "openSubscriber");
 			}
 		}
 		
@@ -305,9 +305,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th)
 			{
-				if (APersistentFilteringService.dm.debugIt(32))
+				if (APersistentFilteringService.debugObject.debugIt(32))
 				{
-					APersistentFilteringService.dm.debug(-165922073994779L, "IndexCommitHandler.timerExpired");
+					APersistentFilteringService.debugObject.debug(-165922073994779L, "IndexCommitHandler.timerExpired");
 				}
 				// Set to false if any pubend's log stability lags its mirrored index, and then
 				// this whole round is skipped: nothing is mirrored, committed or written, and the
@@ -318,9 +318,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 					try
 					{
 						this.outer.glock.acquireWriteLock();
-						if (APersistentFilteringService.dm.debugIt(128))
+						if (APersistentFilteringService.debugObject.debugIt(128))
 						{
-							APersistentFilteringService.dm.debug(-172628506547309L, "APFS: going to commit");
+							APersistentFilteringService.debugObject.debug(-172628506547309L, "APFS: going to commit");
 						}
 						for (int i = 0; i < this.outer.listOfPubends.m_count; i++)
 						{
@@ -332,9 +332,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 							{
 								commit = false;
 							}
-							if (APersistentFilteringService.dm.debugIt(16))
+							if (APersistentFilteringService.debugObject.debugIt(16))
 							{
-								APersistentFilteringService.dm.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pubendInfo.p).append(" lastLogStable, lisMirror=").append(pubendInfo.lastLogStable.stamp).append(",").append(pubendInfo.lisMirror.stamp).toString());
+								APersistentFilteringService.debugObject.debug(-153415734321212L, new java.lang.StringBuffer().append("Pubend=").append(pubendInfo.p).append(" lastLogStable, lisMirror=").append(pubendInfo.lastLogStable.stamp).append(",").append(pubendInfo.lisMirror.stamp).toString());
 							}
 						}
 						// Mirroring happens under the write lock so the snapshot of pubend and
@@ -347,9 +347,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 								APersistentFilteringService.PubendInfo pubendInfo = (APersistentFilteringService.PubendInfo) this.outer.listOfPubends.m_data[i];
 								if (pubendInfo.lastIndex.dirty)
 								{
-									if (APersistentFilteringService.dm.debugIt(16))
+									if (APersistentFilteringService.debugObject.debugIt(16))
 									{
-										APersistentFilteringService.dm.debug(
+										APersistentFilteringService.debugObject.debug(
 											-153415734321212L, 
 											new java.lang.StringBuffer().append("Pubend=").append(pubendInfo.p).append("lastIndex=").append(
 											pubendInfo.lastIndex.stamp).append(" is dirty, mirroring").toString());
@@ -390,25 +390,25 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				}
 				catch (java.io.IOException ex)
 				{
-					if (APersistentFilteringService.dm.debugIt(2))
+					if (APersistentFilteringService.debugObject.debugIt(2))
 					{
-						APersistentFilteringService.dm.debug(-175584356845707L, "APersistentFilteringService.IndexCommitHandler", ex);
+						APersistentFilteringService.debugObject.debug(-175584356845707L, "APersistentFilteringService.IndexCommitHandler", ex);
 					}
 					// A failed commit is treated as fatal rather than retried.
 					com.ibm.disthub2.impl.client.Logger.fatalError(ex);
 				}
 				if (commit)
 				{
-					if (APersistentFilteringService.dm.debugIt(128))
+					if (APersistentFilteringService.debugObject.debugIt(128))
 					{
-						APersistentFilteringService.dm.debug(-172628506547309L, "APFS: committed");
+						APersistentFilteringService.debugObject.debug(-172628506547309L, "APFS: committed");
 					}
 				}
 				else
 				{
-					if (APersistentFilteringService.dm.debugIt(128))
+					if (APersistentFilteringService.debugObject.debugIt(128))
 					{
-						APersistentFilteringService.dm.debug(-172628506547309L, "APFS: did not commit");
+						APersistentFilteringService.debugObject.debug(-172628506547309L, "APFS: did not commit");
 					}
 				}
 				// Counts pubend and subscriber stamps written to the store in this round, used
@@ -423,9 +423,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 							APersistentFilteringService.PubendInfo pubendInfo = (APersistentFilteringService.PubendInfo) this.outer.listOfPubends.m_data[i];
 							if (pubendInfo.lisMirror.dirty)
 							{
-								if (APersistentFilteringService.dm.debugIt(16))
+								if (APersistentFilteringService.debugObject.debugIt(16))
 								{
-									APersistentFilteringService.dm.debug(
+									APersistentFilteringService.debugObject.debug(
 										-153415734321212L,
 										new java.lang.StringBuffer().append("Pubend=").append(pubendInfo.p).append("lastIndex=").append(
 										pubendInfo.lisMirror.stamp).append(" is dirty, writing").toString());
@@ -443,9 +443,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 							{
 								com.ibm.disthub2.impl.util.StampPair stampPair = 
 									(com.ibm.disthub2.impl.util.StampPair) subInfo.lastIndexDirtyCopy.m_data[i];
-								if (APersistentFilteringService.dm.debugIt(16))
+								if (APersistentFilteringService.debugObject.debugIt(16))
 								{
-									APersistentFilteringService.dm.debug(
+									APersistentFilteringService.debugObject.debug(
 										-153415734321212L, 
 										new java.lang.StringBuffer().append("Pubend=").append(stampPair.pid).append(" subid=").append(
 										subInfo.s.durableSubId).append(" in lastIndexDirtyCopy, stamp=").append(stampPair.stamp).toString());
@@ -462,15 +462,15 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				}
 				catch (java.io.IOException ex)
 				{
-					if (APersistentFilteringService.dm.debugIt(2))
+					if (APersistentFilteringService.debugObject.debugIt(2))
 					{
-						APersistentFilteringService.dm.debug(-175584356845707L, "APersistentFilteringService.IndexCommitHandler", ex);
+						APersistentFilteringService.debugObject.debug(-175584356845707L, "APersistentFilteringService.IndexCommitHandler", ex);
 					}
 					com.ibm.disthub2.impl.client.Logger.fatalError(ex);
 				}
-				if (APersistentFilteringService.dm.debugIt(128))
+				if (APersistentFilteringService.debugObject.debugIt(128))
 				{
-					APersistentFilteringService.dm.debug(
+					APersistentFilteringService.debugObject.debug(
 						-172628506547309L, 
 						new java.lang.StringBuffer().append("APFS: took snapshot ").append(written).toString());
 				}
@@ -530,9 +530,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 		public virtual FilteredReadStream openForRead(long pubend, 
 			DurableSubscriptionTarget dst)
 		{
-			if (dm.debugIt(32))
+			if (debugObject.debugIt(32))
 			{
-				dm.debug(-165922073994779L, "openForRead", new java.lang.Long(pubend), dst.durableSubId);
+				debugObject.debug(-165922073994779L, "openForRead", new java.lang.Long(pubend), dst.durableSubId);
 			}
 			// A null SubInfo means openSubscriber was never called for this target, so no read
 			// stream can track its stamps.
@@ -549,9 +549,9 @@ namespace com.ibm.disthub2.impl.durable.pfs
 			}
 			com.ibm.disthub2.impl.durable.pfs.AFilteredReadStream aFilteredReadStream = 
 				new com.ibm.disthub2.impl.durable.pfs.AFilteredReadStream(dst.shortSubId, pubendInfo, subInfo, this);
-			if (dm.debugIt(64))
+			if (debugObject.debugIt(64))
 			{
-				dm.debug(-142394261359015L, "openForRead");
+				debugObject.debug(-142394261359015L, "openForRead");
 			}
 			return aFilteredReadStream;
 		}
