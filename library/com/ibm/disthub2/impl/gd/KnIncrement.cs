@@ -6,7 +6,7 @@ namespace com.ibm.disthub2.impl.gd {
     /// null means silent, and the shared QVALUE object marks an open query.
     /// </summary>
     public class KnIncrement : RangeObject {
-        internal static object gc;
+        internal static object qValue;
         public long valuestamp;
         public object value;
         public long fprefix;
@@ -63,15 +63,15 @@ namespace com.ibm.disthub2.impl.gd {
             if (l3 > l2) com.ibm.disthub2.impl.util.Assert.failure("KnMsg.createFQF: valuestamp:" + l3 + "> endstamp:" + l2);
             // The value is the shared marker object, so callers can test for a query by reference
             // against QVALUE.
-            knMsg.value = gc;
+            knMsg.value = qValue;
             return knMsg;
         }
         static KnIncrement() {
-            gc = new java.lang.Object();
+            qValue = new java.lang.Object();
         }
         public static object QVALUE {
             get {
-                return gc;
+                return qValue;
             }
         }
     }
