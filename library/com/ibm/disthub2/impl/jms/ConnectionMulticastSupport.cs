@@ -512,13 +512,13 @@ namespace com.ibm.disthub2.impl.jms
 				}
 				catch (IntegrityCompromisedException ice)
 				{
-					// On an integrity failure there is exactly one retry, and only when gx is
-					// nonzero or newCounter is set. With gx nonzero, a failed switch to the new
+					// On an integrity failure there is exactly one retry, and only when newKeyVersion is
+					// nonzero or newCounter is set. With newKeyVersion nonzero, a failed switch to the new
 					// key rethrows the original error. A second failure propagates out of this
 					// catch.
-					if (mt.gx != 0 || mt.newCounter)
+					if (mt.newKeyVersion != 0 || mt.newCounter)
 					{
-						if ((mt.gx != 0) && !mt.setNewKey())
+						if ((mt.newKeyVersion != 0) && !mt.setNewKey())
 						{
 							throw ice;
 						}

@@ -31,7 +31,7 @@ namespace com.ibm.disthub2.impl.multicast
 		private static DebugObject debug = new DebugObject("MulticastTopic");
 		
 		private KeyManager keyManager = null;
-		public long gx = 0;
+		public long newKeyVersion = 0;
 		public bool newCounter = false;
 		
 		public bool rekey = false;
@@ -430,8 +430,8 @@ namespace com.ibm.disthub2.impl.multicast
 		
 		
 		/// <summary>
-		/// Switches to the pending key numbered gx if one has been received, and makes gx the
-		/// timestamp. gx is reset to 0 in both cases, so every call uses up the request.
+		/// Switches to the pending key numbered newKeyVersion if one has been received, and makes newKeyVersion the
+		/// timestamp. newKeyVersion is reset to 0 in both cases, so every call uses up the request.
 		/// </summary>
 		public virtual bool setNewKey()
 		{
@@ -440,18 +440,18 @@ namespace com.ibm.disthub2.impl.multicast
 				debug.debug(-165922073994779L, "setNewKey");
 			}
 			bool b;
-			if (keyManager != null && keyManager.keys.containsKey((System.Int64) gx))
+			if (keyManager != null && keyManager.keys.containsKey((System.Int64) newKeyVersion))
 			{
-				timeStamp = gx;
-				// getKey drops any older pending keys and returns the key numbered gx.
-				setSecurity(keyManager.getKey(gx), false);
-				gx = 0;
+				timeStamp = newKeyVersion;
+				// getKey drops any older pending keys and returns the key numbered newKeyVersion.
+				setSecurity(keyManager.getKey(newKeyVersion), false);
+				newKeyVersion = 0;
 				
 				b = true;
 			}
 			else
 			{
-				gx = 0;
+				newKeyVersion = 0;
 				b = false;
 			}
 			if (debug.debugIt(64))

@@ -139,7 +139,7 @@ namespace com.ibm.disthub2.impl.security
 				long messageCounter = ArrayUtil.readLong(barr1, i1 + i3 - 8);
 				if (keyVersion != this.version && this.multicastTopic.getKeyManager().hasKey(keyVersion))
 				{
-					this.multicastTopic.gx = keyVersion;
+					this.multicastTopic.newKeyVersion = keyVersion;
 					this.counter = messageCounter;
 					return false;
 				}

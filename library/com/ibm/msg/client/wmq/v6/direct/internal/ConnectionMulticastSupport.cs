@@ -413,10 +413,10 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					// If the integrity check fails, one retry is allowed when a key change is
 					// pending: either a new key is staged (newKey is not zero) or the counter was
 					// reset (newCounter). Otherwise the original failure is rethrown.
-					if (multicastTopic.gx != 0L || multicastTopic.newCounter) {
+					if (multicastTopic.newKeyVersion != 0L || multicastTopic.newCounter) {
 						// A staged key that setNewKey refuses ends processing with the original
 						// integrity failure. The second check is not attempted.
-						if (multicastTopic.gx != 0L && !multicastTopic.setNewKey()) {
+						if (multicastTopic.newKeyVersion != 0L && !multicastTopic.setNewKey()) {
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", ice, 1);
 							}
