@@ -21,7 +21,7 @@ namespace com
 						private static com.ibm.disthub2.impl.client.DebugObject debug;
 						internal const int DEFAULT_START_SIZE = 16;
 						internal const bool DEBUG = false;
-						internal int ny;
+						internal int count;
 						internal PriorityQueueNode[] elements;
 						[MethodImpl(MethodImplOptions.NoInlining)]
 						[LineNumberTable(new byte[] {
@@ -35,7 +35,7 @@ namespace com
 							// On an empty heap this returns 0, which cannot be told apart from a
 							// real priority of 0; use empty() first when that matters.
 							long obj = 0L;
-							if (ny > 0)
+							if (count > 0)
 							{
 								obj = elements[0].priority;
 							}
@@ -60,22 +60,22 @@ namespace com
 							// Grows only when full: an empty heap gets 16 slots, otherwise
 							// capacity doubles, e.g. a full 16-slot array becomes 32 with the
 							// first 16 nodes copied over.
-							if (elements == null || ny == elements.Length)
+							if (elements == null || count == elements.Length)
 							{
-								priorityQueueNodeArr = new PriorityQueueNode[ny > 0 ? 2 * ny : DEFAULT_START_SIZE];
-								if (ny > 0)
+								priorityQueueNodeArr = new PriorityQueueNode[count > 0 ? 2 * count : DEFAULT_START_SIZE];
+								if (count > 0)
 								{
-									ByteCodeHelper.arraycopy(elements, 0, priorityQueueNodeArr, 0, ny);
+									ByteCodeHelper.arraycopy(elements, 0, priorityQueueNodeArr, 0, count);
 								}
 								elements = priorityQueueNodeArr;
 							}
-							// Post-increment of ny: the new node goes into the old count as its
-							// index, so ny already covers the new slot when moveUp runs.
+							// Post-increment of count: the new node goes into the old count as its
+							// index, so count already covers the new slot when moveUp runs.
 							APriorityQueue aPriorityQueue = this;
-							int num = aPriorityQueue.ny;
+							int num = aPriorityQueue.count;
 							APriorityQueue aPriorityQueue2 = aPriorityQueue;
 							int num2 = num;
-							aPriorityQueue2.ny = num + 1;
+							aPriorityQueue2.count = num + 1;
 							int num3 = num2;
 							setElement(pqn, num3);
 							// The new node sits at the bottom and can only be smaller than its
@@ -107,7 +107,7 @@ namespace com
 							{
 								elements = null;
 							}
-							ny = 0;
+							count = 0;
 							if (debug.debugIt(64))
 							{
 								debug.debug(-142394261359015L, "APriorityQueue");
@@ -199,9 +199,9 @@ namespace com
 								i2 = i3;
 								int num = left(i2);
 								int num2 = right(i2);
-								// Children at or beyond ny are outside the heap and are ignored,
+								// Children at or beyond count are outside the heap and are ignored,
 								// even if the array still holds old references there.
-								if (num < ny && elements[num].priority < elements[i2].priority)
+								if (num < count && elements[num].priority < elements[i2].priority)
 								{
 									i3 = num;
 								}
@@ -211,7 +211,7 @@ namespace com
 								}
 								// Comparing against i3, not i2, picks the smaller of the two
 								// children, so the node swapped up is not larger than its sibling.
-								if (num2 < ny && elements[num2].priority < elements[i3].priority)
+								if (num2 < count && elements[num2].priority < elements[i3].priority)
 								{
 									i3 = num2;
 								}
@@ -252,13 +252,13 @@ namespace com
 							{
 								debug.debug(-165922073994779L, "clone");
 							}
-							// The copy gets an array exactly ny long and shares the node objects,
+							// The copy gets an array exactly count long and shares the node objects,
 							// whose pos fields already hold the same indices.
-							com.ibm.disthub2.impl.util.APriorityQueue obj = new com.ibm.disthub2.impl.util.APriorityQueue(ny);
-							obj.ny = ny;
-							if (ny > 0)
+							com.ibm.disthub2.impl.util.APriorityQueue obj = new com.ibm.disthub2.impl.util.APriorityQueue(count);
+							obj.count = count;
+							if (count > 0)
 							{
-								ByteCodeHelper.arraycopy(elements, 0, obj.elements, 0, ny);
+								ByteCodeHelper.arraycopy(elements, 0, obj.elements, 0, count);
 							}
 							else
 							{
@@ -284,9 +284,9 @@ namespace com
 							}
 							if (debug.debugIt(64))
 							{
-								debug.debug(-142394261359015L, "empty", new java.lang.Boolean(ny == 0));
+								debug.debug(-142394261359015L, "empty", new java.lang.Boolean(count == 0));
 							}
-							return ny == 0;
+							return count == 0;
 						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -300,9 +300,9 @@ namespace com
 							}
 							if (debug.debugIt(64))
 							{
-								debug.debug(-142394261359015L, "size", new java.lang.Integer(ny));
+								debug.debug(-142394261359015L, "size", new java.lang.Integer(count));
 							}
-							return ny;
+							return count;
 						}
 
 						[MethodImpl(MethodImplOptions.NoInlining)]
@@ -318,7 +318,7 @@ namespace com
 							PriorityQueueNode obj = null;
 							// Removing from an empty heap returns null and only logs; nothing is
 							// thrown.
-							if (ny == 0)
+							if (count == 0)
 							{
 								if (debug.debugIt(16))
 								{
@@ -332,14 +332,14 @@ namespace com
 								obj = elements[0];
 								PriorityQueueNode[] priorityQueueNodeArr = elements;
 								APriorityQueue aPriorityQueue = this;
-								// ny is decremented first, so num2 indexes the last live node,
+								// count is decremented first, so num2 indexes the last live node,
 								// which is moved to the root before sifting down. With one node
 								// left it is written back over itself at index 0 and heapify finds
 								// no children.
-								int num = aPriorityQueue.ny - 1;
+								int num = aPriorityQueue.count - 1;
 								APriorityQueue aPriorityQueue2 = aPriorityQueue;
 								int num2 = num;
-								aPriorityQueue2.ny = num;
+								aPriorityQueue2.count = num;
 								setElement(priorityQueueNodeArr[num2], 0);
 								heapify(0);
 							}
@@ -361,7 +361,7 @@ namespace com
 								debug.debug(-165922073994779L, "minNode");
 							}
 							PriorityQueueNode obj = null;
-							if (ny > 0)
+							if (count > 0)
 							{
 								obj = elements[0];
 							}
@@ -379,14 +379,14 @@ namespace com
 })]
 						public override string toString(){
 							// An empty heap prints as the literal "null".
-							if (ny == 0)
+							if (count == 0)
 							{
 								return "null";
 							}
 							// Output is in array order, not sorted order; only the first element
 							// is known to be the minimum.
 							java.lang.StringBuffer obj = new java.lang.StringBuffer(java.lang.Object.instancehelper_toString(elements[0]));
-							for (int i = 1; i < ny; i++)
+							for (int i = 1; i < count; i++)
 							{
 								obj = obj.append(", ").append((object)elements[i]);
 							}

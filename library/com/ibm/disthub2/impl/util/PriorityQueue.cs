@@ -41,7 +41,7 @@ namespace com.ibm.disthub2.impl.util
 		public virtual object get()
 		{
 			// Returns null instead of failing on an empty queue, unlike minPriority.
-			if (ny == 0)
+			if (count == 0)
 			{
 				return null;
 			}
@@ -50,7 +50,7 @@ namespace com.ibm.disthub2.impl.util
 
 		public virtual object minElement()
 		{
-			if (ny == 0)
+			if (count == 0)
 			{
 				return null;
 			}
@@ -63,7 +63,7 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public override long minPriority()
 		{
-			if (ny == 0)
+			if (count == 0)
 			{
 				string text = ExceptionBuilder.buildReasonString(2135325275, null);
 				throw new java.lang.NullPointerException(text);

@@ -20,7 +20,7 @@ namespace com.ibm.disthub2.impl.util
 				debug.debug(-165922073994779L, "remove", pqn);
 			}
 			int i = pqn.pos;
-			setElement(elements[--ny], i);
+			setElement(elements[--count], i);
 			if (elements[i].priority > pqn.priority)
 			{
 				heapify(i);
@@ -44,7 +44,7 @@ namespace com.ibm.disthub2.impl.util
 			{
 				debug.debug(-165922073994779L, "changePriorityAll", new java.lang.Long(l));
 			}
-			for (int i = 0; i < ny; i++)
+			for (int i = 0; i < count; i++)
 			{
 				elements[i].priority += l;
 			}
