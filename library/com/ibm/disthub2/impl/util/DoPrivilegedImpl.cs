@@ -52,8 +52,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		protected internal override java.lang.Thread createAndStartThreadImpl(java.lang.Runnable r, bool b)
 		{
-			bool flag = b?true:false;
-			return (java.lang.Thread) java.security.AccessController.doPrivileged(new ThreadAction(this, r, flag));
+			return (java.lang.Thread) java.security.AccessController.doPrivileged(new ThreadAction(this, r, b));
 		}
 		
         private sealed class PropertiesAction : java.security.PrivilegedAction

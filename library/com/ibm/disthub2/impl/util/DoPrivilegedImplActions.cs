@@ -36,8 +36,7 @@ namespace com.ibm.disthub2.impl.util
 			{
 				// Returns the live system property set, so changes made by the caller affect the
 				// process.
-				global::java.util.Properties properties = global::java.lang.System.getProperties();
-				result = properties;
+				result = global::java.lang.System.getProperties();
 			}
 			catch (global::java.security.AccessControlException)
 			{
@@ -84,8 +83,7 @@ namespace com.ibm.disthub2.impl.util
 			{
 				// The default is returned both when the property is unset and when reading it is
 				// denied.
-				string property = global::java.lang.System.getProperty(this.property, this.defaultValue);
-				result = property;
+				result = global::java.lang.System.getProperty(this.property, this.defaultValue);
 			}
 			catch (global::java.security.AccessControlException)
 			{
