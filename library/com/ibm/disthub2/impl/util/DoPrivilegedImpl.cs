@@ -1,198 +1,125 @@
-using System;
-using System.IO;
-using IKVM.Attributes;
-using ikvm.@internal;
-using ikvm.lang;
-
 namespace com.ibm.disthub2.impl.util
 {
-	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synchronized)]
-	[global::IKVM.Attributes.InnerClass(null, 0)]
-	[global::IKVM.Attributes.Implements(new string[]
+	
+	/// <summary>
+	/// Each method wraps its work in an action run by AccessController.doPrivileged, so permission
+	/// checks stop at this code instead of also checking its callers.
+	/// </summary>
+	public class DoPrivilegedImpl:DoPrivileged
 	{
-		"java.security.PrivilegedAction"
-	})]
-	[global::IKVM.Attributes.SourceFile("DoPrivilegedImpl.java")]
-	internal sealed class GetPropertiesAction : global::java.lang.Object, global::java.security.PrivilegedAction
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable(52)]
-		internal GetPropertiesAction(DoPrivilegedImpl doprivilegedimpl)
+		private const string copyright = "Licensed Material - Property of Example Vendor \n" + "All Rights Reserved.";
+		
+		protected internal override java.util.Properties getPropertiesImpl()
 		{
-			this.outer = doprivilegedimpl;
+			return (java.util.Properties) java.security.AccessController.doPrivileged(new PropertiesAction(this));
 		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		
+		protected internal override System.String getPropertyImpl(System.String str1, System.String str2)
 		{
-			4,
-			116,
-			97
-		})]
-		public object run()
+			return (System.String) java.security.AccessController.doPrivileged(new PropertyAction(this, str1, str2));
+		}
+		
+		[IKVM.Attributes.Throws(new string[] { "java.net.UnknownHostException", "java.io.IOException" })]
+		protected internal override java.net.Socket createSocketImpl(System.String str, int i)
 		{
-			object result;
 			try
 			{
-				// Returns the live system property set, so changes made by the caller affect the
-				// process.
-				global::java.util.Properties properties = global::java.lang.System.getProperties();
-				result = properties;
+				// Checked exceptions from SocketAction arrive wrapped in PrivilegedActionException
+				// and are unwrapped here to their original types.
+				return (java.net.Socket) java.security.AccessController.doPrivileged(new SocketAction(this, str, i));
 			}
-			catch (global::java.security.AccessControlException)
+			catch (java.security.PrivilegedActionException pae)
 			{
-				// When access is denied the caller gets an empty set instead of an exception.
-				result = new global::java.util.Properties();
+				java.lang.Exception exc = pae.getException();
+				if (exc is java.net.UnknownHostException)
+				{
+					throw (java.net.UnknownHostException) exc;
+				}
+				if (exc is java.io.IOException)
+				{
+					throw (java.io.IOException) exc;
+				}
+				if (exc is java.lang.RuntimeException)
+				{
+					throw (java.lang.RuntimeException) exc;
+				}
+				// Any other checked exception goes to Assert.failure; null is returned only if
+				// that call returns.
+				Assert.failure(pae);
+				return null;
 			}
-			return result;
 		}
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private DoPrivilegedImpl outer;
-	}
-
-	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synchronized)]
-	[global::IKVM.Attributes.InnerClass(null, 0)]
-	[global::IKVM.Attributes.Implements(new string[]
-	{
-		"java.security.PrivilegedAction"
-	})]
-	[global::IKVM.Attributes.SourceFile("DoPrivilegedImpl.java")]
-	internal sealed class GetPropertyAction : global::java.lang.Object, global::java.security.PrivilegedAction
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[LineNumberTable(69)]
-		internal GetPropertyAction(DoPrivilegedImpl doprivilegedimpl, string property, string def)
+		
+		protected internal override java.lang.Thread createAndStartThreadImpl(java.lang.Runnable r, bool b)
 		{
-			this.outer = doprivilegedimpl;
-			this.property = property;
-			this.defaultValue = def;
+			return (java.lang.Thread) java.security.AccessController.doPrivileged(new ThreadAction(this, r, b));
 		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		
+        private sealed class PropertiesAction : java.security.PrivilegedAction
 		{
-			21,
-			127,
-			1,
-			97
-		})]
-		public object run()
-		{
-			object result;
-			try
+			public PropertiesAction(DoPrivilegedImpl enclosingInstance)
 			{
-				// The default is returned both when the property is unset and when reading it is
-				// denied.
-				string property = global::java.lang.System.getProperty(this.property, this.defaultValue);
-				result = property;
 			}
-			catch (global::java.security.AccessControlException)
+			public System.Object run()
 			{
-				result = this.defaultValue;
+				return java.lang.System.getProperties();
 			}
-			return result;
 		}
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private string property;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private string defaultValue;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private DoPrivilegedImpl outer;
-	}
-
-	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synchronized)]
-	[global::IKVM.Attributes.InnerClass(null, 0)]
-	[global::IKVM.Attributes.Implements(new string[]
-	{
-		"java.security.PrivilegedExceptionAction"
-	})]
-	[global::IKVM.Attributes.SourceFile("DoPrivilegedImpl.java")]
-	internal sealed class OpenSocketAction : global::java.lang.Object, global::java.security.PrivilegedExceptionAction
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[Throws(new string[]
+		
+        private sealed class PropertyAction : java.security.PrivilegedAction
 		{
-			"java.io.IOException"
-		})]
-		[LineNumberTable(89)]
-		internal OpenSocketAction(DoPrivilegedImpl doprivilegedimpl, string host, int port)
-		{
-			this.outer = doprivilegedimpl;
-			this.host = host;
-			this.port = port;
+			public PropertyAction(DoPrivilegedImpl enclosingInstance, System.String str1, System.String str2)
+			{
+				this.str1 = str1;
+				this.str2 = str2;
+			}
+			public System.Object run()
+			{
+                return java.lang.System.getProperty(str1, str2);
+			}
+			
+			internal System.String str1;
+			internal System.String str2;
 		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[Throws(new string[]
+		
+        /// <summary>
+        /// This is a PrivilegedExceptionAction, unlike the others, because opening a socket throws
+        /// checked IOException.
+        /// </summary>
+        private sealed class SocketAction : java.security.PrivilegedExceptionAction
 		{
-			"java.net.UnknownHostException",
-			"java.io.IOException"
-		})]
-		[LineNumberTable(90)]
-		public object run()
-		{
-			// Resolving or connecting failures propagate as exceptions, which is why this is an
-			// exception action.
-			return new global::java.net.Socket(this.host, this.port);
+			public SocketAction(DoPrivilegedImpl enclosingInstance, System.String str, int i)
+			{
+				this.str = str;
+				this.i = i;
+			}
+			public System.Object run()
+			{
+				return new java.net.Socket(str, i);
+			}
+			
+			internal System.String str;
+			internal int i;
 		}
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private string host;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private int port;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private DoPrivilegedImpl outer;
-	}
-
-	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synchronized)]
-	[global::IKVM.Attributes.InnerClass(null, 0)]
-	[global::IKVM.Attributes.Implements(new string[]
-	{
-		"java.security.PrivilegedAction"
-	})]
-	[global::IKVM.Attributes.SourceFile("DoPrivilegedImpl.java")]
-	internal sealed class StartThreadAction : global::java.lang.Object, global::java.security.PrivilegedAction
-	{
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[LineNumberTable(117)]
-		internal StartThreadAction(DoPrivilegedImpl doprivilegedimpl, global::java.lang.Runnable task, bool daemon)
+		
+        private sealed class ThreadAction : java.security.PrivilegedAction
 		{
-			this.outer = doprivilegedimpl;
-			this.task = task;
-			this.daemon = daemon;
+			public ThreadAction(DoPrivilegedImpl enclosingInstance, java.lang.Runnable r, bool b)
+			{
+				this.r = r;
+				this.b = b;
+			}
+			public System.Object run()
+			{
+				java.lang.Thread thread = new java.lang.Thread(r);
+				// This is set before start(), because Java rejects setDaemon on a running thread.
+				thread.setDaemon(b);
+				thread.start();
+				return thread;
+			}
+			
+			internal java.lang.Runnable r;
+			internal bool b;
 		}
-
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTable(new byte[]
-		{
-			68,
-			113,
-			108,
-			102
-		})]
-		public object run()
-		{
-			global::java.lang.Thread thread = new global::java.lang.Thread(this.task);
-			// Must be set before start; a daemon thread does not keep the process alive.
-			thread.setDaemon(this.daemon);
-			thread.start();
-			// The thread is already running when returned.
-			return thread;
-		}
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private global::java.lang.Runnable task;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private bool daemon;
-
-		[Modifiers(Modifiers.Private | Modifiers.Final)]
-		private DoPrivilegedImpl outer;
 	}
 }
