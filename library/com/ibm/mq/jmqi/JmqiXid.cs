@@ -75,7 +75,7 @@ namespace com.ibm.mq.jmqi
 			{
 				// The sbyte cast sign-extends bytes of 0x80 and above, and the 0xF mask drops
 				// those extra bits. So 0xA5 still gives "a" here and "5" below.
-				buffer.Append(digits[(int) unchecked((sbyte) a[i]) >> 4 & 0xF]);
+				buffer.Append(digits[unchecked((sbyte)a[i]) >> 4 & 0xF]);
 				buffer.Append(digits[a[i] & 0xF]);
 			}
 			return buffer.ToString();

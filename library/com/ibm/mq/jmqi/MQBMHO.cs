@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi
 		Trace.entry(this,"com.ibm.mq.jmqi.MQBMHO",METHOD_NAME,env);}
 		  // The defaults are version 1 and the delete-properties option, so a caller that never
 		  // sets options still sends that flag.
-		  this.Bmho_version = (int)MQConstants.MQBMHO_VERSION_1;
+		  this.Bmho_version = CMQC.MQBMHO_VERSION_1;
 		  this.options = MQConstants.MQBMHO_DELETE_PROPERTIES;
 		if(Trace.isOn)
 		{

@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi
 		Trace.entry(this,"com.ibm.mq.jmqi.MQBO",METHOD_NAME,env);}
 		  // Defaults to version 1 with no options set, so a plain instance goes on the wire with
 		  // zero flags.
-		  this.Bo_version = (int)MQConstants.MQBO_VERSION_1;
+		  this.Bo_version = CMQC.MQBO_VERSION_1;
 		  this.options = MQConstants.MQBO_NONE;
 		if(Trace.isOn)
 		{

@@ -46,7 +46,7 @@ namespace com.ibm.mq.jmqi
     private int convertStringToCachedByteArray(JmqiCodepage dataCcsidCodepage)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jmqi.MQCHARV", "convertStringToCachedByteArray(JmqiCodepage)", new object[1]{ (object) dataCcsidCodepage });
+        Trace.entry(this, "com.ibm.mq.jmqi.MQCHARV", "convertStringToCachedByteArray(JmqiCodepage)", new object[1]{ dataCcsidCodepage });
       JmqiDC jmqiDc = ((JmqiSystemEnvironment) this.env).getDC();
       // The output is always encoded as UTF-8, and 1208 is written as the CCSID whatever the
       // dataCcsidCodepage passed in. The parameter is unused.
@@ -67,7 +67,7 @@ namespace com.ibm.mq.jmqi
       // reserved covers both.
       int maximumStringLength = System.Math.Max(this.temporaryArray_Length, this.vsLength);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.jmqi.MQCHARV", "convertStringToCachedByteArray(JmqiCodepage)", (object) new Integer(maximumStringLength));
+        Trace.exit(this, "com.ibm.mq.jmqi.MQCHARV", "convertStringToCachedByteArray(JmqiCodepage)", new Integer(maximumStringLength));
       return maximumStringLength;
     }
 
@@ -76,7 +76,7 @@ namespace com.ibm.mq.jmqi
     public virtual bool isRemote()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "isRemote()", "getter", (object) Boolean.valueOf(this.remote));
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "isRemote()", "getter", Boolean.valueOf(this.remote));
       return this.remote;
     }
 
@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi
     public virtual int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", new object[2]{ (object) Integer.valueOf(ptrSize), (object) cp });
+        Trace.entry(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", new object[2]{ Integer.valueOf(ptrSize), cp });
       JmqiDC jmqiDc = ((JmqiSystemEnvironment) this.env).getDC();
       int alignedLength;
       try
@@ -109,20 +109,20 @@ namespace com.ibm.mq.jmqi
       catch (System.Exception ex)
       {
         Exception exception = ByteCodeHelper.MapException<Exception>(ex, ByteCodeHelper.MapFlags.None);
-        if ((object) exception == null)
+        if (exception == null)
           throw;
         Exception e = exception;
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", e);
+          Trace.catchBlock(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", e);
         // Any failure while encoding is wrapped as AMQ9546, with the original exception kept as
         // its cause.
         JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, 2, 2195, e);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", jmqiException);
+          Trace.throwing(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", jmqiException);
         throw jmqiException;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", (object) Integer.valueOf(alignedLength));
+        Trace.exit(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", Integer.valueOf(alignedLength));
       return alignedLength;
     }
 
@@ -142,7 +142,7 @@ namespace com.ibm.mq.jmqi
       catch (System.Exception ex)
       {
         Exception exception = ByteCodeHelper.MapException<Exception>(ex, ByteCodeHelper.MapFlags.None);
-        if ((object) exception == null)
+        if (exception == null)
           throw;
         Exception e = exception;
         JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, 2, 2195, e);
@@ -155,7 +155,7 @@ namespace com.ibm.mq.jmqi
     public virtual int getVsBufSize()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "getVsBufSize()", "getter", (object) Integer.valueOf(this.vsBufSize));
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "getVsBufSize()", "getter", Integer.valueOf(this.vsBufSize));
       return this.vsBufSize;
     }
 
@@ -164,7 +164,7 @@ namespace com.ibm.mq.jmqi
     public virtual void setVsBufSize(int vsBufSize)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "setVsBufSize(int)", "setter", (object) Integer.valueOf(vsBufSize));
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "setVsBufSize(int)", "setter", Integer.valueOf(vsBufSize));
       this.vsBufSize = vsBufSize;
     }
 
@@ -173,7 +173,7 @@ namespace com.ibm.mq.jmqi
     public virtual string getVsString()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "getVsString()", "getter", (object) this.vsString);
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "getVsString()", "getter", vsString);
       return this.vsString;
     }
 
@@ -182,7 +182,7 @@ namespace com.ibm.mq.jmqi
     public virtual void setVsString(string vsString)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "setVsString(String)", "setter", (object) vsString);
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "setVsString(String)", "setter", vsString);
       this.vsString = vsString;
     }
 
@@ -244,8 +244,8 @@ namespace com.ibm.mq.jmqi
       pos += 4;
       // Widened to long so that a large vsOffset cannot wrap the sum into a valid-looking index; a
       // position equal to buffer.Length is still accepted, because an empty string may end there.
-      long stringPosLong = (long) structPos + (long) this.vsOffset;
-      if (stringPosLong < 0L || stringPosLong > (long) buffer.Length)
+      long stringPosLong = structPos + (long) this.vsOffset;
+      if (stringPosLong < 0L || stringPosLong > buffer.Length)
         throw this.invalidFieldException();
       int stringPos = (int) stringPosLong;
       // A length of -1 means the text is null-terminated, so the length is counted up to the first
@@ -268,7 +268,7 @@ namespace com.ibm.mq.jmqi
       // size is truncated to the buffer size. The bounds check is skipped for zero or negative
       // lengths, since nothing is then read.
       int maximumStringLength = System.Math.Min(this.vsLength, this.vsBufSize);
-      if (maximumStringLength > 0 && stringPosLong + (long) maximumStringLength > (long) buffer.Length)
+      if (maximumStringLength > 0 && stringPosLong + maximumStringLength > buffer.Length)
         throw this.invalidFieldException();
       this.vsString = jmqiDc.readField(buffer, stringPos, maximumStringLength, jmqiCodepage, tls);
       // Returns the position just past the fixed part of the field, not the end of the string
@@ -288,14 +288,14 @@ namespace com.ibm.mq.jmqi
     public virtual int getEndPosAligned(int structPos)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jmqi.MQCHARV", "getEndPosAligned(int)", new object[1]{ (object) Integer.valueOf(structPos) });
+        Trace.entry(this, "com.ibm.mq.jmqi.MQCHARV", "getEndPosAligned(int)", new object[1]{ Integer.valueOf(structPos) });
       // Uses the same min(vsLength, vsBufSize) as readFromBuffer, so it is meaningful only after a
       // read or write has set vsOffset.
       int endPos = structPos + this.vsOffset + System.Math.Min(this.vsLength, this.vsBufSize);
       JmqiDC jmqiDc = ((JmqiSystemEnvironment) this.env).getDC();
       int alignedEndPos = jmqiDc.getAlignedLength(endPos);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.jmqi.MQCHARV", "getEndPosAligned(int)", (object) Integer.valueOf(alignedEndPos));
+        Trace.exit(this, "com.ibm.mq.jmqi.MQCHARV", "getEndPosAligned(int)", Integer.valueOf(alignedEndPos));
       return alignedEndPos;
     }
 
@@ -322,7 +322,7 @@ namespace com.ibm.mq.jmqi
     public virtual void setRemote(bool remote)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.jmqi.MQCHARV", "setRemote(boolean)", "setter", (object) Boolean.valueOf(remote));
+        Trace.data(this, "com.ibm.mq.jmqi.MQCHARV", "setRemote(boolean)", "setter", Boolean.valueOf(remote));
       this.remote = remote;
     }
 
@@ -331,7 +331,7 @@ namespace com.ibm.mq.jmqi
     {
       if (!Trace.isOn)
         return;
-      Trace.data("com.ibm.mq.jmqi.MQCHARV", "static", "SCCS id", (object) sccsid2);
+      Trace.data("com.ibm.mq.jmqi.MQCHARV", "static", "SCCS id", sccsid2);
     }
   }
 }

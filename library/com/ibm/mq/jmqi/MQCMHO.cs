@@ -29,7 +29,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.MQCMHO", "static", "SCCS id", (Object)sccsid);
+				Trace.data("com.ibm.mq.jmqi.MQCMHO", "static", "SCCS id", sccsid);
 			}
 		}
 

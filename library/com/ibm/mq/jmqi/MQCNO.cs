@@ -58,8 +58,8 @@ namespace com.ibm.mq.jmqi
 			}
 
 			// Reset byte arrays to contain zeros.
-			java.util.Arrays.fill(connTag, (byte) 0);
-			java.util.Arrays.fill(connectionId, (byte) 0);
+			java.util.Arrays.fill(connTag, 0);
+			java.util.Arrays.fill(connectionId, 0);
 
 			if (Trace.isOn)
 			{

@@ -18,7 +18,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getReason()", "getter", (System.Int32) reason);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getReason()", "getter", reason);
 						}
 						return reason;
 					}
@@ -27,7 +27,7 @@ namespace com
 					{
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getDestQName()", "getter", (System.Object) destQName);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getDestQName()", "getter", destQName);
                         }
                         return destQName;
 					}
@@ -36,7 +36,7 @@ namespace com
 					{
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getDestQMgrName()", "getter", (System.Object) destQMgrName);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getDestQMgrName()", "getter", destQMgrName);
                         }
                         return destQMgrName;
 					}
@@ -45,7 +45,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutApplType()", "getter", (System.Int32) putApplType);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutApplType()", "getter", putApplType);
 						}
 						return putApplType;
 					}
@@ -54,7 +54,7 @@ namespace com
 					{
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutApplName()", "getter", (System.Object) putApplName);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutApplName()", "getter", putApplName);
                         }
                         return putApplName;
 					}
@@ -63,7 +63,7 @@ namespace com
 					{
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutDate()", "getter", (System.Object) putDate);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutDate()", "getter", putDate);
                         }
                         return putDate;
 					}
@@ -72,7 +72,7 @@ namespace com
 					{
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutTime()", "getter", (System.Object) putTime);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getPutTime()", "getter", putTime);
                         }
                         return putTime;
 					}
@@ -177,7 +177,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getEncoding()", "getter", (System.Int32) this.encoding);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getEncoding()", "getter", encoding);
 						}
 						return this.encoding;
 					}
@@ -186,7 +186,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getCodedCharSetId()", "getter", (System.Int32) this.codedCharSetId);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getCodedCharSetId()", "getter", codedCharSetId);
 						}
 						return this.codedCharSetId;
 					}
@@ -195,7 +195,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getVersion()", "getter", (System.Int32) this.version);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "getVersion()", "getter", version);
 						}
 						return this.version;
 					}
@@ -211,7 +211,7 @@ namespace com
 						int SWAP = swap?1:0;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, SWAP != 0?true:false, cp, tls});
+							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, offset, ptrSize, SWAP != 0?true:false, cp, tls});
 						}
 						com.ibm.mq.jmqi.@internal.JmqiDC DC = ((com.ibm.mq.jmqi.system.JmqiSystemEnvironment) env).getDC();
 						int start = offset;
@@ -256,7 +256,7 @@ namespace com
 						start += SIZEOF_PUTTIME;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQDLH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (System.Int32) start);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQDLH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", start);
 						}
 						return start;
 					}
@@ -265,7 +265,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setEncoding(int)", "setter", (System.Int32) encoding);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setEncoding(int)", "setter", encoding);
 						}
 						this.encoding = encoding;
 					}
@@ -274,7 +274,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setCodedCharSetId(int)", "setter", (System.Int32) codedCharSetId);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setCodedCharSetId(int)", "setter", codedCharSetId);
 						}
 						this.codedCharSetId = codedCharSetId;
 					}
@@ -331,7 +331,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setPutApplType(int)", "setter", (System.Int32) putApplType);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setPutApplType(int)", "setter", putApplType);
 						}
 						this.putApplType = putApplType;
 					}
@@ -364,7 +364,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "setPutDateAndTime(int,int,int,int,int,int,int)", new System.Object[]{(System.Int32) year, (System.Int32) month, (System.Int32) day, (System.Int32) hour, (System.Int32) minute, (System.Int32) second, (System.Int32) millis});
+							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "setPutDateAndTime(int,int,int,int,int,int,int)", new System.Object[]{ year, month, day, hour, minute, second, millis });
 						}
 						System.Text.StringBuilder sb = new System.Text.StringBuilder();
 						sb.Append(com.ibm.mq.jmqi.@internal.JmqiTools.fix(year, 4));
@@ -398,7 +398,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setReason(int)", "setter", (System.Int32) reason);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setReason(int)", "setter", reason);
 						}
 						this.reason = reason;
 					}
@@ -407,7 +407,7 @@ namespace com
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setVersion(int)", "setter", (System.Int32) version);
+							global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQDLH", "setVersion(int)", "setter", version);
 						}
 						this.version = version;
 					}
@@ -423,7 +423,7 @@ namespace com
 						int SWAP = swap?1:0;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, SWAP != 0?true:false, cp, tls});
+							global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQDLH", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, offset, ptrSize, SWAP != 0?true:false, cp, tls});
 						}
 						com.ibm.mq.jmqi.@internal.JmqiDC DC = ((com.ibm.mq.jmqi.system.JmqiSystemEnvironment) env).getDC();
 						int start = offset;
@@ -459,7 +459,7 @@ namespace com
 						start += SIZEOF_PUTTIME;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQDLH", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (System.Int32) start);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQDLH", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", start);
 						}
 						return start;
 					}
@@ -488,7 +488,7 @@ namespace com
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.MQDLH", "static", "SCCS id", (System.Object) sccsid);
+								global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.MQDLH", "static", "SCCS id", sccsid);
 							}
 						}
 					}

@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQGMO", "<init>(JmqiEnvironment)", new object[] { env });
             }
-            global::java.util.Arrays.fill(this.msgToken, (byte)0);
+            global::java.util.Arrays.fill(this.msgToken, 0);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQGMO", "<init>(JmqiEnvironment)");
             }
@@ -411,7 +411,7 @@ namespace com.ibm.mq.jmqi
                 catch (JmqiException ex2) {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", ex2, 1);
-                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("GroupStatus character ").append((int)buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("GroupStatus character ").append(buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
                     }
                     this.groupStatus = 32;
                 }
@@ -424,7 +424,7 @@ namespace com.ibm.mq.jmqi
                 catch (JmqiException ex4) {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", ex4, 2);
-                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("SegmentStatus character ").append((int)buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("SegmentStatus character ").append(buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
                     }
                     this.segmentStatus = 32;
                 }
@@ -437,7 +437,7 @@ namespace com.ibm.mq.jmqi
                 catch (JmqiException ex6) {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", ex6, 3);
-                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("Segmentation character ").append((int)buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", new global::java.lang.StringBuilder().append("Segmentation character ").append(buffer[num3]).append(" cannot be converted into 1208. Using default value").toString(), null);
                     }
                     this.segmentation = 32;
                 }

@@ -11,7 +11,7 @@ namespace com.ibm.mq.jmqi
 		{
 			AbstractMqiStructure.xk();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.MQHeader", "static", "SCCS id", (object)sccsid2);
+				Trace.data("com.ibm.mq.jmqi.MQHeader", "static", "SCCS id", sccsid2);
 		}
 
 		public static void NoOp()
@@ -92,7 +92,7 @@ namespace com.ibm.mq.jmqi
 			if (cp.ccsid == 1208 && format.Equals("MQHRF2  "))
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", (object)Long.valueOf(5571313732236222496L), 1);
+					Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", Long.valueOf(5571313732236222496L), 1);
 				num = 5571313732236222496L;
 			}
 			else
@@ -100,7 +100,7 @@ namespace com.ibm.mq.jmqi
 				if (cp.ccsid == 1208 && format.Equals("MQSTR   "))
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", (object)Long.valueOf(5571325835654209568L), 2);
+						Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", Long.valueOf(5571325835654209568L), 2);
 					num = 5571325835654209568L;
 				}
 				else
@@ -132,7 +132,7 @@ namespace com.ibm.mq.jmqi
 						// The cast to sbyte and the +256 correction turn each byte into 0..255
 						// before adding. For example a byte 0xC8 gives -56, then 200, so the high
 						// bit is never sign-extended into the accumulator.
-						long num3 = (long)((sbyte)array[i]);
+						long num3 = (sbyte)array[i];
 						if (num3 < 0L)
 						{
 							num3 += 256L;
@@ -140,7 +140,7 @@ namespace com.ibm.mq.jmqi
 						num2 += num3;
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", (object)Long.valueOf(num2), 3);
+						Trace.exit("com.ibm.mq.jmqi.MQHeader", "convertFormatToLong(JmqiEnvironment,JmqiCodepage,String)", Long.valueOf(num2), 3);
 					num = num2;
 				}
 			}
@@ -201,28 +201,28 @@ namespace com.ibm.mq.jmqi
 				this.flags = dc.readI32(buffer, num3, num != 0);
 			num3 += 4;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls,boolean)", (object)Integer.valueOf(num3));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls,boolean)", Integer.valueOf(num3));
 			return num3;
 		}
 
 		public virtual int getStrucLength()
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getStrucLength()", "getter", (object)Integer.valueOf(strucLength));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getStrucLength()", "getter", Integer.valueOf(strucLength));
 			return this.strucLength;
 		}
 
 		public virtual int getEncoding()
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getEncoding()", "getter", (object)Integer.valueOf(encoding));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getEncoding()", "getter", Integer.valueOf(encoding));
 			return this.encoding;
 		}
 
 		public virtual int getCodedCharSetId()
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getCodedCharSetId()", "getter", (object)Integer.valueOf(codedCharSetId));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getCodedCharSetId()", "getter", Integer.valueOf(codedCharSetId));
 			return this.codedCharSetId;
 		}
 
@@ -281,7 +281,7 @@ namespace com.ibm.mq.jmqi
 				this.formatLongIsValid = true;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "getFormatLong(JmqiCodepage)", (object)Long.valueOf(num));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "getFormatLong(JmqiCodepage)", Long.valueOf(num));
 			return num;
 		}
 
@@ -330,14 +330,14 @@ namespace com.ibm.mq.jmqi
 		public virtual void setEncoding(int encoding)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setEncoding(int)", "setter", (object)Integer.valueOf(encoding));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setEncoding(int)", "setter", Integer.valueOf(encoding));
 			this.encoding = encoding;
 		}
 
 		public virtual void setCodedCharSetId(int codedCharSetId)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setCodedCharSetId(int)", "setter", (object)Integer.valueOf(codedCharSetId));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setCodedCharSetId(int)", "setter", Integer.valueOf(codedCharSetId));
 			this.codedCharSetId = codedCharSetId;
 		}
 
@@ -361,7 +361,7 @@ namespace com.ibm.mq.jmqi
 			}
 			int num2 = this.readFromBuffer(buffer, offset, ptrSize, num != 0, cp, tls, true);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)Integer.valueOf(num2));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(num2));
 			return num2;
 		}
 
@@ -377,7 +377,7 @@ namespace com.ibm.mq.jmqi
 			}
 			int size = MQHeader.getSize(env, ptrSize);
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "getRequiredBufferSize(int,JmqiCodepage)", (object)Integer.valueOf(size));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "getRequiredBufferSize(int,JmqiCodepage)", Integer.valueOf(size));
 			return size;
 		}
 
@@ -420,7 +420,7 @@ namespace com.ibm.mq.jmqi
 			dc.writeI32(flags, buffer, num2, num != 0);
 			num2 += 4;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)Integer.valueOf(num2));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQHeader", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(num2));
 			return num2;
 		}
 
@@ -451,42 +451,42 @@ namespace com.ibm.mq.jmqi
 		public override int getVersion()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getVersion()", "getter", (object)Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getVersion()", "getter", Integer.valueOf(version));
 			return this.version;
 		}
 
 		public override void setVersion(int version)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setVersion(int)", "setter", (object)Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setVersion(int)", "setter", Integer.valueOf(version));
 			this.version = version;
 		}
 
 		public virtual void setStrucLength(int strucLength)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setStrucLength(int)", "setter", (object)Integer.valueOf(strucLength));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setStrucLength(int)", "setter", Integer.valueOf(strucLength));
 			this.strucLength = strucLength;
 		}
 
 		public virtual int getFlags()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getFlags()", "getter", (object)Integer.valueOf(flags));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getFlags()", "getter", Integer.valueOf(flags));
 			return this.flags;
 		}
 
 		public virtual void setFlags(int flags)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setFlags(int)", "setter", (object)Integer.valueOf(flags));
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setFlags(int)", "setter", Integer.valueOf(flags));
 			this.flags = flags;
 		}
 
 		public virtual void setStrucId(string strucId)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setStrucId(String)", "setter", (object)strucId);
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "setStrucId(String)", "setter", strucId);
 			this.strucId = strucId;
 		}
 
@@ -502,7 +502,7 @@ namespace com.ibm.mq.jmqi
 		public virtual string getStrucId()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getStrucId()", "getter", (object)strucId);
+				Trace.data(this, "com.ibm.mq.jmqi.MQHeader", "getStrucId()", "getter", strucId);
 			return this.strucId;
 		}
 

@@ -526,9 +526,9 @@ namespace com.ibm.mq.jmqi
 			fmt.add("authenticator", this.authenticator);
 			fmt.add("tranInstanceId", this.tranInstanceId);
 			// Character fields are formatted as their numeric code values.
-			fmt.add("tranState", (int)this.tranState);
-			fmt.add("commitMode", (int)this.commitMode);
-			fmt.add("securityScope", (int)this.securityScope);
+			fmt.add("tranState", tranState);
+			fmt.add("commitMode", commitMode);
+			fmt.add("securityScope", securityScope);
 		}
 
 		static MQIIH()

@@ -431,7 +431,7 @@ namespace com.ibm.mq.jmqi
 			fmt.add("RequestedCCSID", this.requestedCCSID);
 			fmt.add("ReturnedEncoding", this.returnedEncoding);
 			fmt.add("ReturnedCCSID", this.returnedCCSID);
-			fmt.add("ReturnedName", (object)this.returnedName);
+			fmt.add("ReturnedName", returnedName);
 			fmt.add("TypeString", this.typeString);
 		}
 	}

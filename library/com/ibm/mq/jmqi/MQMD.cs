@@ -133,7 +133,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getCodedCharSetId()", "getter", (object)codedCharSetId);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getCodedCharSetId()", "getter", codedCharSetId);
             }
             return codedCharSetId;
         }
@@ -142,7 +142,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getEncoding()", "getter", (object)encoding);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getEncoding()", "getter", encoding);
             }
             return encoding;
         }
@@ -164,7 +164,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPersistence()", "getter", (object)persistence);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPersistence()", "getter", persistence);
             }
             return persistence;
         }
@@ -219,7 +219,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setEncoding(int)", "setter", (object)encoding);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setEncoding(int)", "setter", encoding);
             }
             this.encoding = encoding;
         }
@@ -228,7 +228,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setCodedCharSetId(int)", "setter", (object)codedCharSetId);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setCodedCharSetId(int)", "setter", codedCharSetId);
             }
             this.codedCharSetId = codedCharSetId;
         }
@@ -271,7 +271,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPutApplType()", "getter", (object)putApplType);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPutApplType()", "getter", putApplType);
             }
             return putApplType;
         }
@@ -307,7 +307,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPersistence(int)", "setter", (object)persistence);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPersistence(int)", "setter", persistence);
             }
             this.persistence = persistence;
         }
@@ -549,7 +549,7 @@ namespace com.ibm.mq.jmqi
             bool _swap = (swap) ? true : false;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "writeToBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", new object[] { buffer, (int)(offset), _isGet, _setId, _setOrig, (int)(ptrSize), _swap, cp, tls });
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "writeToBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", new object[] { buffer, offset, _isGet, _setId, _setOrig, ptrSize, _swap, cp, tls });
             }
             // The environment must be a JmqiSystemEnvironment. Otherwise this cast throws before
             // any byte is written.
@@ -572,20 +572,20 @@ namespace com.ibm.mq.jmqi
             }
             else
             {
-                dc.writeI32((int)(report), buffer, pos, _swap);
+                dc.writeI32(report, buffer, pos, _swap);
                 pos += 4;
-                dc.writeI32((int)(msgType), buffer, pos, _swap);
+                dc.writeI32(msgType, buffer, pos, _swap);
                 pos += 4;
-                dc.writeI32((int)(expiry), buffer, pos, _swap);
+                dc.writeI32(expiry, buffer, pos, _swap);
                 pos += 4;
-                dc.writeI32((int)(feedback), buffer, pos, _swap);
+                dc.writeI32(feedback, buffer, pos, _swap);
                 pos += 4;
             }
             // Encoding and codedCharSetId are written on both paths, so a get can still state how
             // the returned data should be converted.
-            dc.writeI32((int)(encoding), buffer, pos, _swap);
+            dc.writeI32(encoding, buffer, pos, _swap);
             pos += 4;
-            dc.writeI32((int)(codedCharSetId), buffer, pos, _swap);
+            dc.writeI32(codedCharSetId, buffer, pos, _swap);
             pos += 4;
             if (_isGet)
             {
@@ -598,9 +598,9 @@ namespace com.ibm.mq.jmqi
             {
                 dc.writeMQField(format, buffer, pos, SIZEOF_FORMAT, cp, tls);
                 pos += 8;
-                dc.writeI32((int)(priority), buffer, pos, _swap);
+                dc.writeI32(priority, buffer, pos, _swap);
                 pos += 4;
-                dc.writeI32((int)(persistence), buffer, pos, _swap);
+                dc.writeI32(persistence, buffer, pos, _swap);
                 pos += 4;
             }
             // msgId and correlId are copied raw on both paths, with no codepage conversion. The
@@ -621,7 +621,7 @@ namespace com.ibm.mq.jmqi
             }
             else
             {
-                dc.writeI32((int)(backoutCount), buffer, pos, _swap);
+                dc.writeI32(backoutCount, buffer, pos, _swap);
                 pos += 4;
                 // A null name goes to writeMQField unchanged, so the reply names may be null here.
                 // The constructors initialise them that way.
@@ -653,7 +653,7 @@ namespace com.ibm.mq.jmqi
                 }
                 if (_setOrig)
                 {
-                    dc.writeI32((int)(putApplType), buffer, pos, _swap);
+                    dc.writeI32(putApplType, buffer, pos, _swap);
                     pos += 4;
                     dc.writeField(putApplName, buffer, pos, SIZEOF_PUT_APPL_NAME, cp, tls);
                     pos += SIZEOF_PUT_APPL_NAME;
@@ -681,9 +681,9 @@ namespace com.ibm.mq.jmqi
                 // msgFlags and originalLength are cleared.
                 System.Array.Copy(groupId, 0, buffer, pos, SIZEOF_GROUP_ID);
                 pos += SIZEOF_GROUP_ID;
-                dc.writeI32((int)(msgSeqNumber), buffer, pos, _swap);
+                dc.writeI32(msgSeqNumber, buffer, pos, _swap);
                 pos += 4;
-                dc.writeI32((int)(physicalMsgOffset), buffer, pos, _swap);
+                dc.writeI32(physicalMsgOffset, buffer, pos, _swap);
                 pos += 4;
                 if (_isGet)
                 {
@@ -693,15 +693,15 @@ namespace com.ibm.mq.jmqi
                 }
                 else
                 {
-                    dc.writeI32((int)(msgFlags), buffer, pos, _swap);
+                    dc.writeI32(msgFlags, buffer, pos, _swap);
                     pos += 4;
-                    dc.writeI32((int)(originalLength), buffer, pos, _swap);
+                    dc.writeI32(originalLength, buffer, pos, _swap);
                     pos += 4;
                 }
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQMD", "writeToBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", (int)(pos));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQMD", "writeToBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", pos);
             }
             // The returned pos equals offset + getSize(version) for versions 1 and 2, whichever
             // flags were set.
@@ -722,7 +722,7 @@ namespace com.ibm.mq.jmqi
             bool _swap = (swap) ? true : false;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "readFromBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", new object[] { buffer, (int)(offset), _isPut, _setId, _setOrig, (int)(ptrSize), _swap, cp, tls });
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "readFromBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", new object[] { buffer, offset, _isPut, _setId, _setOrig, ptrSize, _swap, cp, tls });
             }
             com.ibm.mq.jmqi.@internal.JmqiDC dc = ((com.ibm.mq.jmqi.system.JmqiSystemEnvironment)env).getDC();
             int pos = offset;
@@ -846,7 +846,7 @@ namespace com.ibm.mq.jmqi
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQMD", "readFromBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", (int)(pos));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQMD", "readFromBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", pos);
             }
             return pos;
         }
@@ -924,7 +924,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getBackoutCount()", "getter", (object)backoutCount);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getBackoutCount()", "getter", backoutCount);
             }
             return backoutCount;
         }
@@ -935,7 +935,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setBackoutCount(int)", "setter", (object)backoutCount);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setBackoutCount(int)", "setter", backoutCount);
             }
             this.backoutCount = backoutCount;
         }
@@ -946,7 +946,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getExpiry()", "getter", (object)expiry);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getExpiry()", "getter", expiry);
             }
             return expiry;
         }
@@ -957,7 +957,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setExpiry(int)", "setter", (object)expiry);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setExpiry(int)", "setter", expiry);
             }
             this.expiry = expiry;
         }
@@ -968,7 +968,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getFeedback()", "getter", (object)feedback);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getFeedback()", "getter", feedback);
             }
             return feedback;
         }
@@ -979,7 +979,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setFeedback(int)", "setter", (object)feedback);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setFeedback(int)", "setter", feedback);
             }
             this.feedback = feedback;
         }
@@ -1014,7 +1014,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgFlags()", "getter", (object)msgFlags);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgFlags()", "getter", msgFlags);
             }
             return msgFlags;
         }
@@ -1025,7 +1025,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgFlags(int)", "setter", (object)msgFlags);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgFlags(int)", "setter", msgFlags);
             }
             this.msgFlags = msgFlags;
         }
@@ -1036,7 +1036,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgSeqNumber()", "getter", (object)msgSeqNumber);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgSeqNumber()", "getter", msgSeqNumber);
             }
             return msgSeqNumber;
         }
@@ -1047,7 +1047,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgSeqNumber(int)", "setter", (object)msgSeqNumber);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgSeqNumber(int)", "setter", msgSeqNumber);
             }
             this.msgSeqNumber = msgSeqNumber;
         }
@@ -1058,7 +1058,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgType()", "getter", (object)msgType);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getMsgType()", "getter", msgType);
             }
             return msgType;
         }
@@ -1069,7 +1069,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgType(int)", "setter", (object)msgType);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setMsgType(int)", "setter", msgType);
             }
             this.msgType = msgType;
         }
@@ -1080,7 +1080,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getOffset()", "getter", (object)physicalMsgOffset);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getOffset()", "getter", physicalMsgOffset);
             }
             return physicalMsgOffset;
         }
@@ -1091,7 +1091,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setOffset(int)", "setter", (object)physicalMsgOffset);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setOffset(int)", "setter", physicalMsgOffset);
             }
             this.physicalMsgOffset = physicalMsgOffset;
         }
@@ -1102,7 +1102,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getOriginalLength()", "getter", (object)originalLength);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getOriginalLength()", "getter", originalLength);
             }
             return originalLength;
         }
@@ -1113,7 +1113,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setOriginalLength(int)", "setter", (object)originalLength);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setOriginalLength(int)", "setter", originalLength);
             }
             this.originalLength = originalLength;
         }
@@ -1124,7 +1124,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPriority()", "getter", (object)priority);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getPriority()", "getter", priority);
             }
             return priority;
         }
@@ -1135,7 +1135,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPriority(int)", "setter", (object)priority);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPriority(int)", "setter", priority);
             }
             this.priority = priority;
         }
@@ -1157,7 +1157,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPutApplType(int)", "setter", (object)putApplType);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setPutApplType(int)", "setter", putApplType);
             }
             this.putApplType = putApplType;
         }
@@ -1194,7 +1194,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "setPutDateAndTime(int,int,int,int,int,int,int)", new object[] { (int)(year), (int)(month), (int)(day), (int)(hour), (int)(minute), (int)(second), (int)(millis) });
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQMD", "setPutDateAndTime(int,int,int,int,int,int,int)", new object[] { year, month, day, hour, minute, second, millis });
             }
             // A new buffer is used for the time so the date characters are not carried into
             // putTime.
@@ -1265,7 +1265,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getReport()", "getter", (object)report);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getReport()", "getter", report);
             }
             return report;
         }
@@ -1276,7 +1276,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setReport(int)", "setter", (object)report);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setReport(int)", "setter", report);
             }
             this.report = report;
         }
@@ -1309,7 +1309,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getVersion()", "getter", (object)version);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "getVersion()", "getter", version);
             }
             return version;
         }
@@ -1320,7 +1320,7 @@ namespace com.ibm.mq.jmqi
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setVersion(int)", "setter", (object)version);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQMD", "setVersion(int)", "setter", version);
             }
             this.version = version;
         }
@@ -1359,34 +1359,34 @@ namespace com.ibm.mq.jmqi
         /// </summary>
         public override void addFieldsToFormatter(com.ibm.mq.jmqi.@internal.JmqiStructureFormatter fmt)
         {
-            fmt.add("version", (int)(version));
-            fmt.add("report", (int)(report));
-            fmt.add("msgType", (int)(msgType));
-            fmt.add("expiry", (int)(expiry));
-            fmt.add("feedback", (int)(feedback));
-            fmt.add("encoding", (int)(encoding));
-            fmt.add("codedCharSetId", (int)(codedCharSetId));
+            fmt.add("version", version);
+            fmt.add("report", report);
+            fmt.add("msgType", msgType);
+            fmt.add("expiry", expiry);
+            fmt.add("feedback", feedback);
+            fmt.add("encoding", encoding);
+            fmt.add("codedCharSetId", codedCharSetId);
             fmt.add("format", format);
-            fmt.add("priority", (int)(priority));
-            fmt.add("persistence", (int)(persistence));
+            fmt.add("priority", priority);
+            fmt.add("persistence", persistence);
             fmt.add("msgId", msgId);
             fmt.add("correlId", correlId);
-            fmt.add("backoutCount", (int)(backoutCount));
+            fmt.add("backoutCount", backoutCount);
             fmt.add("replyToQ", replyToQ);
             fmt.add("replyToQMgr", replyToQMgr);
             fmt.add("userIdentifier", userIdentifier);
             fmt.add("accountingToken", accountingToken);
             fmt.add("applIdentityData", applIdentityData);
-            fmt.add("putApplType", (int)(putApplType));
+            fmt.add("putApplType", putApplType);
             fmt.add("putApplName", putApplName);
             fmt.add("putDate", putDate);
             fmt.add("putTime", putTime);
             fmt.add("applOriginData", applOriginData);
             fmt.add("groupId", groupId);
-            fmt.add("msgSeqNumber", (int)(msgSeqNumber));
-            fmt.add("physicalMsgOffset", (int)(physicalMsgOffset));
-            fmt.add("msgFlags", (int)(msgFlags));
-            fmt.add("originalLength", (int)(originalLength));
+            fmt.add("msgSeqNumber", msgSeqNumber);
+            fmt.add("physicalMsgOffset", physicalMsgOffset);
+            fmt.add("msgFlags", msgFlags);
+            fmt.add("originalLength", originalLength);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.mq.jmqi.MQOD", "static", "SCCS id", (object) sccsid1);
+                Trace.data("com.ibm.mq.jmqi.MQOD", "static", "SCCS id", sccsid1);
             }
         }
         
@@ -31,7 +31,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setObjectName(String)", "setter", (object) objectName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setObjectName(String)", "setter", objectName);
             }
             this.objectName = objectName;
         }
@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getObjectName()", "getter", (object) objectName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getObjectName()", "getter", objectName);
             }
             return objectName;
         }
@@ -76,7 +76,7 @@ namespace com.ibm.mq.jmqi
             resolvedType = 0;
             if (Trace.isOn)
             {
-                Trace.entry(this, "com.ibm.mq.jmqi.MQOD", "<init>(JmqiEnvironment)", new object[1] { (object) env });
+                Trace.entry(this, "com.ibm.mq.jmqi.MQOD", "<init>(JmqiEnvironment)", new object[1] { env });
             }
             this.objectString = env.newMQCHARV();
             this.selectionString = env.newMQCHARV();
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResObjectString()", "getter", (object) resObjectString);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResObjectString()", "getter", resObjectString);
             }
             return resObjectString;
         }
@@ -184,7 +184,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "getAlternateSecurityId()", (object) alternateSecurityId);
+                Trace.data(this, "getAlternateSecurityId()", alternateSecurityId);
             }
             return alternateSecurityId;
         }
@@ -199,7 +199,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "setAlternateSecurityId(byte [ ])", (object) alternateSecurityId);
+                Trace.data(this, "setAlternateSecurityId(byte [ ])", alternateSecurityId);
             }
             com.ibm.mq.jmqi.@internal.JmqiTools.byteArrayCopy(alternateSecurityId, 0, this.alternateSecurityId, 0, 40);
         }
@@ -210,7 +210,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getAlternateUserId()", "getter", (object) alternateUserId);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getAlternateUserId()", "getter", alternateUserId);
             }
             return alternateUserId;
         }
@@ -221,7 +221,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setAlternateUserId(String)", "setter", (object) alternateUserId);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setAlternateUserId(String)", "setter", alternateUserId);
             }
             this.alternateUserId = alternateUserId;
         }
@@ -232,7 +232,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getDynamicQName()", "getter", (object) dynamicQName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getDynamicQName()", "getter", dynamicQName);
             }
             return dynamicQName;
         }
@@ -243,7 +243,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setDynamicQName(String)", "setter", (object) dynamicQName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setDynamicQName(String)", "setter", dynamicQName);
             }
             this.dynamicQName = dynamicQName;
         }
@@ -254,7 +254,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getInvalidDestCount()", "getter", (object) java.lang.Integer.valueOf(invalidDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getInvalidDestCount()", "getter", java.lang.Integer.valueOf(invalidDestCount));
             }
             return invalidDestCount;
         }
@@ -265,7 +265,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setInvalidDestCount(int)", "setter", (object) java.lang.Integer.valueOf(invalidDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setInvalidDestCount(int)", "setter", java.lang.Integer.valueOf(invalidDestCount));
             }
             this.invalidDestCount = invalidDestCount;
         }
@@ -276,7 +276,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getKnownDestCount()", "getter", (object) java.lang.Integer.valueOf(knownDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getKnownDestCount()", "getter", java.lang.Integer.valueOf(knownDestCount));
             }
             return knownDestCount;
         }
@@ -287,7 +287,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setKnownDestCount(int)", "setter", (object) java.lang.Integer.valueOf(knownDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setKnownDestCount(int)", "setter", java.lang.Integer.valueOf(knownDestCount));
             }
             this.knownDestCount = knownDestCount;
         }
@@ -298,7 +298,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getObjectQMgrName()", "getter", (object) objectQMgrName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getObjectQMgrName()", "getter", objectQMgrName);
             }
             return objectQMgrName;
         }
@@ -309,7 +309,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setObjectQMgrName(String)", "setter", (object) objectQmgrName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setObjectQMgrName(String)", "setter", objectQmgrName);
             }
             objectQMgrName = objectQmgrName;
         }
@@ -320,7 +320,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getObjectType()", "getter", (object) java.lang.Integer.valueOf(objectType));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getObjectType()", "getter", java.lang.Integer.valueOf(objectType));
             }
             return objectType;
         }
@@ -331,7 +331,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setObjectType(int)", "setter", (object) java.lang.Integer.valueOf(objectType));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setObjectType(int)", "setter", java.lang.Integer.valueOf(objectType));
             }
             this.objectType = objectType;
         }
@@ -342,7 +342,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getRecsPresent()", "getter", (object) java.lang.Integer.valueOf(recsPresent));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getRecsPresent()", "getter", java.lang.Integer.valueOf(recsPresent));
             }
             return recsPresent;
         }
@@ -353,7 +353,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setRecsPresent(int)", "setter", (object) java.lang.Integer.valueOf(recsPresent));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setRecsPresent(int)", "setter", java.lang.Integer.valueOf(recsPresent));
             }
             this.recsPresent = recsPresent;
         }
@@ -364,7 +364,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResolvedQMgrName()", "getter", (object) resolvedQMgrName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResolvedQMgrName()", "getter", resolvedQMgrName);
             }
             return resolvedQMgrName;
         }
@@ -375,7 +375,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setResolvedQMgrName(String)", "setter", (object) resolvedQMgrName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setResolvedQMgrName(String)", "setter", resolvedQMgrName);
             }
             this.resolvedQMgrName = resolvedQMgrName;
         }
@@ -386,7 +386,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResolvedQName()", "getter", (object) resolvedQName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResolvedQName()", "getter", resolvedQName);
             }
             return resolvedQName;
         }
@@ -397,7 +397,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setResolvedQName(String)", "setter", (object) resolvedQName);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setResolvedQName(String)", "setter", resolvedQName);
             }
             this.resolvedQName = resolvedQName;
         }
@@ -408,7 +408,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getUnknownDestCount()", "getter", (object) java.lang.Integer.valueOf(unknownDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getUnknownDestCount()", "getter", java.lang.Integer.valueOf(unknownDestCount));
             }
             return unknownDestCount;
         }
@@ -419,7 +419,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setUnknownDestCount(int)", "setter", (object) java.lang.Integer.valueOf(unknownDestCount));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setUnknownDestCount(int)", "setter", java.lang.Integer.valueOf(unknownDestCount));
             }
             this.unknownDestCount = unknownDestCount;
         }
@@ -430,7 +430,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getVersion()", "getter", (object) java.lang.Integer.valueOf(version));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getVersion()", "getter", java.lang.Integer.valueOf(version));
             }
             return version;
         }
@@ -441,7 +441,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setVersion(int)", "setter", (object) java.lang.Integer.valueOf(version));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setVersion(int)", "setter", java.lang.Integer.valueOf(version));
             }
             this.version = version;
         }
@@ -452,7 +452,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getObjectRecords()", "getter", (object) objectRecords);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getObjectRecords()", "getter", objectRecords);
             }
             return objectRecords;
         }
@@ -463,7 +463,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setObjectRecords(MQOR [ ])", "setter", (object) objectRecords);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setObjectRecords(MQOR [ ])", "setter", objectRecords);
             }
             this.objectRecords = objectRecords;
         }
@@ -474,7 +474,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResponseRecords()", "getter", (object) responseRecords);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResponseRecords()", "getter", responseRecords);
             }
             return responseRecords;
         }
@@ -485,7 +485,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "setResponseRecords(MQRR [ ])", "setter", (object) responseRecords);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "setResponseRecords(MQRR [ ])", "setter", responseRecords);
             }
             this.responseRecords = responseRecords;
         }
@@ -496,7 +496,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getObjectString()", "getter", (object) objectString);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getObjectString()", "getter", objectString);
             }
             return objectString;
         }
@@ -507,7 +507,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getSelectionString()", "getter", (object) selectionString);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getSelectionString()", "getter", selectionString);
             }
             return selectionString;
         }
@@ -524,7 +524,7 @@ namespace com.ibm.mq.jmqi
             MQCHARV mqcharv = this.getResObjectString();
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResolvedObjectString()", "getter", (object) mqcharv);
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResolvedObjectString()", "getter", mqcharv);
             }
             return mqcharv;
         }
@@ -588,12 +588,12 @@ namespace com.ibm.mq.jmqi
             {
                 Trace.entry(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
         {
-          (object) buffer,
-          (object) java.lang.Integer.valueOf(offset),
-          (object) java.lang.Integer.valueOf(ptrSize),
-          (object) java.lang.Boolean.valueOf(swap),
-          (object) cp,
-          (object) tls
+           buffer,
+           java.lang.Integer.valueOf(offset),
+           java.lang.Integer.valueOf(ptrSize),
+           java.lang.Boolean.valueOf(swap),
+           cp,
+           tls
         });
             }
             int pos = offset;
@@ -678,7 +678,7 @@ namespace com.ibm.mq.jmqi
                     JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2154, null);
                     if (Trace.isOn)
                     {
-                        Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 1);
+                        Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 1);
                     }
                     throw jmqiException;
                 }
@@ -689,7 +689,7 @@ namespace com.ibm.mq.jmqi
                         JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2155, null);
                         if (Trace.isOn)
                         {
-                            Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 2);
+                            Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 2);
                         }
                         throw jmqiException;
                     }
@@ -710,7 +710,7 @@ namespace com.ibm.mq.jmqi
                         JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2156, null);
                         if (Trace.isOn)
                         {
-                            Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException, 3);
+                            Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 3);
                         }
                         throw jmqiException;
                     }
@@ -734,7 +734,7 @@ namespace com.ibm.mq.jmqi
                 pos = this.resObjectString.writeToBuffer(buffer, structStart, resObjectStringPos, pos, ptrSize, swap, cp);
             if (Trace.isOn)
             {
-                Trace.exit(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(pos));
+                Trace.exit(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(pos));
             }
             return pos;
         }
@@ -747,12 +747,12 @@ namespace com.ibm.mq.jmqi
             {
                 Trace.entry(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
         {
-          (object) buffer,
-          (object) java.lang.Integer.valueOf(offset),
-          (object) java.lang.Integer.valueOf(ptrSize),
-          (object) java.lang.Boolean.valueOf(swap),
-          (object) cp,
-          (object) tls
+           buffer,
+           java.lang.Integer.valueOf(offset),
+           java.lang.Integer.valueOf(ptrSize),
+           java.lang.Boolean.valueOf(swap),
+           cp,
+           tls
         });
             }
             int pos = offset;
@@ -767,7 +767,7 @@ namespace com.ibm.mq.jmqi
                 JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2044, null);
                 if (Trace.isOn)
                 {
-                    Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiException);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException);
                 }
                 throw jmqiException;
             }
@@ -807,7 +807,7 @@ namespace com.ibm.mq.jmqi
                     else if (this.recsPresent > this.objectRecords.Length)
                     {
                         ObjectRecord[] objectRecordArray = new ObjectRecord[this.recsPresent];
-                        ByteCodeHelper.arraycopy((object) this.objectRecords, 0, (object) objectRecordArray, 0, this.objectRecords.Length);
+                        ByteCodeHelper.arraycopy(objectRecords, 0, objectRecordArray, 0, this.objectRecords.Length);
                         this.objectRecords = objectRecordArray;
                     }
                     // Record offsets are relative to the start of the descriptor, not to the
@@ -836,7 +836,7 @@ namespace com.ibm.mq.jmqi
                     else if (this.recsPresent > this.responseRecords.Length)
                     {
                         MQRR[] mqrrArray = new MQRR[this.recsPresent];
-                        ByteCodeHelper.arraycopy((object) this.responseRecords, 0, (object) mqrrArray, 0, this.responseRecords.Length);
+                        ByteCodeHelper.arraycopy(responseRecords, 0, mqrrArray, 0, this.responseRecords.Length);
                         this.responseRecords = mqrrArray;
                     }
                     int recordPos = structStart + responseRecOffset;
@@ -893,7 +893,7 @@ namespace com.ibm.mq.jmqi
                 pos = maxPos;
             if (Trace.isOn)
             {
-                Trace.exit(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(pos));
+                Trace.exit(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(pos));
             }
             return pos;
         }
@@ -912,14 +912,14 @@ namespace com.ibm.mq.jmqi
             fmt.add("knownDestCount", this.knownDestCount);
             fmt.add("unknownDestCount", this.unknownDestCount);
             fmt.add("invalidDestCount", this.invalidDestCount);
-            fmt.add("objectRecords", (object) this.objectRecords);
-            fmt.add("responseRecords", (object) this.responseRecords);
+            fmt.add("objectRecords", objectRecords);
+            fmt.add("responseRecords", responseRecords);
             fmt.add("alternateSecurityId", this.alternateSecurityId);
             fmt.add("resolvedQName", this.resolvedQName);
             fmt.add("resolvedQMgrName", this.resolvedQMgrName);
-            fmt.add("objectString", (object) this.objectString);
-            fmt.add("selectionString", (object) this.selectionString);
-            fmt.add("resObjectString", (object) this.resObjectString);
+            fmt.add("objectString", objectString);
+            fmt.add("selectionString", selectionString);
+            fmt.add("resObjectString", resObjectString);
             fmt.add("resolvedType", this.resolvedType);
         }
         
@@ -929,7 +929,7 @@ namespace com.ibm.mq.jmqi
         {
             if (Trace.isOn)
             {
-                Trace.data((object) this, "com.ibm.mq.jmqi.MQOD", "getResolvedType()", "getter", (object) java.lang.Integer.valueOf(resolvedType));
+                Trace.data(this, "com.ibm.mq.jmqi.MQOD", "getResolvedType()", "getter", java.lang.Integer.valueOf(resolvedType));
             }
             return resolvedType;
         }

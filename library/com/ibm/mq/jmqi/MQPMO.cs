@@ -59,12 +59,12 @@ namespace com.ibm.mq.jmqi
 				// Decoding the flags to text happens only when tracing is on, so untraced calls
 				// pay nothing extra.
 				string optionsText = MQConstants.decodeOptions(options, "MQPMO_.*");
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getOptions()", "getter", (object) java.lang.String.format("%d (0x%x) - %s", new object[3]
-				{
-					java.lang.Integer.valueOf(options),
-					java.lang.Integer.valueOf(options),
-					optionsText
-				}));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getOptions()", "getter", java.lang.String.format("%d (0x%x) - %s", new object[3]
+                {
+                    java.lang.Integer.valueOf(options),
+                    java.lang.Integer.valueOf(options),
+                    optionsText
+                }));
 			}
 			return options;
 		}
@@ -75,12 +75,12 @@ namespace com.ibm.mq.jmqi
 			if (Trace.isOn)
 			{
 				string optionsText = MQConstants.decodeOptions(options, "MQPMO_.*");
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setOptions(int)", "setter", (object) java.lang.String.format("%d (0x%x) - %s", new object[3]
-				{
-					java.lang.Integer.valueOf(options),
-					java.lang.Integer.valueOf(options),
-					optionsText
-				}));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setOptions(int)", "setter", java.lang.String.format("%d (0x%x) - %s", new object[3]
+                {
+                    java.lang.Integer.valueOf(options),
+                    java.lang.Integer.valueOf(options),
+                    optionsText
+                }));
 			}
 			this.options = options;
 		}
@@ -109,14 +109,14 @@ namespace com.ibm.mq.jmqi
 			subLevel = 9;
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.jmqi.MQPMO", "<init>(JmqiEnvironment)", new object[1]
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPMO", "<init>(JmqiEnvironment)", new object[1]
 				{
-					(object) env
-				});
+                     env
+                });
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.jmqi.MQPMO", "<init>(JmqiEnvironment)");
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPMO", "<init>(JmqiEnvironment)");
 			}
 		}
 
@@ -153,10 +153,10 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.jmqi.MQPMO", "populateFields(MQPMO)", new object[1]
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPMO", "populateFields(MQPMO)", new object[1]
 				{
-					(object) source
-				});
+                     source
+                });
 			}
 			action = source.action;
 			context = source.context;
@@ -178,7 +178,7 @@ namespace com.ibm.mq.jmqi
 			version = source.version;
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.jmqi.MQPMO", "populateFields(MQPMO)");
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPMO", "populateFields(MQPMO)");
 			}
 		}
 
@@ -210,7 +210,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.jmqi.MQPMO", "clone()");
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPMO", "clone()");
 			}
 			// The clone gets a new environment-bound instance, then all fields are copied from
 			// this one. Record arrays stay shared, as in populateFields.
@@ -218,9 +218,9 @@ namespace com.ibm.mq.jmqi
 			copy.populateFields(this);
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.jmqi.MQPMO", "clone()", (object) copy);
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPMO", "clone()", copy);
 			}
-			return (object) copy;
+			return copy;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -228,7 +228,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getContext()", "getter", (object) java.lang.Integer.valueOf(context));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getContext()", "getter", java.lang.Integer.valueOf(context));
 			}
 			return context;
 		}
@@ -238,7 +238,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setContext(int)", "setter", (object) java.lang.Integer.valueOf(context));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setContext(int)", "setter", java.lang.Integer.valueOf(context));
 			}
 			this.context = context;
 		}
@@ -248,7 +248,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getInvalidDestCount()", "getter", (object) java.lang.Integer.valueOf(invalidDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getInvalidDestCount()", "getter", java.lang.Integer.valueOf(invalidDestCount));
 			}
 			return invalidDestCount;
 		}
@@ -258,7 +258,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setInvalidDestCount(int)", "setter", (object) java.lang.Integer.valueOf(invalidDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setInvalidDestCount(int)", "setter", java.lang.Integer.valueOf(invalidDestCount));
 			}
 			this.invalidDestCount = invalidDestCount;
 		}
@@ -268,7 +268,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getKnownDestCount()", "getter", (object) java.lang.Integer.valueOf(knownDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getKnownDestCount()", "getter", java.lang.Integer.valueOf(knownDestCount));
 			}
 			return knownDestCount;
 		}
@@ -278,7 +278,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setKnownDestCount(int)", "setter", (object) java.lang.Integer.valueOf(knownDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setKnownDestCount(int)", "setter", java.lang.Integer.valueOf(knownDestCount));
 			}
 			this.knownDestCount = knownDestCount;
 		}
@@ -288,7 +288,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getPutMsgRecFields()", "getter", (object) java.lang.Integer.valueOf(putMsgRecFields));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getPutMsgRecFields()", "getter", java.lang.Integer.valueOf(putMsgRecFields));
 			}
 			return putMsgRecFields;
 		}
@@ -298,7 +298,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setPutMsgRecFields(int)", "setter", (object) java.lang.Integer.valueOf(putMsgRecsFields));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setPutMsgRecFields(int)", "setter", java.lang.Integer.valueOf(putMsgRecsFields));
 			}
 			putMsgRecFields = putMsgRecsFields;
 		}
@@ -308,7 +308,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getRecsPresent()", "getter", (object) java.lang.Integer.valueOf(recsPresent));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getRecsPresent()", "getter", java.lang.Integer.valueOf(recsPresent));
 			}
 			return recsPresent;
 		}
@@ -318,7 +318,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setRecsPresent(int)", "setter", (object) java.lang.Integer.valueOf(recsPresent));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setRecsPresent(int)", "setter", java.lang.Integer.valueOf(recsPresent));
 			}
 			this.recsPresent = recsPresent;
 		}
@@ -328,7 +328,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getResolvedQMgrName()", "getter", resolvedQMgrName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getResolvedQMgrName()", "getter", resolvedQMgrName);
 			}
 			return resolvedQMgrName;
 		}
@@ -338,7 +338,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setResolvedQMgrName(String)", "setter", resolvedQMgrName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setResolvedQMgrName(String)", "setter", resolvedQMgrName);
 			}
 			this.resolvedQMgrName = resolvedQMgrName;
 		}
@@ -348,7 +348,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getResolvedQName()", "getter", resolvedQName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getResolvedQName()", "getter", resolvedQName);
 			}
 			return resolvedQName;
 		}
@@ -358,7 +358,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setResolvedQName(String)", "setter", resolvedQName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setResolvedQName(String)", "setter", resolvedQName);
 			}
 			this.resolvedQName = resolvedQName;
 		}
@@ -368,7 +368,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getUnknownDestCount()", "getter", (object) java.lang.Integer.valueOf(unknownDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getUnknownDestCount()", "getter", java.lang.Integer.valueOf(unknownDestCount));
 			}
 			return unknownDestCount;
 		}
@@ -378,7 +378,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setUnknownDestCount(int)", "setter", (object) java.lang.Integer.valueOf(unknownDestCount));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setUnknownDestCount(int)", "setter", java.lang.Integer.valueOf(unknownDestCount));
 			}
 			this.unknownDestCount = unknownDestCount;
 		}
@@ -388,7 +388,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getVersion()", "getter", (object) java.lang.Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getVersion()", "getter", java.lang.Integer.valueOf(version));
 			}
 			return version;
 		}
@@ -398,7 +398,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setVersion(int)", "setter", (object) java.lang.Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setVersion(int)", "setter", java.lang.Integer.valueOf(version));
 			}
 			this.version = version;
 		}
@@ -408,7 +408,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getPutMsgRecords()", "getter", (object) putMsgRecords);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getPutMsgRecords()", "getter", putMsgRecords);
 			}
 			return putMsgRecords;
 		}
@@ -418,7 +418,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setPutMsgRecords(MQPMR [ ])", "setter", (object) putMsgRecords);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setPutMsgRecords(MQPMR [ ])", "setter", putMsgRecords);
 			}
 			this.putMsgRecords = putMsgRecords;
 		}
@@ -428,7 +428,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getResponseRecords()", "getter", (object) responseRecords);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getResponseRecords()", "getter", responseRecords);
 			}
 			return responseRecords;
 		}
@@ -438,7 +438,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setResponseRecords(MQRR [ ])", "setter", (object) responseRecords);
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setResponseRecords(MQRR [ ])", "setter", responseRecords);
 			}
 			this.responseRecords = responseRecords;
 		}
@@ -448,7 +448,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getOriginalMsgHandle()", "getter", (object) java.lang.Long.valueOf(originalMsgHandle));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getOriginalMsgHandle()", "getter", java.lang.Long.valueOf(originalMsgHandle));
 			}
 			return originalMsgHandle;
 		}
@@ -458,7 +458,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setOriginalMsgHandle(long)", "setter", (object) java.lang.Long.valueOf(originalMsgHandle));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setOriginalMsgHandle(long)", "setter", java.lang.Long.valueOf(originalMsgHandle));
 			}
 			this.originalMsgHandle = originalMsgHandle;
 		}
@@ -468,7 +468,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getNewMsgHandle()", "getter", (object) java.lang.Long.valueOf(newMsgHandle));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getNewMsgHandle()", "getter", java.lang.Long.valueOf(newMsgHandle));
 			}
 			return newMsgHandle;
 		}
@@ -478,7 +478,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setNewMsgHandle(long)", "setter", (object) java.lang.Long.valueOf(newMsgHandle));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setNewMsgHandle(long)", "setter", java.lang.Long.valueOf(newMsgHandle));
 			}
 			this.newMsgHandle = newMsgHandle;
 		}
@@ -488,7 +488,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getAction()", "getter", (object) java.lang.Integer.valueOf(action));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getAction()", "getter", java.lang.Integer.valueOf(action));
 			}
 			return action;
 		}
@@ -498,7 +498,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setAction(int)", "setter", (object) java.lang.Integer.valueOf(action));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setAction(int)", "setter", java.lang.Integer.valueOf(action));
 			}
 			this.action = action;
 		}
@@ -508,7 +508,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "getSubLevel()", "getter", (object) java.lang.Integer.valueOf(subLevel));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "getSubLevel()", "getter", java.lang.Integer.valueOf(subLevel));
 			}
 			return subLevel;
 		}
@@ -518,7 +518,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object) this, "com.ibm.mq.jmqi.MQPMO", "setSubLevel(int)", "setter", (object) java.lang.Integer.valueOf(subLevel));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPMO", "setSubLevel(int)", "setter", java.lang.Integer.valueOf(subLevel));
 			}
 			this.subLevel = subLevel;
 		}
@@ -553,15 +553,15 @@ namespace com.ibm.mq.jmqi
 			int swapFlag = (swap ? 1 : 0);
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
 				{
-					(object) buffer,
+                     buffer,
 					java.lang.Integer.valueOf(offset),
 					java.lang.Integer.valueOf(ptrSize),
 					java.lang.Boolean.valueOf((swapFlag) != 0),
-					(object) cp,
-					(object) tls
-				});
+                     cp,
+                     tls
+                });
 			}
 			int pos = offset;
 			int start = offset;
@@ -630,7 +630,7 @@ namespace com.ibm.mq.jmqi
 						JmqiException noRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2158, null);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) noRecordsException, 1);
+							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", noRecordsException, 1);
 						}
 						throw noRecordsException;
 					}
@@ -641,7 +641,7 @@ namespace com.ibm.mq.jmqi
 						JmqiException tooFewRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2159, null);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) tooFewRecordsException, 2);
+							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", tooFewRecordsException, 2);
 						}
 						throw tooFewRecordsException;
 					}
@@ -665,7 +665,7 @@ namespace com.ibm.mq.jmqi
 						JmqiException tooFewResponsesException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2156, null);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) tooFewResponsesException, 3);
+							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", tooFewResponsesException, 3);
 						}
 						throw tooFewResponsesException;
 					}
@@ -680,7 +680,7 @@ namespace com.ibm.mq.jmqi
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(pos));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(pos));
 			}
 			return pos;
 		}
@@ -691,15 +691,15 @@ namespace com.ibm.mq.jmqi
 			int swapFlag = (swap ? 1 : 0);
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
 				{
-					(object) buffer,
+                     buffer,
 					java.lang.Integer.valueOf(offset),
 					java.lang.Integer.valueOf(ptrSize),
 					java.lang.Boolean.valueOf((swapFlag) != 0),
-					(object) cp,
-					(object) tls
-				});
+                     cp,
+                     tls
+                });
 			}
 			int pos = offset;
 			int start = offset;
@@ -713,7 +713,7 @@ namespace com.ibm.mq.jmqi
 				JmqiException badStrucIdException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) badStrucIdException);
+					Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badStrucIdException);
 				}
 				throw badStrucIdException;
 			}
@@ -753,7 +753,7 @@ namespace com.ibm.mq.jmqi
 						JmqiException badPutMsgRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) badPutMsgRecsException);
+							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badPutMsgRecsException);
 						}
 						throw badPutMsgRecsException;
 					}
@@ -807,7 +807,7 @@ namespace com.ibm.mq.jmqi
 						JmqiException badResponseRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object) this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (Exception) badResponseRecsException);
+							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badResponseRecsException);
 						}
 						throw badResponseRecsException;
 					}
@@ -868,7 +868,7 @@ namespace com.ibm.mq.jmqi
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(pos));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(pos));
 			}
 			return pos;
 		}
@@ -901,8 +901,8 @@ namespace com.ibm.mq.jmqi
 			fmt.add("resolvedQMgrName", resolvedQMgrName);
 			fmt.add("recsPresent", recsPresent);
 			fmt.add("putMsgRecFields", putMsgRecFields);
-			fmt.add("putMsgRecords", (object) putMsgRecords);
-			fmt.add("responseRecords", (object) responseRecords);
+			fmt.add("putMsgRecords", putMsgRecords);
+			fmt.add("responseRecords", responseRecords);
 			fmt.add("originalMsgHandle", originalMsgHandle);
 			fmt.add("newMsgHandle", newMsgHandle);
 			fmt.add("action", action);
@@ -913,7 +913,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.MQPMO", "static", "SCCS id", (object) sccsid1);
+				Trace.data("com.ibm.mq.jmqi.MQPMO", "static", "SCCS id", sccsid1);
 			}
 		}
 	}

@@ -70,7 +70,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.MQPMR", "calcRequiredBufferSize(int)", new Object[]{(System.Int32) putMsgRecFields});
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.MQPMR", "calcRequiredBufferSize(int)", new Object[]{ putMsgRecFields });
 			}
 			
 			// Size is the sum of the selected field lengths only. For example, with all five flags
@@ -100,7 +100,7 @@ namespace com.ibm.mq.jmqi
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.MQPMR", "calcRequiredBufferSize(int)", (System.Int32) size);
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.MQPMR", "calcRequiredBufferSize(int)", size);
 			return size;
 		}
 		
@@ -123,7 +123,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQPMR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, (System.Boolean) swap, cp, tls});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQPMR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]{buffer, offset, ptrSize, swap, cp, tls});
 			}
 			
 			// Fields are laid out back to back with no padding, in the fixed order msgId,
@@ -164,7 +164,7 @@ namespace com.ibm.mq.jmqi
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQPMR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (System.Int32) cnt);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQPMR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", cnt);
 			// Returns the offset just past the last byte written, not the number of bytes written;
 			// with no fields selected it returns offset unchanged.
 			return cnt;
@@ -176,7 +176,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQPMR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, (System.Boolean) swap, cp, tls});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.MQPMR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]{buffer, offset, ptrSize, swap, cp, tls});
 			}
 			
 			// Fields that the owning put options do not select are read as null, and feedback as
@@ -239,7 +239,7 @@ namespace com.ibm.mq.jmqi
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQPMR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (System.Int32) cnt);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.MQPMR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", cnt);
 			return cnt;
 		}
 		
@@ -310,7 +310,7 @@ namespace com.ibm.mq.jmqi
 		public virtual int getFeedback()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQPMR", "getFeedback()", "getter", (System.Int32) feedback);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQPMR", "getFeedback()", "getter", feedback);
 			return feedback;
 		}
 		
@@ -323,7 +323,7 @@ namespace com.ibm.mq.jmqi
 		public virtual void setFeedback(int feedback)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQPMR", "setFeedback(int)", "setter", (System.Int32) feedback);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.MQPMR", "setFeedback(int)", "setter", feedback);
 			this.feedback = feedback;
 		}
 		

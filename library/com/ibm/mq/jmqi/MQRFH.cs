@@ -55,9 +55,9 @@ namespace com.ibm.mq.jmqi
 				Trace.entry(this, "com.ibm.mq.jmqi.MQRFH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)",
 					new object[] {
     buffer,
-    (int)offset,
-    (int)ptrSize,
-    (bool)swapl,
+    offset,
+    ptrSize,
+    swapl,
     cp,
     tls});
 
@@ -365,7 +365,7 @@ namespace com.ibm.mq.jmqi
 			int padLength = dc.getPaddingLength(dataLength);
 			for (int i = 0; i < padLength; ++i)
 			{
-				tls.rfhNameValueDataBuf[offset + dataLength + i] = (byte)cp.spaceByte;
+				tls.rfhNameValueDataBuf[offset + dataLength + i] = cp.spaceByte;
 			}
 
 			dataLength += padLength;
@@ -554,7 +554,7 @@ namespace com.ibm.mq.jmqi
 
 
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQRFH", "getRequiredBufferSize(int,JmqiCodepage)", (int)(len));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQRFH", "getRequiredBufferSize(int,JmqiCodepage)", len);
 
 			return len;
 		}
@@ -641,7 +641,7 @@ namespace com.ibm.mq.jmqi
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.mq.jmqi.MQRFH", "getNameValueData(int)", index);
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.MQRFH", "getNameValueData(int)", (string)nameValueData[index]);
+				Trace.exit(this, "com.ibm.mq.jmqi.MQRFH", "getNameValueData(int)", nameValueData[index]);
 			// An index outside the current array throws IndexOutOfRangeException; there is no
 			// automatic growth on a read.
 			return nameValueData[index];

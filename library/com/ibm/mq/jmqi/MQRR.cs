@@ -56,7 +56,7 @@ namespace com.ibm.mq.jmqi
 																																								buffer,
 						offset,
 						ptrSize,
-						(bool)(swap == true ? true : false),
+                        swap == true ? true : false,
 						cp,
 						tls});
             }
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi
 																																								 buffer,
 						offset,
 						ptrSize,
-						(bool)(swap == true ? true : false),
+                        swap == true ? true : false,
 						cp,
 						tls});
             }

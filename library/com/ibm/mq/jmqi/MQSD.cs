@@ -22,7 +22,7 @@ namespace com.ibm.mq.jmqi
 		/// This is the version of this MQSD that we understand rather
 		/// than the version we were built with.
 		/// </summary>
-		private int version = (int) com.ibm.mq.constants.CMQC.MQSD_VERSION_1;
+		private int version = constants.CMQC.MQSD_VERSION_1;
 		// MQLONG
 		private int options;
 		// MQLONG
@@ -32,7 +32,7 @@ namespace com.ibm.mq.jmqi
 		// MQCHAR12
 		private System.String alternateSecurityId;
 		// MQCHAR40
-		private int subExpiry = (int) com.ibm.mq.constants.CMQC.MQEI_UNLIMITED;
+		private int subExpiry = constants.CMQC.MQEI_UNLIMITED;
 		// MQLONG
 		private MQCHARV objectString;
 		private MQCHARV subName;

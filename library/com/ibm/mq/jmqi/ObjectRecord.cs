@@ -48,11 +48,11 @@ namespace com.ibm.mq.jmqi
 			this.objectQMgrName = null;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQOR", "<init>(JmqiEnvironment)", new object[]{env});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQOR", "<init>(JmqiEnvironment)", new object[]{env});
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQOR", "<init>(JmqiEnvironment)");
+				Trace.exit(this, "com.ibm.mq.jmqi.MQOR", "<init>(JmqiEnvironment)");
 			}
 		}
 
@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi
 			bool locswap = swap;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQOR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQOR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
 			}
 
 			// The returned offset is always offset + 96, letting callers chain records one after
@@ -97,7 +97,7 @@ namespace com.ibm.mq.jmqi
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQOR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQOR", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
 			}
 
 			return newoffset;
@@ -113,7 +113,7 @@ namespace com.ibm.mq.jmqi
 			bool locswap = swap;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQOR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQOR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
 			}
 
 			// Reads mirror writeToBuffer exactly. The swap flag is unused because both fields are
@@ -130,7 +130,7 @@ namespace com.ibm.mq.jmqi
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQOR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQOR", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
 			}
 
 			return newoffset;
@@ -144,7 +144,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQOR", "getObjectName()", "getter", (object)objectName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQOR", "getObjectName()", "getter", objectName);
 			}
 			return objectName;
 		}
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQOR", "setObjectName(String)", "setter", (object)objectName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQOR", "setObjectName(String)", "setter", objectName);
 			}
 			this.objectName = objectName;
 		}
@@ -165,7 +165,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQOR", "getObjectQMgrName()", "getter", (object)objectQMgrName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQOR", "getObjectQMgrName()", "getter", objectQMgrName);
 			}
 			return objectQMgrName;
 		}
@@ -175,7 +175,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQOR", "setObjectQMgrName(String)", "setter", (object)objectQMgrName);
+				Trace.data(this, "com.ibm.mq.jmqi.MQOR", "setObjectQMgrName(String)", "setter", objectQMgrName);
 			}
 			this.objectQMgrName = objectQMgrName;
 		}
@@ -213,7 +213,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.MQOR", "static", "SCCS id", (object)sccsid1);
+				Trace.data("com.ibm.mq.jmqi.MQOR", "static", "SCCS id", sccsid1);
 			}
 		}
 	}

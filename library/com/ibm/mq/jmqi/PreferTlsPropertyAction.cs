@@ -8,7 +8,7 @@ namespace com.ibm.mq.jmqi
 	/// Reads the TLS-preference system property inside a privileged action, so it can be run with
 	/// the caller's own restricted permissions taken out.
 	/// </summary>
-	[global::IKVM.Attributes.InnerClass((string)null, global::IKVM.Attributes.Modifiers.Static)]
+	[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static)]
 	[global::IKVM.Attributes.Implements(new string[]
 	{
 		"java.security.PrivilegedAction"

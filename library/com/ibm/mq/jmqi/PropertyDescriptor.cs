@@ -74,11 +74,11 @@ namespace com.ibm.mq.jmqi
 			this.copyOptions = 22;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQPD", "<init>(JmqiEnvironment)", new object[]{env});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPD", "<init>(JmqiEnvironment)", new object[]{env});
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQPD", "<init>(JmqiEnvironment)");
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPD", "<init>(JmqiEnvironment)");
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "setVersion(int)", "setter", (object)Integer.valueOf(value));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "setVersion(int)", "setter", Integer.valueOf(value));
 			}
 			// No check is made here. An unsupported version is only rejected later by getSize.
 			this.version = value;
@@ -135,7 +135,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "setOptions(int)", "setter", (object)Integer.valueOf(value));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "setOptions(int)", "setter", Integer.valueOf(value));
 			}
 			this.options = value;
 		}
@@ -145,7 +145,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "setSupport(int)", "setter", (object)Integer.valueOf(value));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "setSupport(int)", "setter", Integer.valueOf(value));
 			}
 			this.support = value;
 		}
@@ -155,7 +155,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "setContext(int)", "setter", (object)Integer.valueOf(value));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "setContext(int)", "setter", Integer.valueOf(value));
 			}
 			this.context = value;
 		}
@@ -165,7 +165,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "setCopyOptions(int)", "setter", (object)Integer.valueOf(value));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "setCopyOptions(int)", "setter", Integer.valueOf(value));
 			}
 			this.copyOptions = value;
 		}
@@ -175,7 +175,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "getVersion()", "getter", (object)Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "getVersion()", "getter", Integer.valueOf(version));
 			}
 			return version;
 		}
@@ -185,7 +185,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "getOptions()", "getter", (object)Integer.valueOf(options));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "getOptions()", "getter", Integer.valueOf(options));
 			}
 			return options;
 		}
@@ -195,7 +195,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "getSupport()", "getter", (object)Integer.valueOf(support));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "getSupport()", "getter", Integer.valueOf(support));
 			}
 			return support;
 		}
@@ -205,7 +205,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "getContext()", "getter", (object)Integer.valueOf(context));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "getContext()", "getter", Integer.valueOf(context));
 			}
 			return context;
 		}
@@ -215,7 +215,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.MQPD", "getCopyOptions()", "getter", (object)Integer.valueOf(copyOptions));
+				Trace.data(this, "com.ibm.mq.jmqi.MQPD", "getCopyOptions()", "getter", Integer.valueOf(copyOptions));
 			}
 			return copyOptions;
 		}
@@ -248,7 +248,7 @@ namespace com.ibm.mq.jmqi
 			bool locswap = swap;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQPD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
 			}
 
 			// Returns offset + 24 for version 1. writeToBuffer itself never consults the version
@@ -276,7 +276,7 @@ namespace com.ibm.mq.jmqi
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQPD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
 			}
 
 			return newoffset;
@@ -291,7 +291,7 @@ namespace com.ibm.mq.jmqi
 			bool locswap = swap;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, Integer.valueOf(offset), Integer.valueOf(ptrSize), Boolean.valueOf(locswap), cp, tls});
 			}
 
 			int newoffset = offset;
@@ -308,7 +308,7 @@ namespace com.ibm.mq.jmqi
 				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2482, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
+					Trace.throwing(this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
 				}
 				throw ex;
 			}
@@ -327,7 +327,7 @@ namespace com.ibm.mq.jmqi
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
+				Trace.exit(this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(newoffset));
 			}
 
 			return newoffset;
@@ -353,7 +353,7 @@ namespace com.ibm.mq.jmqi
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.MQPD", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jmqi.MQPD", "static", "SCCS id", sccsid);
 			}
 		}
 	}

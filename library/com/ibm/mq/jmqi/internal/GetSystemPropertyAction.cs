@@ -15,7 +15,7 @@ namespace com.ibm.mq.jmqi.@internal
 		[Modifiers(Modifiers.Final | Modifiers.Synthetic)]
 		internal string PropertyName;
 
-		[LineNumberTable((ushort)1924)]
+		[LineNumberTable(1924)]
 		internal GetSystemPropertyAction(string propertyName)
 		{
 			this.PropertyName = propertyName;

@@ -33,16 +33,16 @@ namespace com.ibm.mq.jmqi.@internal
 		public JmqiDC(JmqiEnvironment env) : base(env)
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "<init>(JmqiEnvironment)", new object[]{env});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "<init>(JmqiEnvironment)", new object[]{env});
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "<init>(JmqiEnvironment)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "<init>(JmqiEnvironment)");
 		}
 
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "com.ibm.mq.jmqi.JmqiException" })]
 		public virtual ByteBuffer convertBuffer(ByteBuffer srcBuff, JmqiCodepage cpSrc, JmqiCodepage cpDst)
 		{
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", new Object[] { srcBuff, cpSrc, cpDst});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", new Object[] { srcBuff, cpSrc, cpDst});
 			
 			// Buffers are sized at four times the input so one decode and one encode pass can each
 			// finish in a single call. For example, 100 input bytes reserve 400 chars and 400
@@ -71,10 +71,10 @@ namespace com.ibm.mq.jmqi.@internal
 				        throw;
 				    }
                     if (Trace.isOn)
-						Trace.catchBlock((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 1);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 1);
 					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, 2, 2330, x);
 					if (Trace.isOn)
-						Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_0, 1);
+						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_0, 1);
 					throw ex_0;
 				}
 			}
@@ -98,10 +98,10 @@ namespace com.ibm.mq.jmqi.@internal
 				        throw;
 				    }
                     if (Trace.isOn)
-						Trace.catchBlock((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 2);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 2);
 					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, 2, 2330, x);
 					if (Trace.isOn)
-						Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_1, 2);
+						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_1, 2);
 					throw ex_1;
 				}
 			}
@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.@internal
 			outputBuffer.position(0);
 			
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", outputBuffer);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", outputBuffer);
 			return outputBuffer;
 		}
 		
@@ -216,7 +216,7 @@ namespace com.ibm.mq.jmqi.@internal
 					int c = src[i++];
 					// The mask 0xFF80 matches any char above 0x7F. Such chars need a real codepage
 					// conversion.
-					if ((c & (int) 0xFF80) != 0)
+					if ((c & 0xFF80) != 0)
 					{
 						break;
 					}
@@ -244,7 +244,7 @@ namespace com.ibm.mq.jmqi.@internal
 			{
 				JmqiException ex1 = new JmqiException(env, JmqiException.AMQ6052, new String[] {"1200 (UCS2)", cp.ToString()}, 2, 2195, null);
 				if (Trace.isOn)
-					Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeString(String,byte[],int,int,JmqiCodepage,JmqiTls", ex1);
+					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeString(String,byte[],int,int,JmqiCodepage,JmqiTls", ex1);
 				throw ex1;
 			}
 			
@@ -254,9 +254,9 @@ namespace com.ibm.mq.jmqi.@internal
 				byte[] tempArray = new byte[scp];
 				for (int i1 = 0; i1 < scp; i1++)
 				{
-					tempArray[i1] = (byte) targ[targOffsetPrime + i1];
+					tempArray[i1] = targ[targOffsetPrime + i1];
 				}
-				Trace.data((Object) this, "writeString(String,byte[],int,int,JmqiCodepage,JmqiTls", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
+				Trace.data(this, "writeString(String,byte[],int,int,JmqiCodepage,JmqiTls", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
 			}
 			return scp;
 		}
@@ -297,7 +297,7 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)", new Object[]{data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)", new Object[]{data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			if (iSwap != 0)
 			{
 				// With swap the least significant byte goes first. For example, 258 is written as
@@ -315,7 +315,7 @@ namespace com.ibm.mq.jmqi.@internal
 				buffer[pos + 0] = (byte) ((data >> 24) & 0xFF);
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)");
 		}
 		
 		/// <summary> Write a field to a buffer, defaulting to not obscuring passwords.
@@ -337,13 +337,13 @@ namespace com.ibm.mq.jmqi.@internal
 		public virtual void writeField(String src, byte[] targ, int targPos, int fsize, JmqiCodepage cp, JmqiTls tls)
 		{
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeField(String,byte [ ],int,int,JmqiCodepage,JmqiTls)", new Object[]{src, targ, targPos, fsize, cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeField(String,byte [ ],int,int,JmqiCodepage,JmqiTls)", new Object[]{src, targ, targPos, fsize, cp, tls});
             
 			// Delegates with srcIsPasswd false.
 			writeField(src, targ, targPos, fsize, cp, tls, false);
 			
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeField(String,byte [ ],int,int,JmqiCodepage,JmqiTls)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeField(String,byte [ ],int,int,JmqiCodepage,JmqiTls)");
 		}
 		
 		
@@ -376,7 +376,7 @@ namespace com.ibm.mq.jmqi.@internal
 				int end = targPos + fsize;
 				while (targPos < end)
 				{
-					targ[targPos] = (byte) cp.spaceByte;
+					targ[targPos] = cp.spaceByte;
 					targPos++;
 				}
 			}
@@ -399,7 +399,7 @@ namespace com.ibm.mq.jmqi.@internal
 					while (targPos < max)
 					{
 						int c = src[srcOffset++];
-						if ((c & (int) 0xFF80) != 0)
+						if ((c & 0xFF80) != 0)
 						{
 							break;
 						}
@@ -416,7 +416,7 @@ namespace com.ibm.mq.jmqi.@internal
 					{
 						while (targPos < end1)
 						{
-							targ[targPos] = (byte) cp.spaceByte;
+							targ[targPos] = cp.spaceByte;
 							targPos++;
 						}
 					}
@@ -442,7 +442,7 @@ namespace com.ibm.mq.jmqi.@internal
 			int until = pos + size;
 			for (int lPos = pos; lPos < until; lPos++)
 			{
-				buffer[lPos] = ((byte) 0);
+				buffer[lPos] = 0;
 			}
 		}
 
@@ -465,13 +465,13 @@ namespace com.ibm.mq.jmqi.@internal
 		public virtual System.String  readMQField(byte[] src, int srcPos, int fsize, JmqiCodepage cp, JmqiTls tls)
 		{
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", new Object[]{src, srcPos, fsize, cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", new Object[]{src, srcPos, fsize, cp, tls});
 			System.String r;
 			// A zero-width field reads as null, not as an empty string.
 			if (fsize == 0)
 			{
 				if (Trace.isOn)
-					Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", null, 1);
+					Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", null, 1);
 				return null;
 			}
 			
@@ -496,21 +496,21 @@ namespace com.ibm.mq.jmqi.@internal
 				}
 				r = new String(tls.charArray, 0, count);
 				if (Trace.isOn)
-					Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", r, 2);
+					Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", r, 2);
 				return r;
 			}
 			try
 			{
 				r = java.lang.String.newhelper(src, srcPos, fsize, cp.charsetId);
 				if (Trace.isOn)
-					Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", r, 3);
+					Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", r, 3);
 				return r;
 			}
 			catch (java.io.UnsupportedEncodingException x)
 			{
 			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
 				if (Trace.isOn)
-					Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 1);
+					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 1);
 				throw ex;
 			}
 		}
@@ -530,21 +530,21 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI32(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI32(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			int lData;
-			if (iSwap == (int) 0)
+			if (iSwap == 0)
 			{
 				// Without swap the bytes are big-endian. C# bytes are unsigned, so no sign bits
 				// leak into higher bytes. For example, 00 00 01 02 gives 258, and FF FF FF FE
 				// gives -2 through the final int.
-				lData = (buffer[pos] << (int) 24) | (buffer[pos + 1] << 16) | (buffer[pos + 2] << 8) | buffer[pos + 3];
+				lData = (buffer[pos] << 24) | (buffer[pos + 1] << 16) | (buffer[pos + 2] << 8) | buffer[pos + 3];
 			}
 			else
 			{
-				lData = (buffer[pos + 3] << (int) 24) | (buffer[pos + 2] << 16) | (buffer[pos + 1] << 8) | buffer[pos];
+				lData = (buffer[pos + 3] << 24) | (buffer[pos + 2] << 16) | (buffer[pos + 1] << 8) | buffer[pos];
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI32(byte[],int,boolean)", lData);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI32(byte[],int,boolean)", lData);
 			
 			return lData;
 		}
@@ -606,7 +606,7 @@ namespace com.ibm.mq.jmqi.@internal
 						{
 							JmqiException exa = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
 							if (Trace.isOn)
-								Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", exa, 1);
+								Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", exa, 1);
 							throw exa;
 						}
 					}
@@ -623,7 +623,7 @@ namespace com.ibm.mq.jmqi.@internal
 			{
 				JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
 				if (Trace.isOn)
-					Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 2);
+					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 2);
 				throw ex;
 			}
 		}
@@ -643,9 +643,9 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readU16(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readU16(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			int lData;
-			if (iSwap == (int) 0)
+			if (iSwap == 0)
 			{
 				// For example, 01 02 reads as 258 without swap and 513 with it. The result is
 				// always 0..65535.
@@ -656,7 +656,7 @@ namespace com.ibm.mq.jmqi.@internal
 				lData = ((buffer[pos + 1] << 8) + buffer[pos]);
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readU16(byte[],int,boolean)", lData);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readU16(byte[],int,boolean)", lData);
 			
 			return lData;
 		}
@@ -676,7 +676,7 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeU16(int, byte[],int,boolean)", new Object[]{data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeU16(int, byte[],int,boolean)", new Object[]{data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			if (iSwap != 0)
 			{
 				// Only the low 16 bits of data are stored, so 65536 + 5 is written the same as 5.
@@ -689,7 +689,7 @@ namespace com.ibm.mq.jmqi.@internal
 				buffer[pos + 0] = (byte) ((data >> 8) & 0xFF);
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeU16(int, byte[],int,boolean)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeU16(int, byte[],int,boolean)");
 		}
 
 		/// <summary> Get the bytes representing a string in a particular codepage. This might
@@ -716,7 +716,7 @@ namespace com.ibm.mq.jmqi.@internal
 			{
 			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{"UCS2 (Unicode)", cp.ccsid + "(" + cp.charsetId + ")"}, 2, 2330, x);
 				if (Trace.isOn)
-					Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "getStrBytes(String,JmqiCodepage)", ex);
+					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "getStrBytes(String,JmqiCodepage)", ex);
 				throw ex;
 			}
 		}
@@ -747,16 +747,16 @@ namespace com.ibm.mq.jmqi.@internal
 			int rc = writeString(src, targ, targPos, fsize - 1, cp, tls);
 			// The terminator lands right after the rc bytes written, so targ needs room for rc + 1
 			// bytes from targPos.
-			targ[targPos + rc] = (byte) 0;
+			targ[targPos + rc] = 0;
 			
 			if (Trace.isOn)
 			{
 				byte[] tempArray = new byte[rc];
 				for (int i = 0; i < rc; i++)
 				{
-					tempArray[i] = (byte) targ[targPos + i];
+					tempArray[i] = targ[targPos + i];
 				}
-				Trace.data((Object) this, "writeNullTerminatedField()", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
+				Trace.data(this, "writeNullTerminatedField()", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
 			}
 			return rc;
 		}
@@ -799,7 +799,7 @@ namespace com.ibm.mq.jmqi.@internal
 			// after the terminator are never decoded.
 			for (int count = 0; count < fsize; count++)
 			{
-				if (src[srcPos + count] == (byte)0)
+				if (src[srcPos + count] == 0)
 				{
 					realsize = count;
 					break;
@@ -815,12 +815,12 @@ namespace com.ibm.mq.jmqi.@internal
 		{
             object o = src.ToObject();
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int)", new Object[] { o, srcOffset, targ, targOffset, fsize});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int)", new Object[] { o, srcOffset, targ, targOffset, fsize});
             // Delegates with masking off, so the source text is traced as is.
             int result = convUtf16Utf8(src,
                  srcOffset, targ, targOffset, fsize, false);
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int)", result);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int)", result);
 			return result;
 		}
 		
@@ -856,7 +856,7 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)", new Object[]{(long) data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI32(int, byte[],int,boolean)", new Object[]{ data, buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			if (iSwap != 0)
 			{
 				// Same byte order as writeI32, over eight bytes. Without swap, 1 becomes 00 00 00
@@ -882,7 +882,7 @@ namespace com.ibm.mq.jmqi.@internal
 				buffer[pos + 0] = (byte) ((data >> 56) & 0xFF);
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI64(int, byte[],int,boolean)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeI64(int, byte[],int,boolean)");
 		}
 
 		/// <summary> Convert bytes from one codepage to another, filling the rest of the
@@ -909,7 +909,7 @@ namespace com.ibm.mq.jmqi.@internal
 		public virtual void  convertBytes(byte[] src, int srcPos, JmqiCodepage cp1, byte[] targ, int targPos, JmqiCodepage cp2, int bytes, JmqiTls tls)
 		{
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", new Object[]{src, srcPos, cp1, targ, targPos, cp2, bytes, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", new Object[]{src, srcPos, cp1, targ, targPos, cp2, bytes, tls});
 			
 			// The target view is capped at the same byte count as the source, so the converted
 			// text can never spill beyond the original field.
@@ -935,10 +935,10 @@ namespace com.ibm.mq.jmqi.@internal
 				        throw;
 				    }
                     if (Trace.isOn)
-						Trace.catchBlock((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 1);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 1);
 					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, 2, 2330, x);
 					if (Trace.isOn)
-						Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_0, 1);
+						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_0, 1);
 					throw ex_0;
 				}
 			}
@@ -961,10 +961,10 @@ namespace com.ibm.mq.jmqi.@internal
 				        throw;
 				    }
                     if (Trace.isOn)
-						Trace.catchBlock((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 2);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 2);
 					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, 2, 2330, x);
 					if (Trace.isOn)
-						Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_1, 2);
+						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_1, 2);
 					throw ex_1;
 				}
 			}
@@ -972,10 +972,10 @@ namespace com.ibm.mq.jmqi.@internal
 			// Fills whatever the encoder left unused with the destination codepage's space,
 			// keeping the field fixed width.
 			while (targBuff.position() != targBuff.limit())
-				targBuff.put((byte) cp2.spaceByte);
+				targBuff.put(cp2.spaceByte);
 			
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)");
 		}
 		
 		/// <summary> Read a 64 bit signed integer from a buffer.
@@ -993,21 +993,21 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			int iSwap = swap ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI64(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI64(byte[],int,boolean)", new Object[]{buffer, pos, java.lang.Boolean.valueOf(iSwap != 0)});
 			
 			long lData;
-			if (iSwap == (int) 0)
+			if (iSwap == 0)
 			{
 				// Each byte is widened to long before shifting, so bytes at offset 4 and beyond do
 				// not wrap within 32 bits.
-				lData = (((long) (int) buffer[pos]) << 56) | (((long) buffer[pos + 1]) << 48) | (((long) buffer[pos + 2]) << 40) | (((long) buffer[pos + 3]) << 32) | (((long) buffer[pos + 4]) << 24) | (((long) buffer[pos + 5]) << 16) | (((long) buffer[pos + 6]) << 8) | (((long) buffer[pos + 7]));
+				lData = (((long) (int) buffer[pos]) << 56) | (((long) buffer[pos + 1]) << 48) | (((long) buffer[pos + 2]) << 40) | (((long) buffer[pos + 3]) << 32) | (((long) buffer[pos + 4]) << 24) | (((long) buffer[pos + 5]) << 16) | (((long) buffer[pos + 6]) << 8) | buffer[pos + 7];
 			}
 			else
 			{
-				lData = (((long) buffer[pos + 7]) << 56) | (((long) buffer[pos + 6]) << 48) | (((long) buffer[pos + 5]) << 40) | (((long) buffer[pos + 4]) << 32) | (((long) buffer[pos + 3]) << 24) | (((long) buffer[pos + 2]) << 16) | (((long) buffer[pos + 1]) << 8) | (((long) buffer[pos]));
+				lData = (((long) buffer[pos + 7]) << 56) | (((long) buffer[pos + 6]) << 48) | (((long) buffer[pos + 5]) << 40) | (((long) buffer[pos + 4]) << 32) | (((long) buffer[pos + 3]) << 24) | (((long) buffer[pos + 2]) << 16) | (((long) buffer[pos + 1]) << 8) | buffer[pos];
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI64(byte[],int,boolean)", lData);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readI64(byte[],int,boolean)", lData);
 			
 			return lData;
 		}
@@ -1024,7 +1024,7 @@ namespace com.ibm.mq.jmqi.@internal
             // bounded to targOffset + fsize; otherwise it is bounded by the end of targ.
             object o = src.ToObject();
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", new Object[]{morePasswordLiteMasking ? (object) "********" : o, srcOffset, targ, targOffset, fsize, java.lang.Boolean.valueOf(morePasswordLiteMasking)});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", new Object[]{morePasswordLiteMasking ? "********" : o, srcOffset, targ, targOffset, fsize, java.lang.Boolean.valueOf(morePasswordLiteMasking)});
 			
 			int result;
 			int lsrcOffset = srcOffset;
@@ -1052,7 +1052,7 @@ namespace com.ibm.mq.jmqi.@internal
 						// any result below 1 as a conversion error.
 						result = (0 - ((lcaLength - basePos) - 1));
 						if (Trace.isOn)
-							Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 1);
+							Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 1);
 						return result;
 					}
 					targ[lcaPos++] = (byte) c2;
@@ -1063,7 +1063,7 @@ namespace com.ibm.mq.jmqi.@internal
 					{
 						result = (0 - ((lcaLength - basePos) - 2));
 						if (Trace.isOn)
-							Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 2);
+							Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 2);
 						return result;
 					}
 					// Two-byte form for U+0080..U+07FF. For example, U+00E9 (c1 0x00, c2 0xE9)
@@ -1077,7 +1077,7 @@ namespace com.ibm.mq.jmqi.@internal
 					{
 						result = (0 - ((lcaLength - basePos) - 3));
 						if (Trace.isOn)
-							Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 3);
+							Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 3);
 						return result;
 					}
 					// Three-byte form. For example, U+20AC (c1 0x20, c2 0xAC) becomes 0xE2 0x82
@@ -1101,7 +1101,7 @@ namespace com.ibm.mq.jmqi.@internal
 				result = fsize;
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 4);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf16Utf8(CharSequence,int,byte [ ],int,int,boolean)", result, 4);
 			return result;
 		}
 		
@@ -1109,7 +1109,7 @@ namespace com.ibm.mq.jmqi.@internal
 		{
 			
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "ucs2ConversionErrorFFST(int,int,byte [ ],int,int,int,int)", new Object[]{cat, line, array, srcOffset, srcPos, targOffset, fsize});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "ucs2ConversionErrorFFST(int,int,byte [ ],int,int,int,int)", new Object[]{cat, line, array, srcOffset, srcPos, targOffset, fsize});
 			
 			// Captures at most ten bytes on each side of the failing position, clipped to the
 			// start of the array and the end of the field, for the FFST record.
@@ -1123,7 +1123,7 @@ namespace com.ibm.mq.jmqi.@internal
 			
 			for (int i = 0; i < arrayLength; i++)
 			{
-				y[i] = (byte) array[start + i];
+				y[i] = array[start + i];
 			}
 			
 			java.util.HashMap h = new java.util.HashMap();
@@ -1134,9 +1134,9 @@ namespace com.ibm.mq.jmqi.@internal
 			h.put("srcPos:", java.lang.Integer.valueOf(srcPos));
 			h.put("array", JmqiTools.arrayToHexString(y));
 			
-			Trace.ffst((Object) this, cat, java.lang.Integer.toString(line), h, null);
+			Trace.ffst(this, cat, java.lang.Integer.toString(line), h, null);
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "ucs2ConversionErrorFFST(int,int,byte [ ],int,int,int,int)");
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "ucs2ConversionErrorFFST(int,int,byte [ ],int,int,int,int)");
 		}
 		
 		[IKVM.Attributes.ThrowsAttribute(new string[] { "com.ibm.mq.jmqi.JmqiException" })]
@@ -1154,7 +1154,7 @@ namespace com.ibm.mq.jmqi.@internal
 				int j = 0;
 				while (i < max)
 				{
-					targ[i] = (byte) b[j++];
+					targ[i] = b[j++];
 					i++;
 				}
 			}
@@ -1166,7 +1166,7 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			while (i < end)
 			{
-				targ[i] = (byte)cp.spaceByte;
+				targ[i] = cp.spaceByte;
 				i++;
 			}
 		}
@@ -1199,7 +1199,7 @@ namespace com.ibm.mq.jmqi.@internal
                 int end = targPos + fsize;
 				while (targPos < end)
 				{
-					targ[targPos] = (byte) cp.spaceByte;
+					targ[targPos] = cp.spaceByte;
 					targPos++;
 				}
 			}
@@ -1219,7 +1219,7 @@ namespace com.ibm.mq.jmqi.@internal
 					}
 					while (targPos < end1)
 					{
-						targ[targPos] = (byte) cp.spaceByte;
+						targ[targPos] = cp.spaceByte;
 						targPos++;
 					}
 				}
@@ -1236,9 +1236,9 @@ namespace com.ibm.mq.jmqi.@internal
                 int srcOffset = 0;
                 for (int i = 0; i < fsize; i++)
 				{
-					tempArray[srcOffset++] = (byte) targ[targOffset + i];
+					tempArray[srcOffset++] = targ[targOffset + i];
 				}
-				Trace.data((Object) this, "writeMQField(String,boolean,byte[],int,int,JmqiCodepage,JmqiTls)", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
+				Trace.data(this, "writeMQField(String,boolean,byte[],int,int,JmqiCodepage,JmqiTls)", "src:" + src + ", targ:" + JmqiTools.arrayToHexString(tempArray));
 			}
 		}
 		
@@ -1261,7 +1261,7 @@ namespace com.ibm.mq.jmqi.@internal
 				int j = 0;
 				while (targPos < max)
 				{
-					targ[targPos] = (byte) b[j++];
+					targ[targPos] = b[j++];
 					targPos++;
 				}
 				if (fsize >= 0)
@@ -1269,7 +1269,7 @@ namespace com.ibm.mq.jmqi.@internal
 					int padEnd = Math.Min(targOffset + fsize, targ.Length);
 					while (targPos < padEnd)
 					{
-						targ[targPos++] = (byte) cp.spaceByte;
+						targ[targPos++] = cp.spaceByte;
 					}
 				}
 				if (max - targOffset < b.Length)
@@ -1296,7 +1296,7 @@ namespace com.ibm.mq.jmqi.@internal
 		public virtual int convUtf8Utf16(byte[] src, int srcOffset, char[] targ, int targOffset, int fsize, JmqiTls tls)
 		{
 			if (Trace.isOn)
-				Trace.entry((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", new Object[]{src, srcOffset, targ, targOffset, fsize, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", new Object[]{src, srcOffset, targ, targOffset, fsize, tls});
 			
 			int si = srcOffset;
 			int lend = srcOffset + fsize;
@@ -1313,11 +1313,11 @@ namespace com.ibm.mq.jmqi.@internal
 				// tests below exact.
 				int c1 = src[si++];
 				int ic = 0;
-				if ((c1 & (int) 0x80) == 0)
+				if ((c1 & 0x80) == 0)
 				{
 					ic = (char) c1;
 				}
-				else if ((c1 & (int) 0xE0) == 0xC0)
+				else if ((c1 & 0xE0) == 0xC0)
 				{
 					// A two-byte lead byte at the very end of the field has no continuation byte.
 					// This raises an FFST and a JmqiException instead of reading past the field.
@@ -1326,16 +1326,16 @@ namespace com.ibm.mq.jmqi.@internal
 						ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 1, src, srcOffset, si, targOffset, fsize);
 						JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
 						if (Trace.isOn)
-							Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_1, 1);
+							Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_1, 1);
 						throw ex_1;
 					}
 					int c2 = src[si++];
 					// For example, 0xC3 0xA9 decodes to 0x00E9. The top three bits come from c1
 					// bits 2..4, and the low byte is c1's low two bits followed by c2's low six
 					// bits.
-					ic = (char) (((c1 >> (int) (2) & 0x07) << 8) | ((c1 << (int) (6) & 0xFF) | (c2 & 0x3F)));
+					ic = (char) (((c1 >> 2 & 0x07) << 8) | ((c1 << 6 & 0xFF) | (c2 & 0x3F)));
 				}
-				else if ((c1 & (int) 0xF0) == (int) 0xE0)
+				else if ((c1 & 0xF0) == 0xE0)
 				{
 					// A three-byte sequence needs two more bytes inside the field, so it fails if
 					// fewer than two remain.
@@ -1344,13 +1344,13 @@ namespace com.ibm.mq.jmqi.@internal
 						ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 2, src, srcOffset, si, targOffset, fsize);
 						JmqiException ex_2 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
 						if (Trace.isOn)
-							Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_2, 2);
+							Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_2, 2);
 						throw ex_2;
 					}
 					int c2 = src[si++];
 					int c3 = src[si++];
 					// For example, 0xE2 0x82 0xAC decodes to 0x20AC.
-					ic = (char) (((c1 << (int) (4) & 0xFF) | ((c2 >> (int) (2) & 0x0F))) << (int) 8 | ((c2 << (int) (6) & 0xFF) | (c3 & 0x3F)));
+					ic = (char) (((c1 << 4 & 0xFF) | ((c2 >> 2 & 0x0F))) << 8 | ((c2 << 6 & 0xFF) | (c3 & 0x3F)));
 				}
 				else
 				{
@@ -1359,7 +1359,7 @@ namespace com.ibm.mq.jmqi.@internal
 					ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 3, src, srcOffset, si, targOffset, fsize);
 					JmqiException ex_3 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
 					if (Trace.isOn)
-						Trace.throwing((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_3, 3);
+						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_3, 3);
 					throw ex_3;
 				}
 				// tls.caPos is left one past the last char written. readString and readField use
@@ -1367,7 +1367,7 @@ namespace com.ibm.mq.jmqi.@internal
 				targ[tls.caPos++] = (char) ic;
 			}
 			if (Trace.isOn)
-				Trace.exit((Object) this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", si);
+				Trace.exit(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", si);
 			return si;
 		}
 		

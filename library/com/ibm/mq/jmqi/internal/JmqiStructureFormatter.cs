@@ -38,7 +38,7 @@ namespace com.ibm.mq.jmqi.@internal
 			this.separator = separator;
 		}
 
-		[LineNumberTable((ushort)196)]
+		[LineNumberTable(196)]
 		public override string toString()
 		{
 			return this.buffer.toString();

@@ -75,20 +75,20 @@ namespace com.ibm.mq.jmqi.local
     public override void run()
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
       try
       {
         this.Connection.enterCall();
-        bool traced = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced((object) this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+        bool traced = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
         // The native call writes CompCode and Reason itself; the connection handle value is read
         // only after enterCall has succeeded.
         global::com.ibm.mq.jmqi.local.@internal.@base.Native.authenticate(traced, this.Connection.getValue(), this.UserId, this.Password, this.NewPassword, this.Token, this.CompCode, this.Reason);
       }
       catch (global::com.ibm.mq.jmqi.JmqiException ex)
       {
-        global::com.ibm.mq.jmqi.JmqiException error = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>((global::System.Exception) ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+        global::com.ibm.mq.jmqi.JmqiException error = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) error, 1);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", error, 1);
         this.Tls.lastException = error;
         // Both fields are copied from the exception so the caller sees the same completion and
         // reason pair the exception carried.
@@ -103,7 +103,7 @@ namespace com.ibm.mq.jmqi.local
         if (linkError == null)
           throw;
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) linkError, 2);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
         // A missing native library is reported as a fixed completion code and reason pair instead
         // of an exception, and Tls.lastException is left untouched on this path.
         this.CompCode.x = 2;
@@ -112,7 +112,7 @@ namespace com.ibm.mq.jmqi.local
       finally
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()");
+          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
         try
         {
           // Always attempted, even when enterCall itself failed, so this must tolerate being
@@ -121,9 +121,9 @@ namespace com.ibm.mq.jmqi.local
         }
         catch (global::com.ibm.mq.jmqi.JmqiException ex)
         {
-          global::com.ibm.mq.jmqi.JmqiException leaveError = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>((global::System.Exception) ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+          global::com.ibm.mq.jmqi.JmqiException leaveError = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) leaveError, 3);
+            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveError, 3);
           this.Tls.lastException = leaveError;
           // A failure to leave replaces whatever CompCode and Reason the native call or earlier
           // handlers set, so the last error seen wins.
@@ -132,7 +132,7 @@ namespace com.ibm.mq.jmqi.local
         }
       }
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.local.null", "run()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
     }
 
     /// <summary>

@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -58,13 +58,13 @@ namespace com.ibm.mq.jmqi.local
 				this.Connection.enterCall();
 				// The trace flag is worked out per call, so native tracing follows the current
 				// trace state rather than the state when the task was built.
-				Native.spiDelete(Trace.isOn && Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native"), this.Connection.getValue(), this.Selector, this.Attributes, this.Filter, this.Purge, this.CompCodeOut, this.ReasonOut);
+				Native.spiDelete(Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native"), this.Connection.getValue(), this.Selector, this.Attributes, this.Filter, this.Purge, this.CompCodeOut, this.ReasonOut);
 			}
 			catch (JmqiException ex)
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 				this.Tls.lastException = ex;
 				this.CompCodeOut.x = ex.getCompCode();
@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", x, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", x, 2);
 				}
 				// These fixed codes replace any values the native call may have written before the
 				// error.
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 				// If leaveCall fails, its codes and exception overwrite any earlier outcome,
 				// including a failure recorded by the catch blocks above.
@@ -97,7 +97,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
 					}
 					this.Tls.lastException = ex;
 					this.CompCodeOut.x = ex.getCompCode();
@@ -106,7 +106,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 	}

@@ -6,7 +6,7 @@ namespace com.ibm.mq.jmqi.local
 	/// come back through the descriptor, options and buffer arrays and the three Pint holders,
 	/// never by return or exception.
 	/// </summary>
-	[global::IKVM.Attributes.InnerClassAttribute((global::System.String)null, 0)]
+	[global::IKVM.Attributes.InnerClassAttribute(null, 0)]
 	[global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.jmqi.local.LocalMQ", "spiGet", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Hobj;Lcom.ibm.mq.jmqi.MQMD;Lcom.ibm.mq.jmqi.MQGMO;Lcom.ibm.mq.jmqi.system.SpiGetOptions;ILjava.nio.ByteBuffer;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.SourceFileAttribute("LocalMQ.java")]
 	[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
@@ -51,7 +51,7 @@ namespace com.ibm.mq.jmqi.local
 		/// and unshared until run finishes, because the native call fills them in place.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)9422)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(9422)]
 		internal GetRunnable(com.ibm.mq.jmqi.local.LocalMQ a, com.ibm.mq.jmqi.JmqiEnvironment b, com.ibm.mq.jmqi.local.LocalHconn c, byte[] e, byte[] f, com.ibm.mq.jmqi.local.LocalHobj h, byte[] i, byte[] l, byte[] o, int r, byte[] s, com.ibm.mq.jmqi.handles.Pint t, com.ibm.mq.jmqi.handles.Pint w, com.ibm.mq.jmqi.handles.Pint x, com.ibm.mq.jmqi.system.JmqiTls @as)
 			 : base(b)
 		{
@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.local
 		public override void run()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			try
 			{
 				// enterCall sits inside the try so that leaveCall in the finally runs on every
@@ -88,7 +88,7 @@ namespace com.ibm.mq.jmqi.local
 				this.ConnectionHandle.enterCall();
 				// Native tracing requires global trace and a class-level match on the Native
 				// pseudo-class name.
-				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 				// BufferLength is passed separately from MessageBuffer, so it may differ from the
 				// array's length. The native side is told this value, not the array size.
 				// DataLengthResult receives the message length the native layer reports. Both
@@ -99,7 +99,7 @@ namespace com.ibm.mq.jmqi.local
 			catch (global::com.ibm.mq.jmqi.JmqiException exc)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", exc, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", exc, 1);
 				// JmqiException is swallowed. The exception goes to thread-local storage and its
 				// codes to the result holders, so callers must check CompCodeResult rather than
 				// rely on a throw.
@@ -110,7 +110,7 @@ namespace com.ibm.mq.jmqi.local
 			finally
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				try
 				{
 					// Always balances enterCall. If the get already failed and this also throws,
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.local
 				catch (global::com.ibm.mq.jmqi.JmqiException exc)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", exc, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", exc, 2);
 					// Overwrites lastException and both codes with the leaveCall failure, so only
 					// the most recent failure is visible to the caller.
 					this.ThreadLocalStorage.lastException = exc;
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute]

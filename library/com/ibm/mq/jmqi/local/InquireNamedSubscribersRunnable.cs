@@ -86,7 +86,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -139,7 +139,7 @@ namespace com.ibm.mq.jmqi.local
 					JmqiException leaveError = ByteCodeHelper.MapException<JmqiException>(caught, ByteCodeHelper.MapFlags.NoRemapping);
 					if (Trace.isOn)
 					{
-						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)leaveError, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveError, 3);
 					}
 					// A leave failure overwrites any earlier codes, including a successful result
 					// from the native call.

@@ -70,20 +70,20 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
 				// As in DeleteRunnable, a failing enterCall is recorded through the catch, and
 				// leaveCall still runs in the finally.
 				this.Connection.enterCall();
-				Native.spiInquire(Trace.isOn && Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native"), this.Connection.getValue(), this.Selector, this.Attributes, this.CharAttributes, this.AttributeCount, this.Filter, this.FilterCount, this.ResponseBuffer, this.ResponseLength, this.PropertyData, this.PropertyValues, this.CompCodeOut, this.ReasonOut);
+				Native.spiInquire(Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native"), this.Connection.getValue(), this.Selector, this.Attributes, this.CharAttributes, this.AttributeCount, this.Filter, this.FilterCount, this.ResponseBuffer, this.ResponseLength, this.PropertyData, this.PropertyValues, this.CompCodeOut, this.ReasonOut);
 			}
 			catch (JmqiException ex)
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 				this.Tls.lastException = ex;
 				this.CompCodeOut.x = ex.getCompCode();
@@ -93,7 +93,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", x, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", x, 2);
 				}
 				// Completion code 2 and reason 2298 for a missing native library, matching
 				// DeleteRunnable.
@@ -104,7 +104,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 				// A JmqiException from leaveCall takes precedence over the outcome of the inquire
 				// call.
@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
 					}
 					this.Tls.lastException = ex;
 					this.CompCodeOut.x = ex.getCompCode();
@@ -125,7 +125,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 	}

@@ -42,14 +42,14 @@ namespace com.ibm.mq.jmqi.local
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)170)]
+			[LineNumberTable(170)]
 			internal IsInMQGetLock(LocalHconn owner, LocalHconn.ConstructorMarker marker)
 				: this(owner)
 			{
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			[LineNumberTable((ushort)170)]
+			[LineNumberTable(170)]
 			private IsInMQGetLock(LocalHconn owner)
 			{
 				Owner = owner;
@@ -150,7 +150,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				result = (LocalHconn)hconn;
 			}
-			else if ((object)hconn == (object)com.ibm.mq.constants.CMQC.jmqi_MQHC_DEF_HCONN)
+			else if (hconn == constants.CMQC.jmqi_MQHC_DEF_HCONN)
 			{
 				result = new LocalHconn(env, useWorkerThread, 0);
 			}
@@ -490,10 +490,10 @@ namespace com.ibm.mq.jmqi.local
 				phconn.setHconn(this);
 				break;
 			case 0:
-				phconn.setHconn((com.ibm.mq.jmqi.handles.Hconn)com.ibm.mq.constants.CMQC.jmqi_MQHC_DEF_HCONN);
+				phconn.setHconn(constants.CMQC.jmqi_MQHC_DEF_HCONN);
 				break;
 			case -1:
-				phconn.setHconn((com.ibm.mq.jmqi.handles.Hconn)com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
+				phconn.setHconn(constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
 				break;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -1166,7 +1166,7 @@ namespace com.ibm.mq.jmqi.local
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)1081)]
+		[LineNumberTable(1081)]
 		public virtual com.ibm.mq.constants.QmgrSplCapability getQmgrSplCapability()
 		{
 			// Always returns the same constant, whatever the queue manager is.

@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.local
 
 			// Map the sentinel integers back to the shared constants so callers see NONE for 0 and
 			// UNUSABLE for -1; only a real handle value passes this instance itself.
-			phobj.setHobj((Hobj)(value == - 1 ? CMQC.jmqi_MQHO_UNUSABLE_HOBJ : value == 0 ? CMQC.jmqi_MQHO_NONE : this));
+			phobj.setHobj(value == -1 ? CMQC.jmqi_MQHO_UNUSABLE_HOBJ : value == 0 ? CMQC.jmqi_MQHO_NONE : this);
 
 			if (Trace.isOn)
 			{
@@ -146,7 +146,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "getValue()", "getter", (System.Int32)value);
+				Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "getValue()", "getter", value);
 			}
 			return value;
 		}
@@ -194,7 +194,7 @@ namespace com.ibm.mq.jmqi.local
 			usedForAsyncConsume = false;
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalHobj", "<init>(JmqiEnvironment,int)", new System.Object[] { env, (System.Int32)value });
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalHobj", "<init>(JmqiEnvironment,int)", new System.Object[] { env, value });
 			}
 			// 0 and -1 are the sentinels for NONE and UNUSABLE; any other value is taken as a real
 			// handle.
@@ -233,7 +233,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "setValue(int)", "setter", (System.Int32)value);
+				Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "setValue(int)", "setter", value);
 			}
 			// No check is made here, so storing 0 or -1 turns this instance into the NONE or
 			// UNUSABLE sentinel.
@@ -267,7 +267,7 @@ namespace com.ibm.mq.jmqi.local
 
             // Same sentinel mapping as setHobj: -1 gives UNUSABLE, 0 gives NONE, and any other
             // value returns the given LocalHobj unchanged. A null localhobj throws here.
-            Hobj retval = (localhobj.getValue() == -1 ? (Hobj)CMQC.jmqi_MQHO_UNUSABLE_HOBJ : localhobj.getValue() == 0 ? (Hobj)CMQC.jmqi_MQHO_NONE : localhobj);
+            Hobj retval = (localhobj.getValue() == -1 ? CMQC.jmqi_MQHO_UNUSABLE_HOBJ : localhobj.getValue() == 0 ? CMQC.jmqi_MQHO_NONE : localhobj);
 
 			if (Trace.isOn)
 			{
@@ -281,7 +281,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-                Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "getIntegerHandle()", "getter", (System.Int32)value);
+                Trace.data(this, "com.ibm.mq.jmqi.local.LocalHobj", "getIntegerHandle()", "getter", value);
 			}
 			// Returns the same field as getValue.
 			return value;

@@ -25,7 +25,7 @@ namespace com.ibm.mq.jmqi.local
             // Loading the library runs inside a privileged action, and that action returns a
             // failure instead of throwing it. A JmqiException result is therefore rethrown here,
             // before any native call is attempted.
-            object result = global::java.security.AccessController.doPrivileged((global::java.security.PrivilegedAction)new LoadLibraryAction(this, jmqiTls), this.getAccessControlContext());
+            object result = global::java.security.AccessController.doPrivileged(new LoadLibraryAction(this, jmqiTls), this.getAccessControlContext());
             if (result != null && result is global::com.ibm.mq.jmqi.JmqiException)
             {
                 global::com.ibm.mq.jmqi.JmqiException ex = (global::com.ibm.mq.jmqi.JmqiException)result;

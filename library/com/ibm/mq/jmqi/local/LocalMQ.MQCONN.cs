@@ -64,7 +64,7 @@ namespace com.ibm.mq.jmqi.local
 					byte[] rxpbBuffer;
 					// The extra control block is built only on the Z platform; elsewhere a null
 					// buffer is passed to the adapter and the read-back step below is skipped.
-					if ((object)CSSystem.currentPlatform() != (object)CSSystem.Platform.Z)
+					if (CSSystem.currentPlatform() != CSSystem.Platform.Z)
 					{
 						rxpbBuffer = null;
 					}

@@ -11,7 +11,7 @@ namespace com.ibm.mq.jmqi.local {
 		/// </summary>
 		public override void MQCTL(com.ibm.mq.jmqi.handles.Hconn hconn, int operation, com.ibm.mq.jmqi.MQCTLO pControlOpts, com.ibm.mq.jmqi.handles.Pint pCompCode, com.ibm.mq.jmqi.handles.Pint pReason) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCTL(Hconn,final int,MQCTLO,final Pint,final Pint)", new object[] {hconn, (Object) (java.lang.Integer.valueOf(operation)), pControlOpts, pCompCode, pReason});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCTL(Hconn,final int,MQCTLO,final Pint,final Pint)", new object[] {hconn, java.lang.Integer.valueOf(operation), pControlOpts, pCompCode, pReason});
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQCTL(Hconn,final int,MQCTLO,final Pint,final Pint)", "__________");

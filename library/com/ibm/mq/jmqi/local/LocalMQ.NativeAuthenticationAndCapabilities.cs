@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.local {
                     byte[] bytes = java.lang.String.instancehelper_getBytes(userId, nativeCp.charsetId);
                     userIdBytes = new byte[bytes.Length + 1];
                     Array.Copy(bytes, 0, userIdBytes, 0, bytes.Length);
-                    userIdBytes[bytes.Length] = (byte)0;
+                    userIdBytes[bytes.Length] = 0;
                 }
                 // Encoded the same way as the user id, with a trailing zero added; a null password
                 // is passed through as null.
@@ -65,7 +65,7 @@ namespace com.ibm.mq.jmqi.local {
                     byte[] bytes2 = java.lang.String.instancehelper_getBytes(password, nativeCp.charsetId);
                     passwordBytes = new byte[bytes2.Length + 1];
                     Array.Copy(bytes2, 0, passwordBytes, 0, bytes2.Length);
-                    passwordBytes[bytes2.Length] = (byte)0;
+                    passwordBytes[bytes2.Length] = 0;
                 }
                 // An async consume callback thread calls the native library directly instead of
                 // handing work to the connection's worker thread. Otherwise the callback would
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jmqi.local {
                 supported = 0;
             }
             if(Trace.isOn) {
-                Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "isSharedHandlesSupported()", (object)java.lang.Boolean.valueOf(supported != 0));
+                Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "isSharedHandlesSupported()", java.lang.Boolean.valueOf(supported != 0));
             }
             return supported != 0;
         }
@@ -146,7 +146,7 @@ namespace com.ibm.mq.jmqi.local {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int getTlsComponentId() {
             if(Trace.isOn) {
-                Trace.data(this, "com.ibm.mq.jmqi.local.LocalMQ", "getTlsComponentId()", "getter", (object)java.lang.Integer.valueOf(jmqiCompId));
+                Trace.data(this, "com.ibm.mq.jmqi.local.LocalMQ", "getTlsComponentId()", "getter", java.lang.Integer.valueOf(jmqiCompId));
             }
             return jmqiCompId;
         }
@@ -172,12 +172,12 @@ namespace com.ibm.mq.jmqi.local {
             if(reason.x != 0) {
                 JmqiException lastException = env.getLastException();
                 HashMap hashMap = new HashMap();
-                hashMap.put("exception", (object)lastException);
-                hashMap.put("pCompCode.x", (object)java.lang.Integer.valueOf(compCode.x));
-                hashMap.put("pReason.x", (object)java.lang.Integer.valueOf(reason.x));
-                hashMap.put("Exception summary", (object)JmqiTools.getExSumm(lastException));
-                hashMap.put("Description", (object)"Unexpected Exception");
-                Trace.ffst(this, "run()", "01", (Map)hashMap, null);
+                hashMap.put("exception", lastException);
+                hashMap.put("pCompCode.x", java.lang.Integer.valueOf(compCode.x));
+                hashMap.put("pReason.x", java.lang.Integer.valueOf(reason.x));
+                hashMap.put("Exception summary", JmqiTools.getExSumm(lastException));
+                hashMap.put("Description", "Unexpected Exception");
+                Trace.ffst(this, "run()", "01", hashMap, null);
                 if(Trace.isOn) {
                     Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "checkCmdLevel(Hconn)", lastException, 1);
                 }
@@ -191,9 +191,9 @@ namespace com.ibm.mq.jmqi.local {
             string adapterLevelText = new java.lang.StringBuilder().append(getAdapter().getLibraryName()).append(" CMDLEVEL(").append(cmdLevel).append(")").toString();
             string qmgrLevelText = new java.lang.StringBuilder().append(java.lang.String.instancehelper_trim(hconn.getName())).append(" CMDLEVEL(").append(cmdLevel2).append(")").toString();
             if(Trace.isOn) {
-                Trace.data(this, "checkCmdLevel(Hconn)", "Connected. Comparing command levels of adapter and queue manager", (object)null);
-                Trace.data(this, "checkCmdLevel(Hconn)", adapterLevelText, (object)null);
-                Trace.data(this, "checkCmdLevel(Hconn)", qmgrLevelText, (object)null);
+                Trace.data(this, "checkCmdLevel(Hconn)", "Connected. Comparing command levels of adapter and queue manager", null);
+                Trace.data(this, "checkCmdLevel(Hconn)", adapterLevelText, null);
+                Trace.data(this, "checkCmdLevel(Hconn)", qmgrLevelText, null);
             }
             if(cmdLevel2 > cmdLevel) {
                 string[] inserts = new string[]{null, null, adapterLevelText, qmgrLevelText};
@@ -238,7 +238,7 @@ namespace com.ibm.mq.jmqi.local {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool isAsyncConsumeThread(Hconn hconn) {
             if(Trace.isOn) {
-                Trace.data(this, "isAsyncConsumeThread(Hconn)", "isAsyncConsumeThread >>", (object)hconn);
+                Trace.data(this, "isAsyncConsumeThread(Hconn)", "isAsyncConsumeThread >>", hconn);
             }
             LocalTls tls = (LocalTls)sysenv.getComponentTls(jmqiCompId);
             JmqiTls jmqiTls = sysenv.getJmqiTls(tls);

@@ -14,35 +14,35 @@ namespace com.ibm.mq.jmqi.local
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] {
-        (byte)145, (byte)175, (byte)66, (byte)103, (byte)223, (byte)18, (byte)166, 
-        (byte)106, (byte)112, (byte)112, (byte)113, (byte)113, (byte)118, (byte)114, 
-        (byte)114, (byte)176, (byte)119, (byte)109, (byte)130, (byte)105, (byte)137, 
-        (byte)130, (byte)108, (byte)99, (byte)133, (byte)105, (byte)115, (byte)115, 
-        (byte)141, (byte)104, (byte)251, (byte)69, (byte)99, (byte)99, (byte)130, 
-        (byte)114, (byte)105, (byte)250, (byte)69, (byte)113, (byte)255, (byte)7, 
-        (byte)119, (byte)130, (byte)104, (byte)103, (byte)131, (byte)122, (byte)255, 
-        (byte)45, (byte)92, (byte)103, (byte)176, (byte)166, (byte)250, (byte)74, 
-        (byte)226, (byte)56, (byte)98, (byte)103, (byte)179, (byte)104, (byte)110, 
-        (byte)174, (byte)248, (byte)45, (byte)103, (byte)176, (byte)166, (byte)250, 
-        (byte)74, (byte)229, (byte)56, (byte)98, (byte)103, (byte)179, (byte)104, 
-        (byte)110, (byte)142, (byte)233, (byte)21, (byte)98, (byte)103, (byte)179, 
-        (byte)104, (byte)110, (byte)245, (byte)82, (byte)103, (byte)176, (byte)166, 
-        (byte)250, (byte)74, (byte)226, (byte)56, (byte)98, (byte)103, (byte)179, 
-        (byte)104, (byte)110, (byte)174, (byte)227, (byte)45, (byte)103, (byte)176, 
-        (byte)166, (byte)250, (byte)74, (byte)229, (byte)56, (byte)98, (byte)103, 
-        (byte)179, (byte)104, (byte)110, (byte)142, (byte)233, (byte)30, (byte)98, 
-        (byte)103, (byte)179, (byte)104, (byte)243, (byte)74, (byte)103, (byte)176, 
-        (byte)166, (byte)250, (byte)74, (byte)226, (byte)56, (byte)98, (byte)103, 
-        (byte)179, (byte)104, (byte)110, (byte)174, (byte)227, (byte)45, (byte)103, 
-        (byte)176, (byte)166, (byte)250, (byte)74, (byte)229, (byte)56, (byte)98, 
-        (byte)103, (byte)179, (byte)104, (byte)110, (byte)142, (byte)233, (byte)38, 
-        (byte)98, (byte)103, (byte)179, (byte)181, (byte)103, (byte)176, (byte)166, 
-        (byte)250, (byte)74, (byte)226, (byte)56, (byte)98, (byte)103, (byte)179, 
-        (byte)104, (byte)110, (byte)174, (byte)227, (byte)45, (byte)103, (byte)176, 
-        (byte)166, (byte)250, (byte)74, (byte)226, (byte)56, (byte)98, (byte)103, 
-        (byte)179, (byte)104, (byte)110, (byte)142, (byte)194, (byte)106, (byte)112, 
-        (byte)112, (byte)113, (byte)113, (byte)118, (byte)114, (byte)114, (byte)144, 
-        (byte)103, (byte)176
+        145, 175, 66, 103, 223, 18, 166,
+        106, 112, 112, 113, 113, 118, 114,
+        114, 176, 119, 109, 130, 105, 137,
+        130, 108, 99, 133, 105, 115, 115,
+        141, 104, 251, 69, 99, 99, 130,
+        114, 105, 250, 69, 113, 255, 7,
+        119, 130, 104, 103, 131, 122, 255,
+        45, 92, 103, 176, 166, 250, 74,
+        226, 56, 98, 103, 179, 104, 110,
+        174, 248, 45, 103, 176, 166, 250,
+        74, 229, 56, 98, 103, 179, 104,
+        110, 142, 233, 21, 98, 103, 179,
+        104, 110, 245, 82, 103, 176, 166,
+        250, 74, 226, 56, 98, 103, 179,
+        104, 110, 174, 227, 45, 103, 176,
+        166, 250, 74, 229, 56, 98, 103,
+        179, 104, 110, 142, 233, 30, 98,
+        103, 179, 104, 243, 74, 103, 176,
+        166, 250, 74, 226, 56, 98, 103,
+        179, 104, 110, 174, 227, 45, 103,
+        176, 166, 250, 74, 229, 56, 98,
+        103, 179, 104, 110, 142, 233, 38,
+        98, 103, 179, 181, 103, 176, 166,
+        250, 74, 226, 56, 98, 103, 179,
+        104, 110, 174, 227, 45, 103, 176,
+        166, 250, 74, 226, 56, 98, 103,
+        179, 104, 110, 142, 194, 106, 112,
+        112, 113, 113, 118, 114, 114, 144,
+        103, 176
         })]
         public override void spiDelete(Hconn hconn, LexObjectSelector objectSelector, bool force, Pint pCompCode, Pint pReason)
         {
@@ -52,21 +52,21 @@ namespace com.ibm.mq.jmqi.local
 
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", new System.Object[] {hconn, objectSelector, java.lang.Boolean.valueOf(forceRef), pCompCode, pReason});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", new System.Object[] {hconn, objectSelector, java.lang.Boolean.valueOf(forceRef), pCompCode, pReason});
             }
             
             // The entry dump records the codes as they came in, before the call. The exit dump
             // below records them after, so the two can be compared.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "__________");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "spiDelete >>");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Hconn", (object) hconn);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "objectSelector", (object) objectSelector);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "force", (object) java.lang.Boolean.valueOf(forceRef));
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "CompCode", (object) pCompCode);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Reason", (object) pReason);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "spiDelete >>");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Hconn", hconn);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "objectSelector", objectSelector);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "force", java.lang.Boolean.valueOf(forceRef));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "CompCode", pCompCode);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Reason", pReason);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "__________");
             }
             
             // Per-thread state: lt holds the reusable RXPB buffer, and jt receives lastException
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (System.Exception) je, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", je, 1);
                 }
                 // The exception is kept in the thread's JmqiTls as well as being turned into
                 // codes, so the caller can fetch the details after the method returns normally.
@@ -166,7 +166,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (System.Exception) u, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", u, 2);
                 }
                 pCompCode.x = 2;
                 pReason.x = 2298;
@@ -175,7 +175,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", e, 3);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", e, 3);
                 }
                 castUnexpectedException("spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", 1, e);
             }
@@ -183,7 +183,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)");
+                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)");
                 }
 
                 // A failure in leaveCall overwrites any completion and reason codes the delete
@@ -198,7 +198,7 @@ namespace com.ibm.mq.jmqi.local
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (System.Exception) je, 4);
+                            com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", je, 4);
                         }
                         jt.lastException = je;
                         pCompCode.x = je.getCompCode();
@@ -211,18 +211,18 @@ namespace com.ibm.mq.jmqi.local
             // any change made by leaveCall.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "__________");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "spiDelete <<");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Hconn", (object) hconn);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "objectSelector", (object) objectSelector);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "force", (object) java.lang.Boolean.valueOf(forceRef));
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "CompCode", (object) pCompCode);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Reason", (object) pReason);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", (object) "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "spiDelete <<");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Hconn", hconn);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "objectSelector", objectSelector);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "force", java.lang.Boolean.valueOf(forceRef));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "CompCode", pCompCode);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "Reason", pReason);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", "__________");
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)");
             }
         }
     }

@@ -33,35 +33,35 @@ namespace com.ibm.mq.jmqi.local
       Pint pReason)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", new object[11]
+        Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", new object[11]
         {
-          (object) hconn,
-          (object) objectSelector,
-          (object) Integer.valueOf(SelectorCount),
-          (object) pSelectors,
-          (object) Integer.valueOf(IntAttrCount),
-          (object) pIntAttrs,
-          (object) Integer.valueOf(CharAttrLength),
-          (object) pCharAttrs,
-          (object) filterElement,
-          (object) pCompCode,
-          (object) pReason
+           hconn,
+           objectSelector,
+           Integer.valueOf(SelectorCount),
+           pSelectors,
+           Integer.valueOf(IntAttrCount),
+           pIntAttrs,
+           Integer.valueOf(CharAttrLength),
+           pCharAttrs,
+           filterElement,
+           pCompCode,
+           pReason
         });
       if (Trace.isOn)
       {
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "spiInquire >>");
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Hconn", (object) hconn);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "objectSelector", (object) objectSelector);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "SelectorCount", (object) Integer.toString(SelectorCount));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Selectors", (object) pSelectors);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrCount", (object) Integer.toString(IntAttrCount));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrs", (object) pIntAttrs);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrLength", (object) Integer.toString(CharAttrLength));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrs", (object) pCharAttrs);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CompCode", (object) pCompCode);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Reason", (object) pReason);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "spiInquire >>");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Hconn", hconn);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "objectSelector", objectSelector);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "SelectorCount", Integer.toString(SelectorCount));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Selectors", pSelectors);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrCount", Integer.toString(IntAttrCount));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrs", pIntAttrs);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrLength", Integer.toString(CharAttrLength));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrs", pCharAttrs);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CompCode", pCompCode);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Reason", pReason);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
       }
       LocalTls componentTls = (LocalTls) this.sysenv.getComponentTls(this.jmqiCompId);
       JmqiTls jmqiTls = this.sysenv.getJmqiTls(componentTls);
@@ -155,7 +155,7 @@ namespace com.ibm.mq.jmqi.local
           }
           // Native tracing needs both global trace and tracing enabled for the ".Native" class
           // name.
-          bool traceNative = Trace.isOn && Trace.isClassTraced((object) this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+          bool traceNative = Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
           com.ibm.mq.jmqi.local.@internal.@base.Native.spiInquire(traceNative, localHconn2.getValue(), qmNameBytes, numArray1, numArray2, SelectorCount, numArray3, IntAttrCount, numArray4, CharAttrLength, pCharAttrs, numArray5, pCompCode, pReason);
         }
         // Results are copied back only after the native call returns, whichever path ran.
@@ -170,10 +170,10 @@ namespace com.ibm.mq.jmqi.local
       catch (JmqiException ex)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", (Throwable) ex, 1);
+          Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 1);
         // A JmqiException is turned into completion and reason codes, and it is also kept on the
         // thread for later lookup.
-        jmqiTls.lastException = (JmqiException) ex;
+        jmqiTls.lastException = ex;
         pCompCode.x = ex.getCompCode();
         pReason.x = ex.getReason();
         flag = true;
@@ -181,7 +181,7 @@ namespace com.ibm.mq.jmqi.local
       catch (UnsatisfiedLinkError ex)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", (Throwable) ex, 2);
+          Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 2);
         // A missing native library gives a failed completion with a fixed reason code, so no
         // exception is thrown.
         pCompCode.x = 2;
@@ -191,7 +191,7 @@ namespace com.ibm.mq.jmqi.local
       catch (System.Exception ex)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 3);
+          Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 3);
         // Any other exception is passed to castUnexpectedException with probe id 1.
         this.castUnexpectedException("spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", 1, ex);
         flag = true;
@@ -204,7 +204,7 @@ namespace com.ibm.mq.jmqi.local
         if (!flag)
         {
           if (Trace.isOn)
-            Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
+            Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
           if (localHconn1 != null)
           {
             try
@@ -214,8 +214,8 @@ namespace com.ibm.mq.jmqi.local
             catch (JmqiException ex)
             {
               if (Trace.isOn)
-                Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", (Throwable) ex, 4);
-              jmqiTls.lastException = (JmqiException) ex;
+                Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 4);
+              jmqiTls.lastException = ex;
               pCompCode.x = ex.getCompCode();
               pReason.x = ex.getReason();
             }
@@ -225,7 +225,7 @@ namespace com.ibm.mq.jmqi.local
       // This is the normal path after try/catch. leaveCall runs once here, and when it fails, its
       // codes replace any codes already set by the inquire.
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
+        Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
       if (localHconn1 != null)
       {
         try
@@ -235,8 +235,8 @@ namespace com.ibm.mq.jmqi.local
         catch (JmqiException ex)
         {
           if (Trace.isOn)
-            Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", (Throwable) ex, 4);
-          jmqiTls.lastException = (JmqiException) ex;
+            Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 4);
+          jmqiTls.lastException = ex;
           pCompCode.x = ex.getCompCode();
           pReason.x = ex.getReason();
         }
@@ -245,23 +245,23 @@ namespace com.ibm.mq.jmqi.local
       // IntAttrs appear after the call.
       if (Trace.isOn)
       {
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "spiInquire <<");
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Hconn", (object) hconn);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "objectSelector", (object) objectSelector);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "SelectorCount", (object) Integer.toString(SelectorCount));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Selectors", (object) pSelectors);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntattrCount", (object) Integer.toString(IntAttrCount));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrs", (object) pIntAttrs);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrLength", (object) Integer.toString(CharAttrLength));
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrs", (object) pCharAttrs);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CompCode", (object) pCompCode);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Reason", (object) pReason);
-        Trace.data((object) this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "spiInquire <<");
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Hconn", hconn);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "objectSelector", objectSelector);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "SelectorCount", Integer.toString(SelectorCount));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Selectors", pSelectors);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntattrCount", Integer.toString(IntAttrCount));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "IntAttrs", pIntAttrs);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrLength", Integer.toString(CharAttrLength));
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CharAttrs", pCharAttrs);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "CompCode", pCompCode);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "Reason", pReason);
+        Trace.data(this, "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", "__________");
       }
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
+      Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)");
     }
   }
 }

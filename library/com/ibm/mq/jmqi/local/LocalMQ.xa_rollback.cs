@@ -28,7 +28,7 @@ namespace com.ibm.mq.jmqi.local
             
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", new object[4]
+                Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", new object[4]
                 {
                     hconn,
                     xid,
@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi.local
                         localHconn1.enterCall();
                         localHconn3 = localHconn1;
                     }
-                    bool flag2 = Trace.isOn && Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+                    bool flag2 = Trace.isOn && Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
                     p.x = Native.zstXARollback(flag2, bytes, rmid, flags);
                 }
             }
@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", (Exception)ex, 1);
+                    Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", ex, 1);
                 }
                 jmqiTls.lastException = ex;
                 // The same exception can map to a different XA code depending on whether this
@@ -103,7 +103,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     if (Trace.isOn)
                     {
-                        Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", (Exception)unsatisfiedLinkError, 2);
+                        Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", unsatisfiedLinkError, 2);
                     }
                     p.x = JmqiTools.getXAErrorCode(this.isPrepared, unsatisfiedLinkError);
                 }
@@ -112,7 +112,7 @@ namespace com.ibm.mq.jmqi.local
                     Exception unexpected = ByteCodeHelper.MapException<Exception>(ex, ByteCodeHelper.MapFlags.None);
                     if (Trace.isOn)
                     {
-                        Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", unexpected, 3);
+                        Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", unexpected, 3);
                     }
                     // Anything else is handed on as an unexpected exception, so p.x may never be
                     // returned on this path.
@@ -123,7 +123,7 @@ namespace com.ibm.mq.jmqi.local
             {
                 if (Trace.isOn)
                 {
-                    Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)");
+                    Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)");
                 }
                 if (localHconn3 != null)
                 {
@@ -137,7 +137,7 @@ namespace com.ibm.mq.jmqi.local
                     {
                         if (Trace.isOn)
                         {
-                            Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", (Exception)jmqiException, 4);
+                            Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", jmqiException, 4);
                         }
                         jmqiTls.lastException = jmqiException;
                         p.x = JmqiTools.getXAErrorCode(this.isPrepared, jmqiException);
@@ -146,7 +146,7 @@ namespace com.ibm.mq.jmqi.local
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", (object)java.lang.Integer.valueOf(p.x));
+                Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback(Hconn,Xid,final int,final int)", java.lang.Integer.valueOf(p.x));
             }
             return p.x;
         }

@@ -141,11 +141,11 @@ namespace com.ibm.mq.jmqi.local
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalServer", "<init>(JmqiEnvironment,int)", new object[] { (object)env, (object)java.lang.Integer.valueOf(options) });
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalServer", "<init>(JmqiEnvironment,int)", new object[] { env, java.lang.Integer.valueOf(options) });
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.LocalServer", "<init>(JmqiEnvironment,int)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalServer", "<init>(JmqiEnvironment,int)");
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace com.ibm.mq.jmqi.local
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.LocalServer", "getJmqiComponentName()", "getter", (object)"jmqi.local.server");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.LocalServer", "getJmqiComponentName()", "getter", "jmqi.local.server");
             }
             return "jmqi.local.server";
         }
@@ -167,7 +167,7 @@ namespace com.ibm.mq.jmqi.local
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.LocalServer", "getMqiId()", "getter", (object)java.lang.Integer.valueOf(0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.LocalServer", "getMqiId()", "getter", java.lang.Integer.valueOf(0));
             }
             return 0;
         }
@@ -179,7 +179,7 @@ namespace com.ibm.mq.jmqi.local
             InitialiseStatics();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalServer", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/LocalServer.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalServer", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/LocalServer.java");
             }
         }
     }

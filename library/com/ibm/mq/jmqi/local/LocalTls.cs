@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.local
             com.ibm.mq.jmqi.system.JmqiComponentTls.Placeholder();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalTls", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/LocalTls.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalTls", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/LocalTls.java");
             }
         }
     }

@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.local
 				// Only a missing or unloadable native library is turned into a reason code; any
 				// other exception is rethrown unchanged.
 				java.lang.UnsatisfiedLinkError linkError = ByteCodeHelper.MapException<java.lang.UnsatisfiedLinkError>(ex, ByteCodeHelper.MapFlags.None);
-				if ((object)linkError == null)
+				if (linkError == null)
 				{
 					throw;
 				}
@@ -190,7 +190,7 @@ namespace com.ibm.mq.jmqi.local
 				// Anything that is not a link error propagates; only the missing library case maps
 				// to codes.
 				java.lang.UnsatisfiedLinkError linkError = ByteCodeHelper.MapException<java.lang.UnsatisfiedLinkError>(ex, ByteCodeHelper.MapFlags.None);
-				if ((object)linkError == null)
+				if (linkError == null)
 				{
 					throw;
 				}

@@ -9,7 +9,7 @@ namespace com.ibm.mq.jmqi.local
 	/// Reason, which the native call fills in on success.
 	/// </summary>
 	[IKVM.Attributes.SourceFile("LocalMQ.java")]
-	[IKVM.Attributes.InnerClass((string)null, default(IKVM.Attributes.Modifiers))]
+	[IKVM.Attributes.InnerClass(null, default(IKVM.Attributes.Modifiers))]
 	[IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQBEGIN", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.MQBO;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Synchronized)]
 	internal sealed class MqBeginTask : com.ibm.mq.jmqi.system.JmqiRunnable

@@ -6,7 +6,7 @@ namespace com.ibm.mq.jmqi.local
 	/// only through the completion code and reason holders passed in, never as a thrown
 	/// JmqiException.
 	/// </summary>
-	[global::IKVM.Attributes.InnerClass((string)null, default(global::IKVM.Attributes.Modifiers))]
+	[global::IKVM.Attributes.InnerClass(null, default(global::IKVM.Attributes.Modifiers))]
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQOPEN", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.MQOD;ILcom.ibm.mq.jmqi.handles.Phobj;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.SourceFile("LocalMQ.java")]
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super)]
@@ -75,7 +75,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 
 			try
@@ -103,7 +103,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 
 				// The exception is kept in thread storage so a later caller on this thread can
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.local
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)linkError, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
 				}
 
 				// Completion code 2 with reason 2298 is reported when the native entry point
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 
 				// A failing leaveCall overwrites whatever codes the call or an earlier catch
@@ -149,7 +149,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)ex, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
 					}
 
 					this.ThreadStorage.lastException = ex;
@@ -160,7 +160,7 @@ namespace com.ibm.mq.jmqi.local
 
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 

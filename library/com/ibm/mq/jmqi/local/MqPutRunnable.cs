@@ -4,7 +4,7 @@ namespace com.ibm.mq.jmqi.local
 	/// Runs one MQPUT through the native library as a JmqiRunnable; like the open task, it reports
 	/// every handled failure through the completion code and reason holders instead of throwing.
 	/// </summary>
-	[global::IKVM.Attributes.InnerClass((string)null, default(global::IKVM.Attributes.Modifiers))]
+	[global::IKVM.Attributes.InnerClass(null, default(global::IKVM.Attributes.Modifiers))]
 	[global::IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "MQPUT", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.handles.Hobj;Lcom.ibm.mq.jmqi.MQMD;Lcom.ibm.mq.jmqi.MQPMO;ILjava.nio.ByteBuffer;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.SourceFile("LocalMQ.java")]
 	[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super)]
@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 
 			try
@@ -108,7 +108,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 
 				// Saved per thread so the full exception stays available after it has been reduced
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.local
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)linkError, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
 				}
 
 				// A native library that cannot be linked is reported as completion code 2, reason
@@ -141,7 +141,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 
 				try
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception)ex, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 3);
 					}
 
 					this.ThreadStorage.lastException = ex;
@@ -165,7 +165,7 @@ namespace com.ibm.mq.jmqi.local
 
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 

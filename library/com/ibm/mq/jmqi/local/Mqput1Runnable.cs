@@ -33,7 +33,7 @@ namespace com.ibm.mq.jmqi.local
 		internal LocalMQ Owner;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		
-		[LineNumberTable((ushort) 4630)]
+		[LineNumberTable(4630)]
         internal Mqput1Runnable(LocalMQ iKVMOuterInstance, JmqiEnvironment environment, LocalHconn lhconn, byte[] objDesc, byte[] putMsgDesc, byte[] putMsgOpts, byte[] encodingAndCCSID, byte[] msgBuffer, int msgLength, byte[] completionReason, Pint outCompletionCode, Pint outReason, JmqiTls jtls) : base(environment)
 		{
             Owner = iKVMOuterInstance;

@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.local
 		internal LocalMQ Owner;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		
-		[LineNumberTable((ushort) 4894)]
+		[LineNumberTable(4894)]
         internal MqsetRunnable(LocalMQ iKVMOuterInstance, JmqiEnvironment environment, LocalHconn lhconn, byte[] msgDesc, byte[] setMsgOpts, LocalHobj lhobj, int selectorCount, byte[] selectors, int intAttrCount, byte[] intAttrs, int charAttrLength, byte[] charAttrs, Pint completionCode, Pint reason, JmqiTls jtls) : base(environment)
 		{
             Owner = iKVMOuterInstance;

@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -101,7 +101,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)ex, 1);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 				// The exception is stored for the caller as well as being mapped into the
 				// completion and reason holders.
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)linkError, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
 				}
 				// Completion code 2 with reason 2298 marks the case where the native library could
 				// not be linked.
@@ -131,7 +131,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 				try
 				{
@@ -143,7 +143,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)leaveException, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveException, 3);
 					}
 					// A release failure replaces the codes from the call itself, so the caller
 					// sees the later error.
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 

@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)ex, 1);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 1);
 				}
 				// The exception is kept in thread-local state as well as turned into codes, so the
 				// caller can inspect it later.
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)linkError, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
 				}
 				// Completion code 2 with reason 2298 reports that the native call could not be
 				// reached at all.
@@ -135,7 +135,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
 				try
 				{
@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)leaveException, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveException, 3);
 					}
 					// A failure while releasing overwrites any earlier codes and stored exception,
 					// so the release error is what the caller sees.
@@ -158,7 +158,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 

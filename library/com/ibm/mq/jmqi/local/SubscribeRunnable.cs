@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -92,7 +92,7 @@ namespace com.ibm.mq.jmqi.local
 					global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", val, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", val, 1);
 				}
 				// A JmqiException raised before or during the call is turned into codes instead of
 				// propagating, keeping one reporting path for the caller.
@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", val3, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", val3, 2);
 				}
 				// A missing native library cannot report its own completion and reason codes, so
 				// the fixed pair 2 and 2298 is written instead; callers read only
@@ -123,7 +123,7 @@ namespace com.ibm.mq.jmqi.local
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
                 try
 				{
@@ -137,7 +137,7 @@ namespace com.ibm.mq.jmqi.local
 						global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(obj4, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", val10, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", val10, 3);
 					}
 					// A failure while leaving the call overwrites whatever codes the native call
 					// or an earlier catch block recorded, so the last failure wins.
@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}
 		}
 

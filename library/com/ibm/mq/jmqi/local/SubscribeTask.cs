@@ -84,8 +84,8 @@ namespace com.ibm.mq.jmqi.local
 				{
 					// Both descriptor buffers are traced before the call, so the trace shows their
 					// input state even if the native call fails.
-					com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,final Pint,final Pint)", "subDescBuf", (object)this.SubDescBuffer);
-					com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,final Pint,final Pint)", "lpiSDBuf", (object)this.LpiSDBuffer);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,final Pint,final Pint)", "subDescBuf", SubDescBuffer);
+					com.ibm.msg.client.commonservices.trace.Trace.data(this, "spiSubscribe(Hconn,LpiSD,MQSD,Phobj,Phobj,final Pint,final Pint)", "lpiSDBuf", LpiSDBuffer);
 				}
 				// Native-side tracing needs general tracing on and the Native class traced as
 				// well.

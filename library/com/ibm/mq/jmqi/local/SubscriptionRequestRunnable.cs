@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
 			try
 			{
@@ -131,7 +131,7 @@ namespace com.ibm.mq.jmqi.local
 					JmqiException leaveError = ByteCodeHelper.MapException<JmqiException>(caught, ByteCodeHelper.MapFlags.NoRemapping);
 					if (Trace.isOn)
 					{
-						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", (Exception)leaveError, 3);
+						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveError, 3);
 					}
 					// These codes overwrite whatever the native call or an earlier catch stored,
 					// so a leave failure is what the caller sees.

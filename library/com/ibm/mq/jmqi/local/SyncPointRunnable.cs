@@ -5,7 +5,7 @@ namespace com.ibm.mq.jmqi.local
 	/// Runs one sync-point call on whatever thread executes it. The caller reads the outcome from
 	/// CompCodeResult, ReasonResult and OutputBytes afterwards.
 	/// </summary>
-	[global::IKVM.Attributes.InnerClassAttribute((global::System.String)null, 0)]
+	[global::IKVM.Attributes.InnerClassAttribute(null, 0)]
 	[global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.jmqi.local.LocalMQ", "spiSyncPoint", "(Lcom.ibm.mq.jmqi.handles.Hconn;Lcom.ibm.mq.jmqi.system.SpiSyncPointOptions;Lcom.ibm.mq.jmqi.handles.Pint;Lcom.ibm.mq.jmqi.handles.Pint;)V")]
 	[global::IKVM.Attributes.SourceFileAttribute("LocalMQ.java")]
 	[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
@@ -38,7 +38,7 @@ namespace com.ibm.mq.jmqi.local
 		/// are visible to the creator after run returns.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)9021)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(9021)]
 		internal SyncPointRunnable(com.ibm.mq.jmqi.local.LocalMQ a, com.ibm.mq.jmqi.JmqiEnvironment b, com.ibm.mq.jmqi.local.LocalHconn c, byte[] e, byte[] f, byte[] h, com.ibm.mq.jmqi.handles.Pint i, com.ibm.mq.jmqi.handles.Pint l, com.ibm.mq.jmqi.system.JmqiTls o)
 			 : base(b)
 		{
@@ -61,7 +61,7 @@ namespace com.ibm.mq.jmqi.local
 		public override void run()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			try
 			{
 				// enterCall is inside the try so the finally always runs leaveCall, even when
@@ -69,7 +69,7 @@ namespace com.ibm.mq.jmqi.local
 				this.ConnectionHandle.enterCall();
 				// Native tracing needs both global trace and class-level trace of the Native
 				// pseudo-class, so turning on trace alone does not trace native calls.
-				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced((object)this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+				bool traceNative = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
 				// The native call writes its completion and reason codes straight into the two
 				// Pint holders. On success nothing here overwrites them.
 				global::com.ibm.mq.jmqi.local.@internal.@base.Native.spiSyncPoint(traceNative, this.ConnectionHandle.getValue(), this.OptionsBytes, this.InputBytes, this.OutputBytes, this.CompCodeResult, this.ReasonResult);
@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.local
 			catch (global::com.ibm.mq.jmqi.JmqiException exc)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", exc, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", exc, 1);
 				// A JmqiException is never rethrown. It is stored for the caller's thread and
 				// turned into completion and reason codes, so failures surface only through these
 				// fields.
@@ -88,7 +88,7 @@ namespace com.ibm.mq.jmqi.local
 			finally
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				try
 				{
 					// leaveCall must pair with enterCall on every path. A failure here is reported
@@ -98,7 +98,7 @@ namespace com.ibm.mq.jmqi.local
 				catch (global::com.ibm.mq.jmqi.JmqiException exc)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.local.null", "run()", exc, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", exc, 2);
 					// A leaveCall failure overwrites any codes and exception already set by the
 					// call itself, so the last failure wins.
 					this.ThreadLocalStorage.lastException = exc;
@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.null", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute]

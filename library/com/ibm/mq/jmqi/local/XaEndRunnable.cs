@@ -38,7 +38,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(unchecked((ushort)11691))]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(unchecked(11691))]
 		internal XaEndRunnable(LocalMQ owner, JmqiEnvironment environment, LocalHconn connection, com.ibm.mq.jmqi.handles.Pint returnCode, byte[] xidData, int rmid, int flags, JmqiTls threadState) : base(environment)
 		{
 			// Stores every value the worker thread needs, since run() takes no arguments.

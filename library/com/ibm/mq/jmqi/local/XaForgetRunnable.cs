@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi.local
 		{
 		}
 
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(unchecked((ushort)11835))]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.LineNumberTable(unchecked(11835))]
 		internal XaForgetRunnable(LocalMQ owner, JmqiEnvironment environment, LocalHconn connection, com.ibm.mq.jmqi.handles.Pint returnCode, byte[] xidData, int rmid, int flags, JmqiTls threadState) : base(environment)
 		{
 			// Captures every argument for the worker thread, because run() takes none.

@@ -12,7 +12,7 @@ namespace com.ibm.mq.jmqi.local
 	/// through ReturnCode, since run() never throws a JmqiException or link error.
 	/// </summary>
 	[IKVM.Attributes.SourceFile("LocalMQ.java")]
-	[IKVM.Attributes.InnerClass((string)null, default(IKVM.Attributes.Modifiers))]
+	[IKVM.Attributes.InnerClass(null, default(IKVM.Attributes.Modifiers))]
 	[IKVM.Attributes.EnclosingMethod("com.ibm.mq.jmqi.local.LocalMQ", "xa_rollback", "(Lcom.ibm.mq.jmqi.handles.Hconn;Ljavax.transaction.xa.Xid;II)I")]
 	[IKVM.Attributes.Modifiers(IKVM.Attributes.Modifiers.Synchronized)]
 	internal sealed class XaRollbackTask : com.ibm.mq.jmqi.system.JmqiRunnable

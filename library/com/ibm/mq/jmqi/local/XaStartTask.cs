@@ -60,20 +60,20 @@ namespace com.ibm.mq.jmqi.local
     public override void run()
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
       try
       {
         this.Connection.enterCall();
-        bool traced = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced((object) this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
+        bool traced = global::com.ibm.msg.client.commonservices.trace.Trace.isOn && global::com.ibm.msg.client.commonservices.trace.Trace.isClassTraced(this, "com.ibm.mq.jmqi.local.LocalMQ.Native");
         // The native return value becomes the completion code directly; on success nothing else is
         // written, so Tls.lastException keeps whatever it held before.
         this.CompCode.x = global::com.ibm.mq.jmqi.local.@internal.@base.Native.zstXAStart(traced, this.Xid, this.Rmid, this.Flags);
       }
       catch (global::com.ibm.mq.jmqi.JmqiException ex)
       {
-        global::com.ibm.mq.jmqi.JmqiException error = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>((global::System.Exception) ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+        global::com.ibm.mq.jmqi.JmqiException error = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) error, 1);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", error, 1);
         this.Tls.lastException = error;
         // A JmqiException is translated into an XA error code through the owner's helper, and the
         // exception is also kept in Tls so the caller can inspect the cause after run returns.
@@ -87,15 +87,15 @@ namespace com.ibm.mq.jmqi.local
         if (linkError == null)
           throw;
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) linkError, 2);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
         // Unlike the JmqiException path, a link error is not stored in Tls.lastException, so
         // callers see only the mapped code.
-        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Owner), (global::System.Exception) linkError);
+        this.CompCode.x = global::com.ibm.mq.jmqi.@internal.JmqiTools.getXAErrorCode(LocalMQ.accessIsPrepared(this.Owner), linkError);
       }
       finally
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()");
+          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
         try
         {
           // Runs on every exit path, including a failure inside enterCall, so leaveCall may be
@@ -104,9 +104,9 @@ namespace com.ibm.mq.jmqi.local
         }
         catch (global::com.ibm.mq.jmqi.JmqiException ex)
         {
-          global::com.ibm.mq.jmqi.JmqiException leaveError = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>((global::System.Exception) ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+          global::com.ibm.mq.jmqi.JmqiException leaveError = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.mq.jmqi.JmqiException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.local.null", "run()", (global::System.Exception) leaveError, 3);
+            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", leaveError, 3);
           this.Tls.lastException = leaveError;
           // A failure while leaving overwrites the code produced by the native call, so a
           // successful start can still be reported as an error.
@@ -114,7 +114,7 @@ namespace com.ibm.mq.jmqi.local
         }
       }
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.local.null", "run()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
     }
 
     /// <summary>

@@ -294,7 +294,7 @@ namespace com.ibm.mq.jmqi.system
             fmt.add("version", version);
             fmt.add("length", length);
             fmt.add("count", count);
-            fmt.add("clientID", (object)clientID);
+            fmt.add("clientID", clientID);
         }
     }
 }

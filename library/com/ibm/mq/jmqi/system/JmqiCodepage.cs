@@ -105,11 +105,11 @@ namespace com.ibm.mq.jmqi.system
                 // Retry order is exact name, then lower case, then upper case, then a decimal
                 // ccsid, so "utf-8" and "UTF-8" resolve to the same entry when only one spelling
                 // is registered.
-                result = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodePageInternal(env, ((string) charset.ToLower()));  // call self with lower case;
+                result = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodePageInternal(env, charset.ToLower());  // call self with lower case;
             }
             if (result == null)
             {
-                result = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodePageInternal(env, ((string) charset.ToUpper()));  // call self with upper case;
+                result = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodePageInternal(env, charset.ToUpper());  // call self with upper case;
             }
             // Numeric parsing is the last resort, so a charset name that happens to be all digits
             // is looked up as a name before being treated as a ccsid.
@@ -130,7 +130,7 @@ namespace com.ibm.mq.jmqi.system
             }
             // The miss is traced but not thrown; callers must handle a null return.
             if (result == null && Trace.isOn)
-                Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "getJmqiCodepage(JmqiEnvironment,String)", "JmqiCodepage.getJmqiCodepage(" + charset + "): " + "NOT FOUND", (object) null);
+                Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "getJmqiCodepage(JmqiEnvironment,String)", "JmqiCodepage.getJmqiCodepage(" + charset + "): " + "NOT FOUND", null);
 
             return result;
         }
@@ -179,7 +179,7 @@ namespace com.ibm.mq.jmqi.system
             // represent SJIS if 932 comes in. All other CCSIDs are treated
             // exactly as usual.
 
-            if (((java.lang.Integer)key).intValue() == 932)
+            if (key.intValue() == 932)
             {
                 // Throws if env is null, but only for ccsid 932; other ccsids never touch env
                 // here.
@@ -189,7 +189,7 @@ namespace com.ibm.mq.jmqi.system
                 if (config.getBoolValue(Configuration.CCSID_MAPCCSID932TOSJIS) == myTrue)
                 {
                     if (Trace.isOn)
-                        Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "getJmqiCodepageInternal(JmqiEnvironment,int)", "JmqiCodepage.getJmqiCodepage(" + ccsid + "): " + "mapping 932 to SJIS", (object) null);
+                        Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "getJmqiCodepageInternal(JmqiEnvironment,int)", "JmqiCodepage.getJmqiCodepage(" + ccsid + "): " + "mapping 932 to SJIS", null);
 
                     // This overwrites charsetId on the cached instance itself, so every later
                     // caller asking for 932 sees "SJIS" too, even after the configuration flag is
@@ -199,7 +199,7 @@ namespace com.ibm.mq.jmqi.system
             }
 
             if (Trace.isOn)
-                Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "JmqiCodepage.getJmqiCodepage(" + ccsid + "): " + result + "(cached)", (object) null);
+                Trace.data("com.ibm.mq.jmqi.system.JmqiCodepage", "JmqiCodepage.getJmqiCodepage(" + ccsid + "): " + result + "(cached)", null);
 
             return result;
         }

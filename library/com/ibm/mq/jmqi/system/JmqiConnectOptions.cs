@@ -58,20 +58,20 @@ public class JmqiConnectOptions : JmqiObject
     public virtual long getWASLocalUOWID( )
     {
         if (Trace.isOn)
-            Trace.entry((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()");
+            Trace.entry(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()");
         long a;
         if (this.wasLocalUOWIDAdapter != null)
         {
             a = this.wasLocalUOWIDAdapter.getLongOption();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()", (object) Long.valueOf(a), 1);
+                Trace.exit(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()", Long.valueOf(a), 1);
             return a;
         }
         // With no adapter set, the result is always -1. Callers must treat -1 as "no local unit of
         // work id", not as a real id.
         a = -1L;
         if (Trace.isOn)
-            Trace.exit((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()", (object) Long.valueOf(a), 2);
+            Trace.exit(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getWASLocalUOWID()", Long.valueOf(a), 2);
         return a;
     }
 
@@ -81,7 +81,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual URL getCcdtUrl( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCcdtUrl()", "getter", (object) this.ccdtUrl);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCcdtUrl()", "getter", ccdtUrl);
         return this.ccdtUrl;
     }
 
@@ -91,7 +91,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getUserIdentifier( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getUserIdentifier()", "getter", (object) this.userIdentifier);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getUserIdentifier()", "getter", userIdentifier);
         return this.userIdentifier;
     }
 
@@ -103,7 +103,7 @@ public class JmqiConnectOptions : JmqiObject
         // Only a non-null password is replaced by asterisks. A null is traced as null, so the
         // trace shows whether a password was set without showing its value.
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPassword()", "getter", (object) (this.password != null ? "********" : this.password));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPassword()", "getter", this.password != null ? "********" : this.password);
         return this.password;
     }
 
@@ -113,7 +113,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getFlags( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getFlags()", "getter", (object) Integer.valueOf(this.flags));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getFlags()", "getter", Integer.valueOf(this.flags));
         return this.flags;
     }
 
@@ -123,7 +123,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual javax.net.ssl.SSLSocketFactory getSslSocketFactory( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSslSocketFactory()", "getter", (object) this.sslSocketFactory);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSslSocketFactory()", "getter", sslSocketFactory);
         return this.sslSocketFactory;
     }
 
@@ -133,7 +133,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual Collection getCrlCertStores( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCrlCertStores()", "getter", (object) this.crlCertStores);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCrlCertStores()", "getter", crlCertStores);
         return this.crlCertStores;
     }
 
@@ -143,7 +143,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual object getSecurityExit( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSecurityExit()", "getter", this.securityExit);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSecurityExit()", "getter", this.securityExit);
         return this.securityExit;
     }
 
@@ -153,7 +153,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getSecurityExitUserData( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSecurityExitUserData()", "getter", (object) this.securityExitUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSecurityExitUserData()", "getter", securityExitUserData);
         return this.securityExitUserData;
     }
 
@@ -163,7 +163,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual object getSendExits( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSendExits()", "getter", this.sendExits);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSendExits()", "getter", this.sendExits);
         return this.sendExits;
     }
 
@@ -173,7 +173,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getSendExitsUserData( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSendExitsUserData()", "getter", (object) this.sendExitsUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSendExitsUserData()", "getter", sendExitsUserData);
         return this.sendExitsUserData;
     }
 
@@ -183,7 +183,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual object getReceiveExits( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReceiveExits()", "getter", this.receiveExits);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReceiveExits()", "getter", this.receiveExits);
         return this.receiveExits;
     }
 
@@ -193,7 +193,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getReceiveExitsUserData( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReceiveExitsUserData()", "getter", (object) this.receiveExitsUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReceiveExitsUserData()", "getter", receiveExitsUserData);
         return this.receiveExitsUserData;
     }
 
@@ -203,7 +203,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getExitClassPath( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getExitClassPath()", "getter", (object) this.exitClassPath);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getExitClassPath()", "getter", exitClassPath);
         return this.exitClassPath;
     }
 
@@ -213,7 +213,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getQueueManagerCCSID( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getQueueManagerCCSID()", "getter", (object) Integer.valueOf(this.queueManagerCCSID));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getQueueManagerCCSID()", "getter", Integer.valueOf(this.queueManagerCCSID));
         return this.queueManagerCCSID;
     }
 
@@ -223,7 +223,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getFapLevel( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getFapLevel()", "getter", (object) Integer.valueOf(this.fapLevel));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getFapLevel()", "getter", Integer.valueOf(this.fapLevel));
         return this.fapLevel;
     }
 
@@ -233,7 +233,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getSharingConversations( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSharingConversations()", "getter", (object) Integer.valueOf(this.sharingConversations));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getSharingConversations()", "getter", Integer.valueOf(this.sharingConversations));
         return this.sharingConversations;
     }
 
@@ -243,7 +243,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setFapLevel( int fapLevel )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setFapLevel(int)", "setter", (object) Integer.valueOf(fapLevel));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setFapLevel(int)", "setter", Integer.valueOf(fapLevel));
         // No range check is made; 0 is the value used when this is never called.
         this.fapLevel = fapLevel;
     }
@@ -254,7 +254,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual byte[] getReconnectionId( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionId()", "getter", (object) this.reconnectionId);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionId()", "getter", reconnectionId);
         // Returns the stored array itself, not a copy.
         return this.reconnectionId;
     }
@@ -265,7 +265,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getReconnectionQmId( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionQmId()", "getter", (object) this.reconnectionQmId);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionQmId()", "getter", reconnectionQmId);
         return this.reconnectionQmId;
     }
 
@@ -275,7 +275,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual bool isWasReconnectQmgr( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "isWasReconnectQmgr()", "getter", (object) java.lang.Boolean.valueOf(this.wasReconnectQmgr));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "isWasReconnectQmgr()", "getter", java.lang.Boolean.valueOf(this.wasReconnectQmgr));
         return this.wasReconnectQmgr;
     }
 
@@ -285,7 +285,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual string getApplicationName( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getApplicationName()", "getter", (object) this.applicationName);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getApplicationName()", "getter", applicationName);
         return this.applicationName;
     }
 
@@ -295,7 +295,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getReconnectionTimeout( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionTimeout()", "getter", (object) Integer.valueOf(this.reconnectionTimeout));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getReconnectionTimeout()", "getter", Integer.valueOf(this.reconnectionTimeout));
         return this.reconnectionTimeout;
     }
 
@@ -305,7 +305,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setReconnectionId( byte[] rcnId )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionId(byte [ ])", "setter", (object) rcnId);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionId(byte [ ])", "setter", rcnId);
         // The array is stored by reference. Later changes the caller makes to it show up here, and
         // the reverse is also true.
         this.reconnectionId = rcnId;
@@ -317,7 +317,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setReconnectionQmId( string rcnQmId )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionQmId(String)", "setter", (object) rcnQmId);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionQmId(String)", "setter", rcnQmId);
         this.reconnectionQmId = rcnQmId;
     }
 
@@ -327,7 +327,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setFlags( int flags )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setFlags(int)", "setter", (object) Integer.valueOf(flags));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setFlags(int)", "setter", Integer.valueOf(flags));
         // The whole flag word is replaced, not merged. To keep bits already set, OR the new bits
         // with getFlags() first.
         this.flags = flags;
@@ -339,7 +339,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual int getCmdLevel( )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCmdLevel()", "getter", (object) Integer.valueOf(this.cmdLevel));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getCmdLevel()", "getter", Integer.valueOf(this.cmdLevel));
         return this.cmdLevel;
     }
 
@@ -349,7 +349,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setCmdLevel( int cmdLevel )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCmdLevel(int)", "setter", (object) Integer.valueOf(cmdLevel));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCmdLevel(int)", "setter", Integer.valueOf(cmdLevel));
         this.cmdLevel = cmdLevel;
     }
 
@@ -361,9 +361,9 @@ public class JmqiConnectOptions : JmqiObject
         // Unlike the other accessors, this one writes entry and exit trace records rather than a
         // single data record.
         if (Trace.isOn)
-            Trace.entry((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPlatform()");
+            Trace.entry(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPlatform()");
         if (Trace.isOn)
-            Trace.exit((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPlatform()", (object) Integer.valueOf(this.platform));
+            Trace.exit(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "getPlatform()", Integer.valueOf(this.platform));
         return this.platform;
     }
 
@@ -375,14 +375,14 @@ public class JmqiConnectOptions : JmqiObject
         // Traced as an entry/exit pair, which differs from the single data record the other
         // setters write.
         if (Trace.isOn)
-            Trace.entry((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPlatform(int)", new object[1]
+            Trace.entry(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPlatform(int)", new object[1]
             {
-                (object) Integer.valueOf(platform)
+                 Integer.valueOf(platform)
             });
         this.platform = platform;
         if (!Trace.isOn)
             return;
-        Trace.exit((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPlatform(int)");
+        Trace.exit(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPlatform(int)");
     }
 
     [LineNumberTable(new byte[] {
@@ -414,21 +414,21 @@ public class JmqiConnectOptions : JmqiObject
         this.reconnectionQmId = null;
         this.wasLocalUOWIDAdapter = null;
         this.wasReconnectQmgr = false;
-        this.securityExit = (object) null;
+        this.securityExit = null;
         this.securityExitUserData = null;
-        this.sendExits = (object) null;
+        this.sendExits = null;
         this.sendExitsUserData = null;
-        this.receiveExits = (object) null;
+        this.receiveExits = null;
         this.receiveExitsUserData = null;
         this.exitClassPath = null;
         if (Trace.isOn)
-            Trace.entry((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "<init>(JmqiEnvironment)", new object[1]
+            Trace.entry(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "<init>(JmqiEnvironment)", new object[1]
             {
-                (object) env
+                 env
             });
         if (!Trace.isOn)
             return;
-        Trace.exit((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "<init>(JmqiEnvironment)");
+        Trace.exit(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "<init>(JmqiEnvironment)");
     }
 
     [LineNumberTable(new byte[] {
@@ -437,7 +437,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setCcdtUrl( URL url )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCcdtUrl(URL)", "setter", (object) url);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCcdtUrl(URL)", "setter", url);
         // A null URL is stored as given and returned unchanged by getCcdtUrl.
         this.ccdtUrl = url;
     }
@@ -448,7 +448,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSslSocketFactory( javax.net.ssl.SSLSocketFactory sslSocketFactory )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSslSocketFactory(SSLSocketFactory)", "setter", (object) sslSocketFactory);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSslSocketFactory(SSLSocketFactory)", "setter", sslSocketFactory);
         // The factory is stored by reference and returned as is by getSslSocketFactory; null is
         // accepted.
         this.sslSocketFactory = sslSocketFactory;
@@ -460,7 +460,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setCrlCertStores( Collection crlCertStores )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCrlCertStores(Collection<?>)", "setter", (object) crlCertStores);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setCrlCertStores(Collection<?>)", "setter", crlCertStores);
         // The collection is kept by reference, so later changes made by the caller are visible
         // through getCrlCertStores.
         this.crlCertStores = crlCertStores;
@@ -472,7 +472,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setQueueManagerCCSID( int ccsid )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setQueueManagerCCSID(int)", "setter", (object) Integer.valueOf(ccsid));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setQueueManagerCCSID(int)", "setter", Integer.valueOf(ccsid));
         // No range check is made; -1 stays the value until a real CCSID is set.
         this.queueManagerCCSID = ccsid;
     }
@@ -486,7 +486,7 @@ public class JmqiConnectOptions : JmqiObject
         // and null when unset. Passing the raw argument to the trace would write the secret to the
         // trace output.
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPassword(String)", "setter", (object) (password != null ? "********" : password));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setPassword(String)", "setter", password != null ? "********" : password);
         this.password = password;
     }
 
@@ -496,7 +496,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setUserIdentifier( string userIdentifier )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setUserIdentifier(String)", "setter", (object) userIdentifier);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setUserIdentifier(String)", "setter", userIdentifier);
         this.userIdentifier = userIdentifier;
     }
 
@@ -506,7 +506,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setReceiveExits( object receiveExits )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReceiveExits(Object)", "setter", receiveExits);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReceiveExits(Object)", "setter", receiveExits);
         this.receiveExits = receiveExits;
     }
 
@@ -516,7 +516,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSecurityExit( object securityExit )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSecurityExit(Object)", "setter", securityExit);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSecurityExit(Object)", "setter", securityExit);
         // Exits are held as plain objects with no type check, so any value, including null, is
         // accepted and traced through its string form.
         this.securityExit = securityExit;
@@ -528,7 +528,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSendExits( object sendExits )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSendExits(Object)", "setter", sendExits);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSendExits(Object)", "setter", sendExits);
         this.sendExits = sendExits;
     }
 
@@ -538,7 +538,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setReceiveExitsUserData( string receiveExitsUserData )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReceiveExitsUserData(String)", "setter", (object) receiveExitsUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReceiveExitsUserData(String)", "setter", receiveExitsUserData);
         this.receiveExitsUserData = receiveExitsUserData;
     }
 
@@ -548,7 +548,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSecurityExitUserData( string securityExitUserData )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSecurityExitUserData(String)", "setter", (object) securityExitUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSecurityExitUserData(String)", "setter", securityExitUserData);
         this.securityExitUserData = securityExitUserData;
     }
 
@@ -558,7 +558,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSendExitsUserData( string sendExitsUserData )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSendExitsUserData(String)", "setter", (object) sendExitsUserData);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSendExitsUserData(String)", "setter", sendExitsUserData);
         this.sendExitsUserData = sendExitsUserData;
     }
 
@@ -575,20 +575,20 @@ public class JmqiConnectOptions : JmqiObject
         // This label has no leading space, so the first two entries run together, e.g.
         // "ApplicationName:appccdtUrl:...".
         stringBuilder.append("ApplicationName:").append(this.applicationName);
-        stringBuilder.append("ccdtUrl:").append((object) this.ccdtUrl);
-        stringBuilder.append(" sslSocketFactory:").append((object) this.sslSocketFactory);
+        stringBuilder.append("ccdtUrl:").append(ccdtUrl);
+        stringBuilder.append(" sslSocketFactory:").append(sslSocketFactory);
         stringBuilder.append(" queueManagerCCSID:").append(this.queueManagerCCSID);
         stringBuilder.append(" userIdentifier:").append(JmqiTools.safeString(this.userIdentifier));
         stringBuilder.append(" password:").append(JmqiTools.tracePassword(this.password));
         stringBuilder.append(" cmdLevel:").append(this.cmdLevel);
         stringBuilder.append(" platform:").append(this.platform);
-        stringBuilder.append(" securityExit:").append((object) this.securityExit);
+        stringBuilder.append(" securityExit:").append(securityExit);
         stringBuilder.append(" securityExitUserData:").append(JmqiTools.safeString(this.securityExitUserData));
-        stringBuilder.append(" sendExits:").append((object) this.sendExits);
+        stringBuilder.append(" sendExits:").append(sendExits);
         stringBuilder.append(" sendExitsUserData:").append(JmqiTools.safeString(this.sendExitsUserData));
-        stringBuilder.append(" sendExits:").append((object) this.sendExits);
+        stringBuilder.append(" sendExits:").append(sendExits);
         stringBuilder.append(" sendExitsUserData:").append(JmqiTools.safeString(this.sendExitsUserData));
-        stringBuilder.append(" receiveExits:").append((object) this.receiveExits);
+        stringBuilder.append(" receiveExits:").append(receiveExits);
         stringBuilder.append(" receiveExitsUserData:").append(JmqiTools.safeString(this.receiveExitsUserData));
         return stringBuilder.ToString();
     }
@@ -599,7 +599,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setSharingConversations( int sharingConversations )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSharingConversations(int)", "setter", (object) Integer.valueOf(sharingConversations));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setSharingConversations(int)", "setter", Integer.valueOf(sharingConversations));
         // No range check is made; 0 is the value used when this is never called.
         this.sharingConversations = sharingConversations;
     }
@@ -610,7 +610,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setExitClassPath( string exitClassPath )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setExitClassPath(String)", "setter", (object) exitClassPath);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setExitClassPath(String)", "setter", exitClassPath);
         this.exitClassPath = exitClassPath;
     }
 
@@ -620,7 +620,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setReconnectionTimeout( int timeout )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionTimeout(int)", "setter", (object) Integer.valueOf(timeout));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setReconnectionTimeout(int)", "setter", Integer.valueOf(timeout));
         // Any int is stored as given, including zero or negative values; no range is enforced
         // here.
         this.reconnectionTimeout = timeout;
@@ -632,7 +632,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setWASLocalUOWID( JmqiConnectOptions.JmqiOptionAdapter uowIDAdapter )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setWASLocalUOWID(JmqiOptionAdapter)", "setter", (object) uowIDAdapter);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setWASLocalUOWID(JmqiOptionAdapter)", "setter", uowIDAdapter);
         // A null adapter is accepted; getWASLocalUOWID then returns -1.
         this.wasLocalUOWIDAdapter = uowIDAdapter;
     }
@@ -645,7 +645,7 @@ public class JmqiConnectOptions : JmqiObject
         // The argument is copied into a local, and that same value is both traced and stored.
         bool flag = wasReconnectQmgr;
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setWasReconnectQmgr(boolean)", "setter", (object) java.lang.Boolean.valueOf(flag));
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setWasReconnectQmgr(boolean)", "setter", java.lang.Boolean.valueOf(flag));
         this.wasReconnectQmgr = flag;
     }
 
@@ -655,7 +655,7 @@ public class JmqiConnectOptions : JmqiObject
     public virtual void setApplicationName( string applicationName )
     {
         if (Trace.isOn)
-            Trace.data((object) this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setApplicationName(String)", "setter", (object) applicationName);
+            Trace.data(this, "com.ibm.mq.jmqi.system.JmqiConnectOptions", "setApplicationName(String)", "setter", applicationName);
         this.applicationName = applicationName;
     }
 
@@ -669,7 +669,7 @@ public class JmqiConnectOptions : JmqiObject
     static JmqiConnectOptions( )
     {
         if (Trace.isOn)
-            Trace.data("com.ibm.mq.jmqi.system.JmqiConnectOptions", "static", "SCCS id", (object) sccsid);
+            Trace.data("com.ibm.mq.jmqi.system.JmqiConnectOptions", "static", "SCCS id", sccsid);
     }
 
     /// <summary>

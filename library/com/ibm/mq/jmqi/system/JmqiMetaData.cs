@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.system
 		}
 
 		[Throws(new String[] {"com.ibm.mq.jmqi.JmqiException"})]
-		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable((ushort)252)]
+		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(252)]
 		public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)
 		{
 			// The buffer size comes only from the version 1 layout, whatever the version field

@@ -33,7 +33,7 @@ namespace com.ibm.mq.jmqi.system
       {
         // Compares references, not contents: only the exact handle object passed to
         // setAsyncConsumeThread matches, and a null argument matches while none has been set.
-        return (object) asyncConsumeHconn == (object) hconn;
+        return asyncConsumeHconn == hconn;
       }
       
       public virtual long getWASTranID()

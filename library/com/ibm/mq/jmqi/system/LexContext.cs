@@ -20,10 +20,10 @@ public class LexContext : AbstractMqiStructure
         // setSecurityId is called.
         this.securityId = new byte[SIZEOF_SECURITY_ID];
         if (TrWrapper.isOn) {
-            TrWrapper.entry((object)this, "com.ibm.mq.jmqi.system.LexContext", "<init>(JmqiEnvironment)", new object[]{env});
+            TrWrapper.entry(this, "com.ibm.mq.jmqi.system.LexContext", "<init>(JmqiEnvironment)", new object[]{env});
         }
         if (TrWrapper.isOn) {
-            TrWrapper.exit((object)this, "com.ibm.mq.jmqi.system.LexContext", "<init>(JmqiEnvironment)");
+            TrWrapper.exit(this, "com.ibm.mq.jmqi.system.LexContext", "<init>(JmqiEnvironment)");
         }
     }
     
@@ -40,7 +40,7 @@ public class LexContext : AbstractMqiStructure
         size += SIZEOF_SECURITY_ID;
         size += 12;
         if (TrWrapper.isOn) {
-            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getFieldSizeV1(int)", (object)java.lang.Integer.valueOf(size));
+            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getFieldSizeV1(int)", java.lang.Integer.valueOf(size));
         }
         return size;
     }
@@ -55,7 +55,7 @@ public class LexContext : AbstractMqiStructure
         // 4-byte and 8-byte pointers.
         size += JmqiTools.padding(ptrSize, 0, 0, 0);
         if (TrWrapper.isOn) {
-            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getSizeV1(int)", (object)java.lang.Integer.valueOf(size));
+            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getSizeV1(int)", java.lang.Integer.valueOf(size));
         }
         return size;
     }
@@ -67,49 +67,49 @@ public class LexContext : AbstractMqiStructure
         // The version is ignored; every version is sized as version 1.
         int size = getSizeV1(ptrSize);
         if (TrWrapper.isOn) {
-            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getSize(JmqiEnvironment,int,int)", (object)java.lang.Integer.valueOf(size));
+            TrWrapper.exit("com.ibm.mq.jmqi.system.LexContext", "getSize(JmqiEnvironment,int,int)", java.lang.Integer.valueOf(size));
         }
         return size;
     }
     
     public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp){
         if (TrWrapper.isOn) {
-            TrWrapper.entry((object)this, "com.ibm.mq.jmqi.system.LexContext", "getRequiredBufferSize(int,JmqiCodepage)", new object[]{java.lang.Integer.valueOf(ptrSize), cp});
+            TrWrapper.entry(this, "com.ibm.mq.jmqi.system.LexContext", "getRequiredBufferSize(int,JmqiCodepage)", new object[]{java.lang.Integer.valueOf(ptrSize), cp});
         }
         int version = 1;
         // Only version 1 exists, so the required size is the version 1 size whatever the codepage
         // is.
         int required = getSize(env, version, ptrSize);
         if (TrWrapper.isOn) {
-            TrWrapper.exit((object)this, "com.ibm.mq.jmqi.system.LexContext", "getRequiredBufferSize(int,JmqiCodepage)", (object)java.lang.Integer.valueOf(required));
+            TrWrapper.exit(this, "com.ibm.mq.jmqi.system.LexContext", "getRequiredBufferSize(int,JmqiCodepage)", java.lang.Integer.valueOf(required));
         }
         return required;
     }
     
     public virtual string getUserId(){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "getUserId()", "getter", (object)userId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "getUserId()", "getter", userId);
         }
         return userId;
     }
     
     public virtual void setUserId(string userId){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "setUserId(String)", "setter", (object)userId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "setUserId(String)", "setter", userId);
         }
         this.userId = userId;
     }
     
     public virtual byte[] getSecurityId(){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "getSecurityId()", "getter", (object)securityId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "getSecurityId()", "getter", securityId);
         }
         return securityId;
     }
     
     public virtual void setSecurityId(byte[] securityId){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "setSecurityId(byte [ ])", "setter", (object)securityId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "setSecurityId(byte [ ])", "setter", securityId);
         }
         // Stores the caller's array without copying it. Later changes the caller makes to that
         // array show up here, and readFromBuffer writes into it.
@@ -118,14 +118,14 @@ public class LexContext : AbstractMqiStructure
     
     public virtual string getEffectiveUserId(){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "getEffectiveUserId()", "getter", (object)effectiveUserId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "getEffectiveUserId()", "getter", effectiveUserId);
         }
         return effectiveUserId;
     }
     
     public virtual void setEffectiveUserId(string effectiveUserId){
         if (TrWrapper.isOn) {
-            TrWrapper.data((object)this, "com.ibm.mq.jmqi.system.LexContext", "setEffectiveUserId(String)", "setter", (object)effectiveUserId);
+            TrWrapper.data(this, "com.ibm.mq.jmqi.system.LexContext", "setEffectiveUserId(String)", "setter", effectiveUserId);
         }
         this.effectiveUserId = effectiveUserId;
     }
@@ -135,7 +135,7 @@ public class LexContext : AbstractMqiStructure
         // byte order has no effect on the layout.
         bool swap1 = swap;
         if (TrWrapper.isOn) {
-            TrWrapper.entry((object)this, "com.ibm.mq.jmqi.system.LexContext", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(ptrSize), java.lang.Boolean.valueOf(swap1), cp, tls});
+            TrWrapper.entry(this, "com.ibm.mq.jmqi.system.LexContext", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(ptrSize), java.lang.Boolean.valueOf(swap1), cp, tls});
         }
         int ptr = offset;
         // The cast assumes the environment given to the constructor is a JmqiSystemEnvironment.
@@ -147,7 +147,7 @@ public class LexContext : AbstractMqiStructure
         ptr += 12;
         // Copies exactly 40 bytes from the security ID. A security ID shorter than 40 bytes makes
         // this throw. A longer one is cut to its first 40 bytes, so the block stays 64 bytes wide.
-        global::System.Array.Copy((global::System.Array)securityId, 0, (global::System.Array)buffer, ptr, SIZEOF_SECURITY_ID);
+        global::System.Array.Copy(securityId, 0, buffer, ptr, SIZEOF_SECURITY_ID);
         ptr += SIZEOF_SECURITY_ID;
         dc.writeField(effectiveUserId, buffer, ptr, 12, cp, tls);
         ptr += 12;
@@ -155,7 +155,7 @@ public class LexContext : AbstractMqiStructure
         // counted by getSizeV1, so the caller has to move past any padding itself.
         int required = (int)(ptr - (long)(offset));
         if (TrWrapper.isOn) {
-            TrWrapper.exit((object)this, "com.ibm.mq.jmqi.system.LexContext", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)java.lang.Integer.valueOf(required));
+            TrWrapper.exit(this, "com.ibm.mq.jmqi.system.LexContext", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(required));
         }
         return required;
     }
@@ -163,7 +163,7 @@ public class LexContext : AbstractMqiStructure
     public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls){
         bool swap1 = swap;
         if (TrWrapper.isOn) {
-            TrWrapper.entry((object)this, "com.ibm.mq.jmqi.system.LexContext", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(ptrSize), java.lang.Boolean.valueOf(swap1), cp, tls});
+            TrWrapper.entry(this, "com.ibm.mq.jmqi.system.LexContext", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(ptrSize), java.lang.Boolean.valueOf(swap1), cp, tls});
         }
         JmqiDC dc = ((JmqiSystemEnvironment)env).getDC();
         int ptr = offset;
@@ -172,33 +172,33 @@ public class LexContext : AbstractMqiStructure
         // Copies into the existing securityId array instead of replacing it. A caller that set an
         // array of its own through setSecurityId gets it overwritten in place. With an array
         // shorter than 40 bytes the copy throws.
-        global::System.Array.Copy((global::System.Array)buffer, ptr, (global::System.Array)securityId, 0, SIZEOF_SECURITY_ID);
+        global::System.Array.Copy(buffer, ptr, securityId, 0, SIZEOF_SECURITY_ID);
         ptr += SIZEOF_SECURITY_ID;
         effectiveUserId = dc.readField(buffer, ptr, 12, cp, tls);
         ptr += 12;
         // Returns the 64 bytes consumed, not counting the padding that getSizeV1 includes.
         int required = (int)(ptr - (long)(offset));
         if (TrWrapper.isOn) {
-            TrWrapper.exit((object)this, "com.ibm.mq.jmqi.system.LexContext", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)java.lang.Integer.valueOf(required));
+            TrWrapper.exit(this, "com.ibm.mq.jmqi.system.LexContext", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(required));
         }
         return required;
     }
     
     public override void addFieldsToFormatter(JmqiStructureFormatter fmt){
         if (TrWrapper.isOn) {
-            TrWrapper.entry((object)this, "com.ibm.mq.jmqi.system.LexContext", "addFieldsToFormatter(JmqiStructureFormatter)", new object[]{fmt});
+            TrWrapper.entry(this, "com.ibm.mq.jmqi.system.LexContext", "addFieldsToFormatter(JmqiStructureFormatter)", new object[]{fmt});
         }
         fmt.add("userId", userId);
         fmt.add("securityId", securityId);
         fmt.add("effectiveUserId", effectiveUserId);
         if (TrWrapper.isOn) {
-            TrWrapper.exit((object)this, "com.ibm.mq.jmqi.system.LexContext", "addFieldsToFormatter(JmqiStructureFormatter)");
+            TrWrapper.exit(this, "com.ibm.mq.jmqi.system.LexContext", "addFieldsToFormatter(JmqiStructureFormatter)");
         }
     }
     
     static LexContext() {
         if (TrWrapper.isOn) {
-            TrWrapper.data("com.ibm.mq.jmqi.system.LexContext", "static", "SCCS id", (object)sccsid1);
+            TrWrapper.data("com.ibm.mq.jmqi.system.LexContext", "static", "SCCS id", sccsid1);
         }
     }
 }

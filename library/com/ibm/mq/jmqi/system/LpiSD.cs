@@ -558,13 +558,13 @@ public class LpiSD : AbstractMqiStructure
         fmt.add("options", options);
         var fmt_optionFlagsString = decodeOptions(options, "lpiSDO_");
         fmt.add("option flags", fmt_optionFlagsString);
-        fmt.add("subIdentity", (Object)subIdentity);
+        fmt.add("subIdentity", subIdentity);
         fmt.add("subId", subId);
         fmt.add("destReadAhead", destReadAhead);
         fmt.add("destOpenOptions", destOpenOptions);
-        fmt.add("subProps", (Object)subProps);
+        fmt.add("subProps", subProps);
         fmt.add("multicast", multicast);
-        fmt.add("commInfoAttrData", (Object)commInfoAttrData);
+        fmt.add("commInfoAttrData", commInfoAttrData);
     }
 
     static LpiSD()

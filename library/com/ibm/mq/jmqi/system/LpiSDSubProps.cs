@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.system
 			bool bSwap = swap;
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, (System.Boolean) bSwap, cp, tls});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, offset, ptrSize, bSwap, cp, tls});
 			
 			// The cast assumes the environment given to the constructor is a
 			// JmqiSystemEnvironment. Any other type fails here with an InvalidCastException.
@@ -130,7 +130,7 @@ namespace com.ibm.mq.jmqi.system
 			bool bSwap = swap;
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, (System.Int32) offset, (System.Int32) ptrSize, (System.Boolean) bSwap, cp, tls});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new System.Object[]{buffer, offset, ptrSize, bSwap, cp, tls});
 			
 			JmqiDC d = ((JmqiSystemEnvironment) env).getDC();
 			
@@ -216,7 +216,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual int  getPSPropertyStyle()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getPSPropertyStyle()", "getter", (System.Int32) pSPropertyStyle);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getPSPropertyStyle()", "getter", pSPropertyStyle);
 			return pSPropertyStyle;
 		}
 
@@ -224,7 +224,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual void  setPSPropertyStyle(int propertyStyle)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setPSPropertyStyle(int)", "setter", (System.Int32) propertyStyle);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setPSPropertyStyle(int)", "setter", propertyStyle);
 			this.pSPropertyStyle = propertyStyle;
 		}
 
@@ -232,7 +232,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual int  getSubScope()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getSubScope()", "getter", (System.Int32) subScope);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getSubScope()", "getter", subScope);
 			return subScope;
 		}
 
@@ -240,7 +240,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual void  setSubScope(int subScope)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setSubScope(int)", "setter", (System.Int32) subScope);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setSubScope(int)", "setter", subScope);
 			this.subScope = subScope;
 		}
 
@@ -248,7 +248,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual int  getSubType()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getSubType()", "getter", (System.Int32) subType);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "getSubType()", "getter", subType);
 			return subType;
 		}
 
@@ -256,7 +256,7 @@ namespace com.ibm.mq.jmqi.system
 		public virtual void  setSubType(int subType)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setSubType(int)", "setter", (System.Int32) subType);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.LpiSDSubProps", "setSubType(int)", "setter", subType);
 			this.subType = subType;
 		}
 		

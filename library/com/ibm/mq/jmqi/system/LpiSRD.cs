@@ -97,9 +97,9 @@ namespace com.ibm.mq.jmqi.system
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSRD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]
 				{
 					buffer,
-					(object)offset,
-					(object)ptrSize,
-					(object)(num != 0),
+                    offset,
+                    ptrSize,
+                    num != 0,
 					cp,
 					tls
 				});
@@ -161,9 +161,9 @@ namespace com.ibm.mq.jmqi.system
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiSRD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new Object[]
 				{
 					buffer,
-					(object)offset,
-					(object)ptrSize,
-					(object)(num != 0),
+                    offset,
+                    ptrSize,
+                    num != 0,
 					cp,
 					tls
 				});
@@ -517,7 +517,7 @@ namespace com.ibm.mq.jmqi.system
 			fmt.add("alternateUserId", this.alternateUserId);
 			fmt.add("alternateSecurityId", this.alternateSecurityId);
 			fmt.add("subId", this.subId);
-			fmt.add("subName", (object)this.subName);
+			fmt.add("subName", subName);
 			fmt.add("actionCounter", this.actionCounter);
 		}
 

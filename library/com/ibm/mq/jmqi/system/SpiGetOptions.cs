@@ -652,7 +652,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.SpiGetOptions", "getQTime_zos()", "getter", Long.valueOf((long)qTime_zos_));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.system.SpiGetOptions", "getQTime_zos()", "getter", Long.valueOf(qTime_zos_));
 			}
 			// The 32-bit z/OS queue time is widened to long so it matches the distributed getter,
 			// but setQTime_zos still accepts only an int.

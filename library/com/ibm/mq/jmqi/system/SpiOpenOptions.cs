@@ -645,7 +645,7 @@ namespace com.ibm.mq.jmqi.system
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.SpiOpenOptions", "getDefPersistence()", "getter", defPersistence);
 			}
-			return (int) defPersistence;
+			return defPersistence;
 		}
 
 		/// <summary>
@@ -658,7 +658,7 @@ namespace com.ibm.mq.jmqi.system
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.SpiOpenOptions", "getDefPutResponseType()", "getter", defPutResponseType);
 			}
-			return (int) defPutResponseType;
+			return defPutResponseType;
 		}
 
 		/// <summary>
@@ -671,7 +671,7 @@ namespace com.ibm.mq.jmqi.system
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.SpiOpenOptions", "getDefReadAhead()", "getter", defReadAhead);
 			}
-			return (int) defReadAhead;
+			return defReadAhead;
 		}
 
 		/// <summary>

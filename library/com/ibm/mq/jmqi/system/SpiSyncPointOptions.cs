@@ -33,7 +33,7 @@ namespace com.ibm.mq.jmqi.system
 			AbstractMqiStructure.xk();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.system.SpiSyncPointOptions", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jmqi.system.SpiSyncPointOptions", "static", "SCCS id", sccsid);
 			}
 			// These are sync point request codes (none, start, end, prepare, commit, rollback,
 			// async commit) that decodeOptions matches by the "lpiSYNCPT_" name prefix.
@@ -61,16 +61,16 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getRequiredBufferSize(int,JmqiCodepage)", new object[2]
+				Trace.entry(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getRequiredBufferSize(int,JmqiCodepage)", new object[2]
 				{
-					(object)Integer.valueOf(ptrSize),
+                    Integer.valueOf(ptrSize),
 					cp
 				});
 			}
 			int size = getSize(env, version, ptrSize);
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getRequiredBufferSize(int,JmqiCodepage)", (object)Integer.valueOf(size));
+				Trace.exit(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getRequiredBufferSize(int,JmqiCodepage)", Integer.valueOf(size));
 			}
 			return size;
 		}
@@ -78,12 +78,12 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
+				Trace.entry(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
 				{
-					(object)buffer,
-					(object)Integer.valueOf(offset),
-					(object)Integer.valueOf(ptrSize),
-					(object)Boolean.valueOf(swap),
+                    buffer,
+                    Integer.valueOf(offset),
+                    Integer.valueOf(ptrSize),
+                    Boolean.valueOf(swap),
 					cp,
 					tls
 				});
@@ -104,7 +104,7 @@ namespace com.ibm.mq.jmqi.system
 			num += 4;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)Integer.valueOf(num));
+				Trace.exit(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(num));
 			}
 			// Returns the offset just past the block, e.g. offset 32 gives 48, so a caller can
 			// write the next structure there.
@@ -114,12 +114,12 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
+				Trace.entry(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6]
 				{
-					(object)buffer,
-					(object)Integer.valueOf(offset),
-					(object)Integer.valueOf(ptrSize),
-					(object)Boolean.valueOf(swap),
+                    buffer,
+                    Integer.valueOf(offset),
+                    Integer.valueOf(ptrSize),
+                    Boolean.valueOf(swap),
 					cp,
 					tls
 				});
@@ -129,12 +129,12 @@ namespace com.ibm.mq.jmqi.system
 			string aString = dc.readMQField(buffer, num, 4, cp, tls);
 			// An id other than the four characters "LSO " means the buffer does not hold this
 			// structure, so reading stops before any field is changed.
-			if (!String.instancehelper_equals(aString, (object)"LSO "))
+			if (!String.instancehelper_equals(aString, "LSO "))
 			{
 				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (global::System.Exception)ex);
+					Trace.throwing(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
 				}
 				throw ex;
 			}
@@ -148,7 +148,7 @@ namespace com.ibm.mq.jmqi.system
 			num += 4;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", (object)Integer.valueOf(num));
+				Trace.exit(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", Integer.valueOf(num));
 			}
 			return num;
 		}
@@ -162,14 +162,14 @@ namespace com.ibm.mq.jmqi.system
 			actions = 0;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "<init>(JmqiEnvironment)", new object[1]
+				Trace.entry(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "<init>(JmqiEnvironment)", new object[1]
 				{
 					env
 				});
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "<init>(JmqiEnvironment)");
+				Trace.exit(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "<init>(JmqiEnvironment)");
 			}
 		}
 		public static int getSize(JmqiEnvironment env, int version, int ptrSize)
@@ -192,7 +192,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getVersion()", "getter", (object)Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getVersion()", "getter", Integer.valueOf(version));
 			}
 			return version;
 		}
@@ -200,7 +200,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setVersion(int)", "setter", (object)Integer.valueOf(version));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setVersion(int)", "setter", Integer.valueOf(version));
 			}
 			// No check happens here; an unsupported version fails only later, when the size is
 			// asked for.
@@ -211,7 +211,7 @@ namespace com.ibm.mq.jmqi.system
 			if (Trace.isOn)
 			{
 				string text = decodeOptions(options, "lpiSYNCPT_");
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getOptions()", "getter", (object)String.format("%d (0x%x) - %s", Integer.valueOf(options), Integer.valueOf(options), text));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getOptions()", "getter", String.format("%d (0x%x) - %s", Integer.valueOf(options), Integer.valueOf(options), text));
 			}
 			return options;
 		}
@@ -220,7 +220,7 @@ namespace com.ibm.mq.jmqi.system
 			if (Trace.isOn)
 			{
 				string text = decodeOptions(options, "lpiSYNCPT_");
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setOptions(int)", "setter", (object)String.format("%d (0x%x) - %s", Integer.valueOf(options), Integer.valueOf(options), text));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setOptions(int)", "setter", String.format("%d (0x%x) - %s", Integer.valueOf(options), Integer.valueOf(options), text));
 			}
 			this.options = options;
 		}
@@ -228,7 +228,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getActions()", "getter", (object)Integer.valueOf(actions));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "getActions()", "getter", Integer.valueOf(actions));
 			}
 			return actions;
 		}
@@ -236,7 +236,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setActions(int)", "setter", (object)Integer.valueOf(actions));
+				Trace.data(this, "com.ibm.mq.jmqi.system.SpiSyncPointOptions", "setActions(int)", "setter", Integer.valueOf(actions));
 			}
 			this.actions = actions;
 		}

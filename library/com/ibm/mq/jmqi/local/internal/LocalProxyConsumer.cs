@@ -37,7 +37,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setOptions(int)", "setter", (object)java.lang.Integer.valueOf(options));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setOptions(int)", "setter", java.lang.Integer.valueOf(options));
             }
             this.options = options;
         }
@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setMQCBD(MQCBD)", "setter", (object)mqcbd);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setMQCBD(MQCBD)", "setter", mqcbd);
             }
             this.mqcbd = mqcbd;
         }
@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setThreadClassloader(ClassLoader)", "setter", (object)threadClassloader);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "setThreadClassloader(ClassLoader)", "setter", threadClassloader);
             }
             this.threadClassloader = threadClassloader;
         }
@@ -73,13 +73,13 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "<init>(JmqiEnvironment,LocalHconn,LocalHobj)", new object[] { (object)env, (object)localHconn, (object)localHobj });
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "<init>(JmqiEnvironment,LocalHconn,LocalHobj)", new object[] { env, localHconn, localHobj });
             }
             this.localHconn = localHconn;
             this.localHobj = localHobj;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "<init>(JmqiEnvironment,LocalHconn,LocalHobj)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "<init>(JmqiEnvironment,LocalHconn,LocalHobj)");
             }
         }
         /// <summary>
@@ -91,13 +91,13 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"__________");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"JmqiProxyConsumer.jmqiConsumerMethod >>");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "mqmd_buf", (object)mqmd_buf);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "mqgmo_buf", (object)mqgmo_buf);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "pBuffer", (object)pBuffer);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "pContext", (object)pContext);
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "JmqiProxyConsumer.jmqiConsumerMethod >>");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "mqmd_buf", mqmd_buf);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "mqgmo_buf", mqgmo_buf);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "pBuffer", pBuffer);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "pContext", pContext);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "__________");
             }
             try
             {
@@ -243,7 +243,7 @@ namespace com.ibm.mq.jmqi.local.@internal
                     ((java.util.Map)hashMap).put("Throwable class", java.lang.Object.instancehelper_getClass(ex).getName());
                     ((java.util.Map)hashMap).put("Throwable message", java.lang.Throwable.instancehelper_getMessage(ex));
                     ((java.util.Map)hashMap).put("Description", "unexpected throwable caught");
-                    com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "1", (java.util.Map)hashMap, null);
+                    com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "1", hashMap, null);
                 }
                 catch (Exception)
                 {
@@ -251,9 +251,9 @@ namespace com.ibm.mq.jmqi.local.@internal
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"__________");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"JmqiProxyConsumer.jmqiConsumerMethod <<");
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", (object)"__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "__________");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "JmqiProxyConsumer.jmqiConsumerMethod <<");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiConsumerMethod(byte[],byte[],byte[],byte[])", "__________");
             }
         }
 
@@ -261,7 +261,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/LocalProxyConsumer.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.internal.LocalProxyConsumer", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/LocalProxyConsumer.java");
             }
         }
     }

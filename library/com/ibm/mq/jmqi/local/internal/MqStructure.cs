@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getSize()", "getter", (object)java.lang.Integer.valueOf(size));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getSize()", "getter", java.lang.Integer.valueOf(size));
             }
             return size;
         }
@@ -44,7 +44,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getIndex()", "getter", (object)java.lang.Integer.valueOf(index));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getIndex()", "getter", java.lang.Integer.valueOf(index));
             }
             return index;
         }
@@ -52,7 +52,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getName()", "getter", (object)name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getName()", "getter", name);
             }
             return name;
         }
@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getVersion()", "getter", (object)java.lang.Integer.valueOf(version));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.internal.MqStructure", "getVersion()", "getter", java.lang.Integer.valueOf(version));
             }
             return version;
         }
@@ -69,7 +69,7 @@ namespace com.ibm.mq.jmqi.local.@internal
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.internal.MqStructure", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/MqStructure.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.internal.MqStructure", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/MqStructure.java");
             }
         }
     }

@@ -36,13 +36,13 @@ namespace com.ibm.mq.jmqi.remote.api
 			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
 			}
 			java.lang.Long @long = java.lang.Long.valueOf(this.Ccdt.getCCDTFile().lastModified());
 			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag2)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.api.null", "run()", @long);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.null", "run()", @long);
 			}
 			return @long;
 		}

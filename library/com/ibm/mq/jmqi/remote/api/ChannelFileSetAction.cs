@@ -46,7 +46,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
 			}
 			// Stores an absolute path, so the entry does not depend on a later change of the
 			// working directory.
@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag2)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.api.null", "run()", null);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.null", "run()", null);
 			}
 			return null;
 		}

@@ -17,16 +17,16 @@ namespace com.ibm.mq.jmqi.remote.api
 			this.SSL_MIN_RESET_COUNT = 32768;
 			this.reconnectThreadLock = new ReconnectThreadLock(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)", new global::System.Object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)", new global::System.Object[] {
 							jmqiEnv,
 							global::java.lang.Integer.valueOf(options)});
 			// The environment must be a system environment because the casts and component
 			// registration below depend on it. Any other environment fails construction with a
 			// RuntimeException.
-			if (!((object) this.env is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)) {
+			if (!(env is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)) {
 				global::java.lang.RuntimeException baseException = new global::java.lang.RuntimeException();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)", baseException);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)", baseException);
 				throw baseException;
 			}
 			this.sysenv = (global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment) (object) this.env;
@@ -34,17 +34,17 @@ namespace com.ibm.mq.jmqi.remote.api
 			this.connectionFactory = new global::com.ibm.mq.jmqi.remote.impl.RemoteConnectionPool(jmqiEnv, this);
 			// Registering returns the component id that MQCB later uses to fetch this component's
 			// thread-local state.
-			if ((object) jmqiEnv is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)
+			if (jmqiEnv is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)
 				this.jmqiCompId = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment) (object) jmqiEnv).registerComponent(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "<init>(JmqiEnvironment,int)");
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string getJmqiComponentName()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "getJmqiComponentName()", "getter", (global::System.Object) "com.ibm.mq.jmqi.remote");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "getJmqiComponentName()", "getter", "com.ibm.mq.jmqi.remote");
 			return "com.ibm.mq.jmqi.remote";
 		}
 		
@@ -52,12 +52,12 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override global::com.ibm.mq.jmqi.system.JmqiComponentTls newTlsObject()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "newTlsObject()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "newTlsObject()");
 			// Each thread gets its own RemoteTls, which holds flags such as isDispatchThread that
 			// are read by MQCB.
 			global::com.ibm.mq.jmqi.remote.impl.RemoteTls remoteTls = new global::com.ibm.mq.jmqi.remote.impl.RemoteTls();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "newTlsObject()", (global::System.Object) remoteTls);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "newTlsObject()", remoteTls);
 			return remoteTls;
 		}
 		
@@ -65,7 +65,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		public override void MQCB(com.ibm.mq.jmqi.handles.Hconn hConn, int operationP, MQCBD pCallbackDescP, com.ibm.mq.jmqi.handles.Hobj hobjP, MQMD pMsgDescP, MQGMO getMsgOptsP, com.ibm.mq.jmqi.handles.Pint pCompCode, com.ibm.mq.jmqi.handles.Pint pReason)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", new global::System.Object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", new global::System.Object[] {
 							hConn,
 							global::java.lang.Integer.valueOf(operationP),
 							pCallbackDescP,
@@ -83,7 +83,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			RemoteHobj remoteHobj = null;
 			MQCBD remoteMqcb = pCallbackDescP;
 			RemoteHconn remoteHconn = null;
-			if ((object) hobj is RemoteHobj)
+			if (hobj is RemoteHobj)
 			{
 				remoteHobj = ((RemoteHobj) (object) hobj);
 				// The callback setup is recorded on the object handle before the connection is
@@ -93,7 +93,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					remoteMqgmo);
 			}
 			com.ibm.mq.jmqi.remote.impl.RemoteTls remoteTls = (com.ibm.mq.jmqi.remote.impl.RemoteTls) (object) sysenv.getComponentTls(jmqiCompId);
-			com.ibm.mq.jmqi.system.JmqiTls jmqiTls = sysenv.getJmqiTls((com.ibm.mq.jmqi.system.JmqiComponentTls) remoteTls);
+			com.ibm.mq.jmqi.system.JmqiTls jmqiTls = sysenv.getJmqiTls(remoteTls);
 			// The last exception for this thread is cleared, so it reflects only this call's
 			// reconnection failure, if any.
 			jmqiTls.lastException = null;
@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				{
 					JmqiException jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2298, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException2, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException2, 1);
 					throw jmqiException2;
 				}
 				// Callbacks also require a multiplexed connection. Without multiplexing the call
@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				{
 					JmqiException jmqiException4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2012, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException4, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException4, 2);
 					throw jmqiException4;
 				}
 				remoteHconn.enterCall(remoteTls.isDispatchThread, true);
@@ -149,12 +149,12 @@ namespace com.ibm.mq.jmqi.remote.api
 						if (flightRecorder.bcf)
 							flightRecorder.exit("RemoteFAP.MQCB 1");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 1);
 						return;
 					}
 					// A supplied descriptor is validated. A missing one is replaced with a default
 					// descriptor, so the code below never sees null.
-					if ((object) remoteMqcb != null)
+					if (remoteMqcb != null)
 						validateMQCBD(remoteMqcb);
 					else
 						remoteMqcb = env.newMQCBD();
@@ -167,7 +167,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						if (flightRecorder.bcf)
 							flightRecorder.exit("RemoteFAP.MQCB 2");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 2);
 						return;
 					}
 					// For callback type 2 the object handle is cleared, so the request is routed
@@ -182,23 +182,23 @@ namespace com.ibm.mq.jmqi.remote.api
 					}
 					// Missing message descriptor and get-message options are replaced with
 					// defaults before they are passed to the proxy queue.
-					if ((object) remoteMqmd == null)
+					if (remoteMqmd == null)
 						remoteMqmd = env.newMQMD();
-					if ((object) remoteMqgmo == null)
+					if (remoteMqgmo == null)
 						remoteMqgmo = env.newMQGMO();
 					if (hobj != null)
 					{
 						com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue remoteProxyQueue = remoteHobj.getProxyQueue();
 						// A queue handle with no proxy queue cannot host a consumer, so the call
 						// returns with reason 2019.
-						if ((object) remoteProxyQueue == null)
+						if (remoteProxyQueue == null)
 						{
 							pCompCode.x = 2;
 							pReason.x = 2019;
 							if (flightRecorder.bcf)
 								flightRecorder.exit("RemoteFAP.MQCB 3");
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-								global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 3);
+								global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 3);
 							return;
 						}
 						// The flags are checked in a fixed order: register, resume, suspend,
@@ -228,29 +228,29 @@ namespace com.ibm.mq.jmqi.remote.api
 					}
 				} finally {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)");
+						global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)");
 					// leaveCall always runs once enterCall has been reached, and it receives the
 					// current reason code. Any exception it throws is only traced, so it cannot
 					// hide the outcome already set in pCompCode and pReason.
-					if ((object) remoteHconn != null) {
+					if (remoteHconn != null) {
 						try {
 							remoteHconn.leaveCall(pReason.x);
 						} catch (JmqiException leaveCallException) {
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", leaveCallException, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", leaveCallException, 1);
 						}
 					}
 				}
 			} catch (JmqiException ex) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", ex, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", ex, 2);
 				pCompCode.x = ex.getCompCode();
 				pReason.x = ex.getReason();
 			}
 			// On a reconnectable connection, a reconnectable reason code is cleared to success as
 			// long as reconnection has not failed. Once the connection has failed, the stored
 			// reconnection failure code, reason and exception replace the result of this call.
-			if (0 != pReason.x && (object) remoteHconn != null && remoteHconn.isReconnectable())
+			if (0 != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
 			{
 				if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !remoteHconn.hasFailed())
 				{
@@ -267,15 +267,15 @@ namespace com.ibm.mq.jmqi.remote.api
 			if (flightRecorder.bcf)
 				flightRecorder.exit("RemoteFAP.MQCB 4");
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 4);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", 4);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override void MQCONN(string name, com.ibm.mq.jmqi.handles.Phconn pHconn, com.ibm.mq.jmqi.handles.Pint pCompCode, com.ibm.mq.jmqi.handles.Pint pReason)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCONN(String,Phconn,Pint,Pint)", new global::System.Object[] {
-							(global::System.Object) name,
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCONN(String,Phconn,Pint,Pint)", new global::System.Object[] {
+                             name,
 							pHconn,
 							pCompCode,
 							pReason});
@@ -286,7 +286,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			if (flightRecorder.bcf)
 				flightRecorder.exit("RemoteFAP.MQCONN");
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCONN(String,Phconn,Pint,Pint)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCONN(String,Phconn,Pint,Pint)");
 		}
 	}
 }

@@ -143,7 +143,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 flightRecorder.entry("RemoteFAP.MQBEGIN");
             pCompCode.x = 2;
             pReason.x = 2012;
-            if ((object)hconn is RemoteHconn)
+            if (hconn is RemoteHconn)
             {
                 RemoteHconn remoteHconn = (RemoteHconn)hconn;
                 // The default result is 2012, which is replaced by 2018 only when the handle is a

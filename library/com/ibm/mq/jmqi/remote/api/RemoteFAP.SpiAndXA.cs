@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						// Room for the verb table after the output structure.
 						int outLength = queryOut.getStructSize() + 64 * RfpVerbArray.getRequiredBufferSize();
 						inspi.setVerbId(1, swap);
-						inspi.setOutStructVersion((int)queryOut.getVersion(swap), swap);
+						inspi.setOutStructVersion(queryOut.getVersion(swap), swap);
 						inspi.setOutStructLength(outLength, swap);
 						inout.initEyecatcher();
 						inout.setDefaultVersion(swap);

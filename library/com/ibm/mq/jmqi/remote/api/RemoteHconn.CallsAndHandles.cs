@@ -32,10 +32,10 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void checkDispatchable(global::com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue pq)
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", new object[1]
               {
-                (object) pq
+                 pq
               });
             int dispatchable = 0;
             // Dispatch is forced when the events counter has moved past the last raised count, an
@@ -52,7 +52,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 1);
                     return;
                 }
@@ -69,8 +69,8 @@ namespace com.ibm.mq.jmqi.remote.api
                     lock (this.dispatchQMutex)
                     {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-                          , "checkDispatchable(RemoteProxyQueue)", new global::java.lang.StringBuilder().append("checking ").append(this.dispatchQueueList.size()).append(" queues").toString(), (object)null);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+                          , "checkDispatchable(RemoteProxyQueue)", new global::java.lang.StringBuilder().append("checking ").append(this.dispatchQueueList.size()).append(" queues").toString(), null);
                         global::java.util.Iterator iterator = this.dispatchQueueList.iterator();
                         // The loop does not stop at the first dispatchable queue. It keeps
                         // evaluating isDispatchable on every entry, so any side effects of that
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 2);
                     return;
                 }
@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.remote.api
             finally
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this
+                    global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this
                   , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)");
                 // The lock is released in finally, so an exception from the dispatch thread calls
                 // cannot leave it held.
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkDispatchable(RemoteProxyQueue)", 3);
         }
 
@@ -139,10 +139,10 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void setupCallback( int operation )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setupCallback(int)", new object[1]
               {
-                (object) global::java.lang.Integer.valueOf(operation)
+                 global::java.lang.Integer.valueOf(operation)
               });
             // While reconnection is in progress the callback state is frozen. Operations then
             // leave callbackStarted and callbackSuspended as they were, so the state in place
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setupCallback(int)");
         }
 
@@ -189,16 +189,16 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int registerFlag = register ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "eligibleForReconnect(RemoteSession,boolean)", new object[2]
               {
-                (object) failedSession,
-                (object) global::java.lang.Boolean.valueOf(registerFlag != 0)
+                 failedSession,
+                 global::java.lang.Boolean.valueOf(registerFlag != 0)
               });
             // reconnectThread is static and shared by all connections. It is created lazily under
             // reconnectLock so that only one instance is fetched from the remote FAP, even when
             // several connections fail at once.
-            lock ((object)this.reconnectLock)
+            lock (reconnectLock)
             {
                 if (global::com.ibm.mq.jmqi.remote.api.RemoteHconn.reconnectThread == null)
                     global::com.ibm.mq.jmqi.remote.api.RemoteHconn.reconnectThread = this.getRemoteFap().getReconnectThread();
@@ -207,8 +207,8 @@ namespace com.ibm.mq.jmqi.remote.api
             // set, because nothing here ever clears it.
             int eligible = global::com.ibm.mq.jmqi.remote.api.RemoteHconn.reconnectThread.eligibleForReconnect(this, failedSession, registerFlag != 0) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "eligibleForReconnect(RemoteSession,boolean)", (object)global::java.lang.Boolean.valueOf(eligible != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "eligibleForReconnect(RemoteSession,boolean)", global::java.lang.Boolean.valueOf(eligible != 0));
             return eligible != 0;
         }
 
@@ -222,10 +222,10 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = isDispatchThread ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterNotifyCall(boolean)", new object[1]
               {
-                (object) global::java.lang.Boolean.valueOf(flag != 0)
+                 global::java.lang.Boolean.valueOf(flag != 0)
               });
             // Notify calls serialise on notifyLock rather than callLock, so they do not wait
             // behind ordinary calls. The third argument is always true, so notify calls are
@@ -233,7 +233,7 @@ namespace com.ibm.mq.jmqi.remote.api
             this.enterCall(this.notifyLock, flag != 0, true);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterNotifyCall(boolean)");
         }
 
@@ -244,7 +244,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void setInactive()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInactive()");
             // The dispatch thread is told first and then the reference is dropped, so later
             // dispatch requests will fetch a new thread.
@@ -255,7 +255,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInactive()");
         }
 
@@ -268,10 +268,10 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void leaveNotifyCall( int reason )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveNotifyCall(int)", new object[1]
               {
-                (object) global::java.lang.Integer.valueOf(reason)
+                 global::java.lang.Integer.valueOf(reason)
               });
             // Usability is checked before the notify lock is released. If checkUsable throws,
             // notifyLock is still released before the exception propagates.
@@ -285,7 +285,7 @@ namespace com.ibm.mq.jmqi.remote.api
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveNotifyCall(int)");
         }
 
@@ -305,12 +305,12 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void reconnect( global::com.ibm.mq.jmqi.remote.impl.RemoteSession failedSession )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", new object[1]
               {
-                (object) failedSession
+                 failedSession
               });
-            lock ((object)this.reconnectLock)
+            lock (reconnectLock)
             {
                 // The eligibility check is made with register set to true while reconnectLock is
                 // held. This registers the request before the method starts waiting on the same
@@ -321,8 +321,8 @@ namespace com.ibm.mq.jmqi.remote.api
                     // 2548, and no wait takes place.
                     global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2548, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
-                      , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)jmqiException, 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this
+                      , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", jmqiException, 1);
                     throw jmqiException;
                 }
                 // The wait is in a loop because wait can return spuriously or on notify. Only
@@ -338,8 +338,8 @@ namespace com.ibm.mq.jmqi.remote.api
                         // An interrupt is traced and swallowed, and the loop waits again. An
                         // interrupted caller therefore still blocks until reconnection finishes.
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this
-                          , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)interruptedException);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this
+                          , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", interruptedException);
                     }
                 }
                 // A failed reconnection is reported to every waiter. A stored exception is
@@ -350,20 +350,20 @@ namespace com.ibm.mq.jmqi.remote.api
                     if (this.reconnectionFailureException != null)
                     {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
+                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this
                           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", this.reconnectionFailureException, 2);
                         throw this.reconnectionFailureException;
                     }
                     global::com.ibm.mq.jmqi.JmqiException jmqiException = new global::com.ibm.mq.jmqi.JmqiException(this.env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, this.reconnectionFailureCompCode, this.reconnectionFailureReason, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this
-                      , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", (global::System.Exception)jmqiException, 3);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this
+                      , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)", jmqiException, 3);
                     throw jmqiException;
                 }
             }
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reconnect(RemoteSession)");
         }
 
@@ -374,8 +374,8 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual global::System.String getQmName()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmName()", "getter", (object)this.qmName);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmName()", "getter", qmName);
             return this.qmName;
         }
 
@@ -392,12 +392,12 @@ namespace com.ibm.mq.jmqi.remote.api
             int flag2 = callAllowedWhenAsyncStarted ? 1 : 0;
             int flag3 = doCheck ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(boolean,boolean,boolean)", new object[3]
               {
-                (object) global::java.lang.Boolean.valueOf(flag1 != 0),
-                (object) global::java.lang.Boolean.valueOf(flag2 != 0),
-                (object) global::java.lang.Boolean.valueOf(flag3 != 0)
+                 global::java.lang.Boolean.valueOf(flag1 != 0),
+                 global::java.lang.Boolean.valueOf(flag2 != 0),
+                 global::java.lang.Boolean.valueOf(flag3 != 0)
               });
             // doCheck set to false skips checkUsable, so the call can enter on a connection that
             // would otherwise be rejected.
@@ -407,7 +407,7 @@ namespace com.ibm.mq.jmqi.remote.api
             this.enterCall(this.callLock, flag1 != 0, flag2 != 0);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(boolean,boolean,boolean)");
         }
 
@@ -419,8 +419,8 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             global::com.ibm.mq.jmqi.remote.impl.RemoteProxyQueueManager proxyQueueManager = this.proxyQueueManager;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getProxyQueueManager()", "getter", (object)proxyQueueManager);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getProxyQueueManager()", "getter", proxyQueueManager);
             return proxyQueueManager;
         }
 
@@ -431,8 +431,8 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual global::com.ibm.mq.constants.QmgrSplCapability getQmgrSplCapability()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmgrSplCapability()", "getter", (object)this.qmgrSplCapability);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getQmgrSplCapability()", "getter", qmgrSplCapability);
             return this.qmgrSplCapability;
         }
 
@@ -443,16 +443,16 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool addHobj(global::com.ibm.mq.jmqi.remote.api.RemoteHobj remoteHobj)
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHobj(RemoteHobj)", new object[1]
               {
-                (object) remoteHobj
+                 remoteHobj
               });
             // The return value is false if the handle was already in the set.
-            int added = this.hobjs.add((object)remoteHobj) ? 1 : 0;
+            int added = this.hobjs.add(remoteHobj) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHobj(RemoteHobj)", (object)global::java.lang.Boolean.valueOf(added != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHobj(RemoteHobj)", global::java.lang.Boolean.valueOf(added != 0));
             return added != 0;
         }
 
@@ -466,17 +466,17 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = ignored ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveCall(int,boolean)", new object[2]
               {
-                (object) global::java.lang.Integer.valueOf(reason),
-                (object) global::java.lang.Boolean.valueOf(flag != 0)
+                 global::java.lang.Integer.valueOf(reason),
+                 global::java.lang.Boolean.valueOf(flag != 0)
               });
             // The ignored flag is only traced and has no effect on the release.
             this.leaveCall(this.callLock, reason);
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "leaveCall(int,boolean)");
         }
 
@@ -490,8 +490,8 @@ namespace com.ibm.mq.jmqi.remote.api
             // switches sessions.
             global::com.ibm.mq.jmqi.system.JmqiCodepage cp = this.session.getCp();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getCodePage()", "getter", (object)cp);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getCodePage()", "getter", cp);
             return cp;
         }
 
@@ -502,16 +502,16 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool addHsub( global::com.ibm.mq.jmqi.remote.api.RemoteHsub remoteHsub )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHsub(RemoteHsub)", new object[1]
               {
-                (object) remoteHsub
+                 remoteHsub
               });
             // The return value is false if the subscription was already in the set.
-            int added = this.hsubs.add((object)remoteHsub) ? 1 : 0;
+            int added = this.hsubs.add(remoteHsub) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHsub(RemoteHsub)", (object)global::java.lang.Boolean.valueOf(added != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "addHsub(RemoteHsub)", global::java.lang.Boolean.valueOf(added != 0));
             return added != 0;
         }
 
@@ -525,8 +525,8 @@ namespace com.ibm.mq.jmqi.remote.api
             // enterCall and not by notify calls.
             int flag = this.callLock.isLocked() ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isInUse()", "Returns:", (object)global::java.lang.Boolean.valueOf(flag != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isInUse()", "Returns:", global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 
@@ -540,10 +540,10 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual bool removeHobj( global::com.ibm.mq.jmqi.handles.Hobj handle )
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "removeHobj(Hobj)", new object[1]
               {
-                (object) handle
+                 handle
               });
             int removed = 0;
             // A queue handle and a subscription handle can be linked as a pair. The entry is
@@ -557,13 +557,13 @@ namespace com.ibm.mq.jmqi.remote.api
                 // A handle with no parent subscription is removed straight away, and the return
                 // value reports whether it was in the set.
                 if (parentHsub == null)
-                    removed = this.hobjs.remove((object)handle) ? 1 : 0;
+                    removed = this.hobjs.remove(handle) ? 1 : 0;
                 else if (parentHsub.isLogicallyClosed())
                 {
                     // The parent subscription was already closed and waiting on this handle, so
                     // both entries are dropped together.
-                    this.hsubs.remove((object)parentHsub);
-                    removed = this.hobjs.remove((object)handle) ? 1 : 0;
+                    this.hsubs.remove(parentHsub);
+                    removed = this.hobjs.remove(handle) ? 1 : 0;
                 }
                 else
                     removed = 1;
@@ -575,21 +575,21 @@ namespace com.ibm.mq.jmqi.remote.api
                 global::com.ibm.mq.jmqi.remote.api.RemoteHobj hobj = remoteHsub.getHobj();
                 // A subscription with no queue handle is removed straight away.
                 if (hobj == null)
-                    removed = this.hsubs.remove((object)handle) ? 1 : 0;
+                    removed = this.hsubs.remove(handle) ? 1 : 0;
                 else if (hobj.isLogicallyClosed())
                 {
                     // The queue handle was closed earlier and kept only for this subscription, so
                     // it goes now as well.
-                    this.hobjs.remove((object)hobj);
-                    removed = this.hsubs.remove((object)handle) ? 1 : 0;
+                    this.hobjs.remove(hobj);
+                    removed = this.hsubs.remove(handle) ? 1 : 0;
                 }
                 else
                     removed = 1;
             }
             // A handle of any other type is left alone and false is returned.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "removeHobj(Hobj)", (object)global::java.lang.Boolean.valueOf(removed != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "removeHobj(Hobj)", global::java.lang.Boolean.valueOf(removed != 0));
             return removed != 0;
         }
 
@@ -600,7 +600,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void setInTransaction()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInTransaction()");
             // Sets bit 67108864, which is 0x4000000. The barrier makes the flag change visible to
             // other threads without taking a lock.
@@ -608,7 +608,7 @@ namespace com.ibm.mq.jmqi.remote.api
             global::System.Threading.Thread.MemoryBarrier();
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setInTransaction()");
         }
 
@@ -622,8 +622,8 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = this.session.isSPISupported() ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isSPISupported()", "getter", (object)global::java.lang.Boolean.valueOf(flag != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isSPISupported()", "getter", global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 
@@ -637,8 +637,8 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             long maximumMessageLength = this.session.getMaximumMessageLength();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getMaximumMessageLength()", "getter", (object)global::java.lang.Long.valueOf(maximumMessageLength));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getMaximumMessageLength()", "getter", global::java.lang.Long.valueOf(maximumMessageLength));
             return maximumMessageLength;
         }
 
@@ -652,8 +652,8 @@ namespace com.ibm.mq.jmqi.remote.api
             // the in-transaction bit.
             int flag = (this.acFlags & 134217728) == 0 ? 0 : 1;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this
-              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isTransactionDoomed()", "getter", (object)global::java.lang.Boolean.valueOf(flag != 0));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this
+              , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isTransactionDoomed()", "getter", global::java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 
@@ -664,7 +664,7 @@ namespace com.ibm.mq.jmqi.remote.api
         internal virtual void unsetInTransaction()
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this
               , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "unsetInTransaction()");
             // -67108865 is ~0x4000000, so this clears only the in-transaction bit set by
             // setInTransaction. The doomed bit 0x8000000 is left as it is.
@@ -672,7 +672,7 @@ namespace com.ibm.mq.jmqi.remote.api
             global::System.Threading.Thread.MemoryBarrier();
             if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this
+            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this
           , "com.ibm.mq.jmqi.remote.api.RemoteHconn", "unsetInTransaction()");
         }
     }

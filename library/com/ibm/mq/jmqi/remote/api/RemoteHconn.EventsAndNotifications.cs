@@ -93,7 +93,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotification(RemoteTls,int,int,int,boolean)", (global::System.Exception) e);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotification(RemoteTls,int,int,int,boolean)", e);
 				}
 				// Retry only when the connection allows reconnection, the reason code is one that
 				// reconnection can recover from, and the connection is not already marked as
@@ -122,7 +122,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotification(RemoteTls,int,int,int,boolean)", (global::System.Exception) e);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotification(RemoteTls,int,int,int,boolean)", e);
 					}
 					throw e;
 				}
@@ -197,7 +197,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "waitOnDispatchEvent(int)", (global::System.Exception) ie);
+									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "waitOnDispatchEvent(int)", ie);
 								}
 							}
 						}
@@ -208,7 +208,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						{
 							try
 							{
-								global::java.lang.Object.instancehelper_wait(dispatchEventSync, (long) milliSecondsToWait);
+								global::java.lang.Object.instancehelper_wait(dispatchEventSync, milliSecondsToWait);
 								woken = 1;
 								if (dispatchEventPosted)
 								{
@@ -220,7 +220,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "waitOnDispatchEvent(int)", (global::System.Exception) ie);
+									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "waitOnDispatchEvent(int)", ie);
 								}
 							}
 						}
@@ -454,7 +454,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkUsable()", (global::System.Exception) ie);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "checkUsable()", ie);
 						}
 					}
 				}
@@ -584,7 +584,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					global::com.ibm.mq.jmqi.JmqiException rfpEx = new global::com.ibm.mq.jmqi.JmqiException(env, global::com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotificationReconnectable(RemoteTls,int,int,int,boolean,RemoteSession)", (global::System.Exception) rfpEx);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "sendNotificationReconnectable(RemoteTls,int,int,int,boolean,RemoteSession)", rfpEx);
 					}
 					throw rfpEx;
 				}

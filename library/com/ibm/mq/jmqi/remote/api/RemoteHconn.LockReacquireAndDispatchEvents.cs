@@ -27,7 +27,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // reported through the return value rather than an exception.
             int flag = dispatchLock.acquire(-1, depth) ? 1 : 0;
             if (Trace.isOn)
-                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reacquireDispatchLock(int)", (object)java.lang.Boolean.valueOf(flag != 0));
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reacquireDispatchLock(int)", java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 
@@ -46,7 +46,7 @@ namespace com.ibm.mq.jmqi.remote.api
                     reason = 2219;
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reacquireCallLock(int)", (Throwable)jmqiException);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reacquireCallLock(int)", jmqiException);
                 throw jmqiException;
             }
             else if (Trace.isOn)
@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void setDispatchThread(RemoteDispatchThread dispatchThread)
         {
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setDispatchThread(RemoteDispatchThread)", "setter", (object)dispatchThread);
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setDispatchThread(RemoteDispatchThread)", "setter", dispatchThread);
             this.dispatchThread = dispatchThread;
         }
 
@@ -67,7 +67,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             RemoteFAP remoteFap = session.getRemoteFap();
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getRemoteFap()", "getter", (object)remoteFap);
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getRemoteFap()", "getter", remoteFap);
             return remoteFap;
         }
 
@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.remote.api
                     reason = 2219;
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", (Throwable)jmqiException, 1);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", jmqiException, 1);
                 throw jmqiException;
             }
             else
@@ -109,7 +109,7 @@ namespace com.ibm.mq.jmqi.remote.api
                     mutex.release();
                     JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2500, null);
                     if (Trace.isOn)
-                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", (Throwable)jmqiException, 2);
+                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", jmqiException, 2);
                     throw jmqiException;
                 }
                 else if (Trace.isOn)
@@ -137,7 +137,7 @@ namespace com.ibm.mq.jmqi.remote.api
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", new object[1]
                 {
-          (object) className
+           className
                 });
             Class @class;
             try
@@ -150,10 +150,10 @@ namespace com.ibm.mq.jmqi.remote.api
             {
                 ClassNotFoundException classNotFoundException = ByteCodeHelper.MapException<ClassNotFoundException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)classNotFoundException, 1);
+                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", classNotFoundException, 1);
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, classNotFoundException);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)jmqiException, 1);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 1);
                 throw jmqiException;
             }
             try
@@ -170,30 +170,30 @@ namespace com.ibm.mq.jmqi.remote.api
             {
                 NoSuchMethodException noSuchMethodException = ByteCodeHelper.MapException<NoSuchMethodException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)noSuchMethodException, 2);
+                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", noSuchMethodException, 2);
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, noSuchMethodException);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)jmqiException, 2);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 2);
                 throw jmqiException;
             }
             catch (IllegalAccessException ex)
             {
                 IllegalAccessException illegalAccessException = ByteCodeHelper.MapException<IllegalAccessException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)illegalAccessException, 3);
+                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", illegalAccessException, 3);
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, illegalAccessException);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)jmqiException, 3);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 3);
                 throw jmqiException;
             }
             catch (InstantiationException ex)
             {
                 InstantiationException instantiationException = ByteCodeHelper.MapException<InstantiationException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)instantiationException, 4);
+                    Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", instantiationException, 4);
                 JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, instantiationException);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)jmqiException, 4);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 4);
                 throw jmqiException;
             }
             catch (global::System.Exception ex)
@@ -207,10 +207,10 @@ namespace com.ibm.mq.jmqi.remote.api
                 {
                     java.lang.Exception exception2 = exception1;
                     if (Trace.isOn)
-                        Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)exception2, 5);
+                        Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", exception2, 5);
                     JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, exception2);
                     if (Trace.isOn)
-                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", (Throwable)jmqiException, 5);
+                        Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 5);
                     throw jmqiException;
                 }
             }
@@ -250,11 +250,11 @@ namespace com.ibm.mq.jmqi.remote.api
             if (dispatchThread != null)
             {
                 if (Trace.isOn)
-                    Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "wakeDispatchThread()", "Waking the dispatch thread", (object)dispatchThread);
+                    Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "wakeDispatchThread()", "Waking the dispatch thread", dispatchThread);
                 dispatchThread.postSleepingEvent();
             }
             else if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "wakeDispatchThread()", (object)"No dispatch thread has been created for this RemoteHconn yet, so there is nothing to do");
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "wakeDispatchThread()", "No dispatch thread has been created for this RemoteHconn yet, so there is nothing to do");
             if (!Trace.isOn)
                 return;
             Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "wakeDispatchThread()");
@@ -299,7 +299,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // when a bit is raised but no longer had.
             int flag = eventsRaised != this.getEventsHad() ? 1 : 0;
             if (Trace.isOn)
-                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "hasEventsOutstanding()", (object)java.lang.Boolean.valueOf(flag != 0));
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "hasEventsOutstanding()", java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 
@@ -307,7 +307,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual int getGlobalMessageIndex()
         {
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getGlobalMessageIndex()", (object)"getter", (object)Integer.valueOf(globalMessageIndex));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getGlobalMessageIndex()", (object)"getter", Integer.valueOf(globalMessageIndex));
             return globalMessageIndex;
         }
 
@@ -315,7 +315,7 @@ namespace com.ibm.mq.jmqi.remote.api
         public virtual void setGlobalMessageIndex(int globalMessageIndex)
         {
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setGlobalMessageIndex(int)", (object)"setter", (object)Integer.valueOf(globalMessageIndex));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "setGlobalMessageIndex(int)", (object)"setter", Integer.valueOf(globalMessageIndex));
             this.globalMessageIndex = globalMessageIndex;
         }
 
@@ -325,7 +325,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             string name = session.getName();
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getName()", "getter", (object)name);
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getName()", "getter", name);
             return name;
         }
 
@@ -334,7 +334,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int sharingConversations = session.getNumberOfSharingConversations();
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getNumberOfSharingConversations()", "getter", (object)Integer.valueOf(sharingConversations));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getNumberOfSharingConversations()", "getter", Integer.valueOf(sharingConversations));
             return sharingConversations;
         }
 
@@ -346,7 +346,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getPlatform()");
             int platform = session.getPlatform();
             if (Trace.isOn)
-                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getPlatform()", (object)Integer.valueOf(platform));
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "getPlatform()", Integer.valueOf(platform));
             return platform;
         }
 
@@ -384,7 +384,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 Monitor.Exit(obj);
             }
             if (Trace.isOn)
-                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "initializeForReconnect()", (object)java.lang.Boolean.valueOf(flag1 != 0));
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "initializeForReconnect()", java.lang.Boolean.valueOf(flag1 != 0));
             return flag1 != 0;
         }
 
@@ -393,7 +393,7 @@ namespace com.ibm.mq.jmqi.remote.api
         {
             int flag = session.isDisconnected() ? 1 : 0;
             if (Trace.isOn)
-                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isDisconnected()", (object)"getter", (object)java.lang.Boolean.valueOf(flag != 0));
+                Trace.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "isDisconnected()", (object)"getter", java.lang.Boolean.valueOf(flag != 0));
             return flag != 0;
         }
 

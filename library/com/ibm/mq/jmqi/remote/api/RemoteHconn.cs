@@ -289,9 +289,9 @@ namespace com.ibm.mq.jmqi.remote.api
 			this.jmqiConnectOptions = null;
 			this.globalMessageIndex = 0;
 			this.reconnectable = false;
-			this.reconnectExpiry = (long)0;
+			this.reconnectExpiry = 0;
 			this.reconnectAttempts = 0;
-			this.nextReconnect = (long)0;
+			this.nextReconnect = 0;
 			this.reconnectionInProgress = false;
 			this.reconnectionFailed = false;
 			this.callbackStarted = false;

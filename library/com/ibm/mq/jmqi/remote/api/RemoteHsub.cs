@@ -228,7 +228,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				CommonServices.data(this, "com.ibm.mq.jmqi.remote.api.RemoteHsub", "getPropertyControl()", "getter", Integer.valueOf(1));
 			}
 			// This always returns 1, and no field influences it.
-			return (int)1;
+			return 1;
 		}
 
 		/// <summary>
@@ -279,7 +279,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// Return 1 (don't return 0 since this would indicate the subscription never expires)
 				// just in case the data conversions slips out eactly one second off so that, for the
 				// last second that the subscription actually exists, we return 0.
-				return (int)1;
+				return 1;
 			}
 		}
 

@@ -135,7 +135,7 @@ namespace com.ibm.mq.jmqi.remote.exit
 
 			this.mqcdExit = mqcdExit;
 			//The exit user data is blank padded and then overlaid with the supplied data.
-			java.util.Arrays.fill(this.exitUserData, (byte)java.lang.String.instancehelper_getBytes(" ")[0]);
+			java.util.Arrays.fill(this.exitUserData, java.lang.String.instancehelper_getBytes(" ")[0]);
 			// A null user data string leaves the area as 32 blanks. A longer string is truncated
 			// to 32 bytes, a shorter one keeps blank padding after it.
 			if (exitUserData != null)

@@ -39,9 +39,9 @@ public abstract partial class RemoteConnection : JmqiObject
 	/// <param name="traceBuff"> The buffer the description is appended to </param>
 	public virtual void getThreadIdentifier(java.lang.StringBuffer traceBuff)
 	{
-		traceBuff.append(java.lang.Object.instancehelper_getClass((object) this).getName());
+		traceBuff.append(java.lang.Object.instancehelper_getClass(this).getName());
 		traceBuff.append("@");
-		traceBuff.append(java.lang.System.identityHashCode((object) this));
+		traceBuff.append(java.lang.System.identityHashCode(this));
 		traceBuff.append("[qmid=");
 		// remoteQMID is trimmed and must not be null; the constructor sets a placeholder so that
 		// it is never null before negotiation.
@@ -79,7 +79,7 @@ public abstract partial class RemoteConnection : JmqiObject
 		int rcvThreadDetect = rcvThreadDetected ? 1 : 0;
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "asyncFailureNotify(RemoteTls,Throwable,boolean)", new object[]{tls, exception, java.lang.Boolean.valueOf(rcvThreadDetect != 0)});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "asyncFailureNotify(RemoteTls,Throwable,boolean)", new object[]{tls, exception, java.lang.Boolean.valueOf(rcvThreadDetect != 0)});
 		}
 		// The failure is recorded and waiters on asyncTshLock are woken before the conversations
 		// are told, so a thread waiting for a reply sees asyncFailure once it wakes.
@@ -141,7 +141,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "asyncFailureNotify(RemoteTls,Throwable,boolean)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "asyncFailureNotify(RemoteTls,Throwable,boolean)");
 		}
 	}
 
@@ -221,7 +221,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", new object[]{env});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", new object[]{env});
 		}
 
 		if (CSSystem.currentPlatform().equals(CSSystem.Platform.PLATFORM_NSS))
@@ -238,11 +238,11 @@ public abstract partial class RemoteConnection : JmqiObject
 			java.util.HashMap traceData = new java.util.HashMap();
 			traceData.put("localCcsid", java.lang.Integer.valueOf(this.localCcsid));
 			traceData.put("Description", "Unable to find character set supported by JRE for CCSID");
-			com.ibm.msg.client.commonservices.trace.Trace.ffst((object) this, "<init>(JmqiEnvironment)", "01", traceData, null);
+			com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "<init>(JmqiEnvironment)", "01", traceData, null);
 			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", (Exception) jmqie);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", jmqie);
 			}
 			throw jmqie;
 		}
@@ -253,7 +253,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)");
 		}
 	}
 
@@ -269,7 +269,7 @@ public abstract partial class RemoteConnection : JmqiObject
 	{
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "assignSession(RemoteExitChain,RemoteExitChain)", new object[]{remoteExitChain, remoteSecChain});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "assignSession(RemoteExitChain,RemoteExitChain)", new object[]{remoteExitChain, remoteSecChain});
 		}
 
 		RemoteSession rs = new RemoteSession(env, this, remoteExitChain, remoteSecChain);
@@ -323,7 +323,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "assignSession(RemoteExitChain,RemoteExitChain)", rs);
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "assignSession(RemoteExitChain,RemoteExitChain)", rs);
 		}
 
 		return rs;
@@ -344,7 +344,7 @@ public abstract partial class RemoteConnection : JmqiObject
 		int notify = notifyServer ? 1 : 0;
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", new object[]{tls, session, java.lang.Boolean.valueOf(notify != 0)});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", new object[]{tls, session, java.lang.Boolean.valueOf(notify != 0)});
 		}
 
 		RemoteSession rs = session;
@@ -357,11 +357,11 @@ public abstract partial class RemoteConnection : JmqiObject
 			traceData.put("Connection.toString", toString());
 			traceData.put("Session.toString", rs.toString());
 			traceData.put("Description", "Sessoion is not associated with this connection");
-			com.ibm.msg.client.commonservices.trace.Trace.ffst((object) this, "removeSession(RemoteTls,RemoteSession,boolean)", "01", traceData, null);
+			com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "removeSession(RemoteTls,RemoteSession,boolean)", "01", traceData, null);
 			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", (Exception) jmqie, 1);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", jmqie, 1);
 			}
 			throw jmqie;
 		}
@@ -419,7 +419,7 @@ public abstract partial class RemoteConnection : JmqiObject
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", (Exception) jmqie);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", jmqie);
 					}
 
 					// Reason 2009 from the send is swallowed, because the link may already be
@@ -429,7 +429,7 @@ public abstract partial class RemoteConnection : JmqiObject
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", (Exception) jmqie, 2);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", jmqie, 2);
 						}
 						throw jmqie;
 					}
@@ -448,7 +448,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)");
 		}
 	}
 
@@ -462,7 +462,7 @@ public abstract partial class RemoteConnection : JmqiObject
 	{
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", new object[]{tls, csp});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", new object[]{tls, csp});
 		}
 
 		bool bSessInit = false;
@@ -488,7 +488,7 @@ public abstract partial class RemoteConnection : JmqiObject
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", (Exception) jmqie, 1);
+				com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", jmqie, 1);
 			}
 
 			//
@@ -513,14 +513,14 @@ public abstract partial class RemoteConnection : JmqiObject
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", e, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", e, 2);
 					}
 				}
 			}
 
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", (Exception) jmqie);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)", jmqie);
 			}
 			throw jmqie;
 		}
@@ -528,13 +528,13 @@ public abstract partial class RemoteConnection : JmqiObject
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)");
+				com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)");
 			}
 		}
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "connect(RemoteTls,MQCSP)");
 		}
 	}
 
@@ -554,7 +554,7 @@ public abstract partial class RemoteConnection : JmqiObject
 	{
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSecurityExits(MQCD,Object,String,String)", new object[]{negChl, chlName, secExitUserData, connName});
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSecurityExits(MQCD,Object,String,String)", new object[]{negChl, chlName, secExitUserData, connName});
 		}
 
 		object lChlName = chlName;
@@ -593,7 +593,7 @@ public abstract partial class RemoteConnection : JmqiObject
 
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 		{
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSecurityExits(MQCD,Object,String,String)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSecurityExits(MQCD,Object,String,String)");
 		}
 	}
 }

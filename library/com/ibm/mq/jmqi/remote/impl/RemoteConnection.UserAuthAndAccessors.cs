@@ -114,7 +114,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			RfpTSH tsh = seg.allocateTSH(10, 0, null);
 			
 			com.ibm.mq.jmqi.remote.rfp.RfpCAUT.PreloadType();
-			RfpCAUT rfpCAUT = new RfpCAUT((JmqiEnvironment)env, tsh.getRfpBuffer(), tsh.getRfpOffset() + tsh.hdrSize());
+			RfpCAUT rfpCAUT = new RfpCAUT(env, tsh.getRfpBuffer(), tsh.getRfpOffset() + tsh.hdrSize());
 			
 			rfpCAUT.initEyecatcher();
 			rfpCAUT.setAuthType(tempCsp.getAuthenticationType(), swap);

@@ -117,9 +117,9 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				// If a match exists, the pooled instance replaces the candidate. All callers with
 				// equal parameters then share one spec and its connections.
-				if (allConnectionSpecs.containsKey((j.lang.Object)connectionSpecification))
+				if (allConnectionSpecs.containsKey(connectionSpecification))
 				{
-					connectionSpecification = (RemoteConnectionSpecification)(object)allConnectionSpecs.@get((j.lang.Object)connectionSpecification);
+					connectionSpecification = (RemoteConnectionSpecification)allConnectionSpecs.@get(connectionSpecification);
 					if (Trace.isOn)
 					{
 						Trace.data(this, "getSession(RemoteTls,MQCNO,MQCSP,MQCD,MQSCO,String,int,SSLSocketFactory,Collection<?>,String,String,Object,String,Object,String,Object,String,String,int,int)", "A suitable spec was found", connectionSpecification);
@@ -127,7 +127,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				}
 				else
 				{
-					allConnectionSpecs.put((j.lang.Object)connectionSpecification, (j.lang.Object)connectionSpecification);
+					allConnectionSpecs.put(connectionSpecification, connectionSpecification);
 					if (Trace.isOn)
 					{
 						Trace.data(this, "getSession(RemoteTls,MQCNO,MQCSP,MQCD,MQSCO,String,int,SSLSocketFactory,Collection<?>,String,String,Object,String,Object,String,Object,String,String,int,int)", "A suitable spec was not found - adding this one", connectionSpecification);
@@ -152,9 +152,9 @@ namespace com.ibm.mq.jmqi.remote.impl
 				// This re-adds the spec if it was removed during getSession. It keeps the pool
 				// holding a spec that has just handed out a live session. The containsKey check
 				// avoids replacing a different but equal spec added in the meantime.
-				if (!allConnectionSpecs.containsKey((j.lang.Object)connectionSpecification))
+				if (!allConnectionSpecs.containsKey(connectionSpecification))
 				{
-					allConnectionSpecs.put((j.lang.Object)connectionSpecification, (j.lang.Object)connectionSpecification);
+					allConnectionSpecs.put(connectionSpecification, connectionSpecification);
 				}
 			}
 			catch
@@ -191,7 +191,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			Monitor.Enter(@object);
 			try
 			{
-				allConnectionSpecs.remove((j.lang.Object)aspec);
+				allConnectionSpecs.remove(aspec);
 			}
 			catch
 			{

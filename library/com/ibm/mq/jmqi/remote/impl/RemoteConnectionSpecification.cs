@@ -623,7 +623,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             // socket factory and cert stores match only when they are the same instance, while the
             // other object fields use value equality. mqcd is assumed non-null on the spec being
             // compared.
-            bool match = spec.mqcd.equals(mqcd) && objectMatch(spec.mqsco, mqsco) && spec.jmqiFlags == jmqiFlags && (object)spec.sslSocketFactory == (object)sslSocketFactory && (object)spec.sslCertStores == (object)sslCertStores && objectMatch(spec.uidFlowUserId, uidFlowUserId) && objectMatch(spec.uidFlowPassword, uidFlowPassword) && spec.ccsid == ccsid;
+            bool match = spec.mqcd.equals(mqcd) && objectMatch(spec.mqsco, mqsco) && spec.jmqiFlags == jmqiFlags && spec.sslSocketFactory == sslSocketFactory && spec.sslCertStores == sslCertStores && objectMatch(spec.uidFlowUserId, uidFlowUserId) && objectMatch(spec.uidFlowPassword, uidFlowPassword) && spec.ccsid == ccsid;
             if (Trace.isOn)
             {
                 Trace.data(this, "equals(Object)", "RCS.equals } ", match);

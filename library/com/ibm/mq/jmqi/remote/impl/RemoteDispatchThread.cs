@@ -282,7 +282,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				// now and waitQ are set in run for the current queue before this call. Delivering
 				// messages pushes that queue's no-message deadline a full wait interval ahead.
-				proxyQueue.setNoMsgTime((long)(now + proxyQueue.getMqcbGmo().getWaitInterval()));
+				proxyQueue.setNoMsgTime(now + proxyQueue.getMqcbGmo().getWaitInterval());
 
 
 				// Set the no msg consumer wait time just in case the message delivery yielded
@@ -332,7 +332,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				int waitLimit = proxyQueue.getMqcbGmo().getWaitInterval();
 				if (waitRefresh == 0L)
 				{
-					waitRefresh = (long)(now + waitLimit);
+					waitRefresh = now + waitLimit;
 					proxyQueue.setNoMsgTime(waitRefresh);
 				}
 
@@ -345,7 +345,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				if (timeRemaining <= 0)
 				{
 					answer = 1;
-					proxyQueue.setNoMsgTime((long)(now + waitLimit));
+					proxyQueue.setNoMsgTime(now + waitLimit);
 
 					if ((noMsgsWait > waitLimit) || (noMsgsWait == 0))
 					{
@@ -633,7 +633,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							// Object.wait, which also waits with no limit, is not reached.
 							if (waitTimeMillis >= 0)
 							{
-								java.lang.Object.instancehelper_wait(sleepingEventSync, (long)waitTimeMillis);
+								java.lang.Object.instancehelper_wait(sleepingEventSync, waitTimeMillis);
 							}
 							else
 							{

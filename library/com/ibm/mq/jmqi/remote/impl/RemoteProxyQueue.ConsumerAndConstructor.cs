@@ -16,12 +16,12 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"allocMessage(RemoteTls,int)", new object[] { tls, java.lang.Integer.valueOf(msgLength) });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "allocMessage(RemoteTls,int)", new object[] { tls, java.lang.Integer.valueOf(msgLength) });
             }
             RemoteProxyMessage message = new RemoteProxyMessage(this.env, msgLength);
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"allocMessage(RemoteTls,int)", (object)message);
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "allocMessage(RemoteTls,int)", message);
             }
             return message;
         }
@@ -30,10 +30,10 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"checkPurge(RemoteTls,long)", new object[] { tls, java.lang.Long.valueOf(now) });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkPurge(RemoteTls,long)", new object[] { tls, java.lang.Long.valueOf(now) });
             }
             RemoteProxyMessage msg = this.queueOldest;
-            long earliestTime = now - (long)this.purgeTime;
+            long earliestTime = now - purgeTime;
             this.lastCheckPurge = now;
             // Walks from the oldest message towards the newest and stops at queueTop, so the
             // message at queueTop and anything newer are never purged. With now = 1000 and
@@ -45,14 +45,14 @@ namespace com.ibm.mq.jmqi.remote.impl
                 RemoteProxyMessage temp = msg.getNewer();
                 // The backlog counts both the data length and the descriptor size, so both are
                 // subtracted here to keep it matched to what was added.
-                this.backlog -= (long)(msg.getMsgLength() + msg.getMsgDescByteSize());
+                this.backlog -= msg.getMsgLength() + msg.getMsgDescByteSize();
                 this.removeMessage(tls, false, false, msg);
                 this.msgsPurged += 1L;
                 msg = temp;
             }
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"checkPurge(RemoteTls,long)");
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkPurge(RemoteTls,long)");
             }
         }
 
@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"addPhysicalMessage(RemoteTls,RemoteProxyMessage)", new object[] { tls, msg });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addPhysicalMessage(RemoteTls,RemoteProxyMessage)", new object[] { tls, msg });
             }
             // Callers must hold proxyQueueLock, because the links below are updated without any
             // other locking.
@@ -94,7 +94,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             }
             if(Trace.isOn)
             {
-                Trace.data((object)this, (string)"addPhysicalMessage(RemoteTls,RemoteProxyMessage)", new java.lang.StringBuilder().append("wasEmpty = ").append(wasEmpty).append(" mqcbCBD = ").append((object)this.mqcbCBD).toString(), (object)null);
+                Trace.data(this, "addPhysicalMessage(RemoteTls,RemoteProxyMessage)", new java.lang.StringBuilder().append("wasEmpty = ").append(wasEmpty).append(" mqcbCBD = ").append(mqcbCBD).toString(), null);
             }
             // A dispatch check is requested only on that transition, only with a registered
             // callback function, and only while bit 262144 is clear.
@@ -117,11 +117,11 @@ namespace com.ibm.mq.jmqi.remote.impl
             }
             if(Trace.isOn)
             {
-                Trace.data((object)this, (string)"addPhysicalMessage(RemoteTls,RemoteProxyMessage)", (string)"Message added to queue.", (object)null);
+                Trace.data(this, "addPhysicalMessage(RemoteTls,RemoteProxyMessage)", "Message added to queue.", null);
             }
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"addPhysicalMessage(RemoteTls,RemoteProxyMessage)");
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addPhysicalMessage(RemoteTls,RemoteProxyMessage)");
             }
         }
 
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.data((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"getHobj()", (string)"getter", (object)this.hobj);
+                Trace.data(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "getHobj()", "getter", hobj);
             }
             return this.hobj;
         }
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", new object[] { readResult });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", new object[] { readResult });
             }
             // Bit 32 is sampled once at entry and applies to every message delivered in this call.
             int driveOutstanding = (this.getStatus() & 32) != 0 ? 1 : 0;
@@ -227,7 +227,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         {
                             if(Trace.isOn)
                             {
-                                Trace.catchBlock((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", t);
+                                Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", t);
                             }
                             // Only Error and RuntimeException are rethrown. Any other exception
                             // from the callback is traced and dropped, and delivery continues.
@@ -235,7 +235,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                             {
                                 if(Trace.isOn)
                                 {
-                                    Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", t, 1);
+                                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", t, 1);
                                 }
                                 throw;
                             }
@@ -243,7 +243,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                             {
                                 if(Trace.isOn)
                                 {
-                                    Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", t, 2);
+                                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", t, 2);
                                 }
                                 throw;
                             }
@@ -258,7 +258,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 {
                     if(Trace.isOn)
                     {
-                        Trace.finallyBlock((object)this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)");
+                        Trace.finallyBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)");
                     }
                     // The mutex is taken again even when the callback throws, so the loop and the
                     // caller always resume holding it.
@@ -277,7 +277,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     {
                         if(Trace.isOn)
                         {
-                            Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", 1);
+                            Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", 1);
                         }
                         return;
                     }
@@ -287,7 +287,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     this.hconn.checkTxnAllowed(tls);
                     if(Trace.isOn)
                     {
-                        Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", 2);
+                        Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", 2);
                     }
                     return;
                 }
@@ -295,7 +295,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 {
                     if(Trace.isOn)
                     {
-                        Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", 3);
+                        Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", 3);
                     }
                     return;
                 }
@@ -308,7 +308,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     this.hconn.checkTxnAllowed(tls);
                     if(Trace.isOn)
                     {
-                        Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", 4);
+                        Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", 4);
                     }
                     return;
                 }
@@ -359,7 +359,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             while(readResult.x < 5);
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"driveConsumer(Pint)", 5);
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "driveConsumer(Pint)", 5);
             }
         }
 
@@ -367,7 +367,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.data((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"setAsyncSelection(RemoteTls)", (string)"setter", (object)tls);
+                Trace.data(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "setAsyncSelection(RemoteTls)", "setter", tls);
             }
             this.checkSelectionCriteria(tls, this.mqcbMD, this.mqcbGmo, this.mqcbCBD.getMaxMsgLength());
             this.asyncSelectionIndex = this.selectionIndex;
@@ -378,14 +378,14 @@ namespace com.ibm.mq.jmqi.remote.impl
             int restart2 = restart ? 1 : 0;
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"sendConsumerState(RemoteTls,boolean)", new object[] { tls, java.lang.Boolean.valueOf(restart2 != 0) });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "sendConsumerState(RemoteTls,boolean)", new object[] { tls, java.lang.Boolean.valueOf(restart2 != 0) });
             }
             // When bit 0x20000000 is set, nothing is sent.
             if((this.status & 0x20000000) != 0)
             {
                 if(Trace.isOn)
                 {
-                    Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"sendConsumerState(RemoteTls,boolean)", 1);
+                    Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "sendConsumerState(RemoteTls,boolean)", 1);
                 }
                 return;
             }
@@ -407,7 +407,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             this.hconn.sendNotification(tls, this.getHobj().getIntegerHandle(), 5, consType, (restart2 != 0));
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"sendConsumerState(RemoteTls,boolean)", 2);
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "sendConsumerState(RemoteTls,boolean)", 2);
             }
         }
 
@@ -415,7 +415,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQMD(MQMD)", new object[] { md });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQMD(MQMD)", new object[] { md });
             }
             // Only MQMD versions 1 and 2 are accepted. Anything else fails with completion code 2
             // and reason 2257.
@@ -424,13 +424,13 @@ namespace com.ibm.mq.jmqi.remote.impl
                 JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2257, null);
                 if(Trace.isOn)
                 {
-                    Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQMD(MQMD)", (Exception)e);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQMD(MQMD)", e);
                 }
                 throw e;
             }
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQMD(MQMD)");
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQMD(MQMD)");
             }
         }
 
@@ -438,7 +438,7 @@ namespace com.ibm.mq.jmqi.remote.impl
         {
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQGMO(MQGMO)", new object[] { gmo });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQGMO(MQGMO)", new object[] { gmo });
             }
             // Only MQGMO versions 1 to 4 are accepted. Anything else fails with completion code 2
             // and reason 2256.
@@ -447,13 +447,13 @@ namespace com.ibm.mq.jmqi.remote.impl
                 JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2256, null);
                 if(Trace.isOn)
                 {
-                    Trace.throwing((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQGMO(MQGMO)", (Exception)e);
+                    Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQGMO(MQGMO)", e);
                 }
                 throw e;
             }
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"validateMQGMO(MQGMO)");
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQGMO(MQGMO)");
             }
         }
 
@@ -480,7 +480,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             this.messagePropertiesAsMPH = false;
             if(Trace.isOn)
             {
-                Trace.entry((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"<init>(JmqiEnvironment,RemoteHconn)", new object[] { env, hconn });
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "<init>(JmqiEnvironment,RemoteHconn)", new object[] { env, hconn });
             }
             this.hconn = hconn;
             if(env is JmqiSystemEnvironment)
@@ -499,22 +499,22 @@ namespace com.ibm.mq.jmqi.remote.impl
             // product is computed in int before the division, so it stays exact only while
             // percentage × bytes is below 2^31.
             this.lowwaterMark = this.lowwaterMark * this.highwaterMark / 100;
-            this.backlog = (long)0;
+            this.backlog = 0;
             this.purgeTime = appConfig.getIntValue(Configuration.MESSAGEBUFFER_PURGETIME);
             // Starts the purge clock at construction. purgeTime is compared against the same
             // seconds value.
             this.lastCheckPurge = this.getTimeInSeconds();
-            this.msgsPurged = (long)0;
+            this.msgsPurged = 0;
             this.queueStatus = 0;
             if(Trace.isOn)
             {
-                Trace.data((object)env, (string)"<init>(JmqiEnvironment,RemoteHconn)", (string)"Highwater mark", (object)java.lang.Integer.valueOf(this.highwaterMark));
-                Trace.data((object)env, (string)"<init>(JmqiEnvironment,RemoteHconn)", (object)java.lang.Integer.valueOf(this.lowwaterMark));
-                Trace.data((object)env, (string)"<init>(JmqiEnvironment,RemoteHconn)", (object)java.lang.Integer.valueOf(this.purgeTime));
+                Trace.data(env, "<init>(JmqiEnvironment,RemoteHconn)", "Highwater mark", java.lang.Integer.valueOf(this.highwaterMark));
+                Trace.data(env, "<init>(JmqiEnvironment,RemoteHconn)", java.lang.Integer.valueOf(this.lowwaterMark));
+                Trace.data(env, "<init>(JmqiEnvironment,RemoteHconn)", java.lang.Integer.valueOf(this.purgeTime));
             }
             if(Trace.isOn)
             {
-                Trace.exit((object)this, (string)"com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", (string)"<init>(JmqiEnvironment,RemoteHconn)");
+                Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "<init>(JmqiEnvironment,RemoteHconn)");
             }
         }
 

@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 		internal virtual bool isEmpty()
 		{
-			bool empty = (object)queueTop == null;
+			bool empty = queueTop == null;
 			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "isEmpty()", "getter", java.lang.Boolean.valueOf(empty));
@@ -267,7 +267,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				requestFlags |= 8;
 			}
-			else if (hconn.isStarted() && !hconn.isSuspended() && !hconn.isSuspending() && (object)queueTop == null && hconn.checkClientEmpty())
+			else if (hconn.isStarted() && !hconn.isSuspended() && !hconn.isSuspending() && queueTop == null && hconn.checkClientEmpty())
 			{
 				requestFlags |= 1;
 			}

@@ -117,7 +117,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", new System.Object[]{callbackDesc, msgDesc, gmo});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", new System.Object[]{callbackDesc, msgDesc, gmo});
 			}
 
 			// MQMD and MQGMO will only be stored if they are valid
@@ -162,12 +162,12 @@ namespace com.ibm.mq.jmqi.remote.impl
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", (System.Exception) e);
+							Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", e);
 						}
 						java.util.HashMap FFDC_data = new java.util.HashMap();
 						FFDC_data.put("Exception Message", e.getMessage());
 						FFDC_data.put("Description", "Unable to clone MQCBD");
-						Trace.ffst((System.Object) this, "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", "01", FFDC_data, null);
+						Trace.ffst(this, "mqcbRegisterMC(MQCBD,MQMD,MQGMO)", "01", FFDC_data, null);
 					}
 
 					// Notify the consumer of its registration if it asked for it
@@ -215,14 +215,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)");
 				}
 				releaseMutex(tBuff);
 			}
 			
 			if (Trace.isOn)
 			{
-				Trace.exit((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)");
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbRegisterMC(MQCBD,MQMD,MQGMO)");
 			}
 			return ;
 		}
@@ -238,7 +238,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()");
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()");
 			}
 
 			// Can't resume a suspended consumer if the callback function is not registered
@@ -247,7 +247,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2448, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()", je);
+					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()", je);
 				}
 				throw je;
 			}
@@ -281,7 +281,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 			if (Trace.isOn)
 			{
-				Trace.exit((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()");
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()");
 			}
 
 			return ;
@@ -299,7 +299,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()");
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()");
 			}
 
 			// Can't suspend if the callback function is not registered
@@ -308,7 +308,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2448, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()", je);
+					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()", je);
 				}
 				throw je;
 			}
@@ -324,7 +324,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				{
 					if (Trace.isOn)
 					{
-						Trace.data((System.Object) this, "mqcbSuspendMC()", "Setting state suspended in mqcbSuspendMC()", null);
+						Trace.data(this, "mqcbSuspendMC()", "Setting state suspended in mqcbSuspendMC()", null);
 					}
 					// The suspended bit is set under statusSync. setConsumersChanged and the
 					// server notification follow after the lock is released.
@@ -349,7 +349,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 			if (Trace.isOn)
 			{
-				Trace.exit((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()");
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()");
 			}
 
 			return ;
@@ -371,7 +371,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			int immed = immediate?1:0;
 			if (Trace.isOn)
 			{
-				Trace.entry((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)", new System.Object[]{java.lang.Boolean.valueOf(immed != 0)});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)", new System.Object[]{java.lang.Boolean.valueOf(immed != 0)});
 			}
 
 			// Can't deregister if the callback is not registered
@@ -380,7 +380,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 1, 2448, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)", je);
+					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)", je);
 				}
 				throw je;
 			}
@@ -444,7 +444,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 			if (Trace.isOn)
 			{
-				Trace.exit((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)");
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)");
 			}
 
 			return ;
@@ -465,7 +465,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)", new System.Object[]{tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)", new System.Object[]{tls});
 			}
 			
 			// The mutex is taken before the connection failure is cleared, but that clearing sits
@@ -530,13 +530,13 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)");
+					Trace.finallyBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)");
 				}
 				releaseMutex(tls);
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)");
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "resetForReconnect(RemoteTls)");
 			}
 			return ;
 		}
@@ -545,7 +545,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((System.Object) this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "setHconn(RemoteHconn)", "setter", hconn);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "setHconn(RemoteHconn)", "setter", hconn);
 			}
 			// The handle is replaced without statusSync or the mutex.
 			this.hconn = hconn;

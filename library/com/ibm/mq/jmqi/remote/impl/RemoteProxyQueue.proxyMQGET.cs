@@ -480,7 +480,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                                 {
                                     if (waitInterval > 0)
                                     {
-                                        global::java.lang.Object.instancehelper_wait(getterEventMonitor, (long)waitInterval);
+                                        global::java.lang.Object.instancehelper_wait(getterEventMonitor, waitInterval);
                                     }
                                     else
                                     {

@@ -309,9 +309,9 @@ namespace com.ibm.mq.jmqi.remote.impl
 					byte[] largerBuffer = new byte[userDataBufferLength + topOfBuffer];					
 
 		            ByteCodeHelper.arraycopy_primitive_1(
-		                    (Array)tsh.getRfpBuffer(),
+                            tsh.getRfpBuffer(),
 		                    0,
-		                    (Array)largerBuffer,
+                            largerBuffer,
 		                    0,
 		                    topOfBuffer);
 		            tsh.setRfpBuffer(largerBuffer);
@@ -327,7 +327,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        } //if
 		        if (tsh.getUserDataBuffer() != null)
 		        {
-		            ByteCodeHelper.arraycopy_primitive_1((Array)tsh.getUserDataBuffer(), 0, (Array)buffer, offset + destPos, tsh.getUserDataLength());
+		            ByteCodeHelper.arraycopy_primitive_1(tsh.getUserDataBuffer(), 0, buffer, offset + destPos, tsh.getUserDataLength());
 		            destPos += tsh.getUserDataLength();
 
 		            // The TSH's user data is cleared once copied, so a later send of the same TSH
@@ -354,9 +354,9 @@ namespace com.ibm.mq.jmqi.remote.impl
 		                int start = bufs[i].position();
 
 		                ByteCodeHelper.arraycopy_primitive_1(
-		                        (Array)data,
+                                data,
 		                        start,
-		                        (Array)buffer,
+                                buffer,
 		                        offset + destPos,
 		                        len - start);
 
@@ -775,7 +775,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            }
 		            byte[] sendTo = partialTSH.getRfpBuffer();
 		            int offset = partialTSH.getRfpOffset() + headerLength;
-		            ByteCodeHelper.arraycopy_primitive_1((Array)sendTo, offset, (Array)target, dataReceived, payloadDataWideLength);
+		            ByteCodeHelper.arraycopy_primitive_1(sendTo, offset, target, dataReceived, payloadDataWideLength);
 		            dataReceived += payloadDataWideLength;
 
 		            // Bit 32 in control flags 1 marks the last segment of the flow. Without it,
@@ -1926,7 +1926,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        RemoteCommsBuffer buffer = getConnection().getCommsBufferPool().allocBuffer(getConnection().getMaxTransmissionSize() + 8);
 		        if (dataAvailable != 0)
 		        {
-		            ByteCodeHelper.arraycopy_primitive_1((Array)commsBuffer.getBuffer(), commsBuffer.getDataUsed(), (Array)buffer.getBuffer(), 0, dataAvailable);
+		            ByteCodeHelper.arraycopy_primitive_1(commsBuffer.getBuffer(), commsBuffer.getDataUsed(), buffer.getBuffer(), 0, dataAvailable);
 		            buffer.setDataAvailable(dataAvailable);
 		        }
 		        if (commsBuffer != null)

@@ -94,7 +94,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					serverOut.setDefaultVersion(isServerSwap);
 					
 					in_Renamed.setVerbId(RFPVERB_RESERVESPI, isServerSwap);
-					in_Renamed.setOutStructVersion((int) serverOut.getVersion(isServerSwap), isServerSwap);
+					in_Renamed.setOutStructVersion(serverOut.getVersion(isServerSwap), isServerSwap);
 					// The reply length given to the server allows for the output structure plus
 					// one whole base tag after it.
 					in_Renamed.setOutStructLength(serverOut.getStructSize() + tagSize, isServerSwap);
@@ -254,14 +254,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 							// A byte above 127 widens to a negative int before the shift, which
 							// sets the upper bits of indexIssued; the counter is only correct here
 							// when every counter byte is below 128.
-							indexIssued |= (int) (baseTag[tagIncrementIndex + i] << (i * 8));
+							indexIssued |= baseTag[tagIncrementIndex + i] << (i * 8);
 						}
 					}
 					else
 					{
 						for (int i = 0; i < bytesForCounter; ++i)
 						{
-							indexIssued |= (int) (baseTag[tagIncrementIndex + i] << ((bytesForCounter - i - 1) * 8));
+							indexIssued |= baseTag[tagIncrementIndex + i] << ((bytesForCounter - i - 1) * 8);
 						}
 					}
 					
@@ -352,7 +352,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			
 			// The key joins the tag size and queue manager id, so each tag size on one queue
 			// manager gets its own pool and its own reservations.
-			System.String qmgrTsKey = ((System.String) (tagSize + qmid));
+			System.String qmgrTsKey = tagSize + qmid;
 			RemoteTagPool pool = (RemoteTagPool) qmgrToTagPool.get(qmgrTsKey);
 			// The first lookup happens without the lock, and the second one inside the lock makes
 			// sure only one pool is created and stored for each key.

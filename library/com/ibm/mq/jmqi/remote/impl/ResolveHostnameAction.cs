@@ -32,14 +32,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// tracing is off.
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "run()");
 			}
 			try
 			{
 				global::java.net.InetAddress result = global::java.net.InetAddress.getByName(HostName);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", (object)result, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", result, 1);
 				}
 				return result;
 			}
@@ -47,11 +47,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", (object)e, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e, 2);
 				}
 				// Returning the exception object lets it cross the privileged boundary as data.
 				// The trace exit code 2 marks this path, and code 1 marks success.

@@ -31,14 +31,14 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// tracing is enabled.
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "run()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "run()");
 			}
 			try
 			{
 				global::java.net.InetAddress result = global::java.net.InetAddress.getByName(HostName);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", (object)result, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", result, 1);
 				}
 				return result;
 			}
@@ -46,11 +46,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jmqi.remote.impl.null", "run()", (object)e, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.null", "run()", e, 2);
 				}
 				// Exit code 2 distinguishes this failure return from the code 1 success path in
 				// the trace.

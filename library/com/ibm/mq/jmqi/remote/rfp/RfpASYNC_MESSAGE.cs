@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			// The byte is cast through sbyte, so lengths from 128 to 255 come back negative, e.g.
 			// 0xC8 reads as -56 rather than 200. No swap flag is taken because a single byte has
 			// no order.
-			int num = (int)((sbyte)buffer[offset + 54]);
+			int num = (sbyte)buffer[offset + 54];
 			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpASYNC_MESSAGE", "getResolvedQNameLen()", "getter", java.lang.Integer.valueOf(num));
@@ -126,7 +126,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			// The unsigned 16-bit value is narrowed to short, so 0x8000 and above come back
 			// negative, e.g. 0xFFFF reads as -1. A caller comparing against a large status value
 			// must mask with 0xFFFF first.
-			int num2 = (int)((short)Int32Codec.readU16(buffer, offset + 52, Convert.ToBoolean(num)));
+			int num2 = (short)Int32Codec.readU16(buffer, offset + 52, Convert.ToBoolean(num));
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpASYNC_MESSAGE", "getStatus(boolean)", java.lang.Short.valueOf((short)num2));

@@ -145,7 +145,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setFapLevel(int)", "setter", (System.Int32) fapLevel);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setFapLevel(int)", "setter", fapLevel);
 			}
 			// Only the low 8 bits are stored. For example, 0x1_0A is written as 0x0A, so values
 			// above 255 are silently truncated. The same holds for every single-byte flag setter
@@ -159,7 +159,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags(int)", "setter", (System.Int32) idFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags(int)", "setter", idFlags);
 			}
 			this.buffer[this.offset + ID_FLAGS_OFFSET] = (byte) idFlags;
 			
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags(int)", "setter", (System.Int32) ideFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags(int)", "setter", ideFlags);
 			}
 			this.buffer[this.offset + IDE_FLAGS_OFFSET] = (byte) ideFlags;
 			
@@ -181,7 +181,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setErrFlags(int)", "setter", (System.Int32) errFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setErrFlags(int)", "setter", errFlags);
 			}
 			this.buffer[this.offset + ERR_FLAGS_OFFSET] = (byte) errFlags;
 			
@@ -192,7 +192,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxMessageSize(int,boolean)", new System.Object[]{(System.Int32) maxMessageSize, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxMessageSize(int,boolean)", new System.Object[]{ maxMessageSize, swap });
 			}
 			// Four bytes at 16..19. When swap is true the byte order is reversed relative to the
 			// unswapped form. The same flag must be used when reading the value back, or the
@@ -209,7 +209,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxMessagesPerBatch(int,boolean)", new System.Object[]{(System.Int32) maxMessagesPerBatch, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxMessagesPerBatch(int,boolean)", new System.Object[]{ maxMessagesPerBatch, swap });
 			}
 			// Written as an unsigned 16-bit value. Values outside 0..65535 cannot be represented
 			// in the two bytes, and getMaxMessagesPerBatch reads them back as unsigned.
@@ -225,7 +225,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxTransmissionSize(int,boolean)", new System.Object[]{(System.Int32) maxTransmissionSize, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMaxTransmissionSize(int,boolean)", new System.Object[]{ maxTransmissionSize, swap });
 			}
 			Int32Codec.writeI32(maxTransmissionSize, buffer, offset + MAX_TRANSMISSION_SIZE_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -239,7 +239,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMessageSequenceWrapValue(int,boolean)", new System.Object[]{(System.Int32) messageSequenceWrapValue, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setMessageSequenceWrapValue(int,boolean)", new System.Object[]{ messageSequenceWrapValue, swap });
 			}
 			Int32Codec.writeI32(messageSequenceWrapValue, buffer, offset + MESSAGE_SEQUENCE_WRAP_VALUE_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -285,7 +285,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setCcsid(int,boolean)", new System.Object[]{(System.Int32) ccsid, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setCcsid(int,boolean)", new System.Object[]{ ccsid, swap });
 			}
 			// The CCSID occupies two bytes at offset 46, so it must fit in 0..65535. It is written
 			// in the same byte order that getCcsid must later be called with.
@@ -301,7 +301,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags2(int)", "setter", (System.Int32) idFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags2(int)", "setter", idFlags2);
 			}
 			this.buffer[this.offset + ID_FLAGS_2_OFFSET] = (byte) idFlags2;
 			
@@ -312,7 +312,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags2(int)", "setter", (System.Int32) ideFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags2(int)", "setter", ideFlags2);
 			}
 			this.buffer[this.offset + IDE_FLAGS_2_OFFSET] = (byte) ideFlags2;
 			
@@ -323,7 +323,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setHeartbeatInterval(int,boolean)", new System.Object[]{(System.Int32) heartbeatInterval, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setHeartbeatInterval(int,boolean)", new System.Object[]{ heartbeatInterval, swap });
 			}
 			Int32Codec.writeI32(heartbeatInterval, buffer, offset + HEARTBEAT_INTERVAL_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -337,7 +337,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setEFLLength(int,boolean)", new System.Object[]{(System.Int32) eflLength, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setEFLLength(int,boolean)", new System.Object[]{ eflLength, swap });
 			}
 			// EFLLength is a two-byte unsigned field at offset 100. It is immediately followed by
 			// the one-byte ErrFlags2 at 102, so a wider write here would overwrite ErrFlags2.
@@ -353,7 +353,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setErrFlags2(int)", "setter", (System.Int32) errFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setErrFlags2(int)", "setter", errFlags2);
 			}
 			this.buffer[this.offset + ERR_FLAGS_2_OFFSET] = (byte) errFlags2;
 			
@@ -429,7 +429,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setSSLKeyReset(int,boolean)", new System.Object[]{(System.Int32) sslKeyReset, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setSSLKeyReset(int,boolean)", new System.Object[]{ sslKeyReset, swap });
 			}
 			Int32Codec.writeI32(sslKeyReset, buffer, offset + SSL_KEY_RESET_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -452,7 +452,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setConvPerSocket(int,boolean)", new System.Object[]{(System.Int32) convPerSocket, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setConvPerSocket(int,boolean)", new System.Object[]{ convPerSocket, swap });
 			}
 			Int32Codec.writeI32(convPerSocket, buffer, offset + CONVPERSOCKET_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -466,7 +466,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags3(int)", "setter", (System.Int32) idFlags3);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDFlags3(int)", "setter", idFlags3);
 			}
 			this.buffer[this.offset + ID_FLAGS_3_OFFSET] = (byte) idFlags3;
 			
@@ -477,7 +477,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags3(int)", "setter", (System.Int32) ideFlags3);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setIDEFlags3(int)", "setter", ideFlags3);
 			}
 			this.buffer[this.offset + IDE_FLAGS_3_OFFSET] = (byte) ideFlags3;
 			
@@ -488,7 +488,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setProcessIdentifier(int,boolean)", new System.Object[]{(System.Int32) procId, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setProcessIdentifier(int,boolean)", new System.Object[]{ procId, swap });
 			}
 			Int32Codec.writeI32(procId, buffer, offset + PROCESSIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -502,7 +502,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setThreadIdentifier(int,boolean)", new System.Object[]{(System.Int32) threadId, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setThreadIdentifier(int,boolean)", new System.Object[]{ threadId, swap });
 			}
 			Int32Codec.writeI32(threadId, buffer, offset + THREADIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -516,7 +516,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setTraceIdentifier(int,boolean)", new System.Object[]{(System.Int32) traceId, (System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "setTraceIdentifier(int,boolean)", new System.Object[]{ traceId, swap });
 			}
 			Int32Codec.writeI32(traceId, buffer, offset + TRACEIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
@@ -568,7 +568,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int fapLevel = this.buffer[this.offset + FAP_LEVEL_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getFapLevel()", "getter", (System.Int32) fapLevel);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getFapLevel()", "getter", fapLevel);
 			}
 			return fapLevel;
 		}
@@ -580,7 +580,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int errFlags = this.buffer[this.offset + ERR_FLAGS_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getErrFlags()", "getter", (System.Int32) errFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getErrFlags()", "getter", errFlags);
 			}
 			return errFlags;
 		}
@@ -605,12 +605,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxTransmissionSize(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxTransmissionSize(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + MAX_TRANSMISSION_SIZE_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxTransmissionSize(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxTransmissionSize(boolean)", ret);
 			}
 			return ret;
 		}
@@ -621,7 +621,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int ideFlags = this.buffer[this.offset + IDE_FLAGS_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags()", "getter", (System.Int32) ideFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags()", "getter", ideFlags);
 			}
 			return ideFlags;
 		}
@@ -631,12 +631,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessageSize(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessageSize(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + MAX_MESSAGE_SIZE_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessageSize(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessageSize(boolean)", ret);
 			}
 			return ret;
 		}
@@ -646,12 +646,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessagesPerBatch(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessagesPerBatch(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readU16(buffer, offset + MAX_MESSAGES_PER_BATCH_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessagesPerBatch(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMaxMessagesPerBatch(boolean)", ret);
 			}
 			return ret;
 		}
@@ -662,7 +662,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int idFlags2 = this.buffer[this.offset + ID_FLAGS_2_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags2()", "getter", (System.Int32) idFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags2()", "getter", idFlags2);
 			}
 			return idFlags2;
 		}
@@ -673,7 +673,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int ideFlags2 = this.buffer[this.offset + IDE_FLAGS_2_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags2()", "getter", (System.Int32) ideFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags2()", "getter", ideFlags2);
 			}
 			return ideFlags2;
 		}
@@ -683,12 +683,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getHeartbeatInterval(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getHeartbeatInterval(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + HEARTBEAT_INTERVAL_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getHeartbeatInterval(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getHeartbeatInterval(boolean)", ret);
 			}
 			return ret;
 		}
@@ -699,7 +699,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int errFlags2 = this.buffer[this.offset + ERR_FLAGS_2_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getErrFlags2()", "getter", (System.Int32) errFlags2);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getErrFlags2()", "getter", errFlags2);
 			}
 			return errFlags2;
 		}
@@ -757,7 +757,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int idFlags3 = this.buffer[this.offset + ID_FLAGS_3_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags3()", "getter", (System.Int32) idFlags3);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags3()", "getter", idFlags3);
 			}
 			return idFlags3;
 		}
@@ -768,7 +768,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int ideFlags3 = this.buffer[this.offset + IDE_FLAGS_3_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags3()", "getter", (System.Int32) ideFlags3);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDEFlags3()", "getter", ideFlags3);
 			}
 			return ideFlags3;
 		}
@@ -778,7 +778,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProductId(boolean,JmqiCodepage,JmqiTls)", new System.Object[]{(System.Boolean) swap, cp, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProductId(boolean,JmqiCodepage,JmqiTls)", new System.Object[]{ swap, cp, tls});
 			}
 			System.String ret = Int32Codec.readMQField(buffer, offset + PRODUCTIDENTIFIER_OFFSET, 12, cp, tls);
 			if (Trace.isOn)
@@ -793,12 +793,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getConvPerSocket(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getConvPerSocket(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + CONVPERSOCKET_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getConvPerSocket(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getConvPerSocket(boolean)", ret);
 			}
 			return ret;
 		}
@@ -824,7 +824,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			int idFlags = this.buffer[this.offset + ID_FLAGS_OFFSET];
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags()", "getter", (System.Int32) idFlags);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getIDFlags()", "getter", idFlags);
 			}
 			return idFlags;
 		}
@@ -834,12 +834,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMessageSequenceWrapValue(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMessageSequenceWrapValue(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + MESSAGE_SEQUENCE_WRAP_VALUE_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMessageSequenceWrapValue(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getMessageSequenceWrapValue(boolean)", ret);
 			}
 			return ret;
 		}
@@ -864,12 +864,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getCcsid(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getCcsid(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readU16(buffer, offset + CCSID_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getCcsid(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getCcsid(boolean)", ret);
 			}
 			return ret;
 		}
@@ -879,12 +879,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getEFLLength(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getEFLLength(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readU16(buffer, offset + EFL_LENGTH_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getEFLLength(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getEFLLength(boolean)", ret);
 			}
 			return ret;
 		}
@@ -894,12 +894,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getSSLKeyReset(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getSSLKeyReset(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + SSL_KEY_RESET_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getSSLKeyReset(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getSSLKeyReset(boolean)", ret);
 			}
 			return ret;
 		}
@@ -909,12 +909,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProcessId(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProcessId(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + PROCESSIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProcessId(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getProcessId(boolean)", ret);
 			}
 			return ret;
 		}
@@ -924,12 +924,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getThreadId(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getThreadId(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + THREADIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getThreadId(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getThreadId(boolean)", ret);
 			}
 			return ret;
 		}
@@ -939,12 +939,12 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getTraceId(boolean)", new System.Object[]{(System.Boolean) swap});
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getTraceId(boolean)", new System.Object[]{ swap });
 			}
 			int ret = Int32Codec.readI32(buffer, offset + TRACEIDENTIFIER_OFFSET, swap?true:false);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getTraceId(boolean)", (System.Int32) ret);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpID", "getTraceId(boolean)", ret);
 			}
 			return ret;
 		}
@@ -958,7 +958,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			RfpStructure.EnsureStructureInitialized();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.RfpID", "static", "SCCS id", (System.Object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.RfpID", "static", "SCCS id", sccsid);
 			}
 			rfpID_ID = new byte[]{(byte) 'I', (byte) 'D', (byte) ' ', (byte) ' '};
             rfpID_ID_ASCII = new byte[]{(byte) 'I', (byte) 'D', (byte) ' ', (byte) ' '};

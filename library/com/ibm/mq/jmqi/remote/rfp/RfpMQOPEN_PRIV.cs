@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			}
 			// Gives the block layout (1 or 2). It should agree with the length written by
 			// setLength.
-			Int32Codec.writeI32(version, buffer, (int)(offset + VERSION_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(version, buffer, offset + VERSION_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setVersion(int,boolean)");
@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setLength(int,boolean)", new object[]{Convert.ToInt32(length), Convert.ToBoolean(swapFlag != 0)});
 			}
 			// The block length, normally SIZE_V1 or SIZE_V2 to match the version.
-			Int32Codec.writeI32(length, buffer, (int)(offset + LENGTH_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(length, buffer, offset + LENGTH_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setLength(int,boolean)");
@@ -101,7 +101,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefPersistence(int,boolean)", new object[]{Convert.ToInt32(defPersistence), Convert.ToBoolean(swapFlag != 0)});
 			}
-			Int32Codec.writeI32(defPersistence, buffer, (int)(offset + DEF_PERSISTENCE_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(defPersistence, buffer, offset + DEF_PERSISTENCE_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefPersistence(int,boolean)");
@@ -115,7 +115,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefPutResponseType(int,boolean)", new object[]{Convert.ToInt32(defPutResponseType), Convert.ToBoolean(swapFlag != 0)});
 			}
-			Int32Codec.writeI32(defPutResponseType, buffer, (int)(offset + DEF_PUT_RESPONSE_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(defPutResponseType, buffer, offset + DEF_PUT_RESPONSE_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefPutResponseType(int,boolean)");
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefReadAhead(int,boolean)", new object[]{Convert.ToInt32(defReadAhead), Convert.ToBoolean(swapFlag != 0)});
 			}
-			Int32Codec.writeI32(defReadAhead, buffer, (int)(offset + DEF_READ_AHEAD_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(defReadAhead, buffer, offset + DEF_READ_AHEAD_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setDefReadAhead(int,boolean)");
@@ -143,7 +143,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setPropertyControl(int,boolean)", new object[]{Convert.ToInt32(propertyControl), Convert.ToBoolean(swapFlag != 0)});
 			}
-			Int32Codec.writeI32(propertyControl, buffer, (int)(offset + PROPERTY_CONTROL_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(propertyControl, buffer, offset + PROPERTY_CONTROL_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setPropertyControl(int,boolean)");
@@ -160,7 +160,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			// Writes the name as a fixed 48-byte field in the given code page, which must match
 			// the 48-byte gap between offsets 28 and 76. A wider field would overwrite the policy
 			// data offset.
-			Int32Codec.writeMQField(policyErrorQueue, buffer, (int)(offset + POLICY_ERROR_QUEUE_OFFSET), 48 , cp, tls);
+			Int32Codec.writeMQField(policyErrorQueue, buffer, offset + POLICY_ERROR_QUEUE_OFFSET, 48 , cp, tls);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setPolicyErrorQueue(String, JmqiCodepage, JmqiTls)");
@@ -176,7 +176,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			}
 			// Holds an offset to policy data that sits elsewhere. This method stores the number
 			// only and never checks it against the buffer.
-			Int32Codec.writeI32(policyDataOffset, buffer, (int)(offset + POLICY_DATA_OFFSET_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(policyDataOffset, buffer, offset + POLICY_DATA_OFFSET_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setPolicyDataOffset(int, boolean)");
@@ -192,7 +192,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			}
 			// Gives the byte count of the policy data located by the offset field. It is stored
 			// here without any check.
-			Int32Codec.writeI32(policyDataLength, buffer, (int)(offset + POLICY_DATA_LENGTH_OFFSET), swapFlag != 0);
+			Int32Codec.writeI32(policyDataLength, buffer, offset + POLICY_DATA_LENGTH_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "setPolicyDataLength(int, boolean)");
@@ -208,7 +208,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			}
 			// Reads the value as it stands in the buffer. The result means something only if the
 			// block was filled in before this call.
-			int result = Int32Codec.readI32(buffer, (int)(offset + VERSION_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + VERSION_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getVersion(boolean)", Convert.ToInt32(result));
@@ -223,7 +223,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getLength(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + LENGTH_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + LENGTH_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getLength(boolean)", Convert.ToInt32(result));
@@ -238,7 +238,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefPersistence(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + DEF_PERSISTENCE_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + DEF_PERSISTENCE_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefPersistence(boolean)", Convert.ToInt32(result));
@@ -253,7 +253,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefPutResponseType(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + DEF_PUT_RESPONSE_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + DEF_PUT_RESPONSE_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefPutResponseType(boolean)", Convert.ToInt32(result));
@@ -268,7 +268,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefReadAhead(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + DEF_READ_AHEAD_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + DEF_READ_AHEAD_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getDefReadAhead(boolean)", Convert.ToInt32(result));
@@ -283,7 +283,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPropertyControl(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + PROPERTY_CONTROL_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + PROPERTY_CONTROL_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPropertyControl(boolean)", Convert.ToInt32(result));
@@ -301,7 +301,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			// Reads the same fixed 48 bytes at offset 28 and decodes them with the code page. The
 			// same width as the writer must be used, or the name comes back cut short or runs into
 			// the next field.
-			string queueName = Int32Codec.readMQField(buffer, (int)(offset + POLICY_ERROR_QUEUE_OFFSET), 48 , cp, tls);
+			string queueName = Int32Codec.readMQField(buffer, offset + POLICY_ERROR_QUEUE_OFFSET, 48 , cp, tls);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPolicyErrorQueue(JmqiCodepage, JmqiTls)", queueName);
@@ -316,7 +316,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPolicyDataOffset(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + POLICY_DATA_OFFSET_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + POLICY_DATA_OFFSET_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPolicyDataOffset(boolean)", Convert.ToInt32(result));
@@ -331,7 +331,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPolicyDataLength(boolean)", new object[]{Convert.ToBoolean(swapFlag != 0)});
 			}
-			int result = Int32Codec.readI32(buffer, (int)(offset + POLICY_DATA_LENGTH_OFFSET), swapFlag != 0);
+			int result = Int32Codec.readI32(buffer, offset + POLICY_DATA_LENGTH_OFFSET, swapFlag != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpMQOPEN_PRIV", "getPolicyDataLength(boolean)", Convert.ToInt32(result));

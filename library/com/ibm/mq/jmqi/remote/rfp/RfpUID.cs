@@ -94,7 +94,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			if (Trace.isOn)
 			{
 				// A non-null password is traced as asterisks. A null one is traced as null.
-				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "setPassword(String,JmqiCodepage,JmqiTls)", (password != null) ? ((object)"********") : password, cp, tls);
+				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "setPassword(String,JmqiCodepage,JmqiTls)", (password != null) ? "********" : password, cp, tls);
 			}
 			// The extra true argument applies to the password only; the other writers omit it.
 			Int32Codec.writeField(password, buffer, offset + 16, 12, cp, tls, true);
@@ -158,7 +158,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			string password = Int32Codec.readField(buffer, offset + 16, 12, cp, tls);
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "getPassword(JmqiCodepage,JmqiTls)", (password != null) ? ((object)"********") : password);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "getPassword(JmqiCodepage,JmqiTls)", (password != null) ? "********" : password);
 			}
 			return password;
 		}

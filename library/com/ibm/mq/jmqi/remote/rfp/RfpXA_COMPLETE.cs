@@ -38,7 +38,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			// Trace arguments are boxed only when tracing is on, so the untraced path allocates
 			// nothing.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setHandle(int,boolean)", new System.Object[]{(System.Int32) handle, (System.Boolean) (iswap == 1?true:false)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setHandle(int,boolean)", new System.Object[]{ handle, iswap == 1 ? true : false });
 			Int32Codec.writeI32(handle, buffer, offset + RfpXA_COMPLETE.HANDLE_OFFSET, iswap == 1?true:false);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setHandle(int,boolean)");
@@ -55,7 +55,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			else
 				iswap = 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setRetval(int,boolean)", new System.Object[]{(System.Int32) retval, (System.Boolean) (iswap == 1?true:false)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setRetval(int,boolean)", new System.Object[]{ retval, iswap == 1 ? true : false });
 			Int32Codec.writeI32(retval, buffer, offset + RfpXA_COMPLETE.RETVAL_OFFSET, iswap == 1?true:false);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "setRetval(int,boolean)");
@@ -72,10 +72,10 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			else
 				iswap = 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getHandle(boolean)", new System.Object[]{(System.Boolean) (iswap == 1?true:false)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getHandle(boolean)", new System.Object[]{ iswap == 1 ? true : false });
 			int temp = Int32Codec.readI32(buffer, offset + RfpXA_COMPLETE.HANDLE_OFFSET, iswap == 1?true:false);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getHandle(boolean)", (System.Int32) temp);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getHandle(boolean)", temp);
 			return temp;
 		}
 		/// <summary>
@@ -90,10 +90,10 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			else
 				iswap = 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getRetval(boolean)", new System.Object[]{(System.Boolean) (iswap == 1?true:false)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getRetval(boolean)", new System.Object[]{ iswap == 1 ? true : false });
 			int temp = Int32Codec.readI32(buffer, offset + RfpXA_COMPLETE.RETVAL_OFFSET, iswap == 1?true:false);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getRetval(boolean)", (System.Int32) temp);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpXA_COMPLETE", "getRetval(boolean)", temp);
 			return temp;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{11, 107})]

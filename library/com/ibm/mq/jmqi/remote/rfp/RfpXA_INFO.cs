@@ -56,7 +56,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			else
 			{
 				java.util.HashMap ffstMap = new java.util.HashMap();
-				ffstMap.put("stringLength", (System.Int32) xaInfoLength);
+				ffstMap.put("stringLength", xaInfoLength);
 				ffstMap.put("Description", "Invalid xa_info_length encountered");
 				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "01", ffstMap, null);
 				com.ibm.mq.jmqi.JmqiException e = new com.ibm.mq.jmqi.JmqiException(env, com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);

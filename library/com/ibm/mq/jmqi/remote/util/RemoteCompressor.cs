@@ -61,7 +61,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		  com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.util.RemoteCompressor", "static", "SCCS id", sccsid);
 	  }
 
-	  public static byte ESCAPECHAR  = unchecked((byte)0xAB);
+	  public static byte ESCAPECHAR  = unchecked(0xAB);
 	  // Necessary variables
 	  private byte[] previousMdGmo = null;
 	  private byte[] previousMdPmo;
@@ -898,11 +898,11 @@ namespace com.ibm.mq.jmqi.remote.util
 		  if (current == ESCAPECHAR)
 		  {
 			// write the escape char to mark an escaped escape
-			compressedBuffer[index++] = (byte)ESCAPECHAR; //$NON-NLS-1$
+			compressedBuffer[index++] = ESCAPECHAR; //$NON-NLS-1$
 			if ((compressedBuffer.Length - index) >= 1)
 			{
 			  // write the escape char to mark an escaped escape
-			  compressedBuffer[index++] = (byte)ESCAPECHAR; //$NON-NLS-1$
+			  compressedBuffer[index++] = ESCAPECHAR; //$NON-NLS-1$
 			}
 		  }
 		  else if (current == next && repeats < 255 && (len + startPos - pos) > 1)
@@ -922,7 +922,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				  repeats++;
 				  pos++;
 				}
-				compressedBuffer[index++] = (byte)ESCAPECHAR; //$NON-NLS-1$
+				compressedBuffer[index++] = ESCAPECHAR; //$NON-NLS-1$
 				compressedBuffer[index++] = (byte)current;
 				compressedBuffer[index++] = (byte)repeats;
 			  }
@@ -1051,7 +1051,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				{
 				  if ((decompressedBuffer.Length - index) >= 1)
 				  {
-					decompressedBuffer[index++] = (byte)ESCAPECHAR; //$NON-NLS-1$
+					decompressedBuffer[index++] = ESCAPECHAR; //$NON-NLS-1$
 					foundEsc = true;
 				  }
 				  else

@@ -449,7 +449,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.util.RemoteIntHashtable<T"
 																	   ,"static"
 																	   ,"SCCS id"
-																	   ,(System.Object)sccsid);
+																	   , sccsid);
 			}
 		}
 

@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.util.RemoteIntHashtableEntry"
 																	   ,"static"
 																	   ,"SCCS id"
-																	   ,(System.Object)sccsid);
+																	   , sccsid);
 			}
 		}
 	}

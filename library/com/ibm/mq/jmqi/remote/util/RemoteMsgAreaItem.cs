@@ -190,7 +190,7 @@ namespace com.ibm.mq.jmqi.remote.util
         {
             // This is not guarded by ensureInUse. Once the item is freed, buffer is null and this
             // call fails with a null reference instead of JmqiException.
-            int val = ((java.nio.Buffer)buffer).capacity();
+            int val = buffer.capacity();
             if (Trace.isOn)
             {
                 Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteMsgAreaItem", "getCapacity()", "getter", java.lang.Integer.valueOf(val));

@@ -19,8 +19,8 @@ namespace com.ibm.mq.jmqi.remote.util
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.util.RemoteRequestEntry", "<init>(JmqiEnvironment)", new object[1]
 				{
-					(object) env
-				});
+                     env
+                });
 			// Trace.isOn is read again rather than reused, so exit is skipped if tracing was
 			// switched off during construction.
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -75,7 +75,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			// The int is boxed through java.lang.Integer only when tracing is on, so untraced
 			// calls allocate nothing.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteRequestEntry", "setRequestId(int)", "setter", (object) java.lang.Integer.valueOf(requestId));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteRequestEntry", "setRequestId(int)", "setter", java.lang.Integer.valueOf(requestId));
 			this.requestId = requestId;
 		}
 
@@ -84,7 +84,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		public virtual int getRequestId()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteRequestEntry", "getRequestId()", "getter", (object) java.lang.Integer.valueOf(requestId));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteRequestEntry", "getRequestId()", "getter", java.lang.Integer.valueOf(requestId));
 			return requestId;
 		}
 

@@ -13,7 +13,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 			: base()
 		{
 			ccdtOwner = owner;
-			inner = ((Set)CCDT.accessChannels(ccdtOwner)).iterator();
+			inner = CCDT.accessChannels(ccdtOwner).iterator();
 		}
 
 		public MQCD next()

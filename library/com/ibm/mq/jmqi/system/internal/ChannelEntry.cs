@@ -29,7 +29,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 			// a plain field read or write.
 			if (Trace.isOn)
 			{
-				Trace.data((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "getChannel()", "getter", (Object)channel);
+				Trace.data(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "getChannel()", "getter", channel);
 			}
 			return channel;
 		}
@@ -39,7 +39,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "getNextChannel()", "getter", (Object)next);
+				Trace.data(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "getNextChannel()", "getter", next);
 			}
 			return next;
 		}
@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "setChannel(MQCD)", "setter", (Object)chl);
+				Trace.data(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "setChannel(MQCD)", "setter", chl);
 			}
 			// Stores the reference as given; null is accepted.
 			channel = chl;
@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "setNextChannel(ChannelEntry)", "setter", (Object)nextChl);
+				Trace.data(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "setNextChannel(ChannelEntry)", "setter", nextChl);
 			}
 			next = nextChl;
 		}
@@ -69,7 +69,7 @@ namespace com.ibm.mq.jmqi.system.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.system.internal.ChannelEntry", "static", "SCCS id", (Object)sccsid);
+				Trace.data("com.ibm.mq.jmqi.system.internal.ChannelEntry", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -81,18 +81,18 @@ namespace com.ibm.mq.jmqi.system.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "<init>(JmqiEnvironment,MQCD,ChannelEntry)", (Object[])new Object[3]
-				{
-					env,
-					cd,
-					chlEntry
-				});
+				Trace.entry(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "<init>(JmqiEnvironment,MQCD,ChannelEntry)", new Object[3]
+                {
+                    env,
+                    cd,
+                    chlEntry
+                });
 			}
 			channel = cd;
 			next = chlEntry;
 			if (Trace.isOn)
 			{
-				Trace.exit((Object)this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "<init>(JmqiEnvironment,MQCD,ChannelEntry)");
+				Trace.exit(this, "com.ibm.mq.jmqi.system.internal.ChannelEntry", "<init>(JmqiEnvironment,MQCD,ChannelEntry)");
 			}
 		}
 	}

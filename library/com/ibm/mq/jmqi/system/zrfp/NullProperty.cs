@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		    if (temp_type != TYPE) {							//rfp type
 				JmqiException jmqiex = new JmqiException(this.env,JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);	//MQRC_PCF_ERROR
 	            if (Trace.isOn)
-	  			  Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpNull", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiex);
+	  			  Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpNull", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiex);
 		        throw jmqiex;
 	        }  // end of (temp_type)
 			flags = result[1];

@@ -284,7 +284,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 						case 3:
 							num = int8Node.read(buffer, num, readSwap, readCp, tls);
 							name2 = int8Node.getName();
-							value = Byte.valueOf((byte)int8Node.getValue());
+							value = Byte.valueOf(int8Node.getValue());
 							break;
 						case 4:
 							num = int16Node.read(buffer, num, readSwap, readCp, tls);

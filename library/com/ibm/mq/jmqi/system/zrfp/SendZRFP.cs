@@ -306,9 +306,9 @@ namespace com.ibm.mq.jmqi.system.zrfp
 				num5 = num5 + num16;
 				// The property length comes from the node's own getPropLen, kept apart from the
 				// byte count used for the group length.
-				this.writePropLength = this.writePropLength + (long)zrfprop.getPropLen();
+				this.writePropLength = this.writePropLength + zrfprop.getPropLen();
 			}
-			this.writeStrucLength = this.writeStrucLength + (long)num5;
+			this.writeStrucLength = this.writeStrucLength + num5;
 			// Counts written groups. The total is stored in the fixed part as the compatibles
 			// value.
 			this.writeCompatibles = this.writeCompatibles + 1;

@@ -26,7 +26,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		public static int[] readU8U24(byte[] buffer, int pos, bool swap)
 		{
 			int[] retVals = new int[2];
-			int val0 = (int)buffer[pos];
+			int val0 = buffer[pos];
 			
 			int val1;
 
@@ -139,7 +139,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.jmqi.system.zrfp.Utils", "getTypeObject(int)", (object) retVal);
+				Trace.exit("com.ibm.mq.jmqi.system.zrfp.Utils", "getTypeObject(int)", retVal);
 			}
 			return retVal;
 		}
@@ -182,12 +182,12 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		
 		public static int readU8(byte[] buffer, int pos, bool swap)
 		{
-			return (int)buffer[pos];
+			return buffer[pos];
 		}
 		
 		public static void  writeI16(short i16, byte[] buffer, int pos, bool swap)
 		{
-			int val_Renamed = (int)i16;
+			int val_Renamed = i16;
 			if (swap)
 			{
 				buffer[pos] = unchecked((byte) (val_Renamed & 255));

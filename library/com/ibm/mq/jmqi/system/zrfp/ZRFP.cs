@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.zrfp.ZRFP", "<init>(JmqiEnvironment,JmqiTls)", new object[]{env, jmqiTls});
+				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.ZRFP", "<init>(JmqiEnvironment,JmqiTls)", new object[]{env, jmqiTls});
 			}
 			
 			// This cast throws unless env is a JmqiSystemEnvironment. The DC object must be taken
@@ -61,7 +61,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.zrfp.ZRFP", "<init>(JmqiEnvironment,JmqiTls)");
+				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.ZRFP", "<init>(JmqiEnvironment,JmqiTls)");
 			}
 		}
 		

@@ -34,7 +34,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(pos), java.lang.Boolean.valueOf(swap), codepage, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(pos), java.lang.Boolean.valueOf(swap), codepage, tls});
 			}
 			
 			int localPos = pos;
@@ -48,7 +48,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", (System.Exception) e);
+					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", e);
 				}
 				throw e;
 			}
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(localPos));
+				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(localPos));
 			}
 			return localPos;
 		}
@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(pos), java.lang.Boolean.valueOf(swap), codepage, tls});
+				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", new object[]{buffer, java.lang.Integer.valueOf(pos), java.lang.Boolean.valueOf(swap), codepage, tls});
 			}
 			
 			int localPos = pos;
@@ -152,7 +152,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			propLen = strLen + SIZEOF_VALUE;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", (object) java.lang.Integer.valueOf(localPos));
+				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", java.lang.Integer.valueOf(localPos));
 			}
 			return localPos;
 		}

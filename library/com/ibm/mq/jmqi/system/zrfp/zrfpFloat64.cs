@@ -189,7 +189,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
                                    double value)
         {
             this.name = name;
-            this.value = (double)value;
+            this.value = value;
         } //setNameValue(String,double)
 
         /// <summary>

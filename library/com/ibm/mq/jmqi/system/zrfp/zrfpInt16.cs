@@ -122,7 +122,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
             i += 4;  // For the value type - MQCA_*.
 
             // The value keeps its sign, so a stored 0xFFFF reads back as -1.
-            value = (short)Utils.readI16(inBuf, i, bigEndian);
+            value = Utils.readI16(inBuf, i, bigEndian);
             i += 2;
 
             int nameLength = dc.readU16(inBuf, i, bigEndian);
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
         internal void setNameValue(String name,
                                    short value)
         {
-            int val = (int)value;
+            int val = value;
             this.name = name;
             this.value = (short)val;
         } //setNameValue(String,short)

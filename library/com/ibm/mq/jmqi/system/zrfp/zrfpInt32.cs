@@ -168,7 +168,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
                                    int value)
         {
             this.name = name;
-            this.value = (int)value;
+            this.value = value;
         } //setNameValue(String,int)
 
         /// <summary>

@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 	  		{							//rfp type
 				JmqiException jmqiex = new JmqiException(this.env,JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);	//MQRC_PCF_ERROR
 				if (Trace.isOn)
-		  			Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpString", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", (Exception) jmqiex);
+		  			Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpString", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiex);
 			    throw jmqiex;
 			}
 			pos += 4;

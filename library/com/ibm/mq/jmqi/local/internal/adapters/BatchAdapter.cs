@@ -172,18 +172,18 @@ public abstract class BatchAdapter : Adapter {
                 // size and code page.
                 int bufSize = connOpts.getRequiredBufferSize(ptrSize, nativeEncoding);
                 spiConnectOpts = new byte[bufSize];
-                connOpts.writeToBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, (JmqiMQ)mq);
+                connOpts.writeToBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, mq);
             }
             else {
                 // An existing buffer is decoded, the two flags are ORed in without clearing any
                 // others, and the result is written back into the same array, so the caller's
                 // array is changed in place.
-                connOpts.readFromBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, (JmqiMQ)mq);
+                connOpts.readFromBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, mq);
                 // For example, options 4 become 4 | 128 | 32768 = 32900; already-set bits stay
                 // set.
                 int newOptions = connOpts.getOptions() | 128 | 32768;
                 connOpts.setOptions(newOptions);
-                connOpts.writeToBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, (JmqiMQ)mq);
+                connOpts.writeToBuffer(spiConnectOpts, 0, ptrSize, (swap != 0), nativeEncoding, mq);
             }
 
             // A default MQCNO is made only when none was passed; a caller's connect options are
@@ -192,7 +192,7 @@ public abstract class BatchAdapter : Adapter {
                 MQCNO cno = jmqiSystemEnvironment.newMQCNO();
                 int bufSize = cno.getRequiredBufferSize(ptrSize, nativeEncoding);
                 connectOpts = new byte[bufSize];
-                cno.writeToBuffer(connectOpts, 0, ptrSize, (swap != 0), nativeEncoding, (JmqiMQ)mq);
+                cno.writeToBuffer(connectOpts, 0, ptrSize, (swap != 0), nativeEncoding, mq);
             }
         }
 

@@ -25,11 +25,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public IseriesAdapter(JmqiEnvironment env, LocalMQ mq) : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -40,7 +40,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     public override string getLibraryName() {
 		string result = mq.getISeriesLibraryName();
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "getLibraryName()", "getter", (object)result);
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "getLibraryName()", "getter", result);
 		}
 		return result;
 	}
@@ -53,7 +53,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override bool isSharedHandlesSupported() {
 		// The traced value must match the return below.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "isSharedHandlesSupported()", "getter", (object)java.lang.Boolean.valueOf(true));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "isSharedHandlesSupported()", "getter", java.lang.Boolean.valueOf(true));
 		}
 		return true;
 	}
@@ -66,7 +66,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override bool isWorkerThreadSupported() {
 		// Keep the traced value equal to the returned value so traces stay truthful.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "isWorkerThreadSupported()", "getter", (object)java.lang.Boolean.valueOf(true));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "isWorkerThreadSupported()", "getter", java.lang.Boolean.valueOf(true));
 		}
 		return true;
 	}
@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override int getRXPBFlags() {
 		// The trace records the same constant that is returned, so keep the two values in step.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "getRXPBFlags()", "getter", (object)java.lang.Integer.valueOf(0));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "getRXPBFlags()", "getter", java.lang.Integer.valueOf(0));
 		}
 		return 0;
 	}
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static IseriesAdapter() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "static", "SCCS id", (object)sccsid2);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.IseriesAdapter", "static", "SCCS id", sccsid2);
 		}
 	}
 	}

@@ -21,11 +21,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public RRSAdapter(JmqiEnvironment env, LocalMQ mq)  : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override bool isSharedHandlesSupported() {
 		// The traced constant must change together with the returned one.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isSharedHandlesSupported()", "getter", (object)java.lang.Boolean.valueOf(false));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isSharedHandlesSupported()", "getter", java.lang.Boolean.valueOf(false));
 		}
 		return false;
 	}
@@ -49,7 +49,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override bool isWorkerThreadSupported() {
 		// Keep the traced value and the return in step.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isWorkerThreadSupported()", "getter", (object)java.lang.Boolean.valueOf(true));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isWorkerThreadSupported()", "getter", java.lang.Boolean.valueOf(true));
 		}
 		return true;
 	}
@@ -61,7 +61,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override bool isRRS() {
 		// All subclasses inherit true here, so WAS and WMB adapters are treated as RRS adapters.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isRRS()", "getter", (object)java.lang.Boolean.valueOf(true));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "isRRS()", "getter", java.lang.Boolean.valueOf(true));
 		}
 		return true;
 	}
@@ -70,7 +70,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static RRSAdapter() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "static", "SCCS id", (object)sccsid2);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.RRSAdapter", "static", "SCCS id", sccsid2);
 		}
 	}
 	}

@@ -21,11 +21,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public static readonly string sccsid2 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/adapters/WASAdapter.java";
 	public WASAdapter(JmqiEnvironment env, LocalMQ mq)  : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public override int getRXPBFlags() {
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "getRXPBFlags()", "getter", (object)java.lang.Integer.valueOf(1));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "getRXPBFlags()", "getter", java.lang.Integer.valueOf(1));
 		}
 		// The traced constant must match this return. honourRRS later clears this same bit.
 		return 1;
@@ -47,7 +47,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public override void honourRRS(Hconn hconn, Pint pCompCode, Pint pReason) {
 		if (Trace.isOn) {
-			Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "honourRRS(Hconn,Pint,Pint)", new object[]{hconn, pCompCode, pReason});
+			Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "honourRRS(Hconn,Pint,Pint)", new object[]{hconn, pCompCode, pReason});
 		}
 
 		// The handle must map to a local connection here. pCompCode and pReason are never set by
@@ -62,7 +62,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
             flags &= ~1;
             rxpb.setFlags(flags);
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "honourRRS(Hconn,Pint,Pint)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "honourRRS(Hconn,Pint,Pint)");
 		}
 	}
 
@@ -73,7 +73,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 		if (Trace.isOn) {
 			// A non-null password is traced as asterisks. A null password is traced as null, so no
 			// secret reaches the trace.
-			Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)", new object[] {hconn, userId, password != null ? "********" : password, pCompCode, pReason});
+			Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)", new object[] {hconn, userId, password != null ? "********" : password, pCompCode, pReason});
 		}
 		
         // Passes the real password to native code. The completion and reason codes come back
@@ -81,7 +81,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
         mq.authenticate_native(hconn, userId, password, pCompCode, pReason);
 			
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)");
 		}
 	}
     /// <summary>
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static WASAdapter() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "static", "SCCS id", (object)sccsid2);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter", "static", "SCCS id", sccsid2);
 		}
 	}
 	}

@@ -28,11 +28,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public WASAdapter32(JmqiEnvironment env, LocalMQ mq) : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -43,7 +43,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 		// Uses the 32-bit WAS library name. The 64-bit adapter asks mq for a different name.
 		string result = mq.getZosWASLibraryName();
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "getLibraryName()", "getter", (object)result);
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "getLibraryName()", "getter", result);
 		}
 		return result;
 	}
@@ -52,7 +52,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static WASAdapter32() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "static", "SCCS id", (object)sccsid3);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter32", "static", "SCCS id", sccsid3);
 		}
 	}
 

@@ -27,11 +27,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public WASAdapter64(JmqiEnvironment env, LocalMQ mq) : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 		// Uses the 64-bit WAS library name, distinct from the one used by WASAdapter32.
 		string result = mq.getZosWASLibraryName64();
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "getLibraryName()", "getter", (object)result);
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "getLibraryName()", "getter", result);
 		}
 		return result;
 	}
@@ -51,7 +51,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static WASAdapter64() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "static", "SCCS id", (object)sccsid3);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WASAdapter64", "static", "SCCS id", sccsid3);
 		}
 	}
 

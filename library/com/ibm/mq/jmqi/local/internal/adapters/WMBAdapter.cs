@@ -26,11 +26,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public static readonly string sccsid2 = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi.local/src/com/ibm/mq/jmqi/local/internal/adapters/WMBAdapter.java";
 	public WMBAdapter(JmqiEnvironment env, LocalMQ mq)  : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override int getRXPBFlags() {
 		// The traced value must be kept equal to the return value.
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "getRXPBFlags()", "getter", (object)java.lang.Integer.valueOf(49));
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "getRXPBFlags()", "getter", java.lang.Integer.valueOf(49));
 		}
 		// 49 is 0x31, so bits 0, 4 and 5 are set. After honourRRS clears bit 0, the flags become
 		// 48.
@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public override void honourRRS(Hconn hconn, Pint pCompCode, Pint pReason) {
 		if (Trace.isOn) {
-			Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "honourRRS(Hconn,Pint,Pint)", new object[]{hconn, pCompCode, pReason});
+			Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "honourRRS(Hconn,Pint,Pint)", new object[]{hconn, pCompCode, pReason});
 		}
 
 		// The handle must resolve to a local connection. The completion and reason outputs are not
@@ -67,7 +67,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
             flags &= ~1;
             rxpb.setFlags(flags);
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "honourRRS(Hconn,Pint,Pint)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "honourRRS(Hconn,Pint,Pint)");
 		}
 	}
 
@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	public override void authenticate(Hconn hconn, string userId, string password, Pint pCompCode, Pint pReason) {
 		if (Trace.isOn) {
 			// A non-null password is traced as asterisks, and a null one is traced as null.
-			Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)", new object[] {hconn, userId, password != null ? "********" : password, pCompCode, pReason});
+			Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)", new object[] {hconn, userId, password != null ? "********" : password, pCompCode, pReason});
 		}
 		
         // Passes the real credentials to native code, which reports its result through pCompCode
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
         mq.authenticate_native(hconn, userId, password, pCompCode, pReason);
 			
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "authenticate(Hconn,String,String,final Pint,final Pint)");
 		}
 	}
     /// <summary>
@@ -93,7 +93,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static WMBAdapter() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "static", "SCCS id", (object)sccsid2);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter", "static", "SCCS id", sccsid2);
 		}
 	}
 	}

@@ -28,11 +28,11 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 	/// </summary>
 	public WMBAdapter32(JmqiEnvironment env, LocalMQ mq)  : base(env, mq) {
 		if (Trace.isOn) {
-		Trace.entry((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
+		Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "<init>(JmqiEnvironment,LocalMQ)", new object[]{env, mq});
 		}
 
 		if (Trace.isOn) {
-			Trace.exit((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "<init>(JmqiEnvironment,LocalMQ)");
+			Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "<init>(JmqiEnvironment,LocalMQ)");
 		}
 	}
 
@@ -44,7 +44,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
 		// adapters.
 		string result = mq.getZosWMBLibraryName();
 		if (Trace.isOn) {
-			Trace.data((object)this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "getLibraryName()", "getter", (object)result);
+			Trace.data(this, "com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "getLibraryName()", "getter", result);
 		}
 		return result;
 	}
@@ -53,7 +53,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters {
     /// </summary>
     static WMBAdapter32() {
 		if (Trace.isOn) {
-			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "static", "SCCS id", (object)sccsid3);
+			Trace.data("com.ibm.mq.jmqi.local.internal.adapters.WMBAdapter32", "static", "SCCS id", sccsid3);
 		}
 	}
 

@@ -38,7 +38,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		public static RfpACTIVATESPIIN getInstance(com.ibm.mq.jmqi.JmqiEnvironment env, com.ibm.mq.jmqi.remote.impl.RemoteSession remoteSession, byte[] buffer, int offset, int targetVersion)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", new System.Object[]{env, remoteSession, buffer, (System.Int32) offset, (System.Int32) targetVersion});
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", new System.Object[]{env, remoteSession, buffer, offset, targetVersion });
 			RfpACTIVATESPIIN temp = (RfpACTIVATESPIIN) remoteSession.getSpiStruct(4, 1);
 			if (temp == null)
 			{

@@ -23,7 +23,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		public static RfpACTIVATESPIINOUT getInstance(com.ibm.mq.jmqi.JmqiEnvironment env, com.ibm.mq.jmqi.remote.impl.RemoteSession remoteSession, byte[] buffer, int offset, int targetVersion)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", new System.Object[]{env, remoteSession, buffer, (System.Int32) offset, (System.Int32) targetVersion});
+				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", new System.Object[]{env, remoteSession, buffer, offset, targetVersion });
 			// The cache key (4, 0) differs from the input structure's (4, 1), so both kinds can be
 			// cached in one session at the same time. Once an instance is cached, the
 			// targetVersion of later calls is ignored.
@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		public override int  getStructSize()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT", "getStructSize()", "getter", (System.Int32) 12);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT", "getStructSize()", "getter", 12);
 			return 12;
 		}
 		/// <summary>
@@ -130,11 +130,11 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			else
 				iswap = 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getLength(boolean)", new System.Object[]{(System.Boolean) (iswap == 1?true:false)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getLength(boolean)", new System.Object[]{ iswap == 1 ? true : false });
 			int temp = -1;
 		
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getLength(boolean)", (System.Int32) temp);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getLength(boolean)", temp);
 			return temp;
 		}
 		/// <summary>
@@ -146,7 +146,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			int temp = 8;
 		
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getStructSize()", "getter", (System.Int32) temp);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIINOUT_V0", "getStructSize()", "getter", temp);
 			return temp;
 		}
 		/// <summary>

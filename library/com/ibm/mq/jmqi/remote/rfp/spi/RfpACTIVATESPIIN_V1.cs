@@ -31,7 +31,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		static RfpACTIVATESPIIN_V1()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "static", "SCCS id", sccsid);
 		}
 
 		/// <summary>
@@ -102,7 +102,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		public override void setMsgId(byte[] inMsgId)
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "setMsgId(byte [ ])", "setter", (object) inMsgId);
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "setMsgId(byte [ ])", "setter", inMsgId);
 			// Exactly 24 bytes are copied, so inMsgId must hold at least 24 bytes; a shorter array
 			// makes Array.Copy throw.
 			Array.Copy(inMsgId, 0, getRfpBuffer(), offset + MSGID_OFFSET, 24);
@@ -118,7 +118,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			// This is 112 + 24, the end of the message id field.
 			const int structSize = 136;
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "getStructSize()", "getter", (object) java.lang.Integer.valueOf(structSize));
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIIN_V1", "getStructSize()", "getter", java.lang.Integer.valueOf(structSize));
 			return structSize;
 		}
 		

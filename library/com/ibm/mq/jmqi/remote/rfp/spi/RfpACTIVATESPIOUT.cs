@@ -16,15 +16,15 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		/// This eyecatcher matches the ASCII variant byte for byte, and it is the one
 		/// initEyecatcher writes.
 		/// </summary>
-		internal static byte[] rfpVB_ID_ACTIVATE_OUT = new byte[]{(byte) (0x53), (byte) (0x50), (byte) (0x41), (byte) (0x4f)};
+		internal static byte[] rfpVB_ID_ACTIVATE_OUT = new byte[]{ 0x53, 0x50, 0x41, 0x4f };
 		
-		internal static byte[] rfpVB_ID_ACTIVATE_OUT_ASCII = new byte[]{(byte) (0x53), (byte) (0x50), (byte) (0x41), (byte) (0x4f)};
-		internal static byte[] rfpVB_ID_ACTIVATE_OUT_EBCDIC = new byte[]{(byte) (0xe2), (byte) (0xd7), (byte) (0xc1), (byte) (0xd6)};
+		internal static byte[] rfpVB_ID_ACTIVATE_OUT_ASCII = new byte[]{ 0x53, 0x50, 0x41, 0x4f };
+		internal static byte[] rfpVB_ID_ACTIVATE_OUT_EBCDIC = new byte[]{ 0xe2, 0xd7, 0xc1, 0xd6 };
 
 		static RfpACTIVATESPIOUT()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "static", "SCCS id", sccsid);
 		}
 
 		public static RfpACTIVATESPIOUT getInstance(JmqiEnvironment env, RemoteSession remoteSession, byte[] buffer, int offset, int targetVersion)
@@ -62,7 +62,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				instance.setRfpOffset(offset);
 			}
 			if (Trace.isOn)
-				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object) instance);
+				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 			return instance;
 		}
 		#region RfpVERBSTRUCT methods
@@ -73,7 +73,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		public override int getStructSize()
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "getStructSize()", "getter", (object) java.lang.Integer.valueOf(12));
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT", "getStructSize()", "getter", java.lang.Integer.valueOf(12));
 			// V0 overrides this with 8, so the 12 here applies to V1.
 			return 12;
 		}

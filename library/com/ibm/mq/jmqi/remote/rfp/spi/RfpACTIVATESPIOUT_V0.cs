@@ -12,7 +12,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		static RfpACTIVATESPIOUT_V0()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "static", "SCCS id", sccsid);
 		}
 
     	/// <summary>
@@ -33,7 +33,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "getLength(boolean)", new object[] { java.lang.Boolean.valueOf(inLongRequired) });
 			int retVal = -1;
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "getLength(boolean)", (object) java.lang.Integer.valueOf(retVal));
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "getLength(boolean)", java.lang.Integer.valueOf(retVal));
 			return retVal;
 		}
 		
@@ -45,7 +45,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			// 8 bytes, 4 fewer than the 12-byte V1 record.
 			int structSize = 8;
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "getStructSize()", "getter", (object) java.lang.Integer.valueOf(structSize));
+				Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V0", "getStructSize()", "getter", java.lang.Integer.valueOf(structSize));
 			return structSize;
 		}
 	}

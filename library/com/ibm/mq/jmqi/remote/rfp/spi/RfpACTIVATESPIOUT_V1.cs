@@ -13,7 +13,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		static RfpACTIVATESPIOUT_V1()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V1", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpACTIVATESPIOUT_V1", "static", "SCCS id", sccsid);
 		}
 
         /// <summary>

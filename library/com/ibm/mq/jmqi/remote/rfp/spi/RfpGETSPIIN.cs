@@ -21,15 +21,15 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 		/// These are the same bytes as the ASCII eyecatcher, and they are what initEyecatcher
 		/// writes.
 		/// </summary>
-		private static byte[] rfpVB_ID_GET_IN = new byte[]{(byte) (0x53), (byte) (0x50), (byte) (0x47), (byte) (0x49)};
+		private static byte[] rfpVB_ID_GET_IN = new byte[]{ 0x53, 0x50, 0x47, 0x49 };
 
-		private static byte[] rfpVB_ID_GET_IN_ASCII = new byte[]{(byte) (0x53), (byte) (0x50), (byte) (0x47), (byte) (0x49)};
-		private static byte[] rfpVB_ID_GET_IN_EBCDIC = new byte[]{(byte) (0xe2), (byte) (0xd7), (byte) (0xc7), (byte) (0xc9)};
+		private static byte[] rfpVB_ID_GET_IN_ASCII = new byte[]{ 0x53, 0x50, 0x47, 0x49 };
+		private static byte[] rfpVB_ID_GET_IN_EBCDIC = new byte[]{ 0xe2, 0xd7, 0xc7, 0xc9 };
 
 		static RfpGETSPIIN()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIIN", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIIN", "static", "SCCS id", sccsid);
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				instance.setRfpOffset(offset);
 			}
 			if (Trace.isOn)
-				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object) instance);
+				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 			return instance;
 		}
 

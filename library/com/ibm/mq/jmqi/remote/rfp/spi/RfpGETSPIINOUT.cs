@@ -122,7 +122,7 @@ public abstract class RfpGETSPIINOUT:com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUC
         // checking incoming data.
         rfpVB_ID_GET_INOUT = new byte[] {83, 80, 71, 85};
         rfpVB_ID_GET_INOUT_ASCII = new byte[] {83, 80, 71, 85};
-        rfpVB_ID_GET_INOUT_EBCDIC = new byte[] {(unchecked((byte) (0xe2))), (unchecked((byte) (0xd7))), (unchecked((byte) (0xc7))), (unchecked((byte) (0xe4)))};
+        rfpVB_ID_GET_INOUT_EBCDIC = new byte[] {(unchecked(0xe2)), (unchecked(0xd7)), (unchecked(0xc7)), (unchecked(0xe4))};
     }
     
     /// <summary>

@@ -29,13 +29,13 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			RfpVERBSTRUCT.InitStaticsVerbStruct();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT", "static", "SCCS id", (System.Object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT", "static", "SCCS id", sccsid);
 			}
 			rfpVB_ID_GET_OUT = new byte[]{83, 80, 71, 79};
 			rfpVB_ID_GET_OUT_ASCII = new byte[]{83, 80, 71, 79};
 			// The same four-byte marker in the EBCDIC character set, so that checkID accepts a
 			// header from a server that sends either encoding.
-			rfpVB_ID_GET_OUT_EBCDIC = new byte[]{(byte) (226 & 0xff), (byte) (215 & 0xff), (byte) (199 & 0xff), (byte) (214 & 0xff)};
+			rfpVB_ID_GET_OUT_EBCDIC = new byte[]{ 226 & 0xff, 215 & 0xff, 199 & 0xff, 214 & 0xff };
 		}
 		public static void TouchGetOutStatics()
 		{

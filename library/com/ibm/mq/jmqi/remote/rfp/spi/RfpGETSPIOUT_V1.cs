@@ -104,7 +104,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			RfpGETSPIOUT.TouchGetOutStatics();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT_V1", "static", "SCCS id", (System.Object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT_V1", "static", "SCCS id", sccsid);
 			}
 		}
 	}

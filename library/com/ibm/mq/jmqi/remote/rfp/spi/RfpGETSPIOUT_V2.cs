@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			RfpGETSPIOUT_V1.TouchV1Statics();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT_V2", "static", "SCCS id", (System.Object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpGETSPIOUT_V2", "static", "SCCS id", sccsid);
 			}
 		}
 	}

@@ -112,7 +112,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			RfpStructure.EnsureStructureInitialized();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpINSPI", "static", "SCCS id", (System.Object) sccsid);
+				Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpINSPI", "static", "SCCS id", sccsid);
 			}
 		}
 	}

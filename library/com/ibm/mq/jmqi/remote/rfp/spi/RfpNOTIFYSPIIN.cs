@@ -183,7 +183,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				// initEyecatcher.
 				rfpVB_ID_NOTIFY_IN = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("I"))};
 				rfpVB_ID_NOTIFY_IN_ASCII = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("I"))};
-				rfpVB_ID_NOTIFY_IN_EBCDIC = new byte[]{(byte) 0xE2, (byte) 0xD7, (byte) 0xD5, (byte) 0xC9};
+				rfpVB_ID_NOTIFY_IN_EBCDIC = new byte[]{ 0xE2, 0xD7, 0xD5, 0xC9 };
 				
 			}
 		}

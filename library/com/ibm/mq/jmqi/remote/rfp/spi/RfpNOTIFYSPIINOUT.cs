@@ -176,7 +176,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				// and only the plain form is written by initEyecatcher.
 				rfpVB_ID_NOTIFY_INOUT = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("U"))};
 				rfpVB_ID_NOTIFY_INOUT_ASCII = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("U"))};
-				rfpVB_ID_NOTIFY_INOUT_EBCDIC = new byte[]{(byte) 0xE2, (byte) 0xD7, (byte) 0xD5, (byte) 0xE4};
+				rfpVB_ID_NOTIFY_INOUT_EBCDIC = new byte[]{ 0xE2, 0xD7, 0xD5, 0xE4 };
 				
 			}
 		}

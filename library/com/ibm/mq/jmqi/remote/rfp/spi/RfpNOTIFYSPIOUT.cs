@@ -162,7 +162,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 				// and only the plain form is written by initEyecatcher.
 				rfpVB_ID_NOTIFY_OUT = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("O"))};
 				rfpVB_ID_NOTIFY_OUT_ASCII = new byte[]{(byte) (sbyte) (Char.Parse("S")), (byte) (sbyte) (Char.Parse("P")), (byte) (sbyte) (Char.Parse("N")), (byte) (sbyte) (Char.Parse("O"))};
-				rfpVB_ID_SUBSCRIBE_OUT_EBCDIC = new byte[]{(byte) 0xE2, (byte) 0xD7, (byte) 0xD5, (byte) 0xD6};
+				rfpVB_ID_SUBSCRIBE_OUT_EBCDIC = new byte[]{ 0xE2, 0xD7, 0xD5, 0xD6 };
 				
 			}
 		}

@@ -18,7 +18,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 75, 103, 188 })]
         public override int getStructSize() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT_V1", "getStructSize()", "getter", (object)java.lang.Integer.valueOf(12));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT_V1", "getStructSize()", "getter", java.lang.Integer.valueOf(12));
             }
             return 12;
         }
@@ -30,7 +30,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpNOTIFYSPIOUT_V1() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT.EnsureNotifyOutInitialized();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT_V1", "static", "SCCS id", (object)com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpNOTIFYSPIOUT_V1", "static", "SCCS id", sccsid);
             }
         }
     }

@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIIN() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT.InitStaticsVerbStruct();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN", "static", "SCCS id", (object)global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN", "static", "SCCS id", sccsid);
             }
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN.rfpVB_ID_OPEN_IN = new byte[] {
                     83,

@@ -75,7 +75,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 75, 103, 188 })]
         public override int getStructSize() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT", "getStructSize()", "getter", (object)java.lang.Integer.valueOf(12));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT", "getStructSize()", "getter", java.lang.Integer.valueOf(12));
             }
             return 12;
         }
@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIINOUT() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT.InitStaticsVerbStruct();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT", "static", "SCCS id", (object)global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT", "static", "SCCS id", sccsid);
             }
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.rfpVB_ID_OPEN_INOUT = new byte[] {
                     83,

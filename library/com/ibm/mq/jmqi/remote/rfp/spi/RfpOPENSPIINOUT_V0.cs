@@ -20,11 +20,11 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
             int flagValue = flag ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "getLength(boolean)", new object[] {
-                            (System.Object)(((bool)(flagValue != 0)))});
+                            flagValue != 0});
             }
             int length = -1;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "getLength(boolean)", (object)java.lang.Integer.valueOf(length));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "getLength(boolean)", java.lang.Integer.valueOf(length));
             }
             return length;
         }
@@ -37,7 +37,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public override int getStructSize() {
             int size = 8;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "getStructSize()", "getter", (object)java.lang.Integer.valueOf(size));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "getStructSize()", "getter", java.lang.Integer.valueOf(size));
             }
             return size;
         }
@@ -46,7 +46,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIINOUT_V0() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.InitializeStatics();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "static", "SCCS id", (object)com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V0", "static", "SCCS id", sccsid);
             }
         }
     }

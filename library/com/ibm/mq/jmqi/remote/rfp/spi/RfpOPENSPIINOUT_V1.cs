@@ -14,7 +14,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIINOUT_V1() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.InitializeStatics();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V1", "static", "SCCS id", (object)com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIINOUT_V1", "static", "SCCS id", sccsid);
             }
         }
     }

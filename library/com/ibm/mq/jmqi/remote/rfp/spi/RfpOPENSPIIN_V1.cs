@@ -41,7 +41,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 127, 103, 191, 1 })]
         public override int getStructSize() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getStructSize()", "getter", (object)java.lang.Integer.valueOf(this.structSize));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getStructSize()", "getter", java.lang.Integer.valueOf(this.structSize));
             }
             return this.structSize;
         }
@@ -55,7 +55,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public override int getOdOffset() {
             int absoluteOdOffset = this.offset + this.odOffset;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getOdOffset()", "getter", (object)java.lang.Integer.valueOf(absoluteOdOffset));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getOdOffset()", "getter", java.lang.Integer.valueOf(absoluteOdOffset));
             }
             return absoluteOdOffset;
         }
@@ -65,7 +65,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public override int getOptionsOffset() {
             int optionsOffset = this.offset + 12;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getOptionsOffset()", "getter", (object)java.lang.Integer.valueOf(optionsOffset));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "getOptionsOffset()", "getter", java.lang.Integer.valueOf(optionsOffset));
             }
             return optionsOffset;
         }
@@ -77,7 +77,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 98, 103, 187, 106 })]
         public override void setOptionsSize(int size) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOptionsSize(int)", "setter", (object)java.lang.Integer.valueOf(size));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOptionsSize(int)", "setter", java.lang.Integer.valueOf(size));
             }
             this.odOffset = 12 + size;
         }
@@ -91,7 +91,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 107, 103, 187, 110 })]
         public override void setOdSize(int size) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOdSize(int)", "setter", (object)java.lang.Integer.valueOf(size));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOdSize(int)", "setter", java.lang.Integer.valueOf(size));
             }
             this.structSize = this.odOffset + size;
         }
@@ -115,7 +115,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIIN_V1() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN.InitializeStatics();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "static", "SCCS id", (object)com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "static", "SCCS id", sccsid);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 161, 103, 187, 106, 111, 110, 110 })]
         public override void setOptionsSize(int size) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOptionsSize(int)", "setter", (object)java.lang.Integer.valueOf(size));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1", "setOptionsSize(int)", "setter", java.lang.Integer.valueOf(size));
             }
             this.policyErrorQueueOffset = 12 + size;
             this.policyDataOffsetOffset = this.policyErrorQueueOffset + 48;
@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         static RfpOPENSPIIN_V2() {
             global::com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V1.InitializeStatics4();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V2", "static", "SCCS id", (object)com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN.sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpOPENSPIIN_V2", "static", "SCCS id", sccsid);
             }
         }
     }

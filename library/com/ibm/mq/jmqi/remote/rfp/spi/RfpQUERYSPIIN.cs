@@ -34,9 +34,9 @@ namespace com.ibm.mq.jmqi
 				 }
 				 // The default eyecatcher has the same bytes as the ASCII form, so initEyecatcher
 				 // always writes the ASCII form.
-				 rfpVB_ID_QUERY_IN = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 73};
-				 rfpVB_ID_QUERY_IN_ASCII = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 73};
-				 rfpVB_ID_QUERY_IN_EBCDIC = new byte[]{(byte) 226, (byte) 215, (byte) 216, (byte) 201};
+				 rfpVB_ID_QUERY_IN = new byte[]{ 83, 80, 81, 73 };
+				 rfpVB_ID_QUERY_IN_ASCII = new byte[]{ 83, 80, 81, 73 };
+				 rfpVB_ID_QUERY_IN_EBCDIC = new byte[]{ 226, 215, 216, 201 };
 			 }
 
 			 /// <summary>
@@ -84,7 +84,7 @@ namespace com.ibm.mq.jmqi
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object) instance);
+				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 				}
 				return instance;
 			 }

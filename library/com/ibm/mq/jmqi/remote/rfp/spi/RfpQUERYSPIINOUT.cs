@@ -31,9 +31,9 @@ namespace com.ibm.mq.jmqi
 				 {
 					com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIINOUT", "static", "SCCS id", sccsid);
 				 }
-				 rfpVB_ID_QUERY_INOUT = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 85};
-				 rfpVB_ID_QUERY_INOUT_ASCII = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 85};
-				 rfpVB_ID_QUERY_INOUT_EBCDIC = new byte[]{(byte) 226, (byte) 215, (byte) 216, (byte) 228};
+				 rfpVB_ID_QUERY_INOUT = new byte[]{ 83, 80, 81, 85 };
+				 rfpVB_ID_QUERY_INOUT_ASCII = new byte[]{ 83, 80, 81, 85 };
+				 rfpVB_ID_QUERY_INOUT_EBCDIC = new byte[]{ 226, 215, 216, 228 };
 			 }
 
 			 /// <summary>
@@ -79,7 +79,7 @@ namespace com.ibm.mq.jmqi
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIINOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object) instance);
+				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIINOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 				}
 				return instance;
 			 }

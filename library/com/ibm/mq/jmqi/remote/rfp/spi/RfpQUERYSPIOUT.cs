@@ -32,9 +32,9 @@ namespace com.ibm.mq.jmqi
 				 {
 					com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIOUT", "static", "SCCS id", sccsid);
 				 }
-				 rfpVB_ID_QUERY_OUT = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 79};
-				 rfpVB_ID_QUERY_OUT_ASCII = new byte[]{(byte) 83, (byte) 80, (byte) 81, (byte) 79};
-				 rfpVB_ID_QUERY_OUT_EBCDIC = new byte[]{(byte) 226, (byte) 215, (byte) 216, (byte) 214};
+				 rfpVB_ID_QUERY_OUT = new byte[]{ 83, 80, 81, 79 };
+				 rfpVB_ID_QUERY_OUT_ASCII = new byte[]{ 83, 80, 81, 79 };
+				 rfpVB_ID_QUERY_OUT_EBCDIC = new byte[]{ 226, 215, 216, 214 };
 			 }
 
 			 /// <summary>
@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object) instance);
+				   com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 				}
 				return instance;
 			 }

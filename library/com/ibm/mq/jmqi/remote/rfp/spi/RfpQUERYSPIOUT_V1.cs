@@ -68,7 +68,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIOUT_V1", "getArray(boolean)", (object)verbArrays);
+				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpQUERYSPIOUT_V1", "getArray(boolean)", verbArrays);
 			}
 			return verbArrays;
 		}

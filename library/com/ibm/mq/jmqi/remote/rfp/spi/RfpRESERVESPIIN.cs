@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpRESERVESPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", (object)instance);
+				Trace.exit("com.ibm.mq.jmqi.remote.rfp.spi.RfpRESERVESPIIN", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int)", instance);
 			}
 			return instance;
 		}

@@ -148,9 +148,9 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
 
             // The plain marker and its ASCII form hold the same bytes; keep them identical or
             // initEyecatcher would write a marker that checkID rejects.
-            rfpVB_ID_RESERVE_OUT = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x52, (byte) 0x4F };
-            rfpVB_ID_RESERVE_OUT_ASCII = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x52, (byte) 0x4F };
-            rfpVB_ID_RESERVE_OUT_EBCDIC = new byte[] { (byte) 0xE2, (byte) 0xD7, (byte) 0xD9, (byte) 0xD6 };
+            rfpVB_ID_RESERVE_OUT = new byte[] { 0x53, 0x50, 0x52, 0x4F };
+            rfpVB_ID_RESERVE_OUT_ASCII = new byte[] { 0x53, 0x50, 0x52, 0x4F };
+            rfpVB_ID_RESERVE_OUT_EBCDIC = new byte[] { 0xE2, 0xD7, 0xD9, 0xD6 };
         }
 	}
 }

@@ -115,9 +115,9 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
             }
             
             // The plain and ASCII markers must stay byte-identical.
-            rfpVB_ID_SUBSCRIBE_IN = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x42, (byte) 0x49 };
-            rfpVB_ID_SUBSCRIBE_IN_ASCII = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x42, (byte) 0x49 };
-            rfpVB_ID_SUBSCRIBE_IN_EBCDIC = new byte[] { (byte) 0xE2, (byte) 0xD7, (byte) 0xC2, (byte) 0xC9 };
+            rfpVB_ID_SUBSCRIBE_IN = new byte[] { 0x53, 0x50, 0x42, 0x49 };
+            rfpVB_ID_SUBSCRIBE_IN_ASCII = new byte[] { 0x53, 0x50, 0x42, 0x49 };
+            rfpVB_ID_SUBSCRIBE_IN_EBCDIC = new byte[] { 0xE2, 0xD7, 0xC2, 0xC9 };
         }
 	}
 }

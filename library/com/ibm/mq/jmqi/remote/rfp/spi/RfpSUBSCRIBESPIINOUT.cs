@@ -98,9 +98,9 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
             
             // The plain and ASCII markers must stay byte-identical so written markers pass the
             // ASCII check.
-            rfpVB_ID_SUBSCRIBE_INOUT = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x42, (byte) 0x55 };
-            rfpVB_ID_SUBSCRIBE_INOUT_ASCII = new byte[] { (byte) 0x53, (byte) 0x50, (byte) 0x42, (byte) 0x55 };
-            rfpVB_ID_SUBSCRIBE_INOUT_EBCDIC = new byte[] { (byte) 0xE2, (byte) 0xD7, (byte) 0xC2, (byte) 0xE4 };
+            rfpVB_ID_SUBSCRIBE_INOUT = new byte[] { 0x53, 0x50, 0x42, 0x55 };
+            rfpVB_ID_SUBSCRIBE_INOUT_ASCII = new byte[] { 0x53, 0x50, 0x42, 0x55 };
+            rfpVB_ID_SUBSCRIBE_INOUT_EBCDIC = new byte[] { 0xE2, 0xD7, 0xC2, 0xE4 };
         }
 	}
 }

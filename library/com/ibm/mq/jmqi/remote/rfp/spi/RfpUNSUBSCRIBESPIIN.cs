@@ -52,7 +52,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
             // The key (8, 1) must stay distinct from the in/out key (8, 0) and the reply key (8,
             // 2), or the cast on a cached instance would fail.
             RfpUNSUBSCRIBESPIIN arfpUNSUBSCRIBESPIIN = (RfpUNSUBSCRIBESPIIN)remoteSession.getSpiStruct(8, 1);
-            if ((object)arfpUNSUBSCRIBESPIIN == null)
+            if (arfpUNSUBSCRIBESPIIN == null)
             {
                 int i;
                 switch (i = targetVersion)
@@ -66,7 +66,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
                             // The instance is cached only when it is first built. The session then
                             // hands back this same object each time, so callers must not hold it
                             // across two calls.
-                            arfpUNSUBSCRIBESPIIN = new RfpUNSUBSCRIBESPIIN_V1(env, buffer, offset, (int)spiUsdSize);
+                            arfpUNSUBSCRIBESPIIN = new RfpUNSUBSCRIBESPIIN_V1(env, buffer, offset, spiUsdSize);
                             remoteSession.putSpiStruct(8, 1, arfpUNSUBSCRIBESPIIN);
                         }
                         break;

@@ -39,7 +39,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
             // session keeps whatever layout it built first, even if a later call asks for another
             // targetVersion.
             RfpUNSUBSCRIBESPIINOUT arfpUNSUBSCRIBESPIINOUT = (RfpUNSUBSCRIBESPIINOUT)remoteSession.getSpiStruct(8, 0);
-            if ((object)arfpUNSUBSCRIBESPIINOUT == null)
+            if (arfpUNSUBSCRIBESPIINOUT == null)
             {
                 int i;
                 switch (i = targetVersion)

@@ -43,7 +43,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jmqi.remote.rfp.spi.RfpUNSUBSCRIBESPIOUT", "getInstance(JmqiEnvironment,RemoteSession,byte [ ],int,int,int)", new object[] { env, remoteSession, buffer, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(targetVersion), java.lang.Integer.valueOf(spiUsdSize) });
             }
             RfpUNSUBSCRIBESPIOUT arfpUNSUBSCRIBESPIOUT = (RfpUNSUBSCRIBESPIOUT)remoteSession.getSpiStruct(8, 2);
-            if ((object)arfpUNSUBSCRIBESPIOUT == null)
+            if (arfpUNSUBSCRIBESPIOUT == null)
             {
                 int i;
                 switch (i = targetVersion)
@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi
                     
                     default:
                         {
-                            arfpUNSUBSCRIBESPIOUT = new RfpUNSUBSCRIBESPIOUT_V1(env, buffer, offset, (int)spiUsdSize);
+                            arfpUNSUBSCRIBESPIOUT = new RfpUNSUBSCRIBESPIOUT_V1(env, buffer, offset, spiUsdSize);
                             remoteSession.putSpiStruct(8, 2, arfpUNSUBSCRIBESPIOUT);
                         }
                         break;

@@ -48,7 +48,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         }
         static RfpUNSUBSCRIBESPIOUT_V1() {
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpUNSUBSCRIBESPIOUT_V1", "static", "SCCS id", (object) sccsid);
+                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpUNSUBSCRIBESPIOUT_V1", "static", "SCCS id", sccsid);
             }
         }
     }

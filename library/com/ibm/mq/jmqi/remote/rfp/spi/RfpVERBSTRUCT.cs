@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public virtual void setLength(int length, bool swap) {
             int swap0 = swap ? 1 : 0;
             if (Trace.isOn) {
-                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "setLength(int,boolean)", ((object)(length)), swap0 != 0);
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "setLength(int,boolean)", length, swap0 != 0);
             }
             Int32Codec.writeI32(length, buffer, offset + 8, swap0 != 0);
             if (Trace.isOn) {
@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public virtual void setVersion(int version, bool swap) {
             int swap0 = swap ? 1 : 0;
             if (Trace.isOn) {
-                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "setVersion(int,boolean)", ((object)(version)), swap0 != 0);
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "setVersion(int,boolean)", version, swap0 != 0);
             }
             Int32Codec.writeI32(version, buffer, offset + 4, swap0 != 0);
             if (Trace.isOn) {
@@ -141,7 +141,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         }
         static RfpVERBSTRUCT() {
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "static", "SCCS id", (object) sccsid);
+                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpVERBSTRUCT", "static", "SCCS id", sccsid);
             }
         }
     }

@@ -137,7 +137,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         public virtual int readFromBuffer(byte[] buffer, int offset, bool swap) {
             int swap0 = swap ? 1 : 0;
             if (Trace.isOn) {
-                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVerbArray", "readFromBuffer(byte [ ],int,boolean)", buffer, ((object)(offset)), swap0 != 0);
+                Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.spi.RfpVerbArray", "readFromBuffer(byte [ ],int,boolean)", buffer, offset, swap0 != 0);
             }
             int offset0 = offset;
             // The cast requires env to be a JmqiSystemEnvironment; any other environment throws
@@ -166,7 +166,7 @@ namespace com.ibm.mq.jmqi.remote.rfp.spi {
         }
         static RfpVerbArray() {
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpVerbArray", "static", "SCCS id", (object) sccsid);
+                Trace.data("com.ibm.mq.jmqi.remote.rfp.spi.RfpVerbArray", "static", "SCCS id", sccsid);
             }
             dummyVerbArray = null;
             queryVerbArray = null;
