@@ -75,9 +75,9 @@ namespace com.ibm.mq
 			this.sslPeername = MQEnvironment.getStringProperty("SSL Peer Name", b);
 			this.hdrCompList = MQEnvironment.getObjectProperty("Header Compression Property", b);
 			this.msgCompList = MQEnvironment.getObjectProperty("Message Compression Property", b);
-			this.connTag = (byte[])(byte[])MQEnvironment.getObjectProperty("ConnTag Property", b);
+			this.connTag = (byte[])MQEnvironment.getObjectProperty("ConnTag Property", b);
 			this.localAddress = MQEnvironment.getStringProperty("Local Address Property", b);
-			this.sharingConversations = (int)(MQEnvironment.getIntegerProperty("sharingConversations", b));
+			this.sharingConversations = MQEnvironment.getIntegerProperty("sharingConversations", b);
 		}
 		this.userName = MQEnvironment.getStringProperty("userID", b);
 		this.password = MQEnvironment.getStringProperty("password", b);
@@ -100,7 +100,7 @@ namespace com.ibm.mq
 			// and jmqiFlags stays 0.
 			if (obj != null && (obj is java.lang.Integer))
 			{
-				this.jmqiFlags = (int)(((java.lang.Integer)obj).intValue());
+				this.jmqiFlags = ((java.lang.Integer)obj).intValue();
 			}
 		}
 		// Runs on both the CCDT and non-CCDT paths, so XA and queue-manager CCSID settings always
@@ -131,13 +131,13 @@ namespace com.ibm.mq
 			object obj = b.get("XAReq");
 			if (obj != null && (obj is java.lang.Boolean))
 			{
-				this.xaRequired = (bool)(((java.lang.Boolean)obj).booleanValue());
+				this.xaRequired = ((java.lang.Boolean)obj).booleanValue();
 			}
 			this.useQmCcsid = false;
 			object obj2 = b.get("Use QM CCSID");
 			if (obj2 != null && (obj2 is java.lang.Boolean))
 			{
-				this.useQmCcsid = (bool)(((java.lang.Boolean)obj2).booleanValue());
+				this.useQmCcsid = ((java.lang.Boolean)obj2).booleanValue();
 			}
 		}
 		if (Trace.isOn)
@@ -161,25 +161,25 @@ namespace com.ibm.mq
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", (object)true, 1);
+				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", true, 1);
 			}
-			return (bool)(true);
+			return true;
 		}
 		if (b == null || c == null)
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", (object)false, 2);
+				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", false, 2);
 			}
-			return (bool)(false);
+			return false;
 		}
 		if (b.Length != c.Length)
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", (object)false, 3);
+				Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", false, 3);
 			}
-			return (bool)(false);
+			return false;
 		}
 		for (int i = 0; i < b.Length; i++)
 		{
@@ -189,16 +189,16 @@ namespace com.ibm.mq
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", (object)false, 4);
+					Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", false, 4);
 				}
-				return (bool)(false);
+				return false;
 			}
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", (object)true, 5);
+			Trace.exit("com.ibm.mq.ClientConnectionRequestInfo", "byteArrayEquals(byte [ ],byte [ ])", true, 5);
 		}
-		return (bool)(true);
+		return true;
 	}
 
 	// Field defaults are assigned before tracing and population so that any property skipped by
@@ -222,7 +222,7 @@ namespace com.ibm.mq
 		this.connTag = null;
 		this.appName = null;
 		this.ccdtUrl = null;
-		this.sharingConversations = (int)(10);
+		this.sharingConversations = 10;
 		if (Trace.isOn)
 		{
 			Trace.entry(this, "com.ibm.mq.ClientConnectionRequestInfo", "<init>(Hashtable,URL)", new object[] {
@@ -248,9 +248,9 @@ namespace com.ibm.mq
 		int i = 0;
 		if (Trace.isOn)
 		{
-			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableHashCode()", (object)java.lang.Integer.valueOf(i));
+			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableHashCode()", java.lang.Integer.valueOf(i));
 		}
-		return (int)(i);
+		return i;
 	}
 
 	[LineNumberTableAttribute(new byte[] {
@@ -266,7 +266,7 @@ namespace com.ibm.mq
 		int i = 31 * this.connectOptions;
 		if (this.userName != null)
 		{
-			i += 37 * (int)(java.lang.String.instancehelper_hashCode(this.userName));
+			i += 37 * java.lang.String.instancehelper_hashCode(this.userName);
 		}
 		if (this.xaRequired)
 		{
@@ -278,33 +278,33 @@ namespace com.ibm.mq
 		}
 		if (this.sslCipherSuite != null)
 		{
-			i += 79 * (int)(java.lang.String.instancehelper_hashCode(this.sslCipherSuite));
+			i += 79 * java.lang.String.instancehelper_hashCode(this.sslCipherSuite);
 		}
 		if (this.sslPeername != null)
 		{
-			i += 83 * (int)(java.lang.String.instancehelper_hashCode(this.sslPeername));
+			i += 83 * java.lang.String.instancehelper_hashCode(this.sslPeername);
 		}
 		if (this.sslCertStores != null)
 		{
-			i += 89 * (int)(java.lang.Object.instancehelper_hashCode(this.sslCertStores));
+			i += 89 * java.lang.Object.instancehelper_hashCode(this.sslCertStores);
 		}
 		if (this.localAddress != null)
 		{
-			i += 101 * (int)(java.lang.String.instancehelper_hashCode(this.localAddress));
+			i += 101 * java.lang.String.instancehelper_hashCode(this.localAddress);
 		}
 		if (this.hdrCompList != null)
 		{
-			i += 103 * (int)(java.lang.Object.instancehelper_hashCode(this.hdrCompList));
+			i += 103 * java.lang.Object.instancehelper_hashCode(this.hdrCompList);
 		}
 		if (this.msgCompList != null)
 		{
-			i += 107 * (int)(java.lang.Object.instancehelper_hashCode(this.msgCompList));
+			i += 107 * java.lang.Object.instancehelper_hashCode(this.msgCompList);
 		}
 		if (this.connTag != null)
 		{
 			// Hashes the connection tag through a string built from its bytes, so tags with equal
 			// contents hash equally, matching byteArrayEquals.
-			i += 109 * (int)(java.lang.String.instancehelper_hashCode(java.lang.String.newhelper(this.connTag)));
+			i += 109 * java.lang.String.instancehelper_hashCode(java.lang.String.newhelper(this.connTag));
 		}
 		if (!(object.ReferenceEquals(this.sslResetCount, null)))
 		{
@@ -318,7 +318,7 @@ namespace com.ibm.mq
 		{
 			// Hashes the URL's text form, not the URL object, so hashing does not depend on the
 			// URL's own hashCode.
-			i += 131 * (int)(java.lang.String.instancehelper_hashCode(this.ccdtUrl.toString()));
+			i += 131 * java.lang.String.instancehelper_hashCode(this.ccdtUrl.toString());
 		}
 		// sharingConversations is always added, so the default of 10 contributes 1370 even when no
 		// property was set.
@@ -326,13 +326,13 @@ namespace com.ibm.mq
 		i += 139 * this.jmqiFlags;
 		if (this.appName != null)
 		{
-			i += 149 * (int)(java.lang.String.instancehelper_hashCode(this.appName));
+			i += 149 * java.lang.String.instancehelper_hashCode(this.appName);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedHashCode()", (object)java.lang.Integer.valueOf(i));
+			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedHashCode()", java.lang.Integer.valueOf(i));
 		}
-		return (int)(i);
+		return i;
 	}
 
 	[LineNumberTableAttribute(new byte[] {
@@ -348,15 +348,15 @@ namespace com.ibm.mq
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableIsSuitable(MQManagedConnectionJ11)", (object)java.lang.Boolean.valueOf(false), 1);
+				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableIsSuitable(MQManagedConnectionJ11)", java.lang.Boolean.valueOf(false), 1);
 			}
-			return (bool)(false);
+			return false;
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableIsSuitable(MQManagedConnectionJ11)", (object)java.lang.Boolean.valueOf(true), 2);
+			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableIsSuitable(MQManagedConnectionJ11)", java.lang.Boolean.valueOf(true), 2);
 		}
-		return (bool)(true);
+		return true;
 	}
 
 	[LineNumberTableAttribute(new byte[] {
@@ -370,29 +370,29 @@ namespace com.ibm.mq
 			Trace.entry(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", new object[] {
 				b});
 		}
-		if ((object)this == b)
+		if (this == b)
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", (object)true, 1);
+				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", true, 1);
 			}
-			return (bool)(true);
+			return true;
 		}
 		if (b == null)
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", (object)false, 2);
+				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", false, 2);
 			}
-			return (bool)(false);
+			return false;
 		}
 		if (!(b.GetType().Equals(this.GetType())))
 		{
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", (object)false, 3);
+				Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", false, 3);
 			}
-			return (bool)(false);
+			return false;
 		}
 		ClientConnectionRequestInfo c = (ClientConnectionRequestInfo)b;
 		try
@@ -403,9 +403,9 @@ namespace com.ibm.mq
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", (object)true, 4);
+					Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", true, 4);
 				}
-				return (bool)(true);
+				return true;
 			}
 		}
 		catch (System.Exception x1)
@@ -422,9 +422,9 @@ namespace com.ibm.mq
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", (object)false, 5);
+			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "fixedEquals(Object)", false, 5);
 		}
-		return (bool)(false);
+		return false;
 	}
 
 	[LineNumberTableAttribute(new byte[] {
@@ -438,9 +438,9 @@ namespace com.ibm.mq
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableEquals(Object)", (object)java.lang.Boolean.valueOf(true));
+			Trace.exit(this, "com.ibm.mq.ClientConnectionRequestInfo", "variableEquals(Object)", java.lang.Boolean.valueOf(true));
 		}
-		return (bool)(true);
+		return true;
 	}
 
 	[LineNumberTableAttribute(new byte[] {

@@ -20,7 +20,7 @@ namespace com.ibm.mq
             global::com.ibm.mq.QMTreeException.InitializeClass();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)("com.ibm.mq.DuplicateLeafException"), ("static"), ("SCCS id"), (object)("@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq/src/com/ibm/mq/QMTree.java"));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)("com.ibm.mq.DuplicateLeafException"), ("static"), ("SCCS id"), "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq/src/com/ibm/mq/QMTree.java");
             }
         }
 
@@ -43,6 +43,6 @@ namespace com.ibm.mq
         {
         }
 
-        internal const long serialVersionUID = (long)-4677338775587866750L;
+        internal const long serialVersionUID = -4677338775587866750L;
     }
 }

@@ -92,7 +92,7 @@ namespace com.ibm.mq
 			javax.resource.spi.ManagedConnection managedConnection = (javax.resource.spi.ManagedConnection)(object)_createManagedConnection(connectionRequestInfo, false);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQBindingsManagedConnectionFactory", "createManagedConnection(Subject,ConnectionRequestInfo)", (object)managedConnection);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQBindingsManagedConnectionFactory", "createManagedConnection(Subject,ConnectionRequestInfo)", managedConnection);
 			}
 			return managedConnection;
 		}

@@ -324,7 +324,7 @@ namespace com.ibm.mq
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool equals(object other)
 		{
-			if ((object)this == other)
+			if (this == other)
 				return true;
 			if (other == null)
 				return false;

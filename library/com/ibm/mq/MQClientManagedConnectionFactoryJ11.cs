@@ -33,7 +33,7 @@ namespace com.ibm.mq
     public virtual void setQMGR(string str)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setQMGR(String)", "setter", (object) str);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setQMGR(String)", "setter", str);
       // The name is stored as given, with no trimming; a null is allowed and compared as null by
       // equals.
       this.fieldQMGR = str;
@@ -43,7 +43,7 @@ namespace com.ibm.mq
     public virtual void setServerName(string str)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setServerName(String)", "setter", (object) str);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setServerName(String)", "setter", str);
       // Surrounding whitespace is trimmed so that " host " and "host" give equal factories; a null
       // argument fails here instead of being stored.
       this.fieldServerName = String.instancehelper_trim(str);
@@ -53,7 +53,7 @@ namespace com.ibm.mq
     public virtual void setPortNumber(int num)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setPortNumber(int)", "setter", (object) Integer.valueOf(num));
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setPortNumber(int)", "setter", Integer.valueOf(num));
       this.fieldPortNumber = num;
     }
 
@@ -61,7 +61,7 @@ namespace com.ibm.mq
     public virtual void setChannel(string str)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setChannel(String)", "setter", (object) str);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setChannel(String)", "setter", str);
       // The channel is stored untrimmed, unlike the host name, so values differing only in
       // whitespace make different factories.
       this.fieldChannel = str;
@@ -71,7 +71,7 @@ namespace com.ibm.mq
     public virtual void setCCSID(int num)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setCCSID(int)", "setter", (object) Integer.valueOf(num));
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setCCSID(int)", "setter", Integer.valueOf(num));
       this.fieldCCSID = num;
     }
 
@@ -79,7 +79,7 @@ namespace com.ibm.mq
     public virtual string getServerName()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getServerName()", "getter", (object) this.fieldServerName);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getServerName()", "getter", fieldServerName);
       return this.fieldServerName;
     }
 
@@ -87,7 +87,7 @@ namespace com.ibm.mq
     public virtual int getPortNumber()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getPortNumber()", "getter", (object) Integer.valueOf(this.fieldPortNumber));
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getPortNumber()", "getter", Integer.valueOf(this.fieldPortNumber));
       return this.fieldPortNumber;
     }
 
@@ -95,7 +95,7 @@ namespace com.ibm.mq
     public virtual string getChannel()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getChannel()", "getter", (object) this.fieldChannel);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getChannel()", "getter", fieldChannel);
       return this.fieldChannel;
     }
 
@@ -103,7 +103,7 @@ namespace com.ibm.mq
     public virtual int getCCSID()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getCCSID()", "getter", (object) Integer.valueOf(this.fieldCCSID));
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getCCSID()", "getter", Integer.valueOf(this.fieldCCSID));
       return this.fieldCCSID;
     }
 
@@ -113,10 +113,10 @@ namespace com.ibm.mq
     {
       int num = isXa ? 1 : 0;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", new object[2]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", new object[2]
         {
-          (object) cri,
-          (object) Boolean.valueOf(num != 0)
+           cri,
+           Boolean.valueOf(num != 0)
         });
       // Only ClientConnectionRequestInfo carries the client channel settings read below; any other
       // request type, including null, is rejected before anything is built.
@@ -125,7 +125,7 @@ namespace com.ibm.mq
         string nlsMsg = MQException.getNLSMsg("MQJI039");
         ResourceException resourceException = new ResourceException(nlsMsg);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", (System.Exception) resourceException, 1);
+          Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", resourceException, 1);
         throw resourceException;
       }
       ClientConnectionRequestInfo connectionRequestInfo = (ClientConnectionRequestInfo) cri;
@@ -134,100 +134,100 @@ namespace com.ibm.mq
       Hashtable hashtable = new Hashtable();
       // The transport key selects a client (network) connection rather than a local bindings one;
       // host, port, channel and CCSID come from this factory, not from the request.
-      hashtable.put((object) "transport", (object) "MQSeries Client");
-      hashtable.put((object) "hostname", (object) this.getServerName());
-      hashtable.put((object) "port", (object) Integer.valueOf(this.getPortNumber()));
-      hashtable.put((object) "channel", (object) this.getChannel());
-      hashtable.put((object) "CCSID", (object) Integer.valueOf(this.getCCSID()));
+      hashtable.put("transport", "MQSeries Client");
+      hashtable.put("hostname", this.getServerName());
+      hashtable.put("port", Integer.valueOf(this.getPortNumber()));
+      hashtable.put("channel", this.getChannel());
+      hashtable.put("CCSID", Integer.valueOf(this.getCCSID()));
       if (connectionRequestInfo.appName != null)
-        hashtable.put((object) "APPNAME", (object) connectionRequestInfo.appName);
+        hashtable.put("APPNAME", connectionRequestInfo.appName);
       if (connectionRequestInfo.ccdtUrl != null)
-        hashtable.put((object) "CCDT URL", (object) connectionRequestInfo.ccdtUrl);
+        hashtable.put("CCDT URL", connectionRequestInfo.ccdtUrl);
       // Connect options and sharing conversations are always stored, even when zero, because they
       // are ints and have no unset state.
-      hashtable.put((object) "connectOptions", (object) Integer.valueOf(connectionRequestInfo.connectOptions));
-      hashtable.put((object) "sharingConversations", (object) Integer.valueOf(connectionRequestInfo.sharingConversations));
+      hashtable.put("connectOptions", Integer.valueOf(connectionRequestInfo.connectOptions));
+      hashtable.put("sharingConversations", Integer.valueOf(connectionRequestInfo.sharingConversations));
       if (connectionRequestInfo.securityExit != null)
-        hashtable.put((object) "channelSecurityExit", (object) connectionRequestInfo.securityExit);
+        hashtable.put("channelSecurityExit", connectionRequestInfo.securityExit);
       else
-        hashtable.remove((object) "channelSecurityExit");
+        hashtable.remove("channelSecurityExit");
       if (connectionRequestInfo.securityExitUserData != null)
-        hashtable.put((object) "channelSecurityExitUserData", (object) connectionRequestInfo.securityExitUserData);
+        hashtable.put("channelSecurityExitUserData", connectionRequestInfo.securityExitUserData);
       else
-        hashtable.remove((object) "channelSecurityExitUserData");
+        hashtable.remove("channelSecurityExitUserData");
       if (connectionRequestInfo.sendExit != null)
-        hashtable.put((object) "channelSendExit", (object) connectionRequestInfo.sendExit);
+        hashtable.put("channelSendExit", connectionRequestInfo.sendExit);
       else
-        hashtable.remove((object) "channelSendExit");
+        hashtable.remove("channelSendExit");
       if (connectionRequestInfo.sendExitUserData != null)
-        hashtable.put((object) "channelSendExitUserData", (object) connectionRequestInfo.sendExitUserData);
+        hashtable.put("channelSendExitUserData", connectionRequestInfo.sendExitUserData);
       else
-        hashtable.remove((object) "channelSendExitUserData");
+        hashtable.remove("channelSendExitUserData");
       if (connectionRequestInfo.receiveExit != null)
-        hashtable.put((object) "channelReceiveExit", (object) connectionRequestInfo.receiveExit);
+        hashtable.put("channelReceiveExit", connectionRequestInfo.receiveExit);
       else
-        hashtable.remove((object) "channelReceiveExit");
+        hashtable.remove("channelReceiveExit");
       if (connectionRequestInfo.receiveExitUserData != null)
-        hashtable.put((object) "channelReceiveExitUserData", (object) connectionRequestInfo.receiveExitUserData);
+        hashtable.put("channelReceiveExitUserData", connectionRequestInfo.receiveExitUserData);
       else
-        hashtable.remove((object) "channelReceiveExitUserData");
+        hashtable.remove("channelReceiveExitUserData");
       if (connectionRequestInfo.exitClasspath != null)
-        hashtable.put((object) "exitClasspath", (object) connectionRequestInfo.exitClasspath);
+        hashtable.put("exitClasspath", connectionRequestInfo.exitClasspath);
       else
-        hashtable.remove((object) "exitClasspath");
+        hashtable.remove("exitClasspath");
       // User name and password are added only when supplied, so a request without credentials
       // sends no userID or password entry.
       if (connectionRequestInfo.userName != null)
-        hashtable.put((object) "userID", (object) connectionRequestInfo.userName);
+        hashtable.put("userID", connectionRequestInfo.userName);
       if (connectionRequestInfo.password != null)
-        hashtable.put((object) "password", (object) connectionRequestInfo.password);
+        hashtable.put("password", connectionRequestInfo.password);
       // The XAReq and Use QM CCSID flags are added only when true; a false value is shown by the
       // key being absent.
       if (connectionRequestInfo.xaRequired)
-        hashtable.put((object) "XAReq", (object) Boolean.valueOf(true));
+        hashtable.put("XAReq", Boolean.valueOf(true));
       if (connectionRequestInfo.useQmCcsid)
-        hashtable.put((object) "Use QM CCSID", (object) Boolean.valueOf(true));
+        hashtable.put("Use QM CCSID", Boolean.valueOf(true));
       if (connectionRequestInfo.sslCipherSuite != null)
-        hashtable.put((object) "SSL Cipher Suite", (object) connectionRequestInfo.sslCipherSuite);
+        hashtable.put("SSL Cipher Suite", connectionRequestInfo.sslCipherSuite);
       else
-        hashtable.remove((object) "SSL Cipher Suite");
+        hashtable.remove("SSL Cipher Suite");
       if (connectionRequestInfo.sslPeername != null)
-        hashtable.put((object) "SSL Peer Name", (object) connectionRequestInfo.sslPeername);
+        hashtable.put("SSL Peer Name", connectionRequestInfo.sslPeername);
       else
-        hashtable.remove((object) "SSL Peer Name");
+        hashtable.remove("SSL Peer Name");
       if (connectionRequestInfo.sslCertStores != null)
-        hashtable.put((object) "SSL CertStores", (object) connectionRequestInfo.sslCertStores);
+        hashtable.put("SSL CertStores", connectionRequestInfo.sslCertStores);
       else
-        hashtable.remove((object) "SSL CertStores");
+        hashtable.remove("SSL CertStores");
       if (connectionRequestInfo.sslSocketFactory != null)
-        hashtable.put((object) "SSL Socket Factory", (object) connectionRequestInfo.sslSocketFactory);
+        hashtable.put("SSL Socket Factory", connectionRequestInfo.sslSocketFactory);
       else
-        hashtable.remove((object) "SSL Socket Factory");
+        hashtable.remove("SSL Socket Factory");
       if (connectionRequestInfo.sslResetCount != null)
-        hashtable.put((object) "KeyResetCount", (object) connectionRequestInfo.sslResetCount);
+        hashtable.put("KeyResetCount", connectionRequestInfo.sslResetCount);
       else
-        hashtable.remove((object) "KeyResetCount");
+        hashtable.remove("KeyResetCount");
       if (connectionRequestInfo.sslFipsRequired != null)
-        hashtable.put((object) "SSL Fips Required", (object) connectionRequestInfo.sslFipsRequired);
+        hashtable.put("SSL Fips Required", connectionRequestInfo.sslFipsRequired);
       else
-        hashtable.remove((object) "SSL Fips Required");
+        hashtable.remove("SSL Fips Required");
       if (connectionRequestInfo.localAddress != null)
-        hashtable.put((object) "Local Address Property", (object) connectionRequestInfo.localAddress);
+        hashtable.put("Local Address Property", connectionRequestInfo.localAddress);
       if (connectionRequestInfo.hdrCompList != null)
-        hashtable.put((object) "Header Compression Property", (object) connectionRequestInfo.hdrCompList);
+        hashtable.put("Header Compression Property", connectionRequestInfo.hdrCompList);
       else
-        hashtable.remove((object) "Header Compression Property");
+        hashtable.remove("Header Compression Property");
       if (connectionRequestInfo.msgCompList != null)
-        hashtable.put((object) "Message Compression Property", (object) connectionRequestInfo.msgCompList);
+        hashtable.put("Message Compression Property", connectionRequestInfo.msgCompList);
       else
-        hashtable.remove((object) "Message Compression Property");
+        hashtable.remove("Message Compression Property");
       if (connectionRequestInfo.connTag != null)
-        hashtable.put((object) "ConnTag Property", (object) connectionRequestInfo.connTag);
+        hashtable.put("ConnTag Property", connectionRequestInfo.connTag);
       else
-        hashtable.remove((object) "ConnTag Property");
+        hashtable.remove("ConnTag Property");
       // Zero JMQI flags means none, so the key is left out rather than stored as 0.
       if (connectionRequestInfo.jmqiFlags != 0)
-        hashtable.put((object) "JMQI FLAGS", (object) Integer.valueOf(connectionRequestInfo.jmqiFlags));
+        hashtable.put("JMQI FLAGS", Integer.valueOf(connectionRequestInfo.jmqiFlags));
       MQManagedConnectionJ11 managedConnectionJ11;
       try
       {
@@ -236,12 +236,12 @@ namespace com.ibm.mq
         if (num != 0)
         {
           MQManagedConnectionJ11.cg();
-          managedConnectionJ11 = new MQManagedConnectionJ11(this.fieldQMGR, hashtable, cri, (MQManagedConnectionFactory) this);
+          managedConnectionJ11 = new MQManagedConnectionJ11(this.fieldQMGR, hashtable, cri, this);
         }
         else
         {
           MQManagedConnection.cf();
-          managedConnectionJ11 = (MQManagedConnectionJ11) new MQManagedConnection(this.fieldQMGR, hashtable, cri, (MQManagedConnectionFactory) this);
+          managedConnectionJ11 = new MQManagedConnection(this.fieldQMGR, hashtable, cri, this);
         }
         // The new connection inherits whatever log writer this factory holds at creation time;
         // later calls to setLogWriter here do not reach it.
@@ -250,16 +250,16 @@ namespace com.ibm.mq
       catch (MQException mqEx)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", (System.Exception) mqEx);
+          Trace.catchBlock(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", mqEx);
         // MQ failures are turned into ResourceException so that connector callers see only the
         // exception type their interface declares.
         ResourceException resourceException = ReasonCodeInfo.getResourceException(mqEx);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", (System.Exception) resourceException, 2);
+          Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", resourceException, 2);
         throw resourceException;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", (object) managedConnectionJ11);
+        Trace.exit(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "_createManagedConnection(javax.resource.spi.ConnectionRequestInfo,boolean)", managedConnectionJ11);
       return managedConnectionJ11;
     }
 
@@ -269,8 +269,8 @@ namespace com.ibm.mq
       if (Trace.isOn)
         Trace.entry("com.ibm.mq.MQClientManagedConnectionFactoryJ11", "twoStringsEqual(String,String)", new object[2]
         {
-          (object) str1,
-          (object) str2
+           str1,
+           str2
         });
       bool flag;
       // Two nulls count as equal and one null against a string as unequal, so a null can be
@@ -280,9 +280,9 @@ namespace com.ibm.mq
       else if (str1 == null || str2 == null)
         flag = false;
       else
-        flag = String.instancehelper_equals(str1, (object) str2);
+        flag = String.instancehelper_equals(str1, str2);
       if (Trace.isOn)
-        Trace.exit("com.ibm.mq.MQClientManagedConnectionFactoryJ11", "twoStringsEqual(String,String)", (object) Boolean.valueOf(flag));
+        Trace.exit("com.ibm.mq.MQClientManagedConnectionFactoryJ11", "twoStringsEqual(String,String)", Boolean.valueOf(flag));
       return flag;
     }
 
@@ -296,12 +296,12 @@ namespace com.ibm.mq
       this.fieldPortNumber = 1414;
       this.fieldChannel = "";
       this.fieldCCSID = 819;
-      this.logWriter = (PrintWriter) null;
+      this.logWriter = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "<init>(String,Hashtable)", new object[2]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "<init>(String,Hashtable)", new object[2]
         {
-          (object) str,
-          (object) connectionProperties
+           str,
+           connectionProperties
         });
       this.setQMGR((string) (object) str);
       string stringProperty = MQEnvironment.getStringProperty("hostname", connectionProperties);
@@ -315,14 +315,14 @@ namespace com.ibm.mq
       this.setCCSID(MQEnvironment.getIntegerProperty("CCSID", connectionProperties));
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "<init>(String,Hashtable)");
+      Trace.exit(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "<init>(String,Hashtable)");
     }
 
     [LineNumberTable(new byte[] {112, 103, 187})]
     public virtual string getQMGR()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getQMGR()", "getter", (object) this.fieldQMGR);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getQMGR()", "getter", fieldQMGR);
       return this.fieldQMGR;
     }
 
@@ -331,7 +331,7 @@ namespace com.ibm.mq
     public virtual void setLogWriter(PrintWriter writer)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setLogWriter(java.io.PrintWriter)", "setter", (object) writer);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "setLogWriter(java.io.PrintWriter)", "setter", writer);
       // Only connections created after this call receive the new writer.
       this.logWriter = writer;
     }
@@ -341,7 +341,7 @@ namespace com.ibm.mq
     public virtual PrintWriter getLogWriter()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getLogWriter()", "getter", (object) this.logWriter);
+        Trace.data(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "getLogWriter()", "getter", logWriter);
       return this.logWriter;
     }
 
@@ -350,15 +350,15 @@ namespace com.ibm.mq
     public virtual object createConnectionFactory(MQConnectionManager cxManager)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory(MQConnectionManager)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory(MQConnectionManager)", new object[1]
         {
-          (object) cxManager
+           cxManager
         });
       // This factory only makes managed connections for a connection manager; asking it for a
       // connection factory always fails.
       NotSupportedException notSupportedException = new NotSupportedException(MQException.getNLSMsg("MQCCF_NOT_SUPPURTED"));
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory(MQConnectionManager)", (System.Exception) notSupportedException);
+        Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory(MQConnectionManager)", notSupportedException);
       throw notSupportedException;
     }
 
@@ -367,12 +367,12 @@ namespace com.ibm.mq
     public virtual object createConnectionFactory()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory()");
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory()");
       // Same as the overload above: there is no connection factory to return, whatever the caller
       // passes.
       NotSupportedException notSupportedException = new NotSupportedException(MQException.getNLSMsg("MQCCF_NOT_SUPPURTED"));
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory()", (System.Exception) notSupportedException);
+        Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createConnectionFactory()", notSupportedException);
       throw notSupportedException;
     }
 
@@ -381,15 +381,15 @@ namespace com.ibm.mq
     public virtual MQManagedConnectionJ11 createManagedConnection(ConnectionRequestInfo cri)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createManagedConnection(ConnectionRequestInfo)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createManagedConnection(ConnectionRequestInfo)", new object[1]
         {
-          (object) cri
+           cri
         });
       // The public entry point always passes isXa as true, so connections made through it take the
       // MQManagedConnectionJ11 path.
       MQManagedConnectionJ11 managedConnection = this._createManagedConnection(cri, true);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createManagedConnection(ConnectionRequestInfo)", (object) managedConnection);
+        Trace.exit(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "createManagedConnection(ConnectionRequestInfo)", managedConnection);
       return managedConnection;
     }
 
@@ -398,19 +398,19 @@ namespace com.ibm.mq
     public virtual MQManagedConnectionJ11 matchManagedConnections(Vector connectionSet, ConnectionRequestInfo cri)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", new object[2]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", new object[2]
         {
-          (object) connectionSet,
-          (object) cri
+           connectionSet,
+           cri
         });
-      MQManagedConnectionJ11 managedConnection = (MQManagedConnectionJ11) null;
+      MQManagedConnectionJ11 managedConnection = null;
       // The request must be a BindingsConnectionRequestInfo; any other type, including null, fails
       // with a ResourceException before the pool is looked at.
       if (!(cri is BindingsConnectionRequestInfo))
       {
         ResourceException resourceException = new ResourceException(MQException.getNLSMsg("MQINVCRF_OBJECT"));
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", (System.Exception) resourceException);
+          Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", resourceException);
         throw resourceException;
       }
       Enumeration enumerator = connectionSet.elements();
@@ -422,7 +422,7 @@ namespace com.ibm.mq
         try
         {
           MQManagedConnectionJ11 nextElement = (MQManagedConnectionJ11) enumerator.nextElement();
-          if (nextElement.isSuitable(cri, (MQManagedConnectionFactory) this))
+          if (nextElement.isSuitable(cri, this))
             managedConnection = nextElement;
         }
         catch (System.Exception ex)
@@ -433,7 +433,7 @@ namespace com.ibm.mq
           if (castEx != null)
           {
             if (Trace.isOn)
-              Trace.catchBlock((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", (System.Exception) castEx, 1);
+              Trace.catchBlock(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", castEx, 1);
           }
           else
           {
@@ -443,19 +443,19 @@ namespace com.ibm.mq
             if (nullEx == null)
               throw;
             if (Trace.isOn)
-              Trace.catchBlock((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", (System.Exception) nullEx, 2);
+              Trace.catchBlock(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", nullEx, 2);
           }
         }
       }
       if (Trace.isOn)
       {
         if (managedConnection == null)
-          Trace.data((object) this, "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", "No suitable MQManagedConnection found", (object) "");
+          Trace.data(this, "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", "No suitable MQManagedConnection found", "");
         else
-          Trace.data((object) this, "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", "Suitable MQManagedConnection found: ", (object) managedConnection);
+          Trace.data(this, "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", "Suitable MQManagedConnection found: ", managedConnection);
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", (object) managedConnection);
+        Trace.exit(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "matchManagedConnections(Vector,javax.resource.spi.ConnectionRequestInfo)", managedConnection);
       // Null means no suitable connection was found, which the connection manager takes as a
       // signal to create a new one.
       return managedConnection;
@@ -466,7 +466,7 @@ namespace com.ibm.mq
     {
       // The hash depends only on the runtime class, so every instance of this class hashes alike;
       // this stays consistent with equals, which also requires matching classes.
-      return Object.instancehelper_hashCode((object) Object.instancehelper_getClass((object) this));
+      return Object.instancehelper_hashCode(Object.instancehelper_getClass(this));
     }
 
     [LineNumberTable(new byte[] {162, 118, 132, 162, 99, 162, 115, 162, 167, 159, 54, 162})]
@@ -478,37 +478,37 @@ namespace com.ibm.mq
         return false;
       // Subclasses never equal this class or each other, because the exact runtime classes must
       // match.
-      if (!Object.instancehelper_equals((object) Object.instancehelper_getClass(obj), (object) Object.instancehelper_getClass((object) this)))
+      if (!Object.instancehelper_equals(Object.instancehelper_getClass(obj), Object.instancehelper_getClass(this)))
         return false;
       MQClientManagedConnectionFactoryJ11 connectionFactoryJ11 = (MQClientManagedConnectionFactoryJ11) obj;
       // All five settings must match: queue manager name (null-tolerant), trimmed host, port,
       // channel and CCSID. The log writer is not part of equality.
-      return ((!MQClientManagedConnectionFactoryJ11.twoStringsEqual(this.fieldQMGR, connectionFactoryJ11.fieldQMGR) || !String.instancehelper_equals(this.fieldServerName, (object) connectionFactoryJ11.fieldServerName) || this.fieldPortNumber != connectionFactoryJ11.fieldPortNumber ? 0 : (String.instancehelper_equals(this.fieldChannel, (object) connectionFactoryJ11.fieldChannel) ? 1 : 0)) & (this.fieldCCSID != connectionFactoryJ11.fieldCCSID ? 0 : 1)) != 0;
+      return ((!MQClientManagedConnectionFactoryJ11.twoStringsEqual(this.fieldQMGR, connectionFactoryJ11.fieldQMGR) || !String.instancehelper_equals(this.fieldServerName, connectionFactoryJ11.fieldServerName) || this.fieldPortNumber != connectionFactoryJ11.fieldPortNumber ? 0 : (String.instancehelper_equals(this.fieldChannel, connectionFactoryJ11.fieldChannel) ? 1 : 0)) & (this.fieldCCSID != connectionFactoryJ11.fieldCCSID ? 0 : 1)) != 0;
     }
 
     [LineNumberTable(new byte[] {162, 151, 103, 176, 135, 103, 145, 151, 97, 103, 177, 103, 103, 178})]
     public override object clone()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()");
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()");
       try
       {
         // A shallow copy; the string fields are immutable, but the clone shares the same log
         // writer object.
         object clone = base.clone();
         if (Trace.isOn)
-          Trace.exit((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", clone);
+          Trace.exit(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", clone);
         return clone;
       }
       catch (CloneNotSupportedException cloneNotSupportedException)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", (System.Exception) cloneNotSupportedException);
+          Trace.catchBlock(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", cloneNotSupportedException);
         // CloneNotSupportedException should not occur because this class is Cloneable; if it does,
         // it becomes an Error so callers need not handle a checked exception.
         IllegalAccessError illegalAccessError = new IllegalAccessError();
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", (System.Exception) illegalAccessError);
+          Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "clone()", illegalAccessError);
         throw illegalAccessError;
       }
     }
@@ -518,15 +518,15 @@ namespace com.ibm.mq
     private void writeObject(ObjectOutputStream stream)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "writeObject(java.io.ObjectOutputStream)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "writeObject(java.io.ObjectOutputStream)", new object[1]
         {
-          (object) stream
+           stream
         });
       // Java serialization of this factory always fails, even though the class is marked
       // serializable.
       NotSerializableException serializableException = new NotSerializableException();
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "writeObject(java.io.ObjectOutputStream)", (System.Exception) serializableException);
+        Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "writeObject(java.io.ObjectOutputStream)", serializableException);
       throw serializableException;
     }
 
@@ -535,14 +535,14 @@ namespace com.ibm.mq
     private void readObject(ObjectInputStream stream)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "readObject(java.io.ObjectInputStream)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "readObject(java.io.ObjectInputStream)", new object[1]
         {
-          (object) stream
+           stream
         });
       // Deserialization likewise always fails, so no instance can be restored from a stream.
       NotSerializableException serializableException = new NotSerializableException();
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "readObject(java.io.ObjectInputStream)", (System.Exception) serializableException);
+        Trace.throwing(this, "com.ibm.mq.MQClientManagedConnectionFactoryJ11", "readObject(java.io.ObjectInputStream)", serializableException);
       throw serializableException;
     }
 
@@ -553,7 +553,7 @@ namespace com.ibm.mq
         return;
       // Records the build identifier once, when the class is first loaded, and only if tracing is
       // already on.
-      Trace.data("com.ibm.mq.MQClientManagedConnectionFactoryJ11", "static", "SCCS id", (object) MQClientManagedConnectionFactoryJ11.sccsid);
+      Trace.data("com.ibm.mq.MQClientManagedConnectionFactoryJ11", "static", "SCCS id", sccsid);
     }
 
     [System.Security.SecurityCritical]
@@ -562,14 +562,14 @@ namespace com.ibm.mq
     {
       // The .NET ISerializable path hands over to the Java serialization routine, which ends in
       // writeObject above.
-      Serialization.writeObject((object) this, info);
+      Serialization.writeObject(this, info);
     }
 
     [HideFromJava]
     protected MQClientManagedConnectionFactoryJ11(SerializationInfo info, StreamingContext context)
     {
       // Restoring through .NET serialization goes through the Java readObject path above.
-      Serialization.readObject((object) this, info);
+      Serialization.readObject(this, info);
     }
 
     void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)

@@ -261,7 +261,7 @@ namespace com.ibm.mq
 			
 			public override bool equals(object thatObject)
 			{
-				if ((object)this == thatObject)
+				if (this == thatObject)
 				{
 					return true;
 				}

@@ -31,14 +31,14 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String [ ],String [ ],String [ ])", new object[3] { libraries, entries, userDatas });
+			Trace.entry(this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String [ ],String [ ],String [ ])", new object[3] { libraries, entries, userDatas });
 		}
 		// The cipher is looked up in MQEnvironment.properties first; MQEnvironment.sslCipherSuite
 		// is used only when that lookup yields null or the properties table is null.
 		string text = null;
 		if (MQEnvironment.properties != null)
 		{
-			text = (string)MQEnvironment.properties.get((object)"SSL Cipher Suite");
+			text = (string)MQEnvironment.properties.get("SSL Cipher Suite");
 		}
 		if (text == null)
 		{
@@ -65,7 +65,7 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String [ ],String [ ],String [ ])");
+			Trace.exit(this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String [ ],String [ ],String [ ])");
 		}
 	}
 
@@ -75,11 +75,11 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>()");
+			Trace.entry(this, "com.ibm.mq.MQExternalReceiveExit", "<init>()");
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>()");
+			Trace.exit(this, "com.ibm.mq.MQExternalReceiveExit", "<init>()");
 		}
 	}
 
@@ -90,11 +90,11 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String,String,String)", new object[3] { libraryName, entryPointName, userData });
+			Trace.entry(this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String,String,String)", new object[3] { libraryName, entryPointName, userData });
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String,String,String)");
+			Trace.exit(this, "com.ibm.mq.MQExternalReceiveExit", "<init>(String,String,String)");
 		}
 	}
 
@@ -104,14 +104,14 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (string)"com.ibm.mq.MQExternalReceiveExit", (string)"receiveExit(MQChannelExit,MQChannelDefinition,byte [ ])", new object[3] { exitParms, channelParms, data });
+			Trace.entry(this, "com.ibm.mq.MQExternalReceiveExit", "receiveExit(MQChannelExit,MQChannelDefinition,byte [ ])", new object[3] { exitParms, channelParms, data });
 		}
 		// The native exits receive the batch, and whatever array they return replaces the received
 		// data for the caller.
 		byte[] result = userExit(exitParms, channelParms, data);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (string)"com.ibm.mq.MQExternalReceiveExit", (string)"receiveExit(MQChannelExit,MQChannelDefinition,byte [ ])", (object)result);
+			Trace.exit(this, "com.ibm.mq.MQExternalReceiveExit", "receiveExit(MQChannelExit,MQChannelDefinition,byte [ ])", result);
 		}
 		return result;
 	}
@@ -122,7 +122,7 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (string)"com.ibm.mq.MQExternalReceiveExit", (string)"cloneAdd(MQExternalReceiveExit)", new object[1] { exit2 });
+			Trace.entry(this, "com.ibm.mq.MQExternalReceiveExit", "cloneAdd(MQExternalReceiveExit)", new object[1] { exit2 });
 		}
 		// Appends exit2's single library, entry point and user data to this exit's lists, so the
 		// native routines are chained in the order they were added.
@@ -134,7 +134,7 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 		MQExternalReceiveExit result = new MQExternalReceiveExit(exitLibraries, exitEntries, dataStrings);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (string)"com.ibm.mq.MQExternalReceiveExit", (string)"cloneAdd(MQExternalReceiveExit)", (object)result);
+			Trace.exit(this, "com.ibm.mq.MQExternalReceiveExit", "cloneAdd(MQExternalReceiveExit)", result);
 		}
 		return result;
 	}
@@ -146,7 +146,7 @@ public class MQExternalReceiveExit : MQExternalUserExit, MQReceiveExit
 		MQExternalUserExit.bx();
 		if (Trace.isOn)
 		{
-			Trace.data("com.ibm.mq.MQExternalReceiveExit", "static", "SCCS id", (object)sccsid);
+			Trace.data("com.ibm.mq.MQExternalReceiveExit", "static", "SCCS id", sccsid);
 		}
 	}
 }

@@ -682,7 +682,7 @@ namespace com.ibm.mq
 				{
 					Trace.catchBlock(this, "com.ibm.mq.MQMD", "setArrayToLength(byte [ ],int)", e);
 				}
-				MQInternalException ex2 = new MQInternalException(2, 2195, "MQJE044", (com.ibm.mq.jmqi.JmqiException)null);
+				MQInternalException ex2 = new MQInternalException(2, 2195, "MQJE044", null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMD", "setArrayToLength(byte [ ],int)", ex2);

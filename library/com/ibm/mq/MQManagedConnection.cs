@@ -44,10 +44,10 @@ namespace com.ibm.mq
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnection", "<init>(String,Hashtable,javax.resource.spi.ConnectionRequestInfo,MQManagedC" +
                             "onnectionFactory)", new object[] {
-                            ((object)(qmgrName)),
-                            ((object)(properties)),
-                            ((object)(requestInfo)),
-                            ((object)(factory))});
+                            qmgrName,
+                            properties,
+                            requestInfo,
+                            factory});
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnection", "<init>(String,Hashtable,javax.resource.spi.ConnectionRequestInfo,MQManagedC" +
@@ -79,12 +79,12 @@ namespace com.ibm.mq
             // listeners outside the lock. A listener may add or remove listeners, or call back
             // into this connection, during the callback. It then neither changes the list being
             // iterated nor waits on a lock held here.
-            global::System.Threading.Monitor.Enter((object)(lockObject = this));
+            global::System.Threading.Monitor.Enter(lockObject = this);
             global::java.util.Vector listenersCopy;
             try {
                 listenersCopy = ((global::java.util.Vector)(this.listeners.clone()));
             } finally {
-                global::System.Threading.Monitor.Exit((object)lockObject);
+                global::System.Threading.Monitor.Exit(lockObject);
             }
             // If a listener throws, the listeners after it in the snapshot are not told, and the
             // exception propagates to the caller.
@@ -107,8 +107,8 @@ namespace com.ibm.mq
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnection", "getConnection(javax.security.auth.Subject,javax.resource.spi.ConnectionReque" +
                             "stInfo)", new object[] {
-                            ((object)(subject)),
-                            ((object)(cxRequestInfo))});
+                            subject,
+                            cxRequestInfo});
             }
             // The Subject is traced but not used. The handle depends only on the request info, so
             // callers with different subjects get handles on the same terms.
@@ -195,7 +195,7 @@ namespace com.ibm.mq
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnection", "fireConnectionErrorEvent(MQQueueManager,Exception)", new object[] {
                             qmgr,
-                            ((object)(exception))});
+                            exception});
             }
             // The base class always sees the error. Registered listeners hear of it only when
             // allowErrorEvents is set, so with the flag off the pool is not told to destroy this
@@ -211,13 +211,13 @@ namespace com.ibm.mq
                     connectionEvent.setConnectionHandle(qmgr);
                 }
                 global::com.ibm.mq.MQManagedConnection lockObject;
-                global::System.Threading.Monitor.Enter((object)(lockObject = this));
+                global::System.Threading.Monitor.Enter(lockObject = this);
                 global::java.util.Vector listenersCopy;
                 try {
                     // Same snapshot-then-notify pattern as the closed event, for the same reasons.
                     listenersCopy = ((global::java.util.Vector)(this.listeners.clone()));
                 } finally {
-                    global::System.Threading.Monitor.Exit((object)lockObject);
+                    global::System.Threading.Monitor.Exit(lockObject);
                 }
                 global::java.util.Enumeration enumeration = listenersCopy.elements();
                 while (enumeration.hasMoreElements()) {
@@ -237,7 +237,7 @@ namespace com.ibm.mq
             // before this type records its id.
             global::com.ibm.mq.MQManagedConnectionJ11.cg();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQManagedConnection", "static", "SCCS id", ((object)(global::com.ibm.mq.MQManagedConnection.sccsid)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQManagedConnection", "static", "SCCS id", MQManagedConnection.sccsid);
             }
         }
     }

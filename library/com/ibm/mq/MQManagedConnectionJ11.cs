@@ -524,8 +524,8 @@ namespace com.ibm.mq
 			}
 			if (java.lang.String.instancehelper_equals(transport, "MQSeries Bindings"))
 			{
-				string userName = (string)this.getStringProperty("userID", null);
-				string password = (string)this.getStringProperty("password", null);
+				string userName = this.getStringProperty("userID", null);
+				string password = this.getStringProperty("password", null);
 				if (Trace.isOn)
 				{
 					Trace.data(this, "constructCNO(String,URL)", "MQCSP UserName = ", userName);

@@ -17,7 +17,7 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQManagedConnectionMetaData", "static", "SCCS id", ((object)global::com.ibm.mq.MQManagedConnectionMetaData.sccsid));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQManagedConnectionMetaData", "static", "SCCS id", sccsid);
             }
         }
 
@@ -39,24 +39,24 @@ namespace com.ibm.mq
             this.userName = null;
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "<init>(MQManagedConnectionJ11)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "<init>(MQManagedConnectionJ11)", new object[] {
                                 connection});
             }
             this.mancon = connection;
             // A missing userID property is stored as an empty string, so getUserName never returns
             // null while connected.
-            this.userName = connection.getStringProperty(((object)"userID"));
+            this.userName = connection.getStringProperty("userID");
             if ((this.userName == null))
             {
                 this.userName = "";
             }
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)this), "<init>(MQManagedConnectionJ11)", "userName = ", ((object)this.userName));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "<init>(MQManagedConnectionJ11)", "userName = ", userName);
             }
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "<init>(MQManagedConnectionJ11)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "<init>(MQManagedConnectionJ11)");
             }
         }
 
@@ -83,7 +83,7 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()");
             }
             // Every getter fails when the managed connection is not connected. It throws
             // javax.resource.spi.IllegalStateException with message MQJI040 rather than returning
@@ -94,7 +94,7 @@ namespace com.ibm.mq
                 javax.resource.spi.IllegalStateException exception = new javax.resource.spi.IllegalStateException(nLSMsg);
                 if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()", exception, 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()", exception, 1);
                 }
                 throw exception;
             }
@@ -117,7 +117,7 @@ namespace com.ibm.mq
                     com.ibm.mq.jmqi.handles.Pint reason = new com.ibm.mq.Pint();
                     if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)this), "getCommandLevel()", "Determining Queue Manager command level", ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "getCommandLevel()", "Determining Queue Manager command level", "");
                     }
                     com.ibm.mq.MQOD od = new com.ibm.mq.MQOD();
                     od.ObjectType = 5;
@@ -171,7 +171,7 @@ namespace com.ibm.mq
             this.commandLevel = level;
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()", ((object)java.lang.Integer.valueOf(level)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "getCommandLevel()", java.lang.Integer.valueOf(level));
             }
             return level;
         }
@@ -183,13 +183,13 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()");
             }
             if ((this.mancon.isConnected()))
             {
                 if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()", ((object)this.productName));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()", productName);
                 }
                 return this.productName;
             }
@@ -197,7 +197,7 @@ namespace com.ibm.mq
             javax.resource.spi.IllegalStateException exception = new javax.resource.spi.IllegalStateException(nLSMsg);
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()", exception);
+                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductName()", exception);
             }
             throw exception;
 
@@ -210,7 +210,7 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()");
             }
             if ((!this.mancon.isConnected()))
             {
@@ -218,7 +218,7 @@ namespace com.ibm.mq
                 javax.resource.spi.IllegalStateException exception = new javax.resource.spi.IllegalStateException(nLSMsg);
                 if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()", exception);
                 }
                 throw exception;
             }
@@ -235,7 +235,7 @@ namespace com.ibm.mq
             }
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()", ((object)this.productVersion));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "getEISProductVersion()", productVersion);
             }
             return this.productVersion;
 
@@ -248,13 +248,13 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()");
             }
             if ((this.mancon.isConnected()))
             {
                 if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()", ((object)java.lang.Integer.valueOf(0)));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()", java.lang.Integer.valueOf(0));
                 }
                 // Returns 0, the same value as the maxConnections constant.
                 return 0;
@@ -263,7 +263,7 @@ namespace com.ibm.mq
             javax.resource.spi.IllegalStateException exception = new javax.resource.spi.IllegalStateException(nLSMsg);
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()", exception);
+                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedConnectionMetaData", "getMaxConnections()", exception);
             }
             throw exception;
         }
@@ -275,13 +275,13 @@ namespace com.ibm.mq
         {
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()");
             }
             if ((this.mancon.isConnected()))
             {
                 if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()", ((object)this.userName));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()", userName);
                 }
                 return this.userName;
             }
@@ -289,7 +289,7 @@ namespace com.ibm.mq
             javax.resource.spi.IllegalStateException exception = new javax.resource.spi.IllegalStateException(nLSMsg);
             if (((global::com.ibm.msg.client.commonservices.trace.Trace.isOn)))
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((object)this), "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()", exception);
+                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedConnectionMetaData", "getUserName()", exception);
             }
             throw exception;
         }

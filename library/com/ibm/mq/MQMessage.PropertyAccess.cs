@@ -20,7 +20,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setProperty(String,MQPropertyDescriptor,Object)", new object[3] { name, descriptor, value });
 		}
 		string propertyName = name;
 		// This prefix test ignores case, as the getter's "mq" test does, so a name like "MQx"
@@ -33,14 +33,14 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		{
 			// Element names in TYPE_MCD_ELEMENTS cannot be set as properties. They are rejected
 			// before validation or storing, so nothing is recorded.
-			if (TYPE_MCD_ELEMENTS.contains((object)propertyName))
+			if (TYPE_MCD_ELEMENTS.contains(propertyName))
 			{
-				MQException ex = new MQException(2, 2471, (object)this);
+				MQException ex = new MQException(2, 2471, this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", (System.Exception)ex);
+					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", ex);
 				}
-				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 			// The "jms" test ignores case, so "JMSX" and "jmsX" keep their bare name. Every other
 			// name is moved into the usr folder.
@@ -66,20 +66,20 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			Vector descriptors;
 			// Descriptors accumulate per name, and a repeated set appends another one rather than
 			// replacing it. If the key maps to null, the new descriptor is dropped.
-			if (propertyDescTable.containsKey((object)propertyName))
+			if (propertyDescTable.containsKey(propertyName))
 			{
-				descriptors = (Vector)propertyDescTable.get((object)propertyName);
+				descriptors = (Vector)propertyDescTable.get(propertyName);
 				if (descriptors != null)
 				{
-					descriptors.addElement((object)descriptor);
-					propertyDescTable.put((object)propertyName, (object)descriptors);
+					descriptors.addElement(descriptor);
+					propertyDescTable.put(propertyName, descriptors);
 				}
 			}
 			else
 			{
 				descriptors = new Vector();
-				descriptors.addElement((object)descriptor);
-				propertyDescTable.put((object)propertyName, (object)descriptors);
+				descriptors.addElement(descriptor);
+				propertyDescTable.put(propertyName, descriptors);
 			}
 		}
 		// The prefix "Root.MQMD." is 10 characters long, so "Root.MQMD.Priority" passes "Priority"
@@ -88,7 +88,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		{
 			setMQMDProperty(String.instancehelper_substring(propertyName, 10), value);
 		}
-		else if (ALL_JMS_PROPERTY_NAMES.contains((object)propertyName))
+		else if (ALL_JMS_PROPERTY_NAMES.contains(propertyName))
 		{
 			setJmsProperty(propertyName, value);
 		}
@@ -97,9 +97,9 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			Vector values;
 			// Values also accumulate. Setting the same name twice keeps both values in order, and
 			// getProperty cycles through them. A key mapped to null stays null.
-			if (properties.containsKey((object)propertyName))
+			if (properties.containsKey(propertyName))
 			{
-				values = (Vector)properties.get((object)propertyName);
+				values = (Vector)properties.get(propertyName);
 				if (values != null)
 				{
 					values.addElement(value);
@@ -110,11 +110,11 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 				values = new Vector();
 				values.addElement(value);
 			}
-			properties.put((object)propertyName, (object)values);
+			properties.put(propertyName, values);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)");
 		}
 	}
 
@@ -128,12 +128,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setBytesProperty(String,MQPropertyDescriptor,byte [ ])", (object[])new object[3] { name, descriptor, value });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setBytesProperty(String,MQPropertyDescriptor,byte [ ])", new object[3] { name, descriptor, value });
 		}
-		setProperty(name, descriptor, (object)value);
+		setProperty(name, descriptor, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setBytesProperty(String,MQPropertyDescriptor,byte [ ])");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setBytesProperty(String,MQPropertyDescriptor,byte [ ])");
 		}
 	}
 
@@ -143,17 +143,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setByteProperty(String,MQPropertyDescriptor,byte)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Byte.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setByteProperty(String,MQPropertyDescriptor,byte)", new object[3]
+            {
+                name,
+                descriptor,
+                Byte.valueOf(value)
+            });
 		}
-		setProperty(name, descriptor, (object)Byte.valueOf(value));
+		setProperty(name, descriptor, Byte.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setByteProperty(String,MQPropertyDescriptor,byte)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setByteProperty(String,MQPropertyDescriptor,byte)");
 		}
 	}
 
@@ -163,17 +163,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,MQPropertyDescriptor,short)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Short.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setShortProperty(String,MQPropertyDescriptor,short)", new object[3]
+            {
+                name,
+                descriptor,
+                Short.valueOf(value)
+            });
 		}
-		setProperty(name, descriptor, (object)Short.valueOf(value));
+		setProperty(name, descriptor, Short.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,MQPropertyDescriptor,short)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setShortProperty(String,MQPropertyDescriptor,short)");
 		}
 	}
 
@@ -183,17 +183,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,short)", (object[])new object[2]
-			{
-				name,
-				Short.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setShortProperty(String,short)", new object[2]
+            {
+                name,
+                Short.valueOf(value)
+            });
 		}
 		// A null descriptor skips descriptor validation and storage.
-		setShortProperty(name, (MQPropertyDescriptor)null, value);
+		setShortProperty(name, null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setShortProperty(String,short)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setShortProperty(String,short)");
 		}
 	}
 
@@ -203,17 +203,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,MQPropertyDescriptor,int)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Integer.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setIntProperty(String,MQPropertyDescriptor,int)", new object[3]
+            {
+                name,
+                descriptor,
+                Integer.valueOf(value)
+            });
 		}
-		setProperty(name, descriptor, (object)Integer.valueOf(value));
+		setProperty(name, descriptor, Integer.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,MQPropertyDescriptor,int)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setIntProperty(String,MQPropertyDescriptor,int)");
 		}
 	}
 
@@ -223,16 +223,16 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,int)", (object[])new object[2]
-			{
-				name,
-				Integer.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setIntProperty(String,int)", new object[2]
+            {
+                name,
+                Integer.valueOf(value)
+            });
 		}
-		setIntProperty(name, (MQPropertyDescriptor)null, value);
+		setIntProperty(name, null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setIntProperty(String,int)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setIntProperty(String,int)");
 		}
 	}
 
@@ -242,17 +242,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,MQPropertyDescriptor,long)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Long.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setLongProperty(String,MQPropertyDescriptor,long)", new object[3]
+            {
+                name,
+                descriptor,
+                Long.valueOf(value)
+            });
 		}
-		setProperty(name, descriptor, (object)Long.valueOf(value));
+		setProperty(name, descriptor, Long.valueOf(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,MQPropertyDescriptor,long)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setLongProperty(String,MQPropertyDescriptor,long)");
 		}
 	}
 
@@ -262,16 +262,16 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,long)", (object[])new object[2]
-			{
-				name,
-				Long.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setLongProperty(String,long)", new object[2]
+            {
+                name,
+                Long.valueOf(value)
+            });
 		}
-		setLongProperty(name, (MQPropertyDescriptor)null, value);
+		setLongProperty(name, null, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setLongProperty(String,long)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setLongProperty(String,long)");
 		}
 	}
 
@@ -281,19 +281,19 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setFloatProperty(String,MQPropertyDescriptor,float)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Float.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setFloatProperty(String,MQPropertyDescriptor,float)", new object[3]
+            {
+                name,
+                descriptor,
+                Float.valueOf(value)
+            });
 		}
 		// Floats and doubles are boxed as new wrapper objects. The getter's type test is on the
 		// wrapper class, so the stored box type decides which getter accepts the value.
-		setProperty(name, descriptor, (object)new Float(value));
+		setProperty(name, descriptor, new Float(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setFloatProperty(String,MQPropertyDescriptor,float)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setFloatProperty(String,MQPropertyDescriptor,float)");
 		}
 	}
 
@@ -303,17 +303,17 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setDoubleProperty(String,MQPropertyDescriptor,double)", (object[])new object[3]
-			{
-				name,
-				descriptor,
-				Double.valueOf(value)
-			});
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setDoubleProperty(String,MQPropertyDescriptor,double)", new object[3]
+            {
+                name,
+                descriptor,
+                Double.valueOf(value)
+            });
 		}
 		setProperty(name, descriptor, new Double(value));
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setDoubleProperty(String,MQPropertyDescriptor,double)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setDoubleProperty(String,MQPropertyDescriptor,double)");
 		}
 	}
 
@@ -323,12 +323,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setStringProperty(String,MQPropertyDescriptor,String)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setStringProperty(String,MQPropertyDescriptor,String)", new object[3] { name, descriptor, value });
 		}
-		setProperty(name, descriptor, (object)value);
+		setProperty(name, descriptor, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setStringProperty(String,MQPropertyDescriptor,String)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setStringProperty(String,MQPropertyDescriptor,String)");
 		}
 	}
 
@@ -338,12 +338,12 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"setObjectProperty(String,MQPropertyDescriptor,Object)", (object[])new object[3] { name, descriptor, value });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "setObjectProperty(String,MQPropertyDescriptor,Object)", new object[3] { name, descriptor, value });
 		}
 		setProperty(name, descriptor, value);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"setObjectProperty(String,MQPropertyDescriptor,Object)");
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"setObjectProperty(String,MQPropertyDescriptor,Object)");
 		}
 	}
 
@@ -357,7 +357,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getBooleanProperty(String,MQPropertyDescriptor)", new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		bool flag;
@@ -367,16 +367,16 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, (object)this);
+			MQException ex = new MQException(2, 2473, this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", ex);
 			}
-			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", (object)Boolean.valueOf(flag));
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", Boolean.valueOf(flag));
 		}
 		return flag;
 	}
@@ -392,24 +392,24 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getProperty(String,MQPropertyDescriptor)", new object[2] { name, descriptor });
 		}
 		string propertyName = name;
 		object result = null;
 		if (propertyName == null)
 		{
-			MQException ex = new MQException(2, 2471, (object)this);
+			MQException ex = new MQException(2, 2471, this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (System.Exception)ex, 1);
+				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", ex, 1);
 			}
-			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 		}
 		if (String.instancehelper_startsWith(propertyName, "Root.MQMD."))
 		{
 			result = getMQMDProperty(String.instancehelper_substring(propertyName, String.instancehelper_length("Root.MQMD.")));
 		}
-		else if (ALL_JMS_PROPERTY_NAMES.contains((object)propertyName))
+		else if (ALL_JMS_PROPERTY_NAMES.contains(propertyName))
 		{
 			result = getJmsProperty(propertyName);
 		}
@@ -417,22 +417,22 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		{
 			propertyName = makeMqFolderExplicit(propertyName);
 		}
-		else if (!TYPE_MCD_ELEMENTS.contains((object)propertyName) && !JMSPropertySynonyms.containsKey((object)propertyName))
+		else if (!TYPE_MCD_ELEMENTS.contains(propertyName) && !JMSPropertySynonyms.containsKey(propertyName))
 		{
 			propertyName = makeUsrFolderExplicit(propertyName);
-			if (!properties.containsKey((object)propertyName))
+			if (!properties.containsKey(propertyName))
 			{
-				MQException ex2 = new MQException(2, 2471, (object)this);
+				MQException ex2 = new MQException(2, 2471, this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", (System.Exception)ex2, 2);
+					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", ex2, 2);
 				}
-				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);
+				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex2);
 			}
 		}
 		// This lookup runs after every branch, including the header and JMS ones. It uses the name
 		// as rewritten above.
-		Vector values = (Vector)properties.get((object)propertyName);
+		Vector values = (Vector)properties.get(propertyName);
 		// The first value is returned and then moved to the end, so repeated reads rotate. After
 		// storing A and then B, reads give A, B, A and so on. An empty or null list leaves result
 		// unchanged.
@@ -442,9 +442,9 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			values.remove(result);
 			values.addElement(result);
 		}
-		if (propertyDescTable.containsKey((object)propertyName))
+		if (propertyDescTable.containsKey(propertyName))
 		{
-			Vector descriptors = (Vector)propertyDescTable.get((object)propertyName);
+			Vector descriptors = (Vector)propertyDescTable.get(propertyName);
 			// Only the first stored descriptor is the source for the copy below. Its position is
 			// not changed by the rotation.
 			if (descriptors != null && descriptors.size() > 0)
@@ -454,9 +454,9 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 				// then appended. Nothing is appended when it was never stored or is null.
 				if (descriptors.size() > 1)
 				{
-					if (descriptors.remove((object)descriptor))
+					if (descriptors.remove(descriptor))
 					{
-						descriptors.addElement((object)descriptor);
+						descriptors.addElement(descriptor);
 					}
 				}
 				// The caller's descriptor works as an output. Its context, copyOptions and support
@@ -472,7 +472,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", result);
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", result);
 		}
 		return result;
 	}
@@ -483,7 +483,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getBytesProperty(String,MQPropertyDescriptor)", new object[2] { name, descriptor });
 		}
 		// Unlike the scalar getters, a null stored value is returned as null rather than rejected.
 		// Only a non-null value of another type raises 2473.
@@ -497,18 +497,18 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		{
 			if (!(result is byte[]))
 			{
-				MQException ex = new MQException(2, 2473, (object)this);
+				MQException ex = new MQException(2, 2473, this);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", ex);
 				}
-				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 			array = (byte[])result;
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", (object)array);
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", array);
 		}
 		return array;
 	}
@@ -519,7 +519,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getByteProperty(String,MQPropertyDescriptor)", new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		byte byteValue;
@@ -531,16 +531,16 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, (object)this);
+			MQException ex = new MQException(2, 2473, this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", ex);
 			}
-			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", (object)Byte.valueOf(byteValue));
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", Byte.valueOf(byteValue));
 		}
 		return byteValue;
 	}
@@ -551,7 +551,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (object[])new object[2] { name, descriptor });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getShortProperty(String,MQPropertyDescriptor)", new object[2] { name, descriptor });
 		}
 		object result = getProperty(name, descriptor);
 		short shortValue;
@@ -563,16 +563,16 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, (object)this);
+			MQException ex = new MQException(2, 2473, this);
 			if (Trace.isOn)
 			{
-				Trace.throwing((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (System.Exception)ex);
+				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", ex);
 			}
-			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+			throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 		}
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", (object)Short.valueOf(shortValue));
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", Short.valueOf(shortValue));
 		}
 		return shortValue;
 	}
@@ -583,13 +583,13 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 	{
 		if (Trace.isOn)
 		{
-			Trace.entry((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String)", (object[])new object[1] { name });
+			Trace.entry(this, (object)"com.ibm.mq.MQMessage", "getShortProperty(String)", new object[1] { name });
 		}
 		// Passes a null descriptor, so no descriptor attributes are returned to the caller.
-		short shortValue = getShortProperty(name, (MQPropertyDescriptor)null);
+		short shortValue = getShortProperty(name, null);
 		if (Trace.isOn)
 		{
-			Trace.exit((object)this, (object)"com.ibm.mq.MQMessage", (object)"getShortProperty(String)", (object)Short.valueOf(shortValue));
+			Trace.exit(this, "com.ibm.mq.MQMessage", (object)"getShortProperty(String)", Short.valueOf(shortValue));
 		}
 		return shortValue;
 	}

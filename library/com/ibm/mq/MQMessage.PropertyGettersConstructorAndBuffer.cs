@@ -660,7 +660,7 @@ namespace com.ibm.mq
 				throw ex;
 			}
 			// Any nonzero byte counts as true, not only 1.
-			int num = (int)this.dataBuffer.get() == 0 ? 0 : 1;
+			int num = this.dataBuffer.get() == 0 ? 0 : 1;
 			isOn = Trace.isOn;
 			if (isOn)
 			{
@@ -707,7 +707,7 @@ namespace com.ibm.mq
 				}
 				throw ex;
 			}
-			int value = (int)this.dataBuffer.get();
+			int value = this.dataBuffer.get();
 			isOn = Trace.isOn;
 			if (isOn)
 			{

@@ -33,7 +33,7 @@ namespace com.ibm.mq
 			}
 			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(propertyName, "expiry"))
 			{
-				result = global::java.lang.Long.valueOf((long)expiry);
+				result = global::java.lang.Long.valueOf(expiry);
 			}
 			else if (global::java.lang.String.instancehelper_equalsIgnoreCase(propertyName, "feedback"))
 			{

@@ -32,7 +32,7 @@ namespace com.ibm.mq
             Charset charset;
             try
             {
-                charset = Charset.forName((getCharacterSetString((int) characterSet)));
+                charset = Charset.forName((getCharacterSetString(characterSet)));
             }
             catch (UnsupportedCharsetException ex)
             {
@@ -40,7 +40,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "readConvertedString(int)", ex);
                 }
-                java.io.UnsupportedEncodingException throwable = new java.io.UnsupportedEncodingException(Integer.toString((int)characterSet));
+                java.io.UnsupportedEncodingException throwable = new java.io.UnsupportedEncodingException(Integer.toString(characterSet));
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "readConvertedString(int)", throwable, 1);
@@ -157,7 +157,7 @@ namespace com.ibm.mq
                 {
                     if (Trace.isOn)
                     {
-                        Trace.data(this, "readInt()", "Invalid encoding : ", Integer.toString((int)(encoding & 3840)));
+                        Trace.data(this, "readInt()", "Invalid encoding : ", Integer.toString(encoding & 3840));
                     }
                     IOException ex3 = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.readInt()"));
                     if (Trace.isOn)
@@ -196,7 +196,7 @@ namespace com.ibm.mq
             {
                 while (!endOfBuffer)
                 {
-                    int num = (int)readChar();
+                    int num = readChar();
                     int num2 = num;
                     if (num2 != 10)
                     {
@@ -211,7 +211,7 @@ namespace com.ibm.mq
                             bool flag = getDataLength() < 2;
                             if (!flag)
                             {
-                                int num3 = (int)readChar();
+                                int num3 = readChar();
                                 bool flag2 = num3 != 10;
                                 if (flag2)
                                 {
@@ -261,7 +261,7 @@ namespace com.ibm.mq
             Charset charset;
             try
             {
-                charset = Charset.forName((getCharacterSetString((int) characterSet)));
+                charset = Charset.forName((getCharacterSetString(characterSet)));
             }
             catch (UnsupportedCharsetException ex)
             {
@@ -269,7 +269,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "readConvertedLine()", ex);
                 }
-                java.io.UnsupportedEncodingException throwable = new java.io.UnsupportedEncodingException(Integer.toString((int)characterSet));
+                java.io.UnsupportedEncodingException throwable = new java.io.UnsupportedEncodingException(Integer.toString(characterSet));
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "readConvertedLine()", throwable, 1);
@@ -404,7 +404,7 @@ namespace com.ibm.mq
                 {
                     if (Trace.isOn)
                     {
-                        Trace.data(this, "readLong()", "Invalid encoding : ", Integer.toString((int)(encoding & 15)));
+                        Trace.data(this, "readLong()", "Invalid encoding : ", Integer.toString(encoding & 15));
                     }
                     IOException ex2 = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.readLong()"));
                     if (Trace.isOn)
@@ -452,7 +452,7 @@ namespace com.ibm.mq
                 {
                     if (Trace.isOn)
                     {
-                        Trace.data(this, "readShort()", "Invalid encoding : ", Integer.toString((int)(encoding & 15)));
+                        Trace.data(this, "readShort()", "Invalid encoding : ", Integer.toString(encoding & 15));
                     }
                     IOException ex2 = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.readShort()"));
                     if (Trace.isOn)
@@ -499,7 +499,7 @@ namespace com.ibm.mq
                 {
                     if (Trace.isOn)
                     {
-                        Trace.data(this, "readUnsignedShort()", "Invalid encoding : ", Integer.toString((int)(encoding & 15)));
+                        Trace.data(this, "readUnsignedShort()", "Invalid encoding : ", Integer.toString(encoding & 15));
                     }
                     IOException ex2 = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.readUnsignedShort()"));
                     if (Trace.isOn)

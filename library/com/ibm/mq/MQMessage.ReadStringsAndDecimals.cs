@@ -171,7 +171,7 @@ namespace com.ibm.mq
             {
                 Trace.entry(this, "com.ibm.mq.MQMessage", "readInt2()");
             }
-            short result = (short)readShort();
+            short result = readShort();
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.mq.MQMessage", "readInt2()", java.lang.Short.valueOf(result));
@@ -206,7 +206,7 @@ namespace com.ibm.mq
                 throw ex;
             }
             dataBuffer.order(java.nio.ByteOrder.BIG_ENDIAN);
-            int utfLength = (int)dataBuffer.getChar();
+            int utfLength = dataBuffer.getChar();
             if (utfLength > dataBuffer.remaining())
             {
                 Exception ex2 = new java.io.EOFException(MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readUTF()"));

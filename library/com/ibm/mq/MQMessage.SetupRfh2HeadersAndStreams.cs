@@ -56,17 +56,17 @@ namespace com.ibm.mq
 
 		public virtual void setStringProperty(string name, string value)
 		{
-			setStringProperty(name, (MQPropertyDescriptor)null, value);
+			setStringProperty(name, null, value);
 		}
 
 		public virtual void setDoubleProperty(string name, double value)
 		{
-			setDoubleProperty(name, (MQPropertyDescriptor)null, value);
+			setDoubleProperty(name, null, value);
 		}
 
 		public virtual void setFloatProperty(string name, float value)
 		{
-			setFloatProperty(name, (MQPropertyDescriptor)null, value);
+			setFloatProperty(name, null, value);
 		}
 
 		/// <summary>
@@ -133,7 +133,7 @@ namespace com.ibm.mq
 			writeRfh2Int(header, 0);
 			writeRfh2Int(header, 1208);
 			header.write(folderBytes, 0, folderBytes.Length);
-			int dataLength = ((global::java.nio.Buffer)dataBuffer).limit();
+			int dataLength = dataBuffer.limit();
 			byte[] data = new byte[dataLength];
 			((global::java.nio.Buffer)dataBuffer).position(0);
 			dataBuffer.get(data);
@@ -245,7 +245,7 @@ namespace com.ibm.mq
 			int dataEncoding = encoding;
 			int dataCharacterSet = characterSet;
 			string dataFormat = format;
-			int limit = ((global::java.nio.Buffer)dataBuffer).limit();
+			int limit = dataBuffer.limit();
 			byte[] data = new byte[limit];
 			((global::java.nio.Buffer)dataBuffer).position(0);
 			dataBuffer.get(data);

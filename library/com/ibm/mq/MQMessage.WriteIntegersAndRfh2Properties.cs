@@ -39,7 +39,7 @@ namespace com.ibm.mq
     public virtual void writeInt(int v)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "writeInt(int)", (object[]) new Integer[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeInt(int)", new Integer[1]
         {
           global::java.lang.Integer.valueOf(v)
         });
@@ -61,16 +61,16 @@ namespace com.ibm.mq
           break;
         default:
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "writeInt(int)", "Unsupported encoding: ", (object) Integer.toString(this.encoding & 15));
+            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "writeInt(int)", "Unsupported encoding: ", Integer.toString(this.encoding & 15));
           IOException ioException = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeInt()"));
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "writeInt(int)", ioException);
+            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writeInt(int)", ioException);
           throw ioException;
       }
       this.dataBuffer.putInt(v);
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "writeInt(int)");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "writeInt(int)");
     }
 
     [LineNumberTable(new byte[]
@@ -102,7 +102,7 @@ namespace com.ibm.mq
     public virtual void writeLong(long v)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "writeLong(long)", (object[]) new Long[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeLong(long)", new Long[1]
         {
           global::java.lang.Long.valueOf(v)
         });
@@ -119,16 +119,16 @@ namespace com.ibm.mq
           break;
         default:
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "writeLong(long)", "Unsupported encoding: ", (object) Integer.toString(this.encoding & 3840));
+            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "writeLong(long)", "Unsupported encoding: ", Integer.toString(this.encoding & 3840));
           IOException ioException = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeLong()"));
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "writeLong(long)", ioException);
+            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writeLong(long)", ioException);
           throw ioException;
       }
       this.dataBuffer.putLong(v);
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "writeLong(long)");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "writeLong(long)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,7 +160,7 @@ namespace com.ibm.mq
     public virtual void writeShort(int v)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "writeShort(int)", (object[]) new Integer[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeShort(int)", new Integer[1]
         {
           global::java.lang.Integer.valueOf(v)
         });
@@ -177,17 +177,17 @@ namespace com.ibm.mq
           break;
         default:
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "writeShort(int)", "Unsupported encoding: ", (object) Integer.toString(this.encoding & 3840));
+            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "writeShort(int)", "Unsupported encoding: ", Integer.toString(this.encoding & 3840));
           IOException ioException = new IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeShort()"));
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "writeShort(int)", ioException);
+            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writeShort(int)", ioException);
           throw ioException;
       }
       // Only the low 16 bits of v are written. For example, 0x12345 is stored as 0x2345.
       this.dataBuffer.putShort((short) v);
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "writeShort(int)");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "writeShort(int)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,7 +210,7 @@ namespace com.ibm.mq
     public virtual void writeChars(string s)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "writeChars(String)", (object[]) new string[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeChars(String)", new string[1]
         {
           s
         });
@@ -224,7 +224,7 @@ namespace com.ibm.mq
         this.dataBuffer.putChar(charArray[index]);
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "writeChars(String)");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "writeChars(String)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -269,7 +269,7 @@ namespace com.ibm.mq
     private void configureDecoderBehaviour(CharsetDecoder b)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)", (object[]) new CharsetDecoder[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)", new CharsetDecoder[1]
         {
           b
         });
@@ -278,7 +278,7 @@ namespace com.ibm.mq
       Configuration configuration = this.env.getConfiguration();
       string data1 = configuration.getStringValue(Configuration.UNMAPPABLE_DECODE_ACTION);
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "configureDecoderBehaviour(CharsetDecoder)", (object) new StringBuilder().append("UNMAPPABLE_DECODE_ACTION is set to: \"").append(data1).append("\"").toString());
+        global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "configureDecoderBehaviour(CharsetDecoder)", new StringBuilder().append("UNMAPPABLE_DECODE_ACTION is set to: \"").append(data1).append("\"").toString());
       if (String.instancehelper_equalsIgnoreCase(data1, "DEFAULT_ACTION"))
       {
       }
@@ -299,7 +299,7 @@ namespace com.ibm.mq
         if (data2 != null)
         {
           if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-            global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "configureDecoderBehaviour(CharsetDecoder)", (object) new StringBuilder().append("UNMAPPABLE_DECODE_REPLACEMENT is set to: \"").append(data2).append("\"").toString());
+            global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "configureDecoderBehaviour(CharsetDecoder)", new StringBuilder().append("UNMAPPABLE_DECODE_REPLACEMENT is set to: \"").append(data2).append("\"").toString());
           try
           {
             // replaceWith rejects an empty string, one that is too long, or one the charset cannot
@@ -309,14 +309,14 @@ namespace com.ibm.mq
           catch (IllegalArgumentException ex)
           {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-              global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)", ex, 1);
+              global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)", ex, 1);
             throw;
           }
         }
       }
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "configureDecoderBehaviour(CharsetDecoder)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -341,7 +341,7 @@ namespace com.ibm.mq
     private ByteBuffer copyDataBuffer(ByteBuffer b)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "copyDataBuffer(ByteBuffer)", (object[]) new ByteBuffer[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "copyDataBuffer(ByteBuffer)", new ByteBuffer[1]
         {
           b
         });
@@ -364,7 +364,7 @@ namespace com.ibm.mq
       b1.position(num1);
       b.position(num1);
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "copyDataBuffer(ByteBuffer)", (object) b1);
+        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "copyDataBuffer(ByteBuffer)", b1);
       return b1;
     }
 
@@ -434,7 +434,7 @@ namespace com.ibm.mq
     private void writePropertiesRfh2(int b)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", (object[]) new Integer[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", new Integer[1]
         {
           global::java.lang.Integer.valueOf(b)
         });
@@ -451,30 +451,30 @@ namespace com.ibm.mq
       catch (MQException ex)
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", ex, 2);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", ex, 2);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", ex, 2);
+          global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", ex, 2);
         throw;
       }
       catch (Exception data)
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", data, 3);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", data, 3);
         // Any non-MQException failure is recorded as an FFST and then reported to the caller as an
         // MQException with reason 2195.
         HashMap hashMap = new HashMap();
-        hashMap.put((object) "Exception", (object) Throwable.instancehelper_toString(data));
-        hashMap.put((object) "Description", (object) "An unexpected error occurred while creating the message properties RFH2 header");
-        global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object) this, "writePropertiesRfh2(int)", "1", hashMap, (Class) null);
-        MQException mqException = new MQException(2, 2195, (object) this);
+        hashMap.put("Exception", Throwable.instancehelper_toString(data));
+        hashMap.put("Description", "An unexpected error occurred while creating the message properties RFH2 header");
+        global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "writePropertiesRfh2(int)", "1", hashMap, null);
+        MQException mqException = new MQException(2, 2195, this);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", mqException, 3);
+          global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", mqException, 3);
         throw mqException;
       }
       finally
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)");
+          global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)");
       }
     }
 
@@ -531,12 +531,12 @@ namespace com.ibm.mq
     private void readPropertiesRfh2()
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()");
       try
       {
         // Only the RFH2 format, or any format other than admin, PCF or blank, is parsed for
         // properties; a null format skips parsing.
-        if (this.format != null && (String.instancehelper_equals(this.format, (object) "MQHRF2  ") || !String.instancehelper_equals(this.format, (object) "MQADMIN ") && !String.instancehelper_equals(this.format, (object) "MQPCF   ") && !String.instancehelper_equals(this.format, (object) "        ")))
+        if (this.format != null && (String.instancehelper_equals(this.format, "MQHRF2  ") || !String.instancehelper_equals(this.format, "MQADMIN ") && !String.instancehelper_equals(this.format, "MQPCF   ") && !String.instancehelper_equals(this.format, "        ")))
         {
           this.seek(0);
           this.readRfh2Headers();
@@ -545,23 +545,23 @@ namespace com.ibm.mq
       catch (RuntimeException ex)
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", ex, 3);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", ex, 3);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", ex);
+          global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", ex);
         throw;
       }
       catch (Exception data)
       {
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", data, 4);
+          global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()", data, 4);
         HashMap hashMap = new HashMap();
-        hashMap.put((object) "Exception", (object) Throwable.instancehelper_toString(data));
-        hashMap.put((object) "Description", (object) "An unexpected error occurred while parsing the message properties RFH2 header");
-        global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object) this, "readPropertiesRfh2()", "1", hashMap, (Class) null);
+        hashMap.put("Exception", Throwable.instancehelper_toString(data));
+        hashMap.put("Description", "An unexpected error occurred while parsing the message properties RFH2 header");
+        global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "readPropertiesRfh2()", "1", hashMap, null);
       }
       if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         return;
-      global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()");
+      global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "readPropertiesRfh2()");
     }
 
     [LineNumberTable(new byte[]
@@ -577,7 +577,7 @@ namespace com.ibm.mq
     private object createPropertiesRfh2()
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "createPropertiesRfh2()");
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "createPropertiesRfh2()");
       // Always throws, so callers never get a header object back.
       throw new NoClassDefFoundError("com.ibm.mq.headers.MQRFH2");
     }
@@ -604,7 +604,7 @@ namespace com.ibm.mq
     private string getPropertyFolder(string b)
     {
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", (object[]) new string[1]
+        global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", new string[1]
         {
           b
         });
@@ -618,13 +618,13 @@ namespace com.ibm.mq
       }
       else
       {
-        MQException mqException = new MQException(2, 2195, (object) this);
+        MQException mqException = new MQException(2, 2195, this);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-          global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", mqException);
+          global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", mqException);
         throw mqException;
       }
       if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", (object) str);
+        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", str);
       return str;
     }
   }

@@ -24,14 +24,14 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeBytes(String)", new object[1]
                 {
-          (object) s
+           s
                 });
             char[] charArray = s.ToCharArray();
             // Space is reserved once for the whole string before the per-byte puts, so the buffer
             // cannot run out part way through.
             this.ensureWriteSpace(charArray.Length);
             for (int index = 0; index < charArray.Length; ++index)
-                this.dataBuffer.put((byte)((int)charArray[index] & (int)byte.MaxValue));
+                this.dataBuffer.put((byte)(charArray[index] & byte.MaxValue));
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
             com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "writeBytes(String)");
@@ -45,7 +45,7 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "writeChar(int)", new object[1]
                 {
-          (object) java.lang.Integer.valueOf(v)
+           java.lang.Integer.valueOf(v)
                 });
             // Space is reserved before the encoding check. An unsupported encoding therefore
             // throws without writing any bytes.
@@ -67,10 +67,10 @@ namespace com.ibm.mq
                     break;
                 default:
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "writeChar(int)", "Unsupported encoding: ", (object)java.lang.Integer.toString(this.encoding & 15));
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "writeChar(int)", "Unsupported encoding: ", java.lang.Integer.toString(this.encoding & 15));
                     java.io.IOException exception = new java.io.IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeChar()"));
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writeChar(int)", (global::System.Exception)(exception));
+                        com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writeChar(int)", exception);
                     throw exception;
             }
             // Only the low 16 bits of v are written, as DataOutput.writeChar requires.
@@ -88,7 +88,7 @@ namespace com.ibm.mq
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.mq.MQMessage", "writeDouble(double)", new object[1]
                 {
-          (object) java.lang.Double.valueOf(v)
+           java.lang.Double.valueOf(v)
                 });
             this.ensureWriteSpace(8);
             // Bits 0xF00 (3840) of the encoding select the float format. 0 and 256 give big-endian
@@ -115,14 +115,14 @@ namespace com.ibm.mq
                     break;
                 default:
                     if (Trace.isOn)
-                        Trace.data((object)this, "writeDouble(double)", "Unsupported encoding: ", (object)java.lang.Integer.toString(this.encoding & 3840));
+                        Trace.data(this, "writeDouble(double)", "Unsupported encoding: ", java.lang.Integer.toString(this.encoding & 3840));
                     java.io.IOException exception = new java.io.IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeDouble()"));
                     if (Trace.isOn)
-                        Trace.throwing((object)this, "com.ibm.mq.MQMessage", "writeDouble(double)", (global::System.Exception)exception);
+                        Trace.throwing(this, "com.ibm.mq.MQMessage", "writeDouble(double)", exception);
                     throw exception;
             }
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeDouble(double)");
+                Trace.exit(this, "com.ibm.mq.MQMessage", "writeDouble(double)");
         }
 
         [Throws(new string[] { "java.io.IOException" })]
@@ -133,7 +133,7 @@ namespace com.ibm.mq
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.mq.MQMessage", "writeFloat(float)", new object[1]
                 {
-          (object) java.lang.Float.valueOf(v)
+           java.lang.Float.valueOf(v)
                 });
             this.ensureWriteSpace(4);
             // Uses the same float-format field as writeDouble (encoding & 0xF00), but with the
@@ -156,14 +156,14 @@ namespace com.ibm.mq
                     break;
                 default:
                     if (Trace.isOn)
-                        Trace.data((object)this, "writeFloat(float)", "Unsupported encoding: ", (object)java.lang.Integer.toString(this.encoding & 3840));
+                        Trace.data(this, "writeFloat(float)", "Unsupported encoding: ", java.lang.Integer.toString(this.encoding & 3840));
                     java.io.IOException exception = new java.io.IOException(MQException.getNLSMsg("MQIOEXCEPTION", "MQMessage.writeFloat()"));
                     if (Trace.isOn)
-                        Trace.throwing((object)this, "com.ibm.mq.MQMessage", "writeFloat(float)", (global::System.Exception)exception);
+                        Trace.throwing(this, "com.ibm.mq.MQMessage", "writeFloat(float)", exception);
                     throw exception;
             }
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeFloat(float)");
+                Trace.exit(this, "com.ibm.mq.MQMessage", "writeFloat(float)");
         }
 
         [LineNumberTable(new byte[] { 168, 225, 103, 223, 0, 135, 103, 146 })]
@@ -172,15 +172,15 @@ namespace com.ibm.mq
         public virtual void writeInt4(int v)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeInt4(int)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeInt4(int)", new object[1]
                 {
-          (object) java.lang.Integer.valueOf(v)
+           java.lang.Integer.valueOf(v)
                 });
             // Delegates to writeInt, so the integer byte order of the encoding applies.
             this.writeInt(v);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeInt4(int)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeInt4(int)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -189,15 +189,15 @@ namespace com.ibm.mq
         public virtual void writeInt8(long v)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeInt8(long)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeInt8(long)", new object[1]
                 {
-          (object) java.lang.Long.valueOf(v)
+           java.lang.Long.valueOf(v)
                 });
             // Delegates to writeLong, which writes eight bytes in the encoding's integer order.
             this.writeLong(v);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeInt8(long)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeInt8(long)");
         }
 
         [LineNumberTable(new byte[] { 169, 111, 103, 191, 0, 135, 103, 146 })]
@@ -206,15 +206,15 @@ namespace com.ibm.mq
         public virtual void writeInt2(int v)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeInt2(int)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeInt2(int)", new object[1]
                 {
-          (object) java.lang.Integer.valueOf(v)
+           java.lang.Integer.valueOf(v)
                 });
             // Delegates to writeShort, which writes the low 16 bits of v.
             this.writeShort(v);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeInt2(int)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeInt2(int)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,9 +224,9 @@ namespace com.ibm.mq
         {
             short num = v;
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeDecimal2(short)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeDecimal2(short)", new object[1]
                 {
-          (object) java.lang.Short.valueOf(num)
+           java.lang.Short.valueOf(num)
                 });
             this.ensureWriteSpace(2);
             // The value is packed into a two-byte BCD field with a sign nibble.
@@ -238,12 +238,12 @@ namespace com.ibm.mq
             {
                 byte num1 = packedDecimal[0];
                 packedDecimal[0] = packedDecimal[1];
-                packedDecimal[1] = (byte)num1;
+                packedDecimal[1] = num1;
             }
             this.dataBuffer.put(packedDecimal);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeDecimal2(short)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeDecimal2(short)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -252,9 +252,9 @@ namespace com.ibm.mq
         public virtual void writeDecimal4(int v)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeDecimal4(int)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeDecimal4(int)", new object[1]
                 {
-          (object) java.lang.Integer.valueOf(v)
+           java.lang.Integer.valueOf(v)
                 });
             this.ensureWriteSpace(4);
             // The value is packed into a four-byte BCD field.
@@ -265,15 +265,15 @@ namespace com.ibm.mq
             {
                 byte num = packedDecimal[0];
                 packedDecimal[0] = packedDecimal[3];
-                packedDecimal[3] = (byte)num;
+                packedDecimal[3] = num;
                 byte num1 = packedDecimal[1];
                 packedDecimal[1] = packedDecimal[2];
-                packedDecimal[2] = (byte)num1;
+                packedDecimal[2] = num1;
             }
             this.dataBuffer.put(packedDecimal);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeDecimal4(int)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeDecimal4(int)");
         }
 
         [LineNumberTable(new byte[] { 169, 197, 103, 191, 0, 103, 103, 115, 100, 102, 100, 100, 102, 100, 100, 102, 100, 100, 102, 132, 141, 103, 146 })]
@@ -282,9 +282,9 @@ namespace com.ibm.mq
         public virtual void writeDecimal8(long v)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeDecimal8(long)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeDecimal8(long)", new object[1]
                 {
-          (object) java.lang.Long.valueOf(v)
+           java.lang.Long.valueOf(v)
                 });
             this.ensureWriteSpace(8);
             // The value is packed into an eight-byte BCD field.
@@ -297,30 +297,30 @@ namespace com.ibm.mq
             {
                 byte num1 = packedDecimal[0];
                 packedDecimal[0] = packedDecimal[7];
-                packedDecimal[7] = (byte)num1;
+                packedDecimal[7] = num1;
                 byte num2 = packedDecimal[1];
                 packedDecimal[1] = packedDecimal[6];
-                packedDecimal[6] = (byte)num2;
+                packedDecimal[6] = num2;
                 byte num3 = packedDecimal[2];
                 packedDecimal[2] = packedDecimal[5];
                 packedDecimal[5] = num3;
                 byte num4 = packedDecimal[3];
                 packedDecimal[3] = packedDecimal[4];
-                packedDecimal[4] = (byte)num4;
+                packedDecimal[4] = num4;
             }
             this.dataBuffer.put(packedDecimal);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeDecimal8(long)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeDecimal8(long)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable(new byte[] { 169, 233, 103, 218, 140, 100, 105, 113, 141, byte.MaxValue, 12, 102, 229, 28, 98, 103, 243, 73, 104, 173, 109, (byte)232, 84, 226, 46, 98, 103, 243, 74, 104, 173, 109, (byte)168, 103, 144 })]
+        [LineNumberTable(new byte[] { 169, 233, 103, 218, 140, 100, 105, 113, 141, byte.MaxValue, 12, 102, 229, 28, 98, 103, 243, 73, 104, 173, 109, 232, 84, 226, 46, 98, 103, 243, 74, 104, 173, 109, 168, 103, 144 })]
         [Throws(new string[] { "java.io.IOException" })]
         public virtual void writeUTF(string str)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeUTF(String)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeUTF(String)", new object[1]
                 {
           str
                 });
@@ -341,24 +341,24 @@ namespace com.ibm.mq
             catch (global::java.nio.charset.UnsupportedCharsetException ex)
             {
                 if (Trace.isOn)
-                    Trace.catchBlock((object)this, "com.ibm.mq.MQMessage", "writeUTF(String)", (global::System.Exception)ex, 1);
+                    Trace.catchBlock(this, "com.ibm.mq.MQMessage", "writeUTF(String)", ex, 1);
                 // The proxy stream is created lazily and then reused by later writeUTF and
                 // writeObject calls.
                 if (this.proxyOutputStream == null)
                     this.proxyOutputStream = new MQMessageOutputStream(this, this);
-                new java.io.DataOutputStream((java.io.OutputStream)this.proxyOutputStream).writeUTF(str);
+                new java.io.DataOutputStream(proxyOutputStream).writeUTF(str);
             }
             catch (java.io.UnsupportedEncodingException ex)
             {
                 if (Trace.isOn)
-                    Trace.catchBlock((object)this, "com.ibm.mq.MQMessage", "writeUTF(String)", (global::System.Exception)ex, 2);
+                    Trace.catchBlock(this, "com.ibm.mq.MQMessage", "writeUTF(String)", ex, 2);
                 if (this.proxyOutputStream == null)
                     this.proxyOutputStream = new MQMessageOutputStream(this, this);
-                new java.io.DataOutputStream((java.io.OutputStream)this.proxyOutputStream).writeUTF(str);
+                new java.io.DataOutputStream(proxyOutputStream).writeUTF(str);
             }
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeUTF(String)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeUTF(String)");
         }
 
         [Throws(new string[] { "java.io.IOException" })]
@@ -367,7 +367,7 @@ namespace com.ibm.mq
         public virtual void writeString(string s)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "writeString(String)", new object[1]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "writeString(String)", new object[1]
                 {
           s
                 });
@@ -392,16 +392,16 @@ namespace com.ibm.mq
                 catch (global::java.nio.charset.UnsupportedCharsetException ex)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock((object)this, "com.ibm.mq.MQMessage", "writeString(String)", (global::System.Exception)ex);
+                        Trace.catchBlock(this, "com.ibm.mq.MQMessage", "writeString(String)", ex);
                     java.io.UnsupportedEncodingException exception = new java.io.UnsupportedEncodingException(java.lang.Integer.toString(this.characterSet));
                     if (Trace.isOn)
-                        Trace.throwing((object)this, "com.ibm.mq.MQMessage", "writeString(String)", (global::System.Exception)exception);
+                        Trace.throwing(this, "com.ibm.mq.MQMessage", "writeString(String)", exception);
                     throw exception;
                 }
             }
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "writeString(String)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "writeString(String)");
         }
 
         [Throws(new string[] { "java.io.IOException" })]
@@ -419,7 +419,7 @@ namespace com.ibm.mq
             // The ObjectOutputStream writes Java serialization data, header included, through the
             // proxy stream into the message buffer. Every call starts a new stream, so each object
             // carries its own header.
-            ObjectOutputStream objectOutputStream = new ObjectOutputStream((java.io.OutputStream)this.proxyOutputStream);
+            ObjectOutputStream objectOutputStream = new ObjectOutputStream(proxyOutputStream);
             objectOutputStream.writeObject(obj);
             // Closing the ObjectOutputStream flushes any serialized bytes it still holds in its
             // buffer into the message.
@@ -434,7 +434,7 @@ namespace com.ibm.mq
         protected internal virtual void setTotalMessageLength(int tMsgLength)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQMessage", "setTotalMessageLength(int)", "setter", (object)java.lang.Integer.valueOf(tMsgLength));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQMessage", "setTotalMessageLength(int)", "setter", java.lang.Integer.valueOf(tMsgLength));
             // Only stores the value. Nothing here checks it against the buffer contents.
             this._totalMessageLength = tMsgLength;
         }
@@ -444,7 +444,7 @@ namespace com.ibm.mq
         public virtual int getPropertyValidation()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQMessage", "getPropertyValidation()", "getter", (object)java.lang.Integer.valueOf(this.propertyValidation));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQMessage", "getPropertyValidation()", "getter", java.lang.Integer.valueOf(this.propertyValidation));
             return this.propertyValidation;
         }
 
@@ -453,7 +453,7 @@ namespace com.ibm.mq
         public virtual void setPropertyValidation(int propertyValidation)
         {
             if (Trace.isOn)
-                Trace.data((object)this, "com.ibm.mq.MQMessage", "setPropertyValidation(int)", "setter", (object)java.lang.Integer.valueOf(propertyValidation));
+                Trace.data(this, "com.ibm.mq.MQMessage", "setPropertyValidation(int)", "setter", java.lang.Integer.valueOf(propertyValidation));
             // The value is stored without any range check.
             this.propertyValidation = propertyValidation;
         }
@@ -466,10 +466,10 @@ namespace com.ibm.mq
             // Has no processing of its own beyond tracing. Subclasses can override it to run work
             // before a get.
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "performProcessingBeforeGet()");
+                Trace.entry(this, "com.ibm.mq.MQMessage", "performProcessingBeforeGet()");
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "performProcessingBeforeGet()");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "performProcessingBeforeGet()");
         }
 
         [Throws(new string[] { "com.ibm.mq.MQException" })]
@@ -479,16 +479,16 @@ namespace com.ibm.mq
         {
             int num = value ? 1 : 0;
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "setBooleanProperty(String,boolean)", new object[2]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "setBooleanProperty(String,boolean)", new object[2]
                 {
-          (object) name,
-          (object) java.lang.Boolean.valueOf(num != 0)
+           name,
+           java.lang.Boolean.valueOf(num != 0)
                 });
             // Delegates with a null descriptor, so the property gets default descriptor settings.
-            this.setBooleanProperty(name, (com.ibm.mq.MQPropertyDescriptor)null, num != 0);
+            this.setBooleanProperty(name, null, num != 0);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "setBooleanProperty(String,boolean)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "setBooleanProperty(String,boolean)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -499,11 +499,11 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "setBytesProperty(String,byte [ ])", new object[2]
                 {
-          (object) name,
-          (object) value
+           name,
+           value
                 });
             // The byte array is passed on as is, with a null descriptor.
-            this.setBytesProperty(name, (com.ibm.mq.MQPropertyDescriptor)null, value);
+            this.setBytesProperty(name, null, value);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
             com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQMessage", "setBytesProperty(String,byte [ ])");
@@ -514,18 +514,18 @@ namespace com.ibm.mq
         [LineNumberTable(new byte[] { 153, 151, 131, 103, 191, 4, 137, 103, 146 })]
         public virtual void setByteProperty(string name, byte value)
         {
-            int num = (int)value;
+            int num = value;
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.mq.MQMessage", "setByteProperty(String,byte)", new object[2]
+                Trace.entry(this, "com.ibm.mq.MQMessage", "setByteProperty(String,byte)", new object[2]
                 {
-          (object) name,
-          (object) java.lang.Byte.valueOf((byte) num)
+           name,
+           java.lang.Byte.valueOf((byte) num)
                 });
             // Delegates with a null descriptor.
-            this.setByteProperty(name, (com.ibm.mq.MQPropertyDescriptor)null, (byte)num);
+            this.setByteProperty(name, null, (byte)num);
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.mq.MQMessage", "setByteProperty(String,byte)");
+            Trace.exit(this, "com.ibm.mq.MQMessage", "setByteProperty(String,byte)");
         }
     }
 }

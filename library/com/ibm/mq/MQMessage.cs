@@ -122,8 +122,8 @@ namespace com.ibm.mq
 			}
 			_totalMessageLength = totalMessageLength;
 			global::java.nio.ByteBuffer byteBuffer = global::java.nio.ByteBuffer.allocate(messageLength);
-			int oldPosition = ((global::java.nio.Buffer)messageData).position();
-			int oldLimit = ((global::java.nio.Buffer)messageData).limit();
+			int oldPosition = messageData.position();
+			int oldLimit = messageData.limit();
 			((global::java.nio.Buffer)messageData).position(0);
 			((global::java.nio.Buffer)messageData).limit(messageLength);
 			byteBuffer.put(messageData);
@@ -240,7 +240,7 @@ namespace com.ibm.mq
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "readUnsignedByte()");
 			}
-			if (((global::java.nio.Buffer)dataBuffer).remaining() < 1)
+			if (dataBuffer.remaining() < 1)
 			{
 				global::java.io.EOFException exception = new global::java.io.EOFException(global::com.ibm.mq.MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readUnsignedByte()"));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -270,7 +270,7 @@ namespace com.ibm.mq
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "readFully(byte [ ],int,int)", new object[] { b, global::java.lang.Integer.valueOf(off), global::java.lang.Integer.valueOf(len) });
 			}
-			if (((global::java.nio.Buffer)dataBuffer).remaining() < len)
+			if (dataBuffer.remaining() < len)
 			{
 				global::java.io.EOFException exception = new global::java.io.EOFException(global::com.ibm.mq.MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readFully()"));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -299,7 +299,7 @@ namespace com.ibm.mq
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "readFully(byte [ ])", new object[] { b });
 			}
-			if (((global::java.nio.Buffer)dataBuffer).remaining() < b.Length)
+			if (dataBuffer.remaining() < b.Length)
 			{
 				global::java.io.EOFException exception = new global::java.io.EOFException(global::com.ibm.mq.MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readFully()"));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -336,8 +336,8 @@ namespace com.ibm.mq
 				}
 				return 0;
 			}
-			int requestedPosition = ((global::java.nio.Buffer)dataBuffer).position() + n;
-			int limit = ((global::java.nio.Buffer)dataBuffer).limit();
+			int requestedPosition = dataBuffer.position() + n;
+			int limit = dataBuffer.limit();
 			int newPosition = ((requestedPosition < limit) ? requestedPosition : limit);
 			if (newPosition >= 0)
 			{
@@ -372,7 +372,7 @@ namespace com.ibm.mq
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "seek(int)", new object[] { global::java.lang.Integer.valueOf(seekOffset) });
 			}
-			if (seekOffset > ((global::java.nio.Buffer)dataBuffer).limit())
+			if (seekOffset > dataBuffer.limit())
 			{
 				global::java.io.EOFException exception = new global::java.io.EOFException(global::com.ibm.mq.MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.seek()"));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -425,7 +425,7 @@ namespace com.ibm.mq
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 162, 138, 108, 103, 187 })]
 		public virtual int getDataOffset()
 		{
-			int offset = ((global::java.nio.Buffer)dataBuffer).position();
+			int offset = dataBuffer.position();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQMessage", "getDataOffset()", "getter", global::java.lang.Integer.valueOf(offset));
@@ -447,7 +447,7 @@ namespace com.ibm.mq
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQMessage", "readChar()");
 			}
-			if (((global::java.nio.Buffer)dataBuffer).remaining() < 2)
+			if (dataBuffer.remaining() < 2)
 			{
 				global::java.io.EOFException exception = new global::java.io.EOFException(global::com.ibm.mq.MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readChar()"));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -717,7 +717,7 @@ namespace com.ibm.mq
                 // exception it stored.
                 XAConnectionGetter xAConnectionGetter = new XAConnectionGetter(env, xads, userid, password);
                 ((JmqiSP)cm.getJmqi()).executeRunnable(Hconn.getHconn(), xAConnectionGetter);
-                java.sql.Connection result = ((PooledConnection)xAConnectionGetter.getXaConn()).getConnection();
+                java.sql.Connection result = xAConnectionGetter.getXaConn().getConnection();
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQQueueManager", "getJDBCConnection(final javax.sql.XADataSource,String,String)", result);

@@ -599,7 +599,7 @@ namespace com.ibm.mq
                 }
                 // A generic manager that is really an MQConnectionManager is moved over, so the
                 // library-specific allocation path is preferred.
-                if (mqConnectionManager == null && (object)connectionManager is MQConnectionManager)
+                if (mqConnectionManager == null && connectionManager is MQConnectionManager)
                 {
                     mqConnectionManager = (MQConnectionManager)(object)connectionManager;
                     connectionManager = null;

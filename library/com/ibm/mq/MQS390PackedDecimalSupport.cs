@@ -22,8 +22,8 @@ namespace com.ibm.mq
 			if(flag)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", new object[1] {
-					(object) b
-				});
+                     b
+                });
 			}
 			long num1 = 0L;
 			long num2 = 1L;
@@ -59,9 +59,9 @@ namespace com.ibm.mq
 							 bool flag2=global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 							if(flag2)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", (global::System.Exception)ex, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", ex, 1);
 							}
-							throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20((global::System.Exception) ex);
+							throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 					}
 					// Shifts the lone digit into the low position and zeroes the high one, so the
 					// last byte counts as a single digit.
@@ -74,14 +74,14 @@ namespace com.ibm.mq
 					 bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if(flag3)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", (global::System.Exception)ex, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", ex, 2);
 					}
-					throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20((global::System.Exception) ex);
+					throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 				}
 				// Each byte gives a value from 0 to 99, high nibble as tens. For example, 0x45
 				// gives 45.
 				int num7 = num5 + 10 * num6;
-				num1 += num2 * (long)num7;
+				num1 += num2 * num7;
 				// The last byte contributes one digit, so the place value grows by 10 there and by
 				// 100 for every two-digit byte. For example, bytes 0x12 0x3C give 3 + 12 * 10 =
 				// 123.
@@ -103,7 +103,7 @@ namespace com.ibm.mq
 			 bool flag4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag4)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", (object)global::java.lang.Long.valueOf(num1));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToBinary(byte [ ])", global::java.lang.Long.valueOf(num1));
 			}
 			return num1;
 		}
@@ -125,9 +125,9 @@ namespace com.ibm.mq
 				 bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if(flag2)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(short)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(short)", ex);
 				}
-				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20((global::System.Exception)ex);
+				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 			byte[] array = new byte[2];
 			int i = (value >= 0) ? 1 : 0;
@@ -169,7 +169,7 @@ namespace com.ibm.mq
 			 bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag3)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(short)", (object)array);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(short)", array);
 			}
 			return array;
 		}
@@ -190,9 +190,9 @@ namespace com.ibm.mq
 				 bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if(flag2)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(int)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(int)", ex);
 				}
-				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20((global::System.Exception)ex);
+				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 			// Filled from the last byte backward. Leading bytes become 0x00 once the value is used
 			// up, because 0 / 10 stays 0.
@@ -228,7 +228,7 @@ namespace com.ibm.mq
 			 bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag3)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(int)", (object)array);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(int)", array);
 			}
 			return array;
 		}
@@ -249,9 +249,9 @@ namespace com.ibm.mq
 				 bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if(flag2)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(long)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(long)", ex);
 				}
-				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20((global::System.Exception)ex);
+				throw global::java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 			byte[] array = new byte[8];
 			int i = (b >= 0L) ? 1 : 0;
@@ -287,7 +287,7 @@ namespace com.ibm.mq
 			 bool flag3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag3)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(long)", (object)array);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQS390PackedDecimalSupport", "convertToPackedDecimal(long)", array);
 			}
 			return array;
 		}
@@ -298,12 +298,12 @@ namespace com.ibm.mq
 			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.MQS390PackedDecimalSupport", "<init>()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQS390PackedDecimalSupport", "<init>()");
 			}
 			 bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if(flag2)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.MQS390PackedDecimalSupport", "<init>()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQS390PackedDecimalSupport", "<init>()");
 			}
 		}
 	
@@ -314,7 +314,7 @@ namespace com.ibm.mq
 			{
 				// Runs once when the type is first used, and records the source identifier only
 				// while tracing is on.
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQS390PackedDecimalSupport", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQS390PackedDecimalSupport", "static", "SCCS id", sccsid);
 			}
 		}
 	}

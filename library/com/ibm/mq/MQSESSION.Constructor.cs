@@ -15,11 +15,11 @@ namespace com.ibm.mq
             : base(getJmqiEnv())
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", new object[3]
                 {
-                    (object) java.lang.Integer.valueOf(jmqiBindType),
-                    (object) java.lang.Boolean.valueOf(requestedThreadAffinity),
-                    (object) threadingType
+                     java.lang.Integer.valueOf(jmqiBindType),
+                     java.lang.Boolean.valueOf(requestedThreadAffinity),
+                     threadingType
                 });
             this.mqManCon = null;
             this.authenticateBindings = false;
@@ -32,14 +32,14 @@ namespace com.ibm.mq
             catch (com.ibm.mq.jmqi.JmqiException jmqiException)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", (global::System.Exception) jmqiException);
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, (object) this, jmqiException);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", jmqiException);
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, this, jmqiException);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", (global::System.Exception) mqException);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", mqException);
                 throw mqException;
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)");
         }
     }
 }

@@ -25,7 +25,7 @@ namespace com.ibm.mq
         public static com.ibm.mq.jmqi.JmqiEnvironment getJmqiEnv()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQSESSION", "getJmqiEnv()", "getter", (object) com.ibm.mq.@internal.MQCommonServices.jmqiEnv);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQSESSION", "getJmqiEnv()", "getter", @internal.MQCommonServices.jmqiEnv);
             return com.ibm.mq.@internal.MQCommonServices.jmqiEnv;
         }
         
@@ -36,13 +36,13 @@ namespace com.ibm.mq
         protected internal void MQSTAT(com.ibm.mq.jmqi.handles.Hconn a_hconn, int type, com.ibm.mq.jmqi.MQSTS sts, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", new object[5]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)", new object[5]
                 {
-                    (object) a_hconn,
-                    (object) java.lang.Integer.valueOf(type),
-                    (object) sts,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     java.lang.Integer.valueOf(type),
+                     sts,
+                     CompCode,
+                     Reason
                 });
             // The wrapped calls here all follow the same order: the JMQI call first, then
             // errorOccured with its codes, then the trace exit.
@@ -50,7 +50,7 @@ namespace com.ibm.mq
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQSTAT(Hconn,int,MQSTS,Pint,Pint)");
         }
         
         /// <summary>
@@ -60,7 +60,7 @@ namespace com.ibm.mq
         {
             com.ibm.mq.jmqi.JmqiException jmqiException = com.ibm.mq.@internal.MQCommonServices.jmqiEnv.getLastException();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.MQSESSION", "getLastJmqiException()", "getter", (object) jmqiException);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSESSION", "getLastJmqiException()", "getter", jmqiException);
             return jmqiException;
         }
         
@@ -71,24 +71,24 @@ namespace com.ibm.mq
         public void MQINQ(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, int numAttribs, int[] selectors_0, int num, int[] intAttrs, int a_cursor, byte[] charAttrs, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[10]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[10]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) java.lang.Integer.valueOf(numAttribs),
-                    (object) selectors_0,
-                    (object) java.lang.Integer.valueOf(num),
-                    (object) intAttrs,
-                    (object) java.lang.Integer.valueOf(a_cursor),
-                    (object) charAttrs,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     java.lang.Integer.valueOf(numAttribs),
+                     selectors_0,
+                     java.lang.Integer.valueOf(num),
+                     intAttrs,
+                     java.lang.Integer.valueOf(a_cursor),
+                     charAttrs,
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQINQ(a_hconn, a_hobj, numAttribs, selectors_0, num, intAttrs, a_cursor, charAttrs, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
         }
         
         /// <summary>
@@ -97,24 +97,24 @@ namespace com.ibm.mq
         public void MQSET(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, int numAttribs, int[] selectors_0, int num, int[] intAttrs, int a_cursor, byte[] charAttrs, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[10]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)", new object[10]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) java.lang.Integer.valueOf(numAttribs),
-                    (object) selectors_0,
-                    (object) java.lang.Integer.valueOf(num),
-                    (object) intAttrs,
-                    (object) java.lang.Integer.valueOf(a_cursor),
-                    (object) charAttrs,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     java.lang.Integer.valueOf(numAttribs),
+                     selectors_0,
+                     java.lang.Integer.valueOf(num),
+                     intAttrs,
+                     java.lang.Integer.valueOf(a_cursor),
+                     charAttrs,
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQSET(a_hconn, a_hobj, numAttribs, selectors_0, num, intAttrs, a_cursor, charAttrs, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,int [ ],int,int [ ],int,byte [ ],Pint,Pint)");
         }
         
         /// <summary>
@@ -123,19 +123,19 @@ namespace com.ibm.mq
         public void MQCLOSE(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Phobj a_hobj, int options, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", new object[5]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)", new object[5]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) java.lang.Integer.valueOf(options),
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     java.lang.Integer.valueOf(options),
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQCLOSE(a_hconn, a_hobj, options, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQCLOSE(Hconn,Phobj,int,Pint,Pint)");
         }
         
         /// <summary>
@@ -144,7 +144,7 @@ namespace com.ibm.mq
         protected internal int getCharEncoding()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.MQSESSION", "getCharEncoding()", "getter", (object) java.lang.Integer.valueOf(1));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSESSION", "getCharEncoding()", "getter", java.lang.Integer.valueOf(1));
             return 1;
         }
         
@@ -155,20 +155,20 @@ namespace com.ibm.mq
         protected internal string MQINQ(com.ibm.mq.jmqi.handles.Hconn hConn, com.ibm.mq.jmqi.handles.Hobj hObj, int Cmd, int BufferLength, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", new object[6]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", new object[6]
                 {
-                    (object) hConn,
-                    (object) hObj,
-                    (object) java.lang.Integer.valueOf(Cmd),
-                    (object) java.lang.Integer.valueOf(BufferLength),
-                    (object) CompCode,
-                    (object) Reason
+                     hConn,
+                     hObj,
+                     java.lang.Integer.valueOf(Cmd),
+                     java.lang.Integer.valueOf(BufferLength),
+                     CompCode,
+                     Reason
                 });
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", "STRANGE: 390/400 version of MQINQ called on client", (object) "");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", "STRANGE: 390/400 version of MQINQ called on client", "");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", (object) null);
-            return (string) null;
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQINQ(Hconn,Hobj,int,int,Pint,Pint)", null);
+            return null;
         }
         
         /// <summary>
@@ -178,26 +178,26 @@ namespace com.ibm.mq
         protected internal void MQSET(com.ibm.mq.jmqi.handles.Hconn hConn, com.ibm.mq.jmqi.handles.Hobj hObj, int Cmd, string Buffer, int BufferLength, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)", new object[7]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)", new object[7]
                 {
-                    (object) hConn,
-                    (object) hObj,
-                    (object) java.lang.Integer.valueOf(Cmd),
-                    (object) Buffer,
-                    (object) java.lang.Integer.valueOf(BufferLength),
-                    (object) CompCode,
-                    (object) Reason
+                     hConn,
+                     hObj,
+                     java.lang.Integer.valueOf(Cmd),
+                     Buffer,
+                     java.lang.Integer.valueOf(BufferLength),
+                     CompCode,
+                     Reason
                 });
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)", "STRANGE: 390/400 version of MQSET called on client", (object) "");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)", "STRANGE: 390/400 version of MQSET called on client", "");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQSET(Hconn,Hobj,int,String,int,Pint,Pint)");
         }
         
         protected internal com.ibm.mq.jmqi.JmqiMQ getJmqi()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.MQSESSION", "getJmqi()", "getter", (object) this.jMQI);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSESSION", "getJmqi()", "getter", jMQI);
             return this.jMQI;
         }
         
@@ -209,16 +209,16 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getInquireCalendar()");
             java.util.GregorianCalendar gregorianCalendar;
-            if ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
+            if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
             {
-                gregorianCalendar = new java.util.GregorianCalendar(java.util.TimeZone.getTimeZone((string) "GMT"));
+                gregorianCalendar = new java.util.GregorianCalendar(java.util.TimeZone.getTimeZone("GMT"));
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getInquireCalendar()", (object) gregorianCalendar, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getInquireCalendar()", gregorianCalendar, 1);
                 return gregorianCalendar;
             }
             gregorianCalendar = new java.util.GregorianCalendar();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getInquireCalendar()", (object) gregorianCalendar, 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getInquireCalendar()", gregorianCalendar, 2);
             return gregorianCalendar;
         }
         
@@ -230,21 +230,21 @@ namespace com.ibm.mq
         public void MQOPEN(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.MQOD od, int options, com.ibm.mq.jmqi.handles.Phobj a_hobj, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", new object[6]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", new object[6]
                 {
-                    (object) a_hconn,
-                    (object) od,
-                    (object) java.lang.Integer.valueOf(options),
-                    (object) a_hobj,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     od,
+                     java.lang.Integer.valueOf(options),
+                     a_hobj,
+                     CompCode,
+                     Reason
                 });
             if (od == null)
             {
                 Reason.x = 2044;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 1);
             }
             else
             {
@@ -254,7 +254,7 @@ namespace com.ibm.mq
                 this.errorOccured(a_hconn, CompCode.x, Reason.x);
                 if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     return;
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 2);
             }
         }
         
@@ -266,30 +266,30 @@ namespace com.ibm.mq
         public void MQPUT(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, com.ibm.mq.MQMD md, com.ibm.mq.MQPutMessageOptions pmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) md,
-                    (object) pmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     md,
+                     pmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     CompCode,
+                     Reason
                 });
             if (buffer == null)
             {
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (pmo == null)
             {
                 Reason.x = 2173;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
             else
             {
@@ -301,7 +301,7 @@ namespace com.ibm.mq
                 if ((options & 6) == 0)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", (object) "");
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", "");
                     jmqiStructure.setOptions(options | 4);
                 }
                 if (md == null)
@@ -309,7 +309,7 @@ namespace com.ibm.mq
                     Reason.x = 2026;
                     CompCode.x = 2;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
                 else
                 {
@@ -327,7 +327,7 @@ namespace com.ibm.mq
                     this.errorOccured(a_hconn, CompCode.x, Reason.x);
                     if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
                 }
             }
         }
@@ -343,27 +343,27 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", new object[1]
                 {
-                    (object) mqMCSession
+                     mqMCSession
                 });
-            com.ibm.mq.MQSESSION mqsession = (com.ibm.mq.MQSESSION)null;
+            com.ibm.mq.MQSESSION mqsession = null;
             int authenticateFlag = 0;
             // A missing "Thread affinity" property counts as false. Only an explicit Boolean true
             // turns affinity on.
-            java.lang.Boolean affinityProperty = (java.lang.Boolean)mqMCSession.getProperty((object) "Thread affinity");
+            java.lang.Boolean affinityProperty = (java.lang.Boolean)mqMCSession.getProperty("Thread affinity");
             int threadAffinity = 0;
             if (affinityProperty != null && affinityProperty.booleanValue())
                 threadAffinity = 1;
-            string threadAccess = mqMCSession.getStringProperty((object) "Thread access");
-            string transport = mqMCSession.getStringProperty((object) "transport");
+            string threadAccess = mqMCSession.getStringProperty("Thread access");
+            string transport = mqMCSession.getStringProperty("transport");
             // The hostname defaults to an empty string, so a plain "MQSeries" transport with no
             // hostname set is treated as local.
-            string hostname = mqMCSession.getStringProperty((object) "hostname", "");
-            if (java.lang.String.instancehelper_equals(transport, (object) "MQSeries Bindings") || java.lang.String.instancehelper_equals(transport, (object) "MQSeries") && java.lang.String.instancehelper_equals(hostname, (object) ""))
+            string hostname = mqMCSession.getStringProperty("hostname", "");
+            if (java.lang.String.instancehelper_equals(transport, "MQSeries Bindings") || java.lang.String.instancehelper_equals(transport, "MQSeries") && java.lang.String.instancehelper_equals(hostname, ""))
             {
                 mqsession = new com.ibm.mq.MQSESSION(0, threadAffinity != 0, threadAccess);
                 // authenticateFlag is set to 0 above and never changes in this method, so this
                 // method always takes the else branch and stores the managed connection.
-                if ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES && authenticateFlag != 0)
+                if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES && authenticateFlag != 0)
                 {
                     mqsession.setAuthenticateBindings(true);
                 }
@@ -375,20 +375,20 @@ namespace com.ibm.mq
             // This is reached only when no local session was made. Off z/OS any transport falls
             // through to the network session. On z/OS it does so only for "MQSeries Client" when
             // MQEnvironment.forceAllowClientConnection() is true.
-            if (mqsession == null && ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES || java.lang.String.instancehelper_equals(transport, (object) "MQSeries Client") && com.ibm.mq.MQEnvironment.forceAllowClientConnection()))
+            if (mqsession == null && (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES || java.lang.String.instancehelper_equals(transport, "MQSeries Client") && com.ibm.mq.MQEnvironment.forceAllowClientConnection()))
             {
                 mqsession = new com.ibm.mq.MQSESSION(2, threadAffinity != 0, threadAccess);
                 mqsession.mqManCon = mqMCSession;
             }
             if (mqsession == null)
             {
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, (object) "static method in MQSESSION");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, "static method in MQSESSION");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", (global::System.Exception) mqException);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", mqException);
                 throw mqException;
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", (object) mqsession);
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", mqsession);
             return mqsession;
         }
         
@@ -400,14 +400,14 @@ namespace com.ibm.mq
         public void MQCONNX_j(string qmName, com.ibm.mq.jmqi.system.JmqiConnectOptions cnnxo, com.ibm.mq.MQConnectionOptions mqcno, com.ibm.mq.jmqi.handles.Phconn hConn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", new object[6]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", new object[6]
                 {
-                    (object) qmName,
-                    (object) cnnxo,
-                    (object) mqcno,
-                    (object) hConn,
-                    (object) CompCode,
-                    (object) Reason
+                     qmName,
+                     cnnxo,
+                     mqcno,
+                     hConn,
+                     CompCode,
+                     Reason
                 });
             // A null MQConnectionOptions is rejected with completion code 2 and reason 2139,
             // before anything reaches the queue manager.
@@ -416,14 +416,14 @@ namespace com.ibm.mq
                 CompCode.x = 2;
                 Reason.x = 2139;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", 1);
             }
             else
             {
                 // This cast assumes the JMQI instance also implements JmqiSP. Both jmqiConnect and
                 // checkCmdLevel are only available through that type.
                 com.ibm.mq.jmqi.system.JmqiSP jmqi = (com.ibm.mq.jmqi.system.JmqiSP)this.jMQI;
-                jmqi.jmqiConnect(qmName, cnnxo, mqcno.getJMQIStructure(), (com.ibm.mq.jmqi.handles.Hconn)null, hConn, CompCode, Reason);
+                jmqi.jmqiConnect(qmName, cnnxo, mqcno.getJMQIStructure(), null, hConn, CompCode, Reason);
                 if (CompCode.x == 1 || CompCode.x == 0)
                 {
                     // cnnxo is dereferenced here without a null check, so it must be non-null
@@ -434,7 +434,7 @@ namespace com.ibm.mq
                         string userIdentifier2 = java.lang.String.instancehelper_trim(userIdentifier1);
                         // A user id made only of blanks skips authentication. The untrimmed id is
                         // what gets passed to authenticate.
-                        if (!java.lang.String.instancehelper_equals((object) "", (object) userIdentifier2))
+                        if (!java.lang.String.instancehelper_equals((object) "", userIdentifier2))
                         {
                             com.ibm.mq.jmqi.handles.Hconn hconn = hConn.getHconn();
                             string password = cnnxo.getPassword();
@@ -461,7 +461,7 @@ namespace com.ibm.mq
                     catch (com.ibm.mq.jmqi.JmqiException ex)
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", (global::System.Exception) ex);
+                            com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", ex);
                         // MQDISC writes into CompCode and Reason here. They are overwritten just
                         // after with the JmqiException's codes, so the caller sees why the
                         // command-level check failed.
@@ -475,7 +475,7 @@ namespace com.ibm.mq
                 this.errorOccured(hConn, CompCode.x, Reason.x);
                 if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     return;
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", 2);
             }
         }
         
@@ -486,17 +486,17 @@ namespace com.ibm.mq
         public void MQDISC(com.ibm.mq.jmqi.handles.Phconn a_hconn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQDISC(Phconn,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQDISC(Phconn,Pint,Pint)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQDISC(a_hconn, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQDISC(Phconn,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQDISC(Phconn,Pint,Pint)");
         }
         
         /// <summary>
@@ -505,17 +505,17 @@ namespace com.ibm.mq
         public void MQBACK(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQBACK(Hconn,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQBACK(Hconn,Pint,Pint)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQBACK(a_hconn, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQBACK(Hconn,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQBACK(Hconn,Pint,Pint)");
         }
         
         /// <summary>
@@ -525,14 +525,14 @@ namespace com.ibm.mq
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "backoutOnImplicitDisc()");
-            if ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
+            if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "backoutOnImplicitDisc()", (object) java.lang.Boolean.valueOf(false), 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "backoutOnImplicitDisc()", java.lang.Boolean.valueOf(false), 1);
                 return false;
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "backoutOnImplicitDisc()", (object) java.lang.Boolean.valueOf(true), 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "backoutOnImplicitDisc()", java.lang.Boolean.valueOf(true), 2);
             return true;
         }
 
@@ -547,10 +547,10 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "setStringToLength(String,int)", new object[2]
                 {
-                    (object) theString,
-                    (object) java.lang.Integer.valueOf(length)
+                     theString,
+                     java.lang.Integer.valueOf(length)
                 });
-            string str = (string) null;
+            string str = null;
             // If the input already has the right length, the same instance is returned and no copy
             // is made.
             if (theString != null && java.lang.String.instancehelper_length(theString) == length)
@@ -593,7 +593,7 @@ namespace com.ibm.mq
                 catch (java.lang.StringIndexOutOfBoundsException ex)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.mq.MQSESSION", "setStringToLength(String,int)", (global::System.Exception) ex);
+                        com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.mq.MQSESSION", "setStringToLength(String,int)", ex);
                 }
             }
             else
@@ -625,7 +625,7 @@ namespace com.ibm.mq
         {
             int flag1 = flag ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.MQSESSION", "setAuthenticateBindings(boolean)", "setter", (object) java.lang.Boolean.valueOf(flag1 != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSESSION", "setAuthenticateBindings(boolean)", "setter", java.lang.Boolean.valueOf(flag1 != 0));
             this.authenticateBindings = flag1 != 0;
         }
         
@@ -636,18 +636,18 @@ namespace com.ibm.mq
         protected internal bool authenticate(com.ibm.mq.jmqi.handles.Hconn a_hconn, string userId, string password, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", new object[5]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", new object[5]
                 {
-                    (object) a_hconn,
-                    (object) userId,
-                    (object) (password != null ? "********" : password),
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     userId,
+                     password != null ? "********" : password,
+                     CompCode,
+                     Reason
                 });
             CompCode.x = 0;
             Reason.x = 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", (object) java.lang.Boolean.valueOf(true));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", java.lang.Boolean.valueOf(true));
             return true;
         }
         
@@ -658,14 +658,14 @@ namespace com.ibm.mq
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getDefaultCCSID()");
-            if ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
+            if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getDefaultCCSID()", (object) java.lang.Integer.valueOf(500), 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getDefaultCCSID()", java.lang.Integer.valueOf(500), 1);
                 return 500;
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getDefaultCCSID()", (object) java.lang.Integer.valueOf(819), 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getDefaultCCSID()", java.lang.Integer.valueOf(819), 2);
             return 819;
         }
         
@@ -676,7 +676,7 @@ namespace com.ibm.mq
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getProductPrefix()");
-            if ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
+            if (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getProductPrefix()", (object) "CSQ", 1);
@@ -695,30 +695,30 @@ namespace com.ibm.mq
         public void MQPUT(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, com.ibm.mq.MQMsg2 msg, com.ibm.mq.MQPutMessageOptions pmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) msg,
-                    (object) pmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     msg,
+                     pmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     CompCode,
+                     Reason
                 });
             if (buffer == null)
             {
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (pmo == null)
             {
                 Reason.x = 2173;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
             else
             {
@@ -727,7 +727,7 @@ namespace com.ibm.mq
                 if ((options & 6) == 0)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", (object) "");
+                        com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", "");
                     jmqiStructure.setOptions(options | 4);
                 }
                 this.jMQI.MQPUT(a_hconn, a_hobj, msg.getJMQIStructure(), jmqiStructure, bufferLength, buffer, CompCode, Reason);
@@ -736,7 +736,7 @@ namespace com.ibm.mq
                 this.errorOccured(a_hconn, CompCode.x, Reason.x);
                 if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     return;
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
             }
         }
         
@@ -746,12 +746,12 @@ namespace com.ibm.mq
         public bool distributionListCapable(com.ibm.mq.jmqi.handles.Hconn hConn)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "distributionListCapable(Hconn)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "distributionListCapable(Hconn)", new object[1]
                 {
-                    (object) hConn
+                     hConn
                 });
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "distributionListCapable(Hconn)", (object) java.lang.Boolean.valueOf(true));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "distributionListCapable(Hconn)", java.lang.Boolean.valueOf(true));
             return true;
         }
         
@@ -761,35 +761,35 @@ namespace com.ibm.mq
         public void MQCMIT(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQCMIT(Hconn,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQCMIT(Hconn,Pint,Pint)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     CompCode,
+                     Reason
                 });
             this.jMQI.MQCMIT(a_hconn, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQCMIT(Hconn,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQCMIT(Hconn,Pint,Pint)");
         }
         
         public void MQBEGIN(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQBEGIN(Hconn,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQBEGIN(Hconn,Pint,Pint)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     CompCode,
+                     Reason
                 });
             // A null MQBO is always passed, so callers cannot supply begin options through this
             // method.
-            this.jMQI.MQBEGIN(a_hconn, (com.ibm.mq.jmqi.MQBO)null, CompCode, Reason);
+            this.jMQI.MQBEGIN(a_hconn, null, CompCode, Reason);
             this.errorOccured(a_hconn, CompCode.x, Reason.x);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQBEGIN(Hconn,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQBEGIN(Hconn,Pint,Pint)");
         }
         
         /// <summary>
@@ -799,30 +799,30 @@ namespace com.ibm.mq
         public void MQPUT1(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.MQOD od, com.ibm.mq.MQMsg2 msg, com.ibm.mq.MQPutMessageOptions pmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
                 {
-                    (object) a_hconn,
-                    (object) od,
-                    (object) msg,
-                    (object) pmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     od,
+                     msg,
+                     pmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     CompCode,
+                     Reason
                 });
             if (buffer == null)
             {
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (od == null)
             {
                 Reason.x = 2044;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
             else
             {
@@ -832,7 +832,7 @@ namespace com.ibm.mq
                     Reason.x = 2173;
                     CompCode.x = 2;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
                 else
                 {
@@ -841,7 +841,7 @@ namespace com.ibm.mq
                     if ((options & 6) == 0)
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", (object) "");
+                            com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", "");
                         jmqiStructure2.setOptions(options | 4);
                     }
                     // The MQOD is updated only after the call, and so are pmo and msg's structure,
@@ -853,7 +853,7 @@ namespace com.ibm.mq
                     this.errorOccured(a_hconn, CompCode.x, Reason.x);
                     if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
                 }
             }
         }
@@ -865,16 +865,16 @@ namespace com.ibm.mq
         internal void honourRRS(com.ibm.mq.jmqi.handles.Hconn hConn, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "honourRRS(Hconn,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "honourRRS(Hconn,Pint,Pint)", new object[3]
                 {
-                    (object) hConn,
-                    (object) CompCode,
-                    (object) Reason
+                     hConn,
+                     CompCode,
+                     Reason
                 });
             ((com.ibm.mq.jmqi.system.JmqiSP)this.jMQI).honourRRS(hConn, CompCode, Reason);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "honourRRS(Hconn,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "honourRRS(Hconn,Pint,Pint)");
         }
         
         /// <summary>
@@ -887,44 +887,44 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", new object[4]
                 {
-                    (object) trans,
-                    (object) jndi,
-                    (object) props,
-                    (object) java.lang.Boolean.valueOf(isJ11 != 0)
+                     trans,
+                     jndi,
+                     props,
+                     java.lang.Boolean.valueOf(isJ11 != 0)
                 });
-            if (java.lang.String.instancehelper_equals(trans, (object) "MQSeries Bindings"))
+            if (java.lang.String.instancehelper_equals(trans, "MQSeries Bindings"))
             {
                 if (isJ11 != 0)
                 {
                     com.ibm.mq.MQBindingsManagedConnectionFactoryJ11 connectionFactoryJ11 = new com.ibm.mq.MQBindingsManagedConnectionFactoryJ11(jndi, props);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", (object) connectionFactoryJ11, 1);
-                    return (com.ibm.mq.MQManagedConnectionFactory)connectionFactoryJ11;
+                        com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", connectionFactoryJ11, 1);
+                    return connectionFactoryJ11;
                 }
                 com.ibm.mq.MQBindingsManagedConnectionFactory connectionFactory = new com.ibm.mq.MQBindingsManagedConnectionFactory(jndi, props);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", (object) connectionFactory, 2);
-                return (com.ibm.mq.MQManagedConnectionFactory)connectionFactory;
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", connectionFactory, 2);
+                return connectionFactory;
             }
-            else if (java.lang.String.instancehelper_equals(trans, (object) "MQSeries Client"))
+            else if (java.lang.String.instancehelper_equals(trans, "MQSeries Client"))
             {
                 if (isJ11 != 0)
                 {
                     com.ibm.mq.MQClientManagedConnectionFactoryJ11 connectionFactoryJ11 = new com.ibm.mq.MQClientManagedConnectionFactoryJ11(jndi, props);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", (object) connectionFactoryJ11, 3);
-                    return (com.ibm.mq.MQManagedConnectionFactory)connectionFactoryJ11;
+                        com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", connectionFactoryJ11, 3);
+                    return connectionFactoryJ11;
                 }
                 com.ibm.mq.MQClientManagedConnectionFactory connectionFactory = new com.ibm.mq.MQClientManagedConnectionFactory(jndi, props);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", (object) connectionFactory, 4);
-                return (com.ibm.mq.MQManagedConnectionFactory)connectionFactory;
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", connectionFactory, 4);
+                return connectionFactory;
             }
             else
             {
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, (object) "static method in MQSESSION");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", (global::System.Exception) mqException);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", mqException);
                 throw mqException;
             }
         }
@@ -939,27 +939,27 @@ namespace com.ibm.mq
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", new object[3]
                 {
-                    (object) trans,
-                    (object) cfProps,
-                    (object) url
+                     trans,
+                     cfProps,
+                     url
                 });
-            if (java.lang.String.instancehelper_equals(trans, (object) "MQSeries Bindings"))
+            if (java.lang.String.instancehelper_equals(trans, "MQSeries Bindings"))
             {
                 com.ibm.mq.BindingsConnectionRequestInfo connectionRequestInfo = new com.ibm.mq.BindingsConnectionRequestInfo(cfProps);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", (object) connectionRequestInfo, 1);
-                return (javax.resource.spi.ConnectionRequestInfo)connectionRequestInfo;
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", connectionRequestInfo, 1);
+                return connectionRequestInfo;
             }
-            if (java.lang.String.instancehelper_equals(trans, (object) "MQSeries Client") && ((com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform) com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES || com.ibm.mq.MQEnvironment.forceAllowClientConnection()))
+            if (java.lang.String.instancehelper_equals(trans, "MQSeries Client") && (com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() != com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.OS_ZSERIES || com.ibm.mq.MQEnvironment.forceAllowClientConnection()))
             {
                 com.ibm.mq.ClientConnectionRequestInfo connectionRequestInfo = new com.ibm.mq.ClientConnectionRequestInfo(cfProps, url);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", (object) connectionRequestInfo, 2);
-                return (javax.resource.spi.ConnectionRequestInfo)connectionRequestInfo;
+                    com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", connectionRequestInfo, 2);
+                return connectionRequestInfo;
             }
-            com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, (object) "static method in MQSESSION");
+            com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", (global::System.Exception) mqException);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", mqException);
             throw mqException;
         }
 
@@ -970,11 +970,11 @@ namespace com.ibm.mq
         private void errorOccured(com.ibm.mq.jmqi.handles.Hconn a_hconn, int CompCode, int Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "errorOccured(Hconn,int,int)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "errorOccured(Hconn,int,int)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) java.lang.Integer.valueOf(CompCode),
-                    (object) java.lang.Integer.valueOf(Reason)
+                     a_hconn,
+                     java.lang.Integer.valueOf(CompCode),
+                     java.lang.Integer.valueOf(Reason)
                 });
             if (a_hconn != null)
             {
@@ -984,17 +984,17 @@ namespace com.ibm.mq
             }
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "errorOccured(Hconn,int,int)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "errorOccured(Hconn,int,int)");
         }
         
         private void errorOccured(com.ibm.mq.jmqi.handles.Phconn a_hconn, int CompCode, int Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "errorOccured(Phconn,int,int)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "errorOccured(Phconn,int,int)", new object[3]
                 {
-                    (object) a_hconn,
-                    (object) java.lang.Integer.valueOf(CompCode),
-                    (object) java.lang.Integer.valueOf(Reason)
+                     a_hconn,
+                     java.lang.Integer.valueOf(CompCode),
+                     java.lang.Integer.valueOf(Reason)
                 });
             // On reason 2162 only, the connection is disconnected. The disconnect's own completion
             // and reason codes go into throwaway Pints, so the caller still sees the original
@@ -1007,13 +1007,13 @@ namespace com.ibm.mq
             }
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "errorOccured(Phconn,int,int)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "errorOccured(Phconn,int,int)");
         }
         
         public bool getAuthenticateBindings()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.MQSESSION", "getAuthenticateBindings()", "getter", (object) java.lang.Boolean.valueOf(this.authenticateBindings));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSESSION", "getAuthenticateBindings()", "getter", java.lang.Boolean.valueOf(this.authenticateBindings));
             return this.authenticateBindings;
         }
         
@@ -1025,17 +1025,17 @@ namespace com.ibm.mq
         public void MQGET(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, com.ibm.mq.MQMD md, com.ibm.mq.MQGetMessageOptions gmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint dataLength, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[9]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[9]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) md,
-                    (object) gmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) dataLength,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     md,
+                     gmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     dataLength,
+                     CompCode,
+                     Reason
                 });
             // The argument checks run in order: buffer first, then gmo, then md. The first null
             // found sets completion code 2 with its own reason, and the queue manager is never
@@ -1057,14 +1057,14 @@ namespace com.ibm.mq
                         this.errorOccured(a_hconn, CompCode.x, Reason.x);
                         if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             return;
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 4);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 4);
                     }
                     else
                     {
                         Reason.x = 2026;
                         CompCode.x = 2;
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
+                            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
                     }
                 }
                 else
@@ -1072,7 +1072,7 @@ namespace com.ibm.mq
                     Reason.x = 2186;
                     CompCode.x = 2;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
                 }
             }
             else
@@ -1080,24 +1080,24 @@ namespace com.ibm.mq
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
             }
         }
         
         public void MQGET(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.jmqi.handles.Hobj a_hobj, com.ibm.mq.MQMsg2 msg, com.ibm.mq.MQGetMessageOptions gmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint dataLength, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[9]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", new object[9]
                 {
-                    (object) a_hconn,
-                    (object) a_hobj,
-                    (object) msg,
-                    (object) gmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) dataLength,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     a_hobj,
+                     msg,
+                     gmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     dataLength,
+                     CompCode,
+                     Reason
                 });
             if (buffer != null)
             {
@@ -1110,7 +1110,7 @@ namespace com.ibm.mq
                     if ((options & 4102) == 0)
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", "No SyncPoint action specified- implicit MQGMO_NO_SYNCPOINT...", (object) "");
+                            com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", "No SyncPoint action specified- implicit MQGMO_NO_SYNCPOINT...", "");
                         jmqiStructure.setOptions((options | 4));
                     }
                     this.jMQI.MQGET(a_hconn, a_hobj, msg.getJMQIStructure(), jmqiStructure, bufferLength, buffer, dataLength, CompCode, Reason);
@@ -1121,14 +1121,14 @@ namespace com.ibm.mq
                     this.errorOccured(a_hconn, CompCode.x, Reason.x);
                     if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         return;
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
                 }
                 else
                 {
                     Reason.x = 2186;
                     CompCode.x = 2;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
                 }
             }
             else
@@ -1136,7 +1136,7 @@ namespace com.ibm.mq
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
             }
         }
         
@@ -1148,30 +1148,30 @@ namespace com.ibm.mq
         public void MQPUT1(com.ibm.mq.jmqi.handles.Hconn a_hconn, com.ibm.mq.MQOD od, com.ibm.mq.MQMD md, com.ibm.mq.MQPutMessageOptions pmo, int bufferLength, java.nio.ByteBuffer buffer, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", new object[8]
                 {
-                    (object) a_hconn,
-                    (object) od,
-                    (object) md,
-                    (object) pmo,
-                    (object) java.lang.Integer.valueOf(bufferLength),
-                    (object) buffer,
-                    (object) CompCode,
-                    (object) Reason
+                     a_hconn,
+                     od,
+                     md,
+                     pmo,
+                     java.lang.Integer.valueOf(bufferLength),
+                     buffer,
+                     CompCode,
+                     Reason
                 });
             if (buffer == null)
             {
                 Reason.x = 2004;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (od == null)
             {
                 Reason.x = 2044;
                 CompCode.x = 2;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
             else
             {
@@ -1181,7 +1181,7 @@ namespace com.ibm.mq
                     Reason.x = 2173;
                     CompCode.x = 2;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
                 else
                 {
@@ -1190,7 +1190,7 @@ namespace com.ibm.mq
                     if ((options & 6) == 0)
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", (object) "");
+                            com.ibm.msg.client.commonservices.trace.Trace.data(this, "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", "No SyncPoint action specified- implicit MQPMO_NO_SYNCPOINT...", "");
                         jmqiStructure2.setOptions(options | 4);
                     }
                     if (md == null)
@@ -1198,7 +1198,7 @@ namespace com.ibm.mq
                         Reason.x = 2026;
                         CompCode.x = 2;
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
+                            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
                     }
                     else
                     {
@@ -1214,7 +1214,7 @@ namespace com.ibm.mq
                         this.errorOccured(a_hconn, CompCode.x, Reason.x);
                         if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             return;
-                        com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 5);
+                        com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 5);
                     }
                 }
             }
@@ -1226,17 +1226,17 @@ namespace com.ibm.mq
         public void honourRRSInternal(int trantype, com.ibm.mq.jmqi.handles.Pint CompCode, com.ibm.mq.jmqi.handles.Pint Reason)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "honourRRSInternal(int,Pint,Pint)", new object[3]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "honourRRSInternal(int,Pint,Pint)", new object[3]
                 {
-                    (object) java.lang.Integer.valueOf(trantype),
-                    (object) CompCode,
-                    (object) Reason
+                     java.lang.Integer.valueOf(trantype),
+                     CompCode,
+                     Reason
                 });
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "honourRRSInternal(int,Pint,Pint)", "WARNING: honourRRSInternal called", (object) "");
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "honourRRSInternal(int,Pint,Pint)", "WARNING: honourRRSInternal called", "");
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "honourRRSInternal(int,Pint,Pint)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "honourRRSInternal(int,Pint,Pint)");
         }
         
         /// <summary>
@@ -1246,44 +1246,44 @@ namespace com.ibm.mq
         protected internal void setThreadAccess(string threadAccess, java.lang.Boolean isMTS)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", new object[2]
                 {
-                    (object) threadAccess,
-                    (object) isMTS
+                     threadAccess,
+                     isMTS
                 });
-            if (threadAccess == null || java.lang.String.instancehelper_equals(threadAccess, (object) "MULTI_THREAD"))
+            if (threadAccess == null || java.lang.String.instancehelper_equals(threadAccess, "MULTI_THREAD"))
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "setThreadAccess(String,Boolean)", "Default multi-thread access will be used.", (object) "");
+                    com.ibm.msg.client.commonservices.trace.Trace.data(this, "setThreadAccess(String,Boolean)", "Default multi-thread access will be used.", "");
             }
-            else if (java.lang.String.instancehelper_equals(threadAccess, (object) "SINGLE_THREAD"))
+            else if (java.lang.String.instancehelper_equals(threadAccess, "SINGLE_THREAD"))
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "setThreadAccess(String,Boolean)", "Single thread access mode not supported.", (object) "");
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, (object) this);
+                    com.ibm.msg.client.commonservices.trace.Trace.data(this, "setThreadAccess(String,Boolean)", "Single thread access mode not supported.", "");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, this);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", (global::System.Exception) mqException, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", mqException, 1);
                 throw mqException;
             }
             else
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "setThreadAccess(String,Boolean)", "Unknown thread access mode specified", (object) "");
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, (object) this);
+                    com.ibm.msg.client.commonservices.trace.Trace.data(this, "setThreadAccess(String,Boolean)", "Unknown thread access mode specified", "");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, this);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", (global::System.Exception) mqException, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", mqException, 2);
                 throw mqException;
             }
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)");
         }
         
         static MQSESSION()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQSESSION", "static", "SCCS id", (object) com.ibm.mq.MQSESSION.sccsid);
-            com.ibm.mq.MQSESSION.charInitArray = (char[])null;
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQSESSION", "static", "SCCS id", sccsid);
+            com.ibm.mq.MQSESSION.charInitArray = null;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.MQSESSION", "static()");
             // The size must match the literal 100 used in setStringToLength's chunk loops. Those

@@ -20,14 +20,14 @@ namespace com.ibm.mq {
         public static void ec() {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)55, (byte)237, (byte)23, (byte)107, (byte)107, (byte)139, (byte)167, (byte)107, (byte)109, (byte)103, (byte)231, (byte)96, (byte)103, (byte)144, (byte)110, (byte)145, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 55, 237, 23, 107, 107, 139, 167, 107, 109, 103, 231, 96, 103, 144, 110, 145, 103, 146 })]
         public MQSimpleConnectionManager() : base(com.ibm.mq.MQSESSION.getJmqiEnv()) {
             mcs = new com.ibm.mq.ManagedConnectionStore();
             scavenger = new com.ibm.mq.PoolScavenger();
             ownedSMCs = new java.util.Vector();
             active = false;
             poolServices = new com.ibm.mq.MQPoolServices();
-            adapter = new com.ibm.mq.MQSimpleConnectionManager.PSAdapter(this, (com.ibm.mq.MQSimpleConnectionManager.SyntheticAccess)null);
+            adapter = new com.ibm.mq.MQSimpleConnectionManager.PSAdapter(this, null);
             maxCons = 0;
             gestating = 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -43,7 +43,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)115, (byte)103, (byte)144, (byte)140, (byte)103, (byte)182 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 115, 103, 144, 140, 103, 182 })]
         private int currentSize() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "currentSize()");
@@ -57,7 +57,7 @@ namespace com.ibm.mq {
             return size;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)158, (byte)234, (byte)66, (byte)103, (byte)255, (byte)0, (byte)69, (byte)104, (byte)103, (byte)113, (byte)103, (byte)104, (byte)109, (byte)104, (byte)98, (byte)100, (byte)107, (byte)130, (byte)139, (byte)175, (byte)99, (byte)103, (byte)104, (byte)109, (byte)103, (byte)162, (byte)103, (byte)144 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 158, 234, 66, 103, 255, 0, 69, 104, 103, 113, 103, 104, 109, 104, 98, 100, 107, 130, 139, 175, 99, 103, 104, 109, 103, 162, 103, 144 })]
         internal void _setActive(bool activate) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "_setActive(boolean)", new object[]{java.lang.Boolean.valueOf(activate)});
@@ -97,7 +97,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)129, (byte)103, (byte)144, (byte)140, (byte)103, (byte)182 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 129, 103, 144, 140, 103, 182 })]
         private int inPool() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "inPool()");
@@ -112,7 +112,7 @@ namespace com.ibm.mq {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.ThrowsAttribute(new string[] { "javax.resource.ResourceException" })]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)84, (byte)103, (byte)222, (byte)102, (byte)102, (byte)98, (byte)98, (byte)130, (byte)102, (byte)110, (byte)174, (byte)127, (byte)2, (byte)130, (byte)98, (byte)103, (byte)243, (byte)73, (byte)134, (byte)133, (byte)130, (byte)133, (byte)134, (byte)137, (byte)120, (byte)101, (byte)103, (byte)159, (byte)22, (byte)205, (byte)162, (byte)131, (byte)105, (byte)125, (byte)99, (byte)110, (byte)103, (byte)191, (byte)58, (byte)247, (byte)69, (byte)135, (byte)218, (byte)105, (byte)108, (byte)255, (byte)6, (byte)85, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)255, (byte)21, (byte)55, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)232, (byte)35, (byte)251, (byte)84, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)231, (byte)55, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)119, (byte)233, (byte)37, (byte)98, (byte)103, (byte)243, (byte)69, (byte)99, (byte)134, (byte)103, (byte)211, (byte)168, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)97, (byte)130, (byte)114, (byte)103, (byte)211, (byte)200, (byte)103, (byte)209 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 84, 103, 222, 102, 102, 98, 98, 130, 102, 110, 174, 127, 2, 130, 98, 103, 243, 73, 134, 133, 130, 133, 134, 137, 120, 101, 103, 159, 22, 205, 162, 131, 105, 125, 99, 110, 103, 191, 58, 247, 69, 135, 218, 105, 108, 255, 6, 85, 103, 240, 69, 105, 110, 112, 255, 21, 55, 103, 240, 69, 105, 110, 112, 232, 35, 251, 84, 103, 240, 69, 105, 110, 112, 231, 55, 103, 240, 69, 105, 110, 119, 233, 37, 98, 103, 243, 69, 99, 134, 103, 211, 168, 103, 240, 69, 105, 110, 112, 97, 130, 114, 103, 211, 200, 103, 209 })]
         public object allocateConnection(com.ibm.mq.MQManagedConnectionFactory mcf, javax.resource.spi.ConnectionRequestInfo cxRequestInfo) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "allocateConnection(MQManagedConnectionFactory,javax.resource.spi.ConnectionRequestInfo)", new object[]{mcf, cxRequestInfo});
@@ -233,7 +233,7 @@ namespace com.ibm.mq {
             return connection;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)160, (byte)163, (byte)103, (byte)222, (byte)98, (byte)162, (byte)110, (byte)110, (byte)226, (byte)69, (byte)127, (byte)0, (byte)130, (byte)97, (byte)103, (byte)241, (byte)73, (byte)166, (byte)133, (byte)103, (byte)209 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 163, 103, 222, 98, 162, 110, 110, 226, 69, 127, 0, 130, 97, 103, 241, 73, 166, 133, 103, 209 })]
         public object recycleConnection(com.ibm.mq.MQManagedConnectionFactory mcf, javax.resource.spi.ConnectionRequestInfo cxRequestInfo) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "recycleConnection(MQManagedConnectionFactory,javax.resource.spi.ConnectionRequestInfo)", new object[]{mcf, cxRequestInfo});
@@ -271,7 +271,7 @@ namespace com.ibm.mq {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.ThrowsAttribute(new string[] { "javax.resource.ResourceException" })]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)160, (byte)222, (byte)103, (byte)222, (byte)102, (byte)102, (byte)98, (byte)130, (byte)137, (byte)119, (byte)100, (byte)103, (byte)159, (byte)21, (byte)172, (byte)130, (byte)98, (byte)104, (byte)125, (byte)98, (byte)110, (byte)103, (byte)191, (byte)58, (byte)213, (byte)134, (byte)218, (byte)104, (byte)108, (byte)255, (byte)5, (byte)86, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)255, (byte)20, (byte)55, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)232, (byte)34, (byte)252, (byte)85, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)231, (byte)55, (byte)103, (byte)240, (byte)69, (byte)104, (byte)110, (byte)117, (byte)233, (byte)36, (byte)98, (byte)103, (byte)242, (byte)70, (byte)99, (byte)134, (byte)103, (byte)211, (byte)168, (byte)103, (byte)240, (byte)69, (byte)105, (byte)110, (byte)112, (byte)97, (byte)130, (byte)114, (byte)103, (byte)211, (byte)168, (byte)103, (byte)210 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 222, 103, 222, 102, 102, 98, 130, 137, 119, 100, 103, 159, 21, 172, 130, 98, 104, 125, 98, 110, 103, 191, 58, 213, 134, 218, 104, 108, 255, 5, 86, 103, 240, 69, 105, 110, 112, 255, 20, 55, 103, 240, 69, 105, 110, 112, 232, 34, 252, 85, 103, 240, 69, 105, 110, 112, 231, 55, 103, 240, 69, 104, 110, 117, 233, 36, 98, 103, 242, 70, 99, 134, 103, 211, 168, 103, 240, 69, 105, 110, 112, 97, 130, 114, 103, 211, 168, 103, 210 })]
         public object createConnection(com.ibm.mq.MQManagedConnectionFactory mcf, javax.resource.spi.ConnectionRequestInfo cxRequestInfo) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "createConnection(MQManagedConnectionFactory,javax.resource.spi.ConnectionRequestInfo)", new object[]{mcf, cxRequestInfo});
@@ -344,7 +344,7 @@ namespace com.ibm.mq {
             return connection;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)72, (byte)103, (byte)191, (byte)0, (byte)107, (byte)134, (byte)103, (byte)145, (byte)167, (byte)110, (byte)148, (byte)118, (byte)103, (byte)130, (byte)135, (byte)113, (byte)162, (byte)103, (byte)113, (byte)162, (byte)103, (byte)209, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 72, 103, 191, 0, 107, 134, 103, 145, 167, 110, 148, 118, 103, 130, 135, 113, 162, 103, 113, 162, 103, 209, 103, 146 })]
         public void setActive(int mode) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "setActive(int)", new object[]{java.lang.Integer.valueOf(mode)});
@@ -368,7 +368,7 @@ namespace com.ibm.mq {
                     // environment's default manager and at least one pool token is held. The
                     // listener is re-added so later token and default-manager changes keep
                     // re-evaluating this.
-                    if ((object)com.ibm.mq.MQEnvironment.defaultMQCxManager == (object)this && poolServices.getTokenCount() > 0) {
+                    if (MQEnvironment.defaultMQCxManager == this && poolServices.getTokenCount() > 0) {
                         _setActive(true);
                     }
                     else {
@@ -393,7 +393,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)126, (byte)103, (byte)191, (byte)3 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 126, 103, 191, 3 })]
         public int getActive() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSimpleConnectionManager", "getActive()", "getter", java.lang.Integer.valueOf(mode));
@@ -401,7 +401,7 @@ namespace com.ibm.mq {
             return mode;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)141, (byte)103, (byte)191, (byte)0, (byte)102, (byte)101, (byte)103, (byte)149, (byte)134, (byte)103, (byte)177, (byte)135, (byte)108, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 141, 103, 191, 0, 102, 101, 103, 149, 134, 103, 177, 135, 108, 103, 146 })]
         public void setTimeout(long timeout) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "setTimeout(long)", new object[]{java.lang.Long.valueOf(timeout)});
@@ -423,7 +423,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)173, (byte)108, (byte)103, (byte)187 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 173, 108, 103, 187 })]
         public long getTimeout() {
             long timeout = scavenger.getTimeout();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -432,7 +432,7 @@ namespace com.ibm.mq {
             return timeout;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)189, (byte)103, (byte)191, (byte)0, (byte)102, (byte)100, (byte)103, (byte)149, (byte)134, (byte)103, (byte)177, (byte)167, (byte)108, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 189, 103, 191, 0, 102, 100, 103, 149, 134, 103, 177, 167, 108, 103, 146 })]
         public void setMaxUnusedConnections(int limit) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "setMaxUnusedConnections(int)", new object[]{java.lang.Integer.valueOf(limit)});
@@ -455,7 +455,7 @@ namespace com.ibm.mq {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Obsolete()]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)222, (byte)103, (byte)191, (byte)0, (byte)102, (byte)100, (byte)103, (byte)149, (byte)134, (byte)103, (byte)177, (byte)167, (byte)108, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 222, 103, 191, 0, 102, 100, 103, 149, 134, 103, 177, 167, 108, 103, 146 })]
         public void setHighThreshold(int limit) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "setHighThreshold(int)", new object[]{java.lang.Integer.valueOf(limit)});
@@ -476,7 +476,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)161, (byte)254, (byte)108, (byte)103, (byte)187 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 254, 108, 103, 187 })]
         public int getMaxUnusedConnections() {
             int limit = scavenger.getMaxUnusedConnections();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -486,7 +486,7 @@ namespace com.ibm.mq {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Obsolete()]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)14, (byte)108, (byte)103, (byte)187 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 14, 108, 103, 187 })]
         public int getHighThreshold() {
             int limit = scavenger.getMaxUnusedConnections();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -495,7 +495,7 @@ namespace com.ibm.mq {
             return limit;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)75, (byte)103, (byte)186, (byte)140, (byte)103, (byte)178 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 75, 103, 186, 140, 103, 178 })]
         internal void addStoredManagedConnection(com.ibm.mq.StoredManagedConnection smc) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "addStoredManagedConnection(StoredManagedConnection)", new object[]{smc});
@@ -508,7 +508,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)95, (byte)103, (byte)186, (byte)141, (byte)103, (byte)178 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 95, 103, 186, 141, 103, 178 })]
         internal void removeStoredManagedConnection(com.ibm.mq.StoredManagedConnection smc) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "removeStoredManagedConnection(StoredManagedConnection)", new object[]{smc});
@@ -520,7 +520,7 @@ namespace com.ibm.mq {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.ThrowsAttribute(new string[] { "java.lang.IllegalArgumentException" })]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)149, (byte)103, (byte)223, (byte)0, (byte)100, (byte)134, (byte)103, (byte)177, (byte)167, (byte)103, (byte)103, (byte)103, (byte)130, (byte)102, (byte)100, (byte)98, (byte)100, (byte)164, (byte)108, (byte)103, (byte)146 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 149, 103, 223, 0, 100, 134, 103, 177, 167, 103, 103, 103, 130, 102, 100, 98, 100, 164, 108, 103, 146 })]
         public void setMaxConnections(int newLimit) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "setMaxConnections(int)", new object[]{java.lang.Integer.valueOf(newLimit)});
@@ -555,7 +555,7 @@ namespace com.ibm.mq {
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)190, (byte)103, (byte)191, (byte)1 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 190, 103, 191, 1 })]
         public int getMaxConnections() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQSimpleConnectionManager", "getMaxConnections()", "getter", java.lang.Integer.valueOf(maxCons));
@@ -563,7 +563,7 @@ namespace com.ibm.mq {
             return maxCons;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)205, (byte)103, (byte)186, (byte)106, (byte)118, (byte)136, (byte)103, (byte)162, (byte)137, (byte)231, (byte)69, (byte)103, (byte)178 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 205, 103, 186, 106, 118, 136, 103, 162, 137, 231, 69, 103, 178 })]
         internal void _tokenSetChanged(com.ibm.mq.MQPoolServicesEvent evt) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQSimpleConnectionManager", "_tokenSetChanged(MQPoolServicesEvent)", new object[]{evt});
@@ -571,7 +571,7 @@ namespace com.ibm.mq {
             // Events only switch state in auto mode, and only on a real change. This avoids
             // restarting or stopping the scavenger again for a redundant event.
             if (mode == com.ibm.mq.MQSimpleConnectionManager.MODE_AUTO) {
-                if ((object)com.ibm.mq.MQEnvironment.defaultMQCxManager == (object)this && poolServices.getTokenCount() > 0) {
+                if (MQEnvironment.defaultMQCxManager == this && poolServices.getTokenCount() > 0) {
                     if (!active) {
                         _setActive(true);
                     }
@@ -584,7 +584,7 @@ namespace com.ibm.mq {
                 com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSimpleConnectionManager", "_tokenSetChanged(MQPoolServicesEvent)");
             }
         }
-        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)159, (byte)187, (byte)103, (byte)187 })]
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 187, 103, 187 })]
         static MQSimpleConnectionManager() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQSimpleConnectionManager", "static", "SCCS id", sccsid);
@@ -605,8 +605,8 @@ namespace com.ibm.mq {
         public object createConnection(object mcf, javax.resource.spi.ConnectionRequestInfo cxRequestInfo) {
             return createConnection((com.ibm.mq.MQManagedConnectionFactory)mcf, cxRequestInfo);
         }
-        [IKVM.Attributes.InnerClassAttribute((string)null, (IKVM.Attributes.Modifiers)(IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic))]
-        [IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.MQSimpleConnectionManager", (string)null, (string)null)]
+        [IKVM.Attributes.InnerClassAttribute(null, (IKVM.Attributes.Modifiers.Static | IKVM.Attributes.Modifiers.Synthetic))]
+        [IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.MQSimpleConnectionManager", null, null)]
         [IKVM.Attributes.SourceFileAttribute("MQSimpleConnectionManager.java")]
         [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
         internal sealed class SyntheticAccess : java.lang.Object {
@@ -614,25 +614,25 @@ namespace com.ibm.mq {
                 throw null;
             }
         }
-        [IKVM.Attributes.InnerClassAttribute((string)null, IKVM.Attributes.Modifiers.Private)]
+        [IKVM.Attributes.InnerClassAttribute(null, IKVM.Attributes.Modifiers.Private)]
         [IKVM.Attributes.ImplementsAttribute(new string[]{"com.ibm.mq.MQPoolServicesEventListener"})]
         [IKVM.Attributes.SourceFileAttribute("MQSimpleConnectionManager.java")]
         [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
         internal sealed class PSAdapter : java.lang.Object, com.ibm.mq.MQPoolServicesEventListener, java.util.EventListener {
-            [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)(IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Synthetic))]
+            [IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers.Final | IKVM.Attributes.Modifiers.Synthetic))]
             internal com.ibm.mq.MQSimpleConnectionManager owner;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Synthetic)]
-            [IKVM.Attributes.LineNumberTableAttribute((ushort)862)]
+            [IKVM.Attributes.LineNumberTableAttribute(862)]
             internal PSAdapter(com.ibm.mq.MQSimpleConnectionManager owner, com.ibm.mq.MQSimpleConnectionManager.SyntheticAccess access) : this(owner) {
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute((ushort)862)]
+            [IKVM.Attributes.LineNumberTableAttribute(862)]
             private PSAdapter(com.ibm.mq.MQSimpleConnectionManager owner) {
                 this.owner = owner;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)162, (byte)244, (byte)103, (byte)186, (byte)140, (byte)103, (byte)146 })]
+            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 244, 103, 186, 140, 103, 146 })]
             public void tokenAdded(com.ibm.mq.MQPoolServicesEvent evt) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.PSAdapter", "tokenAdded(MQPoolServicesEvent)", new object[]{evt});
@@ -643,7 +643,7 @@ namespace com.ibm.mq {
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)163, (byte)7, (byte)103, (byte)186, (byte)140, (byte)103, (byte)146 })]
+            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 7, 103, 186, 140, 103, 146 })]
             public void tokenRemoved(com.ibm.mq.MQPoolServicesEvent evt) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.PSAdapter", "tokenRemoved(MQPoolServicesEvent)", new object[]{evt});
@@ -654,7 +654,7 @@ namespace com.ibm.mq {
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)163, (byte)27, (byte)103, (byte)186, (byte)140, (byte)103, (byte)178 })]
+            [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 27, 103, 186, 140, 103, 178 })]
             public void defaultConnectionManagerChanged(com.ibm.mq.MQPoolServicesEvent evt) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.PSAdapter", "defaultConnectionManagerChanged(MQPoolServicesEvent)", new object[]{evt});

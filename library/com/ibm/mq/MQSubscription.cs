@@ -43,7 +43,7 @@ namespace com.ibm.mq
 			JmqiMQ jmqi = cm.getJmqi();
 			// topic.Hobj is passed as the handle of the already opened topic, and Hobj is the
 			// handle this subscription receives.
-			jmqi.MQSUB(Hconn.getHconn(), mqSubscriptionDescriptor, topic.Hobj, Hobj, (com.ibm.mq.jmqi.handles.Pint)compCode, (com.ibm.mq.jmqi.handles.Pint)reason);
+			jmqi.MQSUB(Hconn.getHconn(), mqSubscriptionDescriptor, topic.Hobj, Hobj, compCode, reason);
 			// Any nonzero completion code or reason, a warning included, counts as failure.
 			// resourceOpen is cleared before the throw, so a failed subscribe never leaves this
 			// object marked open.
@@ -114,7 +114,7 @@ namespace com.ibm.mq
 			sro.setOptions(options);
 			// The literal 1 is passed as the request action together with the caller's options in
 			// sro.
-			jmqi.MQSUBRQ(Hconn.getHconn(), Hobj.getHobj(), 1, sro, (com.ibm.mq.jmqi.handles.Pint)compCode, (com.ibm.mq.jmqi.handles.Pint)reason);
+			jmqi.MQSUBRQ(Hconn.getHconn(), Hobj.getHobj(), 1, sro, compCode, reason);
 			if (compCode.x != 0 || reason.x != 0)
 			{
 				throw new MQException(compCode.x, reason.x, null, cm.getLastJmqiException());

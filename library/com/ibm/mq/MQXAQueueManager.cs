@@ -26,11 +26,11 @@ namespace com.ibm.mq
       : base(MQSESSION.getJmqiEnv())
     {
       this.qm = null;
-      this.rm = (MQXAResource) null;
+      this.rm = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "<init>(String)", new object[1]
         {
-          (object) queueManagerName
+           queueManagerName
         });
       bool flag = false;
       try
@@ -38,9 +38,9 @@ namespace com.ibm.mq
         Hashtable hashtable = new Hashtable();
         // These three entries are put after any caller options, so they always win over a caller
         // value for the same key.
-        hashtable.put((object) "Group", MQXAQueueManager.xaGroup);
-        hashtable.put((object) "XAReq", (object) java.lang.Boolean.valueOf(true));
-        hashtable.put((object) "Thread affinity", (object) java.lang.Boolean.valueOf(true));
+        hashtable.put("Group", MQXAQueueManager.xaGroup);
+        hashtable.put("XAReq", java.lang.Boolean.valueOf(true));
+        hashtable.put("Thread affinity", java.lang.Boolean.valueOf(true));
         this.qm = new MQQueueManager(queueManagerName, hashtable);
         // Set only once the connection is made, so the finally block traces the exit path only
         // when construction threw.
@@ -49,13 +49,13 @@ namespace com.ibm.mq
       finally
       {
         if (!flag && Trace.isOn)
-          Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
+          Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
       }
       // On success the finally block skipped its trace, so it is recorded here instead.
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
+        Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "<init>(String)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -63,12 +63,12 @@ namespace com.ibm.mq
       : base(MQSESSION.getJmqiEnv())
     {
       this.qm = null;
-      this.rm = (MQXAResource) null;
+      this.rm = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)", new object[2]
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)", new object[2]
         {
-          (object) queueManagerName,
-          (object) p
+           queueManagerName,
+           p
         });
       bool flag = false;
       try
@@ -76,21 +76,21 @@ namespace com.ibm.mq
         // Cloned so that adding the XA entries never changes the caller's table; a null table
         // fails here before any connection is attempted.
         Hashtable hashtable = (Hashtable) p.clone();
-        hashtable.put((object) "Group", MQXAQueueManager.xaGroup);
-        hashtable.put((object) "XAReq", (object) java.lang.Boolean.valueOf(true));
-        hashtable.put((object) "Thread affinity", (object) java.lang.Boolean.valueOf(true));
+        hashtable.put("Group", MQXAQueueManager.xaGroup);
+        hashtable.put("XAReq", java.lang.Boolean.valueOf(true));
+        hashtable.put("Thread affinity", java.lang.Boolean.valueOf(true));
         this.qm = new MQQueueManager(queueManagerName, hashtable);
         flag = true;
       }
       finally
       {
         if (!flag && Trace.isOn)
-          Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
+          Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
       }
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
+        Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -98,13 +98,13 @@ namespace com.ibm.mq
       : base(MQSESSION.getJmqiEnv())
     {
       this.qm = null;
-      this.rm = (MQXAResource) null;
+      this.rm = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)", new object[3]
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)", new object[3]
         {
-          (object) queueManagerName,
-          (object) p,
-          (object) connectionManager
+           queueManagerName,
+           p,
+           connectionManager
         });
       bool flag = false;
       try
@@ -112,21 +112,21 @@ namespace com.ibm.mq
         // Same option handling as the two-argument constructor, with the connection routed through
         // the given connection manager.
         Hashtable hashtable = (Hashtable) p.clone();
-        hashtable.put((object) "Group", MQXAQueueManager.xaGroup);
-        hashtable.put((object) "XAReq", (object) java.lang.Boolean.valueOf(true));
-        hashtable.put((object) "Thread affinity", (object) java.lang.Boolean.valueOf(true));
+        hashtable.put("Group", MQXAQueueManager.xaGroup);
+        hashtable.put("XAReq", java.lang.Boolean.valueOf(true));
+        hashtable.put("Thread affinity", java.lang.Boolean.valueOf(true));
         this.qm = new MQQueueManager(queueManagerName, hashtable, connectionManager);
         flag = true;
       }
       finally
       {
         if (!flag && Trace.isOn)
-          Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
+          Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
       }
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
+        Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,com.ibm.mq.MQConnectionManager)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,13 +134,13 @@ namespace com.ibm.mq
       : base(MQSESSION.getJmqiEnv())
     {
       this.qm = null;
-      this.rm = (MQXAResource) null;
+      this.rm = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)", new object[3]
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)", new object[3]
         {
-          (object) queueManagerName,
-          (object) p,
-          (object) connectionManager
+           queueManagerName,
+           p,
+           connectionManager
         });
       bool flag = false;
       try
@@ -148,21 +148,21 @@ namespace com.ibm.mq
         // Same option handling as the two-argument constructor, with the connection routed through
         // the given connector-architecture connection manager.
         Hashtable hashtable = (Hashtable) p.clone();
-        hashtable.put((object) "Group", MQXAQueueManager.xaGroup);
-        hashtable.put((object) "XAReq", (object) java.lang.Boolean.valueOf(true));
-        hashtable.put((object) "Thread affinity", (object) java.lang.Boolean.valueOf(true));
+        hashtable.put("Group", MQXAQueueManager.xaGroup);
+        hashtable.put("XAReq", java.lang.Boolean.valueOf(true));
+        hashtable.put("Thread affinity", java.lang.Boolean.valueOf(true));
         this.qm = new MQQueueManager(queueManagerName, hashtable, connectionManager);
         flag = true;
       }
       finally
       {
         if (!flag && Trace.isOn)
-          Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
+          Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
       }
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
+        Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "<init>(String,Hashtable,javax.resource.spi.ConnectionManager)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -170,12 +170,12 @@ namespace com.ibm.mq
     public MQXAQueueManager(MQQueueManager qm)
       : base(MQSESSION.getJmqiEnv())
     {
-      this.qm = (MQQueueManager) null;
-      this.rm = (MQXAResource) null;
+      this.qm = null;
+      this.rm = null;
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)", new object[1]
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)", new object[1]
         {
-          (object) qm
+           qm
         });
       bool flag = false;
       try
@@ -188,12 +188,12 @@ namespace com.ibm.mq
       finally
       {
         if (!flag && Trace.isOn)
-          Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
+          Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
       }
       if (Trace.isOn)
-        Trace.finallyBlock((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
+        Trace.finallyBlock(this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "<init>(MQQueueManager)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -202,7 +202,7 @@ namespace com.ibm.mq
       // Returns the wrapped connection itself, so disconnecting it directly also breaks this
       // wrapper's close.
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQXAQueueManager", "getMQQueueManager()", "getter", (object) this.qm);
+        Trace.data(this, "com.ibm.mq.MQXAQueueManager", "getMQQueueManager()", "getter", qm);
       return this.qm;
     }
 
@@ -212,7 +212,7 @@ namespace com.ibm.mq
     {
       // Same value as getMQQueueManager.
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQXAQueueManager", "getQueueManager()", "getter", (object) this.qm);
+        Trace.data(this, "com.ibm.mq.MQXAQueueManager", "getQueueManager()", "getter", qm);
       return this.qm;
     }
 
@@ -223,7 +223,7 @@ namespace com.ibm.mq
       // resource from the most recent call.
       this.rm = new MQXAResource(this.qm.getSession(), this.qm.Hconn.getHconn());
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.mq.MQXAQueueManager", "getXAResource()", "getter", (object) this.rm);
+        Trace.data(this, "com.ibm.mq.MQXAQueueManager", "getXAResource()", "getter", rm);
       return this.rm;
     }
 
@@ -231,7 +231,7 @@ namespace com.ibm.mq
     public virtual void close()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.MQXAQueueManager", "close()");
+        Trace.entry(this, "com.ibm.mq.MQXAQueueManager", "close()");
       try
       {
         // The resource is closed before disconnecting, so its shutdown still has a live connection
@@ -242,11 +242,11 @@ namespace com.ibm.mq
       {
         // Only Java exceptions are mapped; anything that maps to null is rethrown unchanged, while
         // Java exceptions are traced and swallowed so the disconnect below still runs.
-        java.lang.Exception exception1 = ByteCodeHelper.MapException<java.lang.Exception>(ex1, (ByteCodeHelper.MapFlags) 0);
+        java.lang.Exception exception1 = ByteCodeHelper.MapException<java.lang.Exception>(ex1, 0);
         if (exception1 == null)
           throw;
         else if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.MQXAQueueManager", "close()", (Exception) exception1, 1);
+          Trace.catchBlock(this, "com.ibm.mq.MQXAQueueManager", "close()", exception1, 1);
       }
       try
       {
@@ -256,20 +256,20 @@ namespace com.ibm.mq
       {
         // Disconnect failures are also swallowed after tracing, so close does not report a failed
         // disconnect to the caller.
-        java.lang.Exception exception1 = ByteCodeHelper.MapException<java.lang.Exception>(ex1, (ByteCodeHelper.MapFlags) 0);
+        java.lang.Exception exception1 = ByteCodeHelper.MapException<java.lang.Exception>(ex1, 0);
         if (exception1 == null)
           throw;
         else if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.mq.MQXAQueueManager", "close()", (Exception) exception1, 2);
+          Trace.catchBlock(this, "com.ibm.mq.MQXAQueueManager", "close()", exception1, 2);
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.mq.MQXAQueueManager", "close()");
+        Trace.exit(this, "com.ibm.mq.MQXAQueueManager", "close()");
     }
 
     static MQXAQueueManager()
     {
       if (Trace.isOn)
-        Trace.data("com.ibm.mq.MQXAQueueManager", "static", "SCCS id", (object) MQXAQueueManager.sccsid);
+        Trace.data("com.ibm.mq.MQXAQueueManager", "static", "SCCS id", sccsid);
       // One shared object for every instance in the process; each connection is given this same
       // reference under the "Group" key.
       MQXAQueueManager.xaGroup = new object();

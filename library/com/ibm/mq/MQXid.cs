@@ -211,7 +211,7 @@ namespace com.ibm.mq
         {
             if (!assertionsDisabled)
             {
-                throw new AssertionError((object)"hashCode not designed yet");
+                throw new AssertionError("hashCode not designed yet");
             }
 
             return -1;

@@ -170,7 +170,7 @@ namespace com.ibm.mq
 			if (this.bufferedMsgs == null || this.bufferedMsgs.isEmpty() || !this.bufferExists(p1, p2, p3, p4))
 			{
 				java.util.HashMap information = new java.util.HashMap();
-				information.put("bufferedMsgs", (this.bufferedMsgs == null) ? "is null" : (this.bufferedMsgs.isEmpty() ? "is empty" : (object)this.bufferedMsgs));
+				information.put("bufferedMsgs", (this.bufferedMsgs == null) ? "is null" : (this.bufferedMsgs.isEmpty() ? "is empty" : bufferedMsgs));
 				information.put("hconn", p1);
 				information.put("hObj", p2);
 				information.put("msg2Desc", p3);

@@ -340,13 +340,13 @@ namespace com.ibm.mq
 				if (pattern == null || pattern.Length == 0)
 				{
 					if (Trace.isOn)
-						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) true, 1);
+						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", true, 1);
 					return true;
 				}
 				else
 				{
 					if (Trace.isOn)
-						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) false, 2);
+						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", false, 2);
 					return false;
 				}
 			}
@@ -358,7 +358,7 @@ namespace com.ibm.mq
 			if (pattern.Equals("*"))
 			{
 				if (Trace.isOn)
-					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) true, 3);
+					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", true, 3);
 				return true;
 			}
 
@@ -372,14 +372,14 @@ namespace com.ibm.mq
 					// name.
 					t1 = (searchname.IndexOf(pattern.Substring(1, pattern.Length - 2)) != - 1);
 					if (Trace.isOn)
-						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) t1, 4);
+						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", t1, 4);
 					return t1;
 				}
 				else
 				{
 					t1 = searchname.EndsWith(pattern.Substring(1));
 					if (Trace.isOn)
-						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) t1, 5);
+						Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", t1, 5);
 					return t1;
 				}
 			}
@@ -387,7 +387,7 @@ namespace com.ibm.mq
 			{
 				t1 = searchname.StartsWith(pattern.Substring(0, (pattern.Length - 1) - (0)));
 				if (Trace.isOn)
-					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) t1, 6);
+					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", t1, 6);
 				return t1;
 			}
 			else
@@ -419,7 +419,7 @@ namespace com.ibm.mq
 
 				bool t2 = t4.Equals(t6);
 				if (Trace.isOn)
-					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", (System.Boolean) t2, 7);
+					Trace.exit(this, "com.ibm.mq.PeerName", "wequals(String,String)", t2, 7);
 				return t2;
 			}
 		}
@@ -469,7 +469,7 @@ namespace com.ibm.mq
 			}
 
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.mq.PeerName", "isMatchingPeerName(PeerName)", (System.Boolean) (match != 0));
+				Trace.exit(this, "com.ibm.mq.PeerName", "isMatchingPeerName(PeerName)", match != 0);
 			return (match != 0);
 		}
 		static PeerName()

@@ -217,8 +217,8 @@ namespace com.ibm.mq
 			// The casts to object select the object overload of String.valueOf, which turns null
 			// into the text "null" instead of throwing. For example, an unnamed instance prints
 			// "qmName:     null".
-			buffer.append("qmName:     " + java.lang.String.valueOf((object)name) + "\n");
-			buffer.append("properties: " + java.lang.String.valueOf((object)properties) + "\n");
+			buffer.append("qmName:     " + java.lang.String.valueOf(name) + "\n");
+			buffer.append("properties: " + java.lang.String.valueOf(properties) + "\n");
 			// The mgr reference is not included in this output.
 			buffer.append("conMgr    : " + java.lang.String.valueOf(conMgr));
 			string result = buffer.toString();

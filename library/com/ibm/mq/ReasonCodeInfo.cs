@@ -205,7 +205,7 @@ namespace com.ibm.mq
 			{
 				// The sbyte cast sign-extends, so a stored 255 becomes -1, the same as the
 				// out-of-range path.
-				num = (int)((sbyte)ReasonCodeInfo.table[reasonCode - 2001]);
+				num = (sbyte)ReasonCodeInfo.table[reasonCode - 2001];
 			}
 			else
 			{
@@ -238,7 +238,7 @@ namespace com.ibm.mq
 			int num;
 			if (reasonCode >= 2001 && reasonCode <= 2362)
 			{
-				num = (int)((sbyte)ReasonCodeInfo.table[reasonCode - 2001]);
+				num = (sbyte)ReasonCodeInfo.table[reasonCode - 2001];
 			}
 			else
 			{

@@ -12,13 +12,13 @@ namespace com.ibm.mq
 	/// </summary>
 	[Implements(new string[] { "java.security.PrivilegedAction" })]
 	[EnclosingMethod("com.ibm.mq.XAtoJTA", null, null)]
-	[InnerClass((string) null, Modifiers.Static)]
+	[InnerClass(null, Modifiers.Static)]
 	[SourceFile("XAtoJTA.java")]
 	[Modifiers(Modifiers.Super)]
 	internal sealed class RemoveListenerPropertyAction : java.lang.Object, java.security.PrivilegedAction
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort) 281)]
+		[LineNumberTable(281)]
 		internal RemoveListenerPropertyAction()
 		{
 		}

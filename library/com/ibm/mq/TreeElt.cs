@@ -33,7 +33,7 @@ namespace com.ibm.mq
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{162, 8, 106})]
-		public TreeElt() : this((TreeElt)null, (object)null)
+		public TreeElt() : this(null, null)
 		{
 		}
 
@@ -173,7 +173,7 @@ namespace com.ibm.mq
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[]{162, 18, 106})]
-		public TreeElt(TreeElt parent) : this(parent, (object)null)
+		public TreeElt(TreeElt parent) : this(parent, null)
 		{
 		}
 		
@@ -227,7 +227,7 @@ namespace com.ibm.mq
 			if (!TreeElt.assertionsDisabled)
 			{
 				string info = "hashCode not yet designed";
-				throw new java.lang.AssertionError((object)info);
+				throw new java.lang.AssertionError(info);
 			}
 			int num = -1;
 			return num;

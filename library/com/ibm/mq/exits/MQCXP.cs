@@ -231,7 +231,7 @@ public class MQCXP : AbstractMqiStructure
             return getSizeV8(env, ptrSize);
         }
         default: {
-            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 6128, (System.Exception)null);
+            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6128, null);
             throw ex;
         }
         }
@@ -336,7 +336,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override int getFirstVersion() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFirstVersion()", "getter", (object)3);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFirstVersion()", "getter", 3);
         }
         return 3;
     }
@@ -350,7 +350,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override int getCurrentVersion() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurrentVersion()", "getter", (object)8);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurrentVersion()", "getter", 8);
         }
         return 8;
     }
@@ -372,7 +372,7 @@ public class MQCXP : AbstractMqiStructure
     public override int getSize(int ptrSize) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "getSize(int)", new object[1] {
-                (object)ptrSize
+                ptrSize
             });
         }
         int size = getSize(env, version, ptrSize);
@@ -473,7 +473,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getCapabilityFlags() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCapabilityFlags()", "getter", (object)capabilityFlags);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCapabilityFlags()", "getter", capabilityFlags);
         }
         return capabilityFlags;
     }
@@ -488,7 +488,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setCapabilityFlags(int capabilityFlags) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCapabilityFlags(int)", "setter", (object)capabilityFlags);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCapabilityFlags(int)", "setter", capabilityFlags);
         }
         this.capabilityFlags = capabilityFlags;
     }
@@ -503,7 +503,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getCurHdrCompression() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurHdrCompression()", "getter", (object)curHdrCompression);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurHdrCompression()", "getter", curHdrCompression);
         }
         return curHdrCompression;
     }
@@ -518,7 +518,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setCurHdrCompression(int curHdrCompression) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCurHdrCompression(int)", "setter", (object)curHdrCompression);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCurHdrCompression(int)", "setter", curHdrCompression);
         }
         this.curHdrCompression = curHdrCompression;
     }
@@ -533,7 +533,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getCurMsgCompression() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurMsgCompression()", "getter", (object)curMsgCompression);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getCurMsgCompression()", "getter", curMsgCompression);
         }
         return curMsgCompression;
     }
@@ -548,7 +548,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setCurMsgCompression(int curMsgCompression) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCurMsgCompression(int)", "setter", (object)curMsgCompression);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setCurMsgCompression(int)", "setter", curMsgCompression);
         }
         this.curMsgCompression = curMsgCompression;
     }
@@ -592,7 +592,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitReason() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitReason()", "getter", (object)exitReason);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitReason()", "getter", exitReason);
         }
         return exitReason;
     }
@@ -607,7 +607,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitReason(int exitReason) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitReason(int)", "setter", (object)exitReason);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitReason(int)", "setter", exitReason);
         }
         this.exitReason = exitReason;
     }
@@ -622,7 +622,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitResponse() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitResponse()", "getter", (object)exitResponse);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitResponse()", "getter", exitResponse);
         }
         return exitResponse;
     }
@@ -637,7 +637,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitResponse(int exitResponse) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitResponse(int)", "setter", (object)exitResponse);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitResponse(int)", "setter", exitResponse);
         }
         this.exitResponse = exitResponse;
     }
@@ -652,7 +652,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitResponse2() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitResponse2()", "getter", (object)exitResponse2);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitResponse2()", "getter", exitResponse2);
         }
         return exitResponse2;
     }
@@ -667,7 +667,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitResponse2(int exitResponse2) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitResponse2(int)", "setter", (object)exitResponse2);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitResponse2(int)", "setter", exitResponse2);
         }
         this.exitResponse2 = exitResponse2;
     }
@@ -682,7 +682,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitSpace() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitSpace()", "getter", (object)exitSpace);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitSpace()", "getter", exitSpace);
         }
         return exitSpace;
     }
@@ -697,7 +697,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitSpace(int exitSpace) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitSpace(int)", "setter", (object)exitSpace);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitSpace(int)", "setter", exitSpace);
         }
         this.exitSpace = exitSpace;
     }
@@ -741,7 +741,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getFapLevel() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFapLevel()", "getter", (object)fapLevel);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFapLevel()", "getter", fapLevel);
         }
         return fapLevel;
     }
@@ -756,7 +756,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setFapLevel(int fapLevel) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setFapLevel(int)", "setter", (object)fapLevel);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setFapLevel(int)", "setter", fapLevel);
         }
         this.fapLevel = fapLevel;
     }
@@ -771,7 +771,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getFeedback() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFeedback()", "getter", (object)feedback);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getFeedback()", "getter", feedback);
         }
         return feedback;
     }
@@ -786,7 +786,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setFeedback(int feedback) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setFeedback(int)", "setter", (object)feedback);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setFeedback(int)", "setter", feedback);
         }
         this.feedback = feedback;
     }
@@ -801,7 +801,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getHeaderLength() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getHeaderLength()", "getter", (object)headerLength);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getHeaderLength()", "getter", headerLength);
         }
         return headerLength;
     }
@@ -816,7 +816,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setHeaderLength(int headerLength) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setHeaderLength(int)", "setter", (object)headerLength);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setHeaderLength(int)", "setter", headerLength);
         }
         this.headerLength = headerLength;
     }
@@ -883,7 +883,7 @@ public class MQCXP : AbstractMqiStructure
     public virtual void setMsgRetryCount(int msgRetryCount) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "setMsgRetryCount(int)", new object[1] {
-                (object)msgRetryCount
+                msgRetryCount
             });
         }
         this.msgRetryCount = msgRetryCount;
@@ -925,7 +925,7 @@ public class MQCXP : AbstractMqiStructure
     public virtual void setMsgRetryInterval(int msgRetryInterval) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "setMsgRetryInterval(int)", new object[1] {
-                (object)msgRetryInterval
+                msgRetryInterval
             });
         }
         this.msgRetryInterval = msgRetryInterval;
@@ -967,7 +967,7 @@ public class MQCXP : AbstractMqiStructure
     public virtual void setMsgRetryReason(int msgRetryReason) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "setMsgRetryReason(int)", new object[1] {
-                (object)msgRetryReason
+                msgRetryReason
             });
         }
         this.msgRetryReason = msgRetryReason;
@@ -986,7 +986,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getMaxSegmentLength() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getMaxSegmentLength()", "getter", (object)maxSegmentLength);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getMaxSegmentLength()", "getter", maxSegmentLength);
         }
         return maxSegmentLength;
     }
@@ -1001,7 +1001,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setMaxSegmentLength(int maxSegmentLength) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setMaxSegmentLength(int)", "setter", (object)maxSegmentLength);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setMaxSegmentLength(int)", "setter", maxSegmentLength);
         }
         this.maxSegmentLength = maxSegmentLength;
     }
@@ -1103,7 +1103,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitId() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitId()", "getter", (object)exitId);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitId()", "getter", exitId);
         }
         return exitId;
     }
@@ -1118,7 +1118,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitId(int exitId) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitId(int)", "setter", (object)exitId);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitId(int)", "setter", exitId);
         }
         this.exitId = exitId;
     }
@@ -1133,7 +1133,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual int getExitNumber() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitNumber()", "getter", (object)exitNumber);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getExitNumber()", "getter", exitNumber);
         }
         return exitNumber;
     }
@@ -1148,7 +1148,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setExitNumber(int exitNumber) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitNumber(int)", "setter", (object)exitNumber);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setExitNumber(int)", "setter", exitNumber);
         }
         this.exitNumber = exitNumber;
     }
@@ -1163,7 +1163,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override int getVersion() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getVersion()", "getter", (object)version);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getVersion()", "getter", version);
         }
         return version;
     }
@@ -1178,7 +1178,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void setVersion(int version) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setVersion(int)", "setter", (object)version);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setVersion(int)", "setter", version);
         }
         this.version = version;
     }
@@ -1207,7 +1207,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual bool getSharingConversations() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getSharingConversations()", "getter", (object)sharingConversations);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getSharingConversations()", "getter", sharingConversations);
         }
         return sharingConversations;
     }
@@ -1240,7 +1240,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual bool getUserSource() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getUserSource()", "getter", (object)sharingConversations);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getUserSource()", "getter", sharingConversations);
         }
         return sharingConversations;
     }
@@ -1255,7 +1255,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     public virtual void setUserSource(int userSource) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setUserSource(int)", "setter", (object)userSource);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "setUserSource(int)", "setter", userSource);
         }
         this.userSource = userSource;
     }
@@ -1268,9 +1268,9 @@ public class MQCXP : AbstractMqiStructure
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6] {
                 buffer,
-                (object)offset,
-                (object)ptrSize,
-                (object)swap,
+                offset,
+                ptrSize,
+                swap,
                 cp,
                 tls
             });
@@ -1396,9 +1396,9 @@ public class MQCXP : AbstractMqiStructure
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.exits.MQCXP", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", new object[6] {
                 buffer,
-                (object)offset,
-                (object)ptrSize,
-                (object)swap,
+                offset,
+                ptrSize,
+                swap,
                 cp,
                 tls
             });
@@ -1411,7 +1411,7 @@ public class MQCXP : AbstractMqiStructure
         // A buffer that does not start with the structure id is rejected with reason 6107 before
         // any field is changed, so a failed read leaves the object as it was.
         if (!"CXP ".Equals(strucId)) {
-            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, (string[])null, 2, 6107, (System.Exception)null);
+            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
             if (Trace.isOn) {
                 Trace.throwing(this, "com.ibm.mq.exits.MQCXP", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
             }
@@ -1538,7 +1538,7 @@ public class MQCXP : AbstractMqiStructure
         fmt.add("exitNumber", exitNumber);
         fmt.add("exitSpace", exitSpace);
         fmt.add("sslCertUserid", sslCertUserid);
-        fmt.add("securityParms", (object)securityParms);
+        fmt.add("securityParms", securityParms);
         fmt.add("curHdrCompression", curHdrCompression);
         fmt.add("curMsgCompression", curMsgCompression);
         fmt.add("hconn", hconn);

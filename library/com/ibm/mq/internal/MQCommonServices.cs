@@ -1,13 +1,13 @@
 namespace com.ibm.mq.@internal {
     [global::IKVM.Attributes.SourceFileAttribute("MQCommonServices.java")]
     [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
-    [global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.internal.MQCommonServices", (string)null, (string)null)]
+    [global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.internal.MQCommonServices", null, null)]
     [global::IKVM.Attributes.InnerClassAttribute(null, global::IKVM.Attributes.Modifiers.Static)]
     [global::IKVM.Attributes.ImplementsAttribute(new string[] { "com.ibm.mq.jmqi.JmqiThreadPool" })]
     internal sealed class DaemonThreadPool : java.lang.Object, com.ibm.mq.jmqi.JmqiThreadPool
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)90)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(90)]
         internal DaemonThreadPool()
         {
         }
@@ -27,19 +27,19 @@ namespace com.ibm.mq.@internal {
     
     [global::IKVM.Attributes.SourceFileAttribute("MQCommonServices.java")]
     [global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Super)]
-    [global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.internal.MQCommonServices", (string)null, (string)null)]
+    [global::IKVM.Attributes.EnclosingMethodAttribute("com.ibm.mq.internal.MQCommonServices", null, null)]
     [global::IKVM.Attributes.InnerClassAttribute(null, global::IKVM.Attributes.Modifiers.Static)]
     [global::IKVM.Attributes.ImplementsAttribute(new string[] { "com.ibm.mq.jmqi.JmqiThreadPoolFactory" })]
     internal sealed class DaemonThreadPoolFactory : java.lang.Object, com.ibm.mq.jmqi.JmqiThreadPoolFactory
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)104)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(104)]
         internal DaemonThreadPoolFactory()
         {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)105)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(105)]
         public com.ibm.mq.jmqi.JmqiThreadPool getThreadPool()
         {
             // Always hands back the single shared pool held in MQCommonServices.threads rather
@@ -79,7 +79,7 @@ namespace com.ibm.mq.@internal {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)169)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(169)]
         public static global::com.ibm.mq.@internal.MQThreadLocalStorage getTls()
         {
             // The cast assumes the environment from JmqiFactory is a JmqiSystemEnvironment; the
@@ -104,7 +104,7 @@ namespace com.ibm.mq.@internal {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)162)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(162)]
         public virtual com.ibm.mq.jmqi.system.JmqiComponentTls newTlsObject()
         {
             // Called to create a fresh storage object per thread for this component; getTls
@@ -131,7 +131,7 @@ namespace com.ibm.mq.@internal {
                 // The returned id is the only key into the per-thread component storage; until
                 // this succeeds jmqiCompId stays -1 and getTls cannot find this component's
                 // storage.
-                global::com.ibm.mq.@internal.MQCommonServices.jmqiCompId = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)global::com.ibm.mq.@internal.MQCommonServices.jmqiEnv).registerComponent((com.ibm.mq.jmqi.system.JmqiComponent)global::com.ibm.mq.@internal.MQCommonServices.jmqiComponent);
+                global::com.ibm.mq.@internal.MQCommonServices.jmqiCompId = ((global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)global::com.ibm.mq.@internal.MQCommonServices.jmqiEnv).registerComponent(jmqiComponent);
             }
             catch(global::com.ibm.mq.jmqi.JmqiException e) {
                 // Wrapping in an unchecked exception lets the failure escape the static

@@ -32,7 +32,7 @@ namespace com.ibm.mq.@internal {
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::IKVM.Attributes.LineNumberTableAttribute((ushort)30)]
+        [global::IKVM.Attributes.LineNumberTableAttribute(30)]
         public MQThreadLocalStorage()
         {
         }

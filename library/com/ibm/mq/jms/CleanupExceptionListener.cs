@@ -48,7 +48,7 @@ namespace com.ibm.mq.jms
 			printWriter.println(jMSException);
 			// The linked exception usually holds the underlying queue manager error, so it is
 			// printed with its own heading.
-			if ((object)jMSException.getLinkedException() != null)
+			if (jMSException.getLinkedException() != null)
 			{
 				printWriter.println(NLSServices.getMessage("JMSMQ5086"));
 				printWriter.println(jMSException.getLinkedException());

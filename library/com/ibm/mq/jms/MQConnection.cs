@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms
         
         // Java serialization version. Changing it makes forms serialized under the old value
         // unreadable.
-        internal const long serialVersionUID = (long)1357803352856448348L;
+        internal const long serialVersionUID = 1357803352856448348L;
         
         // Receiver of every forwarded call. It is null until setDelegate runs, so any API method
         // called before that fails with a null reference.
@@ -36,11 +36,11 @@ namespace com.ibm.mq.jms
             // only while tracing is enabled.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "<init>()");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "<init>()");
             }
         }
         
@@ -50,7 +50,7 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "setDelegate(JmsConnection)", "setter", (object)connectionI);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "setDelegate(JmsConnection)", "setter", connectionI);
             }
             // Both fields are set to the same object so that this class's calls and the inherited
             // members always see one connection. Setting only one would let them drift apart.
@@ -65,14 +65,14 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "close()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "close()");
             }
             // The exit trace follows the call, so an exception from the delegate leaves an entry
             // with no matching exit.
             commonConn.close();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "close()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "close()");
             }
         }
         
@@ -83,7 +83,7 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Queue,String,MessageReferenceHandler,int)", (object[])(new global::System.Object[] { queue, selector, mrh, global::java.lang.Integer.valueOf(quantityHint) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Queue,String,MessageReferenceHandler,int)", new global::System.Object[] { queue, selector, mrh, global::java.lang.Integer.valueOf(quantityHint) });
             }
             // A null queue is passed on as null. A non-null one must be an MQQueue, or the cast
             // throws. The delegate only ever sees the validated destination, never the caller's
@@ -98,12 +98,12 @@ namespace com.ibm.mq.jms
             }
             // The common browser is created before the wrapper. If the delegate throws, no wrapper
             // exists and the exit trace is skipped.
-            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createConnectionBrowser(jmsQueue, selector, (global::com.ibm.msg.client.jms.JmsMessageReferenceHandler)handler, quantityHint);
+            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createConnectionBrowser(jmsQueue, selector, handler, quantityHint);
             global::com.ibm.mq.jms.MQConnectionBrowser browser = new global::com.ibm.mq.jms.MQConnectionBrowser();
             browser.setDelegate(commonBrowser);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Queue,String,MessageReferenceHandler,int)", (object)browser);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Queue,String,MessageReferenceHandler,int)", browser);
             }
             return browser;
         }
@@ -115,7 +115,7 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Topic,String,MessageReferenceHandler,int)", (object[])(new global::System.Object[] { topic, selector, mrh, global::java.lang.Integer.valueOf(quantityHint) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Topic,String,MessageReferenceHandler,int)", new global::System.Object[] { topic, selector, mrh, global::java.lang.Integer.valueOf(quantityHint) });
             }
             // Same rule as the queue overload: null passes through, and anything else must be an
             // MQTopic.
@@ -125,12 +125,12 @@ namespace com.ibm.mq.jms
             {
                 handler = new global::com.ibm.mq.jms.MQMessageReferenceHandler(mrh);
             }
-            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createConnectionBrowser(jmsTopic, selector, (global::com.ibm.msg.client.jms.JmsMessageReferenceHandler)handler, quantityHint);
+            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createConnectionBrowser(jmsTopic, selector, handler, quantityHint);
             global::com.ibm.mq.jms.MQConnectionBrowser browser = new global::com.ibm.mq.jms.MQConnectionBrowser();
             browser.setDelegate(commonBrowser);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Topic,String,MessageReferenceHandler,int)", (object)browser);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(Topic,String,MessageReferenceHandler,int)", browser);
             }
             return browser;
         }
@@ -142,7 +142,7 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionConsumer(Destination,String,ServerSessionPool,int)", (object[])(new global::System.Object[] { destination, selector, ssp, global::java.lang.Integer.valueOf(maxMessages) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createConnectionConsumer(Destination,String,ServerSessionPool,int)", new global::System.Object[] { destination, selector, ssp, global::java.lang.Integer.valueOf(maxMessages) });
             }
             // Any destination given must be an MQDestination. Its validated form, not the caller's
             // object, is what the delegate receives.
@@ -150,13 +150,13 @@ namespace com.ibm.mq.jms
             // The wrapper is created before the delegate call. If that call throws, the wrapper is
             // simply discarded.
             global::com.ibm.mq.jms.MQConnectionConsumer consumer = new global::com.ibm.mq.jms.MQConnectionConsumer();
-            global::javax.jms.ConnectionConsumer commonConsumer = commonConn.createConnectionConsumer((global::javax.jms.Destination)jmsDestination, selector, ssp, maxMessages);
+            global::javax.jms.ConnectionConsumer commonConsumer = commonConn.createConnectionConsumer(jmsDestination, selector, ssp, maxMessages);
             // The delegate's consumer must also be a JmsConnectionConsumer, or this cast throws
             // after the consumer already exists in the delegate.
             consumer.setDelegate((global::com.ibm.msg.client.jms.JmsConnectionConsumer)commonConsumer);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionConsumer(Destination,String,ServerSessionPool,int)", (object)consumer);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createConnectionConsumer(Destination,String,ServerSessionPool,int)", consumer);
             }
             return consumer;
         }
@@ -171,7 +171,7 @@ namespace com.ibm.mq.jms
             int noLocalFlag = (noLocal ? 1 : 0);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(Topic,String,String,MessageReferenceHandler,int,boolean)", (object[])(new global::System.Object[] { topic, subName, selector, mrh, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf((uint)noLocalFlag > 0U) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(Topic,String,String,MessageReferenceHandler,int,boolean)", new global::System.Object[] { topic, subName, selector, mrh, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf((uint)noLocalFlag > 0U) });
             }
             // A null topic passes through. Otherwise it must be an MQTopic.
             global::com.ibm.msg.client.jms.JmsTopic jmsTopic = topic != null ? (global::com.ibm.msg.client.jms.JmsTopic)((global::com.ibm.mq.jms.MQTopic)topic).validateDestination() : null;
@@ -182,12 +182,12 @@ namespace com.ibm.mq.jms
             }
             // subName and selector are forwarded as given, so null or empty values are left to the
             // delegate to accept or reject.
-            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createDurableConnectionBrowser(jmsTopic, subName, selector, (global::com.ibm.msg.client.jms.JmsMessageReferenceHandler)handler, quantityHint, (uint)noLocalFlag > 0U);
+            global::com.ibm.msg.client.jms.JmsConnectionBrowser commonBrowser = commonConn.createDurableConnectionBrowser(jmsTopic, subName, selector, handler, quantityHint, (uint)noLocalFlag > 0U);
             global::com.ibm.mq.jms.MQConnectionBrowser browser = new global::com.ibm.mq.jms.MQConnectionBrowser();
             browser.setDelegate(commonBrowser);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(Topic,String,String,MessageReferenceHandler,int,boolean)", (object)browser);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(Topic,String,String,MessageReferenceHandler,int,boolean)", browser);
             }
             return browser;
         }
@@ -199,7 +199,7 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionConsumer(Topic,String,String,ServerSessionPool,int)", (object[])(new global::System.Object[] { topic, subName, selector, ssp, global::java.lang.Integer.valueOf(maxMessageCount) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionConsumer(Topic,String,String,ServerSessionPool,int)", new global::System.Object[] { topic, subName, selector, ssp, global::java.lang.Integer.valueOf(maxMessageCount) });
             }
             // Same destination rule as the other topic methods: null stays null, and anything else
             // must be an MQTopic.
@@ -207,11 +207,11 @@ namespace com.ibm.mq.jms
             global::com.ibm.mq.jms.MQConnectionConsumer consumer = new global::com.ibm.mq.jms.MQConnectionConsumer();
             // The validated topic is cast back to the standard Topic type the delegate signature
             // expects.
-            global::javax.jms.ConnectionConsumer commonConsumer = commonConn.createDurableConnectionConsumer((global::javax.jms.Topic)jmsTopic, subName, selector, ssp, maxMessageCount);
+            global::javax.jms.ConnectionConsumer commonConsumer = commonConn.createDurableConnectionConsumer(jmsTopic, subName, selector, ssp, maxMessageCount);
             consumer.setDelegate((global::com.ibm.msg.client.jms.JmsConnectionConsumer)commonConsumer);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionConsumer(Topic,String,String,ServerSessionPool,int)", (object)consumer);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionConsumer(Topic,String,String,ServerSessionPool,int)", consumer);
             }
             return consumer;
         }
@@ -226,7 +226,7 @@ namespace com.ibm.mq.jms
             int transactedFlag = (transacted ? 1 : 0);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createSession(boolean,int)", (object[])(new global::System.Object[] { global::java.lang.Boolean.valueOf((uint)transactedFlag > 0U), global::java.lang.Integer.valueOf(acknowledgeMode) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createSession(boolean,int)", new global::System.Object[] { global::java.lang.Boolean.valueOf((uint)transactedFlag > 0U), global::java.lang.Integer.valueOf(acknowledgeMode) });
             }
             global::com.ibm.mq.jms.MQSession session = new global::com.ibm.mq.jms.MQSession();
             // The delegate's session must be a JmsSession, or the cast throws. acknowledgeMode is
@@ -234,9 +234,9 @@ namespace com.ibm.mq.jms
             session.setDelegate((global::com.ibm.msg.client.jms.JmsSession)(object)commonConn.createSession((uint)transactedFlag > 0U, acknowledgeMode));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createSession(boolean,int)", (object)session);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createSession(boolean,int)", session);
             }
-            return (global::javax.jms.Session)session;
+            return session;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -249,7 +249,7 @@ namespace com.ibm.mq.jms
             global::System.String text = commonConn.getClientID();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getClientID()", "getter", (object)text);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getClientID()", "getter", text);
             }
             return text;
         }
@@ -262,7 +262,7 @@ namespace com.ibm.mq.jms
             global::javax.jms.ExceptionListener result = commonConn.getExceptionListener();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getExceptionListener()", "getter", (object)result);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getExceptionListener()", "getter", result);
             }
             return result;
         }
@@ -278,9 +278,9 @@ namespace com.ibm.mq.jms
             global::com.ibm.mq.jms.MQConnectionMetaData mQConnectionMetaData = new global::com.ibm.mq.jms.MQConnectionMetaData(jmsConnectionMetaData);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getMetaData()", "getter", (object)mQConnectionMetaData);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getMetaData()", "getter", mQConnectionMetaData);
             }
-            return (global::javax.jms.ConnectionMetaData)mQConnectionMetaData;
+            return mQConnectionMetaData;
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -292,7 +292,7 @@ namespace com.ibm.mq.jms
             // delegate rejects it.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "setClientID(String)", "setter", (object)clientID);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "setClientID(String)", "setter", clientID);
             }
             commonConn.setClientID(clientID);
         }
@@ -305,7 +305,7 @@ namespace com.ibm.mq.jms
             // Traced before forwarding, like setClientID. A null listener is passed on unchanged.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "setExceptionListener(ExceptionListener)", "setter", (object)listener);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "setExceptionListener(ExceptionListener)", "setter", listener);
             }
             commonConn.setExceptionListener(listener);
         }
@@ -317,14 +317,14 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "start()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "start()");
             }
             // Same entry and exit pattern as close: a failure in the delegate skips the exit
             // trace.
             commonConn.start();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "start()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "start()");
             }
         }
         
@@ -335,13 +335,13 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "stop()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "stop()");
             }
             // Same entry and exit pattern as start.
             commonConn.stop();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "stop()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "stop()");
             }
         }
         
@@ -354,12 +354,12 @@ namespace com.ibm.mq.jms
             // and no wrapping, so the delegate's browser is returned as is.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(JmsDestination,String,JmsMessageReferenceHandler,int)", (object[])(new global::System.Object[] { destination, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(JmsDestination,String,JmsMessageReferenceHandler,int)", new global::System.Object[] { destination, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint) });
             }
             global::com.ibm.msg.client.jms.JmsConnectionBrowser browser = commonConn.createConnectionBrowser(destination, selector, messageRefHandler, quantityHint);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(JmsDestination,String,JmsMessageReferenceHandler,int)", (object)browser);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createConnectionBrowser(JmsDestination,String,JmsMessageReferenceHandler,int)", browser);
             }
             return browser;
         }
@@ -374,14 +374,14 @@ namespace com.ibm.mq.jms
             int noLocalFlag = (noLocal ? 1 : 0);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(JmsTopic,String,String,JmsMessageReferenceHandler,int,boolean)", (object[])(new global::System.Object[] { topic, subName, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf((uint)noLocalFlag > 0U) }));
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(JmsTopic,String,String,JmsMessageReferenceHandler,int,boolean)", new global::System.Object[] { topic, subName, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf((uint)noLocalFlag > 0U) });
             }
             // Unlike the Topic overload, the topic and handler are forwarded without validation or
             // adaptation.
             global::com.ibm.msg.client.jms.JmsConnectionBrowser browser = commonConn.createDurableConnectionBrowser(topic, subName, selector, messageRefHandler, quantityHint, (uint)noLocalFlag > 0U);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(JmsTopic,String,String,JmsMessageReferenceHandler,int,boolean)", (object)browser);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnection", "createDurableConnectionBrowser(JmsTopic,String,String,JmsMessageReferenceHandler,int,boolean)", browser);
             }
             return browser;
         }
@@ -397,7 +397,7 @@ namespace com.ibm.mq.jms
             int intProperty = getIntProperty("XMSC_WMQ_RECEIVE_ISOLATION");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getReceiveIsolation()", "getter", (object)global::java.lang.Integer.valueOf(intProperty));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getReceiveIsolation()", "getter", global::java.lang.Integer.valueOf(intProperty));
             }
             return intProperty;
         }
@@ -414,7 +414,7 @@ namespace com.ibm.mq.jms
             int flag = (booleanProperty ? 1 : 0);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getOutcomeNotification()", "getter", (object)global::java.lang.Boolean.valueOf((uint)flag > 0U));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getOutcomeNotification()", "getter", global::java.lang.Boolean.valueOf((uint)flag > 0U));
             }
             return (uint)flag > 0U;
         }
@@ -430,7 +430,7 @@ namespace com.ibm.mq.jms
             int intProperty = getIntProperty("XMSC_WMQ_PROCESS_DURATION");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getProcessDuration()", "getter", (object)global::java.lang.Integer.valueOf(intProperty));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getProcessDuration()", "getter", global::java.lang.Integer.valueOf(intProperty));
             }
             return intProperty;
         }
@@ -446,7 +446,7 @@ namespace com.ibm.mq.jms
             int flag = (booleanProperty ? 1 : 0);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQConnection", "getOptimisticPublication()", "getter", (object)global::java.lang.Boolean.valueOf((uint)flag > 0U));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQConnection", "getOptimisticPublication()", "getter", global::java.lang.Boolean.valueOf((uint)flag > 0U));
             }
             return (uint)flag > 0U;
         }

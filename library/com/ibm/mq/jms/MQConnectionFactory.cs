@@ -65,7 +65,7 @@ namespace com.ibm.mq.jms
 			{
 				setStringProperty("XMSC_CONNECTION_TYPE_NAME", "com.ibm.msg.client.wmq");
 				setIntProperty("XMSC_CONNECTION_TYPE", 1);
-				setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)20);
+				setShortProperty("XMSC_ADMIN_OBJECT_TYPE", 20);
 				// Every setting the getters read starts at its default (admin tools display them,
 				// CFBAO "includes the default values"); the numbers come from CommonConstants.
 				setIntProperty("version", 7);

@@ -108,7 +108,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSMajorVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSMajorVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -118,18 +118,18 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMajorVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMajorVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
+				((global::java.util.Map)hashMap).put("exception", @throw);
 				// Each getter uses its own probe id, XF00A001 through XF00A008, so a recorded
 				// failure names the method. Keep them distinct.
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSMajorVersion()", "XF00A001", hashMap, (global::java.lang.Class) null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSMajorVersion()", "XF00A001", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				// Traces the value actually returned, which may be the default.
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMajorVersion()", (object) global::java.lang.Integer.valueOf(result));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMajorVersion()", global::java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -149,7 +149,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSMinorVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSMinorVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -157,15 +157,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMinorVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMinorVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSMinorVersion()", "XF00A002", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSMinorVersion()", "XF00A002", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMinorVersion()", (object) global::java.lang.Integer.valueOf(result));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSMinorVersion()", global::java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -185,7 +185,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSProviderName()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSProviderName()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -193,15 +193,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSProviderName()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSProviderName()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSProviderName()", "XF00A003", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSProviderName()", "XF00A003", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSProviderName()", (object) result);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSProviderName()", result);
 			}
 			return result;
 		}
@@ -221,7 +221,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -229,15 +229,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSVersion()", "XF00A004", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSVersion()", "XF00A004", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSVersion()", (object) result);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSVersion()", result);
 			}
 			return result;
 		}
@@ -265,7 +265,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSXPropertyNames()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getJMSXPropertyNames()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -273,15 +273,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSXPropertyNames()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSXPropertyNames()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSXPropertyNames()", "XF00A005", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getJMSXPropertyNames()", "XF00A005", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSXPropertyNames()", (object) enumeration);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getJMSXPropertyNames()", enumeration);
 			}
 			return enumeration;
 		}
@@ -303,7 +303,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderMajorVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderMajorVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -311,15 +311,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMajorVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMajorVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderMajorVersion()", "XF00A006", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderMajorVersion()", "XF00A006", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMajorVersion()", (object) global::java.lang.Integer.valueOf(result));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMajorVersion()", global::java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -339,7 +339,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderMinorVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderMinorVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -347,15 +347,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMinorVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMinorVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderMinorVersion()", "XF00A007", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderMinorVersion()", "XF00A007", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMinorVersion()", (object) global::java.lang.Integer.valueOf(result));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderMinorVersion()", global::java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -375,7 +375,7 @@ namespace com.ibm.mq.jms
 				}
 				else
 				{
-					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderVersion()", "JMSMQ1121", (global::java.util.HashMap)null);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "getProviderVersion()", "JMSMQ1121", null);
 				}
 			}
 			catch (global::javax.jms.JMSException ex)
@@ -383,15 +383,15 @@ namespace com.ibm.mq.jms
 				global::javax.jms.JMSException @throw = ex;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderVersion()", (Exception) @throw);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderVersion()", @throw);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				((global::java.util.Map)hashMap).put("exception", (object)@throw);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderVersion()", "XF00A008", hashMap, (global::java.lang.Class) null);
+				((global::java.util.Map)hashMap).put("exception", @throw);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getProviderVersion()", "XF00A008", hashMap, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderVersion()", (object) result);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQConnectionMetaData", "getProviderVersion()", result);
 			}
 			return result;
 		}
@@ -404,11 +404,11 @@ namespace com.ibm.mq.jms
 			string text = "IBM WebSphere MQ 7.0";
 			if (commonMetaData != null)
 			{
-				text = global::java.lang.Object.instancehelper_toString((object)commonMetaData);
+				text = global::java.lang.Object.instancehelper_toString(commonMetaData);
 			}
 			else
 			{
-				com.ibm.msg.client.commonservices.Log.Log.log(this, "toString()", "JMSMQ1121", (global::java.util.HashMap)null);
+				com.ibm.msg.client.commonservices.Log.Log.log(this, "toString()", "JMSMQ1121", null);
 			}
 			return text;
 		}
@@ -418,7 +418,7 @@ namespace com.ibm.mq.jms
 			MQRoot.kg();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQConnectionMetaData", "static", "SCCS id", (object) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQConnectionMetaData.java");
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQConnectionMetaData", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQConnectionMetaData.java");
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

@@ -53,7 +53,7 @@ namespace com.ibm.mq.jms
 		{
 			// Unlike getCCSID, this getter lets JMSException reach the caller. The key must match
 			// the one used by setReplyToStyle exactly.
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("XMSC_WMQ_REPLYTO_STYLE");
+			int ret = propertyDelegate.getIntProperty("XMSC_WMQ_REPLYTO_STYLE");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getReplyToStyle()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -64,7 +64,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{160, 191, 113, 103, 187})]
 		public virtual int getReceiveCCSID()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("receiveCCSID");
+			int ret = propertyDelegate.getIntProperty("receiveCCSID");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getReceiveCCSID()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -75,7 +75,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{160, 216, 113, 103, 187})]
 		public virtual int getReceiveConversion()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("receiveConversion");
+			int ret = propertyDelegate.getIntProperty("receiveConversion");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getReceiveConversion()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -88,7 +88,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setCCSID(int)", "setter", java.lang.Integer.valueOf(ccsid));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("CCSID", ccsid);
+            propertyDelegate.setIntProperty("CCSID", ccsid);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -98,7 +98,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setReceiveCCSID(int)", "setter", java.lang.Integer.valueOf(ccsid));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("receiveCCSID", ccsid);
+            propertyDelegate.setIntProperty("receiveCCSID", ccsid);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -108,7 +108,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setReceiveConversion(int)", "setter", java.lang.Integer.valueOf(rcnvc));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("receiveConversion", rcnvc);
+            propertyDelegate.setIntProperty("receiveConversion", rcnvc);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -122,12 +122,12 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "setDescription(String)", new object[]{description});
 			try
 			{
-				((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setStringProperty("destDescription", description);
+                propertyDelegate.setStringProperty("destDescription", description);
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setDescription(String)", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setDescription(String)", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "setDescription(String)");
@@ -140,7 +140,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setEncoding(int)", "setter", java.lang.Integer.valueOf(encoding));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("encoding", encoding);
+            propertyDelegate.setIntProperty("encoding", encoding);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -152,7 +152,7 @@ namespace com.ibm.mq.jms
 			// field and the reference key keep their own names, expiry and EXP.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setExpiry(long)", "setter", java.lang.Long.valueOf(expiry));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setLongProperty("timeToLive", expiry);
+            propertyDelegate.setLongProperty("timeToLive", expiry);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -162,7 +162,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setFailIfQuiesce(int)", "setter", java.lang.Integer.valueOf(fiq));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("failIfQuiesce", fiq);
+            propertyDelegate.setIntProperty("failIfQuiesce", fiq);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -173,7 +173,7 @@ namespace com.ibm.mq.jms
 			// Stored under the key messageBody. The serialized field is named messageBodyStyle.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setMessageBodyStyle(int)", "setter", java.lang.Integer.valueOf(bodyStyle));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("messageBody", bodyStyle);
+            propertyDelegate.setIntProperty("messageBody", bodyStyle);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -184,7 +184,7 @@ namespace com.ibm.mq.jms
 			// Stored under the key mdMessageContext, which getMQMDMessageContext reads back.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setMQMDMessageContext(int)", "setter", java.lang.Integer.valueOf(messageContext));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("mdMessageContext", messageContext);
+            propertyDelegate.setIntProperty("mdMessageContext", messageContext);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -195,7 +195,7 @@ namespace com.ibm.mq.jms
 			int val = readEnabled?1:0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setMQMDReadEnabled(boolean)", "setter", java.lang.Boolean.valueOf(val != 0));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setBooleanProperty("mdReadEnabled", val != 0);
+            propertyDelegate.setBooleanProperty("mdReadEnabled", val != 0);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,7 +206,7 @@ namespace com.ibm.mq.jms
 			int val = writeEnabled?1:0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setMQMDWriteEnabled(boolean)", "setter", java.lang.Boolean.valueOf(val != 0));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setBooleanProperty("mdWriteEnabled", val != 0);
+            propertyDelegate.setBooleanProperty("mdWriteEnabled", val != 0);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -217,7 +217,7 @@ namespace com.ibm.mq.jms
 			// Stored under the key deliveryMode, which getPersistence reads back.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setPersistence(int)", "setter", java.lang.Integer.valueOf(persistence));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("deliveryMode", persistence);
+            propertyDelegate.setIntProperty("deliveryMode", persistence);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -227,7 +227,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setPriority(int)", "setter", java.lang.Integer.valueOf(priority));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("priority", priority);
+            propertyDelegate.setIntProperty("priority", priority);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -237,7 +237,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setPutAsyncAllowed(int)", "setter", java.lang.Integer.valueOf(paa));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("putAsyncAllowed", paa);
+            propertyDelegate.setIntProperty("putAsyncAllowed", paa);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -247,7 +247,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setReadAheadAllowed(int)", "setter", java.lang.Integer.valueOf(raa));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("readAheadAllowed", raa);
+            propertyDelegate.setIntProperty("readAheadAllowed", raa);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -257,7 +257,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setReadAheadClosePolicy(int)", "setter", java.lang.Integer.valueOf(racp));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("readAheadClosePolicy", racp);
+            propertyDelegate.setIntProperty("readAheadClosePolicy", racp);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -267,7 +267,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setTargetClient(int)", "setter", java.lang.Integer.valueOf(targetClient));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("targetClient", targetClient);
+            propertyDelegate.setIntProperty("targetClient", targetClient);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -288,7 +288,7 @@ namespace com.ibm.mq.jms
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.MQDestination", "setVersion(int)", outEx);
 				throw java.lang.Throwable.__nb13fd5996ee5e4f6b5d3ea20(outEx);
 			}
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("version", version);
+            propertyDelegate.setIntProperty("version", version);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "setVersion(int)");
 		}
@@ -300,7 +300,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "setWildcardFormat(int)", new object[]{java.lang.Integer.valueOf(format)});
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("wildcardFormat", format);
+            propertyDelegate.setIntProperty("wildcardFormat", format);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "setWildcardFormat(int)");
 		}
@@ -312,7 +312,7 @@ namespace com.ibm.mq.jms
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "setReplyToStyle(int)", "setter", java.lang.Integer.valueOf(style));
-			((com.ibm.msg.client.jms.JmsPropertyContext) (propertyDelegate)).setIntProperty("XMSC_WMQ_REPLYTO_STYLE", style);
+            propertyDelegate.setIntProperty("XMSC_WMQ_REPLYTO_STYLE", style);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -326,20 +326,20 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getCCSID()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("CCSID");
+				int ret = propertyDelegate.getIntProperty("CCSID");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", e);
 			}
 			// Reached only after a caught failure. The trace exit index 2 marks this fallback, and
 			// 1 marks a normal return.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getCCSID()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -351,18 +351,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getDescription()");
 			try
 			{
-				string ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getStringProperty("destDescription");
+				string ret = propertyDelegate.getStringProperty("destDescription");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getDescription()", (object) ret, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getDescription()", ret, 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getDescription()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getDescription()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getDescription()", (object) null, 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getDescription()", null, 2);
 			return null;
 		}
 		
@@ -374,18 +374,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getEncoding()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("encoding");
+				int ret = propertyDelegate.getIntProperty("encoding");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getEncoding()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -397,18 +397,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getExpiry()");
 			try
 			{
-				long ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getLongProperty("timeToLive");
+				long ret = propertyDelegate.getLongProperty("timeToLive");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", (object) java.lang.Long.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", java.lang.Long.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", (object) java.lang.Long.valueOf(0L), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getExpiry()", java.lang.Long.valueOf(0L), 2);
 			return 0L;
 		}
 		
@@ -420,18 +420,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("failIfQuiesce");
+				int ret = propertyDelegate.getIntProperty("failIfQuiesce");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getFailIfQuiesce()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -440,7 +440,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{161, 155, 113, 103, 187})]
 		public virtual int  getMessageBodyStyle()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("messageBody");
+			int ret = propertyDelegate.getIntProperty("messageBody");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getMessageBodyStyle()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -451,7 +451,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{161, 102, 113, 103, 187})]
 		public virtual int  getMQMDMessageContext()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("mdMessageContext");
+			int ret = propertyDelegate.getIntProperty("mdMessageContext");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getMQMDMessageContext()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -462,7 +462,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{161, 134, 113, 103, 187})]
 		public virtual bool  getMQMDReadEnabled()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getBooleanProperty("mdReadEnabled")?1:0;
+			int ret = propertyDelegate.getBooleanProperty("mdReadEnabled")?1:0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getMQMDReadEnabled()", "getter", java.lang.Boolean.valueOf(ret != 0));
 			return ret != 0;
@@ -473,7 +473,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{161, 118, 113, 103, 187})]
 		public virtual bool  getMQMDWriteEnabled()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getBooleanProperty("mdWriteEnabled")?1:0;
+			int ret = propertyDelegate.getBooleanProperty("mdWriteEnabled")?1:0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getMQMDWriteEnabled()", "getter", java.lang.Boolean.valueOf(ret != 0));
 			return ret != 0;
@@ -487,18 +487,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getPersistence()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("deliveryMode");
+				int ret = propertyDelegate.getIntProperty("deliveryMode");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPersistence()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -510,18 +510,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getPriority()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("priority");
+				int ret = propertyDelegate.getIntProperty("priority");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPriority()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPriority()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getPriority()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getPriority()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPriority()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getPriority()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -530,7 +530,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{162, 32, 113, 103, 187})]
 		public virtual int  getPutAsyncAllowed()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("putAsyncAllowed");
+			int ret = propertyDelegate.getIntProperty("putAsyncAllowed");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getPutAsyncAllowed()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -541,7 +541,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{162, 57, 113, 103, 187})]
 		public virtual int  getReadAheadAllowed()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("readAheadAllowed");
+			int ret = propertyDelegate.getIntProperty("readAheadAllowed");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getReadAheadAllowed()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -552,7 +552,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{162, 78, 113, 103, 187})]
 		public virtual int  getReadAheadClosePolicy()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("readAheadClosePolicy");
+			int ret = propertyDelegate.getIntProperty("readAheadClosePolicy");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getReadAheadClosePolicy()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -566,18 +566,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("targetClient");
+				int ret = propertyDelegate.getIntProperty("targetClient");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getTargetClient()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -589,18 +589,18 @@ namespace com.ibm.mq.jms
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQDestination", "getVersion()");
 			try
 			{
-				int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("version");
+				int ret = propertyDelegate.getIntProperty("version");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getVersion()", (object) java.lang.Integer.valueOf(ret), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getVersion()", java.lang.Integer.valueOf(ret), 1);
 				return ret;
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getVersion()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getVersion()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getVersion()", (object) java.lang.Integer.valueOf(0), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getVersion()", java.lang.Integer.valueOf(0), 2);
 			return 0;
 		}
 		
@@ -609,7 +609,7 @@ namespace com.ibm.mq.jms
 		[IKVM.Attributes.LineNumberTableAttribute(new byte[]{162, 209, 113, 103, 187})]
 		public virtual int  getWildcardFormat()
 		{
-			int ret = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) (propertyDelegate)).getIntProperty("wildcardFormat");
+			int ret = propertyDelegate.getIntProperty("wildcardFormat");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQDestination", "getWildcardFormat()", "getter", java.lang.Integer.valueOf(ret));
 			return ret;
@@ -639,20 +639,20 @@ namespace com.ibm.mq.jms
 			{
 				javax.jms.TemporaryQueue tempQueue = ((MQTemporaryQueue) this).getCommonTemporaryQueue();
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", (object) tempQueue, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", tempQueue, 1);
 				return tempQueue;
 			}
 			else if (this is MQTemporaryTopic)
 			{
 				javax.jms.TemporaryTopic tempTopic = ((MQTemporaryTopic) this).getCommonTemporaryTopic();
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", (object) tempTopic, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", tempTopic, 2);
 				return tempTopic;
 			}
 			else
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", (object) this, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "validateDestination()", this, 3);
 				return this;
 			}
 		}
@@ -720,10 +720,10 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setupProviderDestination()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setupProviderDestination()", e);
 				java.util.HashMap inserts = new java.util.HashMap();
 				inserts.put("exception", e);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setupProviderDestination()", "XF008001", inserts, (java.lang.Class) null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setupProviderDestination()", "XF008001", inserts, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "setupProviderDestination()");
@@ -781,7 +781,7 @@ namespace com.ibm.mq.jms
 			if (name == null)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", (object) null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", null, 1);
 				return null;
 			}
 			try
@@ -789,24 +789,24 @@ namespace com.ibm.mq.jms
 				if (!propertyExists(name))
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", (object) null, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", null, 2);
 					return null;
 				}
 				else
 				{
 					string val = getStringProperty(name);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", (object) val, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", val, 3);
 					return val;
 				}
 			}
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", (object) null, 4);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getProperty(String)", null, 4);
 			return null;
 		}
 		
@@ -833,7 +833,7 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getReference()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "getReference()", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "getReference()", reference);
@@ -879,7 +879,7 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "readObject(java.io.ObjectInputStream)", (System.Exception) e, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "readObject(java.io.ObjectInputStream)", e, 1);
 				// The failure is recorded as an FFST with probe XF008002, and deserialization
 				// carries on to read the fields.
 				java.util.HashMap inserts = new java.util.HashMap();
@@ -984,7 +984,7 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "readObject(java.io.ObjectInputStream)", (System.Exception) e, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "readObject(java.io.ObjectInputStream)", e, 2);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "readObject(java.io.ObjectInputStream)");
@@ -1212,7 +1212,7 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setProperty(String,String)", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "setProperty(String,String)", e);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQDestination", "setProperty(String,String)");
@@ -1240,7 +1240,7 @@ namespace com.ibm.mq.jms
 				fields.put("CCSID", getCCSID());
 				fields.put("receiveCCSID", getReceiveCCSID());
 				fields.put("receiveConversion", getReceiveConversion());
-				fields.put("description", (object) getDescription());
+				fields.put("description", getDescription());
 				fields.put("encoding", getEncoding());
 				fields.put("expiry", getExpiry());
 				fields.put("failIfQuiesce", getFailIfQuiesce());
@@ -1261,7 +1261,7 @@ namespace com.ibm.mq.jms
 			catch (javax.jms.JMSException e)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "writeObject(java.io.ObjectOutputStream)", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQDestination", "writeObject(java.io.ObjectOutputStream)", e);
 			}
 			// Runs even after a failure above, so the stream always carries a full field set for
 			// readObject.
@@ -1284,13 +1284,13 @@ namespace com.ibm.mq.jms
 				// Calls the virtual instance method, so a subclass override decides the result.
 				javax.jms.Destination ret = ((MQDestination) dest).validateDestination();
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.MQDestination", "proxyValidateDestination(Destination)", (object) ret, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.MQDestination", "proxyValidateDestination(Destination)", ret, 1);
 				return ret;
 			}
 			else
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.MQDestination", "proxyValidateDestination(Destination)", (object) dest, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.MQDestination", "proxyValidateDestination(Destination)", dest, 2);
 				return dest;
 			}
 		}

@@ -56,7 +56,7 @@ namespace com.ibm.mq.jms
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.FacadeMessageListener", "<init>(MessageListener)");
 		}
 
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)299)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(299)]
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		internal static global::javax.jms.MessageListener getListener(global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener facadeListener)
 		{
@@ -80,7 +80,7 @@ namespace com.ibm.mq.jms
 	{
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQMessageConsumer", "close()");
-		((global::javax.jms.MessageConsumer)commonConsumer).close();
+            commonConsumer.close();
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQMessageConsumer", "close()");
 	}
@@ -92,11 +92,11 @@ namespace com.ibm.mq.jms
 		// receiver. The casts below require its topic or queue to be an MQTopic or MQQueue.
 		if (commonConsumer is global::com.ibm.msg.client.jms.JmsTopicSubscriber)
 		{
-			mQDestination = (global::com.ibm.mq.jms.MQTopic)((global::javax.jms.TopicSubscriber)(global::com.ibm.msg.client.jms.JmsTopicSubscriber)commonConsumer).getTopic();
+			mQDestination = (global::com.ibm.mq.jms.MQTopic)((global::com.ibm.msg.client.jms.JmsTopicSubscriber)commonConsumer).getTopic();
 		}
 		else if (commonConsumer is global::com.ibm.msg.client.jms.JmsQueueReceiver)
 		{
-			mQDestination = (global::com.ibm.mq.jms.MQQueue)(global::com.ibm.msg.client.jms.JmsQueue)((global::javax.jms.QueueReceiver)(global::com.ibm.msg.client.jms.JmsQueueReceiver)commonConsumer).getQueue();
+			mQDestination = (global::com.ibm.mq.jms.MQQueue)(global::com.ibm.msg.client.jms.JmsQueue)((global::com.ibm.msg.client.jms.JmsQueueReceiver)commonConsumer).getQueue();
 		}
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQMessageConsumer", "getDestination()", "getter", mQDestination);
@@ -110,7 +110,7 @@ namespace com.ibm.mq.jms
 		// The cast requires that any listener on the underlying consumer was installed through
 		// setMessageListener, which always wraps it in a FacadeMessageListener. A listener set
 		// directly on the underlying consumer would make this cast throw.
-		global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener facadeMessageListener = (global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener)((global::javax.jms.MessageConsumer)commonConsumer).getMessageListener();
+		global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener facadeMessageListener = (global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener)commonConsumer.getMessageListener();
 		if (facadeMessageListener == null)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -126,7 +126,7 @@ namespace com.ibm.mq.jms
 
 	public virtual string getMessageSelector()
 	{
-		string text = ((global::javax.jms.MessageConsumer)commonConsumer).getMessageSelector();
+		string text = commonConsumer.getMessageSelector();
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQMessageConsumer", "getMessageSelector()", "getter", text);
 		return text;
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jms
 	{
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQMessageConsumer", "receive()");
-		global::javax.jms.Message message = ((global::javax.jms.MessageConsumer)commonConsumer).receive();
+		global::javax.jms.Message message = commonConsumer.receive();
 		// receive() and receive(long) return the underlying result only after wrapping, so callers
 		// always get the client's message type.
 		global::com.ibm.jms.JMSMessage jMSMessage = global::com.ibm.mq.jms.MQSession.MessageProxy.wrapMessage(message);
@@ -152,7 +152,7 @@ namespace com.ibm.mq.jms
 			{
 				global::java.lang.Long.valueOf(timeout)
 			});
-		global::javax.jms.Message message = ((global::javax.jms.MessageConsumer)commonConsumer).receive(timeout);
+		global::javax.jms.Message message = commonConsumer.receive(timeout);
 		global::com.ibm.jms.JMSMessage jMSMessage = global::com.ibm.mq.jms.MQSession.MessageProxy.wrapMessage(message);
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQMessageConsumer", "receive(long)", jMSMessage);
@@ -165,7 +165,7 @@ namespace com.ibm.mq.jms
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQMessageConsumer", "receiveNoWait()");
 		// Returns immediately. Whatever the underlying consumer yields, including no message, goes
 		// through the same wrapping.
-		global::javax.jms.Message message = ((global::javax.jms.MessageConsumer)commonConsumer).receiveNoWait();
+		global::javax.jms.Message message = commonConsumer.receiveNoWait();
 		global::com.ibm.jms.JMSMessage jMSMessage = global::com.ibm.mq.jms.MQSession.MessageProxy.wrapMessage(message);
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQMessageConsumer", "receiveNoWait()", jMSMessage);
@@ -193,7 +193,7 @@ namespace com.ibm.mq.jms
 		// on the underlying consumer and makes getMessageListener return null.
 		if (listener != null)
 			facadeMessageListener = new global::com.ibm.mq.jms.MQMessageConsumer.FacadeMessageListener(listener);
-		((global::javax.jms.MessageConsumer)commonConsumer).setMessageListener(facadeMessageListener);
+            commonConsumer.setMessageListener(facadeMessageListener);
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQMessageConsumer", "setMessageListener(MessageListener)");
 	}

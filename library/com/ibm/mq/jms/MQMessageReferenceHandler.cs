@@ -33,16 +33,16 @@ namespace com.ibm.mq.jms
     public MQMessageReferenceHandler(MessageReferenceHandler mrh)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "<init>(MessageReferenceHandler)", new object[1]
+        Trace.entry(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "<init>(MessageReferenceHandler)", new object[1]
         {
-          (object) mrh
+           mrh
         });
       this.mrh = mrh;
       // Trace.isOn is read again rather than cached, so entry and exit records can be unpaired if
       // tracing is switched on or off while the call runs.
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "<init>(MessageReferenceHandler)");
+      Trace.exit(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "<init>(MessageReferenceHandler)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -59,9 +59,9 @@ namespace com.ibm.mq.jms
     public virtual void handleMessageReference(com.ibm.msg.client.jms.JmsMessageReference messageReference)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "handleMessageReference(JmsMessageReference)", new object[1]
+        Trace.entry(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "handleMessageReference(JmsMessageReference)", new object[1]
         {
-          (object) messageReference
+           messageReference
         });
       // Each incoming reference is wrapped in a new MQMessageReference before it reaches the
       // wrapped handler, so that handler only ever sees the MQ-level type and never the raw JMS
@@ -72,7 +72,7 @@ namespace com.ibm.mq.jms
       this.mrh.handleMessageReference(mqMessageReference);
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "handleMessageReference(JmsMessageReference)");
+      Trace.exit(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "handleMessageReference(JmsMessageReference)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,13 +88,13 @@ namespace com.ibm.mq.jms
     public virtual void endDeliver()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "endDeliver()");
+        Trace.entry(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "endDeliver()");
       // The end-of-delivery signal is passed straight through, with no wrapping and no state kept
       // here.
       this.mrh.endDeliver();
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.mq.jms.MQMessageReferenceHandler", "endDeliver()");
+      Trace.exit(this, "com.ibm.mq.jms.MQMessageReferenceHandler", "endDeliver()");
     }
 
     [LineNumberTable(new byte[]
@@ -109,7 +109,7 @@ namespace com.ibm.mq.jms
       // The SCCS id is recorded only if tracing is already on when the class is first initialized.
       if (!Trace.isOn)
         return;
-      Trace.data("com.ibm.mq.jms.MQMessageReferenceHandler", "static", "SCCS id", (object) MQMessageReferenceHandler.sccsid);
+      Trace.data("com.ibm.mq.jms.MQMessageReferenceHandler", "static", "SCCS id", sccsid);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -38,7 +38,7 @@ namespace com.ibm.mq.jms
 				// reads the same key, so both must stay in step.
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQQueue", "setBaseQueueManagerName(String)", "setter", qmName);
 			}
-			((com.ibm.msg.client.jms.JmsPropertyContext)this.propertyDelegate).setStringProperty("XMSC_WMQ_QUEUE_MANAGER", qmName);
+            propertyDelegate.setStringProperty("XMSC_WMQ_QUEUE_MANAGER", qmName);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[]
@@ -86,7 +86,7 @@ namespace com.ibm.mq.jms
 			{
 				// A JMSException from the property lookup is traced and swallowed, so callers get
 				// null rather than an exception. Callers must handle null.
-				text = ((com.ibm.msg.client.jms.JmsReadablePropertyContext)this.propertyDelegate).getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
+				text = propertyDelegate.getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueue", "getBaseQueueManagerName()", text, 1);
@@ -125,7 +125,7 @@ namespace com.ibm.mq.jms
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQQueue", "setBaseQueueName(String)", "setter", qName);
 			}
-			((com.ibm.msg.client.jms.JmsPropertyContext)this.propertyDelegate).setStringProperty("XMSC_DESTINATION_NAME", qName);
+            propertyDelegate.setStringProperty("XMSC_DESTINATION_NAME", qName);
 		}
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[]

@@ -27,7 +27,7 @@ namespace com.ibm.mq.jms {
             // The source identification string is written only if tracing is on when the class is
             // first initialized. Turning trace on later does not emit it.
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jms.MQQueueBrowser", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueBrowser.java");
+                Trace.data("com.ibm.mq.jms.MQQueueBrowser", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueBrowser.java");
             }
         }
         #endregion
@@ -52,10 +52,10 @@ namespace com.ibm.mq.jms {
             // The constructor leaves commonQBrowser null; setDelegate must be called before any
             // other instance method.
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueBrowser", "<init>()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueBrowser", "<init>()");
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueBrowser", "<init>()");
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueBrowser", "<init>()");
             }
         }
 
@@ -67,11 +67,11 @@ namespace com.ibm.mq.jms {
         [Throws(new string[]{"javax.jms.JMSException"})]
         public virtual void close() {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueBrowser", "close()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueBrowser", "close()");
             }
-            ((QueueBrowser)commonQBrowser).close();
+            commonQBrowser.close();
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueBrowser", "close()");
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueBrowser", "close()");
             }
         }
 
@@ -85,11 +85,11 @@ namespace com.ibm.mq.jms {
             MQQueueEnumeration enums = new MQQueueEnumeration();
             // The delegate's enumeration is wrapped in MQQueueEnumeration. This getter records
             // only the result in the trace, with no entry or exit record.
-            enums.setDelegate(((QueueBrowser)commonQBrowser).getEnumeration());
+            enums.setDelegate(commonQBrowser.getEnumeration());
             if (Trace.isOn) {
-                Trace.data((object)this, "com.ibm.mq.jms.MQQueueBrowser", "getEnumeration()", "getter", (object)enums);
+                Trace.data(this, "com.ibm.mq.jms.MQQueueBrowser", "getEnumeration()", "getter", enums);
             }
-            return (java.util.Enumeration)enums;
+            return enums;
         }
 
         ///
@@ -101,9 +101,9 @@ namespace com.ibm.mq.jms {
         public virtual string getMessageSelector() {
             // The selector is returned exactly as the delegate reports it; this getter records
             // only the result in the trace.
-            string selector = ((QueueBrowser)commonQBrowser).getMessageSelector();
+            string selector = commonQBrowser.getMessageSelector();
             if (Trace.isOn) {
-                Trace.data((object)this, "com.ibm.mq.jms.MQQueueBrowser", "getMessageSelector()", "getter", (object)selector);
+                Trace.data(this, "com.ibm.mq.jms.MQQueueBrowser", "getMessageSelector()", "getter", selector);
             }
             return selector;
         }
@@ -116,21 +116,21 @@ namespace com.ibm.mq.jms {
         [Throws(new string[]{"javax.jms.JMSException"})]
         public virtual Queue getQueue() {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueBrowser", "getQueue()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueBrowser", "getQueue()");
             }
-            Queue queue = ((QueueBrowser)commonQBrowser).getQueue();
+            Queue queue = commonQBrowser.getQueue();
             object temp;
             // Temporary queues are wrapped in MQTemporaryQueue before being returned. Any other
             // queue is returned exactly as the delegate gave it.
             if (queue is TemporaryQueue) {
                 MQTemporaryQueue.kk();
-                temp = (object)new MQTemporaryQueue((TemporaryQueue)queue);
+                temp = new MQTemporaryQueue((TemporaryQueue)queue);
             }
             else {
-                temp = (object)queue;
+                temp = queue;
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueBrowser", "getQueue()", (object)temp);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueBrowser", "getQueue()", temp);
             }
             return (Queue)temp;
         }
@@ -142,7 +142,7 @@ namespace com.ibm.mq.jms {
         ///
         internal virtual void setDelegate(JmsQueueBrowser browser) {
             if (Trace.isOn) {
-                Trace.data((object)this, "com.ibm.mq.jms.MQQueueBrowser", "setDelegate(JmsQueueBrowser)", "setter", (object)browser);
+                Trace.data(this, "com.ibm.mq.jms.MQQueueBrowser", "setDelegate(JmsQueueBrowser)", "setter", browser);
             }
             // Both fields must refer to the same object. The methods of this class use
             // commonQBrowser, while @delegate is the inherited field. Until this runs,
@@ -158,7 +158,7 @@ namespace com.ibm.mq.jms {
         [HideFromJava]
         public static implicit operator Serializable(MQQueueBrowser a) {
             Serializable serializable;
-            serializable.__n419d09ce27d40ccf8a2fb2a7 = (object)a;
+            serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
             return serializable;
         }
         #endregion

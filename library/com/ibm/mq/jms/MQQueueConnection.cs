@@ -27,7 +27,7 @@ namespace com.ibm.mq.jms {
         static MQQueueConnection() {
             MQConnection.es();
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jms.MQQueueConnection", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueConnection.java");
+                Trace.data("com.ibm.mq.jms.MQQueueConnection", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueConnection.java");
             }
         }
         #endregion
@@ -50,10 +50,10 @@ namespace com.ibm.mq.jms {
             // createQueueSession cast the delegate, so one must be set first;
             // createQueueConnection in the factory does this right after construction.
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnection", "<init>()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnection", "<init>()");
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnection", "<init>()");
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnection", "<init>()");
             }
         }
 
@@ -64,7 +64,7 @@ namespace com.ibm.mq.jms {
         [Throws(new string[]{"javax.jms.JMSException"})]
         public virtual ConnectionConsumer createConnectionConsumer(Queue queue, string selector, ServerSessionPool sessionPool, int maxMessages) {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnection", "createConnectionConsumer(Queue,String,ServerSessionPool,int)", (object)new object[] {queue, selector, sessionPool, java.lang.Integer.valueOf(maxMessages)});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnection", "createConnectionConsumer(Queue,String,ServerSessionPool,int)", (object)new object[] {queue, selector, sessionPool, java.lang.Integer.valueOf(maxMessages)});
             }
             MQConnectionConsumer consumer = new MQConnectionConsumer();
             // A null queue reaches the delegate as null. A non-null queue must be an MQQueue, or
@@ -73,9 +73,9 @@ namespace com.ibm.mq.jms {
             JmsQueue destination = queue != null ? (JmsQueue)((MQQueue)(queue)).validateDestination() : null;
             // The inherited delegate must be a JmsQueueConnection, or this cast fails. The
             // consumer it returns is wrapped, so callers always get an MQConnectionConsumer.
-            consumer.setDelegate((JmsConnectionConsumer)((QueueConnection)(JmsQueueConnection)@delegate).createConnectionConsumer((Queue)destination, selector, sessionPool, maxMessages));
+            consumer.setDelegate((JmsConnectionConsumer)((JmsQueueConnection)@delegate).createConnectionConsumer(destination, selector, sessionPool, maxMessages));
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnection", "createConnectionConsumer(Queue,String,ServerSessionPool,int)", (object)consumer);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnection", "createConnectionConsumer(Queue,String,ServerSessionPool,int)", consumer);
             }
             return consumer;
         }
@@ -90,16 +90,16 @@ namespace com.ibm.mq.jms {
             // delegate, so the value passed on always equals the argument.
             int txAttr = transacted ? 1 : 0;
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnection", "createQueueSession(boolean,int)", (object)new object[] {java.lang.Boolean.valueOf(txAttr != 0), java.lang.Integer.valueOf(acknowledgeMode)});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnection", "createQueueSession(boolean,int)", (object)new object[] {java.lang.Boolean.valueOf(txAttr != 0), java.lang.Integer.valueOf(acknowledgeMode)});
             }
             MQQueueSession session = new MQQueueSession();
             // The delegate's session is wrapped, so callers always receive an MQQueueSession. A
             // JMSException from the delegate propagates before the exit trace.
-            session.setDelegate((JmsQueueSession)((QueueConnection)(JmsQueueConnection)@delegate).createQueueSession(txAttr != 0, acknowledgeMode));
+            session.setDelegate((JmsQueueSession)((JmsQueueConnection)@delegate).createQueueSession(txAttr != 0, acknowledgeMode));
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnection", "createQueueSession(boolean,int)", (object)session);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnection", "createQueueSession(boolean,int)", session);
             }
-            return (QueueSession)session;
+            return session;
         }
 
         ///
@@ -111,15 +111,15 @@ namespace com.ibm.mq.jms {
         public override Session createSession(bool transacted, int acknowledgeMode) {
             int txAttr = transacted ? 1 : 0;
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnection", "createSession(boolean,int)", (object)new object[] {java.lang.Boolean.valueOf(txAttr != 0), java.lang.Integer.valueOf(acknowledgeMode)});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnection", "createSession(boolean,int)", (object)new object[] {java.lang.Boolean.valueOf(txAttr != 0), java.lang.Integer.valueOf(acknowledgeMode)});
             }
             // Routing through createQueueSession means a generic session request also returns an
             // MQQueueSession and is traced under both method names.
             QueueSession queueSession = createQueueSession(txAttr != 0, acknowledgeMode);
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnection", "createSession(boolean,int)", (object)queueSession);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnection", "createSession(boolean,int)", queueSession);
             }
-            return (Session)queueSession;
+            return queueSession;
         }
         #endregion
         #region implicit operators
@@ -128,7 +128,7 @@ namespace com.ibm.mq.jms {
         [HideFromJava]
         public static implicit operator Serializable(MQQueueConnection a) {
             Serializable serializable;
-            serializable.__n419d09ce27d40ccf8a2fb2a7 = (object)a;
+            serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
             return serializable;
         }
         #endregion

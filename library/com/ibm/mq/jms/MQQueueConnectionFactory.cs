@@ -31,7 +31,7 @@ namespace com.ibm.mq.jms {
         static MQQueueConnectionFactory() {
             MQConnectionFactory.ev();
             if (Trace.isOn) {
-                Trace.data("com.ibm.mq.jms.MQQueueConnectionFactory", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueConnectionFactory.java");
+                Trace.data("com.ibm.mq.jms.MQQueueConnectionFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueConnectionFactory.java");
             }
         }
         #endregion
@@ -52,28 +52,28 @@ namespace com.ibm.mq.jms {
         public MQQueueConnectionFactory()
         {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()");
             }
             try {
                 // Every instance made through this constructor carries this admin object type;
                 // readObject sets the same value again for deserialized instances.
-                setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)17);
+                setShortProperty("XMSC_ADMIN_OBJECT_TYPE", 17);
             }
             catch (JMSException e) {
                 if (Trace.isOn) {
-                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (global::System.Exception)e);
+                    Trace.catchBlock(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", e);
                 }
                 // The checked JMSException is wrapped in an unchecked java.lang.RuntimeException,
                 // so a construction failure surfaces as that type with the JMSException as its
                 // cause.
-                java.lang.RuntimeException rtne = new java.lang.RuntimeException((global::System.Exception)e);
+                java.lang.RuntimeException rtne = new java.lang.RuntimeException(e);
                 if (Trace.isOn) {
-                    Trace.throwing((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", (global::System.Exception)rtne);
+                    Trace.throwing(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()", rtne);
                 }
                 throw rtne;
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()");
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "<init>()");
             }
         }
 
@@ -84,17 +84,17 @@ namespace com.ibm.mq.jms {
         [Throws(new string[]{"javax.jms.JMSException"})]
         public virtual QueueConnection createQueueConnection() {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection()");
             }
             // The wrapper is created without a delegate; setDelegate on the next line gives it one
             // before it is returned.
             MQQueueConnection newConn = new MQQueueConnection();
             // Null user id and password mean no credentials are passed to createCommonConnection.
-            newConn.setDelegate(createCommonConnection((string)null, (string)null));
+            newConn.setDelegate(createCommonConnection(null, null));
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection()", (object)newConn);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection()", newConn);
             }
-            return (QueueConnection)newConn;
+            return newConn;
         }
 
         ///
@@ -106,16 +106,16 @@ namespace com.ibm.mq.jms {
             if (Trace.isOn) {
                 // A non-null password is traced as asterisks. A null password is traced as null,
                 // so the trace shows only whether one was supplied.
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection(String,String)", new object[] {userid, password != null?"********":password});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection(String,String)", new object[] {userid, password != null?"********":password});
             }
             MQQueueConnection newConn = new MQQueueConnection();
             // The credentials go to createCommonConnection unchanged. Apart from that, the
             // connection is built exactly as in the no-argument overload.
             newConn.setDelegate(createCommonConnection(userid, password));
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection(String,String)", (object)newConn);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createQueueConnection(String,String)", newConn);
             }
-            return (QueueConnection)newConn;
+            return newConn;
         }
 
         ///
@@ -127,7 +127,7 @@ namespace com.ibm.mq.jms {
         private void readObject(ObjectInputStream @in)
         {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", (object)new object[] {@in});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", (object)new object[] {@in});
             }
             // The default field read must come first in readObject. The property calls below run
             // after it, so their values replace whatever the stream restored.
@@ -137,18 +137,18 @@ namespace com.ibm.mq.jms {
                 // factory, whatever the serialized fields held.
                 setStringProperty("XMSC_CONNECTION_TYPE_NAME", "com.ibm.msg.client.wmq");
                 setIntProperty("XMSC_CONNECTION_TYPE", 1);
-                setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)17);
+                setShortProperty("XMSC_ADMIN_OBJECT_TYPE", 17);
             }
             catch (JMSException e) {
                 if (Trace.isOn) {
-                    Trace.catchBlock((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", (global::System.Exception)e);
+                    Trace.catchBlock(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)", e);
                 }
                 // A JMSException from the setters is recorded through Trace.ffst and not rethrown,
                 // so deserialization returns normally even if these properties were not applied.
-                Trace.ffst((object)this, "readObject", "XF00B001", (java.util.HashMap)null, ikvm.@internal.ClassLiteral<JMSException>.Value);
+                Trace.ffst(this, "readObject", "XF00B001", null, ikvm.@internal.ClassLiteral<JMSException>.Value);
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)");
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "readObject(java.io.ObjectInputStream)");
             }
         }
 
@@ -156,15 +156,15 @@ namespace com.ibm.mq.jms {
         public override Connection createConnection()
         {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection()");
             }
             // Delegating to createQueueConnection means the generic Connection returned is always
             // an MQQueueConnection.
             QueueConnection connection = createQueueConnection();
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection()", (object)connection);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection()", connection);
             }
-            return (Connection)connection;
+            return connection;
         }
 
         [Throws(new string[]{"javax.jms.JMSException"})]
@@ -173,15 +173,15 @@ namespace com.ibm.mq.jms {
             if (Trace.isOn) {
                 // Same masking as createQueueConnection: a non-null password never reaches the
                 // trace.
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection(String,String)", new object[] {userID, password != null?"********":password});
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection(String,String)", new object[] {userID, password != null?"********":password});
             }
             // As in createConnection(), the result is always an MQQueueConnection, here created
             // with the supplied credentials.
             QueueConnection connection = createQueueConnection(userID, password);
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection(String,String)", (object)connection);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "createConnection(String,String)", connection);
             }
-            return (Connection)connection;
+            return connection;
         }
 
         ///
@@ -192,12 +192,12 @@ namespace com.ibm.mq.jms {
         public override Reference getReference()
         {
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "getReference()");
+                Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "getReference()");
             }
             // The class name comes from the runtime type, so a subclass instance yields a
             // Reference naming the subclass. The object factory named is always
             // MQQueueConnectionFactoryFactory, with a null factory location.
-            Reference refToReturn = new Reference(java.lang.Object.instancehelper_getClass((object)this).getName(), ikvm.@internal.ClassLiteral<MQQueueConnectionFactoryFactory>.Value.getName(), (string)null);
+            Reference refToReturn = new Reference(java.lang.Object.instancehelper_getClass(this).getName(), ikvm.@internal.ClassLiteral<MQQueueConnectionFactoryFactory>.Value.getName(), null);
             // The base Reference is used only for its addresses. Every RefAddr it holds is copied,
             // in enumeration order, into the Reference returned here.
             Reference thisReference = base.getReference();
@@ -207,7 +207,7 @@ namespace com.ibm.mq.jms {
                 refToReturn.@add(addr);
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.mq.jms.MQQueueConnectionFactory", "getReference()", (object)refToReturn);
+                Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactory", "getReference()", refToReturn);
             }
             return refToReturn;
         }
@@ -218,7 +218,7 @@ namespace com.ibm.mq.jms {
         [HideFromJava]
         public static implicit operator Serializable(MQQueueConnectionFactory a) {
             Serializable serializable;
-            serializable.__n419d09ce27d40ccf8a2fb2a7 = (object)a;
+            serializable.__n419d09ce27d40ccf8a2fb2a7 = a;
             return serializable;
         }
         #endregion

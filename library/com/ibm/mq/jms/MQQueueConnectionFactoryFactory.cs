@@ -36,7 +36,7 @@ namespace com.ibm.mq.jms
 		public virtual object getObjectInstance(object obj, Name name, Context nameCtx, Hashtable environment)
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", new object[]{obj, name, nameCtx, environment});
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", new object[]{obj, name, nameCtx, environment});
 			// Returning null for a non-Reference or a foreign class name lets the naming service
 			// try other factories instead of failing.
 			if (obj is Reference)
@@ -51,12 +51,12 @@ namespace com.ibm.mq.jms
 					MQQueueConnectionFactory factory = new MQQueueConnectionFactory();
 					populateQCF(factory, reference);
 					if (Trace.isOn)
-						Trace.exit((object) this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", factory, 1);
+						Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", factory, 1);
 					return factory;
 				}
 			}
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", null, 2);
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", null, 2);
 			return null;
 		}
 		
@@ -67,10 +67,10 @@ namespace com.ibm.mq.jms
 		protected internal virtual void populateQCF(MQQueueConnectionFactory qcf, Reference @ref)
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "populateQCF(MQQueueConnectionFactory,Reference)", new object[]{qcf, @ref});
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "populateQCF(MQQueueConnectionFactory,Reference)", new object[]{qcf, @ref});
 			qcf.setFromReference(@ref);
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "populateQCF(MQQueueConnectionFactory,Reference)");
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueConnectionFactoryFactory", "populateQCF(MQQueueConnectionFactory,Reference)");
 		}
 
 		

@@ -39,27 +39,27 @@ namespace com.ibm.mq.jms
 		public virtual bool hasMoreElements()
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "hasMoreElements()");
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueEnumeration", "hasMoreElements()");
 			// Held as an int only to feed the traced Boolean and the return from one evaluation.
 			int num = commonQEnum.hasMoreElements() ? 1 : 0;
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "hasMoreElements()", java.lang.Boolean.valueOf(num != 0));
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueEnumeration", "hasMoreElements()", java.lang.Boolean.valueOf(num != 0));
 			return num != 0;
 		}
 		
 		public virtual object nextElement()
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "nextElement()");
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueEnumeration", "nextElement()");
 			object obj = commonQEnum.nextElement();
 			// Only JMS messages are wrapped; any other element passes through unchanged, so
 			// callers may see non-message objects.
 			if (obj is javax.jms.Message)
 			{
-				obj = (object) MQSession.MessageProxy.wrapMessage((javax.jms.Message) obj);
+				obj = MQSession.MessageProxy.wrapMessage((javax.jms.Message)obj);
 			}
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "nextElement()", obj);
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueEnumeration", "nextElement()", obj);
 			return obj;
 		}
 
@@ -71,9 +71,9 @@ namespace com.ibm.mq.jms
 			: base()
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "<init>()");
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueEnumeration", "<init>()");
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "<init>()");
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueEnumeration", "<init>()");
 		}
 
 
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jms
 		internal virtual void setDelegate(Enumeration enumeration)
 		{
 			if (Trace.isOn)
-				Trace.data((object) this, "com.ibm.mq.jms.MQQueueEnumeration", "setDelegate(Enumeration)", "setter", (object) enumeration);
+				Trace.data(this, "com.ibm.mq.jms.MQQueueEnumeration", "setDelegate(Enumeration)", "setter", enumeration);
 			commonQEnum = enumeration;
 		}
 	}

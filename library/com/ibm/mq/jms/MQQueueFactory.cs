@@ -35,7 +35,7 @@ namespace com.ibm.mq.jms
 		public virtual object getObjectInstance(object obj, Name name, Context nameCtx, Hashtable environment)
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", new object[]{obj, name, nameCtx, environment});
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", new object[]{obj, name, nameCtx, environment});
 			// Null rather than an exception tells the naming service this factory does not handle
 			// the object, so others may.
 			if (obj is Reference)
@@ -48,12 +48,12 @@ namespace com.ibm.mq.jms
 					MQQueue mQueue = new MQQueue();
 					populateQueue(mQueue, reference);
 					if (Trace.isOn)
-						Trace.exit((object) this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", mQueue, 1);
+						Trace.exit(this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", mQueue, 1);
 					return mQueue;
 				}
 			}
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", null, 2);
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", null, 2);
 			return null;
 		}
 		
@@ -64,10 +64,10 @@ namespace com.ibm.mq.jms
 		protected internal virtual void populateQueue(MQQueue queue, Reference @ref)
 		{
 			if (Trace.isOn)
-				Trace.entry((object) this, "com.ibm.mq.jms.MQQueueFactory", "populateQueue(MQQueue,Reference)", new object[]{queue, @ref});
+				Trace.entry(this, "com.ibm.mq.jms.MQQueueFactory", "populateQueue(MQQueue,Reference)", new object[]{queue, @ref});
 			queue.setFromReference(@ref);
 			if (Trace.isOn)
-				Trace.exit((object) this, "com.ibm.mq.jms.MQQueueFactory", "populateQueue(MQQueue,Reference)");
+				Trace.exit(this, "com.ibm.mq.jms.MQQueueFactory", "populateQueue(MQQueue,Reference)");
 		}
 
 		

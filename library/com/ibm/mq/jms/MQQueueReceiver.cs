@@ -37,7 +37,7 @@ namespace com.ibm.mq.jms
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueReceiver", "close()");
 			}
-			((javax.jms.MessageConsumer)commonConsumer).close();
+            commonConsumer.close();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueReceiver", "close()");

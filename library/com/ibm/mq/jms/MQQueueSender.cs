@@ -37,7 +37,7 @@ namespace com.ibm.mq.jms
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSender", "close()");
 			}
-			((javax.jms.MessageProducer)commonProducer).close();
+            commonProducer.close();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSender", "close()");
@@ -90,7 +90,7 @@ namespace com.ibm.mq.jms
 			// JMSMessage wrappers are unwrapped to their delegate so the provider receives its own
 			// message object. Other messages pass through unchanged.
 			javax.jms.Message message2 = ((!(message is com.ibm.jms.JMSMessage)) ? message : ((com.ibm.jms.JMSMessage)message).getDelegate());
-			((javax.jms.MessageProducer)commonProducer).send(destination, message2);
+            commonProducer.send(destination, message2);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSender", "send(Queue,Message)");
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jms
 			// Follows the same destination and message conversion rules as the two-argument send.
 			com.ibm.msg.client.jms.JmsQueue destination = ((queue != null) ? (com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination() : null);
 			javax.jms.Message message2 = ((!(message is com.ibm.jms.JMSMessage)) ? message : ((com.ibm.jms.JMSMessage)message).getDelegate());
-			((javax.jms.MessageProducer)commonProducer).send(destination, message2, deliveryMode, priority, timeToLive);
+            commonProducer.send(destination, message2, deliveryMode, priority, timeToLive);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSender", "send(Queue,Message,int,int,long)");

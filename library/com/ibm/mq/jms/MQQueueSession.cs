@@ -63,7 +63,7 @@ namespace com.ibm.mq.jms
 				destination = (global::com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination();
 			}
 			// The validated JmsQueue, not the caller's object, is what the common session sees.
-			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::javax.jms.QueueSession)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess)).createReceiver((global::javax.jms.Queue)destination));
+			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createReceiver(destination));
 			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn2)
 			{
@@ -86,7 +86,7 @@ namespace com.ibm.mq.jms
 			{
 				destination = (global::com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination();
 			}
-			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::javax.jms.QueueSession)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess)).createReceiver((global::javax.jms.Queue)destination, selector));
+			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createReceiver(destination, selector));
 			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn2)
 			{
@@ -111,7 +111,7 @@ namespace com.ibm.mq.jms
 				// MQQueue can be cast.
 				destination = (global::com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination();
 			}
-			mqqueueSender.setDelegate((global::com.ibm.msg.client.jms.JmsQueueSender)((global::javax.jms.QueueSession)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess)).createSender((global::javax.jms.Queue)destination));
+			mqqueueSender.setDelegate((global::com.ibm.msg.client.jms.JmsQueueSender)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createSender(destination));
 			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn2)
 			{

@@ -174,6 +174,6 @@ namespace com.ibm.mq.jms
 		/// <summary>
 		/// Changing this value makes stored serialized factories unreadable.
 		/// </summary>
-		public const long serialVersionUID = (long)-5457485831235701676L;
+		public const long serialVersionUID = -5457485831235701676L;
 	}
 }

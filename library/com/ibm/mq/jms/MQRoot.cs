@@ -108,7 +108,7 @@ namespace com.ibm.mq.jms
 			// The delegate is declared only as JmsPropertyContext. Each getter casts it to
 			// JmsReadablePropertyContext, and each map member casts it to Map. A delegate lacking
 			// either interface compiles fine but fails with a cast error on the first such call.
-			string s = ((JmsReadablePropertyContext) @delegate).getStringProperty(name);
+			string s = @delegate.getStringProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -133,7 +133,7 @@ namespace com.ibm.mq.jms
 
 			// Per the java.util.Map contract, the result is the value previously held under the
 			// key, or null if there was none.
-			object obj = ((Map) @delegate).put(key, value);
+			object obj = @delegate.put(key, value);
 
 			if (Trace.isOn)
 			{
@@ -513,7 +513,7 @@ namespace com.ibm.mq.jms
 			
 			// The delegate's bool is carried as 0 or 1 and converted back with b != 0, so the
 			// caller gets the delegate's result unchanged.
-			int b = ((JmsReadablePropertyContext) @delegate).getBooleanProperty(name) ? 1 : 0;
+			int b = @delegate.getBooleanProperty(name) ? 1 : 0;
 			
 			if (Trace.isOn)
 			{
@@ -544,7 +544,7 @@ namespace com.ibm.mq.jms
 			
 			// The sbyte cast followed by (byte) restores the original byte. For example, 255
 			// becomes -1 and then 255 again.
-			int b = (sbyte) ((JmsReadablePropertyContext) @delegate).getByteProperty(name);
+			int b = (sbyte)@delegate.getByteProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -575,7 +575,7 @@ namespace com.ibm.mq.jms
 			
 			// The array reference from the delegate is returned as is. Whether it is a copy
 			// depends on the delegate.
-			byte[] it = ((JmsReadablePropertyContext) @delegate).getBytesProperty(name);
+			byte[] it = @delegate.getBytesProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -605,7 +605,7 @@ namespace com.ibm.mq.jms
 			}
 			
 			// The char goes through its int code and back, which is exact for every char value.
-			int b = ((JmsReadablePropertyContext) @delegate).getCharProperty(name);
+			int b = @delegate.getCharProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -635,7 +635,7 @@ namespace com.ibm.mq.jms
 			}
 			
 			// The delegate already returns a double, so the cast does not change the value.
-			double a = (double) ((JmsReadablePropertyContext) @delegate).getDoubleProperty(name);
+			double a = (double)@delegate.getDoubleProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -664,7 +664,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "getFloatProperty(String)", new object[]{name});
 			}
 			
-			float f = ((JmsReadablePropertyContext) @delegate).getFloatProperty(name);
+			float f = @delegate.getFloatProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -693,7 +693,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "getIntProperty(String)", new object[]{name});
 			}
 			
-			int i = ((JmsReadablePropertyContext) @delegate).getIntProperty(name);
+			int i = @delegate.getIntProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -722,7 +722,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "getLongProperty(String)", new object[]{name});
 			}
 			
-			long l = ((JmsReadablePropertyContext) @delegate).getLongProperty(name);
+			long l = @delegate.getLongProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -750,7 +750,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "getObjectProperty(String)", new object[]{name});
 			}
 			
-			object retValue = ((JmsReadablePropertyContext) @delegate).getObjectProperty(name);
+			object retValue = @delegate.getObjectProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -774,7 +774,7 @@ namespace com.ibm.mq.jms
 			// The delegate is called before anything is traced, so a failure here leaves no trace
 			// record at all. The enumeration is traced as an object, not walked, so it is not
 			// consumed.
-			Enumeration _enum = ((JmsReadablePropertyContext) @delegate).getPropertyNames();
+			Enumeration _enum = @delegate.getPropertyNames();
 
 			if (Trace.isOn)
 			{
@@ -805,7 +805,7 @@ namespace com.ibm.mq.jms
 			
 			// A short widened to int and narrowed back is unchanged, so the caller gets the
 			// delegate's value.
-			int b = ((JmsReadablePropertyContext) @delegate).getShortProperty(name);
+			int b = @delegate.getShortProperty(name);
 			
 			if (Trace.isOn)
 			{
@@ -834,7 +834,7 @@ namespace com.ibm.mq.jms
 			
 			// The result is carried as 0 or 1 and converted back, so the caller gets the
 			// delegate's answer unchanged.
-			int b = ((JmsReadablePropertyContext) @delegate).propertyExists(name) ? 1 : 0;
+			int b = @delegate.propertyExists(name) ? 1 : 0;
 			
 			if (Trace.isOn)
 			{
@@ -855,7 +855,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "clear()");
 			}
 
-			((Map) @delegate).clear();
+            @delegate.clear();
 
 			if (Trace.isOn)
 			{
@@ -876,7 +876,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "containsKey(Object)", new object[]{key});
 			}
 
-			int b = ((Map) @delegate).containsKey(key) ? 1 : 0;
+			int b = @delegate.containsKey(key) ? 1 : 0;
 
 			if (Trace.isOn)
 			{
@@ -897,7 +897,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "containsValue(Object)", new object[]{value});
 			}
 
-			int b = ((Map) @delegate).containsValue(value) ? 1 : 0;
+			int b = @delegate.containsValue(value) ? 1 : 0;
 
 			if (Trace.isOn)
 			{
@@ -920,7 +920,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "entrySet()");
 			}
 
-			Set s = ((Map) @delegate).entrySet();
+			Set s = @delegate.entrySet();
 
 			if (Trace.isOn)
 			{
@@ -943,7 +943,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "get(Object)", new object[]{key});
 			}
 			
-			object obj = ((Map) @delegate).get(key);
+			object obj = @delegate.get(key);
 			
 			if (Trace.isOn)
 			{
@@ -960,7 +960,7 @@ namespace com.ibm.mq.jms
 		{
 			// As with getPropertyNames, the call runs before tracing, and a failure leaves no
 			// trace record.
-			bool z = ((Map) @delegate).isEmpty();
+			bool z = @delegate.isEmpty();
 
 			if (Trace.isOn)
 			{
@@ -982,7 +982,7 @@ namespace com.ibm.mq.jms
 			}
 
 			// The key set comes straight from the delegate, with no copy made here.
-			Set s = ((Map) @delegate).keySet();
+			Set s = @delegate.keySet();
 
 			if (Trace.isOn)
 			{
@@ -1005,7 +1005,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "putAll(Map)", new object[]{properties});
 			}
 
-			((Map) @delegate).putAll(properties);
+            @delegate.putAll(properties);
 
 			if (Trace.isOn)
 			{
@@ -1026,7 +1026,7 @@ namespace com.ibm.mq.jms
 
 			// Per the Map contract, the result is the removed value, or null if the key was
 			// absent.
-			object obj = ((Map) @delegate).remove(key);
+			object obj = @delegate.remove(key);
 
 			if (Trace.isOn)
 			{
@@ -1047,7 +1047,7 @@ namespace com.ibm.mq.jms
 				Trace.entry(this, "com.ibm.mq.jms.MQRoot", "size()");
 			}
 
-			int i = ((Map) @delegate).size();
+			int i = @delegate.size();
 
 			if (Trace.isOn)
 			{
@@ -1069,7 +1069,7 @@ namespace com.ibm.mq.jms
 			}
 
 			// The collection is the delegate's own values view, returned without a copy.
-			Collection c = ((Map) @delegate).values();
+			Collection c = @delegate.values();
 
 			if (Trace.isOn)
 			{

@@ -164,7 +164,7 @@ namespace com.ibm.mq.jms
 				com.ibm.jms.JMSMessage message1 = MQSession.MessageProxy.wrapMessage(message);
 				// An exception thrown by the application listener propagates out through this
 				// method to the provider session, and the trace exit is then skipped.
-				listener.onMessage((Message) message1);
+				listener.onMessage(message1);
 				if (!Trace.isOn)
 					return;
 				Trace.exit(this, "com.ibm.mq.jms.FacadeMessageListener", "onMessage(Message)");
@@ -198,7 +198,7 @@ namespace com.ibm.mq.jms
 					{
             message
           });
-				com.ibm.jms.JMSMessage retValue = (com.ibm.jms.JMSMessage) null;
+				com.ibm.jms.JMSMessage retValue = null;
 				if (message is BytesMessage)
 					retValue = proxyCreateBytesMessage(message);
 				else if (message is MapMessage)
@@ -212,7 +212,7 @@ namespace com.ibm.mq.jms
 				else if (message != null)
 					retValue = proxyCreateMessage(message);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "wrapMessage(Message)", (object) retValue);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "wrapMessage(Message)", retValue);
 				return retValue;
 			}
 
@@ -231,7 +231,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSBytesMessage jmsBytesMessage = com.ibm.jms.JMSMessage.createBytesMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateBytesMessage(Message)", (object) jmsBytesMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateBytesMessage(Message)", jmsBytesMessage);
 				return jmsBytesMessage;
 			}
 
@@ -245,7 +245,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSMapMessage jmsMapMessage = com.ibm.jms.JMSMessage.createMapMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateMapMessage(Message)", (object) jmsMapMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateMapMessage(Message)", jmsMapMessage);
 				return jmsMapMessage;
 			}
 
@@ -259,7 +259,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSMessage jmsMessage = com.ibm.jms.JMSMessage.createMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateMessage(Message)", (object) jmsMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateMessage(Message)", jmsMessage);
 				return jmsMessage;
 			}
 
@@ -273,7 +273,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSObjectMessage jmsObjectMessage = com.ibm.jms.JMSMessage.createObjectMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateObjectMessage(Message)", (object) jmsObjectMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateObjectMessage(Message)", jmsObjectMessage);
 				return jmsObjectMessage;
 			}
 
@@ -287,7 +287,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSStreamMessage jmsStreamMessage = com.ibm.jms.JMSMessage.createStreamMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateStreamMessage(Message)", (object) jmsStreamMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateStreamMessage(Message)", jmsStreamMessage);
 				return jmsStreamMessage;
 			}
 
@@ -301,7 +301,7 @@ namespace com.ibm.mq.jms
           });
 				com.ibm.jms.JMSTextMessage jmsTextMessage = com.ibm.jms.JMSMessage.createTextMessage(delegateMsg);
 				if (Trace.isOn)
-					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateTextMessage(Message)", (object) jmsTextMessage);
+					Trace.exit("com.ibm.mq.jms.MessageProxy", "proxyCreateTextMessage(Message)", jmsTextMessage);
 				return jmsTextMessage;
 			}
 
@@ -349,7 +349,7 @@ namespace com.ibm.mq.jms
 		internal virtual void setDelegate(com.ibm.msg.client.jms.JmsSession newDelegate)
 		{
 			if (Trace.isOn)
-				Trace.data(this, "com.ibm.mq.jms.MQSession", "setDelegate(JmsSession)", "setter", (object) newDelegate);
+				Trace.data(this, "com.ibm.mq.jms.MQSession", "setDelegate(JmsSession)", "setter", newDelegate);
 			this.commonSess = newDelegate;
 			@delegate = newDelegate;
 		}
@@ -400,16 +400,16 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue)", new object[1]
 	      {
-          (object) queue
-	      });
+           queue
+          });
 	    MQQueueBrowser mqQueueBrowser = new MQQueueBrowser();
-	    com.ibm.msg.client.jms.JmsQueue jmsQueue = (com.ibm.msg.client.jms.JmsQueue) null;
+	    com.ibm.msg.client.jms.JmsQueue jmsQueue = null;
 	    if (queue != null)
 	      jmsQueue = (com.ibm.msg.client.jms.JmsQueue) ((MQQueue) queue).validateDestination();
-	    mqQueueBrowser.setDelegate((com.ibm.msg.client.jms.JmsQueueBrowser) commonSess.createBrowser((javax.jms.Queue) jmsQueue));
+	    mqQueueBrowser.setDelegate((com.ibm.msg.client.jms.JmsQueueBrowser) commonSess.createBrowser(jmsQueue));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue)", (object) mqQueueBrowser);
-	    return (QueueBrowser) mqQueueBrowser;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue)", mqQueueBrowser);
+	    return mqQueueBrowser;
 	  }
 
 	  /// <summary>
@@ -424,17 +424,17 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue,String)", new object[2]
 	      {
-          (object) queue,
-          (object) messageSelector
-	      });
+           queue,
+           messageSelector
+          });
 	    MQQueueBrowser mqQueueBrowser = new MQQueueBrowser();
-	    com.ibm.msg.client.jms.JmsQueue jmsQueue = (com.ibm.msg.client.jms.JmsQueue) null;
+	    com.ibm.msg.client.jms.JmsQueue jmsQueue = null;
 	    if (queue != null)
 	      jmsQueue = (com.ibm.msg.client.jms.JmsQueue) ((MQQueue) queue).validateDestination();
-	    mqQueueBrowser.setDelegate((com.ibm.msg.client.jms.JmsQueueBrowser) commonSess.createBrowser((javax.jms.Queue) jmsQueue, messageSelector));
+	    mqQueueBrowser.setDelegate((com.ibm.msg.client.jms.JmsQueueBrowser) commonSess.createBrowser(jmsQueue, messageSelector));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue,String)", (object) mqQueueBrowser);
-	    return (QueueBrowser) mqQueueBrowser;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBrowser(Queue,String)", mqQueueBrowser);
+	    return mqQueueBrowser;
 	  }
 
 	  /// <summary>
@@ -448,10 +448,10 @@ namespace com.ibm.mq.jms
 	  {
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createBytesMessage()");
-	    com.ibm.jms.JMSBytesMessage jmsBytesMessage = MQSession.MessageProxy.proxyCreateBytesMessage((Message) commonSess.createBytesMessage());
+	    com.ibm.jms.JMSBytesMessage jmsBytesMessage = MQSession.MessageProxy.proxyCreateBytesMessage(commonSess.createBytesMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBytesMessage()", (object) jmsBytesMessage);
-	    return (BytesMessage) jmsBytesMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createBytesMessage()", jmsBytesMessage);
+	    return jmsBytesMessage;
 	  }
 
 	  /// <summary>
@@ -468,16 +468,16 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
-	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? (MQMessageConsumer) new MQTopicSubscriber() : (MQMessageConsumer) new MQQueueReceiver();
-	    com.ibm.msg.client.jms.JmsDestination jmsDestination = (com.ibm.msg.client.jms.JmsDestination) null;
+           destination
+          });
+	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? new MQTopicSubscriber() : new MQQueueReceiver();
+	    com.ibm.msg.client.jms.JmsDestination jmsDestination = null;
 	    if (destination != null)
 	      jmsDestination = (com.ibm.msg.client.jms.JmsDestination) ((MQDestination) destination).validateDestination();
-	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer((javax.jms.Destination) jmsDestination));
+	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer(jmsDestination));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination)", (object) mqMessageConsumer);
-	    return (MessageConsumer) mqMessageConsumer;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination)", mqMessageConsumer);
+	    return mqMessageConsumer;
 	  }
 
 	  /// <summary>
@@ -493,17 +493,17 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String)", new object[2]
 	      {
-          (object) destination,
-          (object) messageSelector
-	      });
-	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? (MQMessageConsumer) new MQTopicSubscriber() : (MQMessageConsumer) new MQQueueReceiver();
-	    com.ibm.msg.client.jms.JmsDestination jmsDestination = (com.ibm.msg.client.jms.JmsDestination) null;
+           destination,
+           messageSelector
+          });
+	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? new MQTopicSubscriber() : new MQQueueReceiver();
+	    com.ibm.msg.client.jms.JmsDestination jmsDestination = null;
 	    if (destination != null)
 	      jmsDestination = (com.ibm.msg.client.jms.JmsDestination) ((MQDestination) destination).validateDestination();
-	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer((javax.jms.Destination) jmsDestination, messageSelector));
+	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer(jmsDestination, messageSelector));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String)", (object) mqMessageConsumer);
-	    return (MessageConsumer) mqMessageConsumer;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String)", mqMessageConsumer);
+	    return mqMessageConsumer;
 	  }
 
 	  /// <summary>
@@ -520,18 +520,18 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String,boolean)", new object[3]
 	      {
-          (object) destination,
-          (object) messageSelector,
-          (object) java.lang.Boolean.valueOf(num != 0)
-	      });
-	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? (MQMessageConsumer) new MQTopicSubscriber() : (MQMessageConsumer) new MQQueueReceiver();
-	    com.ibm.msg.client.jms.JmsDestination jmsDestination = (com.ibm.msg.client.jms.JmsDestination) null;
+           destination,
+           messageSelector,
+           java.lang.Boolean.valueOf(num != 0)
+          });
+	    MQMessageConsumer mqMessageConsumer = !(destination is javax.jms.Queue) ? new MQTopicSubscriber() : new MQQueueReceiver();
+	    com.ibm.msg.client.jms.JmsDestination jmsDestination = null;
 	    if (destination != null)
 	      jmsDestination = (com.ibm.msg.client.jms.JmsDestination) ((MQDestination) destination).validateDestination();
-	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer((javax.jms.Destination) jmsDestination, messageSelector, num != 0));
+	    mqMessageConsumer.setDelegate((com.ibm.msg.client.jms.JmsMessageConsumer) commonSess.createConsumer(jmsDestination, messageSelector, num != 0));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String,boolean)", (object) mqMessageConsumer);
-	    return (MessageConsumer) mqMessageConsumer;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createConsumer(Destination,String,boolean)", mqMessageConsumer);
+	    return mqMessageConsumer;
 	  }
 
 	  /// <summary>
@@ -548,17 +548,17 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String)", new object[2]
 	      {
-          (object) topic,
-          (object) name
-	      });
+           topic,
+           name
+          });
 	    MQTopicSubscriber mqTopicSubscriber = new MQTopicSubscriber();
-	    com.ibm.msg.client.jms.JmsTopic jmsTopic = (com.ibm.msg.client.jms.JmsTopic) null;
+	    com.ibm.msg.client.jms.JmsTopic jmsTopic = null;
 	    if (topic != null)
 	      jmsTopic = (com.ibm.msg.client.jms.JmsTopic) ((MQTopic) topic).validateDestination();
-	    mqTopicSubscriber.setDelegate((com.ibm.msg.client.jms.JmsTopicSubscriber) commonSess.createDurableSubscriber((javax.jms.Topic) jmsTopic, name));
+	    mqTopicSubscriber.setDelegate((com.ibm.msg.client.jms.JmsTopicSubscriber) commonSess.createDurableSubscriber(jmsTopic, name));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String)", (object) mqTopicSubscriber);
-	    return (TopicSubscriber) mqTopicSubscriber;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String)", mqTopicSubscriber);
+	    return mqTopicSubscriber;
 	  }
 
 	  /// <summary>
@@ -574,19 +574,19 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String,String,boolean)", new object[4]
 	      {
-          (object) topic,
-          (object) name,
-          (object) selector,
-          (object) java.lang.Boolean.valueOf(num != 0)
-	      });
+           topic,
+           name,
+           selector,
+           java.lang.Boolean.valueOf(num != 0)
+          });
 	    MQTopicSubscriber mqTopicSubscriber = new MQTopicSubscriber();
-	    com.ibm.msg.client.jms.JmsTopic jmsTopic = (com.ibm.msg.client.jms.JmsTopic) null;
+	    com.ibm.msg.client.jms.JmsTopic jmsTopic = null;
 	    if (topic != null)
 	      jmsTopic = (com.ibm.msg.client.jms.JmsTopic) ((MQTopic) topic).validateDestination();
-	    mqTopicSubscriber.setDelegate((com.ibm.msg.client.jms.JmsTopicSubscriber) commonSess.createDurableSubscriber((javax.jms.Topic) jmsTopic, name, selector, num != 0));
+	    mqTopicSubscriber.setDelegate((com.ibm.msg.client.jms.JmsTopicSubscriber) commonSess.createDurableSubscriber(jmsTopic, name, selector, num != 0));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String,String,boolean)", (object) mqTopicSubscriber);
-	    return (TopicSubscriber) mqTopicSubscriber;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createDurableSubscriber(Topic,String,String,boolean)", mqTopicSubscriber);
+	    return mqTopicSubscriber;
 	  }
 
 	  [LineNumberTable(new byte[] { 161, 212, 103, 144, 113, 103, 145 })]
@@ -596,10 +596,10 @@ namespace com.ibm.mq.jms
 	  {
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createMapMessage()");
-	    com.ibm.jms.JMSMapMessage jmsMapMessage = MQSession.MessageProxy.proxyCreateMapMessage((Message) commonSess.createMapMessage());
+	    com.ibm.jms.JMSMapMessage jmsMapMessage = MQSession.MessageProxy.proxyCreateMapMessage(commonSess.createMapMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createMapMessage()", (object) jmsMapMessage);
-	    return (MapMessage) jmsMapMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createMapMessage()", jmsMapMessage);
+	    return jmsMapMessage;
 	  }
 
 	  [MethodImpl(MethodImplOptions.NoInlining)]
@@ -611,8 +611,8 @@ namespace com.ibm.mq.jms
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createMessage()");
 	    com.ibm.jms.JMSMessage jmsMessage = MQSession.MessageProxy.proxyCreateMessage(commonSess.createMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createMessage()", (object) jmsMessage);
-	    return (javax.jms.Message) jmsMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createMessage()", jmsMessage);
+	    return jmsMessage;
 	  }
 
 	  [MethodImpl(MethodImplOptions.NoInlining)]
@@ -622,10 +622,10 @@ namespace com.ibm.mq.jms
 	  {
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createObjectMessage()");
-	    com.ibm.jms.JMSObjectMessage jmsObjectMessage = MQSession.MessageProxy.proxyCreateObjectMessage((Message) commonSess.createObjectMessage());
+	    com.ibm.jms.JMSObjectMessage jmsObjectMessage = MQSession.MessageProxy.proxyCreateObjectMessage(commonSess.createObjectMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createObjectMessage()", (object) jmsObjectMessage);
-	    return (ObjectMessage) jmsObjectMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createObjectMessage()", jmsObjectMessage);
+	    return jmsObjectMessage;
 	  }
 
 	  /// <summary>
@@ -645,10 +645,10 @@ namespace com.ibm.mq.jms
           obj
 	      });
 	    JmsSession commonSession = this.commonSess;
-		com.ibm.jms.JMSObjectMessage jmsObjectMessage = MQSession.MessageProxy.proxyCreateObjectMessage((Message) commonSession.createObjectMessage(@object));
+		com.ibm.jms.JMSObjectMessage jmsObjectMessage = MQSession.MessageProxy.proxyCreateObjectMessage(commonSession.createObjectMessage(@object));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createObjectMessage(Serializable)", (object) jmsObjectMessage);
-	    return (ObjectMessage) jmsObjectMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createObjectMessage(Serializable)", jmsObjectMessage);
+	    return jmsObjectMessage;
 	  }
 
 	  /// <summary>
@@ -665,9 +665,9 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createProducer(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
-	    MQMessageProducer mqMessageProducer = !(null != destination) || !(destination is javax.jms.Queue) ? (!(null != destination) || !(destination is javax.jms.Topic) ? (MQMessageProducer) new MQMessageProducer() : (MQMessageProducer) new MQTopicPublisher()) : (MQMessageProducer) new MQQueueSender();
+           destination
+          });
+	    MQMessageProducer mqMessageProducer = !(null != destination) || !(destination is javax.jms.Queue) ? (!(null != destination) || !(destination is javax.jms.Topic) ? new MQMessageProducer() : new MQTopicPublisher()) : new MQQueueSender();
 	    // The parameter is replaced by its validated form, so for a non-null destination the
 	    // provider never sees the caller's object. A null destination stays null and gives a
 	    // producer with no fixed destination.
@@ -675,8 +675,8 @@ namespace com.ibm.mq.jms
 	      destination = ((MQDestination) destination).validateDestination();
 	    mqMessageProducer.setDelegate((com.ibm.msg.client.jms.JmsMessageProducer) commonSess.createProducer(destination));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createProducer(Destination)", (object) mqMessageProducer);
-	    return (MessageProducer) mqMessageProducer;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createProducer(Destination)", mqMessageProducer);
+	    return mqMessageProducer;
 	  }
 
 	  /// <summary>
@@ -691,12 +691,12 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createQueue(String)", new object[1]
 	      {
-          (object) queueName
-	      });
+           queueName
+          });
 	    MQQueue mqQueue = (MQQueue) (com.ibm.msg.client.jms.JmsQueue) commonSess.createQueue(queueName);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createQueue(String)", (object) mqQueue);
-	    return (javax.jms.Queue) mqQueue;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createQueue(String)", mqQueue);
+	    return mqQueue;
 	  }
 
 	  [LineNumberTable(new byte[] { 162, 99, 103, 144, 113, 103, 145 })]
@@ -706,10 +706,10 @@ namespace com.ibm.mq.jms
 	  {
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createStreamMessage()");
-	    com.ibm.jms.JMSStreamMessage jmsStreamMessage = MQSession.MessageProxy.proxyCreateStreamMessage((Message) commonSess.createStreamMessage());
+	    com.ibm.jms.JMSStreamMessage jmsStreamMessage = MQSession.MessageProxy.proxyCreateStreamMessage(commonSess.createStreamMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createStreamMessage()", (object) jmsStreamMessage);
-	    return (StreamMessage) jmsStreamMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createStreamMessage()", jmsStreamMessage);
+	    return jmsStreamMessage;
 	  }
 
 	  /// <summary>
@@ -726,8 +726,8 @@ namespace com.ibm.mq.jms
 	    TemporaryQueue newDest = commonSess.createTemporaryQueue();
 	    MQTemporaryQueue mqTemporaryQueue = new MQTemporaryQueue(newDest);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTemporaryQueue()", (object) mqTemporaryQueue);
-	    return (TemporaryQueue) mqTemporaryQueue;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTemporaryQueue()", mqTemporaryQueue);
+	    return mqTemporaryQueue;
 	  }
 
 	  /// <summary>
@@ -743,8 +743,8 @@ namespace com.ibm.mq.jms
 	    TemporaryTopic newDest = commonSess.createTemporaryTopic();
 	    MQTemporaryTopic mqTemporaryTopic = new MQTemporaryTopic(newDest);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTemporaryTopic()", (object) mqTemporaryTopic);
-	    return (TemporaryTopic) mqTemporaryTopic;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTemporaryTopic()", mqTemporaryTopic);
+	    return mqTemporaryTopic;
 	  }
 
 	  [MethodImpl(MethodImplOptions.NoInlining)]
@@ -754,10 +754,10 @@ namespace com.ibm.mq.jms
 	  {
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createTextMessage()");
-	    com.ibm.jms.JMSTextMessage jmsTextMessage = MQSession.MessageProxy.proxyCreateTextMessage((Message) commonSess.createTextMessage());
+	    com.ibm.jms.JMSTextMessage jmsTextMessage = MQSession.MessageProxy.proxyCreateTextMessage(commonSess.createTextMessage());
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTextMessage()", (object) jmsTextMessage);
-	    return (TextMessage) jmsTextMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTextMessage()", jmsTextMessage);
+	    return jmsTextMessage;
 	  }
 
 	  [LineNumberTable(new byte[] { 162, 190, 103, 186, 114, 103, 145 })]
@@ -768,12 +768,12 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createTextMessage(String)", new object[1]
 	      {
-          (object) @string
-	      });
-	    com.ibm.jms.JMSTextMessage jmsTextMessage = MQSession.MessageProxy.proxyCreateTextMessage((Message) commonSess.createTextMessage(@string));
+           @string
+          });
+	    com.ibm.jms.JMSTextMessage jmsTextMessage = MQSession.MessageProxy.proxyCreateTextMessage(commonSess.createTextMessage(@string));
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTextMessage(String)", (object) jmsTextMessage);
-	    return (TextMessage) jmsTextMessage;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTextMessage(String)", jmsTextMessage);
+	    return jmsTextMessage;
 	  }
 
 	  /// <summary>
@@ -787,12 +787,12 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "createTopic(String)", new object[1]
 	      {
-          (object) topicName
-	      });
+           topicName
+          });
 	    MQTopic mqTopic = (MQTopic) (com.ibm.msg.client.jms.JmsTopic) commonSess.createTopic(topicName);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTopic(String)", (object) mqTopic);
-	    return (javax.jms.Topic) mqTopic;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "createTopic(String)", mqTopic);
+	    return mqTopic;
 	  }
 
 	  /// <summary>
@@ -806,7 +806,7 @@ namespace com.ibm.mq.jms
 	  {
 	    int acknowledgeMode = commonSess.getAcknowledgeMode();
 	    if (Trace.isOn)
-	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getAcknowledgeMode()", "getter", (object) Integer.valueOf(acknowledgeMode));
+	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getAcknowledgeMode()", "getter", Integer.valueOf(acknowledgeMode));
 	    return acknowledgeMode;
 	  }
 
@@ -820,11 +820,11 @@ namespace com.ibm.mq.jms
 	  public virtual MessageListener getMessageListener()
 	  {
 	    FacadeMessageListener facadeMessageListener = (FacadeMessageListener) commonSess.getMessageListener();
-	    MessageListener messageListener = (MessageListener) null;
+	    MessageListener messageListener = null;
 	    if (facadeMessageListener != null)
 	      messageListener = FacadeMessageListener.getWrappedListener(facadeMessageListener);
 	    if (Trace.isOn)
-	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getMessageListener()", "getter", (object) messageListener);
+	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getMessageListener()", "getter", messageListener);
 	    return messageListener;
 	  }
 
@@ -839,7 +839,7 @@ namespace com.ibm.mq.jms
 	  {
 	    int num = commonSess.getTransacted() ? 1 : 0;
 	    if (Trace.isOn)
-	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getTransacted()", "getter", (object) java.lang.Boolean.valueOf(num != 0));
+	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getTransacted()", "getter", java.lang.Boolean.valueOf(num != 0));
 	    return num != 0;
 	  }
 
@@ -893,7 +893,7 @@ namespace com.ibm.mq.jms
 	  internal virtual com.ibm.msg.client.jms.JmsSession getDelegate()
 	  {
 	    if (Trace.isOn)
-	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getDelegate()", "getter", (object) this.commonSess);
+	      Trace.data(this, "com.ibm.mq.jms.MQSession", "getDelegate()", "getter", commonSess);
 	    return this.commonSess;
 	  }
 
@@ -907,11 +907,11 @@ namespace com.ibm.mq.jms
 	  public virtual void setMessageListener(MessageListener listener)
 	  {
 	    if (Trace.isOn)
-	      Trace.data(this, "com.ibm.mq.jms.MQSession", "setMessageListener(MessageListener)", "setter", (object) listener);
-	    FacadeMessageListener facadeMessageListener = (FacadeMessageListener) null;
+	      Trace.data(this, "com.ibm.mq.jms.MQSession", "setMessageListener(MessageListener)", "setter", listener);
+	    FacadeMessageListener facadeMessageListener = null;
 	    if (listener != null)
 	      facadeMessageListener = new FacadeMessageListener(listener);
-	    commonSess.setMessageListener((MessageListener) facadeMessageListener);
+	    commonSess.setMessageListener(facadeMessageListener);
 	  }
 
 	  /// <summary>
@@ -925,8 +925,8 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "unsubscribe(String)", new object[1]
 	      {
-          (object) name
-	      });
+           name
+          });
 	    commonSess.unsubscribe(name);
 	    if (!Trace.isOn)
 	      return;
@@ -945,12 +945,12 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "consume(byte [ ])", new object[1]
 	      {
-          (object) flattenedRef
-	      });
+           flattenedRef
+          });
 	    javax.jms.Message wrapped = this.commonSess.consume(flattenedRef);
 	    com.ibm.jms.JMSMessage jmsMessage = MQSession.MessageProxy.wrapMessage(wrapped);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "consume(byte [ ])", (object) jmsMessage);
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "consume(byte [ ])", jmsMessage);
 	    return jmsMessage;
 	  }
 
@@ -967,8 +967,8 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "deliver(List)", new object[1]
 	      {
-          (object) messageReferences
-	      });
+           messageReferences
+          });
 	    if (null == messageReferences || messageReferences.size() == 0)
 	    {
 	      if (Trace.isOn)
@@ -988,10 +988,10 @@ namespace com.ibm.mq.jms
 	          break;
 	        object object1 = iterator.next();
 	        if (object1 is MQMessageReference)
-	          object1 = (object) ((MQMessageReference) object1).getDelegate();
-	        arrayList.add((object) (com.ibm.msg.client.jms.JmsMessageReference) object1);
+	          object1 = ((MQMessageReference)object1).getDelegate();
+	        arrayList.add((com.ibm.msg.client.jms.JmsMessageReference)object1);
 	      }
-	      this.commonSess.deliver((List) arrayList);
+	      this.commonSess.deliver(arrayList);
 	      if (!Trace.isOn)
 	        return;
 	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "deliver(List)", 2);
@@ -1018,13 +1018,13 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "recreateMessageReference(byte [ ])", new object[1]
 	      {
-          (object) flatMR
-	      });
+           flatMR
+          });
 	    JmsMessageReference messageReference = this.commonSess.recreateMessageReference(flatMR);
 	    MQMessageReference mqMessageReference = new MQMessageReference(messageReference);
 	    if (Trace.isOn)
-	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "recreateMessageReference(byte [ ])", (object) mqMessageReference);
-	    return (JmsMessageReference) mqMessageReference;
+	      Trace.exit(this, "com.ibm.mq.jms.MQSession", "recreateMessageReference(byte [ ])", mqMessageReference);
+	    return mqMessageReference;
 	  }
 
 	  /// <summary>
@@ -1041,23 +1041,23 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsQueue(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
+           destination
+          });
 	    if (destination is MQTopic)
 	    {
 	      HashMap hashMap = new HashMap();
-	      hashMap.put((object) "XMSC_INSERT_METHOD", (object) "createConsumer()");
-	      hashMap.put((object) "XMSC_INSERT_TYPE", (object) destination.getClass().getName());
+	      hashMap.put("XMSC_INSERT_METHOD", "createConsumer()");
+	      hashMap.put("XMSC_INSERT_TYPE", destination.getClass().getName());
 	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ1112", hashMap);
 	      if (Trace.isOn)
-	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsQueue(Destination)", (Exception) jmsException, 1);
+	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsQueue(Destination)", jmsException, 1);
 	      throw jmsException;
 	    }
 	    else if (!(destination is MQQueue))
 	    {
-	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ0003", (HashMap) null);
+	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ0003", null);
 	      if (Trace.isOn)
-	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsQueue(Destination)", (Exception) jmsException, 2);
+	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsQueue(Destination)", jmsException, 2);
 	      throw jmsException;
 	    }
 	    else
@@ -1082,18 +1082,18 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsQueue(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
+           destination
+          });
 	    if (null != destination)
 	    {
 	      if (!(destination is MQQueue))
 	      {
 	        HashMap hashMap = new HashMap();
-	        hashMap.put((object) "XMSC_INSERT_METHOD", (object) "createProducer()");
-	        hashMap.put((object) "XMSC_INSERT_TYPE", (object) destination.getClass().getName());
+	        hashMap.put("XMSC_INSERT_METHOD", "createProducer()");
+	        hashMap.put("XMSC_INSERT_TYPE", destination.getClass().getName());
 	        JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ1112", hashMap);
 	        if (Trace.isOn)
-	          Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsQueue(Destination)", (Exception) jmsException);
+	          Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsQueue(Destination)", jmsException);
 	        throw jmsException;
 	      }
 	    }
@@ -1115,23 +1115,23 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsTopic(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
+           destination
+          });
 	    if (destination is MQQueue)
 	    {
 	      HashMap hashMap = new HashMap();
-	      hashMap.put((object) "XMSC_INSERT_METHOD", (object) "createConsumer()");
-	      hashMap.put((object) "XMSC_INSERT_TYPE", (object) destination.getClass().getName());
+	      hashMap.put("XMSC_INSERT_METHOD", "createConsumer()");
+	      hashMap.put("XMSC_INSERT_TYPE", destination.getClass().getName());
 	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ1112", hashMap);
 	      if (Trace.isOn)
-	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsTopic(Destination)", (Exception) jmsException, 1);
+	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsTopic(Destination)", jmsException, 1);
 	      throw jmsException;
 	    }
 	    else if (!(destination is MQTopic))
 	    {
-	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ0003", (HashMap) null);
+	      JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ0003", null);
 	      if (Trace.isOn)
-	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsTopic(Destination)", (Exception) jmsException, 2);
+	        Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkConsumerDestinationIsTopic(Destination)", jmsException, 2);
 	      throw jmsException;
 	    }
 	    else
@@ -1155,18 +1155,18 @@ namespace com.ibm.mq.jms
 	    if (Trace.isOn)
 	      Trace.entry(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsTopic(Destination)", new object[1]
 	      {
-          (object) destination
-	      });
+           destination
+          });
 	    if (null != destination)
 	    {
 	      if (!(destination is MQTopic))
 	      {
 	        HashMap hashMap = new HashMap();
-	        hashMap.put((object) "XMSC_INSERT_METHOD", (object) "createProducer()");
-	        hashMap.put((object) "XMSC_INSERT_TYPE", (object) destination.getClass().getName());
+	        hashMap.put("XMSC_INSERT_METHOD", "createProducer()");
+	        hashMap.put("XMSC_INSERT_TYPE", destination.getClass().getName());
 	        JMSException jmsException = (JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ1112", hashMap);
 	        if (Trace.isOn)
-	          Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsTopic(Destination)", (Exception) jmsException);
+	          Trace.throwing(this, "com.ibm.mq.jms.MQSession", "checkProducerDestinationIsTopic(Destination)", jmsException);
 	        throw jmsException;
 	      }
 	    }
@@ -1184,7 +1184,7 @@ namespace com.ibm.mq.jms
 	  {
 	    if (!Trace.isOn)
 	      return;
-	    Trace.data("com.ibm.mq.jms.MQSession", "static", "SCCS id", (object) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQSession.java");
+	    Trace.data("com.ibm.mq.jms.MQSession", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQSession.java");
 	  }
 
 	  /// <summary>

@@ -76,7 +76,7 @@ namespace com.ibm.mq.jms
 			commonTemporaryQueue = tempQueue;
             // From here on, property reads and writes, equality, hash and text form all use
             // propertyDelegate.
-            if ((object)tempQueue is JmsDestination)
+            if (tempQueue is JmsDestination)
             {
                 propertyDelegate = (JmsDestination)(object)tempQueue;
             }
@@ -132,7 +132,7 @@ namespace com.ibm.mq.jms
 			// With no delegate the value is dropped rather than stored on this object.
 			if (propertyDelegate != null)
 			{
-				((JmsPropertyContext)propertyDelegate).setObjectProperty(name, value);
+                propertyDelegate.setObjectProperty(name, value);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -157,7 +157,7 @@ namespace com.ibm.mq.jms
 			object obj = null;
 			if (propertyDelegate != null)
 			{
-				obj = ((JmsReadablePropertyContext)propertyDelegate).getObjectProperty(name);
+				obj = propertyDelegate.getObjectProperty(name);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -193,7 +193,7 @@ namespace com.ibm.mq.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQTemporaryQueue", "setBatchProperties(Map)", "setter", properties);
-			((JmsPropertyContext)propertyDelegate).setBatchProperties(properties);
+            propertyDelegate.setBatchProperties(properties);
 		}
 
 
@@ -204,7 +204,7 @@ namespace com.ibm.mq.jms
 		})]
 		public override Enumeration getPropertyNames()
 		{
-			Enumeration enumeration = ((JmsReadablePropertyContext)propertyDelegate).getPropertyNames();
+			Enumeration enumeration = propertyDelegate.getPropertyNames();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQTemporaryQueue", "getPropertyNames()", "getter", enumeration);
 			return enumeration;
@@ -224,7 +224,7 @@ namespace com.ibm.mq.jms
                 });
             // The result is kept as an int so the exit trace and the return value report the same
             // answer.
-            int num = ((JmsReadablePropertyContext)propertyDelegate).propertyExists(name) ? 1 : 0;
+            int num = propertyDelegate.propertyExists(name) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTemporaryQueue", "propertyExists(java.lang.String)", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
@@ -235,7 +235,7 @@ namespace com.ibm.mq.jms
 		{
 			// Equality rests on propertyDelegate, so wrappers around the same destination are
 			// equal. Null and anything that is not a TemporaryQueue are unequal.
-			return (object)(obj as TemporaryQueue) != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
+			return obj as TemporaryQueue != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
 		}
 
 		[LineNumberTable(296)]

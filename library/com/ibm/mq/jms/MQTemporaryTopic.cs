@@ -74,7 +74,7 @@ namespace com.ibm.mq.jms
 			commonTemporaryTopic = tmpTopic;
             // From here on, property access, equality, hash and text form all use
             // propertyDelegate.
-            if ((object)tmpTopic is JmsDestination)
+            if (tmpTopic is JmsDestination)
             {
                 propertyDelegate = (JmsDestination)(object)tmpTopic;
             }
@@ -113,7 +113,7 @@ namespace com.ibm.mq.jms
 			// With no delegate the value is dropped rather than stored on this object.
 			if (propertyDelegate != null)
 			{
-				((JmsPropertyContext)propertyDelegate).setObjectProperty(name, value);
+                propertyDelegate.setObjectProperty(name, value);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jms
 			object obj = null;
 			if (propertyDelegate != null)
 			{
-				obj = ((JmsReadablePropertyContext)propertyDelegate).getObjectProperty(name);
+				obj = propertyDelegate.getObjectProperty(name);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -171,7 +171,7 @@ namespace com.ibm.mq.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQTemporaryTopic", "setBatchProperties(Map)", "setter", properties);
-			((JmsPropertyContext)propertyDelegate).setBatchProperties(properties);
+            propertyDelegate.setBatchProperties(properties);
 		}
 
 		[Signature("()Ljava/util/Enumeration<*>;")]
@@ -181,7 +181,7 @@ namespace com.ibm.mq.jms
 		})]
 		public override Enumeration getPropertyNames()
 		{
-			Enumeration enumeration = ((JmsReadablePropertyContext)propertyDelegate).getPropertyNames();
+			Enumeration enumeration = propertyDelegate.getPropertyNames();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQTemporaryTopic", "getPropertyNames()", "getter", enumeration);
 			return enumeration;
@@ -201,7 +201,7 @@ namespace com.ibm.mq.jms
                 });
             // The result is kept as an int so the exit trace and the return value report the same
             // answer.
-            int num = ((JmsReadablePropertyContext)propertyDelegate).propertyExists(name) ? 1 : 0;
+            int num = propertyDelegate.propertyExists(name) ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTemporaryTopic", "propertyExists(java.lang.String)", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
@@ -215,7 +215,7 @@ namespace com.ibm.mq.jms
 		{
 			// Equality rests on propertyDelegate. Null and anything that is not a TemporaryTopic
 			// are unequal.
-			return (object)(obj as TemporaryTopic) != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
+			return obj as TemporaryTopic != null && obj is MQDestination && java.lang.Object.instancehelper_equals(propertyDelegate, ((MQDestination)obj).propertyDelegate);
 		}
 
 		[LineNumberTable(271)]

@@ -42,7 +42,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         string name;
         name = this.getName();
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "getBaseTopicName()", "getter", ((object)(name)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "getBaseTopicName()", "getter", name);
         }
         return name;
     }
@@ -57,7 +57,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         try {
             string value;
-            value = ((string)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getStringProperty("brokerDurSubQueue")));
+            value = this.propertyDelegate.getStringProperty("brokerDurSubQueue");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getBrokerDurSubQueue()", value, 1);
             }
@@ -84,7 +84,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         try {
             string value;
-            value = ((string)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getStringProperty("brokerCCDurSubQueue")));
+            value = this.propertyDelegate.getStringProperty("brokerCCDurSubQueue");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getBrokerCCDurSubQueue()", value, 1);
             }
@@ -111,7 +111,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         try {
             int value;
-            value = ((int)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getIntProperty("brokerVersion")));
+            value = this.propertyDelegate.getIntProperty("brokerVersion");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getBrokerVersion()", java.lang.Integer.valueOf(value), 1);
             }
@@ -138,7 +138,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         try {
             int value;
-            value = ((int)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getIntProperty("multicast")));
+            value = this.propertyDelegate.getIntProperty("multicast");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getMulticast()", java.lang.Integer.valueOf(value), 1);
             }
@@ -168,7 +168,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             // The key here differs in style from brokerDurSubQueue. The setter, getter and
             // readObject must all use this exact string, or values written through one are not
             // seen by the other.
-            value = ((string)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getStringProperty("XMSC_WMQ_BROKER_PUBQ")));
+            value = this.propertyDelegate.getStringProperty("XMSC_WMQ_BROKER_PUBQ");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getBrokerPubQueue()", value, 1);
             }
@@ -195,7 +195,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         try {
             string value;
-            value = ((string)(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(this.propertyDelegate)).getStringProperty("XMSC_WMQ_BROKER_PUBQ_QMGR")));
+            value = this.propertyDelegate.getStringProperty("XMSC_WMQ_BROKER_PUBQ_QMGR");
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getBrokerPubQueueManager()", value, 1);
             }
@@ -221,9 +221,9 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
                 "javax.jms.JMSException"})]
     public virtual void setBaseTopicName(string tName) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBaseTopicName(String)", "setter", ((object)(tName)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBaseTopicName(String)", "setter", tName);
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setStringProperty("XMSC_DESTINATION_NAME", tName);
+            this.propertyDelegate.setStringProperty("XMSC_DESTINATION_NAME", tName);
     }
     
     // Setters do no validation here; any check, and any JMSException, comes from the property
@@ -235,9 +235,9 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
                 "javax.jms.JMSException"})]
     public virtual void setBrokerCCDurSubQueue(string queueName) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerCCDurSubQueue(String)", "setter", ((object)(queueName)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerCCDurSubQueue(String)", "setter", queueName);
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setStringProperty("brokerCCDurSubQueue", queueName);
+            this.propertyDelegate.setStringProperty("brokerCCDurSubQueue", queueName);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -247,9 +247,9 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
                 "javax.jms.JMSException"})]
     public virtual void setBrokerDurSubQueue(string queueName) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerDurSubQueue(String)", "setter", ((object)(queueName)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerDurSubQueue(String)", "setter", queueName);
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setStringProperty("brokerDurSubQueue", queueName);
+            this.propertyDelegate.setStringProperty("brokerDurSubQueue", queueName);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -259,9 +259,9 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
                 "javax.jms.JMSException"})]
     public virtual void setBrokerPubQueue(string queueName) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerPubQueue(String)", "setter", ((object)(queueName)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerPubQueue(String)", "setter", queueName);
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setStringProperty("XMSC_WMQ_BROKER_PUBQ", queueName);
+            this.propertyDelegate.setStringProperty("XMSC_WMQ_BROKER_PUBQ", queueName);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -271,9 +271,9 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
                 "javax.jms.JMSException"})]
     public virtual void setBrokerPubQueueManager(string queueManagerName) {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerPubQueueManager(String)", "setter", ((object)(queueManagerName)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerPubQueueManager(String)", "setter", queueManagerName);
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setStringProperty("XMSC_WMQ_BROKER_PUBQ_QMGR", queueManagerName);
+            this.propertyDelegate.setStringProperty("XMSC_WMQ_BROKER_PUBQ_QMGR", queueManagerName);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,7 +285,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         if (Trace.isOn) {
             Trace.data(this, "com.ibm.mq.jms.MQTopic", "setBrokerVersion(int)", "setter", java.lang.Integer.valueOf(version));
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setIntProperty("brokerVersion", version);
+            this.propertyDelegate.setIntProperty("brokerVersion", version);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -297,7 +297,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         if (Trace.isOn) {
             Trace.data(this, "com.ibm.mq.jms.MQTopic", "setMulticast(int)", "setter", java.lang.Integer.valueOf(multicastMode));
         }
-        ((com.ibm.msg.client.jms.JmsPropertyContext)(this.propertyDelegate)).setIntProperty("multicast", multicastMode);
+            this.propertyDelegate.setIntProperty("multicast", multicastMode);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -306,10 +306,10 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
     public override string getTopicName() {
         string uri;
         string name;
-        uri = ((string)(this.toURI()));
-        name = ((object)(uri)) != null ? ((global::System.String)(uri)) : ("topic://");
+        uri = this.toURI();
+        name = ((object)(uri)) != null ? uri : ("topic://");
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.jms.MQTopic", "getTopicName()", "getter", ((object)(name)));
+            Trace.data(this, "com.ibm.mq.jms.MQTopic", "getTopicName()", "getter", name);
         }
         return name;
     }
@@ -336,7 +336,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             base(@delegate) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "<init>(JmsDestination)", new object[] {
-                        ((object)(@delegate))});
+                        @delegate});
         }
         if (Trace.isOn) {
             Trace.exit(this, "com.ibm.mq.jms.MQTopic", "<init>(JmsDestination)");
@@ -353,7 +353,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             base(topicName) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "<init>(String)", new object[] {
-                        ((object)(topicName))});
+                        topicName});
         }
         if (Trace.isOn) {
             Trace.exit(this, "com.ibm.mq.jms.MQTopic", "<init>(String)");
@@ -393,23 +393,23 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "getReference()");
         }
         reference = new javax.naming.Reference(ikvm.runtime.Util.getClassFromTypeHandle(typeof(com.ibm.mq.jms.MQTopic).TypeHandle).getName(), ikvm.runtime.Util.getClassFromTypeHandle(typeof(com.ibm.mq.jms.MQTopicFactory).TypeHandle).getName(), null);
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("VER", java.lang.String.valueOf(this.getVersion())))));
-        value = ((string)(this.getDescription()));
+        reference.add(new javax.naming.StringRefAddr("VER", java.lang.String.valueOf(this.getVersion())));
+        value = this.getDescription();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("DESC", value))));
+            reference.add(new javax.naming.StringRefAddr("DESC", value));
         }
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("EXP", java.lang.String.valueOf(this.getExpiry())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("PRI", java.lang.String.valueOf(this.getPriority())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("PER", java.lang.String.valueOf(this.getPersistence())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("CCS", java.lang.String.valueOf(this.getCCSID())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("TC", java.lang.String.valueOf(this.getTargetClient())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("ENC", java.lang.String.valueOf(this.getEncoding())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("FIQ", java.lang.String.valueOf(this.getFailIfQuiesce())))));
+        reference.add(new javax.naming.StringRefAddr("EXP", java.lang.String.valueOf(this.getExpiry())));
+        reference.add(new javax.naming.StringRefAddr("PRI", java.lang.String.valueOf(this.getPriority())));
+        reference.add(new javax.naming.StringRefAddr("PER", java.lang.String.valueOf(this.getPersistence())));
+        reference.add(new javax.naming.StringRefAddr("CCS", java.lang.String.valueOf(this.getCCSID())));
+        reference.add(new javax.naming.StringRefAddr("TC", java.lang.String.valueOf(this.getTargetClient())));
+        reference.add(new javax.naming.StringRefAddr("ENC", java.lang.String.valueOf(this.getEncoding())));
+        reference.add(new javax.naming.StringRefAddr("FIQ", java.lang.String.valueOf(this.getFailIfQuiesce())));
         // Each optional attribute has its own try block. A JMSException from one getter drops only
         // that key, and the remaining keys are still added. The trace index 1 to 8 says which one
         // failed.
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("WCFMT", java.lang.String.valueOf(this.getWildcardFormat())))));
+            reference.add(new javax.naming.StringRefAddr("WCFMT", java.lang.String.valueOf(this.getWildcardFormat())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -417,7 +417,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("RACP", java.lang.String.valueOf(this.getReadAheadClosePolicy())))));
+            reference.add(new javax.naming.StringRefAddr("RACP", java.lang.String.valueOf(this.getReadAheadClosePolicy())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -425,7 +425,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("RAALD", java.lang.String.valueOf(this.getReadAheadAllowed())))));
+            reference.add(new javax.naming.StringRefAddr("RAALD", java.lang.String.valueOf(this.getReadAheadAllowed())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -433,7 +433,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("PAALD", java.lang.String.valueOf(this.getPutAsyncAllowed())))));
+            reference.add(new javax.naming.StringRefAddr("PAALD", java.lang.String.valueOf(this.getPutAsyncAllowed())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -441,7 +441,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("MBODY", java.lang.String.valueOf(this.getMessageBodyStyle())))));
+            reference.add(new javax.naming.StringRefAddr("MBODY", java.lang.String.valueOf(this.getMessageBodyStyle())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -449,7 +449,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("MDR", java.lang.String.valueOf(this.getMQMDReadEnabled())))));
+            reference.add(new javax.naming.StringRefAddr("MDR", java.lang.String.valueOf(this.getMQMDReadEnabled())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -457,7 +457,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("MDW", java.lang.String.valueOf(this.getMQMDWriteEnabled())))));
+            reference.add(new javax.naming.StringRefAddr("MDW", java.lang.String.valueOf(this.getMQMDWriteEnabled())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -465,7 +465,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         try {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("MDCTX", java.lang.String.valueOf(this.getMQMDMessageContext())))));
+            reference.add(new javax.naming.StringRefAddr("MDCTX", java.lang.String.valueOf(this.getMQMDMessageContext())));
         }
         catch (javax.jms.JMSException e) {
             if (Trace.isOn) {
@@ -474,34 +474,34 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         }
         // String attributes are added only when non-null, so a missing TOP, BDSUB, CCDSUB, BPUBQ
         // or BQM address means unset. The rebuild side then leaves the property as it is.
-        value = ((string)(this.getBaseTopicName()));
+        value = this.getBaseTopicName();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("TOP", value))));
+            reference.add(new javax.naming.StringRefAddr("TOP", value));
         }
-        value = ((string)(this.getBrokerDurSubQueue()));
+        value = this.getBrokerDurSubQueue();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("BDSUB", value))));
+            reference.add(new javax.naming.StringRefAddr("BDSUB", value));
         }
-        value = ((string)(this.getBrokerCCDurSubQueue()));
+        value = this.getBrokerCCDurSubQueue();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("CCDSUB", value))));
+            reference.add(new javax.naming.StringRefAddr("CCDSUB", value));
         }
         // BVER and MCAST are always written. Their getters return 0 on a read failure, so a failed
         // read is stored as "0" and comes back as 0.
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("BVER", java.lang.String.valueOf(this.getBrokerVersion())))));
-        reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("MCAST", java.lang.String.valueOf(this.getMulticast())))));
-        value = ((string)(this.getBrokerPubQueue()));
+        reference.add(new javax.naming.StringRefAddr("BVER", java.lang.String.valueOf(this.getBrokerVersion())));
+        reference.add(new javax.naming.StringRefAddr("MCAST", java.lang.String.valueOf(this.getMulticast())));
+        value = this.getBrokerPubQueue();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("BPUBQ", value))));
+            reference.add(new javax.naming.StringRefAddr("BPUBQ", value));
         }
-        value = ((string)(this.getBrokerPubQueueManager()));
+        value = this.getBrokerPubQueueManager();
         if (((object)(value)) != null) {
-            reference.add(((javax.naming.RefAddr)(new javax.naming.StringRefAddr("BQM", value))));
+            reference.add(new javax.naming.StringRefAddr("BQM", value));
         }
         // The base reference only contributes addresses. Its class name and factory are ignored,
         // and a null base reference adds nothing.
         baseReference = base.getReference();
-        if (((object)(baseReference)) != null) {
+        if (baseReference != null) {
             for (addresses = baseReference.getAll(); addresses.hasMoreElements(); ) {
                 javax.naming.RefAddr addr;
                 addr = ((javax.naming.RefAddr)(addresses.nextElement()));
@@ -509,7 +509,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         if (Trace.isOn) {
-            Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getReference()", ((object)(reference)));
+            Trace.exit(this, "com.ibm.mq.jms.MQTopic", "getReference()", reference);
         }
         return reference;
     }
@@ -530,7 +530,7 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
     private void readObject(java.io.ObjectInputStream input) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "readObject(java.io.ObjectInputStream)", new object[] {
-                        ((object)(input))});
+                        input});
         }
         java.io.ObjectInputStream.GetField fields;
         fields = input.readFields();
@@ -538,29 +538,29 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
         // after it are left unapplied, and the exception is traced rather than rethrown.
         try {
             if (!fields.defaulted("baseTopicName")) {
-                this.setBaseTopicName(((string)(fields.get("baseTopicName", ((object)(null))))));
+                this.setBaseTopicName(((string)(fields.get("baseTopicName", null))));
             }
             if (!fields.defaulted("brokerCCDurSubQueue")) {
-                this.setBrokerCCDurSubQueue(((string)(fields.get("brokerCCDurSubQueue", ((object)(null))))));
+                this.setBrokerCCDurSubQueue(((string)(fields.get("brokerCCDurSubQueue", null))));
             }
             if (!fields.defaulted("brokerDurSubQueue")) {
-                this.setBrokerDurSubQueue(((string)(fields.get("brokerDurSubQueue", ((object)(null))))));
+                this.setBrokerDurSubQueue(((string)(fields.get("brokerDurSubQueue", null))));
             }
             if (!fields.defaulted("brokerPubQueue")) {
-                this.setBrokerPubQueue(((string)(fields.get("brokerPubQueue", ((object)(null))))));
+                this.setBrokerPubQueue(((string)(fields.get("brokerPubQueue", null))));
             }
             if (!fields.defaulted("brokerPubQueueManager")) {
-                this.setBrokerPubQueueManager(((string)(fields.get("brokerPubQueueManager", ((object)(null))))));
+                this.setBrokerPubQueueManager(((string)(fields.get("brokerPubQueueManager", null))));
             }
             if (!fields.defaulted("brokerVersion")) {
                 // fields.get with an int default returns an int. The cast must stay int to match
                 // the Integer.TYPE entry, or GetField throws IllegalArgumentException.
-                this.setBrokerVersion(((int)(fields.get("brokerVersion", 0))));
+                this.setBrokerVersion(fields.get("brokerVersion", 0));
             }
             // multicast is read last. A JMSException in any earlier setter skips it along with the
             // other remaining fields.
             if (!fields.defaulted("multicast")) {
-                this.setMulticast(((int)(fields.get("multicast", 0))));
+                this.setMulticast(fields.get("multicast", 0));
             }
         }
         catch (javax.jms.JMSException e) {
@@ -590,37 +590,37 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
     internal virtual void setFromReference(javax.naming.Reference reference) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "setFromReference(Reference)", new object[] {
-                        ((object)(reference))});
+                        reference});
         }
         javax.naming.RefAddr addr;
         object content;
         // A missing TOP address leaves the name given at construction or already set.
         addr = reference.get("TOP");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setBaseTopicName(((string)(content)));
             }
         }
         base.setCommonFromReference(reference);
         addr = reference.get("BDSUB");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setBrokerDurSubQueue(((string)(content)));
             }
         }
         addr = reference.get("CCDSUB");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setBrokerCCDurSubQueue(((string)(content)));
             }
         }
         addr = reference.get("BVER");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 // Integer.parseInt throws NumberFormatException for non-numeric content such as ""
                 // or "v6". That exception is not a JMSException, so it propagates and the later
                 // keys (MCAST, BPUBQ, BQM) are never applied.
@@ -628,23 +628,23 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
             }
         }
         addr = reference.get("MCAST");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setMulticast(global::java.lang.Integer.parseInt(((string)(content))));
             }
         }
         addr = reference.get("BPUBQ");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setBrokerPubQueue(((string)(content)));
             }
         }
         addr = reference.get("BQM");
-        if (((object)(addr)) != null) {
+        if (addr != null) {
             content = addr.getContent();
-            if (((object)(content)) != null) {
+            if (content != null) {
                 this.setBrokerPubQueueManager(((string)(content)));
             }
         }
@@ -667,15 +667,15 @@ public class MQTopic : com.ibm.mq.jms.MQDestination, javax.jms.Topic, com.ibm.ms
     private void writeObject(java.io.ObjectOutputStream output) {
         if (Trace.isOn) {
             Trace.entry(this, "com.ibm.mq.jms.MQTopic", "writeObject(java.io.ObjectOutputStream)", new object[] {
-                        ((object)(output))});
+                        output});
         }
         java.io.ObjectOutputStream.PutField fields;
         fields = output.putFields();
-        fields.put("baseTopicName", ((object)(this.getBaseTopicName())));
-        fields.put("brokerCCDurSubQueue", ((object)(this.getBrokerCCDurSubQueue())));
-        fields.put("brokerDurSubQueue", ((object)(this.getBrokerDurSubQueue())));
-        fields.put("brokerPubQueue", ((object)(this.getBrokerPubQueue())));
-        fields.put("brokerPubQueueManager", ((object)(this.getBrokerPubQueueManager())));
+        fields.put("baseTopicName", this.getBaseTopicName());
+        fields.put("brokerCCDurSubQueue", this.getBrokerCCDurSubQueue());
+        fields.put("brokerDurSubQueue", this.getBrokerDurSubQueue());
+        fields.put("brokerPubQueue", this.getBrokerPubQueue());
+        fields.put("brokerPubQueueManager", this.getBrokerPubQueueManager());
         fields.put("brokerVersion", this.getBrokerVersion());
         fields.put("multicast", this.getMulticast());
         // writeFields must follow all the puts. Values put after it are not written to the stream.

@@ -91,7 +91,7 @@ namespace com.ibm.mq.jms
 			// non-null topic must be an MQTopic or the cast throws, and it is validated before the
 			// delegate sees it.
 			com.ibm.msg.client.jms.JmsTopic jmsTopic = (topic != null) ? ((com.ibm.msg.client.jms.JmsTopic)((MQTopic)topic).validateDestination()) : null;
-			result.setDelegate((com.ibm.msg.client.jms.JmsConnectionConsumer)((com.ibm.msg.client.jms.JmsTopicConnection)this.@delegate).createConnectionConsumer((javax.jms.Topic)jmsTopic, selector, ssp, maxMessages));
+			result.setDelegate((com.ibm.msg.client.jms.JmsConnectionConsumer)((com.ibm.msg.client.jms.JmsTopicConnection)this.@delegate).createConnectionConsumer(jmsTopic, selector, ssp, maxMessages));
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.MQTopicConnection", "createConnectionConsumer(Topic,String,ServerSessionPool,int)", result);

@@ -143,7 +143,7 @@ namespace com.ibm.mq.jms
 				}
 				// The failure is reported through Trace.ffst and not rethrown. Deserialization
 				// still completes, possibly without some of these properties set.
-				Trace.ffst(this, "readObject", "XF00C001", (java.util.HashMap)null, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
+				Trace.ffst(this, "readObject", "XF00C001", null, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
 			}
 			if (Trace.isOn)
 			{

@@ -196,7 +196,7 @@ namespace com.ibm.mq.jms
 			// The message is unwrapped only after the topic is validated, so a bad topic is
 			// reported before the message is touched.
 			global::javax.jms.Message delegateMessage = !(message is global::com.ibm.jms.JMSMessage) ? message : ((global::com.ibm.jms.JMSMessage)message).getDelegate();
-			((global::com.ibm.msg.client.jms.JmsTopicPublisher)this.commonProducer).publish((global::javax.jms.Topic)jmsTopic, delegateMessage);
+			((global::com.ibm.msg.client.jms.JmsTopicPublisher)this.commonProducer).publish(jmsTopic, delegateMessage);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTopicPublisher", "publish(Topic,Message)");
@@ -237,7 +237,7 @@ namespace com.ibm.mq.jms
 			// topic must be an MQTopic.
 			global::com.ibm.msg.client.jms.JmsTopic jmsTopic = (topic == null) ? null : ((global::com.ibm.msg.client.jms.JmsTopic)((global::com.ibm.mq.jms.MQTopic)topic).validateDestination());
 			global::javax.jms.Message delegateMessage = !(message is global::com.ibm.jms.JMSMessage) ? message : ((global::com.ibm.jms.JMSMessage)message).getDelegate();
-			((global::com.ibm.msg.client.jms.JmsTopicPublisher)this.commonProducer).publish((global::javax.jms.Topic)jmsTopic, delegateMessage, deliveryMode, priority, timeToLive);
+			((global::com.ibm.msg.client.jms.JmsTopicPublisher)this.commonProducer).publish(jmsTopic, delegateMessage, deliveryMode, priority, timeToLive);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTopicPublisher", "publish(Topic,Message,int,int,long)");

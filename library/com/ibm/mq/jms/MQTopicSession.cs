@@ -88,7 +88,7 @@ namespace com.ibm.mq.jms
 			// throws, the wrapper is dropped without a delegate and the exception reaches the
 			// caller.
 			global::com.ibm.mq.jms.MQTopicSubscriber subscriber = new global::com.ibm.mq.jms.MQTopicSubscriber();
-			subscriber.setDelegate((global::com.ibm.msg.client.jms.JmsTopicSubscriber)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createSubscriber((global::javax.jms.Topic)jmsTopic));
+			subscriber.setDelegate((global::com.ibm.msg.client.jms.JmsTopicSubscriber)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createSubscriber(jmsTopic));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTopicSession", "createSubscriber(Topic)", subscriber);
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jms
 			global::com.ibm.mq.jms.MQTopicSubscriber subscriber = new global::com.ibm.mq.jms.MQTopicSubscriber();
 			// The selector string is forwarded as given, null included. Checking it is left to the
 			// common session.
-			subscriber.setDelegate((global::com.ibm.msg.client.jms.JmsTopicSubscriber)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createSubscriber((global::javax.jms.Topic)jmsTopic, selector, noLocalValue != 0));
+			subscriber.setDelegate((global::com.ibm.msg.client.jms.JmsTopicSubscriber)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createSubscriber(jmsTopic, selector, noLocalValue != 0));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTopicSession", "createSubscriber(Topic,String,boolean)", subscriber);
@@ -180,7 +180,7 @@ namespace com.ibm.mq.jms
 			// Same pattern as createSubscriber. The wrapper gets its delegate straight from the
 			// common session's createPublisher, after topic validation.
 			global::com.ibm.mq.jms.MQTopicPublisher publisher = new global::com.ibm.mq.jms.MQTopicPublisher();
-			publisher.setDelegate((global::com.ibm.msg.client.jms.JmsTopicPublisher)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createPublisher((global::javax.jms.Topic)jmsTopic));
+			publisher.setDelegate((global::com.ibm.msg.client.jms.JmsTopicPublisher)((global::com.ibm.msg.client.jms.JmsTopicSession)this.commonSess).createPublisher(jmsTopic));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQTopicSession", "createPublisher(Topic)", publisher);

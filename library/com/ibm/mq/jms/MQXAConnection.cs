@@ -63,7 +63,7 @@ namespace com.ibm.mq.jms
 			MQXASession mqxaSession = new MQXASession();
 			// The cast chain needs commonConn to implement both JmsXAConnection and XAConnection.
 			// Any other delegate makes the cast fail here, before a session is returned.
-			mqxaSession.setDelegate((JmsXASession)((XAConnection)(JmsXAConnection)this.commonConn).createXASession());
+			mqxaSession.setDelegate((JmsXASession)((JmsXAConnection)this.commonConn).createXASession());
 
 			if (Trace.isOn)
 			{

@@ -41,7 +41,7 @@ namespace com.ibm.mq.jms
 			MQXAQueueSession mqxaqueueSession = new MQXAQueueSession();
 			// commonConn must implement JmsXAQueueConnection and XAQueueConnection, or the cast
 			// fails before a session is returned.
-			mqxaqueueSession.setDelegate((JmsXAQueueSession)((XAQueueConnection)(JmsXAQueueConnection)this.commonConn).createXAQueueSession());
+			mqxaqueueSession.setDelegate((JmsXAQueueSession)((JmsXAQueueConnection)this.commonConn).createXAQueueSession());
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnection", "createXAQueueSession()", mqxaqueueSession);

@@ -39,11 +39,11 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "<init>()");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "<init>()");
             }
         }
         
@@ -62,9 +62,9 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()");
             }
-            global::com.ibm.mq.jms.MQXAQueueConnection mQXAQueueConnection = (global::com.ibm.mq.jms.MQXAQueueConnection)null;
+            global::com.ibm.mq.jms.MQXAQueueConnection mQXAQueueConnection = null;
             // Set only after the delegate has been attached. While it is still false, the finally
             // block knows the call is failing.
             global::System.Boolean b = false;
@@ -74,7 +74,7 @@ namespace com.ibm.mq.jms
                 // object behind.
                 checkXASupported();
                 mQXAQueueConnection = new global::com.ibm.mq.jms.MQXAQueueConnection();
-                mQXAQueueConnection.setDelegate(createXAConnectionInternal((global::System.String)null, (global::System.String)null));
+                mQXAQueueConnection.setDelegate(createXAConnectionInternal(null, null));
                 b = true;
             }
             finally
@@ -86,14 +86,14 @@ namespace com.ibm.mq.jms
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()", (object)mQXAQueueConnection);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()", mQXAQueueConnection);
                     }
                 }
             }
             
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()", (object)mQXAQueueConnection);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection()", mQXAQueueConnection);
             }
 
             return mQXAQueueConnection;
@@ -115,13 +115,13 @@ namespace com.ibm.mq.jms
             {
                 // A non-null password is traced as asterisks and a null one as null. The trace
                 // therefore shows whether a password was supplied without revealing it.
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", new object[]
                 {
-                    (object)userid,
-                    password != null ? (object)"********" : (object)password
+                    userid,
+                    password != null ? "********" : password
                 });
             }
-            global::com.ibm.mq.jms.MQXAQueueConnection mQXAQueueConnection = (global::com.ibm.mq.jms.MQXAQueueConnection)null;
+            global::com.ibm.mq.jms.MQXAQueueConnection mQXAQueueConnection = null;
             global::System.Boolean i = false;
             try
             {
@@ -138,14 +138,14 @@ namespace com.ibm.mq.jms
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", (object)mQXAQueueConnection);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", mQXAQueueConnection);
                     }
                 }
             }
             
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", (object)mQXAQueueConnection);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAQueueConnection(String,String)", mQXAQueueConnection);
             }
 
             return mQXAQueueConnection;
@@ -163,12 +163,12 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection()");
             }
             global::javax.jms.XAQueueConnection xAQueueConnection = createXAQueueConnection();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection()", (object)xAQueueConnection);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection()", xAQueueConnection);
             }
 
             return xAQueueConnection;
@@ -189,16 +189,16 @@ namespace com.ibm.mq.jms
             {
                 // Password masked in the trace exactly as in
                 // createXAQueueConnection(String,String).
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection(String,String)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection(String,String)", new object[]
                 {
-                    (object)userid,
-                    password != null ? (object)"********" : (object)password
+                    userid,
+                    password != null ? "********" : password
                 });
             }
             global::javax.jms.XAQueueConnection xAQueueConnection = createXAQueueConnection(userid, password);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection(String,String)", (object)xAQueueConnection);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "createXAConnection(String,String)", xAQueueConnection);
             }
 
             return xAQueueConnection;
@@ -219,9 +219,9 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "getReference()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "getReference()");
             }
-            global::javax.naming.Reference reference = new global::javax.naming.Reference(global::java.lang.Object.instancehelper_getClass((object)this).getName(), global::ikvm.@internal.ClassLiteral<global::com.ibm.mq.jms.MQXAQueueConnectionFactoryFactory>.Value.getName(), (global::System.String)null);
+            global::javax.naming.Reference reference = new global::javax.naming.Reference(global::java.lang.Object.instancehelper_getClass(this).getName(), global::ikvm.@internal.ClassLiteral<global::com.ibm.mq.jms.MQXAQueueConnectionFactoryFactory>.Value.getName(), null);
             // The base reference is used only as a source of addresses; its class and factory
             // names are discarded.
             global::javax.naming.Reference reference2 = base.getReference();
@@ -242,7 +242,7 @@ namespace com.ibm.mq.jms
             
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "getReference()", (object)reference);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueConnectionFactory", "getReference()", reference);
             }
 
             return reference;
@@ -259,7 +259,7 @@ namespace com.ibm.mq.jms
             global::com.ibm.mq.jms.MQQueueConnectionFactory.jr();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQXAQueueConnectionFactory", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQXAQueueConnectionFactory.java");
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQXAQueueConnectionFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQXAQueueConnectionFactory.java");
             }
         }
 

@@ -37,11 +37,11 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "<init>()");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "<init>()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "<init>()");
             }
         }
 
@@ -54,9 +54,9 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "getQueueSession()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "getQueueSession()");
             }
-            if (null == (object)this.backingSession)
+            if (null == backingSession)
             {
                 // Precondition: the delegate must be a JmsXAQueueSessionImpl. Any other session
                 // type fails the cast with InvalidCastException.
@@ -68,7 +68,7 @@ namespace com.ibm.mq.jms
             global::com.ibm.mq.jms.MQQueueSession mQQueueSession = (global::com.ibm.mq.jms.MQQueueSession)(object)this.backingSession;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "getQueueSession()", (object)mQQueueSession);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "getQueueSession()", mQQueueSession);
             }
 
             return mQQueueSession;
@@ -87,7 +87,7 @@ namespace com.ibm.mq.jms
             global::javax.jms.QueueSession queueSession = getQueueSession();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.mq.jms.MQXAQueueSession", "getSession()", "getter", (object)queueSession);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.MQXAQueueSession", "getSession()", "getter", queueSession);
             }
             return queueSession;
         }
@@ -105,19 +105,19 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination)", new object[]
                 {
-                    (object)destination
+                    destination
                 });
             }
             // The check runs before the cast below. The cast then requires the destination to be
             // an MQQueue specifically, so any other Queue implementation fails with
             // InvalidCastException.
             checkConsumerDestinationIsQueue(destination);
-            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::javax.jms.Queue)(global::com.ibm.mq.jms.MQQueue)(object)destination);
+            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::com.ibm.mq.jms.MQQueue)(object)destination);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination)", (object)queueReceiver);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination)", queueReceiver);
             }
 
             return queueReceiver;
@@ -132,17 +132,17 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String)", new object[]
                 {
-                    (object)destination,
-                    (object)selector
+                    destination,
+                    selector
                 });
             }
             checkConsumerDestinationIsQueue(destination);
-            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::javax.jms.Queue)(global::com.ibm.mq.jms.MQQueue)(object)destination, selector);
+            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::com.ibm.mq.jms.MQQueue)(object)destination, selector);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String)", (object)queueReceiver);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String)", queueReceiver);
             }
 
             return queueReceiver;
@@ -163,18 +163,18 @@ namespace com.ibm.mq.jms
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 // noLocal is traced as a java.lang.Boolean so the trace receives an object value.
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String,boolean)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String,boolean)", new object[]
                 {
-                    (object)destination,
-                    (object)selector,
+                    destination,
+                    selector,
                     global::java.lang.Boolean.valueOf(num != 0)
                 });
             }
             checkConsumerDestinationIsQueue(destination);
-            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::javax.jms.Queue)(global::com.ibm.mq.jms.MQQueue)(object)destination, selector);
+            global::javax.jms.QueueReceiver queueReceiver = getQueueSession().createReceiver((global::com.ibm.mq.jms.MQQueue)(object)destination, selector);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String,boolean)", (object)queueReceiver);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "createConsumer(Destination,String,boolean)", queueReceiver);
             }
 
             return queueReceiver;
@@ -192,18 +192,18 @@ namespace com.ibm.mq.jms
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createProducer(Destination)", new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXAQueueSession", "createProducer(Destination)", new object[]
                 {
-                    (object)destination
+                    destination
                 });
             }
             // Producer-side check, run before the MQQueue cast; the same cast rule as for
             // consumers applies.
             checkProducerDestinationIsQueue(destination);
-            global::javax.jms.QueueSender queueSender = getQueueSession().createSender((global::javax.jms.Queue)(global::com.ibm.mq.jms.MQQueue)(object)destination);
+            global::javax.jms.QueueSender queueSender = getQueueSession().createSender((global::com.ibm.mq.jms.MQQueue)(object)destination);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.MQXAQueueSession", "createProducer(Destination)", (object)queueSender);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXAQueueSession", "createProducer(Destination)", queueSender);
             }
 
             return queueSender;
@@ -220,7 +220,7 @@ namespace com.ibm.mq.jms
             global::com.ibm.mq.jms.MQXASession.lb();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQXAQueueSession", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQXAQueueSession.java");
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQXAQueueSession", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQXAQueueSession.java");
             }
         }
 

@@ -129,7 +129,7 @@ namespace com.ibm.mq.jms
 
             if (Trace.isOn)
             {
-                Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactory", "createXAConnection()", (object) conn);
+                Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactory", "createXAConnection()", conn);
             }
 
             return conn;
@@ -166,7 +166,7 @@ namespace com.ibm.mq.jms
 
             if (Trace.isOn)
             {
-                Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactory", "createXAConnection(String,String)", (object) conn);
+                Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactory", "createXAConnection(String,String)", conn);
             }
 
             return conn;

@@ -91,7 +91,7 @@ public class MQXATopicSession : MQXASession, XATopicSession, JmsXATopicSession
 		{
 			Trace.exit(this, "com.ibm.mq.jms.MQXATopicSession", "createConsumer(Destination)", topicSubscriber);
 		}
-		return (MessageConsumer)topicSubscriber;
+		return topicSubscriber;
 	}
 
 	public override MessageConsumer createConsumer(javax.jms.Destination destination, string selector)
@@ -111,7 +111,7 @@ public class MQXATopicSession : MQXASession, XATopicSession, JmsXATopicSession
 		{
 			Trace.exit(this, "com.ibm.mq.jms.MQXATopicSession", "createConsumer(Destination,String)", topicSubscriber);
 		}
-		return (MessageConsumer)topicSubscriber;
+		return topicSubscriber;
 	}
 
 	public override MessageConsumer createConsumer(javax.jms.Destination destination, string selector, bool noLocal)
@@ -134,7 +134,7 @@ public class MQXATopicSession : MQXASession, XATopicSession, JmsXATopicSession
 		{
 			Trace.exit(this, "com.ibm.mq.jms.MQXATopicSession", "createConsumer(Destination,String,boolean)", topicSubscriber);
 		}
-		return (MessageConsumer)topicSubscriber;
+		return topicSubscriber;
 	}
 
 	public override MessageProducer createProducer(javax.jms.Destination destination)
@@ -153,7 +153,7 @@ public class MQXATopicSession : MQXASession, XATopicSession, JmsXATopicSession
 		{
 			Trace.exit(this, "com.ibm.mq.jms.MQXATopicSession", "createProducer(Destination)", topicPublisher);
 		}
-		return (MessageProducer)topicPublisher;
+		return topicPublisher;
 	}
 
 	static MQXATopicSession()

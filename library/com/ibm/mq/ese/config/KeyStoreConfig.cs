@@ -31,7 +31,7 @@ namespace com.ibm.mq.ese.config
 		static KeyStoreConfig()
 		{
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.config.KeyStoreConfig", "static", "SCCS id", (object) sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.config.KeyStoreConfig", "static", "SCCS id", sccsid);
 			ClassName = ikvm.@internal.ClassLiteral<KeyStoreConfig>.Value.getCanonicalName();
 		}
 		
@@ -48,7 +48,7 @@ namespace com.ibm.mq.ese.config
 			java.util.Iterator entrySetIt = entrySet.iterator();
 			while (entrySetIt.hasNext())
 			{
-				java.util.Map.Entry me = (java.util.Map.Entry) (System.Object) entrySetIt.next();
+				java.util.Map.Entry me = (java.util.Map.Entry)entrySetIt.next();
 				string key = me.getKey().ToString();
 				string value = me.getValue().ToString();
 				// Keys are matched by prefix without regard to case, so "jceks.keystore" and
@@ -184,7 +184,7 @@ namespace com.ibm.mq.ese.config
 			java.util.Iterator entrySetIt = entrySet.iterator();
 			while (entrySetIt.hasNext())
 			{
-				java.util.Map.Entry me = (java.util.Map.Entry) (System.Object) entrySetIt.next();
+				java.util.Map.Entry me = (java.util.Map.Entry)entrySetIt.next();
 				string key = me.getKey().ToString();
 				string value = me.getValue().ToString();
 				if (key.ToUpper().StartsWith("PKCS11", System.StringComparison.Ordinal))

@@ -33,7 +33,7 @@ namespace com.ibm.mq.ese.config
 				}
 			}
 			global::java.util.HashMap inserts = new global::java.util.HashMap();
-			inserts.put((System.Object) "AMS_INSERT_FILENAME", (System.Object) jmqiJarWithPath);
+			inserts.put("AMS_INSERT_FILENAME", jmqiJarWithPath);
 			global::System.String usageText = NLSServices.getMessage(com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_PROTECTOR_USAGE, inserts);
 			global::java.lang.System.@out.println(usageText);
 		}
@@ -46,7 +46,7 @@ namespace com.ibm.mq.ese.config
 				global::java.io.File keyConfigFile = global::com.ibm.mq.ese.util.PathResolver.getKeystorePath();
 				isp = new global::java.io.FileInputStream(keyConfigFile);
 				global::com.ibm.mq.ese.util.ConfFile @params = new global::com.ibm.mq.ese.util.ConfFile();
-				@params.load((global::java.io.InputStream) isp);
+				@params.load(isp);
 				KeyStoreConfig ksc = new KeyStoreConfig(@params);
 				// Only the file-based types JCEKS and JKS need a keystore path; for other types an
 				// empty path is allowed here.
@@ -62,7 +62,7 @@ namespace com.ibm.mq.ese.config
 				if(ksc.getAlias() == null || global::java.lang.String.instancehelper_length(ksc.getAlias()) == 0)
 				{
 					global::java.util.HashMap msgInserts = new global::java.util.HashMap();
-					msgInserts.put((System.Object) "AMS_INSERT_FILENAME", (System.Object) ksc.getKeyStorePath());
+					msgInserts.put("AMS_INSERT_FILENAME", ksc.getKeyStorePath());
 					throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.nz, msgInserts);
 				}
 				return ksc;
@@ -70,15 +70,15 @@ namespace com.ibm.mq.ese.config
 			catch(DuplicateKeyException e)
 			{
 				global::java.util.HashMap msgInserts = new global::java.util.HashMap();
-				msgInserts.put((System.Object) "AMS_INSERT_CONFIG_KEY", (System.Object) e.getKey());
+				msgInserts.put("AMS_INSERT_CONFIG_KEY", e.getKey());
 				// A key given twice in the configuration file is reported with that key's name.
-				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.DUPLICATE_CONFIG_KEY, msgInserts, (global::System.Exception) e);
+				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.DUPLICATE_CONFIG_KEY, msgInserts, e);
 			}
 			catch(global::java.io.IOException e)
 			{
 				// Any read failure, including a missing file, gives the same message as a JKS or
 				// JCEKS config with no path.
-				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.nt, (global::System.Exception) e);
+				throw new ConfigException(com.ibm.mq.ese.nls.AmsErrorMessages.nt, e);
 			}
 			finally
 			{
@@ -102,7 +102,7 @@ namespace com.ibm.mq.ese.config
 			global::java.lang.System.@out.println();
 			// Properties.store writes a timestamp comment line before the entries; the leading
 			// blank line sets the output apart.
-			props.store((global::java.io.OutputStream) global::java.lang.System.@out, (global::System.String) null);
+			props.store(java.lang.System.@out, null);
 			// Written after store so this flag comes after the password entries the administrator
 			// copies back.
 			global::java.lang.System.@out.println(global::System.String.Concat(ksc.getType(), ".encrypted", "=", "yes"));
@@ -118,7 +118,7 @@ namespace com.ibm.mq.ese.config
 				props.setProperty(global::System.String.Concat(ksc.getType(), ".secondary_keystore_pass"), secondaryKeyStorePassword);
 			}
 			global::java.lang.System.@out.println();
-			props.store((global::java.io.OutputStream) global::java.lang.System.@out, (global::System.String) null);
+			props.store(java.lang.System.@out, null);
 			global::java.lang.System.@out.println(global::System.String.Concat(ksc.getType(), ".encrypted", "=", "yes"));
 		}
 
@@ -179,7 +179,7 @@ namespace com.ibm.mq.ese.config
 			// Copies the keystore password before the access object's init runs, so the copy is
 			// what gets encrypted even if init changes or clears the array held by the config.
 			char[] @in = new char[ksc.getKeyStorePassword().Length];
-			global::System.Array.Copy((global::System.Array) ksc.getKeyStorePassword(), 0, (global::System.Array) @in, 0, @in.Length);
+			global::System.Array.Copy(ksc.getKeyStorePassword(), 0, @in, 0, @in.Length);
 			if(icpwa is com.ibm.mq.ese.core.Lifecycle)
 			{
 				((com.ibm.mq.ese.core.Lifecycle) icpwa).init();
@@ -228,7 +228,7 @@ namespace com.ibm.mq.ese.config
 		{
 			if(Trace.isOn)
 			{
-				Trace.data((global::System.Object) "com.ibm.mq.ese.config.KeyStoreConfigProtector", (global::System.String) "static", "SCCS id", (global::System.Object) sccsid);
+				Trace.data((global::System.Object) "com.ibm.mq.ese.config.KeyStoreConfigProtector", "static", "SCCS id", sccsid);
 			}
 			pathSeparator = global::java.lang.System.getProperty("path.separator");
 		}

@@ -54,23 +54,23 @@ namespace com.ibm.mq.ese.core
 		
 		// Protection mode values stored in protType. The qop constructor maps qop 2 to SEAL (8)
 		// and qop 1 to SIGN (4).
-		public const byte AMBI_HEADER_QOP_SEAL = (byte) (8);
+		public const byte AMBI_HEADER_QOP_SEAL = 8;
 		
-		public const byte AMBI_HEADER_QOP_SIGN = (byte) (4);
+		public const byte AMBI_HEADER_QOP_SIGN = 4;
 		
-		public const byte AMBI_HEADER_NULL_MSG_FLAG = (byte) (1);
+		public const byte AMBI_HEADER_NULL_MSG_FLAG = 1;
 		
 		public const int AMBI_HEADER_DYNAMIC_Q_LENGTH = 48;
 		
 		// When headerEncoding equals this value, the parsing constructor byte-swaps every int
 		// field after reading.
-		public const byte AMBI_HEADER_ENCODING_REVERSED = (byte) (2);
+		public const byte AMBI_HEADER_ENCODING_REVERSED = 2;
 		
-		public const byte AMBI_HEADER_DEFAULT_ENCODING = (byte) (1);
+		public const byte AMBI_HEADER_DEFAULT_ENCODING = 1;
 		
-		public const byte AMBI_HEADER_VERSION_MINOR = (byte) (0);
+		public const byte AMBI_HEADER_VERSION_MINOR = 0;
 		
-		public const byte AMBI_HEADER_VERSION_MAJOR = (byte) (2);
+		public const byte AMBI_HEADER_VERSION_MAJOR = 2;
 		
 		public const int AMBI_HEADER_DEFAULT_CCSID = 1208;
 		
@@ -183,10 +183,10 @@ namespace com.ibm.mq.ese.core
 				}
 				break;
 			}
-			versionMajor = (byte) (2);
-			versionMinor = (byte) (0);
-			dynamicQueueInfo = (byte) (0);
-			headerEncoding = (byte) (1);
+			versionMajor = 2;
+			versionMinor = 0;
+			dynamicQueueInfo = 0;
+			headerEncoding = 1;
 			headerSize = 104;
 			dataOffset = 104;
 			protType = 4;
@@ -241,12 +241,12 @@ namespace com.ibm.mq.ese.core
 		[System.Obsolete]
 		private byte getByteFromStringFormat(System.String orig)
 		{
-			int b = (int) ((byte) AMBI_JMSMESSAGE_TYPE_NONE_BYTE);
+			int b = AMBI_JMSMESSAGE_TYPE_NONE_BYTE;
 			return (byte) b;
 		}
 		
 		[System.Obsolete]
-		private const byte AMBI_JMSMESSAGE_TYPE_NONE_BYTE = (byte) (6);
+		private const byte AMBI_JMSMESSAGE_TYPE_NONE_BYTE = 6;
 		
 		// The length is taken in characters but the copy is from the UTF-8 bytes. The name area is
 		// not space-padded here, so bytes from any earlier, longer name past the new length
@@ -314,10 +314,10 @@ namespace com.ibm.mq.ese.core
 					throw e_1;
 				}
 				
-				versionMajor = (byte) din.readByte();
-				versionMinor = (byte) din.readByte();
-				headerEncoding = (byte) din.readByte();
-				dynamicQueueInfo = (byte) din.readByte();
+				versionMajor = din.readByte();
+				versionMinor = din.readByte();
+				headerEncoding = din.readByte();
+				dynamicQueueInfo = din.readByte();
 				// DataInputStream reads big-endian ints. A reversed-encoding header is corrected
 				// only after all fields are read.
 				headerSize = din.readInt();
@@ -379,7 +379,7 @@ namespace com.ibm.mq.ese.core
 				throw e_4;
 			}
 			// Swaps only the six int fields. Byte and byte-array fields have no byte order.
-			if (((byte) headerEncoding == AMBI_HEADER_ENCODING_REVERSED))
+			if ((headerEncoding == AMBI_HEADER_ENCODING_REVERSED))
 			{
 				headerSize = convertInt(headerSize);
 				dataOffset = convertInt(dataOffset);
@@ -413,10 +413,10 @@ namespace com.ibm.mq.ese.core
 		{
 			java.io.ByteArrayOutputStream bout = new java.io.ByteArrayOutputStream(104);
 			bout.write(structid, 0, 4);
-			bout.write((byte)versionMajor);
-			bout.write((byte)versionMinor);
-			bout.write((byte)headerEncoding);
-			bout.write((byte)dynamicQueueInfo);
+			bout.write(versionMajor);
+			bout.write(versionMinor);
+			bout.write(headerEncoding);
+			bout.write(dynamicQueueInfo);
 			// Wraps the same stream, so the ints follow the four single bytes already written.
 			java.io.DataOutputStream dout = new java.io.DataOutputStream(bout);
 			
@@ -469,13 +469,13 @@ namespace com.ibm.mq.ese.core
 				i++;
 			}
 			returnString.append(" versionMajor ");
-			returnString.append((int) (sbyte) versionMajor);
+			returnString.append((sbyte)versionMajor);
 			returnString.append("versionMinor ");
-			returnString.append((int) (sbyte) versionMinor);
+			returnString.append((sbyte)versionMinor);
 			returnString.append("headerEncoding ");
-			returnString.append((int) (sbyte) headerEncoding);
+			returnString.append((sbyte)headerEncoding);
 			returnString.append("dynamicQueueInfo ");
-			returnString.append((int) (sbyte) dynamicQueueInfo);
+			returnString.append((sbyte)dynamicQueueInfo);
 			returnString.append("headerSize ");
 			returnString.append(headerSize);
 			returnString.append("dataOffset ");
@@ -538,12 +538,12 @@ namespace com.ibm.mq.ese.core
 		
 		public virtual byte getHeaderEncoding()
 		{
-			return (byte) headerEncoding;
+			return headerEncoding;
 		}
 		
 		public virtual byte getDynamicQueueInfo()
 		{
-			return (byte) dynamicQueueInfo;
+			return dynamicQueueInfo;
 		}
 		
 		public virtual int getHeaderSize()
@@ -567,7 +567,7 @@ namespace com.ibm.mq.ese.core
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)506)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(506)]
 		public virtual System.String getJMSFormat()
 		{
 			return getStringFromByteFormat();
@@ -575,12 +575,12 @@ namespace com.ibm.mq.ese.core
 		
 		public virtual byte getVersionMajor()
 		{
-			return (byte) versionMajor;
+			return versionMajor;
 		}
 		
 		public virtual byte getVersionMinor()
 		{
-			return (byte) versionMinor;
+			return versionMinor;
 		}
 		
 		// The cast through sbyte keeps the same 8 bits, so the stored byte equals the argument.
@@ -650,7 +650,7 @@ namespace com.ibm.mq.ese.core
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{162, 4, 112})]
 		public virtual void  setJMSFormat(System.String s)
 		{
-			reserved[0] = (byte) getByteFromStringFormat(s);
+			reserved[0] = getByteFromStringFormat(s);
 		}
 		
 		// The policy name is stored in the dynamic queue name area, capped at 48.
@@ -675,10 +675,10 @@ namespace com.ibm.mq.ese.core
 		}
 		
 		// A null flag array counts as not a null message. Only the first flag byte is checked.
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)753)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(753)]
 		public virtual bool isNullMessage()
 		{
-			return ((flag != null && (byte)flag[0] == AMBI_HEADER_NULL_MSG_FLAG)?1:0) != 0;
+			return ((flag != null && flag[0] == AMBI_HEADER_NULL_MSG_FLAG)?1:0) != 0;
 		}
 
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{159, 185, 103, 249, 160, 97})]
@@ -689,7 +689,7 @@ namespace com.ibm.mq.ese.core
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.core.AMBIHeader", "static", "SCCS id", sccsid);
 			}
-			StructIdTemplate = new byte[]{(byte) 80, (byte) 68, (byte) 77, (byte) 81};
+			StructIdTemplate = new byte[]{ 80, 68, 77, 81 };
 		}
 
 		[global::IKVM.Attributes.HideFromJavaAttribute]

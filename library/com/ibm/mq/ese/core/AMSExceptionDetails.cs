@@ -52,7 +52,7 @@ namespace com.ibm.mq.ese.core
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{42, 104, 99, 134})]
 		internal static System.String getMsg(System.String message_id, java.util.HashMap inserts)
 		{
-			System.String state = NLSServices.getMessage(message_id, ((java.util.Map) inserts));
+			System.String state = NLSServices.getMessage(message_id, inserts);
 			if (state == null)
 				state = "";
 			return state;
@@ -62,13 +62,13 @@ namespace com.ibm.mq.ese.core
 		[global::IKVM.Attributes.SignatureAttribute("(Ljava/lang/String;Ljava/util/HashMap<Ljava/lang/String;+Ljava/lang/Object;>;)" +
 													"V")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[]{10, 191, 0})]
-		public AMSExceptionDetails(System.String messageid, java.util.HashMap inserts):this(NLSServices.getMessage(messageid, ((java.util.Map) inserts)), messageid, NLSServices.getExplanation(messageid, ((java.util.Map) inserts)), NLSServices.getUserAction(messageid, ((java.util.Map) inserts)), inserts)
+		public AMSExceptionDetails(System.String messageid, java.util.HashMap inserts):this(NLSServices.getMessage(messageid, inserts), messageid, NLSServices.getExplanation(messageid, inserts), NLSServices.getUserAction(messageid, inserts), inserts)
 		{
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)100)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(100)]
 		internal static System.String getMsg(System.String message_id)
 		{
 			return getMsg(message_id, new java.util.HashMap());

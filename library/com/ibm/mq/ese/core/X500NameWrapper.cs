@@ -100,7 +100,7 @@ namespace com.ibm.mq.ese.core
 							{
 								string attributeName = global::java.lang.String.instancehelper_substring(name, lastBreakPoint, i);
 								normalizedName.append(attributeName);
-								normalizedName.append(global::java.lang.String.instancehelper_charAt(name, i) == '+' ? (char) '+' : ',');
+								normalizedName.append(global::java.lang.String.instancehelper_charAt(name, i) == '+' ? '+' : ',');
 								foundNameStart = false;
 								lastBreakPoint = i + 1;
 							}
@@ -160,7 +160,7 @@ namespace com.ibm.mq.ese.core
 					{
 						// The match ignores case, so "CommonName" and "oid.2.5.4.3" both give
 						// "CN".
-						if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_toUpperCase(name), (object)global::java.lang.String.instancehelper_toUpperCase(attributesNames[objectIndex][equivalentIndex])))
+						if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_toUpperCase(name), global::java.lang.String.instancehelper_toUpperCase(attributesNames[objectIndex][equivalentIndex])))
 						{
 							return global::java.lang.String.instancehelper_toUpperCase(attributesNames[objectIndex][0]);
 						}
@@ -268,7 +268,7 @@ namespace com.ibm.mq.ese.core
 				global::java.lang.Exception innerException = ex3;
 
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				hashMap.put((object)"AMS_INSERT_SUBJECT_NAME", (object)subjectName);
+				hashMap.put("AMS_INSERT_SUBJECT_NAME", subjectName);
 				AMBIException.EnsureLoaded();
 				AMBIException ex4 = new AMBIException(AmsErrorMessages.INCOMPATIBLE_SUBJECT_NAME_FORMAT, hashMap, innerException);
 
@@ -288,7 +288,7 @@ namespace com.ibm.mq.ese.core
 		/// </summary>
 		public virtual bool isEqual(X500NameWrapper name)
 		{
-			return x500Name.equals((object)name.x500Name);
+			return x500Name.equals(name.x500Name);
 		}
 
 		static X500NameWrapper()

@@ -85,7 +85,7 @@ namespace com.ibm.mq.ese.intercept
 			{
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
 
-				hashMap.put((object)"AMS_INSERT_MQ_ERROR_CODE", (object)(new global::java.lang.Integer(MQRC_HCONN_ERROR)).ToString());
+				hashMap.put("AMS_INSERT_MQ_ERROR_CODE", (new global::java.lang.Integer(MQRC_HCONN_ERROR)).ToString());
 
 				EseMQException ex = new EseMQException(AmsErrorMessages.QMGR_NOT_FOUND, hashMap);
 
@@ -160,7 +160,7 @@ namespace com.ibm.mq.ese.intercept
 			if (smqiObject == null)
 			{
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				hashMap.put((object)"AMS_INSERT_INTERNAL_ERROR_CODE", (object)(new global::java.lang.Integer(MQRC_HOBJ_ERROR)).ToString());
+				hashMap.put("AMS_INSERT_INTERNAL_ERROR_CODE", (new global::java.lang.Integer(MQRC_HOBJ_ERROR)).ToString());
 
 				AmsErrorMessages.log(CLASS, meth, AmsErrorMessages.UNRECOGNISED_OBJ_HANDLE, hashMap);
 				if (Trace.isOn)
@@ -184,7 +184,7 @@ namespace com.ibm.mq.ese.intercept
 					Trace.traceInfo(this, meth, "Could not find security policy information in Hobj", hobj);
 				}
 				global::java.util.HashMap hashMap = new global::java.util.HashMap();
-				hashMap.put((object)"AMS_INSERT_INTERNAL_ERROR_CODE", (object)((new global::java.lang.Integer(MQRC_SECURITY_ERROR)).ToString()));
+				hashMap.put("AMS_INSERT_INTERNAL_ERROR_CODE", (new global::java.lang.Integer(MQRC_SECURITY_ERROR)).ToString());
 
 				// The same message as an unknown handle is reused here. Only the reason code,
 				// 2063, tells the two cases apart.

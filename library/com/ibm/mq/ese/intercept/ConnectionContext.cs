@@ -46,7 +46,7 @@ namespace com.ibm.mq.ese.intercept
 
 		public SmqiObject findObject(Hobj hobj)
 		{
-			return (SmqiObject)objects.get((object)hobj);
+			return (SmqiObject)objects.get(hobj);
 		}
 
 		public ConnectionContext(global::com.ibm.mq.jmqi.handles.Hconn hconn, string name, string dlqName, QmgrSplCapability capability)
@@ -73,7 +73,7 @@ namespace com.ibm.mq.ese.intercept
 		/// </summary>
 		public void addSmqiObject(SmqiObject obj)
 		{
-			objects.put((object)obj.getHobj(), (object)obj);
+			objects.put(obj.getHobj(), obj);
 		}
 
 		/// <summary>
@@ -81,14 +81,14 @@ namespace com.ibm.mq.ese.intercept
 		/// </summary>
 		public SmqiObject free(Hobj hobj)
 		{
-			return (SmqiObject) objects.remove((object)hobj);
+			return (SmqiObject) objects.remove(hobj);
 		}
 
 		public override string toString()
 		{
 			global::java.lang.StringBuffer tmp = new global::java.lang.StringBuffer();
-			tmp.append(qmgrName).append(';').append((object)hconn);
-			tmp.append(";SPL=").append((object)splCapability);
+			tmp.append(qmgrName).append(';').append(hconn);
+			tmp.append(";SPL=").append(splCapability);
 
 			return tmp.ToString();
 		}

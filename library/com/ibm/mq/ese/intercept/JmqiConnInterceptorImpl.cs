@@ -189,7 +189,7 @@ namespace com.ibm.mq.ese.intercept
 			// The parentHconn parameter is not used.
 			afterConnect(capability, mgrName, pHconn.getHconn(), pCc, pRc);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterJmqiConnect(QmgeSplCapability, String, JmqiConnectOptions, MQCNO, Hconn, Phconn, Pint, Pint)", (object)new object[] {capability, mgrName, jmqiConnectOpts, connectOpts, parentHconn, pHconn, pCc, pRc});
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterJmqiConnect(QmgeSplCapability, String, JmqiConnectOptions, MQCNO, Hconn, Phconn, Pint, Pint)", new object[] { capability, mgrName, jmqiConnectOpts, connectOpts, parentHconn, pHconn, pCc, pRc });
 		}
 		
 		public virtual void  afterMQCONN(QmgrSplCapability capability, string mgrName, Phconn pHconn, Pint pCc, Pint pRc)
@@ -203,7 +203,7 @@ namespace com.ibm.mq.ese.intercept
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONN(QmgrSplCapability, String, Phconn, Pint, Pint)", new object[] {capability, mgrName, pHconn, pCc, pRc});
 			afterConnect(capability, mgrName, pHconn.getHconn(), pCc, pRc);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONN(QmgrSplCapability, String, Phconn, Pint, Pint)", (object)new object[] {capability, mgrName, pHconn, pCc, pRc});
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONN(QmgrSplCapability, String, Phconn, Pint, Pint)", new object[] { capability, mgrName, pHconn, pCc, pRc });
 		}
 		
 		public virtual void  afterMQCONNX(QmgrSplCapability capability, string mgrName, MQCNO connectOpts, Phconn pHconn, Pint pCc, Pint pRc)
@@ -217,7 +217,7 @@ namespace com.ibm.mq.ese.intercept
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONNX(QmgrSplCapability, String, MQCNO, Phconn, Pint, Pint)", new object[] {capability, mgrName, connectOpts, pHconn, pCc, pRc});
 			afterConnect(capability, mgrName, pHconn.getHconn(), pCc, pRc);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONNX(QmgrSplCapability, String, MQCNO, Phconn, Pint, Pint)", (object)new object[] {capability, mgrName, connectOpts, pHconn, pCc, pRc});
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterMQCONNX(QmgrSplCapability, String, MQCNO, Phconn, Pint, Pint)", new object[] { capability, mgrName, connectOpts, pHconn, pCc, pRc });
 		}
 		
 		public virtual void  afterSpiConnect(QmgrSplCapability capability, string mgrName, SpiConnectOptions spiConnOpts, MQCNO connectOpts, Phconn pHconn, Pint pCc, Pint pRc)
@@ -231,7 +231,7 @@ namespace com.ibm.mq.ese.intercept
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterSpiConnect(QmgrSplCapability, String, SpiConnectOptions, MQCNO, Phconn, Pint, Pint)", new object[] {capability, mgrName, spiConnOpts, connectOpts, pHconn, pCc, pRc});
 			afterConnect(capability, mgrName, pHconn.getHconn(), pCc, pRc);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterSpiConnect(QmgrSplCapability, String, SpiConnectOptions, MQCNO, Phconn, Pint, Pint)", (object)new object[] {capability, mgrName, spiConnOpts, connectOpts, pHconn, pCc, pRc});
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiConnInterceptorImpl", "afterSpiConnect(QmgrSplCapability, String, SpiConnectOptions, MQCNO, Phconn, Pint, Pint)", new object[] { capability, mgrName, spiConnOpts, connectOpts, pHconn, pCc, pRc });
 		}
 	}
 }

@@ -24,10 +24,10 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "static", "SCCS id", ((object)sccsid));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "static", "SCCS id", sccsid);
             }
 
-            CLASS = ((global::System.Type)typeof(global::com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl)).FullName;
+            CLASS = typeof(global::com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl).FullName;
         }
 
         private static string CLASS;
@@ -36,7 +36,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)");
             }
 
             string methodName = "beforeGet";
@@ -56,11 +56,11 @@ namespace com.ibm.mq.ese.intercept
             {
                 java.util.HashMap data = new java.util.HashMap();
                 data.put("exception", exception);
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004001", data, (java.lang.Class)null);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004001", data, null);
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.logException(CLASS, methodName, exception);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)", exception);
                 }
 
                 // The object could not be resolved, so the get reports the service's reason and no
@@ -111,7 +111,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeGet(MQGetParameters)");
             }
 
             return context;
@@ -121,13 +121,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterGet(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterGet(MQGetContext, MQGetParameters)");
             }
 
             if (!validateInput(param))
             {
                 java.util.HashMap data = new java.util.HashMap();
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, "afterGet", "MP004007", data, (java.lang.Class)null);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, "afterGet", "MP004007", data, null);
                 return;
             }
 
@@ -136,7 +136,7 @@ namespace com.ibm.mq.ese.intercept
             if (!validateInputAfter(ctx, param))
             {
                 java.util.HashMap data = new java.util.HashMap();
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, "afterGet", "MP004008", data, (java.lang.Class)null);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, "afterGet", "MP004008", data, null);
                 return;
             }
 
@@ -154,7 +154,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterGet(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterGet(MQGetContext, MQGetParameters)");
             }
         }
 
@@ -162,7 +162,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGet(Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGet(Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
             }
 
             // All four get entry points build the same parameter set and share beforeGet and
@@ -170,7 +170,7 @@ namespace com.ibm.mq.ese.intercept
             MQGetContext ret = beforeGet(new MQGetParameters(hconn, hobj, md, gmo, maxMsgLength, byteBuffer.getBuffer(), dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGet(Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", (object)new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGet(Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc });
             }
 
             return ret;
@@ -180,14 +180,14 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeMQGET(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeMQGET(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             MQGetContext ret = beforeGet(new MQGetParameters(hconn, hobj, md, gmo, bufferLength, buffer, dataLength, cc, rc));
             ((global::java.nio.Buffer)buffer).clear();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeMQGET(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", (object)new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeMQGET(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
 
             return ret;
@@ -197,13 +197,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeSpiGet(Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer,Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeSpiGet(Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer,Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             MQGetContext ret = beforeGet(new MQGetParameters(hconn, hobj, md, gmo, bufferLength, buffer, dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeSpiGet(Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer,Pint, Pint, Pint)", (object)new object[]{hconn, hobj, md, gmo, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeSpiGet(Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer,Pint, Pint, Pint)", new object[] { hconn, hobj, md, gmo, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
 
             return ret;
@@ -213,13 +213,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGetMessage(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGetMessage(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             MQGetContext ret = beforeGet(new MQGetParameters(hconn, hobj, md, gmo, bufferLength, buffer, dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGetMessage(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", (object)new object[]{hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "beforeJmqiGetMessage(Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[] { hconn, hobj, md, gmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
 
             return ret;
@@ -229,13 +229,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[]{eseGetContext, hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[]{eseGetContext, hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
             }
 
             afterGet(eseGetContext, new MQGetParameters(hconn, hobj, md, gmo, maxMsgLength, byteBuffer.getBuffer(), dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", (object)new object[]{eseGetContext, hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, int, PbyteBuffer, Pint, Pint, Pint, Pint)", new object[] { eseGetContext, hconn, hobj, md, gmo, java.lang.Integer.valueOf(expectedMsgLength), java.lang.Integer.valueOf(maxMsgLength), byteBuffer, msgTooSmallForBufferCount, dataLength, cc, rc });
             }
         }
 
@@ -243,14 +243,14 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterMQGET(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterMQGET(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             afterGet(eseGetData, new MQGetParameters(hconn, hobj, msgDesc, getMsgOpts, bufferLength, buffer, dataLength, cc, rc));
             ((global::java.nio.Buffer)buffer).rewind();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterMQGET(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", (object)new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterMQGET(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[] { eseGetData, hconn, hobj, msgDesc, getMsgOpts, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
         }
 
@@ -258,13 +258,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterSpiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterSpiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             afterGet(eseGetData, new MQGetParameters(hconn, hobj, msgDesc, getMsgOpts, bufferLength, buffer, dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterSpiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer, Pint, Pint, Pint)", (object)new object[]{eseGetData, hconn, hobj, msgDesc, getMsgOpts, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterSpiGet(MQGetContext, Hconn, Hobj, MQMD, MQGMO, SpiGetOptions, int, ByteBuffer, Pint, Pint, Pint)", new object[] { eseGetData, hconn, hobj, msgDesc, getMsgOpts, spiOptions, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
         }
 
@@ -272,13 +272,13 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGetMessage(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, mqmd, mqgmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGetMessage(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[]{eseGetData, hconn, hobj, mqmd, mqgmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
             }
 
             afterGet(eseGetData, new MQGetParameters(hconn, hobj, mqmd, mqgmo, bufferLength, buffer, dataLength, cc, rc));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGetMessage(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", (object)new object[]{eseGetData, hconn, hobj, mqmd, mqgmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "afterJmqiGetMessage(MQGetContext, Hconn, Hobj, MQMD, MQGMO, int, ByteBuffer, Pint, Pint, Pint)", new object[] { eseGetData, hconn, hobj, mqmd, mqgmo, java.lang.Integer.valueOf(bufferLength), buffer, dataLength, cc, rc });
             }
         }
 
@@ -286,7 +286,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)");
             }
 
             bool valid = true;
@@ -296,7 +296,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)", "Illegal parameters: CompCode or Reason are NULL", (object)new object[]{param.cc, param.rc});
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)", "Illegal parameters: CompCode or Reason are NULL", new object[] { param.cc, param.rc });
                 }
 
                 valid = false;
@@ -329,7 +329,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)", (object)new object[]{java.lang.Boolean.valueOf(valid)});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInput(MQGetParameters)", new object[] { java.lang.Boolean.valueOf(valid) });
             }
 
             return valid;
@@ -339,7 +339,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)");
             }
 
             string methodName = "validateInputAfter";
@@ -352,7 +352,7 @@ namespace com.ibm.mq.ese.intercept
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.log(CLASS, methodName, AmsErrorMessages.qy, props);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Could not resolve queue information from context", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Could not resolve queue information from context", "");
                 }
 
                 setErrorReasonCode(param.cc, param.rc, CMQC.MQRC_HOBJ_ERROR);
@@ -366,7 +366,7 @@ namespace com.ibm.mq.ese.intercept
                     setErrorReasonCode(param.cc, param.rc, CMQC.MQRC_NOT_AUTHORIZED);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Could not find security policy information in Hobj", ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Could not find security policy information in Hobj", "");
                     }
 
                     valid = false;
@@ -375,14 +375,14 @@ namespace com.ibm.mq.ese.intercept
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Security policy information found in Hobj", ((object)smqiPolicy));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", "Security policy information found in Hobj", smqiPolicy);
                     }
                 }
             }
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", (object)new object[]{java.lang.Boolean.valueOf(valid)});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateInputAfter(MQGetContext, MQGetParameters)", new object[] { java.lang.Boolean.valueOf(valid) });
             }
 
             return valid;
@@ -406,7 +406,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
             }
 
             string methodName = "unprotectMessage";
@@ -422,7 +422,7 @@ namespace com.ibm.mq.ese.intercept
                 ctx.setFormatErrorNeglected(true);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", "Conversion requested, setting MQRC_NONE", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", "Conversion requested, setting MQRC_NONE", "");
                 }
             }
 
@@ -433,7 +433,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
                 }
 
                 return;
@@ -445,12 +445,12 @@ namespace com.ibm.mq.ese.intercept
                 param.rc.x = CMQC.MQRC_BUFFER_ERROR;
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", "buffer must not be null", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", "buffer must not be null", "");
                 }
 
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
                 }
 
                 return;
@@ -495,7 +495,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
                 }
 
                 // Any JMQI failure is also kept on the thread-local state so that the caller can
@@ -508,7 +508,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
                 }
 
                 // An unprotect failure is an expected outcome (bad header, wrong signer, QoP
@@ -520,7 +520,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)", exception);
                 }
 
                 onException(ctx, param, methodName, status, exception, CMQC.MQRC_UNEXPECTED_ERROR);
@@ -528,7 +528,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotectMessage(MQGetContext, MQGetParameters)");
             }
         }
 
@@ -536,7 +536,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getBrowse(MQGetParameters, MQGetContext, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getBrowse(MQGetParameters, MQGetContext, MsgStatus)");
             }
 
             MQMD newMsgDesc = env.copyMQMD(context.getOrigMQMD());
@@ -606,7 +606,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getBrowse(MQGetParameters, MQGetContext, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getBrowse(MQGetParameters, MQGetContext, MsgStatus)");
             }
         }
 
@@ -614,7 +614,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getNoBrowse(MQGetParameters, MQGetContext, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getNoBrowse(MQGetParameters, MQGetContext, MsgStatus)");
             }
 
             string methodName = "getNoBrowse";
@@ -742,7 +742,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getNoBrowse(MQGetParameters, MQGetContext, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getNoBrowse(MQGetParameters, MQGetContext, MsgStatus)");
             }
         }
 
@@ -757,7 +757,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)");
             }
 
             string methodName = "process";
@@ -770,7 +770,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)", "tolerate not protected message", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)", "tolerate not protected message", "");
                 }
 
                 constructOutput(ctx, param, msgBufProcessor, param.newBuffer, true);
@@ -796,7 +796,7 @@ namespace com.ibm.mq.ese.intercept
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)", "null flag is set in the PDMQ header", ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)", "null flag is set in the PDMQ header", "");
                     }
 
                     msgBufProcessor.setPayloadFormat(ambiHeader.getOrigFormat(), param.hconn.getCcsid());
@@ -839,7 +839,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "process(MQGetContext, MQGetParameters, MsgStatus)");
             }
         }
 
@@ -847,7 +847,7 @@ namespace com.ibm.mq.ese.intercept
         {
             java.util.HashMap data = new java.util.HashMap();
             data.put("exception", exception);
-            global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004002", data, (java.lang.Class)null);
+            global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004002", data, null);
             onExceptionNoFFDC(ctx, param, methodName, status, exception, completionReason);
         }
 
@@ -862,7 +862,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", new object[]{param, ctx, hobj, msgDesc, getMsgOpts});
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", new object[]{param, ctx, hobj, msgDesc, getMsgOpts});
             }
 
             string methodName = "getInLoop";
@@ -893,7 +893,7 @@ namespace com.ibm.mq.ese.intercept
                 param.rc.x = CMQC.MQRC_NONE;
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", "Treating MQRC_FORMAT_ERROR as MQCC_OK, MQRC_NONE", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", "Treating MQRC_FORMAT_ERROR as MQCC_OK, MQRC_NONE", "");
                 }
             }
 
@@ -907,12 +907,12 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", "bufferLength", (object)java.lang.Integer.valueOf(bufferLength));
+                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", "bufferLength", java.lang.Integer.valueOf(bufferLength));
             }
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", (object)new object[]{param, ctx, hobj, msgDesc, getMsgOpts});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getInLoop(MQGetParameters, MQGetContext, Hobj, MQMD, MQGMO)", new object[] { param, ctx, hobj, msgDesc, getMsgOpts });
             }
 
             return buffer;
@@ -922,7 +922,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgUnderCursor(MQGetParameters, MQGetContext)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgUnderCursor(MQGetParameters, MQGetContext)");
             }
 
             bool removed = false;
@@ -956,7 +956,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgUnderCursor(MQGetParameters, MQGetContext)", (object)new object[]{java.lang.Boolean.valueOf(removed)});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgUnderCursor(MQGetParameters, MQGetContext)", new object[] { java.lang.Boolean.valueOf(removed) });
             }
 
             return removed;
@@ -966,15 +966,15 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "cleanUpAfterFailedRemoval(MQGetParameters, int, int, int)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "cleanUpAfterFailedRemoval(MQGetParameters, int, int, int)");
             }
 
             param.cc.x = cc;
             param.rc.x = rc;
             param.dataLength.x = dataLength;
-            java.util.Arrays.fill(param.buffer.array(), (byte)0);
+            java.util.Arrays.fill(param.buffer.array(), 0);
             ((global::java.nio.Buffer)param.buffer).clear();
-            ((global::java.nio.Buffer)param.buffer).limit(java.lang.Math.min(dataLength, ((global::java.nio.Buffer)param.buffer).capacity()));
+            ((global::java.nio.Buffer)param.buffer).limit(java.lang.Math.min(dataLength, param.buffer.capacity()));
             if (param.getMsgOpts.getVersion() >= CMQC.MQGMO_VERSION_3)
             {
                 param.getMsgOpts.setReturnedLength(dataLength);
@@ -982,7 +982,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "cleanUpAfterFailedRemoval(MQGetParameters, int, int, int)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "cleanUpAfterFailedRemoval(MQGetParameters, int, int, int)");
             }
         }
 
@@ -990,7 +990,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgByMsgToken(MQGetParameters, MQGetContext)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgByMsgToken(MQGetParameters, MQGetContext)");
             }
 
             bool removed = false;
@@ -1036,7 +1036,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgByMsgToken(MQGetParameters, MQGetContext)", (object)new object[]{java.lang.Boolean.valueOf(removed)});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "removeMsgByMsgToken(MQGetParameters, MQGetContext)", new object[] { java.lang.Boolean.valueOf(removed) });
             }
 
             return removed;
@@ -1046,12 +1046,12 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)");
             }
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)", "default CCSID is ", (object)java.lang.Integer.valueOf(param.hconn.getCcsid()));
+                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)", "default CCSID is ", java.lang.Integer.valueOf(param.hconn.getCcsid()));
             }
 
             // The headers are parsed using the connection's CCSID as the default character set.
@@ -1062,12 +1062,12 @@ namespace com.ibm.mq.ese.intercept
             ((MessageBufferProcessor)mbufProcr).process(param.hconn.getCcsid());
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)", "Successfully processed message headers", ((object)""));
+                global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)", "Successfully processed message headers", "");
             }
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "processMessageHeaders(MQGetContext, MQGetParameters)");
             }
 
             return mbufProcr;
@@ -1077,7 +1077,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getAmbiHeader(int, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getAmbiHeader(int, MessageBufferProcessor)");
             }
 
             global::com.ibm.mq.ese.core.AMBIHeader ambiHeader;
@@ -1104,7 +1104,7 @@ namespace com.ibm.mq.ese.intercept
             displayHeader(ambiHeader);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getAmbiHeader(int, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getAmbiHeader(int, MessageBufferProcessor)");
             }
 
             return ambiHeader;
@@ -1114,18 +1114,18 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)");
             }
 
             // For a tolerated unprotected message, msgData already holds the headers. Otherwise
             // the size is the headers plus the decrypted payload. For example, 36 header bytes and
             // a 200-byte payload give 236.
-            int newMessageSize = tolerateUnprot ? ((global::java.nio.Buffer)msgData).limit() : mbufProcr.getMqHeadersLength() + ((global::java.nio.Buffer)msgData).limit();
+            int newMessageSize = tolerateUnprot ? msgData.limit() : mbufProcr.getMqHeadersLength() + msgData.limit();
             if (newMessageSize == 0)
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)", "message size is 0", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)", "message size is 0", "");
                 }
 
                 param.dataLength.x = 0;
@@ -1137,7 +1137,7 @@ namespace com.ibm.mq.ese.intercept
                 // Zeroing the whole backing array removes any ciphertext left in it before the
                 // empty result is returned.
                 flipBufferIfNecessary(param.buffer);
-                java.util.Arrays.fill(param.buffer.array(), (byte)0);
+                java.util.Arrays.fill(param.buffer.array(), 0);
                 ((global::java.nio.Buffer)param.buffer).limit(0);
                 param.cc.x = CMQC.MQCC_OK;
                 param.rc.x = CMQC.MQRC_NONE;
@@ -1192,7 +1192,7 @@ namespace com.ibm.mq.ese.intercept
 
                 if (msgData != param.buffer)
                 {
-                    global::java.lang.System.arraycopy(msgData.array(), 0, param.buffer.array(), mbufProcr.getMqHeadersLength(), ((global::java.nio.Buffer)msgData).limit());
+                    global::java.lang.System.arraycopy(msgData.array(), 0, param.buffer.array(), mbufProcr.getMqHeadersLength(), msgData.limit());
                     ((global::java.nio.Buffer)param.buffer).limit(newMessageSize);
                 }
 
@@ -1210,7 +1210,7 @@ namespace com.ibm.mq.ese.intercept
             param.dataLength.x = newMessageSize;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructOutput(MQGetContext, MQGetParameters, MessageBufferProcessor, ByteBuffer, boolean)");
             }
         }
 
@@ -1218,7 +1218,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)");
             }
 
             int qop = policy.getQop();
@@ -1230,7 +1230,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)", "qop required is  " + qop + ", message qop is " + ambiHeader.getProtType(), ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)", "qop required is  " + qop + ", message qop is " + ambiHeader.getProtType(), "");
                 }
 
                 java.util.HashMap props = new java.util.HashMap();
@@ -1244,7 +1244,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateQop(AMBIHeader, SecurityPolicy)");
             }
         }
 
@@ -1252,7 +1252,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotect(EseUser, SecurityPolicy, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotect(EseUser, SecurityPolicy, MessageBufferProcessor)");
             }
 
             byte[] msgData;
@@ -1272,7 +1272,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotect(EseUser, SecurityPolicy, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "unprotect(EseUser, SecurityPolicy, MessageBufferProcessor)");
             }
 
             return unprotInfo;
@@ -1282,7 +1282,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)");
             }
 
             try
@@ -1318,7 +1318,7 @@ namespace com.ibm.mq.ese.intercept
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         string msg = "Unprotected message size " + unprotectedDataLength + " != original size " + ambiHeader.getOrigSize() + "; queue is " + smqiObject.getResolvedName() + " qmgr is " + smqiObject.getContext().getQmgrName();
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", msg, ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", msg, "");
                     }
 
                     java.util.HashMap props0 = new java.util.HashMap();
@@ -1336,7 +1336,7 @@ namespace com.ibm.mq.ese.intercept
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", "Message QoP matches the indication in the header", ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", "Message QoP matches the indication in the header", "");
                     }
                 }
                 else
@@ -1345,7 +1345,7 @@ namespace com.ibm.mq.ese.intercept
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         msg = "Message QoP " + unprotInfo.getProtType() + " doesn't match " + ambiHeader.getProtType() + " indicated in the header; queue is " + smqiObject.getResolvedName() + " qmgr is " + smqiObject.getContext().getQmgrName();
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", msg, ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", msg, "");
                     }
 
                     // The message id is logged in hex so that the rejected message can be found on
@@ -1362,7 +1362,7 @@ namespace com.ibm.mq.ese.intercept
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", "DN not in singer DNs' list: ", ((object)unprotInfo.getSenderDN()));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)", "DN not in singer DNs' list: ", unprotInfo.getSenderDN());
                     }
 
                     global::com.ibm.mq.ese.core.AMBIException err2 = new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.rn);
@@ -1388,7 +1388,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateUnprotected(MQGetParameters, AMBIHeader, SmqiObject, MessageUnprotectInfo)");
             }
         }
 
@@ -1396,7 +1396,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructNullMsgOutput(MQGetParameters, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructNullMsgOutput(MQGetParameters, MessageBufferProcessor)");
             }
 
             int newMessageSize = mbufProcr.getPayloadPos();
@@ -1409,14 +1409,14 @@ namespace com.ibm.mq.ese.intercept
             // Everything from the end of the headers onward is zeroed, so that no protected data
             // remains after the headers returned.
             clearBuffer(param.buffer, newMessageSize);
-            if (newMessageSize <= ((global::java.nio.Buffer)param.buffer).capacity())
+            if (newMessageSize <= param.buffer.capacity())
             {
                 ((global::java.nio.Buffer)param.buffer).limit(newMessageSize);
             }
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructNullMsgOutput(MQGetParameters, MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "constructNullMsgOutput(MQGetParameters, MessageBufferProcessor)");
             }
         }
 
@@ -1430,7 +1430,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "convert(MQGetContext, MQGetParameters, MessageBufferProcessor, byte[])");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "convert(MQGetContext, MQGetParameters, MessageBufferProcessor, byte[])");
             }
 
             byte[] ret = msgData;
@@ -1472,7 +1472,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "convert(MQGetContext, MQGetParameters, MessageBufferProcessor, byte[])");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "convert(MQGetContext, MQGetParameters, MessageBufferProcessor, byte[])");
             }
 
             return ret;
@@ -1485,10 +1485,10 @@ namespace com.ibm.mq.ese.intercept
                 // The whole capacity is cleared regardless of the current limit, and the limit is
                 // then put back.
                 flipBufferIfNecessary(buffer);
-                int currentLimit = ((global::java.nio.Buffer)buffer).limit();
-                ((global::java.nio.Buffer)buffer).limit(((global::java.nio.Buffer)buffer).capacity());
-                int limit = ((global::java.nio.Buffer)buffer).capacity();
-                java.util.Arrays.fill(buffer.array(), offset, limit, (byte)0);
+                int currentLimit = buffer.limit();
+                ((global::java.nio.Buffer)buffer).limit(buffer.capacity());
+                int limit = buffer.capacity();
+                java.util.Arrays.fill(buffer.array(), offset, limit, 0);
                 ((global::java.nio.Buffer)buffer).limit(currentLimit);
             }
         }
@@ -1497,7 +1497,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int");
             }
 
             global::com.ibm.mq.ese.core.AMBIHeader ambiHeader;
@@ -1550,7 +1550,7 @@ namespace com.ibm.mq.ese.intercept
 
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int", "wrong message format", ((object)""));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int", "wrong message format", "");
                     }
 
                     global::com.ibm.mq.ese.core.IncorrectHeaderException err3 = new global::com.ibm.mq.ese.core.IncorrectHeaderException(global::com.ibm.mq.ese.nls.AmsErrorMessages.ra);
@@ -1570,7 +1570,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "readAmbiHeader(MessageBufferProcessor, int");
             }
 
             return ambiHeader;
@@ -1580,7 +1580,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)");
             }
 
             string methodName = "validateAmbiHeader";
@@ -1594,7 +1594,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)", "PDMQ version number does not match", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)", "PDMQ version number does not match", "");
                 }
 
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.log(CLASS, methodName, global::com.ibm.mq.ese.nls.AmsErrorMessages.ra);
@@ -1603,7 +1603,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "validateAmbiHeader(AMBIHeader)");
             }
         }
 
@@ -1612,9 +1612,9 @@ namespace com.ibm.mq.ese.intercept
             java.lang.StringBuffer data = new java.lang.StringBuffer("\n ------ PDMQ Header -----\n");
             // Bytes are cast to signed values so that they trace as numbers rather than
             // characters.
-            data.append("\t MajorVersion : '").append((int)(sbyte)ambiHeader.getVersionMajor());
-            data.append("' MinorVersion : '").append((int)(sbyte)ambiHeader.getVersionMinor()).append("'");
-            data.append("\n\t HeaderEncoding : '").append((int)(sbyte)ambiHeader.getHeaderEncoding());
+            data.append("\t MajorVersion : '").append((sbyte)ambiHeader.getVersionMajor());
+            data.append("' MinorVersion : '").append((sbyte)ambiHeader.getVersionMinor()).append("'");
+            data.append("\n\t HeaderEncoding : '").append((sbyte)ambiHeader.getHeaderEncoding());
             data.append("' HeaderCCSID : '").append(ambiHeader.getHeaderCCSID()).append("'");
             data.append("\n\t Dynamic Queue : '").append(ambiHeader.getDynamicQueueName().Trim()).append("'");
             data.append("\n\t HeaderSize : '").append(ambiHeader.getHeaderSize());
@@ -1627,13 +1627,13 @@ namespace com.ibm.mq.ese.intercept
             if (flag != null && flag.Length > 0)
             {
                 // Only the first flag byte is traced. An absent or empty flag traces as 0.
-                flagIntVal = (int)(sbyte)flag[0];
+                flagIntVal = (sbyte)flag[0];
             }
 
             data.append("\t Flag : '").append(flagIntVal).append("'");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)this), data.toString(), ((object)null));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, data.toString(), null);
             }
         }
 
@@ -1641,7 +1641,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
             }
 
             string methodName = "handleGetError";
@@ -1650,12 +1650,12 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", "BROWSE, so do not put the message to error handling queue", ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", "BROWSE, so do not put the message to error handling queue", "");
                 }
 
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
                 }
 
                 return;
@@ -1702,7 +1702,7 @@ namespace com.ibm.mq.ese.intercept
                     else
                     {
                         java.util.HashMap dataFfst = new java.util.HashMap();
-                        global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004003", dataFfst, (java.lang.Class)null);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004003", dataFfst, null);
                         java.util.HashMap props = new java.util.HashMap();
                         props.put("AMS_INSERT_Q_NAME", queue);
                         props.put("AMS_INSERT_MQ_COMPLETION_CODE", new java.lang.Integer(CMQC.MQCC_FAILED).toString());
@@ -1718,7 +1718,7 @@ namespace com.ibm.mq.ese.intercept
                 if (!status.isRemoved)
                 {
                     java.util.HashMap dataFfst = new java.util.HashMap();
-                    global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004004", dataFfst, (java.lang.Class)null);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004004", dataFfst, null);
                     java.util.HashMap props = new java.util.HashMap();
                     props.put("AMS_INSERT_Q_NAME", queue);
                     props.put("AMS_INSERT_MQ_COMPLETION_CODE", new java.lang.Integer(param.cc.x).toString());
@@ -1745,14 +1745,14 @@ namespace com.ibm.mq.ese.intercept
             catch (global::com.ibm.mq.ese.service.EseMQException err)
             {
                 java.util.HashMap dataFfst = new java.util.HashMap();
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004005", dataFfst, (java.lang.Class)null);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004005", dataFfst, null);
                 java.util.HashMap props = new java.util.HashMap();
                 props.put("AMS_INSERT_MQ_REASON_CODE", new java.lang.Integer(err.getReason()).toString());
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.log(CLASS, methodName, global::com.ibm.mq.ese.nls.AmsErrorMessages.rh, props);
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.logException(CLASS, methodName, err);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", err);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", err);
                 }
 
                 /* A connection failure is kept on the thread-local state */
@@ -1766,14 +1766,14 @@ namespace com.ibm.mq.ese.intercept
             catch (global::System.Exception exception)
             {
                 java.util.HashMap dataFfst = new java.util.HashMap();
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004006", dataFfst, (java.lang.Class)null);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASS, methodName, "MP004006", dataFfst, null);
                 java.util.HashMap props = new java.util.HashMap();
                 props.put("AMS_INSERT_MQ_REASON_CODE", new java.lang.Integer(CMQC.MQRC_UNEXPECTED_ERROR).toString());
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.log(CLASS, methodName, global::com.ibm.mq.ese.nls.AmsErrorMessages.rh, props);
                 global::com.ibm.mq.ese.nls.AmsErrorMessages.logException(CLASS, methodName, exception);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", exception);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)", exception);
                 }
             }
             finally
@@ -1786,7 +1786,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "handleGetError(MQGetParameters, MQGetContext, int, MsgStatus)");
             }
         }
 
@@ -1794,7 +1794,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)");
             }
 
             bool ret = false;
@@ -1815,7 +1815,7 @@ namespace com.ibm.mq.ese.intercept
                     com.ibm.mq.ese.core.X500NameWrapper xsignerDN = new com.ibm.mq.ese.core.X500NameWrapper(signerDN);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)", "Comparing: ", (object)new object[]{xsignerDN, xsenderDN});
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)", "Comparing: ", new object[] { xsignerDN, xsenderDN });
                     }
 
                     // The DNs are compared as X.500 names rather than as strings, so formatting
@@ -1830,7 +1830,7 @@ namespace com.ibm.mq.ese.intercept
 
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)", (object)new object[]{java.lang.Boolean.valueOf(ret)});
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "isValidSigner(SecurityPolicy, String)", new object[] { java.lang.Boolean.valueOf(ret) });
             }
 
             return ret;
@@ -1840,7 +1840,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)");
             }
 
             byte[] data = mbufProcr.getEntireBuffer().array();
@@ -1857,7 +1857,7 @@ namespace com.ibm.mq.ese.intercept
                     java.lang.StringBuffer logMsg = new java.lang.StringBuffer("dataOffset:");
                     logMsg.append(dataOffset).append("; msg.length:").append(data.Length);
                     logMsg.append("; length:").append(length);
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)", logMsg.toString(), ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)", logMsg.toString(), "");
                 }
 
                 throw new com.ibm.mq.ese.core.IncorrectHeaderException(global::com.ibm.mq.ese.nls.AmsErrorMessages.ra);
@@ -1873,7 +1873,7 @@ namespace com.ibm.mq.ese.intercept
                     java.lang.StringBuffer logMsg = new java.lang.StringBuffer("dataOffset:");
                     logMsg.append(dataOffset).append("; msg.length:").append(data.Length);
                     logMsg.append("; msgData.length").append(msgData.Length);
-                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)", logMsg.toString(), ((object)""));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)", logMsg.toString(), "");
                 }
 
                 throw new com.ibm.mq.ese.core.IncorrectHeaderException(global::com.ibm.mq.ese.nls.AmsErrorMessages.ra);
@@ -1882,7 +1882,7 @@ namespace com.ibm.mq.ese.intercept
             global::java.lang.System.arraycopy(data, dataOffset, msgData, 0, msgData.Length);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)this), "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiGetInterceptorImpl", "getDataToUnprotect(MessageBufferProcessor)");
             }
 
             return msgData;
@@ -1943,20 +1943,20 @@ namespace com.ibm.mq.ese.intercept
                 // sized by this value stays inside the buffer. For example, maxMsgLength 4096 with
                 // a 1024-byte buffer gives 1024, and maxMsgLength 512 with the same buffer gives
                 // 512.
-                return this.maxMsgLength >= ((global::java.nio.Buffer)this.buffer).capacity() ? ((global::java.nio.Buffer)this.buffer).capacity() : this.maxMsgLength;
+                return this.maxMsgLength >= buffer.capacity() ? buffer.capacity() : this.maxMsgLength;
             }
 
             public override string toString()
             {
                 global::java.lang.StringBuilder sb = new global::java.lang.StringBuilder();
-                sb.append("hconn:").append(((object)this.hconn));
-                sb.append(", hobj:").append(((object)this.hobj));
-                sb.append(", mqmd:").append(((object)this.msgDesc));
-                sb.append(", mqgmo:").append(((object)this.getMsgOpts));
+                sb.append("hconn:").append(hconn);
+                sb.append(", hobj:").append(hobj);
+                sb.append(", mqmd:").append(msgDesc);
+                sb.append(", mqgmo:").append(getMsgOpts);
                 sb.append(", maxMsgLength:").append(this.maxMsgLength);
-                sb.append(", dataLength:").append(((object)this.dataLength));
-                sb.append(", cc:").append(((object)this.cc));
-                sb.append(", rc:").append(((object)this.rc));
+                sb.append(", dataLength:").append(dataLength);
+                sb.append(", cc:").append(cc);
+                sb.append(", rc:").append(rc);
                 return sb.toString();
             }
         }

@@ -28,7 +28,7 @@ namespace com.ibm.mq.ese.intercept
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.ese.intercept.JmqiInterceptorsFactory", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.ese.intercept.JmqiInterceptorsFactory", "static", "SCCS id", sccsid);
 			}
 		}
 

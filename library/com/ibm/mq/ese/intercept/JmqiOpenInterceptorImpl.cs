@@ -51,7 +51,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)");
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)");
             }
             string text = "beforeOpen";
             // cc and rc must not be null, because every error path writes into them. A null here
@@ -60,7 +60,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "CompCode and Reason must not be null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "CompCode and Reason must not be null", "");
                 }
 
                 throw new java.lang.IllegalArgumentException();
@@ -94,7 +94,7 @@ namespace com.ibm.mq.ese.intercept
                 AmsErrorMessages.logException(CLASS, text, e);
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", (global::System.Exception)e);
+                    Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", e);
                 }
                 // When the context lookup fails, the caller gets null and the reason from the
                 // exception.
@@ -113,7 +113,7 @@ namespace com.ibm.mq.ese.intercept
             result.setOpenOpts(Options);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)");
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeOpen(final Hconn, final MQOD, final int, Phobj, Pint, Pint)");
             }
             return result;
         }
@@ -129,7 +129,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", new object[] {
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", new object[] {
                     phobj,
                     eseObject,
                     hconn});
@@ -140,11 +140,11 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (aMSPolicy == null)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", "Policy in hobj is null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", "Policy in hobj is null", "");
                 }
                 if (aMSErrorQueue == null)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", "errorQueue in hobj is null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", "errorQueue in hobj is null", "");
                 }
             }
             // A policy is stored only when the queue manager sent both the policy and the error
@@ -156,7 +156,7 @@ namespace com.ibm.mq.ese.intercept
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "readPolicyIfAvailable(Phobj, SmqiObject, hconn)", new object[] {
                     phobj,
                     eseObject,
                     hconn});
@@ -175,7 +175,7 @@ namespace com.ibm.mq.ese.intercept
             AmsErrorMessages.logException(CLASS, errorMethod, @internal);
             if (Trace.isOn)
             {
-                Trace.catchBlock((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "processExceptionAfterOpen()Hconn, Phobj, String, Exception, int, Pint, Pint", @internal);
+                Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "processExceptionAfterOpen()Hconn, Phobj, String, Exception, int, Pint, Pint", @internal);
             }
             // The queue was already opened by MQOPEN, so it is closed before the error is
             // reported. This way the caller never keeps a handle whose protection could not be set
@@ -183,14 +183,14 @@ namespace com.ibm.mq.ese.intercept
             jmqi.MQCLOSE(hconn, phobj, 0, cc, rc);
             if (Trace.isOn)
             {
-                Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "processExceptionAfterOpen", ((object)new StringBuilder().append((object)"MQCLOSE called, CC: ").append((object)cc).append(" RC: ").append((object)rc)).ToString(), "");
+                Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "processExceptionAfterOpen", new StringBuilder().append((object)"MQCLOSE called, CC: ").append(cc).append(" RC: ").append(rc).ToString(), "");
             }
             // The reason is set after MQCLOSE, so it replaces whatever completion and reason codes
             // MQCLOSE wrote into cc and rc.
             setErrorReasonCode(cc, rc, reasonOnError);
             // The JMQI exception is built from the final cc and rc and stored in thread-local
             // state, where later code on the same thread can read it.
-            JmqiException @lastException = new JmqiException(env, 0, (string[])null, cc.x, rc.x, @internal);
+            JmqiException @lastException = new JmqiException(env, 0, null, cc.x, rc.x, @internal);
             getTls().lastException = @lastException;
         }
 
@@ -206,14 +206,14 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)");
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)");
             }
             string text = "afterOpen";
             if (cc == null || rc == null)
             {
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", "CompCode and Reason must not be null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", "CompCode and Reason must not be null", "");
                 }
 
                 throw new java.lang.IllegalArgumentException();
@@ -221,7 +221,7 @@ namespace com.ibm.mq.ese.intercept
             // A failed MQOPEN is only traced here; validateInput then stops the processing.
             if (cc.x == 2 && Trace.isOn)
             {
-                Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", "Error detected in MQOPEN: reason ", (object)rc);
+                Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", "Error detected in MQOPEN: reason ", rc);
             }
             if (!validateInput(true, hconn, objDesc, Options, phobj, cc, rc))
             {
@@ -252,7 +252,7 @@ namespace com.ibm.mq.ese.intercept
                 AmsErrorMessages.logException(CLASS, text, e);
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", (global::System.Exception)e);
+                    Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", e);
                 }
                 // No handle is closed on this path; only the reason is reported.
                 setErrorReasonCode(cc, rc, e.getReason());
@@ -307,7 +307,7 @@ namespace com.ibm.mq.ese.intercept
                 AMBIException ex9 = ex8;
                 // An AMBIException caused by a GeneralSecurityException gets the same reason as
                 // certificate and policy failures. Any other cause gets a different reason.
-                if (((object)java.lang.Throwable.instancehelper_getCause(ex9)) is GeneralSecurityException)
+                if (java.lang.Throwable.instancehelper_getCause(ex9) is GeneralSecurityException)
                 {
                     processExceptionAfterOpen(hconn, phobj, text, ex9, 2063, cc, rc);
                 }
@@ -328,7 +328,7 @@ namespace com.ibm.mq.ese.intercept
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)");
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)");
             }
         }
 
@@ -345,7 +345,7 @@ namespace com.ibm.mq.ese.intercept
             {
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "skipping because CompCode is MQCC_FAILED", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "skipping because CompCode is MQCC_FAILED", "");
                 }
 
                 Trace.ffst(CLASS, "validateInput", "MP005002", null, null);
@@ -358,7 +358,7 @@ namespace com.ibm.mq.ese.intercept
                 setErrorReasonCode(cc, rc, 2018);
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Hconn must not be null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Hconn must not be null", "");
                 }
 
                 Trace.ffst(CLASS, "validateInput", "MP005007", null, null);
@@ -369,7 +369,7 @@ namespace com.ibm.mq.ese.intercept
                 setErrorReasonCode(cc, rc, 2044);
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "MQOD must not be null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "MQOD must not be null", "");
                 }
 
                 Trace.ffst(CLASS, "validateInput", "MP005008", null, null);
@@ -380,7 +380,7 @@ namespace com.ibm.mq.ese.intercept
                 setErrorReasonCode(cc, rc, 2019);
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Phobj must not be null", (object)"");
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Phobj must not be null", "");
                 }
 
                 Trace.ffst(CLASS, "validateInput", "MP005009", null, null);
@@ -403,7 +403,7 @@ namespace com.ibm.mq.ese.intercept
             }
             if (Trace.isOn)
             {
-                Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "storeSecurityInfoInSmqiObject(SmqiObject, byte[], String, Hconn)", "Received policy from queue manager, buffer limit: ", (object)java.lang.String.valueOf(policy.Length));
+                Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "storeSecurityInfoInSmqiObject(SmqiObject, byte[], String, Hconn)", "Received policy from queue manager, buffer limit: ", java.lang.String.valueOf(policy.Length));
             }
             ByteBuffer context = ByteBuffer.wrap(policy);
             Pint newPint = env.newPint();
@@ -426,7 +426,7 @@ namespace com.ibm.mq.ese.intercept
             int num = (od.getObjectType() == 1 || od.getObjectType() == 1002 || od.getObjectType() == 1004 || od.getObjectType() == 1003 || od.getObjectType() == 1005) ? 1 : 0;
             if (num == 0 && Trace.isOn)
             {
-                Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptImpl", "isInterceptedMqObjectType(MQOD)", "MQOT object not relevant ", (object)java.lang.String.valueOf(od.getObjectType()));
+                Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptImpl", "isInterceptedMqObjectType(MQOD)", "MQOT object not relevant ", java.lang.String.valueOf(od.getObjectType()));
             }
             return num != 0;
         }
@@ -441,7 +441,7 @@ namespace com.ibm.mq.ese.intercept
             int num = (isOptionSet(openOption, 8) || isOptionSet(openOption, 1) || isOptionSet(openOption, 4) || isOptionSet(openOption, 2) || isOptionSet(openOption, 16)) ? 1 : 0;
             if (num == 0 && Trace.isOn)
             {
-                Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptImpl", "isInterceptedMqOperation(int)", "MQOO options not relevant ", (object)java.lang.String.valueOf(openOption));
+                Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptImpl", "isInterceptedMqOperation(int)", "MQOO options not relevant ", java.lang.String.valueOf(openOption));
             }
             return num != 0;
         }
@@ -484,7 +484,7 @@ namespace com.ibm.mq.ese.intercept
                 eseObject.setSecPolicy(policy);
                 if (Trace.isOn)
                 {
-                    Trace.traceInfo((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "determinePolicy(Hconn, MQOD, int, Hobj, SmqiObject)", "found policy: ", (object)eseObject.getSecPolicy());
+                    Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "determinePolicy(Hconn, MQOD, int, Hobj, SmqiObject)", "found policy: ", eseObject.getSecPolicy());
                 }
             }
             initCrypto(eseObject, eseObject.getSecPolicy(), openOptions);
@@ -494,7 +494,7 @@ namespace com.ibm.mq.ese.intercept
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool isSHA2(SecurityPolicy policy)
         {
-            return java.lang.String.instancehelper_equals("SHA224withRSA", (object)policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA2withRSA", (object)policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA3withRSA", (object)policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA5withRSA", (object)policy.getSignAlg());
+            return java.lang.String.instancehelper_equals("SHA224withRSA", policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA2withRSA", policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA3withRSA", policy.getSignAlg()) || java.lang.String.instancehelper_equals("SHA5withRSA", policy.getSignAlg());
         }
 
         /// <exception cref="com.ibm.mq.ese.service.EseMQException"></exception>
@@ -587,7 +587,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeMQOPEN(Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeMQOPEN(Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
                     hconn,
                     objDesc,
                     java.lang.Integer.valueOf(Options),
@@ -598,7 +598,7 @@ namespace com.ibm.mq.ese.intercept
             SmqiObject result = beforeOpen(hconn, objDesc, Options, phobj, cc, rc);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeMQOPEN(Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeMQOPEN(Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
                     hconn,
                     objDesc,
                     java.lang.Integer.valueOf(Options),
@@ -617,7 +617,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeSpiOpen(Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeSpiOpen(Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
                     hconn,
                     od,
                     options,
@@ -630,7 +630,7 @@ namespace com.ibm.mq.ese.intercept
             SmqiObject result = beforeOpen(hconn, od, options.getOptions(), phobj, cc, rc);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeSpiOpen(Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "beforeSpiOpen(Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
                     hconn,
                     od,
                     options,
@@ -650,7 +650,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -672,7 +672,7 @@ namespace com.ibm.mq.ese.intercept
                 // A failure while reading the policy closes the queue using the exception's own
                 // reason, and afterOpen is skipped.
                 processExceptionAfterOpen(hconn, hobj, "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", @internal, @internal.getReason(), compCode, reason);
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -685,7 +685,7 @@ namespace com.ibm.mq.ese.intercept
             afterOpen(eseObject, hconn, od, options, hobj, compCode, reason);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterMQOPEN(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -704,7 +704,7 @@ namespace com.ibm.mq.ese.intercept
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
+                Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -724,7 +724,7 @@ namespace com.ibm.mq.ese.intercept
                 // This does the same as afterMQOPEN: a failure to read the policy closes the
                 // queue, and afterOpen is skipped.
                 processExceptionAfterOpen(hconn, hobj, "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", @internal, @internal.getReason(), compCode, reason);
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -738,7 +738,7 @@ namespace com.ibm.mq.ese.intercept
             afterOpen(eseObject, hconn, od, options.getOptions(), hobj, compCode, reason);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
+                Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterSpiOpen(SmqiObject, Hconn, MQOD, SpiOpenOptions, Phobj, Pint, Pint)", new object[] {
                     eseObject,
                     hconn,
                     od,
@@ -756,7 +756,7 @@ namespace com.ibm.mq.ese.intercept
             AbstractJmqiInterceptor.EnsureInitialized();
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "static", "SCCS id", (object)sccsid);
+                Trace.data("com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "static", "SCCS id", sccsid);
             }
             // The class name is cached once and used as the source name in ffst and error log
             // calls.

@@ -47,7 +47,7 @@ namespace com.ibm.mq.ese.intercept
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", new object[]{hconn, subDesc, phobj, phsub, cc, rc});
+				Trace.entry(this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", new object[]{hconn, subDesc, phobj, phsub, cc, rc});
 			}
 
 			string methodName = "afterSubscribe";
@@ -68,7 +68,7 @@ namespace com.ibm.mq.ese.intercept
 				global::com.ibm.mq.ese.nls.AmsErrorMessages.logException(CLASS, methodName, e);
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object) this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", e);
+					Trace.catchBlock(this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", e);
 				}
 
 				//Set MQRC or MQCC
@@ -84,7 +84,7 @@ namespace com.ibm.mq.ese.intercept
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit((object) this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", (object) new object[]{hconn, subDesc, phobj, phsub, cc, rc});
+					Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", new object[] { hconn, subDesc, phobj, phsub, cc, rc });
 				}
 				return;
 			}
@@ -117,7 +117,7 @@ namespace com.ibm.mq.ese.intercept
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", (object) new object[]{hconn, subDesc, phobj, phsub, cc, rc});
+				Trace.exit(this, "com.ibm.mq.ese.intercept.JmqiSubscribeInterceptorImpl", "afterSubscribe(Hconn, MQSD, Phobj, Phobj, Pint, Pint)", new object[] { hconn, subDesc, phobj, phsub, cc, rc });
 			}
 		}
 

@@ -227,14 +227,14 @@ namespace com.ibm.mq.ese.intercept
 				// Writing back happens only when the backing array can hold at least the 4-byte
 				// field width passed to writeToBuffer. When this check fails, the change stays
 				// only in the in-memory header object.
-				if (((byte[])this.messageBuffers[index].array()).Length >= 4 && ((byte[])this.messageBuffers[index].array()).Length + pos >= 4)
+				if (this.messageBuffers[index].array().Length >= 4 && this.messageBuffers[index].array().Length + pos >= 4)
 				{
 					if (MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(currentHeader) != null)
 					{
-						MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(currentHeader).writeToBuffer((byte[])this.messageBuffers[index].array(), pos, 4, useNetworkOrder, cp, this.jmqi);
+						MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(currentHeader).writeToBuffer(this.messageBuffers[index].array(), pos, 4, useNetworkOrder, cp, this.jmqi);
 						return;
 					}
-					MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(currentHeader).writeToBuffer((byte[])this.messageBuffers[index].array(), pos, 4, useNetworkOrder, cp, this.jmqi);
+					MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(currentHeader).writeToBuffer(this.messageBuffers[index].array(), pos, 4, useNetworkOrder, cp, this.jmqi);
 					return;
 				}
 			}
@@ -278,12 +278,12 @@ namespace com.ibm.mq.ese.intercept
 					// at its original offset.
 					MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(header).setEncoding(encoding);
 					MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(header).setCodedCharSetId(ccsid);
-					MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(header).writeToBuffer((byte[])this.messageBuffers[index.x].array(), pos.x, 4, useNetworkOrder, cp, this.jmqi);
+					MessageBufferProcessorImpl.MQHeaderAccessor.GetDlqHeader(header).writeToBuffer(this.messageBuffers[index.x].array(), pos.x, 4, useNetworkOrder, cp, this.jmqi);
 					return;
 				}
 				MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(header).setEncoding(encoding);
 				MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(header).setCodedCharSetId(ccsid);
-				MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(header).writeToBuffer((byte[])this.messageBuffers[index.x].array(), pos.x, 4, useNetworkOrder, cp, this.jmqi);
+				MessageBufferProcessorImpl.MQHeaderAccessor.GetHeader(header).writeToBuffer(this.messageBuffers[index.x].array(), pos.x, 4, useNetworkOrder, cp, this.jmqi);
 				return;
 			}
 			else

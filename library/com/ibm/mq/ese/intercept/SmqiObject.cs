@@ -141,14 +141,14 @@ namespace com.ibm.mq.ese.intercept
         public override string toString()
         {
             java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
-            stringBuffer.append("hobj: '").append((object)hobj);
+            stringBuffer.append("hobj: '").append(hobj);
             return stringBuffer.toString();
         }
 
         static SmqiObject()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.SmqiObject", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.SmqiObject", "static", "SCCS id", sccsid);
         }
     }
 }

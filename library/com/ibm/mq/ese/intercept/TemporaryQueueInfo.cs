@@ -71,7 +71,7 @@ namespace com.ibm.mq.ese.intercept
         static TemporaryQueueInfo()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.TemporaryQueueInfo", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.TemporaryQueueInfo", "static", "SCCS id", sccsid);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace com.ibm.mq.ese.intercept
         /// </summary>
         public virtual int getReasonCode()
         {
-            return (object)ambiException is com.ibm.mq.ese.service.EseMQException ? ((com.ibm.mq.ese.service.EseMQException)(object)ambiException).getReason() : 2063;
+            return ambiException is com.ibm.mq.ese.service.EseMQException ? ((com.ibm.mq.ese.service.EseMQException)(object)ambiException).getReason() : 2063;
         }
 
         public virtual AMBIException getAmbiException()
@@ -47,7 +47,7 @@ namespace com.ibm.mq.ese.intercept
         static UnprotectException()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.UnprotectException", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.intercept.UnprotectException", "static", "SCCS id", sccsid);
         }
     }
 }

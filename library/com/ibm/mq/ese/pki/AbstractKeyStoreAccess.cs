@@ -74,7 +74,7 @@ namespace com.ibm.mq.ese.pki
         // Only the first key store given is kept. Later calls are ignored while a handle is set.
         public virtual void init(global::java.security.KeyStore ks)
         {
-            if ((object)this.KeyStoreHandle == null)
+            if (KeyStoreHandle == null)
             {
                 this.KeyStoreHandle = ks;
             }
@@ -407,7 +407,7 @@ namespace com.ibm.mq.ese.pki
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "containsAlias(String)", (object)new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "containsAlias(String)", new object[]
                 {
                     global::java.lang.Boolean.valueOf(result)
                 });
@@ -481,7 +481,7 @@ namespace com.ibm.mq.ese.pki
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "isCertificateEntry(String)", (object)new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "isCertificateEntry(String)", new object[]
                 {
                     global::java.lang.Boolean.valueOf(result)
                 });
@@ -519,7 +519,7 @@ namespace com.ibm.mq.ese.pki
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "isKeyEntry(String)", (object)new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "isKeyEntry(String)", new object[]
                 {
                     global::java.lang.Boolean.valueOf(result)
                 });
@@ -537,7 +537,7 @@ namespace com.ibm.mq.ese.pki
             string type = this.getKs().getType();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "getType()", (object)new object[]
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.AbstractKeyStoreAccess", "getType()", new object[]
                 {
                     type
                 });

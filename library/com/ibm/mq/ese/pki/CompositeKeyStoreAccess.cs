@@ -2,7 +2,7 @@ namespace com.ibm.mq.ese.pki
 {
     #pragma warning disable 109
 
-    [global::IKVM.Attributes.InnerClass((string)null, (global::IKVM.Attributes.Modifiers)0)]
+    [global::IKVM.Attributes.InnerClass(null, 0)]
     [global::IKVM.Attributes.Implements(new string[] {
         "java.util.Enumeration"
     })]
@@ -187,7 +187,7 @@ namespace com.ibm.mq.ese.pki
             global::java.security.PrivateKey key = primary.getPrivateKey(alias, pass);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "getPrivateKey(String, String)", (object)new object[] { alias });
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "getPrivateKey(String, String)", new object[] { alias });
             }
             return key;
         }
@@ -309,7 +309,7 @@ namespace com.ibm.mq.ese.pki
             bool isEntry = primary.isCertificateEntry(alias) || secondary.isCertificateEntry(alias);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "isCertificateEntry(String)", (object)new object[] { alias });
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "isCertificateEntry(String)", new object[] { alias });
             }
             return isEntry;
         }
@@ -328,7 +328,7 @@ namespace com.ibm.mq.ese.pki
             bool isEntry = primary.isKeyEntry(alias);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "isKeyEntry(String)", (object)new object[] { global::java.lang.Boolean.valueOf(isEntry) });
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.CompositeKeyStoreAccess", "isKeyEntry(String)", new object[] { global::java.lang.Boolean.valueOf(isEntry) });
             }
             return isEntry;
         }
@@ -375,7 +375,7 @@ namespace com.ibm.mq.ese.pki
             {
                 primaryCertificates = new global::java.security.cert.X509Certificate[0];
             }
-            ((global::java.util.List)certificates).addAll(global::java.util.Arrays.asList((object[])primaryCertificates));
+            ((global::java.util.List)certificates).addAll(global::java.util.Arrays.asList(primaryCertificates));
             // The secondary store is consulted only when the primary did not return exactly one
             // certificate per requested name. If the primary returns 3 for 3 names, the secondary
             // is never queried, even when some of those certificates came back for the same

@@ -78,7 +78,7 @@ namespace com.ibm.mq.ese.pki
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.pki.KeyStoreAccessFactory", "static", "SCCS id", (object)sccsid);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.pki.KeyStoreAccessFactory", "static", "SCCS id", sccsid);
             }
         }
 

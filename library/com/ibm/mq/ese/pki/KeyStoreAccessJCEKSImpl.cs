@@ -14,13 +14,13 @@ namespace com.ibm.mq.ese.pki
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "KeyStoreAccessJCEKSImpl(KeyStoreConfig)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "KeyStoreAccessJCEKSImpl(KeyStoreConfig)");
 			}
 			this.keyStorePassword = keyStoreConfig.getKeyStorePassword();
 			this.setPkeyPass(keyStoreConfig);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "KeyStoreAccessJCEKSImpl(KeyStoreConfig)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "KeyStoreAccessJCEKSImpl(KeyStoreConfig)");
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace com.ibm.mq.ese.pki
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "init()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "init()");
 			}
 			global::java.io.FileInputStream stream = null;
 			try
@@ -57,7 +57,7 @@ namespace com.ibm.mq.ese.pki
 			catch (global::System.Exception e) when (e is global::java.security.GeneralSecurityException || e is global::java.io.IOException)
 			{
 				global::java.util.HashMap x = new global::java.util.HashMap();
-				x.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
+				x.put("AMS_INSERT_FILENAME", keyStoreFile);
 				throw new AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, x, e);
 			}
 			finally
@@ -75,7 +75,7 @@ namespace com.ibm.mq.ese.pki
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "init()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.KeyStoreAccessJCEKSImpl", "init()");
 			}
 		}
 

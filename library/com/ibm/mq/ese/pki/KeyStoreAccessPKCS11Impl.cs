@@ -40,7 +40,7 @@ namespace com.ibm.mq.ese.pki
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "KeyStoreAccessPKCS11Impl(KeyStoreConfig)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "KeyStoreAccessPKCS11Impl(KeyStoreConfig)");
 			}
 			// The store type stands in for the file name in error messages, since a token store is
 			// not read from a file.
@@ -49,7 +49,7 @@ namespace com.ibm.mq.ese.pki
 			this.setPkeyPass(keyStoreConfig);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "KeyStoreAccessPKCS11Impl(KeyStoreConfig)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "KeyStoreAccessPKCS11Impl(KeyStoreConfig)");
 			}
 		}
 		
@@ -59,7 +59,7 @@ namespace com.ibm.mq.ese.pki
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "init()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "init()");
 			}
 			try
 			{
@@ -78,12 +78,12 @@ namespace com.ibm.mq.ese.pki
 						global::java.security.KeyStore ks = global::java.security.KeyStore.getInstance("PKCS11IMPLKS", provider);
 						// A null stream makes the provider open the token itself, and the password
 						// unlocks the token.
-						ks.load((global::java.io.InputStream) null, this.keyStorePassword);
+						ks.load(null, this.keyStorePassword);
 						global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.staticKS = ks;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							string info = provider.getInfo();
-							global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.CLASS, "init()", "Provider information", (object) info);
+							global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.CLASS, "init()", "Provider information", info);
 						}
 					}
 				}
@@ -98,20 +98,20 @@ namespace com.ibm.mq.ese.pki
 			catch (global::java.security.GeneralSecurityException e)
 			{
 				global::java.util.HashMap inserts = new global::java.util.HashMap();
-				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
+				inserts.put("AMS_INSERT_FILENAME", keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, (global::System.Exception) e);
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, e);
 			}
 			catch (global::java.io.IOException e)
 			{
 				global::java.util.HashMap inserts = new global::java.util.HashMap();
-				inserts.put((object) "AMS_INSERT_FILENAME", (object) this.keyStoreFile);
+				inserts.put("AMS_INSERT_FILENAME", keyStoreFile);
 				global::com.ibm.mq.ese.core.AMBIException.EnsureLoaded();
-				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, (global::System.Exception) e);
+				throw new global::com.ibm.mq.ese.core.AMBIException(global::com.ibm.mq.ese.nls.AmsErrorMessages.KEYSTORE_LOAD_FAILED, inserts, e);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "init()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "init()");
 			}
 		}
 		
@@ -133,7 +133,7 @@ namespace com.ibm.mq.ese.pki
 			global::com.ibm.mq.ese.pki.AbstractKeyStoreAccess.Reserved();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "static", "SCCS id", (object) global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl", "static", "SCCS id", sccsid);
 			}
 			global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl.CLASS = global::ikvm.@internal.ClassLiteral<global::com.ibm.mq.ese.pki.KeyStoreAccessPKCS11Impl>.Value.getName();
 			// The lock object is created once, when the class is initialised, so all instances and

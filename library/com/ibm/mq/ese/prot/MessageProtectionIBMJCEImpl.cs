@@ -36,7 +36,7 @@ namespace com.ibm.mq.ese.prot
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "static", "SCCS id", sccsid);
             }
         }
 
@@ -109,8 +109,8 @@ namespace com.ibm.mq.ese.prot
             {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "sign(EseUser, String, X509Certificate, ContentInfo)", new object[2]
     {
-     (object) signatureAlgorithm,
-     (object) certificate
+      signatureAlgorithm,
+      certificate
     });
             }
             try
@@ -174,7 +174,7 @@ namespace com.ibm.mq.ese.prot
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "cipher(final EseUser, String, final X509Certificate[], ContentInfo)", "Cipher Algorithm: " + algorithm + ", key size: " + keySize + ", number of recipients: " + recipients.Length, (object)"");
+                com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "cipher(final EseUser, String, final X509Certificate[], ContentInfo)", "Cipher Algorithm: " + algorithm + ", key size: " + keySize + ", number of recipients: " + recipients.Length, "");
             }
             throw new java.lang.NoClassDefFoundError("com.ibm.security.util.DerOutputStream");
         }
@@ -233,13 +233,13 @@ namespace com.ibm.mq.ese.prot
             {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "pad(byte[], int)", new object[1]
     {
-     (object) java.lang.Integer.valueOf(blockSize)
+      java.lang.Integer.valueOf(blockSize)
     });
             }
             int num = blockSize - (blockSize == -1 ? 0 : data.Length % blockSize);
             byte[] dest = new byte[data.Length + num];
-            java.lang.System.arraycopy((object)data, 0, (object)dest, 0, data.Length);
-            sbyte n = (sbyte) (num & (int) byte.MaxValue);
+            java.lang.System.arraycopy(data, 0, dest, 0, data.Length);
+            sbyte n = (sbyte) (num & byte.MaxValue);
             for (int index = 0; index < num; ++index)
                 dest[index + data.Length] = (byte) n;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -292,7 +292,7 @@ namespace com.ibm.mq.ese.prot
                 }
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "validateRecipientCertificate(X509Certificate, EseUser)", "caught exception while validating sender's certificate", (object)"");
+                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "validateRecipientCertificate(X509Certificate, EseUser)", "caught exception while validating sender's certificate", "");
                 }
                 java.util.HashMap inserts = new java.util.HashMap();
                 inserts.put("AMS_INSERT_CERTIFICATE_SUBJECT", certificate.getSubjectDN().getName());
@@ -399,7 +399,7 @@ namespace com.ibm.mq.ese.prot
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "validateSignatureAlg(String, String)", "Signature algorithm '" + signatureAlg + "' does not match " + "policy settings '" + policyAlg + "'", (object)"");
+                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "validateSignatureAlg(String, String)", "Signature algorithm '" + signatureAlg + "' does not match " + "policy settings '" + policyAlg + "'", "");
                 }
                 java.util.HashMap inserts = new java.util.HashMap();
                 inserts.put("AMS_INSERT_SIGNATURE_ALGORITHM", signatureAlg);
@@ -480,7 +480,7 @@ namespace com.ibm.mq.ese.prot
                 throw new javax.crypto.BadPaddingException("last is " + num + " whereas buffer length is " + data.Length);
             }
             byte[] dest = new byte[data.Length - num];
-            java.lang.System.arraycopy((object)data, 0, (object)dest, 0, dest.Length);
+            java.lang.System.arraycopy(data, 0, dest, 0, dest.Length);
             return dest;
         }
         private com.ibm.security.x509.AlgorithmId readContentAlgId(com.ibm.security.pkcs7.EnvelopedData envelopedData)
@@ -493,15 +493,15 @@ namespace com.ibm.mq.ese.prot
             {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "protect(byte[], SecurityPolicy, EseUser)", new object[2]
     {
-     (object) policy,
-     (object) user
+      policy,
+      user
     });
             }
             if (msg == null || msg.Length == 0)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "protect(byte[], SecurityPolicy, EseUser)", "skipping an empty message body", (object)"");
+                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "protect(byte[], SecurityPolicy, EseUser)", "skipping an empty message body", "");
                 }
                 return msg;
             }
@@ -542,8 +542,8 @@ namespace com.ibm.mq.ese.prot
             {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "unprotect(byte[], SecurityPolicy, EseUser)", new object[2]
     {
-     (object) policy,
-     (object) user
+      policy,
+      user
     });
             }
             try
@@ -563,7 +563,7 @@ namespace com.ibm.mq.ese.prot
                 this.validateQop(policy.getQop());
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "unprotect(byte[], SecurityPolicy, EseUser)", "Protected Message Length: ", (object)java.lang.Integer.valueOf(protMsg.Length));
+                    com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.prot.MessageProtectionIBMJCEImpl", "unprotect(byte[], SecurityPolicy, EseUser)", "Protected Message Length: ", java.lang.Integer.valueOf(protMsg.Length));
                 }
                 if (protMsg.Length < 3)
                 {

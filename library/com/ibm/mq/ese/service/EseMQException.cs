@@ -54,7 +54,7 @@ namespace com.ibm.mq.ese.service
 			AMBIException.EnsureLoaded();
 			if (!(!Trace.isOn))
 			{
-				Trace.data("com.ibm.mq.ese.service.EseMQException", "static", "SCCS id", (object)EseMQException.sccsid);
+				Trace.data("com.ibm.mq.ese.service.EseMQException", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -55,7 +55,7 @@ namespace com.ibm.mq.ese.service
 			EseMQException.EnsureTypeInitialized();
 			if (!(!Trace.isOn))
 			{
-				Trace.data("com.ibm.mq.ese.service.EseMQObjectTypeException", "static", "SCCS id", (object)EseMQObjectTypeException.sccsid);
+				Trace.data("com.ibm.mq.ese.service.EseMQObjectTypeException", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -494,7 +494,7 @@ namespace com.ibm.mq.ese.service
 			PbyteBuffer buf = env.newPbyteBuffer(byteBuffer);
 			// The caller's buffer is reused when it is large enough; otherwise a new array-backed
 			// buffer replaces it, since later code calls array() on it.
-			if ((object) buf.getBuffer() == null || buf.getBuffer().capacity() < nDataLength)
+			if (buf.getBuffer() == null || buf.getBuffer().capacity() < nDataLength)
 			{
 				byte[] sBuffer = new byte[nDataLength];
 				buf.setBuffer(ByteBuffer.wrap(sBuffer));

@@ -52,7 +52,7 @@ namespace com.ibm.mq.ese.service
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable(new byte[]{163, 69, 103, 107, 107, 107, 107, 108, 135, 103, (byte)214})]
+		[LineNumberTable(new byte[]{163, 69, 103, 107, 107, 107, 107, 108, 135, 103, 214 })]
 		public virtual com.ibm.mq.ese.core.SecurityPolicy createNonePolicy(string name)
 		{
 			// The "none" policy has empty algorithm names, no signers and no recipients, points
@@ -148,7 +148,7 @@ namespace com.ibm.mq.ese.service
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "loadIndexMessage(int, Hconn, Hobj, Pint, Pint)", (object)new object[]{"null"});
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "loadIndexMessage(int, Hconn, Hobj, Pint, Pint)", new object[] { "null" });
 			}
 			return null;
 		}
@@ -200,14 +200,14 @@ namespace com.ibm.mq.ese.service
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "findMapping(String, IndexMessage)", (object)new object[]{mappingName});
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "findMapping(String, IndexMessage)", new object[] { mappingName });
 					}
 					return mapping;
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "findMapping(String, IndexMessage)", (object)new object[]{"null"});
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "findMapping(String, IndexMessage)", new object[] { "null" });
 			}
 			return null;
 		}
@@ -602,7 +602,7 @@ namespace com.ibm.mq.ese.service
 				// failed open.
 				if (phandlePoliciesQueue != null && phandlePoliciesQueue.getHobj().getIntegerHandle() != - 1 && phandlePoliciesQueue.getHobj().getIntegerHandle() != 0)
 				{
-					this.jmqi.MQCLOSE(hconn, phandlePoliciesQueue, (int) 0, cc, rc);
+					this.jmqi.MQCLOSE(hconn, phandlePoliciesQueue, 0, cc, rc);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{

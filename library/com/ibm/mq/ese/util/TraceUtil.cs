@@ -192,10 +192,10 @@ namespace com.ibm.mq.ese.util
 			string text = (!flag) ? "Exit " : "Entry ";
 			// Each value is wrapped in single quotes, so empty or padded names stay visible in the
 			// trace.
-			return new global::java.lang.StringBuffer(text).append("Args: qmgr = '").append(qmgr).append("'; hconn = '").append((object)phconn).append("'; CC = '")
-				.append((object)cc)
+			return new global::java.lang.StringBuffer(text).append("Args: qmgr = '").append(qmgr).append("'; hconn = '").append(phconn).append("'; CC = '")
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}
@@ -226,12 +226,12 @@ namespace com.ibm.mq.ese.util
 		{
 			bool flag = entry;
 			string text = (!flag) ? "Exit " : "Entry ";
-			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append((object)hconn).append("'; objDesc = '").append((object)objDesc).append("'; phobj = '")
-				.append((object)phobj)
+			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append(hconn).append("'; objDesc = '").append(objDesc).append("'; phobj = '")
+				.append(phobj)
 				.append("'; CC = '")
-				.append((object)cc)
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}
@@ -253,15 +253,15 @@ namespace com.ibm.mq.ese.util
 		{
 			bool flag = entry;
 			string text = (!flag) ? "Exit " : "Entry ";
-			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append((object)hconn).append("'; hobj = '").append((object)hobj)
+			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append(hconn).append("'; hobj = '").append(hobj)
 				.append("'; msgDesc = '")
-				.append((object)msgDesc)
+				.append(msgDesc)
 				.append("'; putMsgOpts = '")
-				.append((object)putMsgOpts)
+				.append(putMsgOpts)
 				.append("'; CC = '")
-				.append((object)cc)
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}
@@ -284,16 +284,16 @@ namespace com.ibm.mq.ese.util
 		{
 			bool flag = entry;
 			string text = (!flag) ? "Exit " : "Entry ";
-			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append((object)hconn).append("'; hobj = '").append((object)hobj).append("'; msgDesc = '")
-				.append((object)md)
+			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append(hconn).append("'; hobj = '").append(hobj).append("'; msgDesc = '")
+				.append(md)
 				.append("'; getMsgOpts = '")
-				.append((object)gmo)
+				.append(gmo)
 				.append("'; dataLength = '")
-				.append((object)dataLength)
+				.append(dataLength)
 				.append("'; CC = '")
-				.append((object)cc)
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}
@@ -319,18 +319,18 @@ namespace com.ibm.mq.ese.util
 			bool flag = entry;
 			string text = (!flag) ? "Exit " : "Entry ";
 			// The operation is written as a plain number, with no name looked up for it.
-			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append((object)hconn).append("'; operation = '").append(operation).append("'; callbackDesc = '")
-				.append((object)callbackDesc)
+			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append(hconn).append("'; operation = '").append(operation).append("'; callbackDesc = '")
+				.append(callbackDesc)
 				.append("'; hobj = '")
-				.append((object)hobj)
+				.append(hobj)
 				.append("'; msgDesc = '")
-				.append((object)msgDesc)
+				.append(msgDesc)
 				.append("'; getMsgOpts = '")
-				.append((object)getMsgOpts)
+				.append(getMsgOpts)
 				.append("'; CC = '")
-				.append((object)cc)
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}
@@ -352,14 +352,14 @@ namespace com.ibm.mq.ese.util
 		{
 			bool flag = entry;
 			string text = (!flag) ? "Exit " : "Entry ";
-			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append((object)hconn).append("'; objDesc = '").append((object)objDesc).append("'; msgDesc = '")
-				.append((object)msgDesc)
+			return new global::java.lang.StringBuffer(text).append("Args: hconn = '").append(hconn).append("'; objDesc = '").append(objDesc).append("'; msgDesc = '")
+				.append(msgDesc)
 				.append("'; putMsgOpts = '")
-				.append((object)putMsgOpts)
+				.append(putMsgOpts)
 				.append("'; CC = '")
-				.append((object)cc)
+				.append(cc)
 				.append("'; RC = '")
-				.append((object)rc)
+				.append(rc)
 				.append("'")
 				.toString();
 		}

@@ -81,7 +81,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The runtime class name goes into the message so the admin tool can show
 						// which object type was passed in.
-						string explanation = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
+						string explanation = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						string key = "JMSADM1016";
 						string errorMessage = ConfigEnvironment.getErrorMessage(key, explanation);
 						JMSException ex = new JMSException(errorMessage, key);
@@ -172,7 +172,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					// This direction writes the long name, which is the opposite convention to
 					// setObjectFromProperty.
-					props.put((object)"BROKERDURSUBQ", (object)brokerDurSubQueue);
+					props.put("BROKERDURSUBQ", brokerDurSubQueue);
 				}
 			}
 			finally

@@ -80,7 +80,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The runtime class name goes into the message so the caller can see which
 						// type was rejected.
-						string explanation = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
+						string explanation = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						string key = "JMSADM1016";
 						string errorMessage = ConfigEnvironment.getErrorMessage(key, explanation);
 						JMSException ex = new JMSException(errorMessage, key);
@@ -167,7 +167,7 @@ namespace com.ibm.mq.jms.admin
 				// A null value adds no map entry and does not remove one that is already there.
 				if (brokerPubQueue != null)
 				{
-					props.put((object)"BROKERPUBQ", (object)brokerPubQueue);
+					props.put("BROKERPUBQ", brokerPubQueue);
 				}
 			}
 			finally

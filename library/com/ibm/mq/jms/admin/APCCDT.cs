@@ -145,7 +145,7 @@ namespace com.ibm.mq.jms.admin
 				if (obj is MQConnectionFactory)
 				{
 					global::java.net.URL ccdtUrl = ((MQConnectionFactory)obj).getCCDTURL();
-					if ((object)ccdtUrl != null)
+					if (ccdtUrl != null)
 					{
 						// The URL is stored in its string form, so the map keeps text that
 						// setObjectFromProperty can parse again.

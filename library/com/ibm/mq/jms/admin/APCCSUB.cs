@@ -14,7 +14,7 @@ namespace com.ibm.mq.jms.admin
 			com.ibm.mq.jms.admin.AP.lo();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APCCSUB", "static", "SCCS id", (object) APCCSUB.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APCCSUB", "static", "SCCS id", sccsid);
 			}
 		}
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                " +
@@ -54,17 +54,17 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The runtime class name of the object goes into the message text so that
 						// the trace and the error show which type was rejected.
-						string mes = (new global::java.lang.StringBuilder()).append("object supplied as an unexpected type ").append((object) global::java.lang.Object.instancehelper_getClass(obj)).toString();
+						string mes = (new global::java.lang.StringBuilder()).append("object supplied as an unexpected type ").append(global::java.lang.Object.instancehelper_getClass(obj)).toString();
 						string res = "JMSADM1016";
 						string message = ConfigEnvironment.getErrorMessage(res, mes);
 						global::javax.jms.JMSException jmsex = new global::javax.jms.JMSException(message, res);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmsex, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", jmsex, 2);
 						}
 						// This exception is caught by the handler below, traced again, and
 						// rethrown, so callers always see a JMSException carrying code JMSADM1016.
-						throw ((global::System.Exception) jmsex);
+						throw jmsex;
 					}
 				}
 			}
@@ -72,16 +72,16 @@ namespace com.ibm.mq.jms.admin
 			{
 				// Mapping with NoRemapping hands back the same JMS exception without translating
 				// it, so its message and error code pass through unchanged.
-				global::javax.jms.JMSException jmse = (global::javax.jms.JMSException) global::IKVM.Runtime.ByteCodeHelper.MapException<global::javax.jms.JMSException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+				global::javax.jms.JMSException jmse = global::IKVM.Runtime.ByteCodeHelper.MapException<global::javax.jms.JMSException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmse);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", jmse);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmse, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setObjectFromProperty(Object,Hashtable)", jmse, 3);
 				}
-				throw ((global::System.Exception) jmse);
+				throw jmse;
 			}
 			finally
 			{
@@ -126,9 +126,9 @@ namespace com.ibm.mq.jms.admin
 					global::javax.jms.JMSException jmsex = new global::javax.jms.JMSException(message, res);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception) jmsex);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCCSUB", "setPropertyFromObject(Hashtable,Object)", jmsex);
 					}
-					throw ((global::System.Exception) jmsex);
+					throw jmsex;
 				}
 				// A null queue name adds no entry, and any existing BROKERCCSUBQ entry in the
 				// table is left in place.
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					// The key written here is the long name, while reading uses the short name. A
 					// round trip therefore depends on getProperty finding the short-name key.
-					props.put((object) com.ibm.mq.jms.admin.APCCSUB.LONGNAME, (object) q);
+					props.put(LONGNAME, q);
 				}
 			}
 			finally
@@ -160,7 +160,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCCSUB", "longName()", (object) com.ibm.mq.jms.admin.APCCSUB.LONGNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCCSUB", "longName()", LONGNAME);
 			}
 			return com.ibm.mq.jms.admin.APCCSUB.LONGNAME;
 		}
@@ -173,7 +173,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCCSUB", "shortName()", (object) com.ibm.mq.jms.admin.APCCSUB.SHORTNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCCSUB", "shortName()", SHORTNAME);
 			}
 			return com.ibm.mq.jms.admin.APCCSUB.SHORTNAME;
 		}

@@ -13,7 +13,7 @@ namespace com.ibm.mq.jms.admin
 			com.ibm.mq.jms.admin.AP.lo();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APCHAN", "static", "SCCS id", (object) APCHAN.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APCHAN", "static", "SCCS id", sccsid);
 			}
 		}
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                " +
@@ -52,17 +52,17 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The message names the runtime class of the rejected object to help
 						// diagnose a wrong target type.
-						string mes = (new global::java.lang.StringBuilder()).append("object supplied as an unexpected type ").append((object) global::java.lang.Object.instancehelper_getClass(obj)).toString();
+						string mes = (new global::java.lang.StringBuilder()).append("object supplied as an unexpected type ").append(global::java.lang.Object.instancehelper_getClass(obj)).toString();
 						string res = "JMSADM1016";
 						string message = ConfigEnvironment.getErrorMessage(res, mes);
 						global::javax.jms.JMSException jmsex = new global::javax.jms.JMSException(message, res);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmsex, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", jmsex, 2);
 						}
 						// The catch block below intercepts this throw, records it in the trace,
 						// and rethrows the same JMSException.
-						throw ((global::System.Exception) jmsex);
+						throw jmsex;
 					}
 				}
 			}
@@ -70,16 +70,16 @@ namespace com.ibm.mq.jms.admin
 			{
 				// NoRemapping keeps the exception as the original JMSException instead of
 				// converting it, so its error code reaches the caller intact.
-				global::javax.jms.JMSException jmse = (global::javax.jms.JMSException) global::IKVM.Runtime.ByteCodeHelper.MapException<global::javax.jms.JMSException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
+				global::javax.jms.JMSException jmse = global::IKVM.Runtime.ByteCodeHelper.MapException<global::javax.jms.JMSException>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmse);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", jmse);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) jmse, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setObjectFromProperty(Object,Hashtable)", jmse, 3);
 				}
-				throw ((global::System.Exception) jmse);
+				throw jmse;
 			}
 			finally
 			{
@@ -121,9 +121,9 @@ namespace com.ibm.mq.jms.admin
 					global::javax.jms.JMSException jmsex = new global::javax.jms.JMSException(message, res);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception) jmsex);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCHAN", "setPropertyFromObject(Hashtable,Object)", jmsex);
 					}
-					throw ((global::System.Exception) jmsex);
+					throw jmsex;
 				}
 				// A null channel is not written, so the table keeps whatever CHANNEL entry it
 				// already held.
@@ -131,7 +131,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					// Output uses the long name CHANNEL, while input is looked up by CHAN. This
 					// asymmetry in the keys is shared with the other handlers.
-					props.put((object) com.ibm.mq.jms.admin.APCHAN.LONGNAME, (object) q);
+					props.put(LONGNAME, q);
 				}
 			}
 			finally
@@ -155,7 +155,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCHAN", "longName()", (object) com.ibm.mq.jms.admin.APCHAN.LONGNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCHAN", "longName()", LONGNAME);
 			}
 			return com.ibm.mq.jms.admin.APCHAN.LONGNAME;
 		}
@@ -168,7 +168,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCHAN", "shortName()", (object) com.ibm.mq.jms.admin.APCHAN.SHORTNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APCHAN", "shortName()", SHORTNAME);
 			}
 			return com.ibm.mq.jms.admin.APCHAN.SHORTNAME;
 		}

@@ -66,7 +66,7 @@ namespace com.ibm.mq.jms.admin
 				System.String value_Renamed;
 				// The property is looked up by the short name here, while setPropertyFromObject
 				// writes it back under the long name, so the two methods do not use the same key.
-				value_Renamed = (System.String) (System.Object) AP.getProperty(SHORTNAME, props);
+				value_Renamed = (System.String)AP.getProperty(SHORTNAME, props);
 				// A missing client identifier leaves the factory unchanged and raises no error,
 				// even when obj is of an unexpected type.
 				if (value_Renamed != null)

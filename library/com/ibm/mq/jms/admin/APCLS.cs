@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms.admin
 			com.ibm.mq.jms.admin.AP.lo();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APCLS", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APCLS", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -64,13 +64,13 @@ namespace com.ibm.mq.jms.admin
 					javax.jms.JMSException ex = new javax.jms.JMSException(text2, errorCode);
 					if (Trace.isOn)
 					{
-						Trace.throwing("com.ibm.mq.jms.admin.APCLS", "objToInt(Object)", (Exception)ex);
+						Trace.throwing("com.ibm.mq.jms.admin.APCLS", "objToInt(Object)", ex);
 					}
 					throw ex;
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APCLS", "objToInt(Object)", (object)java.lang.Integer.valueOf(result));
+					Trace.exit("com.ibm.mq.jms.admin.APCLS", "objToInt(Object)", java.lang.Integer.valueOf(result));
 				}
 				return result;
 			}
@@ -112,7 +112,7 @@ namespace com.ibm.mq.jms.admin
 				javax.jms.JMSException ex = new javax.jms.JMSException(text, errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing("com.ibm.mq.jms.admin.APCLS", "valToString(int)", (Exception)ex);
+					Trace.throwing("com.ibm.mq.jms.admin.APCLS", "valToString(int)", ex);
 				}
 				throw ex;
 			}
@@ -152,7 +152,7 @@ namespace com.ibm.mq.jms.admin
 					BAOException ex = new BAOException(4, "CLS", text);
 					if (Trace.isOn)
 					{
-						Trace.throwing("com.ibm.mq.jms.admin.APCLS", "stringToVal(String)", (Exception)ex);
+						Trace.throwing("com.ibm.mq.jms.admin.APCLS", "stringToVal(String)", ex);
 					}
 					throw ex;
 				}
@@ -160,7 +160,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.mq.jms.admin.APCLS", "stringToVal(String)", (object)java.lang.Integer.valueOf(result));
+				Trace.exit("com.ibm.mq.jms.admin.APCLS", "stringToVal(String)", java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -194,7 +194,7 @@ namespace com.ibm.mq.jms.admin
 						{
 							if (Trace.isOn)
 							{
-								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex, 1);
+								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex, 1);
 							}
 							// The setter's JMSException is replaced with a BAOException that
 							// carries the numeric value, so callers get the same kind of error as
@@ -203,7 +203,7 @@ namespace com.ibm.mq.jms.admin
 							BAOException ex2 = new BAOException(4, "CLS", java.lang.Integer.toString(num));
 							if (Trace.isOn)
 							{
-								Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex2, 1);
+								Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex2, 1);
 							}
 							throw ex2;
 						}
@@ -218,7 +218,7 @@ namespace com.ibm.mq.jms.admin
 						javax.jms.JMSException ex3 = new javax.jms.JMSException(text2, errorCode);
 						if (Trace.isOn)
 						{
-							Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex3, 2);
+							Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex3, 2);
 						}
 						throw ex3;
 					}
@@ -228,11 +228,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex4, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex4, 2);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex4, 3);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex4, 3);
 				}
 				throw;
 			}
@@ -240,11 +240,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex5, 3);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex5, 3);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", (Exception)ex5, 4);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setObjectFromProperty(Object,Hashtable)", ex5, 4);
 				}
 				throw;
 			}
@@ -286,7 +286,7 @@ namespace com.ibm.mq.jms.admin
 					javax.jms.JMSException ex = new javax.jms.JMSException(text2, errorCode);
 					if (Trace.isOn)
 					{
-						Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setPropertyFromObject(Hashtable,Object)", (Exception)ex);
+						Trace.throwing(this, "com.ibm.mq.jms.admin.APCLS", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
 					throw ex;
 				}

@@ -205,7 +205,7 @@ namespace com.ibm.mq.jms.admin
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", new object[] {obj, props});
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", new object[] {obj, props});
             }
             try
             {
@@ -234,7 +234,7 @@ namespace com.ibm.mq.jms.admin
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(
-                                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", jmse, 1);
+                                     this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", jmse, 1);
                             }
                             // A value the factory refuses is reported as a BAOException carrying
                             // the keyword form of the value, so the message shows what the user
@@ -244,7 +244,7 @@ namespace com.ibm.mq.jms.admin
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
-                                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", bao, 2);
+                                     this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", bao, 2);
                             }
                             throw bao;
                         }
@@ -257,7 +257,7 @@ namespace com.ibm.mq.jms.admin
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
                             global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
-                                (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 3);
+                                 this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 3);
                         }
                         throw e;
                     }
@@ -268,12 +268,12 @@ namespace com.ibm.mq.jms.admin
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 2);
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 2);
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 4);
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 4);
                 }
                 throw;
             }
@@ -282,12 +282,12 @@ namespace com.ibm.mq.jms.admin
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 3);
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 3);
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 5);
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)", e, 5);
                 }
                 throw;
             }
@@ -296,13 +296,13 @@ namespace com.ibm.mq.jms.admin
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)");
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)");
                 }
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)");
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "setObjectFromProperty(Object,Hashtable)");
             }
         }
 
@@ -315,7 +315,7 @@ namespace com.ibm.mq.jms.admin
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)", new object[] {props, obj});
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)", new object[] {props, obj});
             }
             try
             {
@@ -335,7 +335,7 @@ namespace com.ibm.mq.jms.admin
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
-                            (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)", e2);
+                             this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)", e2);
                     }
                     throw e2;
                 }
@@ -350,13 +350,13 @@ namespace com.ibm.mq.jms.admin
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(
-                        (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)");
+                         this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)");
                 }
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)");
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "setPropertyFromObject(Hashtable,Object)");
             }
         }
 
@@ -365,12 +365,12 @@ namespace com.ibm.mq.jms.admin
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "longName()");
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "longName()");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "longName()", LONGNAME);
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "longName()", LONGNAME);
             }
             return LONGNAME;
         }
@@ -380,12 +380,12 @@ namespace com.ibm.mq.jms.admin
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "shortName()");
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "shortName()");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(
-                    (object) this, "com.ibm.mq.jms.admin.APCNOPT", "shortName()", SHORTNAME);
+                     this, "com.ibm.mq.jms.admin.APCNOPT", "shortName()", SHORTNAME);
             }
             return SHORTNAME;
         }

@@ -60,7 +60,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// Only MQConnectionFactory carries this option; any other target is
 						// rejected even when the property is present.
-						JMSException e6 = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("JMSADM1016", "object supplied as an unexpected type " + (object)global::java.lang.Object.instancehelper_getClass(obj)), "JMSADM1016");
+						JMSException e6 = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("JMSADM1016", "object supplied as an unexpected type " + global::java.lang.Object.instancehelper_getClass(obj)), "JMSADM1016");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APCROPT", "setObjectFromProperty(Object,Hashtable)", e6, 2);

@@ -42,7 +42,7 @@ namespace com.ibm.mq.jms.admin
 		{
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)", new object[2]
                 {
                     obj,
                     props
@@ -80,7 +80,7 @@ namespace com.ibm.mq.jms.admin
                         global::javax.jms.JMSException ex = new global::javax.jms.JMSException(message, text2);
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)ex, 2);
+                            com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)", ex, 2);
                         }
                         throw ex;
                     }
@@ -102,14 +102,14 @@ namespace com.ibm.mq.jms.admin
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)");
+                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)");
                 }
             }
             // Exit is traced only on normal return, since every exception leaves before this
             // point.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APDESC", "setObjectFromProperty(Object,Hashtable)");
             }
         }
 
@@ -128,7 +128,7 @@ namespace com.ibm.mq.jms.admin
 		{
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)", new object[2]
                 {
                     props,
                     obj
@@ -158,7 +158,7 @@ namespace com.ibm.mq.jms.admin
                         global::javax.jms.JMSException ex = new global::javax.jms.JMSException(message, text2);
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception)ex);
+                            com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)", ex);
                         }
                         throw ex;
                     }
@@ -172,7 +172,7 @@ namespace com.ibm.mq.jms.admin
                 {
                     // Output always uses the long name, whichever name the value was read under,
                     // so a property read as DESC comes back as DESCRIPTION.
-                    props.put((object)APDESC.LONGNAME, (object)text);
+                    props.put(LONGNAME, text);
                 }
 
                 flag = true;
@@ -181,16 +181,16 @@ namespace com.ibm.mq.jms.admin
             {
                 if (!flag && com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
-                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
+                    com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
                 }
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
+                com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APDESC", "setPropertyFromObject(Hashtable,Object)");
             }
         }
 
@@ -205,11 +205,11 @@ namespace com.ibm.mq.jms.admin
             // same trace shape.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.admin.APDESC", "longName()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APDESC", "longName()");
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.admin.APDESC", "longName()", (object)APDESC.LONGNAME);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APDESC", "longName()", LONGNAME);
             }
             return APDESC.LONGNAME;
         }
@@ -223,11 +223,11 @@ namespace com.ibm.mq.jms.admin
 		{
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.mq.jms.admin.APDESC", "shortName()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APDESC", "shortName()");
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.mq.jms.admin.APDESC", "shortName()", (object)APDESC.SHORTNAME);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APDESC", "shortName()", SHORTNAME);
             }
             return APDESC.SHORTNAME;
         }
@@ -242,7 +242,7 @@ namespace com.ibm.mq.jms.admin
 			AP.lo();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APDESC", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APDESC.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APDESC", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APDESC.java");
             }
         }
     }

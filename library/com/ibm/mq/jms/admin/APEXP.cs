@@ -114,7 +114,7 @@ namespace com.ibm.mq.jms.admin
 							{
 								if (Trace.isOn)
 								{
-									Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", (System.Exception) nfe, 1);
+									Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", nfe, 1);
 								}
 								BAOException e = new BAOException(4, SHORTNAME, s);
 								if (Trace.isOn)
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jms.admin
 						{
 							if (Trace.isOn)
 							{
-								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", (System.Exception) je, 2);
+								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", je, 2);
 							}
 							BAOException.qc();
 							// A value setExpiry refuses is reported as the same bad-value
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", (System.Exception) exception, 3);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", exception, 3);
 				}
 				if (Trace.isOn)
 				{
@@ -182,7 +182,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", (System.Exception) exception, 4);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APEXP", "setObjectFromProperty(Object,Hashtable)", exception, 4);
 				}
 				if (Trace.isOn)
 				{

@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(ClassName, "static", "SCCS id", (object)sccsid);
+				Trace.data(ClassName, "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -39,7 +39,7 @@ namespace com.ibm.mq.jms.admin
 			const string method = "setObjectFromProperty(Object,Hashtable)";
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, ClassName, method, new object[] { obj, props });
+				Trace.entry(this, ClassName, method, new object[] { obj, props });
 			}
 			try
 			{
@@ -56,13 +56,13 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The detail text carries the runtime class of obj; a null obj fails the
 						// type test and reaches this line.
-						string detail = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
+						string detail = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						string key = "JMSADM1016";
 						string message = ConfigEnvironment.getErrorMessage(key, detail);
 						javax.jms.JMSException error = new javax.jms.JMSException(message, key);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, ClassName, method, (Exception)error, 2);
+							Trace.throwing(this, ClassName, method, error, 2);
 						}
 						throw error;
 					}
@@ -72,11 +72,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, ClassName, method, (Exception)je);
+					Trace.catchBlock(this, ClassName, method, je);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, ClassName, method, (Exception)je, 3);
+					Trace.throwing(this, ClassName, method, je, 3);
 				}
 				// Rethrows the same exception after tracing, so callers see the coded JMSADM1016
 				// error unchanged.
@@ -86,12 +86,12 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, ClassName, method);
+					Trace.finallyBlock(this, ClassName, method);
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, ClassName, method);
+				Trace.exit(this, ClassName, method);
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace com.ibm.mq.jms.admin
 			const string method = "setPropertyFromObject(Hashtable,Object)";
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, ClassName, method, new object[] { props, obj });
+				Trace.entry(this, ClassName, method, new object[] { props, obj });
 			}
 			try
 			{
@@ -123,26 +123,26 @@ namespace com.ibm.mq.jms.admin
 					javax.jms.JMSException error = new javax.jms.JMSException(message, key);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, ClassName, method, (Exception)error);
+						Trace.throwing(this, ClassName, method, error);
 					}
 					throw error;
 				}
 				// A null host name adds no entry, so any existing HOSTNAME value in props is kept.
 				if (value != null)
 				{
-					props.put((object)LONGNAME, (object)value);
+					props.put(LONGNAME, value);
 				}
 			}
 			finally
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, ClassName, method);
+					Trace.finallyBlock(this, ClassName, method);
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, ClassName, method);
+				Trace.exit(this, ClassName, method);
 			}
 		}
 
@@ -150,11 +150,11 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, ClassName, "longName()");
+				Trace.entry(this, ClassName, "longName()");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, ClassName, "longName()", (object)LONGNAME);
+				Trace.exit(this, ClassName, "longName()", LONGNAME);
 			}
 			return LONGNAME;
 		}
@@ -163,11 +163,11 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, ClassName, "shortName()");
+				Trace.entry(this, ClassName, "shortName()");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, ClassName, "shortName()", (object)SHORTNAME);
+				Trace.exit(this, ClassName, "shortName()", SHORTNAME);
 			}
 			return SHORTNAME;
 		}

@@ -77,7 +77,7 @@ namespace com.ibm.mq.jms.admin
 							// rethrown as a BAOException carrying the number as text, so callers
 							// see one error type for bad values.
 							com.ibm.mq.jms.admin.BAOException.qc();
-							com.ibm.mq.jms.admin.BAOException ex = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object)java.lang.Integer.toString(num2));
+							com.ibm.mq.jms.admin.BAOException ex = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, java.lang.Integer.toString(num2));
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, CLASS_NAME, SET_OBJECT, ex, 3);
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// A target other than MQConnectionFactory is reported as JMSADM1016,
 						// naming the actual class in the message.
-						string text2 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
+						string text2 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						string text3 = "JMSADM1016";
 						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text3, text2);
 						javax.jms.JMSException ex6 = new javax.jms.JMSException(errorMessage, text3);
@@ -157,7 +157,7 @@ namespace com.ibm.mq.jms.admin
 					int msgBatchSize = ((MQConnectionFactory)obj).getMsgBatchSize();
 					// A batch size of 25 is stored as the string "25", which setObjectFromProperty
 					// can parse back.
-					props.put((object)LONGNAME, (object)java.lang.String.valueOf(msgBatchSize));
+					props.put(LONGNAME, java.lang.String.valueOf(msgBatchSize));
 				}
 				else
 				{
@@ -194,7 +194,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASS_NAME, "longName()", (object)LONGNAME);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASS_NAME, "longName()", LONGNAME);
 			}
 			return LONGNAME;
 		}
@@ -207,7 +207,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASS_NAME, "shortName()", (object)SHORTNAME);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASS_NAME, "shortName()", SHORTNAME);
 			}
 			return SHORTNAME;
 		}
@@ -224,7 +224,7 @@ namespace com.ibm.mq.jms.admin
 			AP.lo();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(CLASS_NAME, "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data(CLASS_NAME, "static", "SCCS id", sccsid);
 			}
 		}
 	}

@@ -59,14 +59,14 @@ namespace com.ibm.mq.jms.admin
 			{
 				// Reason code 4 and the short name go into the error along with the upper-cased
 				// text, so "maybe" is reported as "MAYBE".
-				com.ibm.mq.jms.admin.BAOException bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object) str);
+				com.ibm.mq.jms.admin.BAOException bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, str);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jms.admin.APMRET", "stringToVal(String)", bAOException);
 				throw bAOException;
 			}
 			// Exit tracing records the mapped number so it can be compared with the entry text.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.admin.APMRET", "stringToVal(String)", (object) java.lang.Integer.valueOf(n2));
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.admin.APMRET", "stringToVal(String)", java.lang.Integer.valueOf(n2));
 			return n2;
 		}
 		
@@ -139,7 +139,7 @@ namespace com.ibm.mq.jms.admin
 							// If the factory setter rejects the number, the caller gets a
 							// BAOException that carries the value as text, for example 2 becomes
 							// "2". The JMSException from the setter is not passed on.
-							com.ibm.mq.jms.admin.BAOException baoe = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object) java.lang.Integer.toString(msgRet));
+							com.ibm.mq.jms.admin.BAOException baoe = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, java.lang.Integer.toString(msgRet));
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMRET", "setObjectFromProperty(Object,Hashtable)", baoe, 2);
 							throw baoe;
@@ -149,7 +149,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The object's runtime class is put in the message so the caller can see
 						// which type was rejected.
-						string text15 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object) obj.getClass()).toString();
+						string text15 = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(obj.getClass()).toString();
 						string text16 = "JMSADM1016";
 						string errorMessage = com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text16, text15);
 						javax.jms.JMSException jMSException = new javax.jms.JMSException(errorMessage, text16);
@@ -213,7 +213,7 @@ namespace com.ibm.mq.jms.admin
 				// The value is written under the long name, while setObjectFromProperty looks it
 				// up by the short name through AP.getProperty. A round trip therefore relies on
 				// that lookup accepting both forms.
-				props.put((object) LONGNAME, (object) val);
+				props.put(LONGNAME, val);
 			}
 			finally
 			{
@@ -230,7 +230,7 @@ namespace com.ibm.mq.jms.admin
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMRET", "longName()");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMRET", "longName()", (object) LONGNAME);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMRET", "longName()", LONGNAME);
 			return LONGNAME;
 		}
 		
@@ -240,7 +240,7 @@ namespace com.ibm.mq.jms.admin
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMRET", "shortName()");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMRET", "shortName()", (object) SHORTNAME);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMRET", "shortName()", SHORTNAME);
 			return SHORTNAME;
 		}
 		
@@ -251,7 +251,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			AP.lo();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APMRET", "static", "SCCS id", (object) sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APMRET", "static", "SCCS id", sccsid);
 		}
 	}
 }

@@ -37,7 +37,7 @@ namespace com.ibm.mq.jms.admin
 				{
 					// Any other text, including an empty string, fails with a BAOException that
 					// names the short key and carries the upper-cased text.
-					global::com.ibm.mq.jms.admin.BAOException ex = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", (object)text);
+					global::com.ibm.mq.jms.admin.BAOException ex = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", text);
 					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if (on2)
 					{
@@ -193,7 +193,7 @@ namespace com.ibm.mq.jms.admin
 							// A factory rejecting the number is reported as a BAOException
 							// carrying the short name and the number as text, for example "1", so
 							// callers see the same error kind as for bad input text.
-							global::com.ibm.mq.jms.admin.BAOException ex2 = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", (object)global::java.lang.Integer.toString(num));
+							global::com.ibm.mq.jms.admin.BAOException ex2 = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", global::java.lang.Integer.toString(num));
 							bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 							if (on3)
 							{
@@ -206,7 +206,7 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The message includes the runtime class of obj. A null obj would fail
 						// inside getClass before this error is built.
-						string text = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)global::java.lang.Object.instancehelper_getClass(obj)).toString();
+						string text = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append(global::java.lang.Object.instancehelper_getClass(obj)).toString();
 						string text2 = "JMSADM1016";
 						string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						global::javax.jms.JMSException ex3 = new global::javax.jms.JMSException(errorMessage, text2);

@@ -21,7 +21,7 @@ namespace com.ibm.mq.jms.admin
 
 		public const string SHORTNAME = "NOTIFY";
 
-		[LineNumberTable((ushort)42)]
+		[LineNumberTable(42)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public APNTFY()
 		{

@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms.admin
 
 		public const string SHORTNAME = "OPTPUB";
 
-		[LineNumberTable((ushort)42)]
+		[LineNumberTable(42)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public APOPPUB()
 		{

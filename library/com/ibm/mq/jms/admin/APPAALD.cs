@@ -55,26 +55,26 @@ namespace com.ibm.mq.jms.admin
 						// all give 1. A value that is neither an Integer nor a string fails this
 						// cast.
 						string upper = global::java.lang.String.instancehelper_toUpperCase((string)value);
-						if(global::java.lang.String.instancehelper_equals(upper, (object)"YES"))
+						if(global::java.lang.String.instancehelper_equals(upper, "YES"))
 						{
 							putAsyncAllowed = 1;
 						}
-						else if(global::java.lang.String.instancehelper_equals(upper, (object)"NO"))
+						else if(global::java.lang.String.instancehelper_equals(upper, "NO"))
 						{
 							putAsyncAllowed = 0;
 						}
-						else if(global::java.lang.String.instancehelper_equals(upper, (object)AS_DEST))
+						else if(global::java.lang.String.instancehelper_equals(upper, AS_DEST))
 						{
 							// AS_DEST, AS_Q_DEF and AS_TOPIC_DEF all collapse to -1. Reading the
 							// value back therefore always yields AS_DEST, whichever of the three
 							// was written.
 							putAsyncAllowed = -1;
 						}
-						else if(global::java.lang.String.instancehelper_equals(upper, (object)AS_Q_DEF))
+						else if(global::java.lang.String.instancehelper_equals(upper, AS_Q_DEF))
 						{
 							putAsyncAllowed = -1;
 						}
-						else if(global::java.lang.String.instancehelper_equals(upper, (object)AS_TOPIC_DEF))
+						else if(global::java.lang.String.instancehelper_equals(upper, AS_TOPIC_DEF))
 						{
 							putAsyncAllowed = -1;
 						}
@@ -82,10 +82,10 @@ namespace com.ibm.mq.jms.admin
 						{
 							// The rejected text is reported in its uppercased form, for example
 							// "maybe" is reported as "MAYBE".
-							global::com.ibm.mq.jms.admin.BAOException badValue = new global::com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object)upper);
+							global::com.ibm.mq.jms.admin.BAOException badValue = new global::com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, upper);
 							if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)badValue, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", badValue, 1);
 							}
 							throw badValue;
 						}
@@ -98,13 +98,13 @@ namespace com.ibm.mq.jms.admin
 					}
 					else
 					{
-						string detail = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)global::java.lang.Object.instancehelper_getClass(obj)).toString();
+						string detail = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append(global::java.lang.Object.instancehelper_getClass(obj)).toString();
 						string errorCode = "JMSADM1016";
 						string message = ConfigEnvironment.getErrorMessage(errorCode, detail);
 						global::javax.jms.JMSException unexpectedType = new global::javax.jms.JMSException(message, errorCode);
 						if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)unexpectedType, 3);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", unexpectedType, 3);
 						}
 						throw unexpectedType;
 					}
@@ -114,7 +114,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", ex);
 				}
 				// Any JMSException raised in the try block is reported as a BAOException with code
 				// 4. This includes the unexpected-type error and anything thrown by
@@ -123,7 +123,7 @@ namespace com.ibm.mq.jms.admin
 				global::com.ibm.mq.jms.admin.BAOException failure = new global::com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, value);
 				if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)failure, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setObjectFromProperty(Object,Hashtable)", failure, 4);
 				}
 				throw failure;
 			}
@@ -167,7 +167,7 @@ namespace com.ibm.mq.jms.admin
 				global::javax.jms.JMSException unexpectedType = new global::javax.jms.JMSException(message, errorCode);
 				if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception)unexpectedType);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APPAALD", "setPropertyFromObject(Hashtable,Object)", unexpectedType);
 				}
 				throw unexpectedType;
 			}
@@ -197,7 +197,7 @@ namespace com.ibm.mq.jms.admin
 			// rather than given a null entry.
 			if(text != null)
 			{
-				props.put((object)LONGNAME, (object)text);
+				props.put(LONGNAME, text);
 			}
 			if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -216,7 +216,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APPAALD", "longName()", (object)LONGNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APPAALD", "longName()", LONGNAME);
 			}
 			return LONGNAME;
 		}
@@ -232,7 +232,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APPAALD", "shortName()", (object)SHORTNAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APPAALD", "shortName()", SHORTNAME);
 			}
 			return SHORTNAME;
 		}
@@ -263,7 +263,7 @@ namespace com.ibm.mq.jms.admin
 			// tracing is on.
 			if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APPAALD", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APPAALD", "static", "SCCS id", sccsid);
 			}
 		}
 	}

@@ -172,7 +172,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			{
 				if (Trace.isOn)
-					Trace.data("com.ibm.mq.jms.admin.APPAI", "static", "SCCS id", (System.Object) sccsid);
+					Trace.data("com.ibm.mq.jms.admin.APPAI", "static", "SCCS id", sccsid);
 			}
 		}
     }

@@ -30,7 +30,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APPPORT", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APPPORT", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -111,12 +111,12 @@ namespace com.ibm.mq.jms.admin
 							
 							if (Trace.isOn)
 							{
-								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) je_1, 2);
+								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", je_1, 2);
 							}
                             // A port that parses but is refused by setProxyPort is reported with
                             // the same code 4 as a parse failure, carrying the number as text, for
                             // example "70000".
-                            BAOException conversion_exception = new BAOException(4, "PPORT", (object) global::java.lang.Integer.toString(portNumber));
+                            BAOException conversion_exception = new BAOException(4, "PPORT", global::java.lang.Integer.toString(portNumber));
 							BAOException conversion_exception1 = conversion_exception;
 							
 							if (Trace.isOn)
@@ -130,14 +130,14 @@ namespace com.ibm.mq.jms.admin
 					{
 						// The class name of obj is included to help identify the caller; a null
 						// obj fails here rather than producing this message.
-						string message = "object supplied as an unexpected type " + (object) global::java.lang.Object.instancehelper_getClass(obj);
+						string message = "object supplied as an unexpected type " + global::java.lang.Object.instancehelper_getClass(obj);
 						string errorId = "JMSADM1016";
 						string message_1 = ConfigEnvironment.getErrorMessage(errorId, message);
 						global::javax.jms.JMSException conversion_exception = new global::javax.jms.JMSException(message_1, errorId);
 						
 						if (Trace.isOn)
 						{
-							Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) conversion_exception, 4);
+							Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", conversion_exception, 4);
 						}
 						throw conversion_exception;
 					}
@@ -170,12 +170,12 @@ namespace com.ibm.mq.jms.admin
 
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) JMSException, 4);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", JMSException, 4);
 				}
 				
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception) JMSException, 6);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setObjectFromProperty(Object,Hashtable)", JMSException, 6);
 				}
 				throw JMSException;
 			}
@@ -231,14 +231,14 @@ namespace com.ibm.mq.jms.admin
 					
 					if (Trace.isOn)
 					{
-						Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception) JMSException);
+						Trace.throwing(this, "com.ibm.mq.jms.admin.APPPORT", "setPropertyFromObject(Hashtable,Object)", JMSException);
 					}
 					throw JMSException;
 				}
 				
 				// Stored as a string under the long name, for example 8080 becomes "8080", which
 				// setObjectFromProperty can parse back if getProperty accepts the long name.
-				props.put((object) "PROXYPORT", (object) global::java.lang.String.valueOf(portNo));
+				props.put("PROXYPORT", global::java.lang.String.valueOf(portNo));
 				
 				
 				flag = true;
@@ -275,7 +275,7 @@ namespace com.ibm.mq.jms.admin
 			
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APPPORT", "longName()", (object) "PROXYPORT");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APPPORT", "longName()", "PROXYPORT");
 			}
 			return "PROXYPORT";
 		}
@@ -290,7 +290,7 @@ namespace com.ibm.mq.jms.admin
 			
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APPPORT", "shortName()", (object) "PPORT");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APPPORT", "shortName()", "PPORT");
 			}
 			return "PPORT";
 		}

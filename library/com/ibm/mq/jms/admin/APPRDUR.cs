@@ -25,7 +25,7 @@ namespace com.ibm.mq.jms.admin
 			AP.lo();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APPRDUR", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APPRDUR", "static", "SCCS id", sccsid);
 			}
 		}
 		
@@ -402,7 +402,7 @@ namespace com.ibm.mq.jms.admin
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)44)]
+		[LineNumberTable(44)]
 		public APPRDUR()
 		{
 		}

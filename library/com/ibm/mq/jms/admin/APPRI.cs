@@ -27,7 +27,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APPRI", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APPRI", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -60,7 +60,7 @@ namespace com.ibm.mq.jms.admin
 
 			// The input is upper-cased before matching, so "app", "App" and "APP" all map to -2. A
 			// null input fails here, before any match is tried.
-			string SS = (string)String.instancehelper_toUpperCase(s);
+			string SS = String.instancehelper_toUpperCase(s);
 			int ret;
 
 			if (String.instancehelper_equals(SS, com.ibm.mq.jms.admin.APPRI.PRI_APP))
@@ -338,7 +338,7 @@ namespace com.ibm.mq.jms.admin
 				// The output is stored under the long name PRIORITY, while input is read by the
 				// short name PRI. The output uses the symbolic text where one applies, for example
 				// -1 is written as "QDEF".
-				props.put((object) com.ibm.mq.jms.admin.APPRI.LONGNAME, (object) result);
+				props.put(LONGNAME, result);
 			}
 			finally
 			{

@@ -24,7 +24,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APPVER", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APPVER", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				// The output is stored under the long name PROVIDERVERSION, while input is read by
 				// the short name PVER.
-				props.put((object) com.ibm.mq.jms.admin.APPVER.LONGNAME, (object) result);
+				props.put(LONGNAME, result);
 			}
 
 			if (Trace.isOn)

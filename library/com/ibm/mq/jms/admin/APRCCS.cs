@@ -243,7 +243,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APRCCS", "longName()", (object)"\x0052\x0045\x0043\x0045\x0049\x0056\x0045\x0043\x0043\x0053\x0049\x0044");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APRCCS", "longName()", "\x0052\x0045\x0043\x0045\x0049\x0056\x0045\x0043\x0043\x0053\x0049\x0044");
 			}
 			return "\x0052\x0045\x0043\x0045\x0049\x0056\x0045\x0043\x0043\x0053\x0049\x0044";
 		}
@@ -261,7 +261,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APRCCS", "shortName()", (object)"\x0052\x0043\x0043\x0053");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APRCCS", "shortName()", "\x0052\x0043\x0043\x0053");
 			}
 			return "\x0052\x0043\x0043\x0053";
 		}
@@ -275,7 +275,7 @@ namespace com.ibm.mq.jms.admin
 			AP.lo();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APRCCS", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APRCCS", "static", "SCCS id", sccsid);
 			}
 		}
 	}

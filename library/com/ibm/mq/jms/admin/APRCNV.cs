@@ -48,7 +48,7 @@ namespace com.ibm.mq.jms.admin
 
                 // A null result means the property is absent, so the destination is left unchanged
                 // and the method returns without error.
-                object objval = (object)AP.getProperty(SHORTNAME, props);
+                object objval = AP.getProperty(SHORTNAME, props);
 
                 if (objval != null)
                 {
@@ -86,7 +86,7 @@ namespace com.ibm.mq.jms.admin
                             {
                                 // Should not get here. If we do it is due to misuse
                                 // of the string name.
-                                BAOException exception = new BAOException(4, SHORTNAME, (string)temp);
+                                BAOException exception = new BAOException(4, SHORTNAME, temp);
                                 // The numeric last argument to the trace calls distinguishes the
                                 // throw and catch points within this method, so each site keeps
                                 // its own number.

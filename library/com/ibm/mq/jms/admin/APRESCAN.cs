@@ -21,7 +21,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APRESCAN", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APRESCAN", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -69,12 +69,12 @@ namespace com.ibm.mq.jms.admin
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)formatException, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", formatException, 1);
 							}
 							BAOException badValue = new BAOException(4, "RINT", property);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)badValue, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", badValue, 1);
 							}
 							throw badValue;
 						}
@@ -89,7 +89,7 @@ namespace com.ibm.mq.jms.admin
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)setException, 2);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", setException, 2);
 							}
 							// A value that parsed but was rejected by the setter is reported as
 							// its decimal text, so the error shows the number actually tried, e.g.
@@ -97,20 +97,20 @@ namespace com.ibm.mq.jms.admin
 							BAOException badValue = new BAOException(4, "RINT", global::java.lang.Integer.toString(num));
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)badValue, 3);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", badValue, 3);
 							}
 							throw badValue;
 						}
 					}
 					else
 					{
-						string s = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)global::ikvm.runtime.Util.getClassFromObject(obj)).toString();
+						string s = new global::java.lang.StringBuilder().append("object supplied as an unexpected type ").append(global::ikvm.runtime.Util.getClassFromObject(obj)).toString();
 						string text = "JMSADM1016";
 						string errorMessage = ConfigEnvironment.getErrorMessage(text, s);
 						global::javax.jms.JMSException wrongType = new global::javax.jms.JMSException(errorMessage, text);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)wrongType, 4);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", wrongType, 4);
 						}
 						throw wrongType;
 					}
@@ -120,11 +120,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)baoException, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", baoException, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)baoException, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", baoException, 5);
 				}
 				throw;
 			}
@@ -132,11 +132,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)jmsException, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", jmsException, 4);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)jmsException, 6);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setObjectFromProperty(Object,Hashtable)", jmsException, 6);
 				}
 				throw;
 			}
@@ -179,13 +179,13 @@ namespace com.ibm.mq.jms.admin
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception)ex);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APRESCAN", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
 					throw ex;
 				}
 				// The interval is stored as a decimal string, not an Integer, so reading it back
 				// goes through the parse path in setObjectFromProperty.
-				props.put((object)"RESCANINT", (object)global::java.lang.String.valueOf(a));
+				props.put("RESCANINT", global::java.lang.String.valueOf(a));
 			}
 			finally
 			{
@@ -209,7 +209,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APRESCAN", "longName()", (object)"RESCANINT");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APRESCAN", "longName()", "RESCANINT");
 			}
 			return "RESCANINT";
 		}
@@ -223,7 +223,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APRESCAN", "shortName()", (object)"RINT");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APRESCAN", "shortName()", "RINT");
 			}
 			return "RINT";
 		}

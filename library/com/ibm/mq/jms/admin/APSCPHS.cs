@@ -157,7 +157,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APSCPHS", "longName()", (object)"SSLCIPHERSUITE");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APSCPHS", "longName()", "SSLCIPHERSUITE");
 			}
 			return "SSLCIPHERSUITE";
 		}
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APSCPHS", "shortName()", (object)"SCPHS");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APSCPHS", "shortName()", "SCPHS");
 			}
 			return "SCPHS";
 		}
@@ -183,7 +183,7 @@ namespace com.ibm.mq.jms.admin
 			AP.lo();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APSCPHS", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APSCPHS.java");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APSCPHS", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APSCPHS.java");
 			}
 		}
 	}

@@ -38,7 +38,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "objToInt(Object)", new object[] { (object)value });
+				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "objToInt(Object)", new object[] { value });
 			}
 			
 			int result;
@@ -73,7 +73,7 @@ namespace com.ibm.mq.jms.admin
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "objToInt(Object)", (object)java.lang.Integer.valueOf(result));
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "objToInt(Object)", java.lang.Integer.valueOf(result));
 				}
 			}
 			finally
@@ -92,7 +92,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "valToString(int)", new object[] { (object)java.lang.Integer.valueOf(iVal) });
+				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "valToString(int)", new object[] { java.lang.Integer.valueOf(iVal) });
 			}
 
 			// This is the reverse of stringToVal for the codes 0, -1, 5, 3 and 7. Any other code,
@@ -154,50 +154,50 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", new object[] { (object)s });
+				Trace.entry("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", new object[] { s });
 			}
 			// Matching is case-insensitive, because the input is upper-cased before the compare:
 			// "reliable", "Reliable" and "RELIABLE" all map to 5.
-			var text = (string)java.lang.String.instancehelper_toUpperCase(s);
-			if (java.lang.String.instancehelper_equals((object)text, (object)MCAST_DISABLED))
+			var text = java.lang.String.instancehelper_toUpperCase(s);
+			if (java.lang.String.instancehelper_equals((object)text, MCAST_DISABLED))
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", (object)java.lang.Integer.valueOf(0), 1);
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", java.lang.Integer.valueOf(0), 1);
 				}
 				return 0;
 			}
 			// Two spellings give the same code, -1. valToString always returns "ASCF" for -1, so
 			// "AS_CF" does not survive a round trip, while the other values do.
-			if (java.lang.String.instancehelper_equals((object)text, (object)MCAST_ASCF) || java.lang.String.instancehelper_equals((object)text, (object)MCAST_AS_CF))
+			if (java.lang.String.instancehelper_equals((object)text, MCAST_ASCF) || java.lang.String.instancehelper_equals((object)text, MCAST_AS_CF))
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", (object)java.lang.Integer.valueOf(-1), 2);
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", java.lang.Integer.valueOf(-1), 2);
 				}
 				return -1;
 			}
-			if (java.lang.String.instancehelper_equals((object)text, (object)MCAST_RELIABLE))
+			if (java.lang.String.instancehelper_equals((object)text, MCAST_RELIABLE))
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", (object)java.lang.Integer.valueOf(5), 3);
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", java.lang.Integer.valueOf(5), 3);
 				}
 				return 5;
 			}
-			if (java.lang.String.instancehelper_equals((object)text, (object)MCAST_NOT_RELIABLE))
+			if (java.lang.String.instancehelper_equals((object)text, MCAST_NOT_RELIABLE))
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", (object)java.lang.Integer.valueOf(3), 4);
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", java.lang.Integer.valueOf(3), 4);
 				}
 				return 3;
 			}
-			if (java.lang.String.instancehelper_equals((object)text, (object)MCAST_ENABLED))
+			if (java.lang.String.instancehelper_equals((object)text, MCAST_ENABLED))
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", (object)java.lang.Integer.valueOf(7), 5);
+					Trace.exit("com.ibm.mq.jms.admin.APTMCAST", "stringToVal(String)", java.lang.Integer.valueOf(7), 5);
 				}
 				return 7;
 			}
@@ -223,7 +223,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", new object[2] { (object)obj, (object)props });
+				Trace.entry(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", new object[2] { obj, props });
 			}
 			try
 			{
@@ -247,25 +247,25 @@ namespace com.ibm.mq.jms.admin
 						{
 							if (Trace.isOn)
 							{
-								Trace.catchBlock((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex2, 1);
+								Trace.catchBlock(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex2, 1);
 							}
 							var ex3 = new BAOException(4, SHORTNAME, java.lang.Integer.toString(num));
 							if (Trace.isOn)
 							{
-								Trace.throwing((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex3, 1);
+								Trace.throwing(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex3, 1);
 							}
 							throw ex3;
 						}
 					}
 					else
 					{
-						var msg = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append((object)java.lang.Object.instancehelper_getClass(obj)).toString();
+						var msg = new java.lang.StringBuilder().append("object supplied as an unexpected type ").append(java.lang.Object.instancehelper_getClass(obj)).toString();
 						var str = "JMSADM1016";
 						msg = ConfigEnvironment.getErrorMessage(str, msg);
 						var ex = new JMSException(msg, str);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex, 2);
+							Trace.throwing(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex, 2);
 						}
 						throw ex;
 					}
@@ -275,11 +275,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex7, 2);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex7, 2);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex7, 3);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex7, 3);
 				}
 				throw;
 			}
@@ -287,11 +287,11 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex9, 3);
+					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex9, 3);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex9, 4);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)", ex9, 4);
 				}
 				throw;
 			}
@@ -299,12 +299,12 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)");
+					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)");
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APTMCAST", "setObjectFromProperty(Object,Hashtable)");
 			}
 		}
 
@@ -313,7 +313,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)", new object[2] { (object)props, obj });
+				Trace.entry(this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)", new object[2] { props, obj });
 			}
 			try
 			{
@@ -332,25 +332,25 @@ namespace com.ibm.mq.jms.admin
 					var ex = new JMSException(msg, str);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)", ex);
+						Trace.throwing(this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
 					throw ex;
 				}
 				
 				// The stored value is always the canonical text, for example 3 becomes "NOTR",
 				// never the number.
-				props.put((object)"MULTICAST", (object)valToString(num));
+				props.put("MULTICAST", valToString(num));
 			}
 			finally
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)");
+					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)");
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APTMCAST", "setPropertyFromObject(Hashtable,Object)");
 			}
 		}
 
@@ -359,11 +359,11 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jms.admin.APTMCAST", "longName()");
+				Trace.entry(this, "com.ibm.mq.jms.admin.APTMCAST", "longName()");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jms.admin.APTMCAST", "longName()", (object)"MULTICAST");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APTMCAST", "longName()", "MULTICAST");
 			}
 			return LONGNAME;
 		}
@@ -373,11 +373,11 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.mq.jms.admin.APTMCAST", "shortName()");
+				Trace.entry(this, "com.ibm.mq.jms.admin.APTMCAST", "shortName()");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.mq.jms.admin.APTMCAST", "shortName()", (object)"MCAST");
+				Trace.exit(this, "com.ibm.mq.jms.admin.APTMCAST", "shortName()", "MCAST");
 			}
 			return SHORTNAME;
 		}
@@ -386,7 +386,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APTMCAST", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APTMCAST.java");
+				Trace.data("com.ibm.mq.jms.admin.APTMCAST", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APTMCAST.java");
 			}
 		}
 	}

@@ -298,7 +298,7 @@ namespace com.ibm.mq.jms.admin
 				// An unknown name raises BAOException rather than the JMSException used by the
 				// other converters. Callers of objToInt see this type when the stored value is a
 				// string.
-				BAOException ex = new BAOException(4, SHORTNAME, (System.Object) s1);
+				BAOException ex = new BAOException(4, SHORTNAME, s1);
 				
 				if (Trace.isOn)
 				{
@@ -378,7 +378,7 @@ namespace com.ibm.mq.jms.admin
 							// A failure from the factory is reported as a BAOException that
 							// carries the numeric code as text. The original JMSException is only
 							// traced, not chained.
-							BAOException baoex = new BAOException(4, SHORTNAME, (System.Object) java.lang.Integer.toString(i));
+							BAOException baoex = new BAOException(4, SHORTNAME, java.lang.Integer.toString(i));
 							
 							if (Trace.isOn)
 							{

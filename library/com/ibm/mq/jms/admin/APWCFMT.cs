@@ -39,7 +39,7 @@ namespace com.ibm.mq.jms.admin
             com.ibm.mq.jms.admin.AP.lo();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APWCFMT", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APWCFMT", "static", "SCCS id", sccsid);
 			}
 		}
 		
@@ -96,10 +96,10 @@ namespace com.ibm.mq.jms.admin
 						}
 						else
 						{
-							var bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object)key);
+							var bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, key);
                             if (Trace.isOn)
 							{
-								Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)bAOException, 1);
+								Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", bAOException, 1);
 							}
 							throw bAOException;
 						}
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jms.admin
 						var jMSException = new global::javax.jms.JMSException(jMSADM1016, "JMSADM1016");
 						if (Trace.isOn)
 						{
-							Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)jMSException, 3);
+							Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", jMSException, 3);
 						}
 						throw jMSException;
 					}
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jms.admin
 				var bAOException2 = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, i);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)bAOException2, 4);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setObjectFromProperty(Object,Hashtable)", bAOException2, 4);
 				}
 				throw bAOException2;
 			}
@@ -167,7 +167,7 @@ namespace com.ibm.mq.jms.admin
 			        var jMSException = new global::javax.jms.JMSException(jMSADM1016, "JMSADM1016");
 			        if (Trace.isOn) {
 			            Trace.throwing(this, "com.ibm.mq.jms.admin.APWCFMT", "setPropertyFromObject(Hashtable,Object)",
-			                (global::System.Exception) jMSException);
+                             jMSException);
 			        }
 
 			        throw jMSException;
@@ -187,7 +187,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (obj2 != null)
 			{
-				props.put((object)LONGNAME, (object)obj2);
+				props.put(LONGNAME, obj2);
 			}
 			if (Trace.isOn)
 			{
@@ -204,7 +204,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APWCFMT", "longName()", (object)LONGNAME);
+				Trace.exit(this, "com.ibm.mq.jms.admin.APWCFMT", "longName()", LONGNAME);
 			}
 			return LONGNAME;
 		}
@@ -218,7 +218,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APWCFMT", "shortName()", (object)SHORTNAME);
+				Trace.exit(this, "com.ibm.mq.jms.admin.APWCFMT", "shortName()", SHORTNAME);
 			}
 			return SHORTNAME;
 		}

@@ -41,7 +41,7 @@ namespace com.ibm.mq.jms.admin
             com.ibm.mq.jms.admin.AP.lo();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.APWMB", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.APWMB", "static", "SCCS id", sccsid);
 			}
 		}
 		
@@ -98,10 +98,10 @@ namespace com.ibm.mq.jms.admin
 				        }
 				        else
 				        {
-				            var bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, (object)obj2);
+				            var bAOException = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, obj2);
 				            if (Trace.isOn)
 				            {
-				                Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)bAOException, 1);
+				                Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", bAOException, 1);
 				            }
 
 				            throw bAOException;
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jms.admin
 						var jMSException = new global::javax.jms.JMSException(jMSADM1016, "JMSADM1016");
 						if (Trace.isOn)
 						{
-							Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)jMSException, 3);
+							Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", jMSException, 3);
 						}
 						throw jMSException;
 					}
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jms.admin
 				var bAOException2 = new com.ibm.mq.jms.admin.BAOException(4, SHORTNAME, key);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", (global::System.Exception)bAOException2, 4);
+					Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setObjectFromProperty(Object,Hashtable)", bAOException2, 4);
 				}
 				throw bAOException2;
 			}
@@ -178,13 +178,13 @@ namespace com.ibm.mq.jms.admin
 			    var jMSException = new global::javax.jms.JMSException(jMSADM1016, "JMSADM1016");
 			    if (Trace.isOn)
 			    {
-			        Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setPropertyFromObject(Hashtable,Object)", (global::System.Exception)jMSException);
+			        Trace.throwing(this, "com.ibm.mq.jms.admin.APWMB", "setPropertyFromObject(Hashtable,Object)", jMSException);
 			    }
 			    throw jMSException;
 			}
 			if (obj2 != null)
 			{
-				props.put((object)LONGNAME, (object)obj2);
+				props.put(LONGNAME, obj2);
 			}
 			if (Trace.isOn)
 			{
@@ -201,7 +201,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APWMB", "longName()", (object)LONGNAME);
+				Trace.exit(this, "com.ibm.mq.jms.admin.APWMB", "longName()", LONGNAME);
 			}
 			return LONGNAME;
 		}
@@ -215,7 +215,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.mq.jms.admin.APWMB", "shortName()", (object)SHORTNAME);
+				Trace.exit(this, "com.ibm.mq.jms.admin.APWMB", "shortName()", SHORTNAME);
 			}
 			return SHORTNAME;
 		}

@@ -71,7 +71,7 @@ namespace com.ibm.mq.jms.admin
                             // An unrecognised name is rejected before the object type is checked.
                             // A bad value is therefore reported even when the target would also be
                             // the wrong type.
-                            BAOException invalidValue = new BAOException(4, SHORTNAME, (object) value);
+                            BAOException invalidValue = new BAOException(4, SHORTNAME, value);
                             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APWMMC", "setObjectFromProperty(Object,Hashtable)", invalidValue, 1);

@@ -91,7 +91,7 @@ namespace com.ibm.mq.jms.admin
                     }
                     else
                     {
-                        BAOException exception2 = new BAOException(4, SHORTNAME, (object) value);
+                        BAOException exception2 = new BAOException(4, SHORTNAME, value);
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APWMRE", "setObjectFromProperty(Object,Hashtable)", exception2, 1);
@@ -125,7 +125,7 @@ namespace com.ibm.mq.jms.admin
                 }
                 // Any JMSException, including the wrong-type error above, is turned into an
                 // invalid-value error for MDR carrying the raw property text.
-                BAOException exception4 = new BAOException(4, SHORTNAME, (object) property);
+                BAOException exception4 = new BAOException(4, SHORTNAME, property);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APWMRE", "setObjectFromProperty(Object,Hashtable)", exception4, 4);

@@ -52,7 +52,7 @@ namespace com.ibm.mq.jms.admin
                     }
                     else
                     {
-                        BAOException exception2 = new BAOException(4, SHORTNAME, (object) value);
+                        BAOException exception2 = new BAOException(4, SHORTNAME, value);
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APWMWE", "setObjectFromProperty(Object,Hashtable)", exception2, 1);
@@ -86,7 +86,7 @@ namespace com.ibm.mq.jms.admin
                 }
                 // Any JMSException, including the wrong-type error above, is turned into an
                 // invalid-value error for MDW carrying the raw property text.
-                BAOException exception4 = new BAOException(4, SHORTNAME, (object) property);
+                BAOException exception4 = new BAOException(4, SHORTNAME, property);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APWMWE", "setObjectFromProperty(Object,Hashtable)", exception4, 4);

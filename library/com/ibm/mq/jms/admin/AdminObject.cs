@@ -353,7 +353,7 @@ namespace com.ibm.mq.jms.admin
 				while (i.hasNext())
 				{
 					// Keys are assumed to be strings; any other key type fails this cast.
-					System.String key = (System.String) (System.Object) i.next();
+					System.String key = (System.String)i.next();
 					if (isAllUpperCase(key) == false)
 						nonUpperKeys.add(key);
 				}
@@ -363,7 +363,7 @@ namespace com.ibm.mq.jms.admin
 				Iterator i = nonUpperKeys.iterator();
 				while (i.hasNext())
 				{
-					System.String key = (System.String) (System.Object) i.next();
+					System.String key = (System.String)i.next();
 					System.String upperKey = java.lang.String.instancehelper_toUpperCase(key);
 					// If the map already holds the upper-case key, its value is overwritten. For
 					// example, with both "port" and "PORT" present, the value under "port" wins.
@@ -392,12 +392,12 @@ namespace com.ibm.mq.jms.admin
 				if (Character.isUpperCase(s[i]) == false)
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "isAllUpperCase(String)", (System.Object) java.lang.Boolean.valueOf(false), 1);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "isAllUpperCase(String)", java.lang.Boolean.valueOf(false), 1);
 					return false;
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "isAllUpperCase(String)", (System.Object) java.lang.Boolean.valueOf(true), 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "isAllUpperCase(String)", java.lang.Boolean.valueOf(true), 2);
 			return true;
 		}
 		
@@ -535,7 +535,7 @@ namespace com.ibm.mq.jms.admin
 		
 		[LineNumberTable(new byte[]{161, 227, 107, 103, 191, 4, 103, 146})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public AdminObject(int objType, Hashtable props):this(objType, (Map) props, false)
+		public AdminObject(int objType, Hashtable props):this(objType, props, false)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, CLASSNAME, "<init>(int,Hashtable)", new object[]{java.lang.Integer.valueOf(objType), props});
@@ -669,7 +669,7 @@ namespace com.ibm.mq.jms.admin
 			// Any value other than -1 counts, including ERROR_LEX (0).
 			bool raised = (errorFlag != - 1);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "errorRaised()", (System.Object) java.lang.Boolean.valueOf(raised));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "errorRaised()", java.lang.Boolean.valueOf(raised));
 			return raised;
 		}
 		
@@ -717,7 +717,7 @@ namespace com.ibm.mq.jms.admin
 		static AdminObject()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "static", "SCCS id", (object) sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "static", "SCCS id", sccsid);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace com.ibm.mq.jms.admin
 		static BAO()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.BAO", "static", "SCCS id", (System.Object) sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.BAO", "static", "SCCS id", sccsid);
 		}
 		
 		/// <summary>
@@ -43,7 +43,7 @@ namespace com.ibm.mq.jms.admin
 		public virtual void  unsupportedProperty(java.util.Map properties)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((System.Object) this, CLASSNAME, "unsupportedProperty(Hashtable)", new System.Object[] { properties });
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, CLASSNAME, "unsupportedProperty(Hashtable)", new System.Object[] { properties });
 			
 			// Fetched once, before the loop, so supportedProperties is called only once per check.
 			java.util.List supported = supportedProperties();
@@ -68,13 +68,13 @@ namespace com.ibm.mq.jms.admin
 					// s1=<name> s2=FOO".
 					BAOException e = new BAOException(ERROR_SYN_INVALID, name(), longname);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((System.Object) this, CLASSNAME, "unsupportedProperty(Hashtable)", e);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, CLASSNAME, "unsupportedProperty(Hashtable)", e);
 					throw e;
 				}
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((System.Object) this, CLASSNAME, "unsupportedProperty(Hashtable)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, CLASSNAME, "unsupportedProperty(Hashtable)");
 		}
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 		private const System.String sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/BAO.java";

@@ -22,7 +22,7 @@ namespace com.ibm.mq.jms.admin
 		static BAOException()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.BAOException", "static", "SCCS id", (System.Object) sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.BAOException", "static", "SCCS id", sccsid);
 		}
 		
 		//---------------------------------------------------------------------------
@@ -36,7 +36,7 @@ namespace com.ibm.mq.jms.admin
 		public BAOException(int flag, System.String a1, System.Object value):base()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "<init>(int,String,String)", new System.Object[] { (System.Int32) flag, a1, value });
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.BAOException", "<init>(int,String,String)", new System.Object[] { flag, a1, value });
 			
 			// The caller chooses the flag; no check is made that it is one of the defined kinds.
 			errorFlag = flag;
@@ -45,7 +45,7 @@ namespace com.ibm.mq.jms.admin
 			// construction, so later changes to the object do not appear in the message.
 			s2 = value?.ToString();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "<init>(int,String,String)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.BAOException", "<init>(int,String,String)");
 		}
 		
 		// End BAOException()
@@ -58,7 +58,7 @@ namespace com.ibm.mq.jms.admin
 		public virtual int getErrorFlag()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "getErrorFlag()", "getter", (System.Object) errorFlag);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.admin.BAOException", "getErrorFlag()", "getter", errorFlag);
 			return errorFlag;
 		}
 		// End getErrorFlag()
@@ -71,7 +71,7 @@ namespace com.ibm.mq.jms.admin
 		public virtual System.String getString1()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "getString1()", "getter", (System.Object) s1);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.admin.BAOException", "getString1()", "getter", s1);
 			return s1;
 		}
 		// End getString1()
@@ -84,7 +84,7 @@ namespace com.ibm.mq.jms.admin
 		public virtual System.String getString2()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((System.Object) this, "com.ibm.mq.jms.admin.BAOException", "getString2()", "getter", (System.Object) s2);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.admin.BAOException", "getString2()", "getter", s2);
 			return s2;
 		}
 		// End getString2()

@@ -13,16 +13,16 @@ namespace com.ibm.mq.jms.admin
 		static DestBAO()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.DestBAO", "static", "SCCS id", (object) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/DestBAO.java");
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.DestBAO", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/DestBAO.java");
 			// The array is built once per type load and shared by every instance, so handlers
 			// placed here must not keep per-destination state.
-			DestBAO.PROPERTIES = new AP[] { (AP) new APVER(), (AP) new APEXP(), (AP) new APPRI(), (AP) new APPER(), (AP) new APCCS(), (AP) new APTC(), (AP) new APENC(), (AP) new APDESC(), (AP) new APFIQ(), (AP) new APRACP(), (AP) new APRAALD(), (AP) new APPAALD(), (AP) new APWMB(), (AP) new APWMRE(), (AP) new APWMWE(), (AP) new APWMMC(), (AP) new APRTOST(), (AP) new APRCCS(), (AP) new APRCNV() };
+			DestBAO.PROPERTIES = new AP[] { new APVER(), new APEXP(), new APPRI(), new APPER(), new APCCS(), new APTC(), new APENC(), new APDESC(), new APFIQ(), new APRACP(), new APRAALD(), new APPAALD(), new APWMB(), new APWMRE(), new APWMWE(), new APWMMC(), new APRTOST(), new APRCCS(), new APRCNV() };
 		}
 
 		public override java.util.Map getProperties()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()");
 			try
 			{
 				java.util.HashMap hashMap = new java.util.HashMap();
@@ -31,8 +31,8 @@ namespace com.ibm.mq.jms.admin
 				if (this.d == null)
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", (object) null, 1);
-					return (java.util.Map) null;
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", null, 1);
+					return null;
 				}
 				foreach (AP ap in DestBAO.PROPERTIES)
 				{
@@ -40,30 +40,30 @@ namespace com.ibm.mq.jms.admin
 					{
 						// A handler that throws is traced and skipped, so the returned map may
 						// lack some keys while the rest are still read.
-						ap.setPropertyFromObject((java.util.Map) hashMap, this.d);
+						ap.setPropertyFromObject(hashMap, this.d);
 					}
 					catch (javax.jms.JMSException jmsException)
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", (System.Exception) jmsException);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", jmsException);
 					}
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", (object) hashMap, 2);
-				return (java.util.Map) hashMap;
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()", hashMap, 2);
+				return hashMap;
 			}
 			finally
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()");
+					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.DestBAO", "getProperties()");
 			}
 		}
 
 		public override object getObject()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.mq.jms.admin.DestBAO", "getObject()", "getter", (object) this.d);
-			return (object) this.d;
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jms.admin.DestBAO", "getObject()", "getter", d);
+			return d;
 		}
 
 		/// <summary>
@@ -72,10 +72,10 @@ namespace com.ibm.mq.jms.admin
 		public override void semanticCheck(java.util.Map props)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jms.admin.DestBAO", "semanticCheck(Hashtable)", new object[] { (object) props });
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.DestBAO", "semanticCheck(Hashtable)", new object[] { props });
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				return;
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.DestBAO", "semanticCheck(Hashtable)");
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.DestBAO", "semanticCheck(Hashtable)");
 		}
 
 		/// <summary>
@@ -85,13 +85,13 @@ namespace com.ibm.mq.jms.admin
 		public override java.util.List supportedProperties()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jms.admin.DestBAO", "supportedProperties()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.DestBAO", "supportedProperties()");
 			java.util.ArrayList arrayList = new java.util.ArrayList();
 			foreach (AP ap in DestBAO.PROPERTIES)
-				((java.util.List) arrayList).add((object) ap.shortName());
+				((java.util.List) arrayList).add(ap.shortName());
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.DestBAO", "supportedProperties()", (object) arrayList);
-			return (java.util.List) arrayList;
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.DestBAO", "supportedProperties()", arrayList);
+			return arrayList;
 		}
 
 		/// <summary>
@@ -102,7 +102,7 @@ namespace com.ibm.mq.jms.admin
 		internal virtual void _setFromProperties(java.util.Map props)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)", new object[] { (object) props });
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)", new object[] { props });
 			try
 			{
 				foreach (AP ap in DestBAO.PROPERTIES)
@@ -111,10 +111,10 @@ namespace com.ibm.mq.jms.admin
 			finally
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object) this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)");
+					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)");
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.DestBAO", "_setFromProperties(Hashtable)");
 		}
 
 		public DestBAO()

@@ -73,9 +73,9 @@ namespace com.ibm.mq.jms.admin
 		private JMSADM_Messages()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.mq.jms.admin.JMSADM_Messages", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.JMSADM_Messages", "<init>()");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.mq.jms.admin.JMSADM_Messages", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.JMSADM_Messages", "<init>()");
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace com.ibm.mq.jms.admin
 		static JMSADM_Messages()
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.JMSADM_Messages", "static", "SCCS id", (object) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/JMSADM_Messages.java");
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.JMSADM_Messages", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/JMSADM_Messages.java");
 		}
 	}
 }

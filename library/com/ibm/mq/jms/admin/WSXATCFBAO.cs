@@ -26,7 +26,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.WSXATCFBAO", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.WSXATCFBAO", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -14,7 +14,7 @@ namespace com.ibm.mq.jms.admin
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.mq.jms.admin.XACFBAO", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.mq.jms.admin.XACFBAO", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -1079,11 +1079,11 @@ namespace com.ibm.mq.jms.services
             // points.
             if (Trace.isOn)
             {
-                Trace.entry((object) this, "com.ibm.mq.jms.services.MQJMS_Messages", "<init>()");
+                Trace.entry(this, "com.ibm.mq.jms.services.MQJMS_Messages", "<init>()");
             }
             if (Trace.isOn)
             {
-                Trace.exit((object) this, "com.ibm.mq.jms.services.MQJMS_Messages", "<init>()");
+                Trace.exit(this, "com.ibm.mq.jms.services.MQJMS_Messages", "<init>()");
             }
         }
 
@@ -1098,7 +1098,7 @@ namespace com.ibm.mq.jms.services
             // initialized. If tracing is switched on later, it is never written.
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.mq.jms.services.MQJMS_Messages", "static", "SCCS id", (object) sccsid);
+                Trace.data("com.ibm.mq.jms.services.MQJMS_Messages", "static", "SCCS id", sccsid);
             }
         }
     }

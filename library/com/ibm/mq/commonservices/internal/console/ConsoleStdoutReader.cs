@@ -32,7 +32,7 @@ namespace com.ibm.mq.commonservices.@internal.console
 			trace.entry(64, "ConsoleStdoutReader.run");
 			InputStream inputStream = consoleCommand.getProcess().getInputStream();
 			InputStreamReader inputStreamReader = new ConsoleInputStream(trace, inputStream).getInputStreamReader();
-			BufferedReader bufferedReader = new BufferedReader((Reader)inputStreamReader);
+			BufferedReader bufferedReader = new BufferedReader(inputStreamReader);
 			try
 			{
 				// Reads one line ahead so the interrupt check below sits after each line is

@@ -192,7 +192,7 @@ namespace com.ibm.mq.commonservices.@internal.trace
 			{
 				try
 				{
-					((Writer)this.fileStreamWriter).write(line + Common.LINE_SEPARATOR);
+                    fileStreamWriter.write(line + Common.LINE_SEPARATOR);
 				}
 				catch (IOException)
 				{
@@ -364,8 +364,8 @@ namespace com.ibm.mq.commonservices.@internal.trace
 				{
 					try
 					{
-						((Writer)this.fileStreamWriter).flush();
-						((Writer)this.fileStreamWriter).close();
+                        fileStreamWriter.flush();
+                        fileStreamWriter.close();
 					}
 					catch (IOException)
 					{
