@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.wmq.factories
 				// The property is registered with the 10000 ms default and a lower bound of 0 and
 				// no upper bound, so a user setting overrides the sleep time set in the
 				// constructor.
-				PropertyStore.register(this.traceCheckerSleepTimeProperty, this.traceCheckerSleepTimeDefault, java.lang.Long.valueOf(0L), (java.lang.Long)null);
+				PropertyStore.register(this.traceCheckerSleepTimeProperty, this.traceCheckerSleepTimeDefault, java.lang.Long.valueOf(0L), null);
 				java.lang.Long longPropertyObject = PropertyStore.getLongPropertyObject(this.traceCheckerSleepTimeProperty);
 				// A null lookup leaves sleepTime at 10000.
 				if (longPropertyObject != null)
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.factories
 			/// <summary>
 			/// Passes a null Runnable, so runItem is the work this item does.
 			/// </summary>
-			public TraceChecker(WAS6Tracer tracer) : base((java.lang.Runnable)null)
+			public TraceChecker(WAS6Tracer tracer) : base(null)
 			{
 				this.traceCheckerSleepTimeProperty = "com.ibm.msg.client.commonservices.trace.was.sleepTime";
 				this.traceCheckerSleepTimeDefault = 10000L;
@@ -184,7 +184,7 @@ namespace com.ibm.msg.client.wmq.factories
 				}
 				HashMap hashMap = new HashMap();
 				hashMap.put("Exception thrown enqueueing WASTraceCheckerThread", exception);
-				Trace.ffst(this, "setup()", "XT004001", hashMap, (java.lang.Class)null);
+				Trace.ffst(this, "setup()", "XT004001", hashMap, null);
 			}
 			if (Trace.isOn)
 			{
@@ -337,7 +337,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			else
 			{
-				this.logger.logp(this.getLevelObject(level), this.objectToString(parentClass, parentClassName), (exitIndex != -1) ? (methodSignature + "<catchIndex " + exitIndex + ">") : methodSignature, "CATCH_BLOCK", (Exception)null);
+				this.logger.logp(this.getLevelObject(level), this.objectToString(parentClass, parentClassName), (exitIndex != -1) ? (methodSignature + "<catchIndex " + exitIndex + ">") : methodSignature, "CATCH_BLOCK", null);
 			}
 			if (Trace.isOn)
 			{
@@ -541,7 +541,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			else
 			{
-				this.logger.logp(this.getLevelObject(level), this.objectToString(parentClass, parentClassName), (exitIndex != -1) ? (methodSignature + "<throwIndex " + exitIndex + ">") : methodSignature, "THROWING", (Exception)null);
+				this.logger.logp(this.getLevelObject(level), this.objectToString(parentClass, parentClassName), (exitIndex != -1) ? (methodSignature + "<throwIndex " + exitIndex + ">") : methodSignature, "THROWING", null);
 			}
 			if (Trace.isOn)
 			{

@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.wmq.factories {
 				// fetched.
 				string url = this.convertToString(property);
 				try {
-					new java.net.URL(((string)(url)));
+					new java.net.URL(url);
 					return true;
 				}
 				catch (java.net.MalformedURLException) {
@@ -42,12 +42,12 @@ namespace com.ibm.msg.client.wmq.factories {
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQCCDTURLPropertyValidator", "crossPropertyValidate(Object)", new object[] {
 								context});
 				}
-				if ((((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getStringProperty("XMSC_WMQ_CCDTURL") != null)) {
+				if ((((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getStringProperty("XMSC_WMQ_CCDTURL") != null)) {
 					// With a definition-table address set, the channel must still be
 					// SYSTEM.DEF.SVRCONN and the connection mode non-zero; any other channel value
 					// fails this check.
-					if (((((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 0) 
-								&& java.lang.String.instancehelper_equals("SYSTEM.DEF.SVRCONN", ((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getStringProperty("XMSC_WMQ_CHANNEL")))) {
+					if (((((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 0) 
+								&& java.lang.String.instancehelper_equals("SYSTEM.DEF.SVRCONN", ((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getStringProperty("XMSC_WMQ_CHANNEL")))) {
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 							com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQCCDTURLPropertyValidator", "crossPropertyValidate(Object)", java.lang.Boolean.valueOf(true), 1);
 						}
@@ -121,13 +121,13 @@ namespace com.ibm.msg.client.wmq.factories {
 				// Client id, cleanup and channel cross-checks read sibling properties by their
 				// domain 4 names, so renaming an XMSC_ key in a constructor breaks these lookups
 				// silently.
-				if ((java.lang.String.instancehelper_equals(((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getStringProperty("XMSC_WMQ_CHANNEL"), "SYSTEM.DEF.SVRCONN") 
+				if ((java.lang.String.instancehelper_equals(((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getStringProperty("XMSC_WMQ_CHANNEL"), "SYSTEM.DEF.SVRCONN") 
 							== false)) {
 					// A channel other than SYSTEM.DEF.SVRCONN passes only when connection mode is
 					// not 0 and no definition-table address is set; the two ways of naming a
 					// channel are mutually exclusive.
-					if (((((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 0) 
-								&& (((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getStringProperty("XMSC_WMQ_CCDTURL") == null))) {
+					if (((((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 0) 
+								&& (((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getStringProperty("XMSC_WMQ_CCDTURL") == null))) {
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 							com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQChannelPropertyValidator", "crossPropertyValidate(Object)", java.lang.Boolean.valueOf(true), 1);
 						}
@@ -230,8 +230,8 @@ namespace com.ibm.msg.client.wmq.factories {
 				}
 				// A cleanup interval other than 3600000 is rejected only when the cleanup level is
 				// 0, so setting a custom interval while the level is left at 0 fails here.
-				if (((((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getIntProperty("XMSC_WMQ_CLEANUP_INTERVAL") != 3600000) 
-							&& (((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getIntProperty("XMSC_WMQ_CLEANUP_LEVEL") == 0))) {
+				if (((((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getIntProperty("XMSC_WMQ_CLEANUP_INTERVAL") != 3600000) 
+							&& (((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getIntProperty("XMSC_WMQ_CLEANUP_LEVEL") == 0))) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQCleanupIntervalPropertyValidator", "crossPropertyValidate(Object)", java.lang.Boolean.valueOf(false), 1);
 					}
@@ -376,8 +376,8 @@ namespace com.ibm.msg.client.wmq.factories {
 				}
 				// A client id is allowed only when connection mode is exactly 1; with any other
 				// mode a non-null client id fails.
-				if (((((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getObjectProperty("XMSC_CLIENT_ID") != null) 
-							&& (((com.ibm.msg.client.jms.JmsReadablePropertyContext)(((com.ibm.msg.client.jms.JmsPropertyContext)(context)))).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 1))) {
+				if (((((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getObjectProperty("XMSC_CLIENT_ID") != null) 
+							&& (((com.ibm.msg.client.jms.JmsPropertyContext)(context)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 1))) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQClientIDPropertyValidator", "crossPropertyValidate(Object)", java.lang.Boolean.valueOf(false), 1);
 					}

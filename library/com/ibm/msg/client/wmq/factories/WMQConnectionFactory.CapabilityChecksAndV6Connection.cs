@@ -233,8 +233,8 @@ namespace com.ibm.msg.client.wmq.factories {
             int brokerVersion;
             int messageSelection;
             try {
-                brokerVersion = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) connectionProps).getIntProperty("brokerVersion");
-                messageSelection = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) connectionProps).getIntProperty("XMSC_WMQ_MESSAGE_SELECTION");
+                brokerVersion = connectionProps.getIntProperty("brokerVersion");
+                messageSelection = connectionProps.getIntProperty("XMSC_WMQ_MESSAGE_SELECTION");
                 // A request for message selection in the broker (value 1) is refused unless
                 // brokerVersion is 1. This happens before any credentials are read or a connection
                 // is built.
@@ -247,9 +247,9 @@ namespace com.ibm.msg.client.wmq.factories {
                     throw ex;
                 }
 
-                String userId = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) connectionProps).getStringProperty("XMSC_USERID");
-                String password = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) connectionProps).getStringProperty("XMSC_PASSWORD");
-                int connectionMode = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) connectionProps).getIntProperty("XMSC_WMQ_CONNECTION_MODE");
+                String userId = connectionProps.getStringProperty("XMSC_USERID");
+                String password = connectionProps.getStringProperty("XMSC_PASSWORD");
+                int connectionMode = connectionProps.getIntProperty("XMSC_WMQ_CONNECTION_MODE");
                 // Modes 0 and 1 build the same connection. Mode 1 must first pass the client
                 // check, which throws when client connections are refused.
                 switch (connectionMode)

@@ -59,7 +59,7 @@ namespace com.ibm.msg.client.wmq.factories
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQClientReconnectionOptionsPropertyValidator", "validate(Object,Object)", (global::System.Exception)ex);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQClientReconnectionOptionsPropertyValidator", "validate(Object,Object)", ex);
 							}
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.wmq.factories
 					javax.jms.JMSException ex2 = (javax.jms.JMSException)(object)NLSServices.createException("JMSFMQ1006", hashMap2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQClientReconnectionOptionsPropertyValidator", "validate(Object,Object)", (global::System.Exception)ex2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQClientReconnectionOptionsPropertyValidator", "validate(Object,Object)", ex2);
 					}
 					throw ex2;
 				}
@@ -426,7 +426,7 @@ namespace com.ibm.msg.client.wmq.factories
 							// Client mode is refused when XMSC_WMQ_CONNECT_OPTIONS already has bit
 							// 8 or bit 16 set, so the connect options must be set compatibly
 							// before switching to client mode.
-							int intProperty = ((JmsReadablePropertyContext)propertyContext).getIntProperty("XMSC_WMQ_CONNECT_OPTIONS");
+							int intProperty = propertyContext.getIntProperty("XMSC_WMQ_CONNECT_OPTIONS");
 							if ((intProperty & 8) != 0 || (intProperty & 16) != 0)
 							{
 								global::java.util.HashMap hashMap2 = new global::java.util.HashMap();

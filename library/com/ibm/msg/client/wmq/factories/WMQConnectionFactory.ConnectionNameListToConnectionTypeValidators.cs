@@ -20,19 +20,19 @@ namespace com.ibm.msg.client.wmq.factories
               : base(a)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "<init>(int)", new object[1]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "<init>(int)", new object[1]
                 {
-                  (object) global::java.lang.Integer.valueOf(a)
+                   global::java.lang.Integer.valueOf(a)
                 });
               // Domain keys 1, 2, 4 and 5 each give the name this property is known by in that
               // naming scheme.
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(1), (object) "CONNECTIONNAMELIST");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(2), (object) "CNLIST");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(4), (object) "XMSC_WMQ_CONNECTION_NAME_LIST_INT");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(5), (object) "XMSC_WMQ_CONNECTION_NAME_LIST");
+              this.domainNames.put(global::java.lang.Integer.valueOf(1), "CONNECTIONNAMELIST");
+              this.domainNames.put(global::java.lang.Integer.valueOf(2), "CNLIST");
+              this.domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_WMQ_CONNECTION_NAME_LIST_INT");
+              this.domainNames.put(global::java.lang.Integer.valueOf(5), "XMSC_WMQ_CONNECTION_NAME_LIST");
               if (!Trace.isOn)
                 return;
-              Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "<init>(int)");
+              Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "<init>(int)");
             }
 
             [LineNumberTable(new byte[] {180, 247, 103, 254, 69, 105, 141, 104, 103, 210, 226, 69, 134, 103, 103, 104, 109, 108, 105, 162, 104, 142, 103, 211})]
@@ -40,9 +40,9 @@ namespace com.ibm.msg.client.wmq.factories
             public override WMQValidationInterface.WMQPropertyValidatorDatatype fromCanonical(string a, object b)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", new object[2]
                 {
-                  (object) a,
+                   a,
                   b
                 });
               // In domain 4 the internal name carries the list object itself, so it is returned as
@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.factories
               {
                 WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype1 = new WMQValidationInterface.WMQPropertyValidatorDatatype(a, b);
                 if (Trace.isOn)
-                  Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", (object) propertyValidatorDatatype1, 1);
+                  Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", propertyValidatorDatatype1, 1);
                 return propertyValidatorDatatype1;
               }
               // Each element is preceded by a comma, and the leading comma is removed afterwards.
@@ -63,16 +63,16 @@ namespace com.ibm.msg.client.wmq.factories
               global::java.util.ArrayList arrayList = (global::java.util.ArrayList) b;
               global::java.util.Iterator iterator = ((global::java.util.List) arrayList).iterator();
               WMQConnectionName wmqConnectionName;
-              while (((global::java.util.Iterator) iterator).hasNext())
+              while (iterator.hasNext())
               {
-                wmqConnectionName = (WMQConnectionName) ((global::java.util.Iterator) iterator).next();
+                wmqConnectionName = (WMQConnectionName)iterator.next();
                 stringBuffer.append(",");
-                stringBuffer.append((object) wmqConnectionName);
+                stringBuffer.append(wmqConnectionName);
               }
               stringBuffer.deleteCharAt(0);
               WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype2 = new WMQValidationInterface.WMQPropertyValidatorDatatype(a, stringBuffer.toString());
               if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", (object) propertyValidatorDatatype2, 2);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(String,Object)", propertyValidatorDatatype2, 2);
               return propertyValidatorDatatype2;
             }
 
@@ -81,9 +81,9 @@ namespace com.ibm.msg.client.wmq.factories
             public override WMQValidationInterface.WMQPropertyValidatorDatatype toCanonical(string a, object b)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(String,Object)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(String,Object)", new object[2]
                 {
-                  (object) a,
+                   a,
                   b
                 });
               if (!WMQConnectionFactory.WMQConnectionNameListPropertyValidator.assertionsDisabled && !(b is string) && !(b is WMQConnectionNameList))
@@ -123,21 +123,21 @@ namespace com.ibm.msg.client.wmq.factories
                     int portNumber = global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_trim(strArray3[1]));
                     WMQConnectionName.va();
                     WMQConnectionName connectionName = new WMQConnectionName(strArray3[0], portNumber);
-                    connectionNameList.add((object) connectionName);
+                    connectionNameList.add(connectionName);
                   }
                   else if (strArray3.Length == 1)
                   {
                     WMQConnectionName.va();
                     WMQConnectionName connectionName = new WMQConnectionName(strArray3[0], 1414);
-                    connectionNameList.add((object) connectionName);
+                    connectionNameList.add(connectionName);
                   }
                 }
               }
               // The list always goes out under the internal XMSC name, whatever name came in.
               // fromCanonical relies on this when it recognises that name in domain 4.
-              WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype = new WMQValidationInterface.WMQPropertyValidatorDatatype("XMSC_WMQ_CONNECTION_NAME_LIST_INT", (object) connectionNameList);
+              WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype = new WMQValidationInterface.WMQPropertyValidatorDatatype("XMSC_WMQ_CONNECTION_NAME_LIST_INT", connectionNameList);
               if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(String,Object)", (object) propertyValidatorDatatype);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(String,Object)", propertyValidatorDatatype);
               return propertyValidatorDatatype;
             }
 
@@ -146,16 +146,16 @@ namespace com.ibm.msg.client.wmq.factories
             public override WMQValidationInterface.WMQPropertyValidatorDatatype fromCanonical(com.ibm.msg.client.jms.JmsPropertyContext a, string b, object c)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(JmsPropertyContext,String,Object)", new object[3]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(JmsPropertyContext,String,Object)", new object[3]
                 {
-                  (object) a,
-                  (object) b,
+                   a,
+                   b,
                   c
                 });
               // The context argument is ignored, and this delegates to the two-argument form.
               WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype = this.fromCanonical(b, c);
               if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(JmsPropertyContext,String,Object)", (object) propertyValidatorDatatype);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "fromCanonical(JmsPropertyContext,String,Object)", propertyValidatorDatatype);
               return propertyValidatorDatatype;
             }
 
@@ -164,16 +164,16 @@ namespace com.ibm.msg.client.wmq.factories
             public override WMQValidationInterface.WMQPropertyValidatorDatatype toCanonical(com.ibm.msg.client.jms.JmsPropertyContext a, string b, object c)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(JmsPropertyContext,String,Object)", new object[3]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(JmsPropertyContext,String,Object)", new object[3]
                 {
-                  (object) a,
-                  (object) b,
+                   a,
+                   b,
                   c
                 });
               // The context argument is ignored, and this delegates to the two-argument form.
               WMQValidationInterface.WMQPropertyValidatorDatatype propertyValidatorDatatype = this.toCanonical(b, c);
               if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(JmsPropertyContext,String,Object)", (object) propertyValidatorDatatype);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "toCanonical(JmsPropertyContext,String,Object)", propertyValidatorDatatype);
               return propertyValidatorDatatype;
             }
 
@@ -183,7 +183,7 @@ namespace com.ibm.msg.client.wmq.factories
             public override bool validate(object a, object b)
             {
               if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", new object[2]
                 {
                   a,
                   b
@@ -191,15 +191,15 @@ namespace com.ibm.msg.client.wmq.factories
               if (!base.validate(a, b))
               {
                 if (Trace.isOn)
-                  Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(false), 1);
+                  Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(false), 1);
                 return false;
               }
               // Null, non-string and empty values are rejected after the base check. Because of
               // this, an empty list never reaches the split below.
-              if (a == null || !(a is string) || global::java.lang.Object.instancehelper_equals(a, (object) ""))
+              if (a == null || !(a is string) || global::java.lang.Object.instancehelper_equals(a, ""))
               {
                 if (Trace.isOn)
-                  Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(false), 2);
+                  Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(false), 2);
                 return false;
               }
               // Each comma-separated entry is a host with an optional "(port)". An entry with no
@@ -219,10 +219,10 @@ namespace com.ibm.msg.client.wmq.factories
                 if (num1 == -1)
                   continue;
                 int num2 = global::java.lang.String.instancehelper_length(str2);
-                if ((int) global::java.lang.String.instancehelper_charAt(str2, num2 - 1) != 41)
+                if (global::java.lang.String.instancehelper_charAt(str2, num2 - 1) != 41)
                 {
                   if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(false), 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(false), 3);
                   return false;
                 }
                 // The substring lies strictly between '(' and the final ')'. Spaces inside it are
@@ -236,27 +236,27 @@ namespace com.ibm.msg.client.wmq.factories
                 catch (global::java.lang.NumberFormatException ex)
                 {
                   if (Trace.isOn)
-                    Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", ex);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", ex);
                   if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(false), 5);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(false), 5);
                   return false;
                 }
                 if (num <= 0)
                 {
                   if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(false), 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(false), 4);
                   return false;
                 }
               }
               if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", (object) global::java.lang.Boolean.valueOf(true), 7);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionNameListPropertyValidator", "validate(Object,Object)", global::java.lang.Boolean.valueOf(true), 7);
               return true;
             }
 
             // Set when assertions are disabled for the factory class.
             internal static bool assertionsDisabled;
 
-            [LineNumberTable((ushort) 5434)]
+            [LineNumberTable(5434)]
             static WMQConnectionNameListPropertyValidator()
             {
               // assertionsDisabled is true when assertions are disabled. The assert checks in this class then do
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.wmq.factories
         [Serializable]
         [SourceFile("WMQConnectionFactory.java")]
         [Modifiers(Modifiers.Super)]
-        [InnerClass((string)null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class WMQConnectionOptionsPropertyValidator : WMQStandardValidators.WMQPropertyValidator
         {
             private const long serialVersionUID = 397751746931416967;
@@ -284,23 +284,23 @@ namespace com.ibm.msg.client.wmq.factories
             public WMQConnectionOptionsPropertyValidator(int a)
               : base(a)
             {
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(1), (object) "CONNOPT");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(2), (object) "CNOPT");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(4), (object) "XMSC_WMQ_CONNECT_OPTIONS");
+              this.domainNames.put(global::java.lang.Integer.valueOf(1), "CONNOPT");
+              this.domainNames.put(global::java.lang.Integer.valueOf(2), "CNOPT");
+              this.domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_WMQ_CONNECT_OPTIONS");
               // Symbolic names map to option bits. Domains 1 and 2 share one table, and
               // reverseValueMappings builds the reverse lookup, so the table must be filled before
               // that call.
               global::java.util.HashMap hashMap = new global::java.util.HashMap();
-              hashMap.put((object) "STANDARD", (object) global::java.lang.Integer.valueOf(0));
-              hashMap.put((object) "SHARED", (object) global::java.lang.Integer.valueOf(256));
-              hashMap.put((object) "ISOLATED", (object) global::java.lang.Integer.valueOf(512));
-              hashMap.put((object) "FASTPATH", (object) global::java.lang.Integer.valueOf(1));
-              hashMap.put((object) "SERIALQM", (object) global::java.lang.Integer.valueOf(2));
-              hashMap.put((object) "SERIALQSG", (object) global::java.lang.Integer.valueOf(4));
-              hashMap.put((object) "RESTRICTQM", (object) global::java.lang.Integer.valueOf(8));
-              hashMap.put((object) "RESTRICTQSG", (object) global::java.lang.Integer.valueOf(16));
-              this.valueToCanMappings.put((object) global::java.lang.Integer.valueOf(1), (object) hashMap);
-              this.valueToCanMappings.put((object) global::java.lang.Integer.valueOf(2), (object) hashMap);
+              hashMap.put("STANDARD", global::java.lang.Integer.valueOf(0));
+              hashMap.put("SHARED", global::java.lang.Integer.valueOf(256));
+              hashMap.put("ISOLATED", global::java.lang.Integer.valueOf(512));
+              hashMap.put("FASTPATH", global::java.lang.Integer.valueOf(1));
+              hashMap.put("SERIALQM", global::java.lang.Integer.valueOf(2));
+              hashMap.put("SERIALQSG", global::java.lang.Integer.valueOf(4));
+              hashMap.put("RESTRICTQM", global::java.lang.Integer.valueOf(8));
+              hashMap.put("RESTRICTQSG", global::java.lang.Integer.valueOf(16));
+              this.valueToCanMappings.put(global::java.lang.Integer.valueOf(1), hashMap);
+              this.valueToCanMappings.put(global::java.lang.Integer.valueOf(2), hashMap);
               this.reverseValueMappings();
             }
 
@@ -324,7 +324,7 @@ namespace com.ibm.msg.client.wmq.factories
                 }
                 else if (this.mapperDomain == 1 || this.mapperDomain == 2)
                 {
-                  global::java.util.HashMap hashMap = (global::java.util.HashMap) this.valueToCanMappings.get((object) global::java.lang.Integer.valueOf(1));
+                  global::java.util.HashMap hashMap = (global::java.util.HashMap) this.valueToCanMappings.get(global::java.lang.Integer.valueOf(1));
                   // Names are looked up with exact case against the table built in the
                   // constructor. A name that is not in the table is rejected without an exception.
                   if (!hashMap.containsKey(obj1))
@@ -357,8 +357,8 @@ namespace com.ibm.msg.client.wmq.factories
                 if (num1 > 1)
                 {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((object) "XMSC_INSERT_VALUE", (object) global::java.lang.String.valueOf(int32Value));
-                  hashMap.put((object) "XMSC_INSERT_NAME", (object) "ProviderConnection options");
+                  hashMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(int32Value));
+                  hashMap.put("XMSC_INSERT_NAME", "ProviderConnection options");
                   global::javax.jms.JMSException exception = (global::javax.jms.JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", hashMap);
                   throw exception;
                 }
@@ -375,8 +375,8 @@ namespace com.ibm.msg.client.wmq.factories
                 if (num2 > 1)
                 {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((object) "XMSC_INSERT_VALUE", (object) global::java.lang.String.valueOf(int32Value));
-                  hashMap.put((object) "XMSC_INSERT_NAME", (object) "ProviderConnection options");
+                  hashMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(int32Value));
+                  hashMap.put("XMSC_INSERT_NAME", "ProviderConnection options");
                   global::javax.jms.JMSException exception = (global::javax.jms.JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", hashMap);
                   throw exception;
                 }
@@ -386,8 +386,8 @@ namespace com.ibm.msg.client.wmq.factories
                 if (((com.ibm.mq.jms.MQConnectionFactory) b).getTransportType() == 1 && ((8 & int32Value) != 0 || (16 & int32Value) != 0))
                 {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((object) "XMSC_INSERT_VALUE", (object) global::java.lang.String.valueOf(int32Value));
-                  hashMap.put((object) "XMSC_INSERT_NAME", (object) "Invalid connection options when in client mode");
+                  hashMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(int32Value));
+                  hashMap.put("XMSC_INSERT_NAME", "Invalid connection options when in client mode");
                   global::javax.jms.JMSException exception = (global::javax.jms.JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", hashMap);
                   throw exception;
                 }
@@ -399,8 +399,8 @@ namespace com.ibm.msg.client.wmq.factories
                 if ((num3 &= -800) > 0)
                 {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((object) "XMSC_INSERT_VALUE", (object) global::java.lang.String.valueOf(int32Value));
-                  hashMap.put((object) "XMSC_INSERT_NAME", (object) "ProviderConnection options");
+                  hashMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(int32Value));
+                  hashMap.put("XMSC_INSERT_NAME", "ProviderConnection options");
                   global::javax.jms.JMSException exception = (global::javax.jms.JMSException) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", hashMap);
                   throw exception;
                 }
@@ -421,7 +421,7 @@ namespace com.ibm.msg.client.wmq.factories
         [Serializable]
         [SourceFile("WMQConnectionFactory.java")]
         [Modifiers(Modifiers.Super)]
-        [InnerClass((string)null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class WMQConnectionPoolingPropertyValidator : WMQStandardValidators.WMQPropertyValidator
         {
             private const long serialVersionUID = 277824117667162657;
@@ -431,16 +431,16 @@ namespace com.ibm.msg.client.wmq.factories
             public WMQConnectionPoolingPropertyValidator(int a)
               : base(a)
             {
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(1), (object) "USECONNPOOLING");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(2), (object) "UCP");
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(4), (object) "XMSC_WMQ_USE_CONNECTION_POOLING");
+              this.domainNames.put(global::java.lang.Integer.valueOf(1), "USECONNPOOLING");
+              this.domainNames.put(global::java.lang.Integer.valueOf(2), "UCP");
+              this.domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_WMQ_USE_CONNECTION_POOLING");
               global::java.util.HashMap hashMap = new global::java.util.HashMap();
               // YES and NO are the names used in domains 1 and 2. reverseValueMappings derives the
               // reverse lookup from this table.
-              hashMap.put((object) "YES", (object) global::java.lang.Boolean.TRUE);
-              hashMap.put((object) "NO", (object) global::java.lang.Boolean.FALSE);
-              this.valueToCanMappings.put((object) global::java.lang.Integer.valueOf(1), (object) hashMap);
-              this.valueToCanMappings.put((object) global::java.lang.Integer.valueOf(2), (object) hashMap);
+              hashMap.put("YES", java.lang.Boolean.TRUE);
+              hashMap.put("NO", java.lang.Boolean.FALSE);
+              this.valueToCanMappings.put(global::java.lang.Integer.valueOf(1), hashMap);
+              this.valueToCanMappings.put(global::java.lang.Integer.valueOf(2), hashMap);
               this.reverseValueMappings();
             }
 
@@ -458,11 +458,11 @@ namespace com.ibm.msg.client.wmq.factories
               if (obj is string)
               {
                 if (obj != null && (global::java.lang.String.instancehelper_equalsIgnoreCase((string) obj, "true") || global::java.lang.String.instancehelper_equalsIgnoreCase((string) obj, "yes")))
-                  obj = (object) global::java.lang.Boolean.valueOf(true);
+                  obj = global::java.lang.Boolean.valueOf(true);
                 else if (obj != null)
                 {
                   if (global::java.lang.String.instancehelper_equalsIgnoreCase((string) obj, "false") || global::java.lang.String.instancehelper_equalsIgnoreCase((string) obj, "no"))
-                    obj = (object) global::java.lang.Boolean.valueOf(false);
+                    obj = global::java.lang.Boolean.valueOf(false);
                 }
               }
               return obj is global::java.lang.Boolean;
@@ -477,7 +477,7 @@ namespace com.ibm.msg.client.wmq.factories
 
         [Serializable]
         [SourceFile("WMQConnectionFactory.java")]
-        [InnerClass((string)null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         [Modifiers(Modifiers.Super)]
         internal sealed class WMQConnectionTypeNamePropertyValidator : WMQStandardValidators.WMQStringPropertyValidator
         {
@@ -489,7 +489,7 @@ namespace com.ibm.msg.client.wmq.factories
               : base(a)
             {
               // This property is known only by its XMSC name, so only domain 4 is registered.
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(4), (object) "XMSC_CONNECTION_TYPE_NAME");
+              this.domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_CONNECTION_TYPE_NAME");
             }
 
             [HideFromJava]
@@ -501,7 +501,7 @@ namespace com.ibm.msg.client.wmq.factories
 
         [Serializable]
         [SourceFile("WMQConnectionFactory.java")]
-        [InnerClass((string)null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         [Modifiers(Modifiers.Super)]
         internal sealed class WMQConnectionTypePropertyValidator : WMQStandardValidators.WMQIntPropertyValidator
         {
@@ -514,7 +514,7 @@ namespace com.ibm.msg.client.wmq.factories
             {
               // This property is known only by its XMSC name, so only domain 4 is registered. The
               // integer checks come from the base class.
-              this.domainNames.put((object) global::java.lang.Integer.valueOf(4), (object) "XMSC_CONNECTION_TYPE");
+              this.domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_CONNECTION_TYPE");
             }
 
             [HideFromJava]

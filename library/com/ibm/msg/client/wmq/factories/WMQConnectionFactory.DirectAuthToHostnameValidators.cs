@@ -436,7 +436,7 @@ namespace com.ibm.msg.client.wmq.factories {
                 // an entry with a '('.
                 string connListString = "";
                 try {
-                    connListString = (string) connOptions.getStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST");
+                    connListString = connOptions.getStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST");
                 } catch (JMSException jmsex) {
                     if (Trace.isOn) {
                         Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQHostnamePropertyValidator", "fromCanonical(JmsPropertyContext,String,Object)", jmsex);

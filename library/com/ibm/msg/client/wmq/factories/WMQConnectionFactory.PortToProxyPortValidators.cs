@@ -18,8 +18,8 @@ namespace com.ibm.msg.client.wmq.factories
             [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 170, 143, 103, 250, 70, 104, 242, 96, 103, 178 })]
             private void  updatePortFlag(object properties){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "updatePortFlag(final Object)", (object[]) new object[] {
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "updatePortFlag(final Object)", new object[] {
                             properties});
                 }
                 // Only MQConnectionFactory instances get the flag update. For any other properties
@@ -28,10 +28,10 @@ namespace com.ibm.msg.client.wmq.factories
                     // The update runs inside doPrivileged, using this class's caller identity, so
                     // it runs with this code's own permissions rather than those of the code that
                     // called it.
-                    global::java.security.AccessController.doPrivileged((global::java.security.PrivilegedAction)new PortFlagUpdateAction(this, properties), WMQPortPropertyValidator.GetCallerID());
+                    global::java.security.AccessController.doPrivileged(new PortFlagUpdateAction(this, properties), WMQPortPropertyValidator.GetCallerID());
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
                         "updatePortFlag(final Object)");
                 }
             }
@@ -41,19 +41,19 @@ namespace com.ibm.msg.client.wmq.factories
                 177, 194, 105, 138, 141, 108, 103, 178 })]
             public override global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype  fromCanonical(global::com.ibm.msg.client.jms.JmsPropertyContext connection, string propName, object value){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "fromCanonical(JmsPropertyContext,String,Object)", (object[]) new object[] {
-                            connection, 
-                            propName, 
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "fromCanonical(JmsPropertyContext,String,Object)", new object[] {
+                            connection,
+                            propName,
                             value});
                 }
                 string connListStr = default(string);
                 try{
-                    connListStr = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)connection).getStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST");
+                    connListStr = connection.getStringProperty("XMSC_WMQ_CONNECTION_NAME_LIST");
                 }catch (global::javax.jms.JMSException jmse){
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                            "fromCanonical(JmsPropertyContext,String,Object)", (global::System.Exception)jmse);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                            "fromCanonical(JmsPropertyContext,String,Object)", jmse);
                     }
                     // If the list cannot be read, the result is null rather than a converted
                     // value. Callers must handle a missing result.
@@ -70,8 +70,8 @@ namespace com.ibm.msg.client.wmq.factories
                 // source of the port.
                 global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype vData = base.fromCanonical(connection, propName, port);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "fromCanonical(JmsPropertyContext,String,Object)", (object)vData);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "fromCanonical(JmsPropertyContext,String,Object)", vData);
                 }
                 return vData;
             }
@@ -82,10 +82,10 @@ namespace com.ibm.msg.client.wmq.factories
                 103, 178 })]
             public override global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype  toCanonical(global::com.ibm.msg.client.jms.JmsPropertyContext connection, string propName, object value){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "toCanonical(JmsPropertyContext,String,Object)", (object[]) new object[] {
-                            connection, 
-                            propName, 
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "toCanonical(JmsPropertyContext,String,Object)", new object[] {
+                            connection,
+                            propName,
                             value});
                 }
                 global::java.util.ArrayList hostport = default(global::java.util.ArrayList);
@@ -93,13 +93,13 @@ namespace com.ibm.msg.client.wmq.factories
                 try{
                     // The port is stored inside the first entry of the internal connection name
                     // list. It is not kept as a separate value.
-                    hostport = (global::java.util.ArrayList)((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)connection).getObjectProperty("XMSC_WMQ_CONNECTION_NAME_LIST_INT");
+                    hostport = (global::java.util.ArrayList)connection.getObjectProperty("XMSC_WMQ_CONNECTION_NAME_LIST_INT");
                     // When no list exists yet, a single localhost entry on port 1414 is created so
                     // that the port has an entry to land in. The host stays localhost until
                     // something else changes it.
                     if ((hostport == null)){
                         hostport = new global::com.ibm.msg.client.wmq.common.WMQConnectionNameList();
-                        ((global::com.ibm.msg.client.wmq.common.WMQConnectionNameList)hostport).add((object)new global::com.ibm.msg.client.wmq.common.WMQConnectionName("localhost", 1414));
+                        ((global::com.ibm.msg.client.wmq.common.WMQConnectionNameList)hostport).add(new global::com.ibm.msg.client.wmq.common.WMQConnectionName("localhost", 1414));
                     }
                     // Only the first entry is changed. Any later entries keep their own ports.
                     hootPortPair = (global::com.ibm.msg.client.wmq.common.WMQConnectionName)hostport.get(0);
@@ -117,8 +117,8 @@ namespace com.ibm.msg.client.wmq.factories
                     }
                 }catch (global::javax.jms.JMSException jmse){
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                            "toCanonical(JmsPropertyContext,String,Object)", (global::System.Exception)jmse);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                            "toCanonical(JmsPropertyContext,String,Object)", jmse);
                     }
                     return null;
                 }
@@ -126,8 +126,8 @@ namespace com.ibm.msg.client.wmq.factories
                 // The change is therefore written back as a change to the list.
                 global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype returnData = new global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype("XMSC_WMQ_CONNECTION_NAME_LIST_INT", hostport);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "toCanonical(JmsPropertyContext,String,Object)", (object)returnData);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "toCanonical(JmsPropertyContext,String,Object)", returnData);
                 }
                 return returnData;
             }
@@ -161,8 +161,8 @@ namespace com.ibm.msg.client.wmq.factories
                     // values above 65535 pass this check.
                     if ((theInt < 0)){
                         global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                        insertMap.put((object)"XMSC_INSERT_VALUE", (object)global::java.lang.String.valueOf(theInt));
-                        insertMap.put((object)"XMSC_INSERT_NAME", (object)"port");
+                        insertMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(theInt));
+                        insertMap.put("XMSC_INSERT_NAME", "port");
                         global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", insertMap);
                         throw jmse;
                     }
@@ -182,24 +182,24 @@ namespace com.ibm.msg.client.wmq.factories
                     "javax.jms.JMSException"})]
             public override bool  crossPropertyValidate(object properties){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "crossPropertyValidate(Object)", (object[]) new object[] {
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "crossPropertyValidate(Object)", new object[] {
                             properties});
                 }
                 // When the connection mode is 0, the port must be 1414 or 1506. Any other port in
                 // that mode fails cross validation. In other modes, any port passes.
-                if (((((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getIntProperty("XMSC_WMQ_PORT") != 1414) && 
-                        (((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getIntProperty("XMSC_WMQ_PORT") != 1506)) && 
-                        (((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
+                if (((((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getIntProperty("XMSC_WMQ_PORT") != 1414) && 
+                        (((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getIntProperty("XMSC_WMQ_PORT") != 1506)) && 
+                        (((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                            "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(false), 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                            "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(false), 1);
                     }
                     return false;
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
-                        "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(true), 2);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQPortPropertyValidator", 
+                        "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(true), 2);
                 }
                 return true;
             }
@@ -243,17 +243,17 @@ namespace com.ibm.msg.client.wmq.factories
                     base(validatorType){
                 // The same property is known by a different name in each naming domain: 1, 2 and
                 // 4.
-                domainNames.put((object)global::java.lang.Integer.valueOf(1), (object)"PROCESSDURATION");
-                domainNames.put((object)global::java.lang.Integer.valueOf(2), (object)"PROCDUR");
-                domainNames.put((object)global::java.lang.Integer.valueOf(4), (object)"XMSC_WMQ_PROCESS_DURATION");
+                domainNames.put(global::java.lang.Integer.valueOf(1), "PROCESSDURATION");
+                domainNames.put(global::java.lang.Integer.valueOf(2), "PROCDUR");
+                domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_WMQ_PROCESS_DURATION");
                 global::java.util.HashMap canMap = new global::java.util.HashMap();
                 // In domains 1 and 2, text is mapped to numbers: "UNKNOWN" and "DEFAULT" both
                 // become 0, and "SHORT" becomes 1. Both domains share one map.
-                canMap.put((object)"UNKNOWN", (object)global::java.lang.Integer.valueOf(0));
-                canMap.put((object)"SHORT", (object)global::java.lang.Integer.valueOf(1));
-                canMap.put((object)"DEFAULT", (object)global::java.lang.Integer.valueOf(0));
-                valueToCanMappings.put((object)global::java.lang.Integer.valueOf(1), (object)canMap);
-                valueToCanMappings.put((object)global::java.lang.Integer.valueOf(2), (object)canMap);
+                canMap.put("UNKNOWN", global::java.lang.Integer.valueOf(0));
+                canMap.put("SHORT", global::java.lang.Integer.valueOf(1));
+                canMap.put("DEFAULT", global::java.lang.Integer.valueOf(0));
+                valueToCanMappings.put(global::java.lang.Integer.valueOf(1), canMap);
+                valueToCanMappings.put(global::java.lang.Integer.valueOf(2), canMap);
                 // Builds the reverse lookup from the mappings above. It must run after they are
                 // filled in.
                 this.reverseValueMappings();
@@ -276,7 +276,7 @@ namespace com.ibm.msg.client.wmq.factories
                     // or "1".
                     if (((this.mapperDomain == 1) || 
                             (this.mapperDomain == 2))){
-                        global::java.util.HashMap mapping = (global::java.util.HashMap)this.valueToCanMappings.get((object)global::java.lang.Integer.valueOf(1));
+                        global::java.util.HashMap mapping = (global::java.util.HashMap)this.valueToCanMappings.get(global::java.lang.Integer.valueOf(1));
                         if (mapping.containsKey(instance)){
                             instance = mapping.get(instance);
                         }else {
@@ -303,13 +303,13 @@ namespace com.ibm.msg.client.wmq.factories
                         }
                     }
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "invalid parameter specified. Not setting", null);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "invalid parameter specified. Not setting", null);
                     }
                     // Any other integer, such as 2 or -1, throws JMSFMQ1006 naming
                     // "processDuration" rather than returning false.
                     global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                    insertMap.put((object)"XMSC_INSERT_VALUE", (object)global::java.lang.String.valueOf(theInt));
-                    insertMap.put((object)"XMSC_INSERT_NAME", (object)"processDuration");
+                    insertMap.put("XMSC_INSERT_VALUE", global::java.lang.String.valueOf(theInt));
+                    insertMap.put("XMSC_INSERT_NAME", "processDuration");
                     global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", insertMap);
                     throw jmse;
                 }else {
@@ -345,9 +345,9 @@ namespace com.ibm.msg.client.wmq.factories
             public WMQProviderVersionPropertyValidator(int validatorType) : 
                     base(validatorType){
                 // The provider version has a different name in each naming domain: 1, 2 and 4.
-                domainNames.put((object)global::java.lang.Integer.valueOf(1), (object)"PROVIDERVERSION");
-                domainNames.put((object)global::java.lang.Integer.valueOf(2), (object)"PVER");
-                domainNames.put((object)global::java.lang.Integer.valueOf(4), (object)"XMSC_WMQ_PROVIDER_VERSION");
+                domainNames.put(global::java.lang.Integer.valueOf(1), "PROVIDERVERSION");
+                domainNames.put(global::java.lang.Integer.valueOf(2), "PVER");
+                domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_WMQ_PROVIDER_VERSION");
             }
             
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -365,8 +365,8 @@ namespace com.ibm.msg.client.wmq.factories
                 string providerVersion = base.convertToString(versionObj);
                 if ((!providerVersionPattern.matcher(global::java.lang.CharSequence.Cast(providerVersion)).matches())){
                     global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                    insertMap.put((object)"XMSC_INSERT_VALUE", (object)providerVersion);
-                    insertMap.put((object)"XMSC_INSERT_NAME", (object)"ProviderVersion");
+                    insertMap.put("XMSC_INSERT_VALUE", providerVersion);
+                    insertMap.put("XMSC_INSERT_NAME", "ProviderVersion");
                     global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", insertMap);
                     throw jmse;
                 }
@@ -377,8 +377,8 @@ namespace com.ibm.msg.client.wmq.factories
                     // mismatch.
                     if ((_version.Length == 0)){
                         global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                        insertMap.put((object)"XMSC_INSERT_VALUE", (object)providerVersion);
-                        insertMap.put((object)"XMSC_INSERT_NAME", (object)"ProviderVersion");
+                        insertMap.put("XMSC_INSERT_VALUE", providerVersion);
+                        insertMap.put("XMSC_INSERT_NAME", "ProviderVersion");
                         global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", insertMap);
                         throw jmse;
                     }
@@ -389,8 +389,8 @@ namespace com.ibm.msg.client.wmq.factories
                             global::java.lang.Integer.parseInt(_version[idx]);
                         }catch (global::java.lang.NumberFormatException){
                             global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                            insertMap.put((object)"XMSC_INSERT_VALUE", (object)providerVersion);
-                            insertMap.put((object)"XMSC_INSERT_NAME", (object)"ProviderVersion");
+                            insertMap.put("XMSC_INSERT_VALUE", providerVersion);
+                            insertMap.put("XMSC_INSERT_NAME", "ProviderVersion");
                             global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ1006", insertMap);
                             throw jmse;
                         }
@@ -405,29 +405,29 @@ namespace com.ibm.msg.client.wmq.factories
                     "javax.jms.JMSException"})]
             public override bool  crossPropertyValidate(object properties){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
-                        "crossPropertyValidate(Object)", (object[]) new object[] {
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
+                        "crossPropertyValidate(Object)", new object[] {
                             properties});
                 }
                 // This comparison is case-sensitive, unlike the pattern check. A version such as
                 // "UNSPECIFIED" therefore counts as set. Any set version with connection mode 0
                 // fails cross validation.
-                if ((!global::java.lang.String.instancehelper_equals(((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getStringProperty("XMSC_WMQ_PROVIDER_VERSION"), (object)"unspecified")) && 
-                        (((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
+                if ((!global::java.lang.String.instancehelper_equals(((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getStringProperty("XMSC_WMQ_PROVIDER_VERSION"), "unspecified")) && 
+                        (((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
-                            "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(false), 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
+                            "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(false), 1);
                     }
                     return false;
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
-                        "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(true), 2);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQProviderVersionPropertyValidator", 
+                        "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(true), 2);
                 }
                 return true;
             }
 
-            [global::IKVM.Attributes.LineNumberTableAttribute((ushort)3111)]
+            [global::IKVM.Attributes.LineNumberTableAttribute(3111)]
             static WMQProviderVersionPropertyValidator()
             {
                 // The pattern allows one to four dot-separated groups of digits, or the word
@@ -457,9 +457,9 @@ namespace com.ibm.msg.client.wmq.factories
                     base(validatorType){
                 // The same property is known by a different name in each naming domain: 1, 2 and
                 // 4.
-                domainNames.put((object)global::java.lang.Integer.valueOf(1), (object)"PROXYHOSTNAME");
-                domainNames.put((object)global::java.lang.Integer.valueOf(2), (object)"PHOST");
-                domainNames.put((object)global::java.lang.Integer.valueOf(4), (object)"XMSC_RTT_PROXY_HOSTNAME");
+                domainNames.put(global::java.lang.Integer.valueOf(1), "PROXYHOSTNAME");
+                domainNames.put(global::java.lang.Integer.valueOf(2), "PHOST");
+                domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_RTT_PROXY_HOSTNAME");
             }
             
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -471,8 +471,8 @@ namespace com.ibm.msg.client.wmq.factories
                 // the base string checks run. The error names the setter and the actual class.
                 if ((connection is global::com.ibm.mq.jms.MQQueueConnectionFactory)){
                     global::java.util.HashMap insertMap = new global::java.util.HashMap();
-                    insertMap.put((object)"XMSC_INSERT_METHOD", (object)"setProxyHostname()");
-                    insertMap.put((object)"XMSC_INSERT_TYPE", (object)global::java.lang.Object.instancehelper_getClass(connection).getName());
+                    insertMap.put("XMSC_INSERT_METHOD", "setProxyHostname()");
+                    insertMap.put("XMSC_INSERT_TYPE", global::java.lang.Object.instancehelper_getClass(connection).getName());
                     global::javax.jms.JMSException jmse = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSMQ1112", insertMap);
                     throw jmse;
                 }
@@ -485,23 +485,23 @@ namespace com.ibm.msg.client.wmq.factories
                     "javax.jms.JMSException"})]
             public override bool  crossPropertyValidate(object properties){
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
-                        "crossPropertyValidate(Object)", (object[]) new object[] {
+                    global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
+                        "crossPropertyValidate(Object)", new object[] {
                             properties});
                 }
                 // A proxy hostname of any value, together with connection mode 0, fails cross
                 // validation. When the hostname is unset, cross validation passes.
-                if ((((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getObjectProperty("XMSC_RTT_PROXY_HOSTNAME") != null) && 
-                        (((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)((global::com.ibm.msg.client.jms.JmsPropertyContext)properties)).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
+                if ((((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getObjectProperty("XMSC_RTT_PROXY_HOSTNAME") != null) && 
+                        (((global::com.ibm.msg.client.jms.JmsPropertyContext)properties).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)){
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
-                            "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(false), 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
+                            "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(false), 1);
                     }
                     return false;
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
-                        "crossPropertyValidate(Object)", (object)global::java.lang.Boolean.valueOf(true), 2);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQProxyHostnamePropertyValidator", 
+                        "crossPropertyValidate(Object)", global::java.lang.Boolean.valueOf(true), 2);
                 }
                 return true;
             }
@@ -528,9 +528,9 @@ namespace com.ibm.msg.client.wmq.factories
                     base(validatorType){
                 // The proxy port has a different name in each naming domain: 1, 2 and 4. Its
                 // checks come from the base validator.
-                domainNames.put((object)global::java.lang.Integer.valueOf(1), (object)"PROXYPORT");
-                domainNames.put((object)global::java.lang.Integer.valueOf(2), (object)"PPORT");
-                domainNames.put((object)global::java.lang.Integer.valueOf(4), (object)"XMSC_RTT_PROXY_PORT");
+                domainNames.put(global::java.lang.Integer.valueOf(1), "PROXYPORT");
+                domainNames.put(global::java.lang.Integer.valueOf(2), "PPORT");
+                domainNames.put(global::java.lang.Integer.valueOf(4), "XMSC_RTT_PROXY_PORT");
             }
         }
         #endregion

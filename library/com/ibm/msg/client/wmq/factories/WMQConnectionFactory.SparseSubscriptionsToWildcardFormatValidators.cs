@@ -402,7 +402,7 @@ namespace com.ibm.msg.client.wmq.factories
                 if (WMQConnectionFactory.WMQTempTopicPrefixPropertyValidator.badPattern.matcher(CharSequence.Cast(text)).matches())
                 {
                     HashMap hashMap2 = new HashMap();
-                    hashMap2.put("XMSC_INSERT_VALUE", java.lang.String.valueOf((object)text));
+                    hashMap2.put("XMSC_INSERT_VALUE", java.lang.String.valueOf(text));
                     hashMap2.put("XMSC_INSERT_NAME", "tempTopicPrefix");
                     JMSException ex2 = (JMSException)NLSServices.createException("JMSFMQ1006", hashMap2);
                     throw ex2;

@@ -20,18 +20,18 @@ namespace com.ibm.msg.client.wmq.factories
 			public WMQWildcardFormatPropertyValidator(int x0)
 				: base(x0)
 			{
-				domainNames.put((object)java.lang.Integer.valueOf(1), (object)"WILDCARDFORMAT");
-				domainNames.put((object)java.lang.Integer.valueOf(2), (object)"WCFMT");
-				domainNames.put((object)java.lang.Integer.valueOf(4), (object)"wildcardFormat");
+				domainNames.put(java.lang.Integer.valueOf(1), "WILDCARDFORMAT");
+				domainNames.put(java.lang.Integer.valueOf(2), "WCFMT");
+				domainNames.put(java.lang.Integer.valueOf(4), "wildcardFormat");
 				java.util.HashMap hashMap = new java.util.HashMap();
-				hashMap.put((object)"CHAR_ONLY", (object)java.lang.Integer.valueOf(1));
+				hashMap.put("CHAR_ONLY", java.lang.Integer.valueOf(1));
 				// TOPIC_ONLY maps to 0 and CHAR_ONLY to 1, so 2 has no name and can only be given
 				// as a number.
-				hashMap.put((object)"TOPIC_ONLY", (object)java.lang.Integer.valueOf(0));
-				valueToCanMappings.put((object)java.lang.Integer.valueOf(1), (object)hashMap);
+				hashMap.put("TOPIC_ONLY", java.lang.Integer.valueOf(0));
+				valueToCanMappings.put(java.lang.Integer.valueOf(1), hashMap);
 				// Both naming domains 1 and 2 share one name table, which is why validate can
 				// always look it up under key 1.
-				valueToCanMappings.put((object)java.lang.Integer.valueOf(2), (object)hashMap);
+				valueToCanMappings.put(java.lang.Integer.valueOf(2), hashMap);
 				reverseValueMappings();
 			}
 
@@ -57,12 +57,12 @@ namespace com.ibm.msg.client.wmq.factories
 					// such as "1" is not a key of the table and is rejected.
 					if (mapperDomain == 1 || mapperDomain == 2)
 					{
-						java.util.HashMap hashMap = (java.util.HashMap)valueToCanMappings.get((object)java.lang.Integer.valueOf(1));
-						if (!hashMap.containsKey((object)text))
+						java.util.HashMap hashMap = (java.util.HashMap)valueToCanMappings.get(java.lang.Integer.valueOf(1));
+						if (!hashMap.containsKey(text))
 						{
 							return false;
 						}
-						obj2 = hashMap.get((object)text);
+						obj2 = hashMap.get(text);
 					}
 					else
 					{
@@ -92,8 +92,8 @@ namespace com.ibm.msg.client.wmq.factories
 						return true;
 					}
 					java.util.HashMap hashMap2 = new java.util.HashMap();
-					hashMap2.put((object)"XMSC_INSERT_VALUE", (object)java.lang.String.valueOf(num));
-					hashMap2.put((object)"XMSC_INSERT_NAME", (object)"wildcardFormat");
+					hashMap2.put("XMSC_INSERT_VALUE", java.lang.String.valueOf(num));
+					hashMap2.put("XMSC_INSERT_NAME", "wildcardFormat");
 					JMSException ex = (JMSException)NLSServices.createException("JMSFMQ1006", hashMap2);
 					throw ex;
 				}

@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.wmq.factories
                 // last argument of each exit trace, 1 to 5, tells which branch produced the
                 // result, so it must stay unique within a method when branches are added or
                 // reordered.
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", new object[] {
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", new object[] {
                 session
                 });
             }
@@ -68,7 +68,7 @@ namespace com.ibm.msg.client.wmq.factories
                 WMQBytesMessage wmqMessage = new WMQBytesMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -79,7 +79,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderBytesMessage sessionMessage = ((MQSession)session).createBytesMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -90,7 +90,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderBytesMessage sessionMessage = ((SessionImpl)session).createBytesMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -102,7 +102,7 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientBytesMessage transientMessage = new TransientBytesMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.factories
             WMQBytesMessage defaultMessage = new WMQBytesMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createBytesMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -129,8 +129,8 @@ namespace com.ibm.msg.client.wmq.factories
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", new object[] {
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", new object[] {
+                session
                 });
             }
             if (session is WMQSession)
@@ -143,7 +143,7 @@ namespace com.ibm.msg.client.wmq.factories
                 wmqMessage.setMapNameStyle(mapNameStyle);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -152,7 +152,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderMapMessage sessionMessage = ((MQSession)session).createMapMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -161,7 +161,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderMapMessage sessionMessage = ((SessionImpl)session).createMapMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientMapMessage transientMessage = new TransientMapMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
@@ -180,7 +180,7 @@ namespace com.ibm.msg.client.wmq.factories
             WMQMapMessage defaultMessage = new WMQMapMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMapMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -200,8 +200,8 @@ namespace com.ibm.msg.client.wmq.factories
             // is represented by WMQNullMessage.
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", new object[] {
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", new object[] {
+                session
                 });
             }
             if (session is WMQSession)
@@ -209,7 +209,7 @@ namespace com.ibm.msg.client.wmq.factories
                 WMQNullMessage wmqMessage = new WMQNullMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -218,7 +218,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderMessage sessionMessage = ((MQSession)session).createMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -227,7 +227,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderMessage sessionMessage = ((SessionImpl)session).createMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -238,14 +238,14 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientMessage transientMessage = new TransientMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
             WMQNullMessage defaultMessage = new WMQNullMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -263,8 +263,8 @@ namespace com.ibm.msg.client.wmq.factories
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", new object[] {
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", new object[] {
+                session
                 });
             }
             // The same dispatch as createBytesMessage, applied to object messages. Only the
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.wmq.factories
                 WMQObjectMessage wmqMessage = new WMQObjectMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -283,7 +283,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderObjectMessage sessionMessage = ((MQSession)session).createObjectMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderObjectMessage sessionMessage = ((SessionImpl)session).createObjectMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -301,14 +301,14 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientObjectMessage transientMessage = new TransientObjectMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
             WMQObjectMessage defaultMessage = new WMQObjectMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createObjectMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -326,8 +326,8 @@ namespace com.ibm.msg.client.wmq.factories
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", new object[] {
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", new object[] {
+                session
                 });
             }
             // The same dispatch as createBytesMessage, applied to stream messages.
@@ -336,7 +336,7 @@ namespace com.ibm.msg.client.wmq.factories
                 WMQStreamMessage wmqMessage = new WMQStreamMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -345,7 +345,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderStreamMessage sessionMessage = ((MQSession)session).createStreamMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -354,7 +354,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderStreamMessage sessionMessage = ((SessionImpl)session).createStreamMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -363,14 +363,14 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientStreamMessage transientMessage = new TransientStreamMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
             WMQStreamMessage defaultMessage = new WMQStreamMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createStreamMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -388,8 +388,8 @@ namespace com.ibm.msg.client.wmq.factories
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", new object[] {
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", new object[] {
+                session
                 });
             }
             // The same dispatch as createBytesMessage, applied to text messages.
@@ -398,7 +398,7 @@ namespace com.ibm.msg.client.wmq.factories
                 WMQTextMessage wmqMessage = new WMQTextMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", (object)wmqMessage, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", wmqMessage, 1);
                 }
                 return wmqMessage;
             }
@@ -407,7 +407,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderTextMessage sessionMessage = ((MQSession)session).createTextMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", (object)sessionMessage, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", sessionMessage, 2);
                 }
                 return sessionMessage;
             }
@@ -416,7 +416,7 @@ namespace com.ibm.msg.client.wmq.factories
                 ProviderTextMessage sessionMessage = ((SessionImpl)session).createTextMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", (object)sessionMessage, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", sessionMessage, 3);
                 }
                 return sessionMessage;
             }
@@ -425,14 +425,14 @@ namespace com.ibm.msg.client.wmq.factories
                 TransientTextMessage transientMessage = new TransientTextMessage();
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", (object)transientMessage, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", transientMessage, 4);
                 }
                 return transientMessage;
             }
             WMQTextMessage defaultMessage = new WMQTextMessage();
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", (object)defaultMessage, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "createTextMessage(ProviderSession)", defaultMessage, 5);
             }
             return defaultMessage;
         }
@@ -453,19 +453,19 @@ namespace com.ibm.msg.client.wmq.factories
             // from this method itself.
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", new object[] {
-                (object)message,
-                (object)session
+                Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", new object[] {
+                message,
+                session
                 });
             }
             // Only messages built without a session, the Transient kinds, are converted. Any other
             // message is returned as the same object, even if it was created for a different kind
             // of session than the one passed in.
-            if (!(((object)message) is TransientMessage))
+            if (!(message is TransientMessage))
             {
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", (object)message, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", message, 1);
                 }
                 return message;
             }
@@ -482,7 +482,7 @@ namespace com.ibm.msg.client.wmq.factories
                 converted = transientMessage.convertIntoWMQMessage(session);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", (object)converted, 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", converted, 2);
                 }
                 return converted;
             }
@@ -493,7 +493,7 @@ namespace com.ibm.msg.client.wmq.factories
                 converted = transientMessage.convertIntoMQMessage(session);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", (object)converted, 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", converted, 3);
                 }
                 return converted;
             }
@@ -504,7 +504,7 @@ namespace com.ibm.msg.client.wmq.factories
                 converted = transientMessage.convertIntoRTTMessage(session);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", (object)converted, 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", converted, 4);
                 }
                 return converted;
             }
@@ -514,7 +514,7 @@ namespace com.ibm.msg.client.wmq.factories
             converted = transientMessage.convertIntoWMQMessage(session);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", (object)converted, 5);
+                Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQMessageFactory", "convertMessageUsingSession(ProviderMessage,ProviderSession)", converted, 5);
             }
             return converted;
         }
@@ -528,7 +528,7 @@ namespace com.ibm.msg.client.wmq.factories
             // tracing is already on at that moment.
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.msg.client.wmq.factories.WMQMessageFactory", "static", "SCCS id", (object)sccsid);
+                Trace.data("com.ibm.msg.client.wmq.factories.WMQMessageFactory", "static", "SCCS id", sccsid);
             }
         }
     }

@@ -121,11 +121,11 @@ namespace com.ibm.msg.client.wmq.factories
                 // Wraps the failure as JMSFMQ6312 and links the original JmqiException, so the
                 // underlying cause stays reachable from the JMSException.
                 javax.jms.JMSException jms = ((javax.jms.JMSException)(global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ6312", null)));
-                jms.setLinkedException(((java.lang.Exception)(je)));
+                jms.setLinkedException(je);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQXAConnectionFactory", "createV7ProviderConnection(JmsPropertyContext)", jms);
                 }
-                throw (javax.jms.JMSException)jms;
+                throw jms;
             }
             // The connection gets the same environment, MQI and component id that were obtained
             // above, along with the unchanged properties.
@@ -160,7 +160,7 @@ namespace com.ibm.msg.client.wmq.factories
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQXAConnectionFactory", "createV6ProviderConnection(JmsPropertyContext)", jms, 1);
                     }
-                    throw (javax.jms.JMSException)jms;
+                    throw jms;
                 }
                 // A missing user id or password becomes an empty string, so the connection
                 // constructor never receives null credentials.
@@ -198,7 +198,7 @@ namespace com.ibm.msg.client.wmq.factories
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQXAConnectionFactory", "createV6ProviderConnection(JmsPropertyContext)", exception, 2);
                 }
-                throw (javax.jms.JMSException)exception;
+                throw exception;
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQXAConnectionFactory", "createV6ProviderConnection(JmsPropertyContext)", connection);
@@ -218,7 +218,7 @@ namespace com.ibm.msg.client.wmq.factories
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQXAConnectionFactory", "createDirectConnection(JmsPropertyContext)", jms);
             }
-            throw (javax.jms.JMSException)jms;
+            throw jms;
         }
         
         [global::IKVM.Attributes.HideFromJava]

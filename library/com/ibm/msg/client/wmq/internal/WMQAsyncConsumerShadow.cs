@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			assertionsDisabled = !ikvm.@internal.ClassLiteral<WMQAsyncConsumerShadow>.Value.desiredAssertionStatus();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "static", "SCCS id", (object)sccsid1);
+				Trace.data("com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "static", "SCCS id", sccsid1);
 			}
 		}
 
@@ -50,20 +50,20 @@ namespace com.ibm.msg.client.wmq.@internal
 		[ThrowsAttribute(new string[] {"javax.jms.JMSException"})]
 		internal override void closeInternal(ReentrantLock _reentrantLock, bool isSelector)
 		{
-			int num = (int)(isSelector ? 1 : 0);
+			int num = isSelector ? 1 : 0;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", new object[2]
 				{
-					(object)_reentrantLock,
-					(object)java.lang.Boolean.valueOf(num != 0)
-				});
+                    _reentrantLock,
+                    java.lang.Boolean.valueOf(num != 0)
+                });
 			}
 			// Only when isSelector is true are the handles closed; otherwise the listener is just
 			// removed, and that also deregisters the callback.
 			if (num == 0)
 			{
-				this.setMessageListener((com.ibm.msg.client.provider.ProviderMessageListener)null);
+				this.setMessageListener(null);
 			}
 			else
 			{
@@ -86,7 +86,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						// Both the wait here and the notify in consumer() lock delayedCloseLock,
 						// so if the close event is handled before this thread starts waiting,
 						// delayedCloseFinished is already true and the wait is skipped.
-						lock ((object)this.delayedCloseLock)
+						lock (delayedCloseLock)
 						{
 							try
 							{
@@ -113,13 +113,13 @@ namespace com.ibm.msg.client.wmq.@internal
 										// seconds). A wakeup without the flag being set, or an
 										// interruption, leads to the check below rather than
 										// another wait.
-										java.lang.Object.instancehelper_wait(this.delayedCloseLock, (long)closeWaitTime);
+										java.lang.Object.instancehelper_wait(this.delayedCloseLock, closeWaitTime);
 									}
 									catch (java.lang.InterruptedException interruptedException)
 									{
 										if (Trace.isOn)
 										{
-											Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", interruptedException);
+											Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", interruptedException);
 										}
 									}
 									// The close event still has not arrived after the wait, so the
@@ -127,11 +127,11 @@ namespace com.ibm.msg.client.wmq.@internal
 									if (!this.delayedCloseFinished)
 									{
 										java.util.HashMap param1 = new java.util.HashMap();
-										param1.put((object)"XMSC_DESTINATION_NAME", (object)this.destination.getName());
+										param1.put("XMSC_DESTINATION_NAME", this.destination.getName());
 										javax.jms.JMSException jmsException = (javax.jms.JMSException)(object)NLSServices.createException("JMSWMQ2001", param1);
 										if (Trace.isOn)
 										{
-											Trace.throwing((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", jmsException);
+											Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", jmsException);
 										}
 										throw jmsException;
 									}
@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.wmq.@internal
 							{
 								if (Trace.isOn)
 								{
-									Trace.finallyBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)");
+									Trace.finallyBlock(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)");
 								}
 								if (_reentrantLock != null)
 								{
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						this.helper.removeAsyncConsumer();
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", 1);
+							Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", 1);
 						}
 						// A queue whose delayed-close call succeeded straight away has nothing
 						// left to close, so the method returns here.
@@ -186,7 +186,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			}
 			if (!Trace.isOn)
 				return;
-			Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", 2);
+			Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(ReentrantLock,boolean)", 2);
 		}
 
 		[LineNumberTable(new byte[] {163, 111, 103, 250, 72, 139, 106, 181, 133, 171, 103, 101, 166, 199, 248, 79, 226, 50, 97, 103, 209, 167, 103, 177, 199, 166, 199, 103, 176})]
@@ -196,10 +196,10 @@ namespace com.ibm.msg.client.wmq.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", new object[1]
 				{
-					(object)newListener
-				});
+                    newListener
+                });
 			}
 			// The four branches follow the change in state. null to null does nothing. Replacing
 			// one listener with another only swaps the reference, because the callback is already
@@ -209,7 +209,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.data((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", (object)"No operation required, the local listener is null and this method was passed null");
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", "No operation required, the local listener is null and this method was passed null");
 				}
 			}
 			else if (this.listener != null && newListener != null)
@@ -230,12 +230,12 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", jmsException);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", jmsException);
 					}
-					this.listener = (com.ibm.msg.client.provider.ProviderMessageListener)null;
+					this.listener = null;
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", jmsException);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)", jmsException);
 					}
 					throw jmsException;
 				}
@@ -243,11 +243,11 @@ namespace com.ibm.msg.client.wmq.@internal
 			else
 			{
 				this.deregisterMessageListener();
-				this.listener = (com.ibm.msg.client.provider.ProviderMessageListener)null;
+				this.listener = null;
 			}
 			if (!Trace.isOn)
 				return;
-			Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)");
+			Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "setMessageListener(ProviderMessageListener)");
 		}
 
 		/// <summary>
@@ -275,7 +275,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceInfo(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "poisonous(MQMD,ProviderMessage,ByteBuffer[])", (object)"message does not contain a provider message. Moving to the backout queue");
+						Trace.traceInfo(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "poisonous(MQMD,ProviderMessage,ByteBuffer[])", "message does not contain a provider message. Moving to the backout queue");
 					}
 					this.initialisePoison();
 					this.poison.handlePoisonMessage(mqmd, bufferHolder);
@@ -362,7 +362,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					hashMap2.put("exception2", jMSException4);
 					hashMap2.put("destination", this.destination.getName());
 					hashMap2.put("mqmd", mqmd);
-					Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M006", hashMap2, (java.lang.Class)null);
+					Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M006", hashMap2, null);
 				}
 				if (Trace.isOn)
 				{
@@ -402,7 +402,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					try
 					{
-						text2 = ((JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_ConnectionID");
+						text2 = pm.getStringProperty("JMS_IBM_ConnectionID");
 					}
 					catch (javax.jms.JMSException jMSException2)
 					{
@@ -414,16 +414,16 @@ namespace com.ibm.msg.client.wmq.@internal
 						hashMap.put("exception1", jMSException2);
 						hashMap.put("destination", this.destination.getName());
 						hashMap.put("msg", pm);
-						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M004", hashMap, (java.lang.Class)null);
+						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M004", hashMap, null);
 					}
 				}
-				if (!java.lang.String.instancehelper_equals(text, (object)text2))
+				if (!java.lang.String.instancehelper_equals(text, text2))
 				{
 					this.listener.onMessage(pm);
 				}
 				else if (Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.ApiAsyncConsumerShadow", (object)"noLocal, Message disgarded as ConnectionID matched our ConnectionID");
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.ApiAsyncConsumerShadow", "noLocal, Message disgarded as ConnectionID matched our ConnectionID");
 				}
 			}
 			else
@@ -566,7 +566,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			this.env.getFlightRecorder().exit("WMQAsyncConsumerShadow.registerMessageListener");
 			if (!Trace.isOn)
 				return;
-			Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "registerMessageListener()");
+			Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "registerMessageListener()");
 		}
 
 		[LineNumberTable(new byte[] {162, 180, 103, 208, 108, 236, 70, 194, 104, 181, 166, 114, 173, 136, 159, 23, 100, 203, 223, 25, 107, 207, 104, 179, 103, 176})]
@@ -606,11 +606,11 @@ namespace com.ibm.msg.client.wmq.@internal
 			}
 			if (this.hObjCached)
 			{
-				this.hObjCache.detachMessageListenerFromQueue((com.ibm.mq.jmqi.handles.Phobj)this.phobj, (com.ibm.mq.jmqi.MQConsumer)this);
+				this.hObjCache.detachMessageListenerFromQueue(phobj, this);
 			}
 			if (!Trace.isOn)
 				return;
-			Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "deregisterMessageListener()");
+			Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "deregisterMessageListener()");
 		}
 
 		[LineNumberTable(new byte[] {159, 112, 162, 103, 191, 0, 104, 103, 178})]
@@ -618,7 +618,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void closeInternal(bool isSelector)
 		{
-			int num = (int)(isSelector ? 1 : 0);
+			int num = isSelector ? 1 : 0;
 			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(boolean)", new object[]
@@ -626,7 +626,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					java.lang.Boolean.valueOf(num != 0)
 				});
 			}
-			this.closeInternal((ReentrantLock)null, num != 0);
+			this.closeInternal(null, num != 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "closeInternal(boolean)");
@@ -657,7 +657,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				com.ibm.mq.jmqi.MQConsumer messageListenersForQueue = this.hObjCache.getMessageListenersForQueue((com.ibm.mq.jmqi.handles.Phobj)callbackArea);
 				if (messageListenersForQueue != null)
 				{
-					if ((object)messageListenersForQueue != (object)this)
+					if (messageListenersForQueue != this)
 					{
 						messageListenersForQueue.consumer(_hconn, mqmd, getmsgopts, buffer, cbc);
 						if (Trace.isOn)
@@ -672,7 +672,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					java.util.HashMap hashMap = new java.util.HashMap();
 					hashMap.put("hint", callbackArea);
 					hashMap.put("callback", "null");
-					Trace.ffst(this, "consumer()", "XN00M007", hashMap, (java.lang.Class)null);
+					Trace.ffst(this, "consumer()", "XN00M007", hashMap, null);
 				}
 			}
 			int callType = cbc.getCallType();
@@ -688,7 +688,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				int dataLength = cbc.getDataLength();
 				if (dataLength <= 0 && Trace.isOn)
 				{
-					Trace.traceData(this, "getMsgAsync (empty message)", (object)null);
+					Trace.traceData(this, "getMsgAsync (empty message)", null);
 				}
 				if (!WMQAsyncConsumerShadow.assertionsDisabled && !(this.helper is WMQSession))
 				{
@@ -698,7 +698,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				com.ibm.msg.client.provider.ProviderMessage providerMessage = null;
 				try
 				{
-					providerMessage = (com.ibm.msg.client.provider.ProviderMessage)this.receiveMarshal.exportProviderMessage(false);
+					providerMessage = this.receiveMarshal.exportProviderMessage(false);
 				}
 				catch (javax.jms.JMSException jmsException)
 				{
@@ -721,7 +721,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						hashMap2.put("exception2", jmsException2);
 						hashMap2.put("destination", this.destination.getName());
 						hashMap2.put("marshal", this.receiveMarshal);
-						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN004003", hashMap2, (java.lang.Class)null);
+						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN004003", hashMap2, null);
 					}
 				}
 				java.nio.ByteBuffer[] bufferHolder = new java.nio.ByteBuffer[]
@@ -762,7 +762,7 @@ namespace com.ibm.msg.client.wmq.@internal
 							hashMap2.put("exception2", jmsException);
 							hashMap2.put("destination", this.destination.getName());
 							hashMap2.put("syncpoint", providerMessage);
-							Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M005", hashMap2, (java.lang.Class)null);
+							Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M005", hashMap2, null);
 						}
 					}
 				}
@@ -804,7 +804,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						hashMap2.put("exception2", jMSException5);
 						hashMap2.put("destination", this.destination.getName());
 						hashMap2.put("msg type", "persistent");
-						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M002", hashMap2, (java.lang.Class)null);
+						Trace.ffst(this, "consume(Hconn,MQMD,MQGMO,ByteNuffer,MQCBC)", "XN00M002", hashMap2, null);
 					}
 				}
 				// A GET is always recorded for queues here, even if fetching the message failed. A
@@ -836,7 +836,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						java.util.HashMap hashMap3 = new java.util.HashMap();
 						hashMap3.put("destination", this.destination.getName());
 						hashMap3.put("reason", java.lang.Integer.valueOf(pint.x));
-						Trace.ffst(this, "consumer()", "XN00M003", hashMap3, (java.lang.Class)null);
+						Trace.ffst(this, "consumer()", "XN00M003", hashMap3, null);
 					}
 					else
 					{
@@ -852,7 +852,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 			}
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "consumer(Hconn,MQMD,MQGMO,ByteBuffer,MQCBC)", 2);
+				Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "consumer(Hconn,MQMD,MQGMO,ByteBuffer,MQCBC)", 2);
 		}
 
 		[LineNumberTable(new byte[] {162, 238, 103, 176, 134, 103, 146})]
@@ -878,13 +878,13 @@ namespace com.ibm.msg.client.wmq.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "receiveInternal(long)", new object[1]{(object)java.lang.Long.valueOf(waitInterval)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "receiveInternal(long)", new object[1]{ java.lang.Long.valueOf(waitInterval) });
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "receiveInternal(long)", (object)null);
+				Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQAsyncConsumerShadow", "receiveInternal(long)", null);
 			}
-			return (ProviderMessage)null;
+			return null;
 		}
 	}
 }

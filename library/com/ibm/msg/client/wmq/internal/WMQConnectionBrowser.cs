@@ -91,7 +91,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		/// <param name="msgRefHandler"> - The message reference handler </param>
 		/// <param name="quantityHint"> - The quantityHint to be used </param>
 		/// <param name="noLocal"> - The noLocal value </param>
-		public WMQConnectionBrowser(WMQConnection connection, ProviderDestination destination, string fqSubName, string selector, ProviderMessageReferenceHandler msgRefHandler, int quantityHint, bool noLocal) : base((JmsPropertyContext) connection)
+		public WMQConnectionBrowser(WMQConnection connection, ProviderDestination destination, string fqSubName, string selector, ProviderMessageReferenceHandler msgRefHandler, int quantityHint, bool noLocal) : base(connection)
 		{
 			if (Trace.isOn)
 			{
@@ -464,7 +464,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					// The limit trims the buffer to the bytes actually read, so the handler never
 					// sees the unused tail.
-					poison.handlePoisonMessage(poisonMD, new ByteBuffer[]{(ByteBuffer) poisionData.limit(returnedLen.x)});
+					poison.handlePoisonMessage(poisonMD, new ByteBuffer[]{ poisionData.limit(returnedLen.x) });
 				}
 				catch (JMSException e)
 				{
@@ -771,7 +771,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				MQRFH headerRfh = env.newMQRFH(10);
 				MQHeader headerBase = headerRfh.getMqHeader();
 				JmqiSystemEnvironment jse = (JmqiSystemEnvironment) env;
-				JmqiTls jt = jse.getJmqiTls((JmqiComponentTls) parentBrowser.connection.getThreadLocalStorage());
+				JmqiTls jt = jse.getJmqiTls(parentBrowser.connection.getThreadLocalStorage());
 
 				int encoding = md.getEncoding();
 

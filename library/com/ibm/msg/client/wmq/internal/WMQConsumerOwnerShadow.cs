@@ -51,7 +51,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 		System.Threading.Thread.MemoryBarrier();
 		asyncRunning = false;
 
-		this.hconnLock = (object)new global::java.lang.Object();
+		this.hconnLock = new global::java.lang.Object();
 		numAsyncConsumers = 0;
 
 		closeCounter = 0;
@@ -60,9 +60,9 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "<init>(WMQConsumerOwner,String)", new object[2] {
-					(object)consumerOwner,
-					(object)queueManagerName
-				});
+                    consumerOwner,
+                    queueManagerName
+                });
 
 		// The environment, connection handle and MQ interface are taken from the owner once, and
 		// every MQCTL call below uses them.
@@ -121,7 +121,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 	/// </p> </summary>
 	internal virtual bool isAsyncRunning() {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isAsyncRunning()", "getter", (object)global::java.lang.Boolean.valueOf(asyncRunning));
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isAsyncRunning()", "getter", global::java.lang.Boolean.valueOf(asyncRunning));
 		return asyncRunning;
 	}
 	/// <exception cref="global::javax.jms.JMSException">
@@ -167,15 +167,15 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 					if (0 != reason.x) {
 						if (global::com.ibm.msg.client.wmq.common.@internal.Reason.isImpossibleReason(reason.x, compCode.x)) {
 							var ffstData = new global::java.util.HashMap();
-							ffstData.put("reason", (object)reason);
-							ffstData.put("compcode", (object)compCode);
-							ffstData.put("queuemanager", (object)queueManagerName);
-							ffstData.put("hconn", (object)hconn);
+							ffstData.put("reason", reason);
+							ffstData.put("compcode", compCode);
+							ffstData.put("queuemanager", queueManagerName);
+							ffstData.put("hconn", hconn);
 							global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "resumeAsyncService()", "XN00N006", ffstData, ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 						}
 						var jmsException = global::com.ibm.msg.client.wmq.common.@internal.Reason.createException("MQCTL", reason.x, compCode.x, environment);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "resumeAsyncService()", (global::System.Exception)jmsException);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "resumeAsyncService()", jmsException);
 						throw jmsException;
 					}
 					// The flag is cleared only after the resume succeeds. On failure it stays
@@ -184,13 +184,13 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 					System.Threading.Thread.MemoryBarrier();
 				}
 				else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Resume not called as NOT suspended");
+					global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Resume not called as NOT suspended");
 			}
 			else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Resume not called as async service not running");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Resume not called as async service not running");
 		}
 		else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Resume not called as we are the async consume thread");
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Resume not called as we are the async consume thread");
 
 		environment.getFlightRecorder().exit("WMQConsumerOwnerShadow.resumeAsyncService");
 
@@ -272,34 +272,34 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 						System.Threading.Thread.MemoryBarrier();
 						if (global::com.ibm.msg.client.wmq.common.@internal.Reason.isImpossibleReason(reason.x, compCode.x)) {
 							var ffstData = new global::java.util.HashMap();
-							ffstData.put("reason", (object)reason);
-							ffstData.put("compcode", (object)compCode);
-							ffstData.put("queuemanager", (object)queueManagerName);
-							ffstData.put("hconn", (object)hconn);
+							ffstData.put("reason", reason);
+							ffstData.put("compcode", compCode);
+							ffstData.put("queuemanager", queueManagerName);
+							ffstData.put("hconn", hconn);
 							global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "suspendAsyncService()", "XN00N007", ffstData, ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 						}
 						var jmsException = global::com.ibm.msg.client.wmq.common.@internal.Reason.createException("MQCTL", reason.x, compCode.x, environment);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "suspendAsyncService()", (global::System.Exception)jmsException);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "suspendAsyncService()", jmsException);
 						throw jmsException;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Setting suspend to true");
+						global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Setting suspend to true");
 					didSuspend = true;
 				}
 				else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Suspend no called as async service already suspended");
+					global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Suspend no called as async service already suspended");
 			}
 			else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Suspend not called as async service not running");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Suspend not called as async service not running");
 		}
 		else if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", (object)"Suspend not called as we are the async consume thread");
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "WMQConsumerOwnerShadow", "Suspend not called as we are the async consume thread");
 
 		environment.getFlightRecorder().exit(new global::java.lang.StringBuilder().append("WMQConsumerOwnerShadow.suspendAsyncService - didSuspend is ").append(didSuspend).toString());
 
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "suspendAsyncService()", (object)global::java.lang.Boolean.valueOf(didSuspend));
+			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "suspendAsyncService()", global::java.lang.Boolean.valueOf(didSuspend));
 		return didSuspend;
 	}
 	/// <summary>
@@ -308,7 +308,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 	/// </p> </summary>
 	internal virtual int getCloseCounter() {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "getCloseCounter()", "getter", (object)global::java.lang.Integer.valueOf(closeCounter));
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "getCloseCounter()", "getter", global::java.lang.Integer.valueOf(closeCounter));
 		return closeCounter;
 	}
 	/// <summary>
@@ -328,7 +328,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "controlAsyncService()");
 
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "controlAsyncService()", (object)new global::java.lang.StringBuilder().append("asyncRunning=").append(asyncRunning).append(" started=").append(started).append(" numAsyncConsumers=").append(numAsyncConsumers).toString());
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "controlAsyncService()", new global::java.lang.StringBuilder().append("asyncRunning=").append(asyncRunning).append(" started=").append(started).append(" numAsyncConsumers=").append(numAsyncConsumers).toString());
 
 		environment.getFlightRecorder().entry(new global::java.lang.StringBuilder().append("WMQConsumerOwnerShadow.conrolAsyncService - asyncRunning is ").append(asyncRunning).toString());
 		if (asyncRunning) {
@@ -343,21 +343,21 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 				if (0 != reason.x) {
 					if (global::com.ibm.msg.client.wmq.common.@internal.Reason.isImpossibleReason(reason.x, compCode.x)) {
 						var ffstData = new global::java.util.HashMap();
-						ffstData.put("reason", (object)reason);
-						ffstData.put("compcode", (object)compCode);
-						ffstData.put("queuemanager", (object)queueManagerName);
-						ffstData.put("hconn", (object)hconn);
+						ffstData.put("reason", reason);
+						ffstData.put("compcode", compCode);
+						ffstData.put("queuemanager", queueManagerName);
+						ffstData.put("hconn", hconn);
 						global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "controlAsyncService()", "XN008009", ffstData, ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 					}
 					var jmsException = global::com.ibm.msg.client.wmq.common.@internal.Reason.createException("MQCTL", reason.x, compCode.x, environment);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "controlAsyncService()", (global::System.Exception)jmsException, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "controlAsyncService()", jmsException, 1);
 					throw jmsException;
 				}
 				if (numAsyncConsumers < 0) {
 					var countData = new global::java.util.HashMap();
-					countData.put("numAsyncConsumers", (object)global::java.lang.Integer.valueOf(numAsyncConsumers));
-					countData.put("queuemanager", (object)queueManagerName);
+					countData.put("numAsyncConsumers", global::java.lang.Integer.valueOf(numAsyncConsumers));
+					countData.put("queuemanager", queueManagerName);
 					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "controlAsyncService()", "XN00N002", countData, ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 				}
 				// The flags are cleared only after MQCTL reports success. If the call fails,
@@ -376,15 +376,15 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 			if (0 != startReason.x) {
 				if (global::com.ibm.msg.client.wmq.common.@internal.Reason.isImpossibleReason(startReason.x, startCompCode.x)) {
 					var startFfstData = new global::java.util.HashMap();
-					startFfstData.put("reason", (object)startReason);
-					startFfstData.put("compcode", (object)startCompCode);
-					startFfstData.put("queuemanager", (object)queueManagerName);
-					startFfstData.put("hconn", (object)hconn);
+					startFfstData.put("reason", startReason);
+					startFfstData.put("compcode", startCompCode);
+					startFfstData.put("queuemanager", queueManagerName);
+					startFfstData.put("hconn", hconn);
 					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "controlAsyncService()", "XN008008", startFfstData, ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 				}
 				var startException = global::com.ibm.msg.client.wmq.common.@internal.Reason.createException("MQCTL", startReason.x, startCompCode.x, environment);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "controlAsyncService()", (global::System.Exception)startException, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "controlAsyncService()", startException, 2);
 				throw startException;
 			}
 			// A fresh start always leaves delivery unsuspended, so a suspended flag left over from
@@ -406,7 +406,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 	/// </p> </summary>
 	internal virtual bool isSuspended() {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSuspended()", "getter", (object)global::java.lang.Boolean.valueOf(suspended));
+			global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSuspended()", "getter", global::java.lang.Boolean.valueOf(suspended));
 		return suspended;
 	}
 	/// <summary>
@@ -417,20 +417,20 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 	internal virtual bool isSubscriptionInUse(global::System.String subName) {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSubscriptionInUse(String)", new object[1] {
-					(object)subName
-				});
+                    subName
+                });
 
 		// The name list is static, so names are shared by every instance in the process, not only
 		// by this connection.
-		if (!subscriptionNames.contains((object)subName)) {
-			subscriptionNames.add((object)subName);
+		if (!subscriptionNames.contains(subName)) {
+			subscriptionNames.add(subName);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSubscriptionInUse(String)", (object)global::java.lang.Boolean.valueOf(false), 1);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSubscriptionInUse(String)", global::java.lang.Boolean.valueOf(false), 1);
 			return false;
 		}
 
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSubscriptionInUse(String)", (object)global::java.lang.Boolean.valueOf(true), 2);
+			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "isSubscriptionInUse(String)", global::java.lang.Boolean.valueOf(true), 2);
 		return true;
 	}
 
@@ -438,10 +438,10 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 	internal virtual void removeSubscription(global::System.String subName) {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "removeSubscription(String)", new object[1] {
-					(object)subName
-				});
+                    subName
+                });
 
-		subscriptionNames.remove((object)subName);
+		subscriptionNames.remove(subName);
 
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "removeSubscription(String)");
@@ -450,7 +450,7 @@ public class WMQConsumerOwnerShadow : global::java.lang.Object {
 
 	static WMQConsumerOwnerShadow() {
 		if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQConsumerOwnerShadow.java");
+			global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.internal.WMQConsumerOwnerShadow", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQConsumerOwnerShadow.java");
 		// The list is created once per process, before any instance can use it.
 		subscriptionNames = new global::java.util.Vector();
 	}

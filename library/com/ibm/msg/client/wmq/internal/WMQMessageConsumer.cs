@@ -206,7 +206,7 @@ using global::java.util;
             LpiSD lpiSubDesc = ((JmqiSystemEnvironment)(object)env).newSpiSD();
             lpiSubDesc.setDestOpenOptions(2);
             // The connection must implement JmsReadablePropertyContext, or this cast throws.
-            int cloneSupport = ((JmsReadablePropertyContext)parent.getConnection()).getIntProperty("XMSC_WMQ_CLONE_SUPPORT");
+            int cloneSupport = parent.getConnection().getIntProperty("XMSC_WMQ_CLONE_SUPPORT");
             // The extra option is set only when the connection's clone support property is exactly
             // 1. Any other value leaves the options unset.
             if (cloneSupport == 1)
@@ -602,7 +602,7 @@ using global::java.util;
             // The poison handler has to exist before the requeue decision is made.
             initialisePoison();
             bool poisoning = poison.shouldMessageBeRequeued(attempts);
-            ((JmsPropertyContext)message).setIntProperty("JMSXDeliveryCount", attempts + 1);
+            message.setIntProperty("JMSXDeliveryCount", attempts + 1);
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQMessageConsumer", "shouldMessageBeRequeued(int,ProviderMessage)", Boolean.valueOf(poisoning));

@@ -346,11 +346,11 @@ namespace com.ibm.msg.client.wmq.@internal
 			}
 			else
 			{
-				tableBuilder.append("Parent Session", new StringBuilder().append(((Object)this.session).getClass().getName()).append('@').append(Integer.toHexString(((Object)this.session).hashCode())).toString());
+				tableBuilder.append("Parent Session", new StringBuilder().append(session.getClass().getName()).append('@').append(Integer.toHexString(session.hashCode())).toString());
 			}
 			tableBuilder.append("shadow", this.shadow);
 			tableBuilder.append("isClosed", Boolean.valueOf(this.isClosed));
-			return ((Object)tableBuilder).toString();
+			return tableBuilder.toString();
 		}
 
 		[LineNumberTable(new byte[]
@@ -977,7 +977,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					// Created on the first send and reused for every later message from this
 					// shadow.
-					this.sendMarshal = WMQMarshal.newSendMarshal((WMQConsumerOwner)this.outer.session, false);
+					this.sendMarshal = WMQMarshal.newSendMarshal(outer.session, false);
 				}
 				this.sendMarshal.importProviderMessage(this.outer.session, msg, this.destination);
 				MQMD mqmd = this.sendMarshal.exportMQMD();

@@ -240,7 +240,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
               // A clone lets the acknowledge mode be changed without touching the browser's own
               // properties. If cloning fails, the browser's context itself is changed.
-              localObject = (JmsPropertyContext)((WMQPropertyContext)localWMQConnectionBrowser).clone();
+              localObject = (JmsPropertyContext)localWMQConnectionBrowser.clone();
             }
             catch (java.lang.CloneNotSupportedException localCloneNotSupportedException)
             {
@@ -259,7 +259,7 @@ namespace com.ibm.msg.client.wmq.@internal
             this.session.start();
             // The consumer takes its properties from the browser itself, not from the altered
             // clone.
-            this.consumer = new WMQMessageConsumer(this.destination, this.session, localStringBuilder.toString(), false, (JmsPropertyContext)localWMQConnectionBrowser);
+            this.consumer = new WMQMessageConsumer(this.destination, this.session, localStringBuilder.toString(), false, localWMQConnectionBrowser);
             this.consumer.setMessageListener(this);
           }
           else

@@ -86,10 +86,10 @@ namespace com.ibm.msg.client.wmq.@internal
 			int b = isBrowser ? 1 : 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "setBrowser(boolean)", (object)new object[]
-				{
-					new Boolean(b != 0)
-				});
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "setBrowser(boolean)", new object[]
+                {
+                    new Boolean(b != 0)
+                });
 			}
 			this.isBrowser = (b != 0);
 		}
@@ -133,7 +133,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					buffers
 				});
 			}
-			ProviderMessage result = this.handlePoisonMessage(mqmd, buffers, (MQGMO)null);
+			ProviderMessage result = this.handlePoisonMessage(mqmd, buffers, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "handlePoisonMessage(MQMD,ByteBuffer [ ])", result);
@@ -280,7 +280,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				});
 			}
 			WMQPoison.PoisonMessage poisonMessage = new WMQPoison.PoisonMessage(this, message);
-			this.handlePoisonMessage(poisonMessage, reportExcBits, (MQGMO)null);
+			this.handlePoisonMessage(poisonMessage, reportExcBits, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "handlePoisonMessage(WMQMessage,int)");
@@ -393,7 +393,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 				if (Reason.isConnectionBroken(rc.x))
 				{
-					JMSException notification = Reason.createException("JMSWMQ1107", (HashMap)null, rc.x, cc.x, this.env);
+					JMSException notification = Reason.createException("JMSWMQ1107", null, rc.x, cc.x, this.env);
 					((WMQConnection)this.owner.getConnection()).driveExceptionListener(notification, true);
 				}
 				hashMap = new HashMap();
@@ -477,7 +477,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				int options2 = 8194;
 				mqgmo.setOptions(options2);
 				byte[] array = new byte[16];
-				Arrays.fill(array, (byte)0);
+				Arrays.fill(array, 0);
 				Pint compCode = this.env.newPint();
 				MQMD mqmd = this.env.newMQMD();
 				PbyteBuffer pbyteBuffer = this.env.newPbyteBuffer();
@@ -621,8 +621,8 @@ namespace com.ibm.msg.client.wmq.@internal
 			Pint pint2 = this.env.newPint();
 			if (this.qmAttrs.deadLetterQ == null || this.qmAttrs.deadLetterQ.Length == 0)
 			{
-				Log.log(this, "driveExceptionListener(JMSException, boolean)", "JMSWMQ0032", (HashMap)null);
-				JMSException ex = (JMSException)NLSServices.createException("JMSWMQ0032", (HashMap)null);
+				Log.log(this, "driveExceptionListener(JMSException, boolean)", "JMSWMQ0032", null);
+				JMSException ex = (JMSException)NLSServices.createException("JMSWMQ0032", null);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQPoison", "deadletter(PoisonMessage,String,String,int)", ex, 1);
@@ -666,7 +666,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				hashMap.put("XMSC_INSERT_DESTINATION_NAME", this.qmAttrs.deadLetterQ);
 				hashMap.put("XMSC_INSERT_EXCEPTION", ex2);
 				Log.log(this, "driveExceptionListener(JMSException, boolean)", "JMSWMQ0035", hashMap);
-				JMSException ex3 = (JMSException)NLSServices.createException("JMSWMQ1079", (HashMap)null);
+				JMSException ex3 = (JMSException)NLSServices.createException("JMSWMQ1079", null);
 				ex3.setLinkedException(ex2);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1136,7 +1136,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					ccsid = poison.hconn.getCcsid();
 					this.BORQName = JmqiUtils.qmgrBytesToString(poison.env, poison.hconn, array3, 0, 48);
 					this.BORQName = WMQPoison.trim(this.BORQName);
-					this.BORQDestination = new WMQDestination(1, this.BORQName, (JmsPropertyContext)null);
+					this.BORQDestination = new WMQDestination(1, this.BORQName, null);
 					this.baseQName = JmqiUtils.qmgrBytesToString(poison.env, poison.hconn, array3, 48, 48);
 					this.baseQName = WMQPoison.trim(this.baseQName);
 				}
@@ -1185,7 +1185,7 @@ namespace com.ibm.msg.client.wmq.@internal
 							WMQPoison.DestinationAttrs destinationAttrs2 = new WMQPoison.DestinationAttrs(poison, this.baseQName, num != 0, num2 != 0, depth + 1);
 							this.BORQName = destinationAttrs2.BORQName;
 							this.BOThresh = destinationAttrs2.BOThresh;
-							this.BORQDestination = new WMQDestination(1, this.BORQName, (JmsPropertyContext)null);
+							this.BORQDestination = new WMQDestination(1, this.BORQName, null);
 						}
 					}
 					catch (JMSException ex3)
@@ -1293,7 +1293,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					{
 						if (null == this.targetDestination)
 						{
-							this.targetDestination = new WMQDestination(1, "x", (JmsPropertyContext)null);
+							this.targetDestination = new WMQDestination(1, "x", null);
 						}
 						this.wmqMsg.setJMSDestinationAsString(this.targetDestination.toURI());
 						this.mqmd = null;
@@ -1367,7 +1367,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					}
 					HashMap hashMap = this.outer.ffstInfo();
 					hashMap.put("exception", ex);
-					Trace.ffst(this, "clone", "XN00S00E", hashMap, (Class)null);
+					Trace.ffst(this, "clone", "XN00S00E", hashMap, null);
 				}
 				if (Trace.isOn)
 				{
@@ -1764,7 +1764,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					stringBuffer.append(base.toString());
 					stringBuffer.append(" mqmd=" + ((this.mqmd != null) ? this.mqmd.toString() : "<null>"));
-					stringBuffer.append(" buffers=" + ((this.buffers != null) ? Arrays.asList((object[])this.buffers).ToString() : "<null>"));
+					stringBuffer.append(" buffers=" + ((this.buffers != null) ? Arrays.asList(buffers).ToString() : "<null>"));
 					stringBuffer.append(" wmqMsg=" + ((this.wmqMsg != null) ? this.wmqMsg.toString() : "<null>"));
 					stringBuffer.append(" targetDestination=" + ((this.targetDestination != null) ? this.targetDestination.toURI() : "<null>"));
 				}
@@ -1821,7 +1821,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					2006
 				};
 				byte[] array2 = new byte[48];
-				poison.mq.MQINQ(poison.hconn, phobj.getHobj(), array.Length, array, 0, (int[])null, array2.Length, array2, compCode, reasonCode);
+				poison.mq.MQINQ(poison.hconn, phobj.getHobj(), array.Length, array, 0, null, array2.Length, array2, compCode, reasonCode);
 				poison.checkJmqiCallSuccess("MQINQ", "JMSWMQ0031", null, compCode, reasonCode, "XN00S00C");
 				int ccsid = 0;
 				try
@@ -1829,7 +1829,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					ccsid = poison.hconn.getCcsid();
 					this.deadLetterQ = JmqiUtils.qmgrBytesToString(poison.env, poison.hconn, array2, 0, 48);
 					this.deadLetterQ = WMQPoison.trim(this.deadLetterQ);
-					this.deadLetterQDestination = new WMQDestination(1, this.deadLetterQ, (JmsPropertyContext)null);
+					this.deadLetterQDestination = new WMQDestination(1, this.deadLetterQ, null);
 				}
 				catch (Exception ex)
 				{

@@ -42,18 +42,18 @@ namespace com.ibm.msg.client.wmq.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "close()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "close()");
             }
             // The null check makes close idempotent. Nulling the field afterwards makes later
             // hasMoreElements and nextElement calls see the enumeration as finished.
             if (this.browserShadow != null)
             {
                 this.browserShadow.close();
-                this.browserShadow = (WMQQueueEnumeration.WMQSyncBrowserShadow) null;
+                this.browserShadow = null;
             }
             if (!Trace.isOn)
                 return;
-            Trace.exit((object) this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "close()");
+            Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "close()");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -70,16 +70,16 @@ namespace com.ibm.msg.client.wmq.@internal
             this.bufferFilled = false;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String)", new object[] { (object)jmsProps, (object)session, (object)destination, (object)selector });
+                Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String)", new object[] { jmsProps, session, destination, selector });
             }
             // No subscription name is passed, because a queue browser has none.
-            this.browserShadow = new WMQQueueEnumeration.WMQSyncBrowserShadow(jmsProps, session, destination, selector, (string) null);
+            this.browserShadow = new WMQQueueEnumeration.WMQSyncBrowserShadow(jmsProps, session, destination, selector, null);
             // The browser is initialized in the constructor, so a failure opening the queue
             // surfaces as a JMSException to the creator and not on the first read.
             this.browserShadow.initialize();
             if (!Trace.isOn)
                 return;
-            Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String)");
+            Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -88,7 +88,7 @@ namespace com.ibm.msg.client.wmq.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()");
             }
             try
             {
@@ -97,7 +97,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 ProviderMessage msg = this.browserShadow.receive(-1L);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", (object)msg, 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", msg, 1);
                 }
                 return msg;
             }
@@ -105,7 +105,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", (Throwable)ex, 1);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", ex, 1);
                 }
                 Exception linkedException = ex.getLinkedException();
                 if (linkedException is MQException)
@@ -126,7 +126,7 @@ namespace com.ibm.msg.client.wmq.@internal
                         {
                             if (Trace.isOn)
                             {
-                                Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", (Throwable)ex1, 2);
+                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", ex1, 2);
                             }
                         }
                     }
@@ -136,20 +136,20 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", (Throwable)ex, 3);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", ex, 3);
                 }
                 HashMap hashMap = new HashMap();
-                hashMap.put((object)"Exception", (object)ex);
-                hashMap.put((object)"browserShadow", (object)this.browserShadow);
+                hashMap.put("Exception", ex);
+                hashMap.put("browserShadow", browserShadow);
                 // The record is tagged with nextElement() even though it is raised here, because
                 // hasMoreElements can also reach this path.
-                Trace.ffst((object)this, "nextElement()", "XN00H001", hashMap, (Class)null);
+                Trace.ffst(this, "nextElement()", "XN00H001", hashMap, null);
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", (object)null, 2);
+                Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "retrieveMessage()", null, 2);
             }
-            return (ProviderMessage) null;
+            return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -159,7 +159,7 @@ namespace com.ibm.msg.client.wmq.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()");
             }
             // The browser is null after close, including the automatic close at the end of the
             // queue, so any further call fails rather than reading again.
@@ -168,7 +168,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 NoSuchElementException n = new NoSuchElementException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", (Throwable)n, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", n, 1);
                 }
                 throw n;
             }
@@ -190,24 +190,24 @@ namespace com.ibm.msg.client.wmq.@internal
                 NoSuchElementException n = new NoSuchElementException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", (Throwable)n, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", n, 2);
                 }
                 throw n;
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", (object)providerMessage);
+                Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "nextElement()", providerMessage);
             }
             return providerMessage;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable(new byte[] {160, 147, 103, 176, 104, 103, 183, 226, 70, 232, 69, 103, (byte) 140, 98, 162, 108, 104, 98, 130, 103, 130, 103, 236, 69, 103, 183})]
+        [LineNumberTable(new byte[] {160, 147, 103, 176, 104, 103, 183, 226, 70, 232, 69, 103, 140, 98, 162, 108, 104, 98, 130, 103, 130, 103, 236, 69, 103, 183})]
         public virtual bool hasMoreElements()
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()");
             }
             // Once closed, the enumeration reports no more elements without touching the browser,
             // so repeated calls after the end are cheap and stable.
@@ -215,7 +215,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()", (object)Boolean.valueOf(false), 1);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()", Boolean.valueOf(false), 1);
                 }
                 return false;
             }
@@ -224,7 +224,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, "hasMoreElements found previously cached message", (object)null);
+                    Trace.traceData(this, "hasMoreElements found previously cached message", null);
                 }
                 // A cached message is reported without reading again, so repeated hasMoreElements
                 // calls do not advance the browser.
@@ -242,7 +242,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 num1 = 1;
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, "hasMoreElements put message in cache", (object)null);
+                    Trace.traceData(this, "hasMoreElements put message in cache", null);
                 }
             }
             // Only this one exit point reports the result, so every branch above must set num1
@@ -250,7 +250,7 @@ namespace com.ibm.msg.client.wmq.@internal
             int num2 = num1;
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()", (object)Boolean.valueOf(num2 != 0), 2);
+                Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "hasMoreElements()", Boolean.valueOf(num2 != 0), 2);
             }
             return num2 != 0;
         }
@@ -266,7 +266,7 @@ namespace com.ibm.msg.client.wmq.@internal
         {
             if (!Trace.isOn)
                 return;
-            Trace.data("com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "static", "SCCS id", (object)sccsid);
+            Trace.data("com.ibm.msg.client.wmq.internal.WMQQueueEnumeration", "static", "SCCS id", sccsid);
         }
 
         // This bridges the untyped Java Enumeration call to the typed nextElement, so both paths
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.wmq.@internal
         [HideFromJava]
         object Enumeration.nextElement()
         {
-            return (object) this.nextElement();
+            return this.nextElement();
         }
 
         // This is a consumer shadow that only browses. The constructor sets isBrowser, and the
@@ -300,14 +300,14 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String,String)", new object[] { (object)jmsProps, (object)session, (object)destination, (object)selector, (object)subscriptionName });
+                    Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String,String)", new object[] { jmsProps, session, destination, selector, subscriptionName });
                 }
                 // This is set after the base constructor runs, so anything the base constructor
                 // itself does cannot see the browser flag.
                 this.isBrowser = true;
                 if (!Trace.isOn)
                     return;
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String,String)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "<init>(JmsPropertyContext,WMQSession,WMQDestination,String,String)");
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -317,7 +317,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeGMO(int)", new object[1]{(object) Integer.valueOf(openOptions)});
+                    Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeGMO(int)", new object[1]{ Integer.valueOf(openOptions) });
                 }
                 // A fresh MQGMO is built on each call, and only its options are set here.
                 MQGMO mqgmo = this.env.newMQGMO();
@@ -330,7 +330,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 {
                     if (Trace.isOn)
                     {
-                        Trace.data((object)this, "Get fail-if-quiesce = yes", (object)null);
+                        Trace.data(this, "Get fail-if-quiesce = yes", null);
                     }
                     // This bit is added only when the destination's failIfQuiesce property equals
                     // 1. Any other value leaves it off.
@@ -342,7 +342,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 mqgmo.setOptions(num2);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeGMO(int)", (object)mqgmo);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeGMO(int)", mqgmo);
                 }
                 return mqgmo;
             }
@@ -352,7 +352,7 @@ namespace com.ibm.msg.client.wmq.@internal
             [LineNumberTable(new byte[] {91, 103, 208, 167, 104, 101, 132, 103, 182})]
             internal override int computeQueueOpenOptions() {
                 if (Trace.isOn) {
-                    Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeQueueOpenOptions()");
+                    Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeQueueOpenOptions()");
                 }
                 // This starts from the base consumer's open options and then adjusts only three
                 // bits, so every other option the base computes is kept.
@@ -361,7 +361,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 // value of 129 becomes 8, and a base value of 8 stays 8.
                 num = num & -129 & -2 | 8;
                 if (Trace.isOn) {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeQueueOpenOptions()", (object)Integer.valueOf(num));
+                    Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeQueueOpenOptions()", Integer.valueOf(num));
                 }
                 return num;
             }
@@ -373,7 +373,7 @@ namespace com.ibm.msg.client.wmq.@internal
             {
                 if (Trace.isOn)
                 {
-                    Trace.entry((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeSpiOpenOptions(int)", new object[1]{(object) Integer.valueOf(glqo_bitwise_or_applicationOpenOptions)});
+                    Trace.entry(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeSpiOpenOptions(int)", new object[1]{ Integer.valueOf(glqo_bitwise_or_applicationOpenOptions) });
                 }
                 // The SpiOpenOptions object from the base is modified in place and then returned.
                 SpiOpenOptions computeSpiOpenOptions = base.computeSpiOpenOptions(glqo_bitwise_or_applicationOpenOptions);
@@ -383,7 +383,7 @@ namespace com.ibm.msg.client.wmq.@internal
                 computeSpiOpenOptions.setLpiOptions(num);
                 if (Trace.isOn)
                 {
-                    Trace.exit((object)this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeSpiOpenOptions(int)", (object)computeSpiOpenOptions);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.internal.WMQSyncBrowserShadow", "computeSpiOpenOptions(int)", computeSpiOpenOptions);
                 }
                 return computeSpiOpenOptions;
             }

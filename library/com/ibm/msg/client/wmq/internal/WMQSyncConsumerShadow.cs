@@ -132,7 +132,7 @@ namespace com.ibm.msg.client.wmq.@internal
 							string messageConnectionId = null;
 							if (message != null)
 							{
-								messageConnectionId = ((com.ibm.msg.client.jms.JmsReadablePropertyContext)message).getStringProperty("JMS_IBM_ConnectionID");
+								messageConnectionId = message.getStringProperty("JMS_IBM_ConnectionID");
 							}
 							// A null message leaves messageConnectionId null, which never equals
 							// the connection id, so the loop ends and the null is passed to the
@@ -338,7 +338,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				Hconn connectionHconn = ((WMQConnection)helper.getConnection()).getHconn();
 				// If either connection handle is already unusable, no notify is sent and the
 				// method returns early.
-				if ((object)helperHconn == (object)CMQC.jmqi_MQHC_UNUSABLE_HCONN || (object)connectionHconn == (object)CMQC.jmqi_MQHC_UNUSABLE_HCONN)
+				if (helperHconn == CMQC.jmqi_MQHC_UNUSABLE_HCONN || connectionHconn == CMQC.jmqi_MQHC_UNUSABLE_HCONN)
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -372,7 +372,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						inserts.put("reason", java.lang.Integer.valueOf(reason.x));
 						inserts.put("compcode", java.lang.Integer.valueOf(compCode.x));
 						inserts.put("hconn", hconn);
-						com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQSyncConsumerShadow", "setRunning(boolean)", "XN00T001", inserts, (java.lang.Class)null);
+						com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQSyncConsumerShadow", "setRunning(boolean)", "XN00T001", inserts, null);
 					}
 					else
 					{

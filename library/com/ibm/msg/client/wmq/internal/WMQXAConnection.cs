@@ -90,7 +90,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				return;
 			}
-			Trace.data("com.ibm.msg.client.wmq.internal.WMQXAConnection", "static", "SCCS id", (object)sccsid1);
+			Trace.data("com.ibm.msg.client.wmq.internal.WMQXAConnection", "static", "SCCS id", sccsid1);
 		}
 
 		// Restores the object during .NET deserialization. All state lives in the base class, so

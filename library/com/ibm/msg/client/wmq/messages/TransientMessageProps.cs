@@ -58,11 +58,11 @@ namespace com.ibm.msg.client.wmq.messages
             // Only the name is traced, not the value, so property contents stay out of trace
             // output.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setObjectProperty(String,Object)", "setter", (object) str);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setObjectProperty(String,Object)", "setter", str);
             // Stores the value as given, with no type check. A value of any type lands in the
             // table, and the typed getters decide later whether it converts. An existing entry
             // with the same name is replaced.
-            this.properties.put((object) str, value);
+            this.properties.put(str, value);
         }
 
         [LineNumberTable(new byte[]
@@ -75,9 +75,9 @@ namespace com.ibm.msg.client.wmq.messages
         {
             // A missing name and a stored null both come back as null here. Use propertyExists to
             // tell them apart.
-            object objectOrNull = this.properties.get((object) str);
+            object objectOrNull = this.properties.get(str);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getObjectProperty(String)", "getter", objectOrNull);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getObjectProperty(String)", "getter", objectOrNull);
             return objectOrNull;
         }
 
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.messages
                     // A missing property reads as false. Boolean.valueOf on a null string returns
                     // false instead of throwing.
                     if (o == null)
-                        num = java.lang.Boolean.valueOf((string) null).booleanValue() ? 1 : 0;
+                        num = java.lang.Boolean.valueOf(null).booleanValue() ? 1 : 0;
                     else
                         TransientMessageProps.throwBadConvertException(o, propName, "Boolean", targetClass);
                 }
@@ -135,7 +135,7 @@ namespace com.ibm.msg.client.wmq.messages
             {
                 // C# byte is unsigned and Java byte is signed. The sbyte cast keeps the Java
                 // meaning. For example, a stored byte whose bits are 0xC8 reads as -56, not 200.
-                int num2 = (int) (sbyte) ((java.lang.Byte) o).byteValue();
+                int num2 = (sbyte)((java.lang.Byte)o).byteValue();
                 num1 = num2;
             }
             else
@@ -145,7 +145,7 @@ namespace com.ibm.msg.client.wmq.messages
                     // Byte.parseByte accepts text in -128..127 only. Text such as "200" or "1.0"
                     // throws NumberFormatException, which passes out unwrapped rather than as a
                     // JMSException.
-                    int num2 = (int) (sbyte) java.lang.Byte.parseByte((string) o);
+                    int num2 = (sbyte)java.lang.Byte.parseByte((string)o);
                     num1 = num2;
                 }
                 else
@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.messages
                     {
                         // A missing property does not read as zero. Byte.valueOf on a null string
                         // throws NumberFormatException.
-                        int num2 = (int) (sbyte) java.lang.Byte.valueOf((string) null).byteValue();
+                        int num2 = (sbyte)java.lang.Byte.valueOf(null).byteValue();
                         num1 = num2;
                     }
                     else
@@ -202,7 +202,7 @@ namespace com.ibm.msg.client.wmq.messages
                         // A missing property throws rather than reading as 0.0. Double.valueOf on
                         // a null string throws NullPointerException.
                         if (o == null)
-                            num = (double) java.lang.Double.valueOf((string) null).doubleValue();
+                            num = (double) java.lang.Double.valueOf(null).doubleValue();
                         else
                             TransientMessageProps.throwBadConvertException(o, propName, "Double", targetClass);
                     }
@@ -238,7 +238,7 @@ namespace com.ibm.msg.client.wmq.messages
                     // A missing property throws NullPointerException from Float.valueOf instead of
                     // reading as zero.
                     if (o == null)
-                        num = java.lang.Float.valueOf((string) null).floatValue();
+                        num = java.lang.Float.valueOf(null).floatValue();
                     else
                         TransientMessageProps.throwBadConvertException(o, propName, "Float", targetClass);
                 }
@@ -260,7 +260,7 @@ namespace com.ibm.msg.client.wmq.messages
             int num1 = 0;
             if (o is java.lang.Integer)
             {
-                int num2 = (int) ((java.lang.Integer) o).intValue();
+                int num2 = ((java.lang.Integer)o).intValue();
                 num1 = num2;
             }
             else
@@ -269,7 +269,7 @@ namespace com.ibm.msg.client.wmq.messages
                 {
                     // Integer.parseInt takes decimal text in the int range only. For example,
                     // "12.0" or "3000000000" throws NumberFormatException unwrapped.
-                    int num2 = (int) java.lang.Integer.parseInt((string) o);
+                    int num2 = java.lang.Integer.parseInt((string)o);
                     num1 = num2;
                 }
                 else
@@ -277,14 +277,14 @@ namespace com.ibm.msg.client.wmq.messages
                     if (o is java.lang.Byte)
                     {
                         // Byte widens with its sign. For example, a Byte -1 reads as -1, not 255.
-                        int num2 = (int) ((java.lang.Byte) o).intValue();
+                        int num2 = ((java.lang.Byte)o).intValue();
                         num1 = num2;
                     }
                     else
                     {
                         if (o is java.lang.Short)
                         {
-                            int num2 = (int) ((java.lang.Short) o).intValue();
+                            int num2 = ((java.lang.Short)o).intValue();
                             num1 = num2;
                         }
                         else
@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.messages
                             {
                                 // A missing property throws NumberFormatException from
                                 // Integer.valueOf rather than reading as 0.
-                                int num2 = (int) java.lang.Integer.valueOf((string) null).intValue();
+                                int num2 = java.lang.Integer.valueOf(null).intValue();
                                 num1 = num2;
                             }
                             else
@@ -320,7 +320,7 @@ namespace com.ibm.msg.client.wmq.messages
             long num1 = 0L;
             if (o is java.lang.Long)
             {
-                long num2 = (long) ((java.lang.Long) o).longValue();
+                long num2 = ((java.lang.Long)o).longValue();
                 num1 = num2;
             }
             else
@@ -329,28 +329,28 @@ namespace com.ibm.msg.client.wmq.messages
                 {
                     // Long.parseLong takes decimal text in the long range only. Malformed text
                     // throws NumberFormatException unwrapped.
-                    long num2 = (long) java.lang.Long.parseLong((string) o);
+                    long num2 = java.lang.Long.parseLong((string)o);
                     num1 = num2;
                 }
                 else
                 {
                     if (o is java.lang.Byte)
                     {
-                        long num2 = (long) ((java.lang.Byte) o).longValue();
+                        long num2 = ((java.lang.Byte)o).longValue();
                         num1 = num2;
                     }
                     else
                     {
                         if (o is java.lang.Short)
                         {
-                            long num2 = (long) ((java.lang.Short) o).longValue();
+                            long num2 = ((java.lang.Short)o).longValue();
                             num1 = num2;
                         }
                         else
                         {
                             if (o is java.lang.Integer)
                             {
-                                long num2 = (long) ((java.lang.Integer) o).longValue();
+                                long num2 = ((java.lang.Integer)o).longValue();
                                 num1 = num2;
                             }
                             else
@@ -359,7 +359,7 @@ namespace com.ibm.msg.client.wmq.messages
                                 {
                                     // A missing property throws NumberFormatException from
                                     // Long.valueOf rather than reading as 0.
-                                    long num2 = (long) java.lang.Long.valueOf((string) null).longValue();
+                                    long num2 = java.lang.Long.valueOf(null).longValue();
                                     num1 = num2;
                                 }
                                 else
@@ -386,7 +386,7 @@ namespace com.ibm.msg.client.wmq.messages
             int num1 = 0;
             if (o is java.lang.Short)
             {
-                int num2 = (int) ((java.lang.Short) o).shortValue();
+                int num2 = ((java.lang.Short)o).shortValue();
                 num1 = num2;
             }
             else
@@ -395,14 +395,14 @@ namespace com.ibm.msg.client.wmq.messages
                 {
                     // Short.parseShort accepts text in -32768..32767 only. For example, "40000"
                     // throws NumberFormatException unwrapped.
-                    int num2 = (int) java.lang.Short.parseShort((string) o);
+                    int num2 = java.lang.Short.parseShort((string)o);
                     num1 = num2;
                 }
                 else
                 {
                     if (o is java.lang.Byte)
                     {
-                        int num2 = (int) ((java.lang.Byte) o).shortValue();
+                        int num2 = ((java.lang.Byte)o).shortValue();
                         num1 = num2;
                     }
                     else
@@ -411,7 +411,7 @@ namespace com.ibm.msg.client.wmq.messages
                         {
                             // A missing property throws NumberFormatException from Short.valueOf
                             // rather than reading as 0.
-                            int num2 = (int) java.lang.Short.valueOf((string) null).shortValue();
+                            int num2 = java.lang.Short.valueOf(null).shortValue();
                             num1 = num2;
                         }
                         else
@@ -442,9 +442,9 @@ namespace com.ibm.msg.client.wmq.messages
                 com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.messages.TransientMessageProps", "throwBadConvertException(Object,String,String,Class)", new object[4]
                 {
                     o,
-                    (object) propName,
-                    (object) otherType,
-                    (object) target
+                     propName,
+                     otherType,
+                     target
                 });
             string str;
             // Byte arrays are reported as "Byte[]", because their runtime class name would be
@@ -464,13 +464,13 @@ namespace com.ibm.msg.client.wmq.messages
             // The default key is used for JMSException targets. It is also kept when the target
             // class matches neither case below.
             string key1 = "JMSWMQ1055";
-            if ((object) ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value == (object) target)
+            if (ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value == target)
             {
                 key1 = "JMSWMQ1055";
             }
             else
             {
-                if ((object) ikvm.@internal.ClassLiteral<javax.jms.MessageFormatException>.Value == (object) target)
+                if (ikvm.@internal.ClassLiteral<javax.jms.MessageFormatException>.Value == target)
                 {
                     // A MessageFormatException target uses the same key that the refused
                     // byte-array and character accessors use.
@@ -482,20 +482,20 @@ namespace com.ibm.msg.client.wmq.messages
                     // class. The exception is still created and thrown afterwards, using the
                     // default key.
                     insertsMap = new java.util.HashMap();
-                    insertsMap.put((object) "class", (object) target);
+                    insertsMap.put("class", target);
                     com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageProps", "throwBadConvertException", "XN00J001", insertsMap, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
                 }
             }
             // The inserts fill the message text: the property name, the actual stored type, and
             // the requested type.
             insertsMap = new java.util.HashMap();
-            insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) propName);
-            insertsMap.put((object) "XMSC_INSERT_TYPE", (object) str);
-            insertsMap.put((object) "XMSC_INSERT_OTHER_TYPE", (object) otherType);
+            insertsMap.put("XMSC_INSERT_PROPERTY", propName);
+            insertsMap.put("XMSC_INSERT_TYPE", str);
+            insertsMap.put("XMSC_INSERT_OTHER_TYPE", otherType);
             // The cast assumes NLSServices builds a JMSException or a subclass for these keys.
             javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException(key1, insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.messages.TransientMessageProps", "throwBadConvertException(Object,String,String,Class)", (Exception) obj);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.messages.TransientMessageProps", "throwBadConvertException(Object,String,String,Class)", obj);
             // This is always reached. Every caller treats the method as a throw.
             throw obj;
         }
@@ -510,15 +510,15 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual object put(string name, object value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "put(String,Object)", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "put(String,Object)", new object[2]
                 {
-                    (object) name,
+                     name,
                     value
                 });
             // Writes straight to the table with no type check, the same as setObjectProperty.
-            object oldValue = this.properties.put((object) name, value);
+            object oldValue = this.properties.put(name, value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "put(String,Object)", oldValue);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "put(String,Object)", oldValue);
             return oldValue;
         }
 
@@ -536,9 +536,9 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setBatchProperties(java.util.Map props)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBatchProperties(Map)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBatchProperties(Map)", new object[1]
                 {
-                    (object) props
+                     props
                 });
             // An empty map sets nothing but is still traced. A null map throws on this line.
             java.util.Iterator iterator = props.entrySet().iterator();
@@ -549,7 +549,7 @@ namespace com.ibm.msg.client.wmq.messages
             }
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBatchProperties(Map)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBatchProperties(Map)");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -564,8 +564,8 @@ namespace com.ibm.msg.client.wmq.messages
             // getStringProperty ("true" or "false"), or getObjectProperty.
             int num = value ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBooleanProperty(String,boolean)", "setter", (object) name);
-            this.properties.put((object) name, (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBooleanProperty(String,boolean)", "setter", name);
+            this.properties.put(name, java.lang.Boolean.valueOf(num != 0));
         }
 
         [Throws(new string[] { "javax.jms.JMSException" })]
@@ -578,10 +578,10 @@ namespace com.ibm.msg.client.wmq.messages
         {
             // Reinterprets the unsigned C# byte as signed before boxing. For example, 200 is
             // stored as Byte -56, and getByteProperty returns it as 200 again.
-            int num = (int) (sbyte) value;
+            int num = (sbyte)value;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setByteProperty(String,byte)", "setter", (object) name);
-            this.properties.put((object) name, (object) java.lang.Byte.valueOf((byte) num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setByteProperty(String,byte)", "setter", name);
+            this.properties.put(name, java.lang.Byte.valueOf((byte)num));
         }
 
         // Byte-array properties are not supported. This always throws JMSException and never
@@ -596,19 +596,19 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setBytesProperty(string name, byte[] value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBytesProperty(String,byte [ ])", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBytesProperty(String,byte [ ])", new object[2]
                 {
-                    (object) name,
+                     name,
                     value
                 });
             java.util.HashMap insertsMap = new java.util.HashMap();
-            insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
-            insertsMap.put((object) "XMSC_INSERT_VALUE", (object) value);
+            insertsMap.put("XMSC_INSERT_PROPERTY", name);
+            insertsMap.put("XMSC_INSERT_VALUE", value);
             // The insert type is the class of a byte array, taken from an empty array instance.
-            insertsMap.put((object) "XMSC_INSERT_TYPE", (object) java.lang.Object.instancehelper_getClass((object) new byte[0]));
+            insertsMap.put("XMSC_INSERT_TYPE", java.lang.Object.instancehelper_getClass(new byte[0]));
             javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBytesProperty(String,byte [ ])", (Exception) obj);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setBytesProperty(String,byte [ ])", obj);
             throw obj;
         }
 
@@ -625,20 +625,20 @@ namespace com.ibm.msg.client.wmq.messages
         {
             // Kept as an int so the value can be reboxed as a Character for trace and the message
             // inserts.
-            int num = (int) value;
+            int num = value;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setCharProperty(String,char)", new object[2]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setCharProperty(String,char)", new object[2]
                 {
-                    (object) name,
-                    (object) java.lang.Character.valueOf((char) num)
+                     name,
+                     java.lang.Character.valueOf((char) num)
                 });
             java.util.HashMap insertsMap = new java.util.HashMap();
-            insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
-            insertsMap.put((object) "XMSC_INSERT_VALUE", (object) java.lang.Character.valueOf((char) num));
-            insertsMap.put((object) "XMSC_INSERT_TYPE", (object) ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
+            insertsMap.put("XMSC_INSERT_PROPERTY", name);
+            insertsMap.put("XMSC_INSERT_VALUE", java.lang.Character.valueOf((char)num));
+            insertsMap.put("XMSC_INSERT_TYPE", ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
             javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setCharProperty(String,char)", (Exception) obj);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setCharProperty(String,char)", obj);
             throw obj;
         }
 
@@ -651,10 +651,10 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setDoubleProperty(string name, double value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setDoubleProperty(String,double)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setDoubleProperty(String,double)", "setter", name);
             // Stored as a Double, which reads back only through getDoubleProperty or
             // getStringProperty. getFloatProperty refuses it.
-            this.properties.put((object) name, (object) new java.lang.Double(value));
+            this.properties.put(name, new java.lang.Double(value));
         }
 
         [Throws(new string[] { "javax.jms.JMSException" })]
@@ -666,10 +666,10 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setFloatProperty(string name, float value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setFloatProperty(String,float)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setFloatProperty(String,float)", "setter", name);
             // Stored as a Float, which reads back through getFloatProperty, getDoubleProperty
             // (widened), or getStringProperty.
-            this.properties.put((object) name, (object) new java.lang.Float(value));
+            this.properties.put(name, new java.lang.Float(value));
         }
 
         [LineNumberTable(new byte[]
@@ -681,10 +681,10 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setIntProperty(string name, int value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setIntProperty(String,int)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setIntProperty(String,int)", "setter", name);
             // Stored as an Integer. It reads back as int or long, but getShortProperty and
             // getByteProperty refuse it.
-            this.properties.put((object) name, (object) java.lang.Integer.valueOf(value));
+            this.properties.put(name, java.lang.Integer.valueOf(value));
         }
 
         [Throws(new string[] { "javax.jms.JMSException" })]
@@ -696,9 +696,9 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setLongProperty(string name, long value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setLongProperty(String,long)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setLongProperty(String,long)", "setter", name);
             // Stored as a Long. Only getLongProperty and getStringProperty accept it.
-            this.properties.put((object) name, (object) java.lang.Long.valueOf(value));
+            this.properties.put(name, java.lang.Long.valueOf(value));
         }
 
         [Throws(new string[] { "javax.jms.JMSException" })]
@@ -709,11 +709,11 @@ namespace com.ibm.msg.client.wmq.messages
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void setShortProperty(string name, short value)
         {
-            int num = (int) value;
+            int num = value;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setShortProperty(String,short)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setShortProperty(String,short)", "setter", name);
             // Stored as a Short. It reads back as short, int or long, but not as byte.
-            this.properties.put((object) name, (object) java.lang.Short.valueOf((short) num));
+            this.properties.put(name, java.lang.Short.valueOf((short)num));
         }
 
         [LineNumberTable(new byte[]
@@ -725,10 +725,10 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void setStringProperty(string name, string value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setStringProperty(String,String)", "setter", (object) name);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "setStringProperty(String,String)", "setter", name);
             // Stored as given. A null value is passed to the table as it is. Numeric getters later
             // parse the text and throw NumberFormatException if the text is malformed.
-            this.properties.put((object) name, (object) value);
+            this.properties.put(name, value);
         }
 
         [Throws(new string[] { "javax.jms.JMSException" })]
@@ -744,7 +744,7 @@ namespace com.ibm.msg.client.wmq.messages
             // message key.
             int num = TransientMessageProps.parseBoolean(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value) ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBooleanProperty(String)", "getter", (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBooleanProperty(String)", "getter", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -759,9 +759,9 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             // The sbyte cast matches parseByte's signed result, so trace shows the Java byte
             // value.
-            int num = (int) (sbyte) TransientMessageProps.parseByte(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
+            int num = (sbyte)TransientMessageProps.parseByte(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getByteProperty(String)", "getter", (object) java.lang.Byte.valueOf((byte) num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getByteProperty(String)", "getter", java.lang.Byte.valueOf((byte)num));
             return (byte) num;
         }
 
@@ -777,16 +777,16 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual byte[] getBytesProperty(string name)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBytesProperty(String)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBytesProperty(String)", new object[1]
                 {
-                    (object) name
+                     name
                 });
             java.util.HashMap insertsMap = new java.util.HashMap();
-            insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
-            insertsMap.put((object) "XMSC_INSERT_TYPE", (object) java.lang.Object.instancehelper_getClass((object) new byte[0]));
+            insertsMap.put("XMSC_INSERT_PROPERTY", name);
+            insertsMap.put("XMSC_INSERT_TYPE", java.lang.Object.instancehelper_getClass(new byte[0]));
             javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBytesProperty(String)", (Exception) obj);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getBytesProperty(String)", obj);
             throw obj;
         }
 
@@ -802,16 +802,16 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual char getCharProperty(string name)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getCharProperty(String)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getCharProperty(String)", new object[1]
                 {
-                    (object) name
+                     name
                 });
             java.util.HashMap insertsMap = new java.util.HashMap();
-            insertsMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
-            insertsMap.put((object) "XMSC_INSERT_TYPE", (object) ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
+            insertsMap.put("XMSC_INSERT_PROPERTY", name);
+            insertsMap.put("XMSC_INSERT_TYPE", ikvm.@internal.ClassLiteral<java.lang.Character>.Value);
             javax.jms.JMSException obj = (javax.jms.JMSException) (object) com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSWMQ0006", insertsMap);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getCharProperty(String)", (Exception) obj);
+                com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getCharProperty(String)", obj);
             throw obj;
         }
 
@@ -826,7 +826,7 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             double num = TransientMessageProps.parseDouble(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getDoubleProperty(String)", "getter", (object) java.lang.Double.valueOf(num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getDoubleProperty(String)", "getter", java.lang.Double.valueOf(num));
             return num;
         }
 
@@ -841,7 +841,7 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             float num = TransientMessageProps.parseFloat(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getFloatProperty(String)", "getter", (object) java.lang.Float.valueOf(num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getFloatProperty(String)", "getter", java.lang.Float.valueOf(num));
             return num;
         }
 
@@ -856,7 +856,7 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             int num = TransientMessageProps.parseInt(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getIntProperty(String)", "getter", (object) java.lang.Integer.valueOf(num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getIntProperty(String)", "getter", java.lang.Integer.valueOf(num));
             return num;
         }
 
@@ -871,7 +871,7 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             long num = TransientMessageProps.parseLong(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getLongProperty(String)", "getter", (object) java.lang.Long.valueOf(num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getLongProperty(String)", "getter", java.lang.Long.valueOf(num));
             return num;
         }
 
@@ -887,7 +887,7 @@ namespace com.ibm.msg.client.wmq.messages
             // depends on CSHashtable's behaviour.
             java.util.Enumeration enumeration = this.properties.keys();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getPropertyNames()", "getter", (object) enumeration);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getPropertyNames()", "getter", enumeration);
             return enumeration;
         }
 
@@ -902,7 +902,7 @@ namespace com.ibm.msg.client.wmq.messages
             object objectProperty = this.getObjectProperty(name);
             int num = TransientMessageProps.parseShort(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getShortProperty(String)", "getter", (object) java.lang.Short.valueOf((short) num));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getShortProperty(String)", "getter", java.lang.Short.valueOf((short)num));
             return (short) num;
         }
 
@@ -925,7 +925,7 @@ namespace com.ibm.msg.client.wmq.messages
             else
                 str = java.lang.Object.instancehelper_toString(objectProperty);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getStringProperty(String)", "getter", (object) str);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "getStringProperty(String)", "getter", str);
             return str;
         }
 
@@ -939,9 +939,9 @@ namespace com.ibm.msg.client.wmq.messages
         {
             // This is true for a name stored with a null value as well. That differs from
             // getObjectProperty, which returns null for both cases.
-            int num = this.properties.containsKey((object) name) ? 1 : 0;
+            int num = this.properties.containsKey(name) ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "propertyExists(String)", "getter", (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "propertyExists(String)", "getter", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -954,13 +954,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void clearProperties()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clearProperties()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clearProperties()");
             // Removes every entry, including any added through the Map methods, since both share
             // one table.
             this.properties.clear();
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clearProperties()");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clearProperties()");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -972,15 +972,15 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void removeProperty(string name)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "removeProperty(String)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "removeProperty(String)", new object[1]
                 {
-                    (object) name
+                     name
                 });
             // Removing a name that is not present does nothing and does not throw.
-            this.properties.remove((object) name);
+            this.properties.remove(name);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "removeProperty(String)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "removeProperty(String)");
         }
 
         [LineNumberTable(new byte[]
@@ -991,13 +991,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void clear()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clear()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clear()");
             // Same effect as clearProperties. This is the Map form, and it declares no checked
             // exception.
             this.properties.clear();
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clear()");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "clear()");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1008,13 +1008,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual bool containsKey(object key)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsKey(Object)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsKey(Object)", new object[1]
                 {
                     key
                 });
             int num = this.properties.containsKey(key) ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsKey(Object)", (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsKey(Object)", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -1026,13 +1026,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual bool containsValue(object value)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsValue(Object)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsValue(Object)", new object[1]
                 {
                     value
                 });
             int num = this.properties.containsValue(value) ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsValue(Object)", (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "containsValue(Object)", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -1044,11 +1044,11 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual java.util.Set entrySet()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "entrySet()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "entrySet()");
             // The returned set is whatever CSHashtable provides. It is not copied here.
             java.util.Set set = this.properties.entrySet();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "entrySet()", (object) set);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "entrySet()", set);
             return set;
         }
 
@@ -1060,13 +1060,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual object get(object key)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "get(Object)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "get(Object)", new object[1]
                 {
                     key
                 });
             object objectOrNull = this.properties.get(key);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "get(Object)", objectOrNull);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "get(Object)", objectOrNull);
             return objectOrNull;
         }
 
@@ -1079,7 +1079,7 @@ namespace com.ibm.msg.client.wmq.messages
         {
             int num = this.properties.isEmpty() ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "isEmpty()", "getter", (object) java.lang.Boolean.valueOf(num != 0));
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "isEmpty()", "getter", java.lang.Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -1091,11 +1091,11 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual java.util.Set keySet()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "keySet()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "keySet()");
             // The returned set is whatever CSHashtable provides. It is not copied here.
             java.util.Set set = this.properties.keySet();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "keySet()", (object) set);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "keySet()", set);
             return set;
         }
 
@@ -1107,16 +1107,16 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual void putAll(java.util.Map t)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "putAll(Map)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "putAll(Map)", new object[1]
                 {
-                    (object) t
+                     t
                 });
             // Goes straight to the table, unlike setBatchProperties. Overrides of
             // setObjectProperty are not invoked and keys are not cast to string.
             this.properties.putAll(t);
             if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 return;
-            com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "putAll(Map)");
+            com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "putAll(Map)");
         }
 
         [LineNumberTable(new byte[]
@@ -1127,13 +1127,13 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual object remove(object key)
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "remove(Object)", new object[1]
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "remove(Object)", new object[1]
                 {
                     key
                 });
-            object obj = (object) this.properties.remove(key);
+            object obj = this.properties.remove(key);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "remove(Object)", obj);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "remove(Object)", obj);
             return obj;
         }
 
@@ -1145,10 +1145,10 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual int size()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "size()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "size()");
             int num = this.properties.size();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "size()", (object) java.lang.Integer.valueOf(num));
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "size()", java.lang.Integer.valueOf(num));
             return num;
         }
 
@@ -1160,11 +1160,11 @@ namespace com.ibm.msg.client.wmq.messages
         public virtual java.util.Collection values()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "values()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "values()");
             // The returned collection is whatever CSHashtable provides. It is not copied here.
             java.util.Collection collection = this.properties.values();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "values()", (object) collection);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientMessageProps", "values()", collection);
             return collection;
         }
 
@@ -1182,7 +1182,7 @@ namespace com.ibm.msg.client.wmq.messages
         [HideFromJava]
         bool java.util.Map.equals(object obj)
         {
-            return java.lang.Object.instancehelper_equals((object) this, obj);
+            return java.lang.Object.instancehelper_equals(this, obj);
         }
 
         // The hash follows identity, which keeps it consistent with the identity-based equals
@@ -1190,7 +1190,7 @@ namespace com.ibm.msg.client.wmq.messages
         [HideFromJava]
         int java.util.Map.hashCode()
         {
-            return java.lang.Object.instancehelper_hashCode((object) this);
+            return java.lang.Object.instancehelper_hashCode(this);
         }
 
         // .NET serialization entry point. It forwards to the overridable method below so that
@@ -1206,7 +1206,7 @@ namespace com.ibm.msg.client.wmq.messages
         {
             // Delegates to IKVM, which writes the object using Java serialization rules, including
             // the properties table.
-            ikvm.@internal.Serialization.writeObject((object) this, si);
+            ikvm.@internal.Serialization.writeObject(this, si);
         }
 
         // Deserialization constructor. The field initializer in the default constructor does not
@@ -1214,7 +1214,7 @@ namespace com.ibm.msg.client.wmq.messages
         [HideFromJava]
         protected TransientMessageProps(SerializationInfo si, StreamingContext sc)
         {
-            ikvm.@internal.Serialization.readObject((object) this, si);
+            ikvm.@internal.Serialization.readObject(this, si);
         }
     }
 }

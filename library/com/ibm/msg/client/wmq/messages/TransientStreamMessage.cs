@@ -60,7 +60,7 @@ namespace com.ibm.msg.client.wmq.messages
 			// position only advances when a value is actually returned.
 			if (this.streamPos >= this.stream.size())
 			{
-				javax.jms.JMSException je = (javax.jms.JMSException) (object) NLSServices.createException("JMSWMQ0017", (java.util.HashMap) null);
+				javax.jms.JMSException je = (javax.jms.JMSException) (object) NLSServices.createException("JMSWMQ0017", null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.messages.TransientStreamMessage", "readObject()", je);

@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.messages
 			providerTextMessage.setText(getText());
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoWMQMessage(ProviderSession)", (object)providerTextMessage);
+				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoWMQMessage(ProviderSession)", providerTextMessage);
 			}
 			return providerTextMessage;
 		}
@@ -133,7 +133,7 @@ namespace com.ibm.msg.client.wmq.messages
 			((JMSTextMessage)providerTextMessage).setText(getText());
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoMQMessage(ProviderSession)", (object)providerTextMessage);
+				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoMQMessage(ProviderSession)", providerTextMessage);
 			}
 			return providerTextMessage;
 		}
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.messages
 			((TextMessageImpl)providerTextMessage).setText(getText());
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoRTTMessage(ProviderSession)", (object)providerTextMessage);
+				Trace.exit(this, "com.ibm.msg.client.wmq.messages.TransientTextMessage", "convertIntoRTTMessage(ProviderSession)", providerTextMessage);
 			}
 			return providerTextMessage;
 		}
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.wmq.messages
 			TransientMessage.afc();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.messages.TransientTextMessage", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.msg.client.wmq.messages.TransientTextMessage", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			map.put("XMSC_INSERT_COMP_CODE", java.lang.Integer.valueOf(compCode));
 			map.put("XMSC_INSERT_REASON", java.lang.Integer.valueOf(reason));
 			javax.jms.JMSException je = (javax.jms.JMSException)com.ibm.msg.client.commonservices.nls.NLSServices.createException(messageId, map);
-			je.setLinkedException(new com.ibm.mq.MQException(compCode, reason, (object)env));
+			je.setLinkedException(new com.ibm.mq.MQException(compCode, reason, env));
 			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.wmq.common.internal.Reason", "createException(String,HashMap,int,int,JmqiEnvironment)", je);

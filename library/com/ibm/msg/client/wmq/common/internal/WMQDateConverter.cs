@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "updateTable()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "updateTable()");
             }
 
             for (int i = 6; i < 12; i++)
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "updateTable()");
+                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "updateTable()");
             }
         }
 
@@ -175,7 +175,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "<init>()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "<init>()");
             }
 
             calendar = new GregorianCalendar(java.util.TimeZone.getTimeZone("GMT"));
@@ -202,7 +202,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "<init>()");
+                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "<init>()");
             }
         }
 
@@ -259,7 +259,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         {
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "static", "SCCS id", (object)sccsid);
+                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQDateConverter", "static", "SCCS id", sccsid);
             }
             if (Trace.isOn)
             {

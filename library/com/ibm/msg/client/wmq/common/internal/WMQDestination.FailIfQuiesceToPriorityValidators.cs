@@ -52,7 +52,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
 							}
 							return false;
 						}
@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 							}
 							if (Trace.isOn)
 							{
-								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
 							}
 							return false;
 						}
@@ -97,7 +97,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
 						}
 						return true;
 					}
@@ -119,7 +119,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				// string nor a number, for example when it yields null.
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 4);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQFailIfQuiescePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 4);
 				}
 				return false;
 			}
@@ -198,7 +198,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
 							}
 							return false;
 						}
@@ -218,7 +218,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 							}
 							if (Trace.isOn)
 							{
-								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+								Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
 							}
 							return false;
 						}
@@ -247,7 +247,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 							{
 								if (Trace.isOn)
 								{
-									Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+									Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
 								}
 								return true;
 							}
@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 4);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageBodyStylePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 4);
 				}
 				return false;
 			}
@@ -336,7 +336,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
 						}
 						return false;
 					}
@@ -364,7 +364,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 							{
 								if (Trace.isOn)
 								{
-									Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 2);
+									Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 2);
 								}
 								return true;
 							}
@@ -384,7 +384,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 3);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMessageContextPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 3);
 				}
 				return false;
 			}
@@ -454,7 +454,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 1);
+							Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 1);
 						}
 						return true;
 					}
@@ -473,7 +473,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
 				}
 				return false;
 			}
@@ -489,17 +489,17 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				}
 				// Any non-zero multicast setting is allowed only when XMSC_WMQ_CONNECTION_MODE is
 				// 2; a multicast value of 0 passes whatever the connection mode is.
-				if (((JmsReadablePropertyContext)(JmsPropertyContext)_mp).getIntProperty("multicast") != 0 && ((JmsReadablePropertyContext)(JmsPropertyContext)_mp).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 2)
+				if (((JmsPropertyContext)_mp).getIntProperty("multicast") != 0 && ((JmsPropertyContext)_mp).getIntProperty("XMSC_WMQ_CONNECTION_MODE") != 2)
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "crossPropertyValidate(Object)", (object)Boolean.valueOf(false), 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "crossPropertyValidate(Object)", Boolean.valueOf(false), 1);
 					}
 					return false;
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "crossPropertyValidate(Object)", (object)Boolean.valueOf(true), 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQMulticastPropertyValidator", "crossPropertyValidate(Object)", Boolean.valueOf(true), 2);
 				}
 				return true;
 			}
@@ -545,13 +545,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQObjectIdentityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQObjectIdentityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 1);
 					}
 					return true;
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQObjectIdentityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQObjectIdentityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
 				}
 				return false;
 			}

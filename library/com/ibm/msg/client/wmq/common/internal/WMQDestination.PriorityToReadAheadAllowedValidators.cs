@@ -29,40 +29,40 @@ namespace com.ibm.msg.client.wmq.common.@internal
             public WMQPriorityPropertyValidator(int domain)
                 : base(domain)
             {
-                this.domainNames.put((object)Integer.valueOf(1), (object)"PRIORITY");
-                this.domainNames.put((object)Integer.valueOf(2), (object)"PRI");
-                this.domainNames.put((object)Integer.valueOf(4), (object)"priority");
-                this.applicablePropertyName = (string)this.domainNames.get((object)Integer.valueOf(domain));
+                this.domainNames.put(Integer.valueOf(1), "PRIORITY");
+                this.domainNames.put(Integer.valueOf(2), "PRI");
+                this.domainNames.put(Integer.valueOf(4), "priority");
+                this.applicablePropertyName = (string)this.domainNames.get(Integer.valueOf(domain));
                 // The map is case-insensitive, so "app" and "Qdef" map the same way. Digit strings
                 // and boxed Integers 0 to 9 map to themselves so that both forms resolve to one
                 // canonical number.
                 WMQStandardValidators.CaseInsentiveHashmap valueMappings = new WMQStandardValidators.CaseInsentiveHashmap();
-                valueMappings.put((object)"APP", (object)Integer.valueOf(-2));
-                valueMappings.put((object)"QDEF", (object)Integer.valueOf(-1));
-                valueMappings.put((object)"0", (object)Integer.valueOf(0));
-                valueMappings.put((object)"1", (object)Integer.valueOf(1));
-                valueMappings.put((object)"2", (object)Integer.valueOf(2));
-                valueMappings.put((object)"3", (object)Integer.valueOf(3));
-                valueMappings.put((object)"4", (object)Integer.valueOf(4));
-                valueMappings.put((object)"5", (object)Integer.valueOf(5));
-                valueMappings.put((object)"6", (object)Integer.valueOf(6));
-                valueMappings.put((object)"7", (object)Integer.valueOf(7));
-                valueMappings.put((object)"8", (object)Integer.valueOf(8));
-                valueMappings.put((object)"9", (object)Integer.valueOf(9));
-                valueMappings.put((object)Integer.valueOf(0), (object)Integer.valueOf(0));
-                valueMappings.put((object)Integer.valueOf(1), (object)Integer.valueOf(1));
-                valueMappings.put((object)Integer.valueOf(2), (object)Integer.valueOf(2));
-                valueMappings.put((object)Integer.valueOf(3), (object)Integer.valueOf(3));
-                valueMappings.put((object)Integer.valueOf(4), (object)Integer.valueOf(4));
-                valueMappings.put((object)Integer.valueOf(5), (object)Integer.valueOf(5));
-                valueMappings.put((object)Integer.valueOf(6), (object)Integer.valueOf(6));
-                valueMappings.put((object)Integer.valueOf(7), (object)Integer.valueOf(7));
-                valueMappings.put((object)Integer.valueOf(8), (object)Integer.valueOf(8));
-                valueMappings.put((object)Integer.valueOf(9), (object)Integer.valueOf(9));
+                valueMappings.put("APP", Integer.valueOf(-2));
+                valueMappings.put("QDEF", Integer.valueOf(-1));
+                valueMappings.put("0", Integer.valueOf(0));
+                valueMappings.put("1", Integer.valueOf(1));
+                valueMappings.put("2", Integer.valueOf(2));
+                valueMappings.put("3", Integer.valueOf(3));
+                valueMappings.put("4", Integer.valueOf(4));
+                valueMappings.put("5", Integer.valueOf(5));
+                valueMappings.put("6", Integer.valueOf(6));
+                valueMappings.put("7", Integer.valueOf(7));
+                valueMappings.put("8", Integer.valueOf(8));
+                valueMappings.put("9", Integer.valueOf(9));
+                valueMappings.put(Integer.valueOf(0), Integer.valueOf(0));
+                valueMappings.put(Integer.valueOf(1), Integer.valueOf(1));
+                valueMappings.put(Integer.valueOf(2), Integer.valueOf(2));
+                valueMappings.put(Integer.valueOf(3), Integer.valueOf(3));
+                valueMappings.put(Integer.valueOf(4), Integer.valueOf(4));
+                valueMappings.put(Integer.valueOf(5), Integer.valueOf(5));
+                valueMappings.put(Integer.valueOf(6), Integer.valueOf(6));
+                valueMappings.put(Integer.valueOf(7), Integer.valueOf(7));
+                valueMappings.put(Integer.valueOf(8), Integer.valueOf(8));
+                valueMappings.put(Integer.valueOf(9), Integer.valueOf(9));
                 // Only domains 1 and 2 get symbolic mappings; domain 4 values are expected to be
                 // numeric.
-                this.valueToCanMappings.put((object)Integer.valueOf(1), (object)valueMappings);
-                this.valueToCanMappings.put((object)Integer.valueOf(2), (object)valueMappings);
+                this.valueToCanMappings.put(Integer.valueOf(1), valueMappings);
+                this.valueToCanMappings.put(Integer.valueOf(2), valueMappings);
                 // Builds the canonical-to-symbolic direction from the maps registered above, so it
                 // must run after every put.
                 this.reverseValueMappings();
@@ -92,7 +92,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                     {
                         // Both domains 1 and 2 were registered with the same map in the
                         // constructor, so looking up key 1 covers domain 2 as well.
-                        HashMap mappings = (HashMap)this.valueToCanMappings.get((object)Integer.valueOf(1));
+                        HashMap mappings = (HashMap)this.valueToCanMappings.get(Integer.valueOf(1));
                         if (mappings.containsKey(value))
                         {
                             value = (Integer)mappings.get(value);
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                         {
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
                             }
                             return false;
                         }
@@ -123,7 +123,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                             }
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
                             }
                             return false;
                         }
@@ -149,15 +149,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
                     {
                         if (Trace.isOn)
                         {
-                            Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+                            Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
                         }
                         return true;
                     }
                     // A number outside the range throws, while an unmappable or unparsable string
                     // only returns false. Callers see two different failure modes for bad input.
                     HashMap inserts = new HashMap();
-                    inserts.put((object)"XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                    inserts.put((object)"XMSC_INSERT_VALUE", (object)String.valueOf(intValue));
+                    inserts.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                    inserts.put("XMSC_INSERT_VALUE", String.valueOf(intValue));
                     JMSException je = (JMSException)NLSServices.createException("JMSCMQ0004", inserts);
                     if (Trace.isOn)
                     {
@@ -169,7 +169,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 // a null result from convertToString; that case returns false instead of throwing.
                 if (Trace.isOn)
                 {
-                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPriorityPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 4);
                 }
                 return false;
             }
@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
-        [InnerClass((string) null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class WMQPutAsyncAllowedPropertyValidator : WMQStandardValidators.WMQPropertyValidator
         {
             /// <summary>
@@ -204,20 +204,20 @@ namespace com.ibm.msg.client.wmq.common.@internal
             public WMQPutAsyncAllowedPropertyValidator(int domain)
                 : base(domain)
             {
-                this.domainNames.put((object)Integer.valueOf(1), (object)"PUTASYNCALLOWED");
-                this.domainNames.put((object)Integer.valueOf(2), (object)"PAALD");
-                this.domainNames.put((object)Integer.valueOf(4), (object)"putAsyncAllowed");
-                this.applicablePropertyName = (string)this.domainNames.get((object)Integer.valueOf(domain));
+                this.domainNames.put(Integer.valueOf(1), "PUTASYNCALLOWED");
+                this.domainNames.put(Integer.valueOf(2), "PAALD");
+                this.domainNames.put(Integer.valueOf(4), "putAsyncAllowed");
+                this.applicablePropertyName = (string)this.domainNames.get(Integer.valueOf(domain));
                 WMQStandardValidators.CaseInsentiveHashmap valueMappings = new WMQStandardValidators.CaseInsentiveHashmap();
-                valueMappings.put((object)"YES", (object)Integer.valueOf(1));
-                valueMappings.put((object)"NO", (object)Integer.valueOf(0));
+                valueMappings.put("YES", Integer.valueOf(1));
+                valueMappings.put("NO", Integer.valueOf(0));
                 // The three AS_* spellings all map to -1. Reversing the mapping therefore cannot
                 // recover which spelling was originally given.
-                valueMappings.put((object)"AS_DEST", (object)Integer.valueOf(-1));
-                valueMappings.put((object)"AS_Q_DEF", (object)Integer.valueOf(-1));
-                valueMappings.put((object)"AS_TOPIC_DEF", (object)Integer.valueOf(-1));
-                this.valueToCanMappings.put((object)Integer.valueOf(1), (object)valueMappings);
-                this.valueToCanMappings.put((object)Integer.valueOf(2), (object)valueMappings);
+                valueMappings.put("AS_DEST", Integer.valueOf(-1));
+                valueMappings.put("AS_Q_DEF", Integer.valueOf(-1));
+                valueMappings.put("AS_TOPIC_DEF", Integer.valueOf(-1));
+                this.valueToCanMappings.put(Integer.valueOf(1), valueMappings);
+                this.valueToCanMappings.put(Integer.valueOf(2), valueMappings);
                 this.reverseValueMappings();
             }
 
@@ -240,7 +240,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     if (this.mapperDomain == 1 || this.mapperDomain == 2)
                     {
-                        HashMap mappings = (HashMap)this.valueToCanMappings.get((object)Integer.valueOf(1));
+                        HashMap mappings = (HashMap)this.valueToCanMappings.get(Integer.valueOf(1));
                         if (mappings.containsKey(value))
                         {
                             value = (Integer)mappings.get(value);
@@ -249,7 +249,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                         {
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
                             }
                             return false;
                         }
@@ -268,7 +268,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                             }
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
                             }
                             return false;
                         }
@@ -296,14 +296,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
                         case 1:
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
                             }
                             return true;
                         default:
                         {
                             HashMap inserts = new HashMap();
-                            inserts.put((object)"XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                            inserts.put((object)"XMSC_INSERT_VALUE", (object)String.valueOf(intValue));
+                            inserts.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                            inserts.put("XMSC_INSERT_VALUE", String.valueOf(intValue));
                             JMSException je = (JMSException)NLSServices.createException("JMSCMQ0004", inserts);
                             if (Trace.isOn)
                             {
@@ -317,7 +317,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 // throwing.
                 if (Trace.isOn)
                 {
-                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPutAsyncAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 4);
                 }
                 return false;
             }
@@ -332,7 +332,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
-        [InnerClass((string) null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class WMQQueueManagerNamePropertyValidator : WMQStandardValidators.WMQPropertyValidator
         {
             private const long serialVersionUID = -6200113082501515211L;
@@ -345,10 +345,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             public WMQQueueManagerNamePropertyValidator(int domain)
                 : base(domain)
             {
-                this.domainNames.put((object)Integer.valueOf(1), (object)"QMANAGER");
-                this.domainNames.put((object)Integer.valueOf(2), (object)"QMGR");
-                this.domainNames.put((object)Integer.valueOf(4), (object)"XMSC_WMQ_QUEUE_MANAGER");
-                this.applicablePropertyName = (string)this.domainNames.get((object)Integer.valueOf(domain));
+                this.domainNames.put(Integer.valueOf(1), "QMANAGER");
+                this.domainNames.put(Integer.valueOf(2), "QMGR");
+                this.domainNames.put(Integer.valueOf(4), "XMSC_WMQ_QUEUE_MANAGER");
+                this.applicablePropertyName = (string)this.domainNames.get(Integer.valueOf(domain));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -366,7 +366,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     if (Trace.isOn)
                     {
-                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
                     }
                     return false;
                 }
@@ -382,13 +382,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     if (Trace.isOn)
                     {
-                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
                     }
                     return false;
                 }
                 if (Trace.isOn)
                 {
-                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQQueueManagerNamePropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
                 }
                 return true;
             }
@@ -403,7 +403,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [global::System.Serializable]
         [Modifiers(Modifiers.Super)]
         [SourceFile("WMQDestination.java")]
-        [InnerClass((string) null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class WMQReadAheadAllowedPropertyValidator : WMQStandardValidators.WMQPropertyValidator
         {
             private const long serialVersionUID = 2594030826556403515L;
@@ -416,18 +416,18 @@ namespace com.ibm.msg.client.wmq.common.@internal
             public WMQReadAheadAllowedPropertyValidator(int domain)
                 : base(domain)
             {
-                this.domainNames.put((object)Integer.valueOf(1), (object)"READAHEADALLOWED");
-                this.domainNames.put((object)Integer.valueOf(2), (object)"RAALD");
-                this.domainNames.put((object)Integer.valueOf(4), (object)"readAheadAllowed");
-                this.applicablePropertyName = (string)this.domainNames.get((object)Integer.valueOf(domain));
+                this.domainNames.put(Integer.valueOf(1), "READAHEADALLOWED");
+                this.domainNames.put(Integer.valueOf(2), "RAALD");
+                this.domainNames.put(Integer.valueOf(4), "readAheadAllowed");
+                this.applicablePropertyName = (string)this.domainNames.get(Integer.valueOf(domain));
                 WMQStandardValidators.CaseInsentiveHashmap valueMappings = new WMQStandardValidators.CaseInsentiveHashmap();
-                valueMappings.put((object)"YES", (object)Integer.valueOf(1));
-                valueMappings.put((object)"NO", (object)Integer.valueOf(0));
-                valueMappings.put((object)"AS_DEST", (object)Integer.valueOf(-1));
-                valueMappings.put((object)"AS_Q_DEF", (object)Integer.valueOf(-1));
-                valueMappings.put((object)"AS_TOPIC_DEF", (object)Integer.valueOf(-1));
-                this.valueToCanMappings.put((object)Integer.valueOf(1), (object)valueMappings);
-                this.valueToCanMappings.put((object)Integer.valueOf(2), (object)valueMappings);
+                valueMappings.put("YES", Integer.valueOf(1));
+                valueMappings.put("NO", Integer.valueOf(0));
+                valueMappings.put("AS_DEST", Integer.valueOf(-1));
+                valueMappings.put("AS_Q_DEF", Integer.valueOf(-1));
+                valueMappings.put("AS_TOPIC_DEF", Integer.valueOf(-1));
+                this.valueToCanMappings.put(Integer.valueOf(1), valueMappings);
+                this.valueToCanMappings.put(Integer.valueOf(2), valueMappings);
                 this.reverseValueMappings();
             }
 
@@ -448,7 +448,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     if (this.mapperDomain == 1 || this.mapperDomain == 2)
                     {
-                        HashMap mappings = (HashMap)this.valueToCanMappings.get((object)Integer.valueOf(1));
+                        HashMap mappings = (HashMap)this.valueToCanMappings.get(Integer.valueOf(1));
                         if (mappings.containsKey(value))
                         {
                             value = (Integer)mappings.get(value);
@@ -457,7 +457,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                         {
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 1);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 1);
                             }
                             return false;
                         }
@@ -476,7 +476,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                             }
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 2);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 2);
                             }
                             return false;
                         }
@@ -502,14 +502,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
                         case 1:
                             if (Trace.isOn)
                             {
-                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(true), 3);
+                                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(true), 3);
                             }
                             return true;
                         default:
                         {
                             HashMap inserts = new HashMap();
-                            inserts.put((object)"XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                            inserts.put((object)"XMSC_INSERT_VALUE", (object)String.valueOf(intValue));
+                            inserts.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                            inserts.put("XMSC_INSERT_VALUE", String.valueOf(intValue));
                             JMSException je = (JMSException)NLSServices.createException("JMSCMQ0004", inserts);
                             if (Trace.isOn)
                             {
@@ -521,7 +521,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 }
                 if (Trace.isOn)
                 {
-                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", (object)Boolean.valueOf(false), 4);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "validate(Object,Object)", Boolean.valueOf(false), 4);
                 }
                 return false;
             }
@@ -542,17 +542,17 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 // only accepts -1, 0 and 1) is rejected when the connection mode is 0. Both values
                 // are read back from the same context, so this check only makes sense after the
                 // individual properties have been stored.
-                if (((JmsReadablePropertyContext)(JmsPropertyContext)context).getIntProperty("readAheadAllowed") != -1 && ((JmsReadablePropertyContext)(JmsPropertyContext)context).getIntProperty("readAheadAllowed") != 0 && ((JmsReadablePropertyContext)(JmsPropertyContext)context).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)
+                if (((JmsPropertyContext)context).getIntProperty("readAheadAllowed") != -1 && ((JmsPropertyContext)context).getIntProperty("readAheadAllowed") != 0 && ((JmsPropertyContext)context).getIntProperty("XMSC_WMQ_CONNECTION_MODE") == 0)
                 {
                     if (Trace.isOn)
                     {
-                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "crossPropertyValidate(Object)", (object)Boolean.valueOf(false), 1);
+                        Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "crossPropertyValidate(Object)", Boolean.valueOf(false), 1);
                     }
                     return false;
                 }
                 if (Trace.isOn)
                 {
-                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "crossPropertyValidate(Object)", (object)Boolean.valueOf(true), 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadAllowedPropertyValidator", "crossPropertyValidate(Object)", Boolean.valueOf(true), 2);
                 }
                 return true;
             }

@@ -64,8 +64,8 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 {
                     Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", new object[2]
                     {
-                (object)a,
-                (object)b
+                a,
+                b
                     });
                 }
                 // Any value that is not an Integer or a Long is turned into text first. A Short,
@@ -101,12 +101,12 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                         // name fails the parse and returns false, without throwing.
                         try
                         {
-                            a = (object)new Integer((string)a);
+                            a = new Integer((string)a);
                         }
                         catch (NumberFormatException localNumberFormatException1)
                         {
                             if (Trace.isOn)
-                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", (Throwable)localNumberFormatException1);
+                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", localNumberFormatException1);
                             if (Trace.isOn)
                                 Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", java.lang.Boolean.valueOf(false), 2);
                             return false;
@@ -137,11 +137,11 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                     return true;
                 }
                 HashMap localHashMap1 = new HashMap();
-                localHashMap1.put("XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                localHashMap1.put("XMSC_INSERT_VALUE", (object)java.lang.String.valueOf(num));
-                JMSException localJMSException = (JMSException)NLSServices.createException("JMSCMQ0004", (Map)localHashMap1);
+                localHashMap1.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                localHashMap1.put("XMSC_INSERT_VALUE", java.lang.String.valueOf(num));
+                JMSException localJMSException = (JMSException)NLSServices.createException("JMSCMQ0004", localHashMap1);
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "validate(Object,Object)", localJMSException);
                 throw localJMSException;
             }
 
@@ -157,7 +157,7 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 {
                     Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQReadAheadClosePolicyPropertyValidator", "crossPropertyValidate(Object)", new object[1]
                     {
-                (object)a
+                a
                     });
                 }
                 // This fails only when the policy is something other than 2 and the connection
@@ -217,8 +217,8 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 {
                     Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", new object[2]
                     {
-                (object)a,
-                (object)b
+                a,
+                b
                     });
                 }
                 if (!(a is Long) && !(a is Integer))
@@ -231,12 +231,12 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 {
                     try
                     {
-                        a = (object)new Integer((string)a);
+                        a = new Integer((string)a);
                     }
                     catch (NumberFormatException localNumberFormatException1)
                     {
                         if (Trace.isOn)
-                            Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", (Throwable)localNumberFormatException1, 1);
+                            Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", localNumberFormatException1, 1);
                         if (Trace.isOn)
                             Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", java.lang.Boolean.valueOf(false), 1);
                         return false;
@@ -256,11 +256,11 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                     if (num < 0)
                     {
                         HashMap localHashMap = new HashMap();
-                        localHashMap.put("XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                        localHashMap.put("XMSC_INSERT_VALUE", (object)java.lang.String.valueOf(num));
-                        JMSException localJMSException2 = (JMSException)NLSServices.createException("JMSCMQ0004", (Map)localHashMap);
+                        localHashMap.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                        localHashMap.put("XMSC_INSERT_VALUE", java.lang.String.valueOf(num));
+                        JMSException localJMSException2 = (JMSException)NLSServices.createException("JMSCMQ0004", localHashMap);
                         if (Trace.isOn)
-                            Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException2, 1);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", localJMSException2, 1);
                         throw localJMSException2;
                     }
                     if (Trace.isOn)
@@ -270,9 +270,9 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 catch (JMSException localJMSException1)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException1, 2);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", localJMSException1, 2);
                     if (Trace.isOn)
-                        Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException1, 2);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveCCSIDPropertyValidator", "validate(Object,Object)", localJMSException1, 2);
                     throw localJMSException1;
                 }
             }
@@ -328,8 +328,8 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 {
                     Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", new object[2]
                     {
-                (object)a,
-                (object)b
+                a,
+                b
                     });
                 }
                 if (!(a is Long) && !(a is Integer))
@@ -358,12 +358,12 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                     {
                         try
                         {
-                            a = (object)new Integer((string)a);
+                            a = new Integer((string)a);
                         }
                         catch (NumberFormatException localNumberFormatException1)
                         {
                             if (Trace.isOn)
-                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", (Throwable)localNumberFormatException1, 1);
+                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", localNumberFormatException1, 1);
                             if (Trace.isOn)
                                 Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", java.lang.Boolean.valueOf(false), 2);
                             return false;
@@ -384,11 +384,11 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                     if (num != 1 && num != 2)
                     {
                         HashMap localHashMap = new HashMap();
-                        localHashMap.put("XMSC_INSERT_PROPERTY", (object)this.applicablePropertyName);
-                        localHashMap.put("XMSC_INSERT_VALUE", (object)Integer.toString(num));
-                        JMSException localJMSException2 = (JMSException)NLSServices.createException("JMSCMQ0004", (Map)localHashMap);
+                        localHashMap.put("XMSC_INSERT_PROPERTY", applicablePropertyName);
+                        localHashMap.put("XMSC_INSERT_VALUE", Integer.toString(num));
+                        JMSException localJMSException2 = (JMSException)NLSServices.createException("JMSCMQ0004", localHashMap);
                         if (Trace.isOn)
-                            Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException2, 1);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", localJMSException2, 1);
                         throw localJMSException2;
                     }
                     if (Trace.isOn)
@@ -398,9 +398,9 @@ namespace com.ibm.msg.client.wmq.common.@internal {
                 catch (JMSException localJMSException1)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException1, 2);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", localJMSException1, 2);
                     if (Trace.isOn)
-                        Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", (Throwable)localJMSException1, 2);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.WMQReceiveConversionPropertyValidator", "validate(Object,Object)", localJMSException1, 2);
                     throw localJMSException1;
                 }
             }

@@ -413,7 +413,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					{
 						// An Integer is widened to long, so both boxed types use the same range
 						// test without loss.
-						num = (long)((global::java.lang.Integer)a).intValue();
+						num = ((global::java.lang.Integer)a).intValue();
 					}
 					// -2 is the only negative value allowed through. It is the value the name APP
 					// maps to.

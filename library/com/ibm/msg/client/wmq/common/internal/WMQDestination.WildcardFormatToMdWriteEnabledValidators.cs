@@ -127,7 +127,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		/// Yes/no validator for the MD read setting; the property name shown depends on the domain.
 		/// </summary>
 		[Serializable]
-		[InnerClass((string)null, Modifiers.Static)]
+		[InnerClass(null, Modifiers.Static)]
 		[SourceFile("WMQDestination.java")]
 		[Modifiers(Modifiers.Super)]
 		internal sealed class WMQmdReadEnabledPropertyValidator : WMQStandardValidators.WMQBooleanPropertyValidator
@@ -167,7 +167,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		/// Mirrors the read validator; the name tables and option mappings must be kept in step
 		/// between the two.
 		/// </summary>
-		[InnerClass((string)null, Modifiers.Static)]
+		[InnerClass(null, Modifiers.Static)]
 		[Modifiers(Modifiers.Super)]
 		[SourceFile("WMQDestination.java")]
 		[Serializable]

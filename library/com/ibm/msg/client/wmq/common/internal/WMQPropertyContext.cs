@@ -58,8 +58,8 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setObjectProperty(String,Object)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    String.instancehelper_equals("XMSC_PASSWORD", (object) name) ? (object) "********" : value
+                     name,
+                    String.instancehelper_equals("XMSC_PASSWORD",  name) ?  "********" : value
                 });
             // All typed setters end up here, so the inner context is the one place where values
             // are validated and stored.
@@ -70,14 +70,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
         // calls this one.
         public virtual object mapFromCanonical(string keyIn, object valueIn)
         {
-            return (object) null;
+            return null;
         }
 
         // Returns null here. Subclasses override this to map values. The three-argument overload
         // calls this one.
         public virtual Vector mapToCanonical(string keyIn, object valueIn)
         {
-            return (Vector) null;
+            return null;
         }
 
         // This goes straight to the inner map. It skips the typed setters, their trace records and
@@ -85,7 +85,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual object put(string arg0, object arg1)
         {
-            return (object) this.jmsPropertyContext.put((object) arg0, arg1);
+            return this.jmsPropertyContext.put(arg0, arg1);
         }
 
         // The private constructor leaves the inner context null. Any call that needs it will then
@@ -99,11 +99,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
         protected internal WMQPropertyContext(JmsPropertyContext jmsProps)
         {
             if (Trace.isOn)
-                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "<init>(JmsPropertyContext)", (object[]) null);
+                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "<init>(JmsPropertyContext)", null);
             // A null argument gives a new, empty default context, so the field is never null after
             // this constructor runs.
             if (jmsProps == null)
-                this.jmsPropertyContext = (JmsPropertyContext) new JmsPropertyContextImpl();
+                this.jmsPropertyContext = new JmsPropertyContextImpl();
             else
             {
                 this.jmsPropertyContext = jmsProps;
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 // can call back into this provider layer. The link runs both ways, and each object
                 // holds the other.
                 if (jmsProps is ProviderPropertyContextCallback)
-                    ((ProviderPropertyContextCallback) jmsProps).setProviderPropertyContext((JmsPropertyContext) this);
+                    ((ProviderPropertyContextCallback) jmsProps).setProviderPropertyContext(this);
             }
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "<init>(JmsPropertyContext)");
@@ -126,14 +126,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool equals(object o)
         {
-            if ((object) this == o)
+            if (this == o)
                 return true;
             if (null == o || !(o is WMQPropertyContext))
                 return false;
             var wmqPropertyContext = (WMQPropertyContext) o;
             var jmsPropertyContext1 = this.jmsPropertyContext;
             var jmsPropertyContext2 = wmqPropertyContext.jmsPropertyContext;
-            return Object.instancehelper_equals((object) jmsPropertyContext1, (object) jmsPropertyContext2);
+            return Object.instancehelper_equals(jmsPropertyContext1, jmsPropertyContext2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -146,11 +146,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getBooleanProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getBooleanProperty(name) ? 1 : 0;
             if (Trace.isOn)
-                Trace.data(this, "getBooleanProperty(String)", "via WMQPropertyContext", (object) Boolean.valueOf(num != 0));
+                Trace.data(this, "getBooleanProperty(String)", "via WMQPropertyContext", Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -162,13 +162,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getByteProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             // The byte is read as a signed value and then cast back, so the bits do not change.
             // For example, a stored -1 comes back as byte 255.
             int num = (sbyte) this.jmsPropertyContext.getByteProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getByteProperty(String)", "via WMQPropertyContext", (object) Byte.valueOf((byte) num));
+                Trace.data(this, "getByteProperty(String)", "via WMQPropertyContext", Byte.valueOf((byte)num));
             return (byte) num;
         }
 
@@ -180,18 +180,18 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getBytesProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var numArray = this.jmsPropertyContext.getBytesProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getBytesProperty(String)", "via WMQPropertyContext", (object) numArray);
+                Trace.data(this, "getBytesProperty(String)", "via WMQPropertyContext", numArray);
             return numArray;
         }
 
         // No cache exists in this class, so this always returns null.
         public virtual object getCachedValue(string key)
         {
-            return (object) null;
+            return null;
         }
 
         public virtual void getCachedValueAll(Map props)
@@ -200,7 +200,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 
         public virtual string getCanonicalKey(string keyIn)
         {
-            return (string) null;
+            return null;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -211,12 +211,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getCharProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getCharProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getCharProperty(String)", "via WMQPropertyContext", (object) Character.valueOf((char) num));
-            return (char) num;
+                Trace.data(this, "getCharProperty(String)", "via WMQPropertyContext", Character.valueOf(num));
+            return num;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -227,11 +227,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getDoubleProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getDoubleProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getDoubleProperty(String)", "via WMQPropertyContext", (object) new Double(num));
+                Trace.data(this, "getDoubleProperty(String)", "via WMQPropertyContext", new Double(num));
             return num;
         }
 
@@ -243,11 +243,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getFloatProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getFloatProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getFloatProperty(String)", "via WMQPropertyContext", (object) new Float(num));
+                Trace.data(this, "getFloatProperty(String)", "via WMQPropertyContext", new Float(num));
             return num;
         }
 
@@ -259,11 +259,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getIntProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getIntProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getIntProperty(String)", "via WMQPropertyContext", (object) Integer.valueOf(num));
+                Trace.data(this, "getIntProperty(String)", "via WMQPropertyContext", Integer.valueOf(num));
             return num;
         }
 
@@ -275,11 +275,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getLongProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getLongProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getLongProperty(String)", "via WMQPropertyContext", (object) Long.valueOf(num));
+                Trace.data(this, "getLongProperty(String)", "via WMQPropertyContext", Long.valueOf(num));
             return num;
         }
 
@@ -291,15 +291,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getObjectProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var objectProperty = this.jmsPropertyContext.getObjectProperty(name);
             if (Trace.isOn)
             {
                 // The property is read before the name check, so a failure in the inner context is
                 // thrown even when trace is off.
-                if (String.instancehelper_equals("XMSC_PASSWORD", (object) name))
-                    Trace.data(this, "getObjectProperty(String)", "via WMQPropertyContext", (object) "********");
+                if (String.instancehelper_equals("XMSC_PASSWORD", name))
+                    Trace.data(this, "getObjectProperty(String)", "via WMQPropertyContext", "********");
                 else
                     Trace.data(this, "getObjectProperty(String)", "via WMQPropertyContext", objectProperty);
             }
@@ -314,13 +314,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getPropertyNames";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             // The enumeration object itself is traced. Whether its contents appear in trace
             // depends on how that object prints itself.
             var propertyNames = this.jmsPropertyContext.getPropertyNames();
             if (Trace.isOn)
-                Trace.data(this, "getPropertyNames()", "via WMQPropertyContext", (object) propertyNames);
+                Trace.data(this, "getPropertyNames()", "via WMQPropertyContext", propertyNames);
             return propertyNames;
         }
 
@@ -332,12 +332,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getShortProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.getShortProperty(name);
             if (Trace.isOn)
-                Trace.data(this, "getShortProperty(String)", "via WMQPropertyContext", (object) Short.valueOf((short) num));
-            return (short) num;
+                Trace.data(this, "getShortProperty(String)", "via WMQPropertyContext", Short.valueOf(num));
+            return num;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -348,7 +348,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in getStringProperty";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var stringProperty = this.jmsPropertyContext.getStringProperty(name);
             // While assertions are enabled, reading the host name or the port as a string is
@@ -363,10 +363,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             }
             if (Trace.isOn)
             {
-                if (String.instancehelper_equals("XMSC_PASSWORD", (object) name))
-                    Trace.data(this, "getStringProperty(String)", "via WMQPropertyContext", (object) "********");
+                if (String.instancehelper_equals("XMSC_PASSWORD", name))
+                    Trace.data(this, "getStringProperty(String)", "via WMQPropertyContext", "********");
                 else
-                    Trace.data(this, "getStringProperty(String)", "via WMQPropertyContext", (object) stringProperty);
+                    Trace.data(this, "getStringProperty(String)", "via WMQPropertyContext", stringProperty);
             }
             return stringProperty;
         }
@@ -379,11 +379,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
             {
                 var text = "jmsPropertyContext null in propertyExists";
                 Throwable.__n350b49d78442d68bfb57f494();
-                throw new AssertionError((object) text);
+                throw new AssertionError(text);
             }
             var num = this.jmsPropertyContext.propertyExists(name) ? 1 : 0;
             if (Trace.isOn)
-                Trace.data(this, "propertyExists(String)", "via WMQPropertyContext", (object) Boolean.valueOf(num != 0));
+                Trace.data(this, "propertyExists(String)", "via WMQPropertyContext", Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -405,12 +405,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setBooleanProperty(String,boolean)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Boolean.valueOf(num != 0)
+                     name,
+                     Boolean.valueOf(num != 0)
                 });
             // The value is boxed as a Java Boolean so the inner context gets the same object type
             // that a JMS client would pass.
-            setObjectProperty(name, (object) Boolean.valueOf(num != 0));
+            setObjectProperty(name, Boolean.valueOf(num != 0));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -421,10 +421,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setByteProperty(String,byte)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Byte.valueOf((byte) num)
+                     name,
+                     Byte.valueOf( num)
                 });
-            setObjectProperty(name, (object) Byte.valueOf((byte) num));
+            setObjectProperty(name, Byte.valueOf(num));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -434,12 +434,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setBytesProperty(String,byte [ ])", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
+                     name,
                     value
                 });
             // The array reference is passed on as it is. Whether the inner context copies it is up
             // to that context.
-            setObjectProperty(name, (object) value);
+            setObjectProperty(name, value);
         }
 
         // Caching is not supported in this class. This always returns false, so callers treat
@@ -457,10 +457,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setCharProperty(String,char)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Character.valueOf((char) num)
+                     name,
+                     Character.valueOf((char) num)
                 });
-            setObjectProperty(name, (object) Character.valueOf((char) num));
+            setObjectProperty(name, Character.valueOf((char)num));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -470,10 +470,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setDoubleProperty(String,double)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) new Double(value)
+                     name,
+                     new Double(value)
                 });
-            setObjectProperty(name, (object) new Double(value));
+            setObjectProperty(name, new Double(value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -483,10 +483,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setFloatProperty(String,float)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) new Float(value)
+                     name,
+                     new Float(value)
                 });
-            setObjectProperty(name, (object) new Float(value));
+            setObjectProperty(name, new Float(value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -496,10 +496,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setIntProperty(String,int)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Integer.valueOf(value)
+                     name,
+                     Integer.valueOf(value)
                 });
-            setObjectProperty(name, (object) Integer.valueOf(value));
+            setObjectProperty(name, Integer.valueOf(value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -509,10 +509,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setLongProperty(String,long)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Long.valueOf(value)
+                     name,
+                     Long.valueOf(value)
                 });
-            setObjectProperty(name, (object) Long.valueOf(value));
+            setObjectProperty(name, Long.valueOf(value));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -521,14 +521,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(
                     this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext",
-                    "setPropertyContext(JmsPropertyContext)", "setter", (object) jmsPropertyContext);
+                    "setPropertyContext(JmsPropertyContext)", "setter", jmsPropertyContext);
             // Replaces the inner context with no null check, and passes this wrapper to the new
             // context in the same way the constructor does. The old context keeps its own link to
             // this wrapper.
             this.jmsPropertyContext = jmsPropertyContext;
             if (!(jmsPropertyContext is ProviderPropertyContextCallback))
                 return;
-            ((ProviderPropertyContextCallback) jmsPropertyContext).setProviderPropertyContext((JmsPropertyContext) this);
+            ((ProviderPropertyContextCallback) jmsPropertyContext).setProviderPropertyContext(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -539,10 +539,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.data(this, "setShortProperty(String,short)", "via WMQPropertyContext", new object[2]
                 {
-                    (object) name,
-                    (object) Short.valueOf((short) num)
+                     name,
+                     Short.valueOf((short) num)
                 });
-            setObjectProperty(name, (object) Short.valueOf((short) num));
+            setObjectProperty(name, Short.valueOf((short)num));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -551,21 +551,21 @@ namespace com.ibm.msg.client.wmq.common.@internal
         {
             if (Trace.isOn)
             {
-                if (String.instancehelper_equals("XMSC_PASSWORD", (object) name))
+                if (String.instancehelper_equals("XMSC_PASSWORD", name))
                     Trace.data(this, "setStringProperty(String,String)", "via WMQPropertyContext", new object[2]
                     {
-                        (object) name,
-                        (object) "********"
+                         name,
+                         "********"
                     });
                 else
                     Trace.data(this, "setStringProperty(String,String)", "via WMQPropertyContext", new object[2]
                     {
-                        (object) name,
-                        (object) value
+                         name,
+                         value
                     });
             }
             // This trace masks the password, and setObjectProperty applies the same mask again.
-            setObjectProperty(name, (object) value);
+            setObjectProperty(name, value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -576,21 +576,21 @@ namespace com.ibm.msg.client.wmq.common.@internal
             // The value is masked only when the name is exactly "XMSC_PASSWORD". The linked
             // exception is still traced in full.
             if (Trace.isOn)
-                if (String.instancehelper_equals("XMSC_PASSWORD", (object) name))
+                if (String.instancehelper_equals("XMSC_PASSWORD", name))
                     Trace.data(this, "throwValidationException(String,Object,Exception)",
                                "via WMQPropertyContext", new object[3]
                         {
-                            (object) name,
-                            (object) "********",
-                            (object) linkedException
+                             name,
+                             "********",
+                             linkedException
                         });
                 else
                     Trace.data(this, "throwValidationException(String,Object,Exception)", "via WMQPropertyContext",
                                new[]
                                {
-                                   (object) name,
-                                   (object) value,
-                                   (object) linkedException
+                                    name,
+                                    value,
+                                    linkedException
                                });
             // If the cause is already a JMSException it is rethrown as it is. Any other cause is
             // wrapped in a new message-based exception that names the property and value and links
@@ -601,9 +601,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 // The two inserts fill the property name and the value into the text of message
                 // JMSCMQ0004.
                 var hashMap = new HashMap();
-                hashMap.put((object) "XMSC_INSERT_PROPERTY", (object) name);
-                hashMap.put((object) "XMSC_INSERT_VALUE", value);
-                var e = (JMSException) NLSServices.createException("JMSCMQ0004", (Map) hashMap);
+                hashMap.put("XMSC_INSERT_PROPERTY", name);
+                hashMap.put("XMSC_INSERT_VALUE", value);
+                var e = (JMSException) NLSServices.createException("JMSCMQ0004", hashMap);
                 e.setLinkedException(linkedException);
                 throwable1 = e;
             }
@@ -720,19 +720,19 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual object mapFromCanonical(JmsPropertyContext context, string keyIn, object valueIn)
         {
-            var isPassword = String.instancehelper_equals("XMSC_PASSWORD", (object) keyIn);
+            var isPassword = String.instancehelper_equals("XMSC_PASSWORD", keyIn);
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext",
                             "mapFromCanonical(JmsPropertyContext,String,Object)", new[]
                             {
-                                (object) context,
-                                (object) keyIn,
-                                isPassword ? (object) "********" : valueIn
+                                 context,
+                                 keyIn,
+                                isPassword ?  "********" : valueIn
                             });
             var jms = this.mapFromCanonical(keyIn, valueIn);
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext",
-                           "mapFromCanonical(JmsPropertyContext,String,Object)", isPassword ? (object) "********" : jms);
+                           "mapFromCanonical(JmsPropertyContext,String,Object)", isPassword ? "********" : jms);
             return jms;
         }
 
@@ -741,19 +741,19 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual Vector mapToCanonical(JmsPropertyContext context, string keyIn, object valueIn)
         {
-            var isPassword = String.instancehelper_equals("XMSC_PASSWORD", (object) keyIn);
+            var isPassword = String.instancehelper_equals("XMSC_PASSWORD", keyIn);
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext",
                             "mapToCanonical(JmsPropertyContext,String,Object)", new[]
                             {
-                                (object) context,
-                                (object) keyIn,
-                                isPassword ? (object) "********" : valueIn
+                                 context,
+                                 keyIn,
+                                isPassword ?  "********" : valueIn
                             });
             var vector = this.mapToCanonical(keyIn, valueIn);
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext",
-                           "mapToCanonical(JmsPropertyContext,String,Object)", isPassword ? (object) "********" : (object) vector);
+                           "mapToCanonical(JmsPropertyContext,String,Object)", isPassword ? "********" : vector);
             return vector;
         }
 
@@ -767,24 +767,24 @@ namespace com.ibm.msg.client.wmq.common.@internal
             if (Trace.isOn)
                 Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "clone()");
             if (Trace.isOn)
-                Trace.data(this, "Cloning WMQPropertyContext", (object) null);
+                Trace.data(this, "Cloning WMQPropertyContext", null);
             try
             {
                 // Deep copy by serializing this object into an in-memory byte array and reading it
                 // back, so the copy shares no mutable state with the original, including the inner
                 // property context.
                 var byteArrayOutputStream = new ByteArrayOutputStream();
-                var objectOutputStream = new ObjectOutputStream((OutputStream) byteArrayOutputStream);
+                var objectOutputStream = new ObjectOutputStream(byteArrayOutputStream);
                 // Serialization reaches the inner property context through the serialization hooks
                 // below, so the inner context must be serializable too or this write fails with an
                 // IOException.
-                objectOutputStream.writeObject((object) this);
+                objectOutputStream.writeObject(this);
                 objectOutputStream.flush();
                 // The stream is closed before its bytes are taken, so everything buffered is in
                 // the array that the reader sees.
                 objectOutputStream.close();
                 var byteArrayInputStream = new ByteArrayInputStream(byteArrayOutputStream.toByteArray());
-                var objectInputStream = new ObjectInputStream((InputStream) byteArrayInputStream);
+                var objectInputStream = new ObjectInputStream(byteArrayInputStream);
                 var readObject = objectInputStream.readObject();
                 // When assertions are off, the type check is skipped and a wrong type shows up as
                 // a cast exception on the next line, not as an AssertionError.
@@ -792,10 +792,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 {
                     var wmqPropertyContext = (WMQPropertyContext) readObject;
                     if (Trace.isOn)
-                        Trace.data(this, "Created clone", (object) wmqPropertyContext);
+                        Trace.data(this, "Created clone", wmqPropertyContext);
                     if (Trace.isOn)
                         Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "clone()",
-                                   (object) wmqPropertyContext);
+                                    wmqPropertyContext);
                     return wmqPropertyContext;
                 }
 
@@ -849,7 +849,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
                 return;
             // The source identifier is traced once per process, and only if trace is already on
             // when the class loads.
-            Trace.data("com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "static", "SCCS id", (object) sccsid);
+            Trace.data("com.ibm.msg.client.wmq.common.internal.WMQPropertyContext", "static", "SCCS id", sccsid);
         }
 
         // This conversion lets the object be passed where the Java Serializable wrapper type is

@@ -18,7 +18,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             // Tracing is checked before the call so the source identifier is written once per
             // class load only when tracing is on, at no cost otherwise.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.WMQPropertyHandler", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.WMQPropertyHandler", "static", "SCCS id", sccsid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             // Registration must come before the read: the value is looked up only after the name
             // is known to the shared property store, and null is passed as the default so no
             // fallback value is supplied here.
-            com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(name, (string)null);
+            com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(name, null);
             string value = com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty(name);
             return value;
         }

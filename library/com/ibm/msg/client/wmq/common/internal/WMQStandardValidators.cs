@@ -399,14 +399,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			/// </summary>
 			protected internal virtual void reverseValueMappings()
 			{
-				global::java.util.Iterator it = ((global::java.util.Set) valueToCanMappings.entrySet()).iterator();
+				global::java.util.Iterator it = valueToCanMappings.entrySet().iterator();
 				while (it.hasNext())
 				{
 					global::java.util.Map.Entry entry = (global::java.util.Map.Entry) it.next();
 					global::java.lang.Integer key = (global::java.lang.Integer) entry.getKey();
 					global::java.util.HashMap map = (global::java.util.HashMap) entry.getValue();
 					global::java.util.HashMap reversedMap = new global::java.util.HashMap();
-					global::java.util.Iterator mapit = ((global::java.util.Set) map.entrySet()).iterator();
+					global::java.util.Iterator mapit = map.entrySet().iterator();
 					while (mapit.hasNext())
 					{
 						global::java.util.Map.Entry mapentry = (global::java.util.Map.Entry) mapit.next();

@@ -22,15 +22,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
             : base(true, 1, name, connection, props)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "<init>(String,ProviderConnection,JmsPropertyContext)", (object[])new object[3]
-				{
-					(object) name,
-					(object) connection,
-					(object) props
-				});
+                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "<init>(String,ProviderConnection,JmsPropertyContext)", new object[3]
+                {
+                     name,
+                     connection,
+                     props
+                });
 
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "<init>(String,ProviderConnection,JmsPropertyContext)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "<init>(String,ProviderConnection,JmsPropertyContext)");
 
         }
 
@@ -39,10 +39,10 @@ namespace com.ibm.msg.client.wmq.common.@internal
         [IKVM.Attributes.LineNumberTable(new byte[] { 46, 105, 102, 114, 145, 135 })]
         public override void checkAccess(WMQCommonConnection connection)
         {
-            if ((object)connection != (object)this.connection)
+            if (connection != this.connection)
             {
                 HashMap hashMap = new HashMap();
-                hashMap.put((object)"XMSC_DESTINATION_NAME", (object)this.getName());
+                hashMap.put("XMSC_DESTINATION_NAME", this.getName());
                 JMSException ex = (JMSException)(object)NLSServices.createException("JMSCMQ0003", hashMap);
                 throw ex;
             }
@@ -56,7 +56,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         private static void clinit()
         {
             if (Trace.isOn)
-                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/WMQTemporaryQueue.java");
+                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQTemporaryQueue", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/WMQTemporaryQueue.java");
         }
 
         [IKVM.Attributes.HideFromJava]

@@ -19,15 +19,15 @@ namespace com.ibm.msg.client.wmq.common.@internal
             : base(true, 2, name, connection, props)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "<init>(String,ProviderConnection,JmsPropertyContext)", (object[])new object[3]
-				{
-					(object) name,
-					(object) connection,
-					(object) props
-				});
+                Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "<init>(String,ProviderConnection,JmsPropertyContext)", new object[3]
+                {
+                     name,
+                     connection,
+                     props
+                });
 
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "<init>(String,ProviderConnection,JmsPropertyContext)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "<init>(String,ProviderConnection,JmsPropertyContext)");
 
         }
 
@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
         private static void clinit()
         {
             if (Trace.isOn)
-                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/WMQTemporaryTopic.java");
+                Trace.data("com.ibm.msg.client.wmq.common.internal.WMQTemporaryTopic", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.common/src/com/ibm/msg/client/wmq/common/internal/WMQTemporaryTopic.java");
         }
 
         [IKVM.Attributes.HideFromJava]

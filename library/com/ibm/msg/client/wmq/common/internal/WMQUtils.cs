@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			global::java.nio.ByteBuffer result = global::java.nio.ByteBuffer.wrap(dstBuffer);
 			((global::java.nio.Buffer)result).limit(srcRemaining);
-			return (global::java.nio.ByteBuffer)result;
+			return result;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -68,11 +68,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			} catch (global::java.io.UnsupportedEncodingException ex) {
 				global::java.util.HashMap tokens;
 				tokens = new global::java.util.HashMap();
-				tokens.put((object)"CCSID", (object)cSet);
-				tokens.put((object)"input", (object)input);
+				tokens.put("CCSID", cSet);
+				tokens.put("input", input);
 				global::javax.jms.JMSException newEx;
 				newEx = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1046", tokens);
-				((global::javax.jms.JMSException)newEx).setLinkedException((global::java.lang.Exception)ex);
+                newEx.setLinkedException(ex);
 				throw newEx;
 			}
 			return result;
@@ -87,12 +87,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				return null;
 			// Only the exact name "UTF-8" tries the fast path. Other spellings of the same charset
 			// always go through the slow path.
-			if (global::java.lang.String.instancehelper_equals(cSet, (object)"UTF-8")) {
+			if (global::java.lang.String.instancehelper_equals(cSet, "UTF-8")) {
 				global::java.nio.ByteBuffer utf8;
 				utf8 = global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.convUtf16Utf8Optimistic(input, null);
 				if (utf8 != null) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "computeBytesFromText(String,String)", "Fast-path successful. Resultant ByteBuffer: ", (object)utf8);
+						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "computeBytesFromText(String,String)", "Fast-path successful. Resultant ByteBuffer: ", utf8);
 					return utf8.array();
 				}
 			}
@@ -115,13 +115,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			} catch (global::java.io.UnsupportedEncodingException ex) {
 				global::java.util.HashMap tokens;
 				tokens = new global::java.util.HashMap();
-				tokens.put((object)"CCSID", (object)cSet);
-				tokens.put((object)"input", (object)input);
-				tokens.put((object)"startIndex", (object)global::java.lang.Integer.valueOf(startIndex));
-				tokens.put((object)"endIndex", (object)global::java.lang.Integer.valueOf(endIndex));
+				tokens.put("CCSID", cSet);
+				tokens.put("input", input);
+				tokens.put("startIndex", global::java.lang.Integer.valueOf(startIndex));
+				tokens.put("endIndex", global::java.lang.Integer.valueOf(endIndex));
 				global::javax.jms.JMSException newEx;
 				newEx = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1046", tokens);
-				((global::javax.jms.JMSException)newEx).setLinkedException((global::java.lang.Exception)ex);
+                newEx.setLinkedException(ex);
 				throw newEx;
 			}
 		}
@@ -138,7 +138,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (length < 0 || length % 2 != 0) {
 				global::java.util.HashMap tokens;
 				tokens = new global::java.util.HashMap();
-				tokens.put((object)"XMSC_INSERT_HEX_STRING", (object)global::java.lang.String.instancehelper_substring(hex, start));
+				tokens.put("XMSC_INSERT_HEX_STRING", global::java.lang.String.instancehelper_substring(hex, start));
 				global::javax.jms.JMSException newEx;
 				newEx = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1044", tokens);
 				throw newEx;
@@ -159,7 +159,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				if (high < 0 || low < 0) {
 					global::java.util.HashMap tokens;
 					tokens = new global::java.util.HashMap();
-					tokens.put((object)"XMSC_INSERT_HEX_STRING", (object)global::java.lang.String.instancehelper_substring(hex, start));
+					tokens.put("XMSC_INSERT_HEX_STRING", global::java.lang.String.instancehelper_substring(hex, start));
 					global::javax.jms.JMSException newEx;
 					newEx = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1044", tokens);
 					throw newEx;
@@ -204,18 +204,18 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				return global::java.nio.ByteBuffer.wrap(global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.computeBytesFromText(input, cSet));
 			}
 			global::java.nio.ByteBuffer result;
-			if (global::java.lang.String.instancehelper_equals(cSet, (object)"UTF-8")) {
+			if (global::java.lang.String.instancehelper_equals(cSet, "UTF-8")) {
 				result = global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.convUtf16Utf8Optimistic(input, tls);
 				if (result != null) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "computeBytesFromTextUsingTls(String,String,WMQThreadLocalStorage)", "Fast-path successful. Resultant ByteBuffer: ", (object)result);
+						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "computeBytesFromTextUsingTls(String,String,WMQThreadLocalStorage)", "Fast-path successful. Resultant ByteBuffer: ", result);
 					return result;
 				}
 			}
 			byte[] resultArray;
 			resultArray = global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.computeBytesFromTextSlowPath(input, cSet);
 			result = global::java.nio.ByteBuffer.wrap(resultArray);
-			return (global::java.nio.ByteBuffer)result;
+			return result;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[global::IKVM.Attributes.LineNumberTable(333)]
 		public static string computeTextFromByteBuffer(global::java.nio.ByteBuffer input, string cSet)
 		{
-			return (string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.computeTextFromBytes(input.array(), ((global::java.nio.Buffer)input).position(), ((global::java.nio.Buffer)input).limit(), cSet);
+			return global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.computeTextFromBytes(input.array(), input.position(), input.limit(), cSet);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -241,11 +241,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				// 16-entry table by its high and low nibble.
 				if (binUnsigned < 0)
 					binUnsigned += 256;
-				checksum += (int)binUnsigned;
+				checksum += binUnsigned;
 				hex.append(global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.BIN2HEX[binUnsigned / 16]);
 				hex.append(global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.BIN2HEX[binUnsigned % 16]);
 			}
-			return (int)checksum;
+			return checksum;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -261,11 +261,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				binUnsigned = (sbyte)bin[i];
 				if (binUnsigned < 0)
 					binUnsigned += 256;
-				checksum += (int)binUnsigned;
+				checksum += binUnsigned;
 				hex.append(global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.BIN2HEX_UPPERCASE[binUnsigned / 16]);
 				hex.append(global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.BIN2HEX_UPPERCASE[binUnsigned % 16]);
 			}
-			return (int)checksum;
+			return checksum;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -329,7 +329,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			com.ibm.mq.jmqi.@internal.Configuration conf;
 			conf = env.getConfiguration();
 			int mapBigEndian;
-			mapBigEndian = conf.getBoolValue((com.ibm.mq.jmqi.@internal.ConfigurationProperty)com.ibm.mq.jmqi.@internal.Configuration.CCSID_MAPUTF16BYTEORDERBYCCSID) ? 1 : 0;
+			mapBigEndian = conf.getBoolValue(mq.jmqi.@internal.Configuration.CCSID_MAPUTF16BYTEORDERBYCCSID) ? 1 : 0;
 			string charsetId;
 			// The modulo test matches 1200 and every value that differs from it by a multiple of
 			// 4096. For example, 1200 and 5296 (1200 + 4096) both take this branch. The branch is
@@ -340,7 +340,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				if ((encoding & 0x0f) == 2) {
 					charsetId = "UTF-16LE";
 				}
-				else if (conf.getBoolValue((com.ibm.mq.jmqi.@internal.ConfigurationProperty)com.ibm.mq.jmqi.@internal.Configuration.CCSID_MAPCCSID1200TOUNICODEBIGUNMARKED)) {
+				else if (conf.getBoolValue(mq.jmqi.@internal.Configuration.CCSID_MAPCCSID1200TOUNICODEBIGUNMARKED)) {
 					charsetId = "UnicodeBigUnmarked";
 				}
 				else {
@@ -364,7 +364,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				else {
 					global::java.util.HashMap tokens;
 					tokens = new global::java.util.HashMap();
-					tokens.put((object)"CCSID", (object)new global::java.lang.StringBuilder().append("ccsid:").append(global::java.lang.Integer.toString(ccsid)).toString());
+					tokens.put("CCSID", new global::java.lang.StringBuilder().append("ccsid:").append(global::java.lang.Integer.toString(ccsid)).toString());
 					global::javax.jms.JMSException newEx;
 					newEx = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1046", tokens);
 					throw newEx;
@@ -372,9 +372,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			// Keep the charset as the last of these three sets. The cache check above depends on a
 			// non-null charset meaning the other two values are present.
-			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedCcsid.set((object)global::java.lang.Integer.valueOf(ccsid));
-			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedEncoding.set((object)global::java.lang.Integer.valueOf(encoding));
-			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedCharset.set((object)charsetId);
+			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedCcsid.set(global::java.lang.Integer.valueOf(ccsid));
+			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedEncoding.set(global::java.lang.Integer.valueOf(encoding));
+			com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedCharset.set(charsetId);
 			return charsetId;
 		}
 		
@@ -389,17 +389,17 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (owner == null || destination == null) {
 				global::java.util.HashMap incorrectInserts;
 				incorrectInserts = new global::java.util.HashMap();
-				incorrectInserts.put((object)"methodName", (object)"isNPMClassHigh(WMQSession,WMQDestination)");
-				incorrectInserts.put((object)"owner", (object)owner);
-				incorrectInserts.put((object)"destination", (object)destination);
-				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", "XN00A003", incorrectInserts, null);
+				incorrectInserts.put("methodName", "isNPMClassHigh(WMQSession,WMQDestination)");
+				incorrectInserts.put("owner", owner);
+				incorrectInserts.put("destination", destination);
+				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", "XN00A003", incorrectInserts, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 1);
 				return false;
 			}
 			if (destination.isTopic()) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(true), 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(true), 2);
 				return true;
 			}
 			com.ibm.mq.jmqi.JmqiEnvironment jmqiEnvironment;
@@ -411,13 +411,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (jmqiEnvironment == null || hconn == null || jmqiMQ == null) {
 				global::java.util.HashMap incorrectInserts;
 				incorrectInserts = new global::java.util.HashMap();
-				incorrectInserts.put((object)"methodName", (object)"isNPMClassHigh(WMQSession,WMQDestination)");
-				incorrectInserts.put((object)"JmqiEnvironment", (object)jmqiEnvironment);
-				incorrectInserts.put((object)"Hconn", (object)hconn);
-				incorrectInserts.put((object)"JmqiMQ", (object)jmqiMQ);
-				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", "XN00A004", incorrectInserts, null);
+				incorrectInserts.put("methodName", "isNPMClassHigh(WMQSession,WMQDestination)");
+				incorrectInserts.put("JmqiEnvironment", jmqiEnvironment);
+				incorrectInserts.put("Hconn", hconn);
+				incorrectInserts.put("JmqiMQ", jmqiMQ);
+				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", "XN00A004", incorrectInserts, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 3);
 				return false;
 			}
 			com.ibm.mq.jmqi.handles.Pint cc;
@@ -433,18 +433,18 @@ namespace com.ibm.msg.client.wmq.common.@internal
 					string queueManager;
 					queueManager = destination.getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
 					if (queueManager != null && global::java.lang.String.instancehelper_length(queueManager) > 0) {
-						((com.ibm.mq.jmqi.MQOD)od).setObjectQMgrName((string)queueManager);
+                        od.setObjectQMgrName(queueManager);
 					}
 				}
 			} catch (javax.jms.JMSException jmse) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (global::System.Exception)jmse);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", jmse);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 4);
 				return false;
 			}
-			((com.ibm.mq.jmqi.MQOD)od).setObjectType(1);
-			((com.ibm.mq.jmqi.MQOD)od).setObjectName(destination.getName());
+            od.setObjectType(1);
+            od.setObjectName(destination.getName());
 			int options;
 			options = (32);
 			com.ibm.mq.jmqi.handles.Phobj objectHandle;
@@ -454,9 +454,9 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			jmqiMQ.MQOPEN(hconn, od, options, objectHandle, cc, rc);
 			if (rc.x != 0 || cc.x != 0) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQOPEN did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQOPEN did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 5);
 				return false;
 			}
 			com.ibm.mq.jmqi.handles.Hobj hobj;
@@ -472,24 +472,24 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				int[] intValue;
 				intValue = new int[1];
 				// One selector and one int slot are used, with no character attribute buffer.
-				jmqiMQ.MQINQ(hconn, hobj, selectors.Length, selectors, intValue.Length, intValue, 0, (byte[])null, cc, rc);
+				jmqiMQ.MQINQ(hconn, hobj, selectors.Length, selectors, intValue.Length, intValue, 0, null, cc, rc);
 				if (rc.x != 0 || cc.x != 0) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQINQ did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQINQ did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 6);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 6);
 					return false;
 				}
-				attribute = (int)((int)intValue[0]);
+				attribute = intValue[0];
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQIA_NPM_CLASS value = ").append(attribute).toString(), null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQIA_NPM_CLASS value = ").append(attribute).toString(), null);
 				if (attribute == 10) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(true), 7);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(true), 7);
 					return true;
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", (object)global::java.lang.Boolean.valueOf(false), 8);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.common.internal.WMQUtils", "isNPMClassHigh(final WMQConsumerOwner,final WMQDestination)", global::java.lang.Boolean.valueOf(false), 8);
 				return false;
 			} finally {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -497,12 +497,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				int closeOptions = 0;
 				// The Hobj is stored back into the Phobj before MQCLOSE, because MQCLOSE takes the
 				// Phobj rather than the Hobj.
-				objectHandle.setHobj((com.ibm.mq.jmqi.handles.Hobj)hobj);
+				objectHandle.setHobj(hobj);
 				jmqiMQ.MQCLOSE(hconn, objectHandle, closeOptions, cc, rc);
 				// A close failure is only traced. It does not change the value being returned.
 				if (rc.x != 0 || cc.x != 0) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						global::com.ibm.msg.client.commonservices.trace.Trace.data(((string)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.CLASSNAME), "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQCLOSE did not succeed. cc=").append(cc).append(" and rc=").append(rc).toString(), null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQCLOSE did not succeed. cc=").append(cc).append(" and rc=").append(rc).toString(), null);
 				}
 			}
 		}
@@ -511,7 +511,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		static WMQUtils()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.WMQUtils", "static", "SCCS id", (object)global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.WMQUtils", "static", "SCCS id", sccsid);
 			// The ThreadLocals start empty on every thread, so the first getCharacterSetString
 			// call on a thread always misses the cache.
 			global::com.ibm.msg.client.wmq.common.@internal.WMQUtils.cachedCcsid = new global::java.lang.ThreadLocal();

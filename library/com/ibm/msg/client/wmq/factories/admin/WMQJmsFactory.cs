@@ -24,7 +24,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			// for null.
 			assertionsDisabled = !global::ikvm.@internal.ClassLiteral<WMQJmsFactory>.Value.desiredAssertionStatus();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.factories/src/com/ibm/msg/client/wmq/factories/admin/WMQJmsFactory.java");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.factories/src/com/ibm/msg/client/wmq/factories/admin/WMQJmsFactory.java");
 		}
 	
 		[global::IKVM.Attributes.LineNumberTable(new byte[] {
@@ -34,9 +34,9 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public WMQJmsFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "<init>()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "<init>()");
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "<init>()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "<init>()");
 		}
 	
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,10 +55,10 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsQueue createQueue(string name)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String)", new object[1]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String)", new object[1]
 			{
-				(object)name
-			});
+                name
+            });
 			global::com.ibm.mq.jms.MQQueue val2;
 			// A null name builds an unnamed queue instead of failing, so callers may set the name
 			// later.
@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String)", (object)val2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String)", val2);
 			}
 			return val2;
 		}
@@ -88,10 +88,10 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsTopic createTopic(string name)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String)", new object[1]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String)", new object[1]
 			{
-				(object)name
-			});
+                name
+            });
 			global::com.ibm.mq.jms.MQTopic val2;
 			// A null name builds an unnamed topic instead of failing.
 			if (name == null)
@@ -104,7 +104,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String)", (object)val2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String)", val2);
 			}
 			return val2;
 		}
@@ -120,16 +120,16 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsDestination createDestination(string name)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String)", new object[1]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String)", new object[1]
 			{
-				(object)name
-			});
+                name
+            });
 			// Only checked when assertions are enabled for this class; with them disabled a null
 			// name reaches startsWith and fails there instead of raising the assertion.
 			if (!assertionsDisabled && name == null)
 			{
-				string text = global::com.ibm.msg.client.commonservices.trace.Trace.ffstAssertion((object)this, "createDestination()", "XN00C001", (object[])null);
-				throw new global::java.lang.AssertionError((object)text);
+				string text = global::com.ibm.msg.client.commonservices.trace.Trace.ffstAssertion(this, "createDestination()", "XN00C001", null);
+				throw new global::java.lang.AssertionError(text);
 			}
 			object obj;
 			if (global::java.lang.String.instancehelper_startsWith(name, "queue://"))
@@ -147,7 +147,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			object val2 = obj;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String)", val2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String)", val2);
 			}
 			global::com.ibm.msg.client.jms.JmsDestination result;
 			// The value is always non-null here, so this branch and the type check below only
@@ -179,11 +179,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsConnectionFactory createConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createConnectionFactory()");
 			global::com.ibm.mq.jms.MQConnectionFactory val = new global::com.ibm.mq.jms.MQConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -198,11 +198,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsQueueConnectionFactory createQueueConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueueConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueueConnectionFactory()");
 			global::com.ibm.mq.jms.MQQueueConnectionFactory val = new global::com.ibm.mq.jms.MQQueueConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueueConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueueConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -217,11 +217,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsTopicConnectionFactory createTopicConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopicConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopicConnectionFactory()");
 			global::com.ibm.mq.jms.MQTopicConnectionFactory val = new global::com.ibm.mq.jms.MQTopicConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopicConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopicConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -236,11 +236,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsXAConnectionFactory createXAConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAConnectionFactory()");
 			global::com.ibm.mq.jms.MQXAConnectionFactory val = new global::com.ibm.mq.jms.MQXAConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -255,11 +255,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsXAQueueConnectionFactory createXAQueueConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAQueueConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAQueueConnectionFactory()");
 			global::com.ibm.mq.jms.MQXAQueueConnectionFactory val = new global::com.ibm.mq.jms.MQXAQueueConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAQueueConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXAQueueConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -274,11 +274,11 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsXATopicConnectionFactory createXATopicConnectionFactory()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXATopicConnectionFactory()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXATopicConnectionFactory()");
 			global::com.ibm.mq.jms.MQXATopicConnectionFactory val = new global::com.ibm.mq.jms.MQXATopicConnectionFactory();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXATopicConnectionFactory()", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createXATopicConnectionFactory()", val);
 			}
 			return val;
 		}
@@ -300,7 +300,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			// tests use the short directly, which gives the same result for these small masks.
 			int num = flag;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createJmsObject(short,Object)", new object[2]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createJmsObject(short,Object)", new object[2]
 			{
 				global::java.lang.Short.valueOf((short)num),
 				parameter
@@ -383,7 +383,7 @@ namespace com.ibm.msg.client.wmq.factories.admin
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createJmsObject(short,Object)", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createJmsObject(short,Object)", val);
 			}
 			return val;
 		}
@@ -399,22 +399,22 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsQueue createQueue(string name, global::com.ibm.msg.client.jms.JmsSession session)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String,JmsSession)", new object[2]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String,JmsSession)", new object[2]
 			{
-				(object)name,
-				(object)session
-			});
+                name,
+                session
+            });
 			// The queue is created first and then takes settings from the session, so values on
 			// the session override whatever the name-based constructor set.
 			global::com.ibm.msg.client.jms.JmsQueue val = createQueue(name);
-			string stringProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getStringProperty("CCSID");
+			string stringProperty = session.getStringProperty("CCSID");
 			// CCSID is copied only when the session has one, leaving the queue's own default
 			// otherwise; failIfQuiesce is always copied.
 			if (stringProperty != null)
-				((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setStringProperty("CCSID", stringProperty);
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("failIfQuiesce", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("failIfQuiesce"));
+                val.setStringProperty("CCSID", stringProperty);
+            val.setIntProperty("failIfQuiesce", session.getIntProperty("failIfQuiesce"));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String,JmsSession)", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createQueue(String,JmsSession)", val);
 			return val;
 		}
 	
@@ -429,26 +429,26 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsTopic createTopic(string name, global::com.ibm.msg.client.jms.JmsSession session)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String,JmsSession)", new object[2]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String,JmsSession)", new object[2]
 				{
-					(object)name,
-					(object)session
-				});
+                    name,
+                    session
+                });
 			global::com.ibm.msg.client.jms.JmsTopic val = createTopic(name);
-			int intProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("brokerVersion");
+			int intProperty = session.getIntProperty("brokerVersion");
 			// -1 from the session is treated as "not set" and leaves the topic's own broker
 			// version unchanged.
 			if (intProperty != -1)
 			{
-				((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("brokerVersion", intProperty);
+                val.setIntProperty("brokerVersion", intProperty);
 			}
-			string stringProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getStringProperty("CCSID");
+			string stringProperty = session.getStringProperty("CCSID");
 			if (stringProperty != null)
-				((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setStringProperty("CCSID", stringProperty);
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("failIfQuiesce", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("failIfQuiesce"));
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("wildcardFormat", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("wildcardFormat"));
+                val.setStringProperty("CCSID", stringProperty);
+            val.setIntProperty("failIfQuiesce", session.getIntProperty("failIfQuiesce"));
+            val.setIntProperty("wildcardFormat", session.getIntProperty("wildcardFormat"));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String,JmsSession)", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createTopic(String,JmsSession)", val);
 			return val;
 		}
 	
@@ -463,27 +463,27 @@ namespace com.ibm.msg.client.wmq.factories.admin
 		public virtual global::com.ibm.msg.client.jms.JmsDestination createDestination(string name, global::com.ibm.msg.client.jms.JmsSession session)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String,JmsSession)", new object[2]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String,JmsSession)", new object[2]
 				{
-					(object)name,
-					(object)session
-				});
+                    name,
+                    session
+                });
 			// Delegates prefix routing to createDestination(string), so the same null and prefix
 			// rules apply before the session settings are copied.
 			global::com.ibm.msg.client.jms.JmsDestination val = createDestination(name);
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setStringProperty("XMSC_WMQ_BROKER_PUBQ", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getStringProperty("XMSC_WMQ_BROKER_PUBQ"));
-			int intProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("brokerVersion");
+            val.setStringProperty("XMSC_WMQ_BROKER_PUBQ", session.getStringProperty("XMSC_WMQ_BROKER_PUBQ"));
+			int intProperty = session.getIntProperty("brokerVersion");
 			if (intProperty != -1)
 			{
-				((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("brokerVersion", intProperty);
+                val.setIntProperty("brokerVersion", intProperty);
 			}
-			string stringProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getStringProperty("CCSID");
+			string stringProperty = session.getStringProperty("CCSID");
 			if (stringProperty != null)
-				((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setStringProperty("CCSID", stringProperty);
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("failIfQuiesce", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("failIfQuiesce"));
-			((global::com.ibm.msg.client.jms.JmsPropertyContext)val).setIntProperty("wildcardFormat", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)session).getIntProperty("wildcardFormat"));
+                val.setStringProperty("CCSID", stringProperty);
+            val.setIntProperty("failIfQuiesce", session.getIntProperty("failIfQuiesce"));
+            val.setIntProperty("wildcardFormat", session.getIntProperty("wildcardFormat"));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String,JmsSession)", (object)val);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.factories.admin.WMQJmsFactory", "createDestination(String,JmsSession)", val);
 			return val;
 		}
 	}

@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     }
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn && FW_DEBUG_ENABLED)
                     {
-                        com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Attempt to get local ip setting from this string: '" + java.lang.String.valueOf((object)setting2) + "'", null);
+                        com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Attempt to get local ip setting from this string: '" + java.lang.String.valueOf(setting2) + "'", null);
                     }
                     java.net.InetAddress address;
                     if (setting2 == null || java.lang.String.instancehelper_equalsIgnoreCase(setting2, "localhost") || java.lang.String.instancehelper_equalsIgnoreCase(setting2, "127.0.0.1"))
@@ -693,7 +693,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                   java.net.InetAddress address = (java.net.InetAddress) hashtable.get("HOST");
                   if (com.ibm.msg.client.commonservices.trace.Trace.isOn && FW_DEBUG_ENABLED)
                   {
-                      com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Retrieved: " + java.lang.String.valueOf((object)address), null);
+                      com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Retrieved: " + java.lang.String.valueOf(address), null);
                   }
                   if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                   {
@@ -752,7 +752,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     java.lang.Integer integer = (java.lang.Integer)hashtable.get(key);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn && FW_DEBUG_ENABLED)
                     {
-                        com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Retrieved: " + java.lang.String.valueOf((object)integer), null);
+                        com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Retrieved: " + java.lang.String.valueOf(integer), null);
                     }
                     if (integer != null)
                     {

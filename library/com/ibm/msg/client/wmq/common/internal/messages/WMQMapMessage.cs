@@ -888,7 +888,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			// store a new 3-byte array holding bytes 2 to 4, so later changes to the caller's
 			// array don't reach the map.
 			byte[] array = new byte[length];
-			global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(((global::System.Array)value), offset, (global::System.Array)array, 0, length);
+			global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(value, offset, array, 0, length);
 			mapBody.put(name, array);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

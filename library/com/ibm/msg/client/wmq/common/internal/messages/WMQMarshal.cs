@@ -151,7 +151,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             if (session == null || buffer == null || buffer.array() == null || offset < 0)
             {
                 Trace.ffst("WMQMarshal", "newReceiveMarshal(WMQSession,ByteBuffer,int)", 
-                    "XM00A001", (HashMap)null, (Class)null);
+                    "XM00A001", null, null);
                 return null;
             }
 
@@ -460,7 +460,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
                 // Every failure from the field copies is reported as one JMSCMQ1000 exception,
                 // with the cause attached as its linked exception.
                 javax.jms.JMSException je = (javax.jms.JMSException)NLSServices.createException(
-                    "JMSCMQ1000", (HashMap)null);
+                    "JMSCMQ1000", null);
                 je.setLinkedException(ex);
 
                 if (Trace.isOn)

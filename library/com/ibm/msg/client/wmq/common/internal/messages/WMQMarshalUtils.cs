@@ -130,64 +130,64 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             // mdReadEnabled set to true. Every field is copied unconditionally, including null
             // strings and byte arrays, so any earlier value under these property names is
             // overwritten.
-            if (((JmsReadablePropertyContext) dest).getBooleanProperty("mdReadEnabled") == traceEnabled0)
+            if (dest.getBooleanProperty("mdReadEnabled") == traceEnabled0)
             {
                 int report = md.getReport();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Report", report);
+                msg.setIntProperty("JMS_IBM_MQMD_Report", report);
                 int msgType = md.getMsgType();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_MsgType", msgType);
+                msg.setIntProperty("JMS_IBM_MQMD_MsgType", msgType);
                 int expiry = md.getExpiry();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Expiry", expiry);
+                msg.setIntProperty("JMS_IBM_MQMD_Expiry", expiry);
                 int feedback = md.getFeedback();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Feedback", feedback);
+                msg.setIntProperty("JMS_IBM_MQMD_Feedback", feedback);
                 int encoding = md.getEncoding();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Encoding", encoding);
+                msg.setIntProperty("JMS_IBM_MQMD_Encoding", encoding);
                 int codedCharSetId = md.getCodedCharSetId();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_CodedCharSetId", codedCharSetId);
+                msg.setIntProperty("JMS_IBM_MQMD_CodedCharSetId", codedCharSetId);
                 string format = md.getFormat();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_Format", format);
+                msg.setStringProperty("JMS_IBM_MQMD_Format", format);
                 int priority = md.getPriority();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Priority", priority);
+                msg.setIntProperty("JMS_IBM_MQMD_Priority", priority);
                 int persistence = md.getPersistence();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Persistence", persistence);
+                msg.setIntProperty("JMS_IBM_MQMD_Persistence", persistence);
                 // Identifiers, correlation ids, accounting tokens and group ids are stored as
                 // object properties because they are byte arrays, not strings.
                 object msgIdBytes = md.getMsgId();
-                ((JmsPropertyContext) msg).setObjectProperty("JMS_IBM_MQMD_MsgId", msgIdBytes);
+                msg.setObjectProperty("JMS_IBM_MQMD_MsgId", msgIdBytes);
                 object correlIdBytes = md.getCorrelId();
-                ((JmsPropertyContext) msg).setObjectProperty("JMS_IBM_MQMD_CorrelId", correlIdBytes);
+                msg.setObjectProperty("JMS_IBM_MQMD_CorrelId", correlIdBytes);
                 int backoutCount = md.getBackoutCount();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_BackoutCount", backoutCount);
+                msg.setIntProperty("JMS_IBM_MQMD_BackoutCount", backoutCount);
                 string replyToQ = md.getReplyToQ();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_ReplyToQ", replyToQ);
+                msg.setStringProperty("JMS_IBM_MQMD_ReplyToQ", replyToQ);
                 string replyToQMgr = md.getReplyToQMgr();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_ReplyToQMgr", replyToQMgr);
+                msg.setStringProperty("JMS_IBM_MQMD_ReplyToQMgr", replyToQMgr);
                 string userId = md.getUserIdentifier();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_UserIdentifier", userId);
+                msg.setStringProperty("JMS_IBM_MQMD_UserIdentifier", userId);
                 object accountingTokenBytes = md.getAccountingToken();
-                ((JmsPropertyContext) msg).setObjectProperty("JMS_IBM_MQMD_AccountingToken", accountingTokenBytes);
+                msg.setObjectProperty("JMS_IBM_MQMD_AccountingToken", accountingTokenBytes);
                 string applIdentityData = md.getApplIdentityData();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_ApplIdentityData", applIdentityData);
+                msg.setStringProperty("JMS_IBM_MQMD_ApplIdentityData", applIdentityData);
                 int putApplType = md.getPutApplType();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_PutApplType", putApplType);
+                msg.setIntProperty("JMS_IBM_MQMD_PutApplType", putApplType);
                 string putApplName = md.getPutApplName();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_PutApplName", putApplName);
+                msg.setStringProperty("JMS_IBM_MQMD_PutApplName", putApplName);
                 string putDate = md.getPutDate();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_PutDate", putDate);
+                msg.setStringProperty("JMS_IBM_MQMD_PutDate", putDate);
                 string putTime = md.getPutTime();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_PutTime", putTime);
+                msg.setStringProperty("JMS_IBM_MQMD_PutTime", putTime);
                 string applOriginData = md.getApplOriginData();
-                ((JmsPropertyContext) msg).setStringProperty("JMS_IBM_MQMD_ApplOriginData", applOriginData);
+                msg.setStringProperty("JMS_IBM_MQMD_ApplOriginData", applOriginData);
                 object groupIdBytes = md.getGroupId();
-                ((JmsPropertyContext) msg).setObjectProperty("JMS_IBM_MQMD_GroupId", groupIdBytes);
+                msg.setObjectProperty("JMS_IBM_MQMD_GroupId", groupIdBytes);
                 int msgSeqNumber = md.getMsgSeqNumber();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_MsgSeqNumber", msgSeqNumber);
+                msg.setIntProperty("JMS_IBM_MQMD_MsgSeqNumber", msgSeqNumber);
                 int offset = md.getOffset();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_Offset", offset);
+                msg.setIntProperty("JMS_IBM_MQMD_Offset", offset);
                 int msgFlags = md.getMsgFlags();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_MsgFlags", msgFlags);
+                msg.setIntProperty("JMS_IBM_MQMD_MsgFlags", msgFlags);
                 int originalLength = md.getOriginalLength();
-                ((JmsPropertyContext) msg).setIntProperty("JMS_IBM_MQMD_OriginalLength", originalLength);
+                msg.setIntProperty("JMS_IBM_MQMD_OriginalLength", originalLength);
             }
             if (Trace.isOn)
             {
@@ -312,9 +312,9 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             }
             // Nothing is written to the header unless the destination has mdWriteEnabled set.
             // Property getters can throw JMSException, which propagates to the caller.
-            if (((JmsReadablePropertyContext) dest).getBooleanProperty("mdWriteEnabled"))
+            if (dest.getBooleanProperty("mdWriteEnabled"))
             {
-                JmsReadablePropertyContext props = (JmsReadablePropertyContext) msg;
+                JmsReadablePropertyContext props = msg;
                 bool needsVersion2 = false;
                 // Each header field is overwritten only when the matching property exists on the
                 // message. Absent properties leave the value already in md unchanged, so callers

@@ -59,7 +59,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		
 		// Header and property state are set up entirely by the base constructor.
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)42)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(42)]
 		public WMQMessage() : 
 				base()
 		{
@@ -125,7 +125,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				}
 				// Sorts by natural order, so names sort by character code. Upper case comes before
 				// lower case: "Zed" sorts ahead of "abc".
-				java.util.Collections.sort((List)list);
+				java.util.Collections.sort(list);
 				ListIterator itt = list.listIterator();
 				while (itt.hasNext())
 				{
@@ -162,7 +162,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			// logged.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQMessage", "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQMessage", "static", "SCCS id", sccsid);
 			}
 		}
 		
@@ -182,7 +182,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		bool Map.equals(object obj)
 		{
-			return java.@lang.Object.instancehelper_equals((object)this, obj);
+			return java.@lang.Object.instancehelper_equals(this, obj);
 		}
 		
 		
@@ -191,7 +191,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		int Map.hashCode()
 		{
-			return java.@lang.Object.instancehelper_hashCode((object)this);
+			return java.@lang.Object.instancehelper_hashCode(this);
 		}
 		
 		// Entry point for .NET deserialization. All state is restored by the base constructor.
@@ -1196,7 +1196,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		[global::IKVM.Attributes.NameSigAttribute("<accessstub>68|put", "(Ljava.lang.Object;Ljava.lang.Object;)Ljava.lang.Object;")]
 		public object putObject(object k, object v)
 		{
-			return ((WMQMessageProps)this).put(k, v);
+			return this.put(k, v);
 		}
 		
 		[global::IKVM.Attributes.HideFromJavaAttribute]

@@ -913,7 +913,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 
 			// <Gid>
 
-			Object value = (Object) getObjectProperty("JMSXGroupID");
+			Object value = getObjectProperty("JMSXGroupID");
 			// Only a string group ID is written. Any other type, or no value, is left out.
 			if (value is string)
 			{
@@ -1062,7 +1062,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			}
 
 			// <Gid>
-			Object value = (Object) getObjectProperty("JMSXGroupID");
+			Object value = getObjectProperty("JMSXGroupID");
 			if (value is string)
 			{
 				jms.add("Gid", (string) value);
@@ -1311,7 +1311,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			// Check for a null text message
 			if (messageClass.Equals("jms_text") && isNullMessage == nullText)
 			{
-				mcd.add("msgbody", (object) null, Constants.TYPE_NULL);
+				mcd.add("msgbody", null, Constants.TYPE_NULL);
 			}
 
 			if (Trace.isOn)
@@ -1429,7 +1429,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				// folder builders.
 				if (!name.StartsWith("JMS"))
 				{
-					Object value = (Object) getObjectProperty(name);
+					Object value = getObjectProperty(name);
 					WMQMessageUtils.formatElement(name, value, retBuf);
 				}
 			}
@@ -1471,7 +1471,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					string name = (string) iter.next();
 					if (!name.StartsWith("JMS"))
 					{
-						Object value = (Object) getObjectProperty(name);
+						Object value = getObjectProperty(name);
 						if (value != null)
 						{
 							// The entry type comes from a lookup on the value's class in
@@ -1481,7 +1481,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 						}
 						else
 						{
-							usr.add(name, (object) null, Constants.TYPE_NULL);
+							usr.add(name, null, Constants.TYPE_NULL);
 						}
 					}
 				}

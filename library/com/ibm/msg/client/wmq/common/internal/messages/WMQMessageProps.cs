@@ -95,7 +95,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             {
                 // A missing or null property reads as false rather than failing, because
                 // Boolean.valueOf of a null string returns false.
-                rc = (java.lang.Boolean.valueOf((string)null)).booleanValue();
+                rc = (java.lang.Boolean.valueOf(null)).booleanValue();
             }
             else
             {
@@ -127,7 +127,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
            {
                // A missing property throws NumberFormatException here, because Byte.valueOf
                // rejects a null string.
-               rc = (java.lang.Byte.valueOf((string)null)).byteValue();
+               rc = (java.lang.Byte.valueOf(null)).byteValue();
            }
            else
            {
@@ -163,7 +163,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
           {
               // A missing property throws NullPointerException here, because Double.valueOf of a
               // null string fails that way.
-              rc = (java.lang.Double.valueOf((string)null)).doubleValue();
+              rc = (java.lang.Double.valueOf(null)).doubleValue();
           }
           else
           {
@@ -191,7 +191,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
           {
               // A missing property throws NullPointerException here, because Float.valueOf of a
               // null string fails that way.
-              rc = (java.lang.Float.valueOf((string)null)).floatValue();
+              rc = (java.lang.Float.valueOf(null)).floatValue();
           }
           else
           {
@@ -229,7 +229,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
            {
                // A missing property throws NumberFormatException, because Integer.valueOf rejects
                // a null string.
-               rc = (java.lang.Integer.valueOf((string)null)).intValue();
+               rc = (java.lang.Integer.valueOf(null)).intValue();
            }
            else
            {
@@ -271,7 +271,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
            {
                // A missing property throws NumberFormatException, because Long.valueOf rejects a
                // null string.
-               rc = (java.lang.Long.valueOf((string)null)).longValue();
+               rc = (java.lang.Long.valueOf(null)).longValue();
            }
            else
            {
@@ -305,7 +305,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
            {
                // A missing property throws NumberFormatException, because Short.valueOf rejects a
                // null string.
-               rc = (java.lang.Short.valueOf((string)null)).shortValue();
+               rc = (java.lang.Short.valueOf(null)).shortValue();
            }
            else
            {

@@ -74,7 +74,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = global::java.lang.Integer.valueOf(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex;
               }
               break;
@@ -82,13 +82,13 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
             case 1:
               // Only the exact texts "1" and "0" are accepted. "true", "false" and any other text
               // raise JMSCMQ0008. This matches what formatElement writes for a Boolean.
-              if (global::java.lang.String.instancehelper_equals(stringRep, (global::System.Object)"1"))
+              if (global::java.lang.String.instancehelper_equals(stringRep, "1"))
               {
                 cdt = global::java.lang.Boolean.valueOf(true);
-              } else if (global::java.lang.String.instancehelper_equals(stringRep, (global::System.Object)"0")) {
+              } else if (global::java.lang.String.instancehelper_equals(stringRep, "0")) {
                 cdt = global::java.lang.Boolean.valueOf(false);
               } else {
-                global::javax.jms.JMSException ex2 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex2 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex2;
               }
               break;
@@ -104,7 +104,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
                   cdt = global::com.ibm.msg.client.commonservices.Utils.hexToBytes(stringRep);
                 } catch (global::com.ibm.msg.client.commonservices.CSIException) {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((global::System.Object)"XMSC_INSERT_HEX_STRING", (global::System.Object)stringRep);
+                  hashMap.put("XMSC_INSERT_HEX_STRING", stringRep);
                   global::javax.jms.JMSException ex3 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1044", hashMap);
                   throw ex3;
                 }
@@ -115,7 +115,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = global::java.lang.Short.valueOf(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex4 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex4 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex4;
               }
               break;
@@ -124,7 +124,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = global::java.lang.Long.valueOf(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex5 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex5 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex5;
               }
               break;
@@ -133,7 +133,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = new global::java.lang.Float(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex6 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex6 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex6;
               }
               break;
@@ -142,7 +142,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = new global::java.lang.Double(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex7 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex7 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex7;
               }
               break;
@@ -157,7 +157,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               try {
                 cdt = global::java.lang.Byte.valueOf(stringRep);
               } catch (global::java.lang.NumberFormatException) {
-                global::javax.jms.JMSException ex8 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+                global::javax.jms.JMSException ex8 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
                 throw ex8;
               }
               break;
@@ -168,9 +168,9 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
             default:
             {
               global::java.util.HashMap hashMap2 = new global::java.util.HashMap();
-              hashMap2.put((global::System.Object)"info", (global::System.Object)"Unexpected RFH2 datatype numeric code.");
-              hashMap2.put((global::System.Object)"datatype", (global::System.Object)global::java.lang.Integer.valueOf(datatype));
-              global::com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageUtils", "deformatTypedElement(int,String)", "XN00Q001", hashMap2, (global::java.lang.Class)ClassLiteral<global::javax.jms.JMSException>.Value);
+              hashMap2.put("info", "Unexpected RFH2 datatype numeric code.");
+              hashMap2.put("datatype", global::java.lang.Integer.valueOf(datatype));
+              global::com.ibm.msg.client.commonservices.trace.Trace.ffst("WMQMessageUtils", "deformatTypedElement(int,String)", "XN00Q001", hashMap2, ClassLiteral<javax.jms.JMSException>.Value);
               
               break;
             }
@@ -222,7 +222,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           }
           // The lookup uses the exact runtime class, so subclasses and unmapped types get null
           // here. A String maps to "" and writes no dt attribute.
-          global::System.String typeName = (global::System.String)datatypeElements.get((global::System.Object)global::java.lang.Object.instancehelper_getClass(theObject));
+          global::System.String typeName = (global::System.String)datatypeElements.get(global::java.lang.Object.instancehelper_getClass(theObject));
           // This compares references, not contents. It relies on the "" stored for String being
           // the same instance as the literal, and a null typeName also passes, which writes
           // dt='null'.
@@ -241,7 +241,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           {
             // Booleans are written as "1" or "0", the only two texts that deformatTypedElement
             // accepts for code 1.
-            if (((global::java.lang.Boolean)theObject).equals((global::System.Object)global::java.lang.Boolean.TRUE))
+            if (((global::java.lang.Boolean)theObject).equals(java.lang.Boolean.TRUE))
             {
               buff.append("1");
             }
@@ -299,7 +299,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           // datatype must not be null, because equals is called on it. Unlike the typed overload,
           // the dt value is written without quotes, and value is appended without escaping, so any
           // quotes or escaping must already be in the text passed in.
-          if (!global::java.lang.String.instancehelper_equals(datatype, (global::System.Object)""))
+          if (!global::java.lang.String.instancehelper_equals(datatype, ""))
           {
             buff.append(new global::java.lang.StringBuilder().append(" dt=").append(datatype).toString());
           }
@@ -333,10 +333,10 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
         internal static   global::System.Object deformatElement(global::System.String name, global::System.String value) {
           // The datatype name must start with a single (39) or double (34) quote. An empty name
           // makes charAt throw a Java index exception before this check.
-          int num = (int)global::java.lang.String.instancehelper_charAt(name, 0);
+          int num = global::java.lang.String.instancehelper_charAt(name, 0);
           if (num != 39 && num != 34)
           {
-            global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", (global::java.util.HashMap)null);
+            global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0008", null);
             throw ex;
           }
           // The name is taken up to the next quote of the same kind, so "'i4'" gives i4. If there
@@ -345,7 +345,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           global::System.String text = global::java.lang.String.instancehelper_substring(name, 1, global::java.lang.String.instancehelper_indexOf(name, num, 1));
           // Names are matched exactly and case-sensitively. "int" and "i8" both map to code 7, so
           // either is read back as a Long.
-          object obj = (object)((global::java.util.HashMap)global::com.ibm.msg.client.wmq.common.@internal.messages.WMQMessageUtils.datatypeNameToNumber).get((global::System.Object)text);
+          object obj = datatypeNameToNumber.get(text);
           int datatype;
           if (obj != null)
           {
@@ -354,7 +354,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           else
           {
             global::java.util.HashMap hashMap = new global::java.util.HashMap();
-            hashMap.put((global::System.Object)"XMSC_INSERT_TYPE", (global::System.Object)text);
+            hashMap.put("XMSC_INSERT_TYPE", text);
             global::javax.jms.JMSException ex2 = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1056", hashMap);
             throw ex2;
           }
@@ -387,7 +387,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           }
           for (int i = 0; i < global::java.lang.String.instancehelper_length(substring); i++)
           {
-            int num = (int)global::java.lang.String.instancehelper_charAt(substring, i);
+            int num = global::java.lang.String.instancehelper_charAt(substring, i);
             if ('<' == num)
             {
               buff.append("&lt;");
@@ -416,29 +416,29 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
                 if (i + 1 >= global::java.lang.String.instancehelper_length(substring))
                 {
                   global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                  hashMap.put((global::System.Object)"XMSC_INSERT_CHARACTER", (global::System.Object)new global::java.lang.StringBuilder().append(global::java.lang.Integer.toHexString(num))
+                  hashMap.put("XMSC_INSERT_CHARACTER", new global::java.lang.StringBuilder().append(global::java.lang.Integer.toHexString(num))
                       .append(" ?").toString());
                   global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1053", hashMap);
                   if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                   {
-                      global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "backReference(StringBuffer,String)", (global::System.Exception)ex, 1);
+                      global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "backReference(StringBuffer,String)", ex, 1);
                   }
                   throw ex;
                 }
                 // The pre-increment consumes the low surrogate, so the loop's own i++ moves on to
                 // the char after the pair.
-                int num2 =(int)global::java.lang.String.instancehelper_charAt(substring, ++i);
+                int num2 = global::java.lang.String.instancehelper_charAt(substring, ++i);
                 // The char after a high surrogate must be a low surrogate, 0xDC00 to 0xDFFF. Any
                 // other char is rejected, and both values go into the message in hex.
                 if (56320 > num2 || num2 >= 57344)
                 {
                   global::java.util.HashMap hashMap2 = new global::java.util.HashMap();
-                  hashMap2.put((global::System.Object)"XMSC_INSERT_CHARACTER", (global::System.Object)new global::java.lang.StringBuilder().append(global::java.lang.Integer.toHexString(num)).append(" ").append(global::java.lang.Integer.toHexString(num2)).toString());
+                  hashMap2.put("XMSC_INSERT_CHARACTER", new global::java.lang.StringBuilder().append(global::java.lang.Integer.toHexString(num)).append(" ").append(global::java.lang.Integer.toHexString(num2)).toString());
                   global::javax.jms.JMSException ex;
                   ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1053", hashMap2);
                   if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                   {
-                      global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "backReference(StringBuffer,String)", (global::System.Exception)ex, 2);
+                      global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "backReference(StringBuffer,String)", ex, 2);
                   }
                   throw ex;
                 }
@@ -499,7 +499,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
           global::java.lang.StringBuffer ret = new global::java.lang.StringBuffer(global::java.lang.String.instancehelper_length(str));
           
           for (int i = 0; i < global::java.lang.String.instancehelper_length(str); i ++) {
-            int c = (int)global::java.lang.String.instancehelper_charAt(str, i);
+            int c = global::java.lang.String.instancehelper_charAt(str, i);
             
             if ('&' == c) {
               // This three-char window only covers "lt;" and "gt;". Longer entities are checked
@@ -507,29 +507,29 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               // makes substring throw a Java index exception rather than JMSCMQ1054.
               string s = global::java.lang.String.instancehelper_substring(str, i + 1, i + 4);
               
-              if (global::java.lang.String.instancehelper_equals(s, (global::System.Object)"lt;")) {
+              if (global::java.lang.String.instancehelper_equals(s, "lt;")) {
                 ret.append('<');
                 i += 3;
-              } else if (global::java.lang.String.instancehelper_equals(s, (global::System.Object)"gt;")) {
+              } else if (global::java.lang.String.instancehelper_equals(s, "gt;")) {
                 ret.append('>');
                 i += 3;
-              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 5), (global::System.Object)"amp;")) {
+              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 5), "amp;")) {
                 ret.append("&");
                 i += 4;
-              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 6), (global::System.Object)"apos;")) {
+              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 6), "apos;")) {
                 ret.append("\'");
                 i += 5;
-              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 6), (global::System.Object)"quot;")) {
+              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 6), "quot;")) {
                 ret.append('"');
                 i += 5;
-              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 3), (global::System.Object)"#x")) {
+              } else if (global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_substring(str, i + 1, i + 3), "#x")) {
                 // A hexadecimal character reference, as backReference writes for a surrogate pair.
                 int end = global::java.lang.String.instancehelper_indexOf(str, ';', i);
                 ret.append(global::java.lang.Character.toChars(global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(str, i + 3, end), 16)));
                 i = end;
               } else {
                 global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                hashMap.put((global::System.Object)"XMSC_INSERT_STRING", (global::System.Object)new global::java.lang.StringBuilder().append('&')
+                hashMap.put("XMSC_INSERT_STRING", new global::java.lang.StringBuilder().append('&')
                       .append(s).toString());
                 global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1054", hashMap);
                 throw ex;
@@ -557,7 +557,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
 
         static WMQMessageUtils(){
             if(com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQMessageUtils", "static", "SCCS id", sccsid);
             // The three maps are created here, ahead of every put below. Code that runs before
             // this static constructor would see them null.
             datatypeElements = new global::java.util.HashMap(10);
@@ -574,43 +574,43 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
             // The null text-body form takes two entries, Msd plus a nil msgbody, which is why it
             // is created with 2 instead of 1.
             TRIPLET_MCD_CLASS_TEXT_NULL_MSG = new global::com.ibm.mq.jmqi.system.zrfp.Triplet("mcd", 2);
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Boolean>.Value, (global::System.Object) "boolean");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Byte>.Value, (global::System.Object) "i1");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<byte[]>.Value, (global::System.Object) "bin.hex");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Character>.Value, (global::System.Object) "char");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Short>.Value, (global::System.Object) "i2");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Integer>.Value, (global::System.Object) "i4");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Long>.Value, (global::System.Object) "i8");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Float>.Value, (global::System.Object) "r4");
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.Double>.Value, (global::System.Object) "r8");
+              datatypeElements.put(ClassLiteral<java.lang.Boolean>.Value, "boolean");
+              datatypeElements.put(ClassLiteral<java.lang.Byte>.Value, "i1");
+              datatypeElements.put(ClassLiteral<byte[]>.Value, "bin.hex");
+              datatypeElements.put(ClassLiteral<Character>.Value, "char");
+              datatypeElements.put(ClassLiteral<Short>.Value, "i2");
+              datatypeElements.put(ClassLiteral<Integer>.Value, "i4");
+              datatypeElements.put(ClassLiteral<Long>.Value, "i8");
+              datatypeElements.put(ClassLiteral<Float>.Value, "r4");
+              datatypeElements.put(ClassLiteral<java.lang.Double>.Value, "r8");
               // String maps to an empty name, so formatElement writes no dt for it, and a plain
               // element is read back as a string by default.
-              datatypeElements.put((global::java.lang.Class) ClassLiteral<global::java.lang.String>.Value, (global::System.Object) "");
-              datatypeNameToNumber.put((global::System.Object) "boolean", (global::System.Object) global::java.lang.Integer.valueOf(1));
-              datatypeNameToNumber.put((global::System.Object) "i1", (global::System.Object) global::java.lang.Integer.valueOf(4));
-              datatypeNameToNumber.put((global::System.Object) "bin.hex", (global::System.Object) global::java.lang.Integer.valueOf(2));
-              datatypeNameToNumber.put((global::System.Object) "char", (global::System.Object) global::java.lang.Integer.valueOf(3));
-              datatypeNameToNumber.put((global::System.Object) "i2", (global::System.Object) global::java.lang.Integer.valueOf(5));
-              datatypeNameToNumber.put((global::System.Object) "i4", (global::System.Object) global::java.lang.Integer.valueOf(6));
+              datatypeElements.put(ClassLiteral<java.lang.String>.Value, "");
+              datatypeNameToNumber.put("boolean", global::java.lang.Integer.valueOf(1));
+              datatypeNameToNumber.put("i1", global::java.lang.Integer.valueOf(4));
+              datatypeNameToNumber.put("bin.hex", global::java.lang.Integer.valueOf(2));
+              datatypeNameToNumber.put("char", global::java.lang.Integer.valueOf(3));
+              datatypeNameToNumber.put("i2", global::java.lang.Integer.valueOf(5));
+              datatypeNameToNumber.put("i4", global::java.lang.Integer.valueOf(6));
               // "int" is accepted only on the read side. formatElement never writes it, because
               // datatypeElements has no entry with that name.
-              datatypeNameToNumber.put((global::System.Object) "int", (global::System.Object) global::java.lang.Integer.valueOf(7));
-              datatypeNameToNumber.put((global::System.Object) "i8", (global::System.Object) global::java.lang.Integer.valueOf(7));
-              datatypeNameToNumber.put((global::System.Object) "r4", (global::System.Object) global::java.lang.Integer.valueOf(8));
-              datatypeNameToNumber.put((global::System.Object) "r8", (global::System.Object) global::java.lang.Integer.valueOf(9));
-              datatypeNameToNumber.put((global::System.Object) "string", (global::System.Object) global::java.lang.Integer.valueOf(10));
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Boolean>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_BOOLEAN);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Byte>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_INT8);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<byte[]>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_BYTE_STRING);
+              datatypeNameToNumber.put("int", global::java.lang.Integer.valueOf(7));
+              datatypeNameToNumber.put("i8", global::java.lang.Integer.valueOf(7));
+              datatypeNameToNumber.put("r4", global::java.lang.Integer.valueOf(8));
+              datatypeNameToNumber.put("r8", global::java.lang.Integer.valueOf(9));
+              datatypeNameToNumber.put("string", global::java.lang.Integer.valueOf(10));
+              datatypeForTriplets.put(ClassLiteral<java.lang.Boolean>.Value, mq.jmqi.system.zrfp.Constants.TYPE_BOOLEAN);
+              datatypeForTriplets.put(ClassLiteral<java.lang.Byte>.Value, mq.jmqi.system.zrfp.Constants.TYPE_INT8);
+              datatypeForTriplets.put(ClassLiteral<byte[]>.Value, mq.jmqi.system.zrfp.Constants.TYPE_BYTE_STRING);
               // Character is stored as a 16-bit integer type here, the same as Short, while the
               // text form keeps it as "char".
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Character>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_INT16);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Short>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_INT16);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Integer>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_INT32);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Long>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_INT64);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Float>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_FLOAT32);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.Double>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_FLOAT64);
-              datatypeForTriplets.put((global::java.lang.Class) ClassLiteral<global::java.lang.String>.Value, (global::System.Object) global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_STRING);
+              datatypeForTriplets.put(ClassLiteral<Character>.Value, mq.jmqi.system.zrfp.Constants.TYPE_INT16);
+              datatypeForTriplets.put(ClassLiteral<Short>.Value, mq.jmqi.system.zrfp.Constants.TYPE_INT16);
+              datatypeForTriplets.put(ClassLiteral<Integer>.Value, mq.jmqi.system.zrfp.Constants.TYPE_INT32);
+              datatypeForTriplets.put(ClassLiteral<Long>.Value, mq.jmqi.system.zrfp.Constants.TYPE_INT64);
+              datatypeForTriplets.put(ClassLiteral<Float>.Value, mq.jmqi.system.zrfp.Constants.TYPE_FLOAT32);
+              datatypeForTriplets.put(ClassLiteral<java.lang.Double>.Value, mq.jmqi.system.zrfp.Constants.TYPE_FLOAT64);
+              datatypeForTriplets.put(ClassLiteral<java.lang.String>.Value, mq.jmqi.system.zrfp.Constants.TYPE_STRING);
               TRIPLET_MCD_CLASS_BYTES.add("Msd", "jms_bytes");
               TRIPLET_MCD_CLASS_MAP.add("Msd", "jms_map");
               TRIPLET_MCD_CLASS_NONE.add("Msd", "jms_none");
@@ -620,7 +620,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
               TRIPLET_MCD_CLASS_TEXT_NULL_MSG.add("Msd", "jms_text");
               // The message body is recorded as an explicit null value of the null type, matching
               // the xsi:nil msgbody in MCD_CLASS_TEXT_NULL_MSG.
-              TRIPLET_MCD_CLASS_TEXT_NULL_MSG.add("msgbody", (global::System.Object) null, global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_NULL);
+              TRIPLET_MCD_CLASS_TEXT_NULL_MSG.add("msgbody", null, global::com.ibm.mq.jmqi.system.zrfp.Constants.TYPE_NULL);
         }
 
 

@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshal", "static", "SCCS id", (object) WMQReceiveMarshal.sccsid);
+				Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshal", "static", "SCCS id", sccsid);
 			}
 			cachedJmqiCodepage1 = null;
 			cachedJmqiCodepage2 = null;
@@ -148,9 +148,9 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				long headerType = formatLong & - 1099511627776L;
 				if (Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", (object) ("Format:    " + this.mqmd.getFormat()));
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", (object) ("formatLong:" + java.lang.Long.toHexString(formatLong)));
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", (object) ("mqheader:  " + java.lang.Long.toHexString(headerType)));
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "Format:    " + this.mqmd.getFormat());
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "formatLong:" + java.lang.Long.toHexString(formatLong));
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "mqheader:  " + java.lang.Long.toHexString(headerType));
 				}
 				while (headerType == 5571313378871214080L || headerType == - 3109515640373772288L)
 				{
@@ -231,10 +231,10 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				this.formatFromLastHeaderBeforeBody = mqHeader.getFormat();
 				if (Trace.isOn)
 				{
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", (object) "All of the headers have been processed");
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", (object) ("Format of last header in message: " + this.formatFromLastHeaderBeforeBody));
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", (object) ("CCSID of message body: " + this.ccsidFromLastHeaderBeforeBody));
-					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", (object) ("Encoding of message body: " + this.encodingFromLastHeaderBeforeBody));
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", "All of the headers have been processed");
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", "Format of last header in message: " + this.formatFromLastHeaderBeforeBody);
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", "CCSID of message body: " + this.ccsidFromLastHeaderBeforeBody);
+					Trace.data(this, "com.ibm.msg.client.wmq.internal.messages.WMQReceiveMarshal", "constructProviderMessageFromRFH2(int)", "Encoding of message body: " + this.encodingFromLastHeaderBeforeBody);
 				}
 				string defaultMessageType;
 				// The same two text format values are tested again below when there is no mcd
@@ -388,7 +388,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					Trace.data(this, "updateProviderMessageFromMQMD()", "byte[] value for MQMD.CorrelId is null", null);
 				}
 			}
-			if ((object) ((WMQMessageHeader) this.providerMessage).getJMSTimestamp() == null)
+			if (((WMQMessageHeader)this.providerMessage).getJMSTimestamp() == null)
 			{
 				string putTime = this.mqmd.getPutTime();
 				string putDate = this.mqmd.getPutDate();
@@ -401,7 +401,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				}
 				else if (Trace.isOn)
 				{
-					Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.PutTime is null or empty", (object) putTime);
+					Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.PutTime is null or empty", putTime);
 				}
 			}
 			// 0 means no expiry came from the jms folder.
@@ -443,7 +443,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			replyToQ = (replyToQ != null) ? java.lang.String.instancehelper_trim(replyToQ) : null;
 			if (Trace.isOn)
 			{
-				Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.ReplyTo", (object) replyToQ);
+				Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.ReplyTo", replyToQ);
 			}
 			// A blank reply-to queue leaves any reply-to from the folder unchanged.
 			if (useMqmdReplyTo && replyToQ != null && replyToQ != "")
@@ -452,7 +452,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				replyToQMgr = (replyToQMgr != null) ? java.lang.String.instancehelper_trim(replyToQMgr) : "";
 				if (Trace.isOn)
 				{
-					Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.ReplyToQMgr", (object) replyToQMgr);
+					Trace.data(this, "updateProviderMessageFromMQMD()", "String value for MQMD.ReplyToQMgr", replyToQMgr);
 				}
 				java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer("queue://");
 				stringBuffer.append(replyToQMgr).append("/").append(replyToQ);
@@ -473,7 +473,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					WMQCommonConnection connection = this.owner.getConnection();
 					if (connection != null)
 					{
-						targetClientMatching = ((JmsReadablePropertyContext) connection).getBooleanProperty("XMSC_WMQ_TARGET_CLIENT_MATCHING");
+						targetClientMatching = connection.getBooleanProperty("XMSC_WMQ_TARGET_CLIENT_MATCHING");
 					}
 					// With no properties header on the incoming message, and matching turned on
 					// (the default when there is no connection), replies are marked so they carry
@@ -714,7 +714,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				hashMap.put("mqmd", mqmd);
 				hashMap.put("buffer", buffer);
 				hashMap.put("destination", destination);
-				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN006001", hashMap, (java.lang.Class) null);
+				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN006001", hashMap, null);
 				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshal", "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", 1);
@@ -727,7 +727,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				java.util.HashMap hashMap2 = new java.util.HashMap();
 				hashMap2.put("start", java.lang.Integer.valueOf(dataStart));
 				hashMap2.put("end", java.lang.Integer.valueOf(dataEnd));
-				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN006002", hashMap2, (java.lang.Class) null);
+				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN006002", hashMap2, null);
 			}
 			// The reset comes first so that no header-derived state from the previous message
 			// survives.
@@ -744,7 +744,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			this.env = this.owner.getJmqiEnvironment();
 			if (this.env == null)
 			{
-				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN00K003", (java.util.HashMap) null, (java.lang.Class) null);
+				Trace.ffst(this, "importMQMDMesageBuffer(WMQConsumerOwner,WMQDestination,MQMD,ByteBuffer,int,int)", "XN00K003", null, null);
 			}
 			if (Trace.isOn)
 			{

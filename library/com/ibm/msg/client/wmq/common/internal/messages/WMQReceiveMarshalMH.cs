@@ -31,7 +31,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", new object[] { (object)(global::java.lang.Integer.valueOf(messageBodyStyle)) });
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", new object[] { global::java.lang.Integer.valueOf(messageBodyStyle) });
             }
             int bufferPosn = this.bufferStart;
             global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment jmqiEnv = (global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)(object)@env;
@@ -251,8 +251,8 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
                 }
                 // JMQI failures during parsing are rethrown as a JMSException with code
                 // JMSCMQ1000, with the original exception linked as the cause.
-                global::javax.jms.JMSException jmsEx = (global::javax.jms.JMSException)(object)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1000", (global::java.util.HashMap)null);
-                jmsEx.setLinkedException((global::java.lang.Exception)jmqiEx);
+                global::javax.jms.JMSException jmsEx = (global::javax.jms.JMSException)(object)global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1000", null);
+                jmsEx.setLinkedException(jmqiEx);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", jmsEx);
@@ -261,7 +261,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", (object)global::java.lang.Integer.valueOf(bufferPosn));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "constructProviderMessageFromZRFP(int)", global::java.lang.Integer.valueOf(bufferPosn));
             }
             // The returned offset is where the body starts, after any property block and chained
             // headers.
@@ -278,7 +278,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "static", "SCCS id", (object)sccsid1);
+                global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.common.internal.messages.WMQReceiveMarshalMH", "static", "SCCS id", sccsid1);
             }
         }
     }

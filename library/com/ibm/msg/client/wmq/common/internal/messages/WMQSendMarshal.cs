@@ -482,7 +482,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				}
 				if (!this.imported)
 				{
-					Trace.ffst(this, "exportMQMDAndMessageBuffers()", "XM006001", (HashMap)null, (java.lang.Class)null);
+					Trace.ffst(this, "exportMQMDAndMessageBuffers()", "XM006001", null, null);
 				}
 				// A message being sent is never marked redelivered, and its delivery count starts
 				// again at zero.
@@ -710,7 +710,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			// reads it.
 			if (md == null)
 			{
-				Trace.ffst(this, "updateProviderMessageFromMQMD(MQMD)", "XN007002", (HashMap)null, ClassLiteral<JMSException>.Value);
+				Trace.ffst(this, "updateProviderMessageFromMQMD(MQMD)", "XN007002", null, ClassLiteral<JMSException>.Value);
 			}
 			this.mqmd = md;
 			base.updateProviderMessageFromMQMD();
@@ -762,7 +762,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				info.put("anOwner", anOwner);
 				info.put("message", message);
 				info.put("aDestination", aDestination);
-				Trace.ffst(this, "importProviderMessage(WMQConsumerOwner,WMQMessage,WMQDestination)", "XN007001", info, (java.lang.Class)null);
+				Trace.ffst(this, "importProviderMessage(WMQConsumerOwner,WMQMessage,WMQDestination)", "XN007001", info, null);
 				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.common.internal.messages.WMQSendMarshal", "importProviderMessage(WMQConsumerOwner,WMQMessage,WMQDestination)", 1);
@@ -779,7 +779,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			this.env = this.owner.getJmqiEnvironment();
 			if (this.env == null)
 			{
-				Trace.ffst(this, "importProviderMessage(WMQConsumerOwner,WMQMessage,WMQDestination)", "XN00L001", (HashMap)null, (java.lang.Class)null);
+				Trace.ffst(this, "importProviderMessage(WMQConsumerOwner,WMQMessage,WMQDestination)", "XN00L001", null, null);
 			}
 			if (Trace.isOn)
 			{

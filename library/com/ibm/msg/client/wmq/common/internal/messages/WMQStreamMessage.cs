@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					if( !tokens.nextToken().Equals(STREAM_BODY_NAME) )
 
 					{
-						global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", (global::java.util.HashMap) null);
+						global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", null);
 						if( global::com.ibm.msg.client.commonservices.trace.Trace.isOn ) {
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this,"com.ibm.msg.client.wmq.common.internal.messages.WMQStreamMessage","parseStreamBody(String)",e,1);
 						}
@@ -81,7 +81,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 								token2 = tokens.nextToken();
 							}
 							if(token2[0] != '/') {
-								global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", (global::java.util.HashMap) null);
+								global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", null);
 								if( global::com.ibm.msg.client.commonservices.trace.Trace.isOn ) {
 									global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this,"com.ibm.msg.client.wmq.common.internal.messages.WMQStreamMessage","parseStreamBody(String)",e,2);
 								}
@@ -129,7 +129,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 								// Only one text token may sit between the tags. Text containing <
 								// or > would split into extra tokens and fail here.
 								if(token3[0] != '/') {
-									global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", (global::java.util.HashMap) null);
+									global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ1048", null);
 									if( global::com.ibm.msg.client.commonservices.trace.Trace.isOn ) {
 										global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this,"com.ibm.msg.client.wmq.common.internal.messages.WMQStreamMessage","parseStreamBody(String)",e,3);
 									}
@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 				        			// Running out of tokens before "/stream", as with a truncated
 				        			// body, is reported as JMSCMQ0009. The tokenizer's exception
 				        			// is linked as the cause.
-				        			global::javax.jms.JMSException ex3 = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0009", (global::java.util.HashMap) null);
+				        			global::javax.jms.JMSException ex3 = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0009", null);
 				        			ex3.setLinkedException(ex2);
 				        			if( global::com.ibm.msg.client.commonservices.trace.Trace.isOn ) {
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this,"com.ibm.msg.client.wmq.common.internal.messages.WMQStreamMessage","parseStreamBody(String)",ex3,4);
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 					// Reading when no element is left raises JMSCMQ0017 and leaves the position
 					// unchanged. For three elements, the fourth read (streamPos 3) throws.
 					if(streamPos >= stream.size()) {
-						global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0017", (global::java.util.HashMap) null);
+						global::javax.jms.JMSException e = (global::javax.jms.JMSException)(object) global::com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSCMQ0017", null);
 						if( global::com.ibm.msg.client.commonservices.trace.Trace.isOn ) {
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this,"com.ibm.msg.client.wmq.common.internal.messages.WMQStreamMessage","readObject()",e);
 						}

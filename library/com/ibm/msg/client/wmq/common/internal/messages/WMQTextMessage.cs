@@ -222,7 +222,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			{
 				if (Trace.isOn)
 				{
-					Trace.data(this, "setMessageText(String)", "isNullMessage is false. New message text is null, but using empty string.", (object)null);
+					Trace.data(this, "setMessageText(String)", "isNullMessage is false. New message text is null, but using empty string.", null);
 				}
 				// On a message that is not null, a null text becomes an empty string. For example,
 				// a body-less getText returns "" rather than null.

@@ -61,20 +61,20 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				// The trace copy is the only place the password is masked. The caller's map is
 				// never changed, so the real password is still read from it below.
-				if (a.containsKey((object) "password"))
+				if (a.containsKey("password"))
 				{
 					global::java.util.HashMap hashMap = new global::java.util.HashMap(a);
-					hashMap.put((object) "password", (object) "********");
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)", new object[1]
+					hashMap.put("password", "********");
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)", new object[1]
 					{
-						(object) hashMap
-					});
+                         hashMap
+                    });
 				}
 				else
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)", new object[1]
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)", new object[1]
 					{
-						(object) a
-					});
+                         a
+                    });
 			}
 			// Bindings settings have no variable portion, so only fixedEquals and fixedHashCode
 			// decide whether two instances may share a pooled connection.
@@ -97,13 +97,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.asyncCmt = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("SPI_ASYNC_CMIT", a);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("inheritTx = ").append(this.inheritTx).toString(), (object) null);
-				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("asyncCmt = ").append(this.asyncCmt).toString(), (object) null);
+				global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("inheritTx = ").append(this.inheritTx).toString(), null);
+				global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("asyncCmt = ").append(this.asyncCmt).toString(), null);
 			}
 			this.authenticateBindings = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("Bindings Authentication", a);
 			this.connTag = (byte[]) global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.getObjectProperty("ConnTag Property", a);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "<init>(Map)");
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,28 +118,28 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		public override bool fixedEquals(object a)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", new object[1]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", new object[1]
 				{
 					a
 				});
 			if (this == a)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", (object) global::java.lang.Boolean.valueOf(true), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", global::java.lang.Boolean.valueOf(true), 1);
 				return true;
 			}
 			if (a == null)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", (object) global::java.lang.Boolean.valueOf(false), 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", global::java.lang.Boolean.valueOf(false), 2);
 				return false;
 			}
 			// The types must be exactly the same; a subclass or sibling request type never
 			// matches, even with equal fields.
-			if (!object.ReferenceEquals((object) a.GetType(), (object) this.GetType()))
+			if (!object.ReferenceEquals(a.GetType(), this.GetType()))
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", (object) global::java.lang.Boolean.valueOf(false), 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", global::java.lang.Boolean.valueOf(false), 3);
 				return false;
 			}
 			global::com.ibm.msg.client.wmq.v6.@base.@internal.BindingsConnectionRequestInfo bindingsConnectionRequestInfo = (global::com.ibm.msg.client.wmq.v6.@base.@internal.BindingsConnectionRequestInfo) a;
@@ -170,12 +170,12 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// compared by reference, so equal strings held in different instances do not match.
 			// connTag is turned into a string before comparing, so two tags with the same bytes
 			// match.
-			if (i != 0 && this.userName.Equals(bindingsConnectionRequestInfo.userName) && (this.password.Equals(bindingsConnectionRequestInfo.password) && (i1 != 0 && (this.connectOptions == bindingsConnectionRequestInfo.connectOptions && (object) this.multiThread == (object) bindingsConnectionRequestInfo.multiThread && ((object) this.spi == (object) bindingsConnectionRequestInfo.spi && this.objEquals(this.connTag == null ? (string) null : global::java.lang.String.newhelper(this.connTag), bindingsConnectionRequestInfo.connTag == null ? (string) null : global::java.lang.String.newhelper(bindingsConnectionRequestInfo.connTag)) && (this.objEquals(this.inheritTx, bindingsConnectionRequestInfo.inheritTx) && this.objEquals(this.asyncCmt, bindingsConnectionRequestInfo.asyncCmt)))))))
+			if (i != 0 && this.userName.Equals(bindingsConnectionRequestInfo.userName) && (this.password.Equals(bindingsConnectionRequestInfo.password) && (i1 != 0 && (this.connectOptions == bindingsConnectionRequestInfo.connectOptions && multiThread == (object) bindingsConnectionRequestInfo.multiThread && (spi == (object) bindingsConnectionRequestInfo.spi && this.objEquals(this.connTag == null ? null : global::java.lang.String.newhelper(this.connTag), bindingsConnectionRequestInfo.connTag == null ? null : global::java.lang.String.newhelper(bindingsConnectionRequestInfo.connTag)) && (this.objEquals(this.inheritTx, bindingsConnectionRequestInfo.inheritTx) && this.objEquals(this.asyncCmt, bindingsConnectionRequestInfo.asyncCmt)))))))
 				return true;
 			// The exit trace is written only on this false path; a true result from the combined
 			// test returns without an exit trace.
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", (object) global::java.lang.Boolean.valueOf(false), 4);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedEquals(Object)", global::java.lang.Boolean.valueOf(false), 4);
 			return false;
 		}
 
@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		public override int fixedHashCode()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedHashCode()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedHashCode()");
 			// Only connectOptions, userName, multiThread, spi and connTag feed the hash. Each is a
 			// field that fixedEquals also requires to match, so equal objects always hash alike.
 			// The password, group and thread affinity are left out; that costs spread, not
@@ -207,7 +207,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (this.connTag != null)
 				num += 59 * global::java.lang.String.instancehelper_hashCode(global::java.lang.String.newhelper(this.connTag));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedHashCode()", (object) global::java.lang.Integer.valueOf(num));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "fixedHashCode()", global::java.lang.Integer.valueOf(num));
 			return num;
 		}
 
@@ -218,7 +218,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			global::com.ibm.msg.client.wmq.v6.@base.@internal.MQConnectionRequestInfo.ahh();
 			if (!global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				return;
-			global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "static", "SCCS id", (object) BindingsConnectionRequestInfo.sccsid);
+			global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.BindingsConnectionRequestInfo", "static", "SCCS id", sccsid);
 		}
 	}
 }

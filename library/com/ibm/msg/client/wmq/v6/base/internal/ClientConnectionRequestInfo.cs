@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQConnectionRequestInfo.ahh();
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "static", "SCCS id", sccsid);
 		}
 
 		[LineNumberTable(new byte[] {
@@ -153,13 +153,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				// The password is masked in a copy of the map before tracing, so the caller's map
 				// keeps its real value and the trace never shows it.
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
 					// A copy is made so that putting the mask does not alter the properties the
 					// caller will go on to use.
-					java.util.HashMap hashMap = new java.util.HashMap((java.util.Map)properties);
-					hashMap.put((object)"password", (object)"********");
+					java.util.HashMap hashMap = new java.util.HashMap(properties);
+					hashMap.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "<init>(Map,boolean)", new object[2]
 					{
 						hashMap,
@@ -287,7 +287,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				});
 			// The same instance always matches, which also covers comparing an object with itself
 			// inside a pool.
-			if ((object)this == obj)
+			if (this == obj)
 			{
 				flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (flag)
@@ -409,11 +409,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
-					java.util.HashMap hashMap = new java.util.HashMap((java.util.Map)properties);
-					hashMap.put((object)"password", (object)"********");
+					java.util.HashMap hashMap = new java.util.HashMap(properties);
+					hashMap.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "setClassFields(Map)", new object[1]
 					{
 						hashMap
@@ -430,28 +430,28 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// The two flags are reset to false first, so a missing or non-Boolean entry always
 				// yields false rather than a value left over from earlier.
 				this.xaRequired = false;
-				object value = properties.get((object)"XAReq");
+				object value = properties.get("XAReq");
 				if (value != null && (value is java.lang.Boolean))
 					this.xaRequired = ((java.lang.Boolean)value).booleanValue();
 				this.useQmCcsid = false;
-				value = properties.get((object)"Use QM CCSID");
+				value = properties.get("Use QM CCSID");
 				if (value != null && (value is java.lang.Boolean))
 					this.useQmCcsid = ((java.lang.Boolean)value).booleanValue();
 				// Batching values are only overwritten when the entry has the expected boxed type;
 				// a missing or wrongly typed entry leaves the field as it was, normally null.
-				value = properties.get((object)"Batching enabled");
+				value = properties.get("Batching enabled");
 				if (value != null && (value is java.lang.Boolean))
 					this.useBatching = (java.lang.Boolean)value;
-				value = properties.get((object)"Batch size floor");
+				value = properties.get("Batch size floor");
 				if (value != null && (value is java.lang.Integer))
 					this.batchFloor = (java.lang.Integer)value;
-				value = properties.get((object)"Batch size ceiling");
+				value = properties.get("Batch size ceiling");
 				if (value != null && (value is java.lang.Integer))
 					this.batchCeiling = (java.lang.Integer)value;
-				value = properties.get((object)"Batching threshold");
+				value = properties.get("Batching threshold");
 				if (value != null && (value is java.lang.Integer))
 					this.batchThreshold = (java.lang.Integer)value;
-				value = properties.get((object)"Batch interval");
+				value = properties.get("Batch interval");
 				if (value != null && (value is java.lang.Integer))
 					this.batchInterval = (java.lang.Integer)value;
 			}
@@ -469,11 +469,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
-					java.util.HashMap hashMap = new java.util.HashMap((java.util.Map)properties);
-					hashMap.put((object)"password", (object)"********");
+					java.util.HashMap hashMap = new java.util.HashMap(properties);
+					hashMap.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "getInt(Map,String)", new object[2]
 					{
 						hashMap,
@@ -489,7 +489,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			// A missing key yields 0. An entry that is present but not an Integer makes the cast
 			// throw.
-			java.lang.Integer integer = (java.lang.Integer)properties.get((object)key);
+			java.lang.Integer integer = (java.lang.Integer)properties.get(key);
 			int result = 0;
 			if (integer != null)
 				result = integer.intValue();
@@ -526,13 +526,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
 					// The masked copy is a Hashtable here so that the traced value has the same
 					// kind of map the caller passed.
-					java.util.Hashtable hashtable = new java.util.Hashtable((java.util.Map)properties);
-					hashtable.put((object)"password", (object)"********");
+					java.util.Hashtable hashtable = new java.util.Hashtable(properties);
+					hashtable.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "<init>(Hashtable)", new object[1]
 					{
 						hashtable
@@ -563,11 +563,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
-					java.util.HashMap hashMap = new java.util.HashMap((java.util.Map)properties);
-					hashMap.put((object)"password", (object)"********");
+					java.util.HashMap hashMap = new java.util.HashMap(properties);
+					hashMap.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "simplePopulate(Map)", new object[1]
 					{
 						hashMap
@@ -582,44 +582,44 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Marks that this request also carries a local-address part checked by the variable
 			// methods, beyond the fixed settings.
 			this.hasVariablePortion = true;
-			this.ccdtUrl = properties.get((object)"CCDT URL");
+			this.ccdtUrl = properties.get("CCDT URL");
 			this.connectOptions = getInt(properties, "connectOptions");
-			this.securityExit = (string)properties.get((object)"securityExit");
-			this.receiveExit = (string)properties.get((object)"receiveExit");
-			this.sendExit = (string)properties.get((object)"sendExit");
-			this.securityExitData = (string)properties.get((object)"securitydExitData");
-			this.receiveExitData = (string)properties.get((object)"receiveExitData");
-			this.sendExitData = (string)properties.get((object)"sendExitData");
+			this.securityExit = (string)properties.get("securityExit");
+			this.receiveExit = (string)properties.get("receiveExit");
+			this.sendExit = (string)properties.get("sendExit");
+			this.securityExitData = (string)properties.get("securitydExitData");
+			this.receiveExitData = (string)properties.get("receiveExitData");
+			this.sendExitData = (string)properties.get("sendExitData");
 			this.userName = MQEnvironment.getStringProperty("userID", properties);
 			this.password = MQEnvironment.getStringProperty("password", properties);
-			this.spi = (string)properties.get((object)"SPI");
-			this.inheritTx = properties.get((object)"SPI_INHERIT_TX");
-			this.asyncCmt = properties.get((object)"SPI_ASYNC_CMIT");
+			this.spi = (string)properties.get("SPI");
+			this.inheritTx = properties.get("SPI_INHERIT_TX");
+			this.asyncCmt = properties.get("SPI_ASYNC_CMIT");
 			flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "inheritTx = " + java.lang.String.valueOf(this.inheritTx), null);
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "asyncCmt = " + java.lang.String.valueOf(this.asyncCmt), null);
 			}
-			this.sslCipherSuite = (string)properties.get((object)"SSL Cipher Suite");
-			this.sslPeername = (string)properties.get((object)"SSL Peer Name");
-			this.sslCertStores = properties.get((object)"SSL CertStores");
+			this.sslCipherSuite = (string)properties.get("SSL Cipher Suite");
+			this.sslPeername = (string)properties.get("SSL Peer Name");
+			this.sslCertStores = properties.get("SSL CertStores");
 			// A Vector of certificate stores is cloned so that later changes to the caller's
 			// Vector do not alter this request, which matters because the stores are part of
 			// equality and the hash. Other collection types are kept as given.
 			if (this.sslCertStores is java.util.Vector)
 				this.sslCertStores = ((java.util.Vector)this.sslCertStores).clone();
-			this.sslSocketFactory = properties.get((object)"SSL Socket Factory");
-			this.hdrCompList = properties.get((object)"Header Compression Property");
-			this.msgCompList = properties.get((object)"ProviderMessage Compression Property");
-			this.sslResetCount = (java.lang.Integer)properties.get((object)"KeyResetCount");
+			this.sslSocketFactory = properties.get("SSL Socket Factory");
+			this.hdrCompList = properties.get("Header Compression Property");
+			this.msgCompList = properties.get("ProviderMessage Compression Property");
+			this.sslResetCount = (java.lang.Integer)properties.get("KeyResetCount");
 			// A value of a different type under any of these keys makes its cast throw while the
 			// object is being built.
-			this.connTag = (byte[])properties.get((object)"ConnTag Property");
-			string localAddressValue = (string)properties.get((object)"Local Address Property");
+			this.connTag = (byte[])properties.get("ConnTag Property");
+			string localAddressValue = (string)properties.get("Local Address Property");
 			// An empty string is ignored here, leaving the default empty address; any other text
 			// replaces it.
-			if (localAddressValue != null && !java.lang.String.instancehelper_equals(localAddressValue, (object)""))
+			if (localAddressValue != null && !java.lang.String.instancehelper_equals(localAddressValue, ""))
 			{
 				// The encoding result is not kept; the call is made for its effect on the text, so
 				// a malformed address fails here, when the request is built, rather than later
@@ -647,11 +647,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
-				flag = properties.containsKey((object)"password");
+				flag = properties.containsKey("password");
 				if (flag)
 				{
-					java.util.HashMap hashMap = new java.util.HashMap((java.util.Map)properties);
-					hashMap.put((object)"password", (object)"********");
+					java.util.HashMap hashMap = new java.util.HashMap(properties);
+					hashMap.put("password", "********");
 					com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "complexPopulate(Map)", new object[1]
 					{
 						hashMap

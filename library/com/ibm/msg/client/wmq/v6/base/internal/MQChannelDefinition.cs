@@ -131,7 +131,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				for (int i = 0; iterator.hasNext(); i++)
 				{
 					object obj2 = iterator.next();
-					if (((object)obj2) is java.lang.Integer)
+					if (obj2 is java.lang.Integer)
 					{
 						anint[i] = ((java.lang.Integer)obj2).intValue();
 						continue;
@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				for (int j = 0; iterator1.hasNext(); j++)
 				{
 					object obj1 = iterator1.next();
-					if (((object)obj1) is java.lang.Integer)
+					if (obj1 is java.lang.Integer)
 					{
 						anint1[j] = ((java.lang.Integer)obj1).intValue();
 						continue;

@@ -43,7 +43,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override bool equals(object incomingObject)
 			{
-				if ((object)this == incomingObject)
+				if (this == incomingObject)
 				{
 					return true;
 				}

@@ -16,7 +16,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				return props.get(key);
 			}
-			return com.ibm.mq.MQEnvironment.getObjectProperty(key, (java.util.Hashtable)null);
+			return com.ibm.mq.MQEnvironment.getObjectProperty(key, null);
 		}
 
 		public static string getStringProperty(string key, java.util.Map props)

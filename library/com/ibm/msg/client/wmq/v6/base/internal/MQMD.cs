@@ -117,7 +117,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					int num = width - length;
 					char[] array = new char[width];
 					java.util.Arrays.fill(array, 0, num, '0');
-					ByteCodeHelper.arraycopy_primitive_2((Array) java.lang.String.instancehelper_toCharArray(number), 0, (Array) array, num, length);
+					ByteCodeHelper.arraycopy_primitive_2(java.lang.String.instancehelper_toCharArray(number), 0, array, num, length);
 					result = java.lang.String.newhelper(array);
 				}
 				else
@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// The shared GMT calendar is mutable and static, so every read of it must be done
 				// under this lock. Otherwise two descriptors formatting at once could read fields
 				// from each other's time.
-				Monitor.Enter((object)(obj = MQMD.gmtConverter));
+				Monitor.Enter(obj = MQMD.gmtConverter);
 				GregorianCalendar gregorianCalendar;
 				int num;
 				int num2;
@@ -331,7 +331,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			try
 			{
 				array2 = new byte[length];
-				if (array == null || ((Array) array).Length == 0)
+				if (array == null || array.Length == 0)
 				{
 					for (int i = 0; i < length; i++)
 					{
@@ -340,17 +340,17 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				else
 				{
-					if (((Array) array).Length < length)
+					if (array.Length < length)
 					{
-						ByteCodeHelper.arraycopy_primitive_1((Array) array, 0, (Array) array2, 0, ((Array) array).Length);
-						for (int i = ((Array) array).Length; i < length; i++)
+						ByteCodeHelper.arraycopy_primitive_1(array, 0, array2, 0, array.Length);
+						for (int i = array.Length; i < length; i++)
 						{
 							array2[i] = 0;
 						}
 					}
 					else
 					{
-						ByteCodeHelper.arraycopy_primitive_1((Array) array, 0, (Array) array2, 0, length);
+						ByteCodeHelper.arraycopy_primitive_1(array, 0, array2, 0, length);
 					}
 				}
 			}
@@ -390,28 +390,28 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			char[] array = (date == null) ? null : java.lang.String.instancehelper_toCharArray(date);
 			char[] array2 = (time == null) ? null : java.lang.String.instancehelper_toCharArray(time);
 			GregorianCalendar gregorianCalendar;
-			if (array != null && ((Array) array).Length == 8 && array2 != null && ((Array) array2).Length == 8)
+			if (array != null && array.Length == 8 && array2 != null && array2.Length == 8)
 			{
 				// Characters are not checked to be digits. A blank date of eight spaces is still
 				// length 8 and produces a nonsense negative year rather than the fallback.
-				int num = ((int) array[0] - 48) * 1000;
-				num += ((int) array[1] - 48) * 100;
-				num += ((int) array[2] - 48) * 10;
-				num += (int) array[3] - 48;
-				int num2 = ((int) array[4] - 48) * 10;
-				num2 += (int) array[5] - 48;
+				int num = (array[0] - 48) * 1000;
+				num += (array[1] - 48) * 100;
+				num += (array[2] - 48) * 10;
+				num += array[3] - 48;
+				int num2 = (array[4] - 48) * 10;
+				num2 += array[5] - 48;
 				// Calendar months are zero-based, so "03" on the wire becomes 2.
 				num2 += -1;
-				int num3 = ((int) array[6] - 48) * 10;
-				num3 += (int) array[7] - 48;
-				int num4 = ((int) array2[0] - 48) * 10;
-				num4 += (int) array2[1] - 48;
-				int num5 = ((int) array2[2] - 48) * 10;
-				num5 += (int) array2[3] - 48;
-				int num6 = ((int) array2[4] - 48) * 10;
-				num6 += (int) array2[5] - 48;
-				int num7 = ((int) array2[6] - 48) * 10;
-				num7 += (int) array2[7] - 48;
+				int num3 = (array[6] - 48) * 10;
+				num3 += array[7] - 48;
+				int num4 = (array2[0] - 48) * 10;
+				num4 += array2[1] - 48;
+				int num5 = (array2[2] - 48) * 10;
+				num5 += array2[3] - 48;
+				int num6 = (array2[4] - 48) * 10;
+				num6 += array2[5] - 48;
+				int num7 = (array2[6] - 48) * 10;
+				num7 += array2[7] - 48;
 				// Wire hundredths are scaled back to milliseconds, for example 45 becomes 450. The
 				// lost units digit cannot be recovered.
 				num7 *= 10;
@@ -467,7 +467,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (num != 0 && num3 != 0)
 			{
 				array = new byte[java.lang.String.instancehelper_length(text)];
-				for (int i = 0; i < ((Array) array).Length; i++)
+				for (int i = 0; i < array.Length; i++)
 				{
 					array[i] = unchecked((byte)((sbyte)java.lang.String.instancehelper_charAt(text, i)));
 				}
@@ -489,10 +489,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// Multi-byte charsets can encode more bytes than there are characters. The
 					// output is cut back to the character count so the fixed wire widths stay
 					// intact, though this can split a multibyte sequence.
-					if (((Array) array2).Length != java.lang.String.instancehelper_length(text))
+					if (array2.Length != java.lang.String.instancehelper_length(text))
 					{
 						array = new byte[java.lang.String.instancehelper_length(text)];
-						ByteCodeHelper.arraycopy_primitive_1((Array) array2, 0, (Array) array, 0, ((Array) array).Length);
+						ByteCodeHelper.arraycopy_primitive_1(array2, 0, array, 0, array.Length);
 					}
 					else
 					{
@@ -856,7 +856,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				if (flag5)
 				{
 					int num2 = 0;
-					while (num2 < ((Array) this.groupId).Length)
+					while (num2 < groupId.Length)
 					{
 						bool flag6 = (sbyte)this.groupId[num2] != 0;
 						if (flag6)
@@ -929,9 +929,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Fresh arrays are made so the descriptor never shares a buffer with the structure.
 			// Exactly 24 or 32 bytes are copied regardless of what the structure holds.
 			this.messageId = new byte[24];
-			ByteCodeHelper.arraycopy_primitive_1((Array) this.jmqiStructure.getMsgId(), 0, (Array) this.messageId, 0, 24);
+			ByteCodeHelper.arraycopy_primitive_1(this.jmqiStructure.getMsgId(), 0, messageId, 0, 24);
 			this.correlationId = new byte[24];
-			ByteCodeHelper.arraycopy_primitive_1((Array) this.jmqiStructure.getCorrelId(), 0, (Array) this.correlationId, 0, 24);
+			ByteCodeHelper.arraycopy_primitive_1(this.jmqiStructure.getCorrelId(), 0, correlationId, 0, 24);
 			this.backoutCount = this.jmqiStructure.getBackoutCount();
 			this.replyToQueueName = this.jmqiStructure.getReplyToQ();
 			this.replyToQueueManagerName = this.jmqiStructure.getReplyToQMgr();
@@ -945,7 +945,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			{
 				this.userId = this.jmqiStructure.getUserIdentifier();
 				this.accountingToken = new byte[32];
-				ByteCodeHelper.arraycopy_primitive_1((Array) this.jmqiStructure.getAccountingToken(), 0, (Array) this.accountingToken, 0, 32);
+				ByteCodeHelper.arraycopy_primitive_1(this.jmqiStructure.getAccountingToken(), 0, accountingToken, 0, 32);
 				this.applicationIdData = this.jmqiStructure.getApplIdentityData();
 			}
 			if (num != 0)
@@ -958,7 +958,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			if (this.version >= 2)
 			{
 				this.groupId = new byte[24];
-				ByteCodeHelper.arraycopy_primitive_1((Array) this.jmqiStructure.getGroupId(), 0, (Array) this.groupId, 0, 24);
+				ByteCodeHelper.arraycopy_primitive_1(this.jmqiStructure.getGroupId(), 0, groupId, 0, 24);
 				this.messageSequenceNumber = this.jmqiStructure.getMsgSeqNumber();
 				this.offset = this.jmqiStructure.getOffset();
 				this.messageFlags = this.jmqiStructure.getMsgFlags();

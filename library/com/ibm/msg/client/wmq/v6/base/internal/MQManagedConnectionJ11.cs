@@ -75,8 +75,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             // the real password never appears in trace. The caller's table is left unchanged.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 if (props.containsKey("password")) {
-                    hashtable = new global::java.util.Hashtable((global::java.util.Map)props);
-                    hashtable.put((object)"password", (object)"********");
+                    hashtable = new global::java.util.Hashtable(props);
+                    hashtable.put("password", "********");
                     global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "<init>(String,Hashtable,MQConnectionRequestInfo,MQManagedConnectionFactory)", new object[] {queueManagerName, hashtable, cxRequestInfo, mcf});
                 }
                 else {
@@ -97,16 +97,16 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             if (props == null || cxRequestInfo == null || mcf == null) {
                 global::java.util.HashMap hashMap = new global::java.util.HashMap();
                 if (props == null || !props.containsKey("password")) {
-                    hashMap.put((object)"properties", (object)props);
+                    hashMap.put("properties", props);
                 }
                 else {
-                    hashtable = new global::java.util.Hashtable((global::java.util.Map)props);
-                    hashtable.put((object)"password", (object)"********");
-                    hashMap.put((object)"properties", (object)hashtable);
+                    hashtable = new global::java.util.Hashtable(props);
+                    hashtable.put("password", "********");
+                    hashMap.put("properties", hashtable);
                 }
-                hashMap.put((object)"cxRequestInfo", (object)cxRequestInfo);
-                hashMap.put((object)"mcf", (object)mcf);
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "MQManagedConnectionJ11", "XO00E001", (global::java.util.Map)hashMap, global::ikvm.@internal.ClassLiteral<global::java.lang.NullPointerException>.Value);
+                hashMap.put("cxRequestInfo", cxRequestInfo);
+                hashMap.put("mcf", mcf);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "MQManagedConnectionJ11", "XO00E001", hashMap, global::ikvm.@internal.ClassLiteral<global::java.lang.NullPointerException>.Value);
             }
             this.initialCxReqInf = cxRequestInfo;
             this.properties = props;
@@ -141,7 +141,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(pint.x, pint1.x, this);
                 mQException.initCause(this.jmqiEnv.getLastException());
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "<init>(String,Hashtable,MQConnectionRequestInfo,MQManagedConnectionFactory)", (global::System.Exception)mQException, 2);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "<init>(String,Hashtable,MQConnectionRequestInfo,MQManagedConnectionFactory)", mQException, 2);
                 }
                 throw mQException;
             }
@@ -187,7 +187,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                     }
                     global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(pCompCode.x, pReason.x, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", (global::System.Exception)mQException, 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", mQException, 1);
                     }
                     throw mQException;
                 }
@@ -209,7 +209,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                     global::com.ibm.mq.MQException mQException1 = exception2 as global::com.ibm.mq.MQException;
                     if (mQException1 != null) {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", (global::System.Exception)mQException1, 2);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", mQException1, 2);
                         }
                         throw mQException1;
                     }
@@ -218,14 +218,14 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                         if (obj is MQResourceException && ((MQResourceException)obj).getLinkedException() is global::com.ibm.mq.MQException) {
                             mQException1 = ((MQResourceException)obj).getLinkedException() as global::com.ibm.mq.MQException;
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", (global::System.Exception)mQException1, 3);
+                                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", mQException1, 3);
                             }
                             throw mQException1;
                         }
                         else {
                             mQException1 = new global::com.ibm.mq.MQException(2, 2102, this);
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", (global::System.Exception)mQException1, 4);
+                                global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", mQException1, 4);
                             }
                             throw mQException1;
                         }
@@ -250,8 +250,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             global::java.util.Hashtable hashtable;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 if (props.containsKey("password")) {
-                    hashtable = new global::java.util.Hashtable((global::java.util.Map)props);
-                    hashtable.put((object)"password", (object)"********");
+                    hashtable = new global::java.util.Hashtable(props);
+                    hashtable.put("password", "********");
                     global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", new object[] {queueManagerName, hashtable});
                 }
                 else {
@@ -269,7 +269,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             if (num != 0) {
                 global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(2, 2046, this);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", (global::System.Exception)mQException, 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException, 1);
                 }
                 throw mQException;
             }
@@ -295,7 +295,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 if ((integerProperty & 8) != 0 || (integerProperty & 16) != 0) {
                     global::com.ibm.mq.MQException mQException1 = new global::com.ibm.mq.MQException(2, 2046, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", (global::System.Exception)mQException1, 2);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException1, 2);
                     }
                     throw mQException1;
                 }
@@ -320,7 +320,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 if (num2 < 0 || num2 > 999999999) {
                     global::com.ibm.mq.MQException mQException2 = new global::com.ibm.mq.MQException(2, 2409, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", (global::System.Exception)mQException2, 3);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException2, 3);
                     }
                     throw mQException2;
                 }
@@ -409,7 +409,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             int num3 = 0;
             if (property != null && property is byte[]) {
                 byte[] numArray = (byte[])property;
-                for (int i = 0; i < (int)numArray.Length; i++) {
+                for (int i = 0; i < numArray.Length; i++) {
                     if (numArray[i] != 0) {
                         num3 = 1;
                     }
@@ -559,7 +559,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             else {
                 MQResourceException nLSMsg = new MQResourceException(global::com.ibm.mq.MQException.getNLSMsg("MQJI040"));
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "destroy()", (global::System.Exception)nLSMsg, 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "destroy()", nLSMsg, 1);
                 }
                 throw nLSMsg;
             }
@@ -570,7 +570,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             if (pint.x != 0 || pint1.x != 0) {
                 global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(pint.x, pint1.x, this);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "destroy()", (global::System.Exception)mQException, 2);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "destroy()", mQException, 2);
                 }
                 throw mQException;
             }
@@ -591,11 +591,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             }
             catch (MQResourceException mQResourceException) {
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "fireConnectionClosedEvent(MQQueueManager)", (global::System.Exception)mQResourceException);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "fireConnectionClosedEvent(MQQueueManager)", mQResourceException);
                 }
                 global::java.util.HashMap hashMap = new global::java.util.HashMap();
-                hashMap.put((object)"exception:", (object)mQResourceException);
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "fireConnectionClosedEvent", "XO00E002", (global::java.util.Map)hashMap, null);
+                hashMap.put("exception:", mQResourceException);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "fireConnectionClosedEvent", "XO00E002", hashMap, null);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "fireConnectionClosedEvent(MQQueueManager)");
@@ -611,7 +611,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             if (!this.connected) {
                 MQResourceException nLSMsg = new MQResourceException(global::com.ibm.mq.MQException.getNLSMsg("MQJI040"));
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "getConnection(MQConnectionRequestInfo)", (global::System.Exception)nLSMsg, 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "getConnection(MQConnectionRequestInfo)", nLSMsg, 1);
                 }
                 throw nLSMsg;
             }

@@ -209,7 +209,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				for (int i = 0; i < 8; i++)
 				{
 					num <<= 8;
-					long num2 = (long)((sbyte)bytes[i]);
+					long num2 = (sbyte)bytes[i];
 					if (num2 < 0L)
 					{
 						num2 += 256L;

@@ -45,9 +45,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// The object type defaults to 1 unless the caller sets another value.
 			this.ObjectType = 1;
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "<init>()");
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "<init>()");
 		}
 
 		/// <summary>
@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int invalidDestCount = this.jmqiStructure.getInvalidDestCount();
 			if (Trace.isOn)
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getInvalidDestCount()", "getter", (object)java.lang.Integer.valueOf(invalidDestCount));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getInvalidDestCount()", "getter", java.lang.Integer.valueOf(invalidDestCount));
 			return invalidDestCount;
 		}
 
@@ -69,7 +69,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		protected internal virtual com.ibm.mq.jmqi.MQOD getJMQIStructure()
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getJMQIStructure()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getJMQIStructure()");
 			this.jmqiStructure.setObjectType(this.ObjectType);
 			this.jmqiStructure.setObjectName(this.ObjectName);
 			this.jmqiStructure.setObjectQMgrName(this.ObjectQMgrName);
@@ -77,7 +77,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.jmqiStructure.setAlternateUserId(this.AlternateUserId);
 			this.jmqiStructure.setKnownDestCount(this.browseMarkTimeout);
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getJMQIStructure()", (object)this.jmqiStructure);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getJMQIStructure()", jmqiStructure);
 			return this.jmqiStructure;
 		}
 
@@ -85,7 +85,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int knownDestCount = this.jmqiStructure.getKnownDestCount();
 			if (Trace.isOn)
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getKnownDestCount()", "getter", (object)java.lang.Integer.valueOf(knownDestCount));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getKnownDestCount()", "getter", java.lang.Integer.valueOf(knownDestCount));
 			return knownDestCount;
 		}
 
@@ -93,7 +93,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int recsPresent = this.jmqiStructure.getRecsPresent();
 			if (Trace.isOn)
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "GetNumberofRecords()", "getter", (object)java.lang.Integer.valueOf(recsPresent));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "GetNumberofRecords()", "getter", java.lang.Integer.valueOf(recsPresent));
 			return recsPresent;
 		}
 
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			int unknownDestCount = this.jmqiStructure.getUnknownDestCount();
 			if (Trace.isOn)
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getUnknownDestCount()", "getter", (object)java.lang.Integer.valueOf(unknownDestCount));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "getUnknownDestCount()", "getter", java.lang.Integer.valueOf(unknownDestCount));
 			return unknownDestCount;
 		}
 
@@ -112,14 +112,14 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		protected internal virtual void updateFromJMQIStructure()
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "updateFromJMQIStructure()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "updateFromJMQIStructure()");
 			this.ObjectType = this.jmqiStructure.getObjectType();
 			this.ObjectName = this.jmqiStructure.getObjectName();
 			this.ObjectQMgrName = this.jmqiStructure.getObjectQMgrName();
 			this.DynamicQName = this.jmqiStructure.getDynamicQName();
 			this.AlternateUserId = this.jmqiStructure.getAlternateUserId();
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "updateFromJMQIStructure()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQOD", "updateFromJMQIStructure()");
 		}
 
 		/// <summary>
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
             if (!Trace.isOn)
                 return;
-            Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQOD", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/base/internal/MQOD.java");
+            Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQOD", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/base/internal/MQOD.java");
         }
 	}
 }

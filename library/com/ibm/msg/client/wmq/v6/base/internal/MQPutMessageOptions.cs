@@ -36,8 +36,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		public MQPutMessageOptions()
 			: base(MQSESSION.getJmqiEnv())
 		{
-			this.contextReference = (MQQueue)null;
-			this.contextReferenceHandle = (Hobj)null;
+			this.contextReference = null;
+			this.contextReferenceHandle = null;
 			this.invalidDestCount = 0;
 			this.jmqiStructure = MQSESSION.getJmqiEnv().newMQPMO();
 			this.knownDestCount = 0;
@@ -48,9 +48,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.resolvedQueueName = "";
 			this.unknownDestCount = 0;
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>()");
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>()");
 		}
 
 		/// <summary>Constructs an MQPutMessageOptions object, specifying whether read back is to be omitted.</summary>
@@ -61,14 +61,14 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
             // chained constructor.
             int num = noReadBack ? 1 : 0;
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>(boolean)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>(boolean)", new object[1]
 				{
-					(object)java.lang.Boolean.valueOf(num != 0)
-				});
+                    java.lang.Boolean.valueOf(num != 0)
+                });
 			if (num == 1)
 				this.noReadBack = true;
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>(boolean)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "<init>(boolean)");
 		}
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
         protected internal virtual MQPMO getJMQIStructure()
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "getJMQIStructure()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "getJMQIStructure()");
 			this.jmqiStructure.setOptions(this.options);
 			// A null handle is sent as context 0. Otherwise the integer form of the handle is
 			// sent. The contextReference queue object itself is never copied.
@@ -92,7 +92,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			int recordFields = this.recordFields;
 			this.jmqiStructure.setPutMsgRecFields(recordFields);
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "getJMQIStructure()", (object)this.jmqiStructure);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "getJMQIStructure()", jmqiStructure);
 			return this.jmqiStructure;
 		}
 
@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		protected internal virtual void updateFromJMQIStructure()
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "updateFromJMQIStructure()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "updateFromJMQIStructure()");
 			// When read back is switched off, the caller's own values stay unchanged. The resolved
 			// names and counts then keep whatever was set before the put, not the results of the
 			// put.
@@ -119,7 +119,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				this.recordFields = putMsgRecFields;
 			}
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "updateFromJMQIStructure()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "updateFromJMQIStructure()");
 		}
 
 		#endregion Fields and Methods
@@ -131,7 +131,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
             if (!Trace.isOn)
                 return;
-            Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/base/internal/MQPutMessageOptions.java");
+            Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQPutMessageOptions", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/base/internal/MQPutMessageOptions.java");
         }
 	}
 }

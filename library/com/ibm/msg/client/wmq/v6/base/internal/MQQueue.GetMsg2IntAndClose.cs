@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                     {
                         // If none of the bits in 4102 is set in the get options, bit 4 is added
                         // before the call.
-                        if (((int) getOptions.options & 4102) == 0)
+                        if ((getOptions.options & 4102) == 0)
                             getOptions.options |= 4;
                         // Match options are saved before widening so they can be put back after
                         // the get; only 0 or a single bit (1 or 2) leads to blanking and saving an
@@ -67,7 +67,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         // With no match options, or only 1 set, the correlation identifier is
                         // saved and replaced by MQMI_NONE, and bit 2 is added. A value with both
                         // bits (3) or other bits leaves the identifier untouched.
-                        if ((long) savedMatchOptions == 0L || savedMatchOptions == 1)
+                        if (savedMatchOptions == 0L || savedMatchOptions == 1)
                         {
                             savedCorrelationId = message.getCorrelationId();
                             message.setCorrelationId(MQQueue.MQMI_NONE);
@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         // The mirror of the step above: with no match options, or only 2 set, the
                         // message identifier is saved, blanked and bit 1 is added. With 0, both
                         // identifiers end up blanked and both bits set.
-                        if ((long) savedMatchOptions == 0L || savedMatchOptions == 2)
+                        if (savedMatchOptions == 0L || savedMatchOptions == 2)
                         {
                             savedMessageId = message.getMessageId();
                             message.setMessageId(MQQueue.MQMI_NONE);

@@ -64,7 +64,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "isConnected()", "getter", (System.Object) java.lang.Boolean.valueOf(connectStatus));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "isConnected()", "getter", java.lang.Boolean.valueOf(connectStatus));
 			}
 			return connectStatus;
 		}
@@ -86,7 +86,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Delegating cleanup to ").append((System.Object) copy).toString(), null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Delegating cleanup to ").append(copy).toString(), null);
 					}
 					copy.cleanup();
 					// After delegating, this instance clears only its own flags. The session and
@@ -118,7 +118,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Closing queue ").append((System.Object) queue).toString(), null);
+								com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Closing queue ").append(queue).toString(), null);
 							}
 							queue.close();
 						}
@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			openStatus = false;
 			// SPI is enabled only by the exact value "SPI_ENABLE". A null or any other value
 			// leaves it off.
-			forSPI = java.lang.String.instancehelper_equals("SPI_ENABLE", (System.Object) mqManCon.getStringProperty("SPI"));
+			forSPI = java.lang.String.instancehelper_equals("SPI_ENABLE", mqManCon.getStringProperty("SPI"));
 			inheritTx = false;
 			// When the managed connection is not connected, the object is still built, but with no
 			// handle opened and QAT2 support left false.
@@ -456,7 +456,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool b2 = b;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "setSupportsQAT2(boolean)", "setter", (System.Object) java.lang.Boolean.valueOf(b2));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "setSupportsQAT2(boolean)", "setter", java.lang.Boolean.valueOf(b2));
 			}
 			supportsQAT2 = b2;
 		}
@@ -467,7 +467,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getSupportsQAT2()", "getter", (System.Object) java.lang.Boolean.valueOf(supportsQAT2));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getSupportsQAT2()", "getter", java.lang.Boolean.valueOf(supportsQAT2));
 			}
 			return supportsQAT2;
 		}
@@ -593,12 +593,12 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			// "MQSeries" is a generic value. Below, it is narrowed to bindings or client,
 			// depending on whether a non-blank hostname is present.
-			System.String transport = (System.String) MQEnvironment.getStringProperty("transport", mqProperties);
-			if (java.lang.String.instancehelper_equals(transport, (System.Object) "MQSeries"))
+			System.String transport = MQEnvironment.getStringProperty("transport", mqProperties);
+			if (java.lang.String.instancehelper_equals(transport, "MQSeries"))
 			{
-				System.String hostname = (System.String) MQEnvironment.getStringProperty("hostname", mqProperties);
+				System.String hostname = MQEnvironment.getStringProperty("hostname", mqProperties);
 				// A hostname of only whitespace counts as absent and selects bindings.
-				if (hostname == null || java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(hostname), (System.Object) ""))
+				if (hostname == null || java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(hostname), ""))
 				{
 					transport = "MQSeries Bindings";
 				}
@@ -609,10 +609,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			// A cipher suite is allowed only with the client transport. Any other resolved
 			// transport that has a non-blank suite fails with MQRC_SSL_NOT_ALLOWED.
-			if (!java.lang.String.instancehelper_equals(transport, (System.Object) "MQSeries Client"))
+			if (!java.lang.String.instancehelper_equals(transport, "MQSeries Client"))
 			{
-				System.String ssl = (System.String) MQEnvironment.getStringProperty("SSL Cipher Suite", mqProperties);
-				if (ssl != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(ssl), (System.Object) ""))
+				System.String ssl = MQEnvironment.getStringProperty("SSL Cipher Suite", mqProperties);
+				if (ssl != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(ssl), ""))
 				{
 					com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(MQConstants.MQCC_FAILED, MQConstants.MQRC_SSL_NOT_ALLOWED, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -639,9 +639,9 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// The managed connection factory signals pool exhaustion only through this exact
 			// message text. Changing that text on either side breaks the mapping to
 			// MQRC_MAX_CONNS_LIMIT_REACHED.
-			if (java.lang.String.instancehelper_equals(java.lang.Throwable.instancehelper_getMessage(mqre), (System.Object) "allocateConnection"))
+			if (java.lang.String.instancehelper_equals(java.lang.Throwable.instancehelper_getMessage(mqre), "allocateConnection"))
 			{
-				com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(MQConstants.MQCC_FAILED, MQConstants.MQRC_MAX_CONNS_LIMIT_REACHED, (System.Object) "no more connections available");
+				com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(MQConstants.MQCC_FAILED, MQConstants.MQRC_MAX_CONNS_LIMIT_REACHED, "no more connections available");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "processException(MQResourceException)", mqex, 1);
@@ -727,10 +727,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			// The returned name comes from the queue manager object opened for inquiry, read with
 			// a buffer of 48 characters.
-			System.String retValue = getString((System.Int32) MQCA_COMMAND_INPUT_Q_NAME, (int) MQ_Q_NAME_LENGTH);
+			System.String retValue = getString(MQCA_COMMAND_INPUT_Q_NAME, MQ_Q_NAME_LENGTH);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getCommandInputQueueName()", "getter", (System.Object) retValue);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getCommandInputQueueName()", "getter", retValue);
 			}
 			return retValue;
 		}
@@ -744,11 +744,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// server, and a failed inquiry leaves -1, so the next call tries again.
 			if (commandLevel == - 1)
 			{
-				commandLevel = (System.Int32) getInt(MQConstants.MQIA_COMMAND_LEVEL);
+				commandLevel = getInt(MQConstants.MQIA_COMMAND_LEVEL);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getCommandLevel()", "getter", (System.Object) java.lang.Integer.valueOf(commandLevel));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getCommandLevel()", "getter", java.lang.Integer.valueOf(commandLevel));
 			}
 			return commandLevel;
 		}
@@ -758,10 +758,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		[IKVM.Attributes.Throws(new string[] { "com.ibm.mq.MQException" })]
 		public virtual int  getSyncpointAvailability()
 		{
-			int retValue = (System.Int32) getInt((int) MQIA_SYNCPOINT);
+			int retValue = getInt(MQIA_SYNCPOINT);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getSyncpointAvailability()", "getter", (System.Object) java.lang.Integer.valueOf(retValue));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "getSyncpointAvailability()", "getter", java.lang.Integer.valueOf(retValue));
 			}
 			return retValue;
 		}
@@ -1008,7 +1008,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			else
 			{
-				osession.MQPUT1(hconn, mqod, (MQMsg2) null, pmo, 0, (java.nio.ByteBuffer) null, completionCode, reason);
+				osession.MQPUT1(hconn, mqod, (MQMsg2) null, pmo, 0, null, completionCode, reason);
 			}
 			if (completionCode.x != MQConstants.MQCC_OK || reason.x != MQConstants.MQRC_NONE)
 			{
@@ -1082,7 +1082,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			int ccsid = osession.getConnectionCCSID();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "_getConnectionCCSID()", (System.Object) java.lang.Integer.valueOf(ccsid));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "_getConnectionCCSID()", java.lang.Integer.valueOf(ccsid));
 			}
 			return ccsid;
 		}
@@ -1188,7 +1188,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				throw ByteCodeHelper.MapException<com.ibm.mq.MQException>(mqex, 0);
 			}
-			else if (msgId == null || (int) msgId.Length != com.ibm.mq.MQC.MQ_MSG_ID_LENGTH)
+			else if (msgId == null || msgId.Length != com.ibm.mq.MQC.MQ_MSG_ID_LENGTH)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1244,7 +1244,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				throw ByteCodeHelper.MapException<com.ibm.mq.MQException>(mqex, 0);
 			}
-			else if (msgId == null || (int) msgId.Length != com.ibm.mq.MQC.MQ_MSG_ID_LENGTH)
+			else if (msgId == null || msgId.Length != com.ibm.mq.MQC.MQ_MSG_ID_LENGTH)
 			{
 				com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(MQConstants.MQCC_FAILED, MQConstants.MQRC_MSG_ID_ERROR, this);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -1302,7 +1302,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool supported = session.spiSupportsDeferred();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "spiSupportsDeferred()", (System.Object) java.lang.Boolean.valueOf(supported));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "spiSupportsDeferred()", java.lang.Boolean.valueOf(supported));
 			}
 			return supported;
 		}
@@ -1333,7 +1333,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			bool supported = session.spiSupportsInherited();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "spiSupportsInherited()", (System.Object) java.lang.Boolean.valueOf(supported));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager", "spiSupportsInherited()", java.lang.Boolean.valueOf(supported));
 			}
 			return supported;
 		}
@@ -1373,7 +1373,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// table returns the empty string, never null.
 				for (int i = 0; i < mappingFrom.Length; i++)
 				{
-					if (java.lang.String.instancehelper_equals(cipherSuite, (System.Object) mappingFrom[i]))
+					if (java.lang.String.instancehelper_equals(cipherSuite, mappingFrom[i]))
 					{
 						result = mappingTo[i];
 						break;
@@ -1402,7 +1402,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// below is built. Building that exception therefore runs the exception class's static
 			// setup without logging it.
 			com.ibm.mq.MQException.logExclude(java.lang.Integer.valueOf(0));
-			new com.ibm.mq.MQException(MQConstants.MQCC_OK, MQConstants.MQRC_NONE, (System.Object) null);
+			new com.ibm.mq.MQException(MQConstants.MQCC_OK, MQConstants.MQRC_NONE, null);
 			// Logging is then switched off entirely by clearing the shared log. This affects every
 			// MQException created later in the process.
 			com.ibm.mq.MQException.log = null;

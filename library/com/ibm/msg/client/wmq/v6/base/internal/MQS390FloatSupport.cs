@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 
             // Set the biased exponent
-            s390_exponent = (long)(s390_exponent + 64);
+            s390_exponent = s390_exponent + 64;
 
             //Calculate the S/390 mantissa
             long s390_matissa = matissa;
@@ -337,7 +337,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         }
                     }
 
-                    s390_matissa = (int)(((uint)s390_matissa) >> (int)exponentRemainder);
+                    s390_matissa = (int)(((uint)s390_matissa) >> exponentRemainder);
                 }
             }
 
@@ -615,7 +615,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
             while ((ieee_matissa != 0x0L) && ((ieee_matissa & DOUBLE_MANTISSA_MSB_MASK) == 0x0L) &&
                    (ieee_exponent > DOUBLE_BIAS * -1))
             {
-                ieee_matissa = (long)(ieee_matissa << 1);
+                ieee_matissa = ieee_matissa << 1;
                 ieee_exponent = ieee_exponent - 1;
             }
 

@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					throw ex2;
 				}
 				int current = digitOne + 10 * digitTwo;
-				result += multiplyer * (long)current;
+				result += multiplyer * current;
 				// The last byte contributes one digit, so the next byte starts at the tens place.
 				// Each later byte adds two digits, so the place value moves on by 100 each time.
 				if (s == a.Length - 1)

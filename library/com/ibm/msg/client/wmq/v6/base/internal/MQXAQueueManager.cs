@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 {
                     java.lang.Exception ex = e2;
                     if (Trace.isOn)
-                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAQueueManager", "close()", ex, (System.Int32) 1);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAQueueManager", "close()", ex, 1);
                     if (Trace.isOn)
                         Trace.traceData(this, "failed to close XAResource", null);
                 }
@@ -94,7 +94,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 {
                     java.lang.Exception ex = e2;
                     if (Trace.isOn)
-                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAQueueManager", "close()", ex, (System.Int32) 2);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAQueueManager", "close()", ex, 2);
                     if (Trace.isOn)
                         Trace.traceData(this, "failed to disconnect queue manager", null);
                 }

@@ -30,7 +30,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				int i = global::com.ibm.msg.client.wmq.v6.@base.@internal.MQXAResource.nextRMID++;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getNextRMID()", "getter", (object)global::java.lang.Integer.valueOf(i));
+					global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getNextRMID()", "getter", global::java.lang.Integer.valueOf(i));
 				}
 				return i;
 			}
@@ -44,13 +44,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()");
 			}
 			try
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" close()").toString());
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" close()").toString());
 				}
 				if (!this.closed)
 				{
@@ -65,31 +65,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 						// other checked exception here can only be an XAException, so the cast
 						// keeps its error code.
 						global::java.lang.RuntimeException ex = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-						if ((object)ex != null)
+						if (ex != null)
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex, 1);
 							}
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex, 1);
 							}
 							throw ex;
 						}
 						global::java.lang.Exception ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-						if ((object)ex3 == null)
+						if (ex3 == null)
 						{
 							throw;
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex3, 2);
 						}
 						global::javax.transaction.xa.XAException ex5 = (global::javax.transaction.xa.XAException)(object)ex3;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex5, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex5, 2);
 						}
 						throw ex5;
 					}
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 						ex6.errorCode = num;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex6, 3);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex6, 3);
 						}
 						throw ex6;
 					}
@@ -114,11 +114,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				{
 					if (this.debugXA)
 					{
-						global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" was already closed").toString());
+						global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" was already closed").toString());
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, " already closed", (object)null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, " already closed", null);
 					}
 				}
 			}
@@ -126,21 +126,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex7, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex7, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex7.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex7.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", (global::System.Exception)ex7, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()", ex7, 4);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "close()");
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			ex.errorCode = errorCode;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "createXAException(int,String)", (object)ex);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "createXAException(int,String)", ex);
 			}
 			return ex;
 		}
@@ -173,7 +173,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", new object[] {
 					session,
 					qmgrName });
 			}
@@ -190,31 +190,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex != null)
+					if (ex != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex, 1);
 						}
 						throw ex;
 					}
 					global::java.lang.Exception ex4 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex4 == null)
+					if (ex4 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex4, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex4, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex4;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex6, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex6, 2);
 					}
 					throw ex6;
 				}
@@ -226,7 +226,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex8.errorCode = num;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex8, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex8, 3);
 					}
 					throw ex8;
 				}
@@ -235,21 +235,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex11, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex11, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex11.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex11.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", (global::System.Exception)ex11, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)", ex11, 4);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "<init>(MQXAVerbs,String)");
 			}
 		}
 
@@ -259,7 +259,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			int num = (onePhase ? 1 : 0);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", new object[] {
 					xid,
 					global::java.lang.Boolean.valueOf(num != 0) });
 			}
@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" commit(").append((object)xid).append(", ").append(num != 0).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" commit(").append(xid).append(", ").append(num != 0).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -279,7 +279,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex, 1);
 					}
 					throw ex;
 				}
@@ -297,31 +297,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -335,7 +335,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num3;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -344,21 +344,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex9, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex9, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", (global::System.Exception)ex9, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)", ex9, 5);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "commit(Xid,boolean)");
 			}
 		}
 
@@ -369,7 +369,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", new object[] {
 					xid,
 					global::java.lang.Integer.valueOf(flags) });
 			}
@@ -377,7 +377,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" end(").append((object)xid).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" end(").append(xid).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -387,7 +387,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex, 1);
 					}
 					throw ex;
 				}
@@ -399,31 +399,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -435,7 +435,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -444,21 +444,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex9, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex9, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", (global::System.Exception)ex9, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)", ex9, 5);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "end(Xid,int)");
 			}
 		}
 
@@ -470,11 +470,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()");
 			}
 			if (this.debugXA)
 			{
-				global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(".finalize()").toString());
+				global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(".finalize()").toString());
 			}
 			try
 			{
@@ -484,13 +484,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()", (global::System.Exception)ex2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()", ex2);
 				}
 			}
 			base.finalize();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "finalize()");
 			}
 		}
 
@@ -498,13 +498,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", new object[] { xid });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", new object[] { xid });
 			}
 			try
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" forget(").append((object)xid).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" forget(").append(xid).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -514,7 +514,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex, 1);
 					}
 					throw ex;
 				}
@@ -526,31 +526,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -562,7 +562,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -571,21 +571,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex9, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex9, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", (global::System.Exception)ex9, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)", ex9, 5);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "forget(Xid)");
 			}
 		}
 
@@ -593,7 +593,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getResourceString()", "getter", (object)this.qmgrName);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getResourceString()", "getter", qmgrName);
 			}
 			return this.qmgrName;
 		}
@@ -607,7 +607,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			int num = -1;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getTransactionTimeout()", "getter", (object)global::java.lang.Integer.valueOf(num));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "getTransactionTimeout()", "getter", global::java.lang.Integer.valueOf(num));
 			}
 			return num;
 		}
@@ -620,11 +620,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", new object[] { xares });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", new object[] { xares });
 			}
 			if (this.debugXA)
 			{
-				global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" isSameRM()").toString());
+				global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" isSameRM()").toString());
 			}
 			if (this.closed)
 			{
@@ -633,22 +633,22 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				ex.errorCode = -6;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", ex);
 				}
 				throw ex;
 			}
 			if (xares is global::com.ibm.msg.client.wmq.v6.@base.@internal.MQXAResource)
 			{
-				bool flag = global::java.lang.String.instancehelper_equals((global::System.String)this.qmgrName, (object)((global::com.ibm.msg.client.wmq.v6.@base.@internal.MQXAResource)(object)xares).qmgrName);
+				bool flag = global::java.lang.String.instancehelper_equals(qmgrName, ((MQXAResource)(object)xares).qmgrName);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", (object)global::java.lang.Boolean.valueOf(flag), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", global::java.lang.Boolean.valueOf(flag), 1);
 				}
 				return flag;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", (object)global::java.lang.Boolean.valueOf(false), 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "isSameRM(XAResource)", global::java.lang.Boolean.valueOf(false), 2);
 			}
 			return false;
 		}
@@ -657,13 +657,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", new object[] { xid });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", new object[] { xid });
 			}
 			try
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" prepare(").append((object)xid).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" prepare(").append(xid).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -673,7 +673,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex, 1);
 					}
 					throw ex;
 				}
@@ -685,31 +685,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception ex2)
 				{
 					global::java.lang.RuntimeException ex4 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(ex2, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex4 != null)
+					if (ex4 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex4, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex4, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex4, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex4, 2);
 						}
 						throw ex4;
 					}
 					global::java.lang.Exception ex9 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex2, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex9 == null)
+					if (ex9 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex9, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex9, 2);
 					}
 					global::javax.transaction.xa.XAException ex10 = (global::javax.transaction.xa.XAException)(object)ex9;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex10, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex10, 3);
 					}
 					throw ex10;
 				}
@@ -721,7 +721,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				case 3:
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (object)global::java.lang.Integer.valueOf(num));
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", global::java.lang.Integer.valueOf(num));
 					}
 					return num;
 				}
@@ -731,7 +731,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				ex13.errorCode = num;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex13, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex13, 4);
 				}
 				throw ex13;
 			}
@@ -739,15 +739,15 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex15, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex15, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex15.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex15.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", (global::System.Exception)ex15, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "prepare(Xid)", ex15, 5);
 				}
 				throw;
 			}
@@ -757,7 +757,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", new object[] {
 					global::java.lang.Integer.valueOf(flag) });
 			}
 			// The native recover call fills this fixed 10-slot buffer and returns how many slots
@@ -767,7 +767,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" recover()").toString());
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" recover()").toString());
 				}
 				if (this.closed)
 				{
@@ -776,7 +776,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex, 1);
 					}
 					throw ex;
 				}
@@ -810,31 +810,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -848,7 +848,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 						global::javax.transaction.xa.Xid[] b = new global::javax.transaction.xa.Xid[0];
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (object)b, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", b, 1);
 						}
 						return b;
 					}
@@ -858,7 +858,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num3;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -890,7 +890,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 						// buffer, so no branch from an earlier batch is seen twice.
 						for (int i = 0; i < num3; i++)
 						{
-							vector.addElement((object)a[i]);
+							vector.addElement(a[i]);
 							a[i] = null;
 						}
 						try
@@ -900,31 +900,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 						catch (global::System.Exception obj3)
 						{
 							global::java.lang.RuntimeException ex9 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj3, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-							if ((object)ex9 != null)
+							if (ex9 != null)
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex9, 3);
+									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex9, 3);
 								}
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex9, 5);
+									global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex9, 5);
 								}
 								throw ex9;
 							}
 							global::java.lang.Exception ex11 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj3, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-							if ((object)ex11 == null)
+							if (ex11 == null)
 							{
 								throw;
 							}
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex11, 4);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex11, 4);
 							}
 							global::javax.transaction.xa.XAException ex12 = (global::javax.transaction.xa.XAException)(object)ex11;
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex12, 6);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex12, 6);
 							}
 							throw ex12;
 						}
@@ -936,7 +936,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 							ex13.errorCode = num3;
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex13, 7);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex13, 7);
 							}
 							throw ex13;
 						}
@@ -954,13 +954,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					// The last, partly filled batch has not been added by the loop yet.
 					for (int i = 0; i < num3; i++)
 					{
-						vector.addElement((object)a[i]);
+						vector.addElement(a[i]);
 					}
-					result = (global::javax.transaction.xa.Xid[])(object)vector.toArray((object[])a);
+					result = (global::javax.transaction.xa.Xid[])(object)vector.toArray(a);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (object)result, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", result, 2);
 				}
 				return result;
 			}
@@ -968,15 +968,15 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex15, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex15, 5);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex15.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex15.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", (global::System.Exception)ex15, 8);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "recover(int)", ex15, 8);
 				}
 				throw;
 			}
@@ -986,13 +986,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", new object[] { xid });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", new object[] { xid });
 			}
 			try
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" rollback(").append((object)xid).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" rollback(").append(xid).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -1002,7 +1002,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex, 1);
 					}
 					throw ex;
 				}
@@ -1014,31 +1014,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -1050,7 +1050,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -1059,21 +1059,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex9, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex9, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", (global::System.Exception)ex9, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)", ex9, 5);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "rollback(Xid)");
 			}
 		}
 
@@ -1082,7 +1082,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			int num = (x ? 1 : 0);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setDebugXA(boolean)", "setter", (object)global::java.lang.Boolean.valueOf(num != 0));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setDebugXA(boolean)", "setter", global::java.lang.Boolean.valueOf(num != 0));
 			}
 			this.debugXA = num != 0;
 		}
@@ -1095,12 +1095,12 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setTransactionTimeout(int)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setTransactionTimeout(int)", new object[] {
 					global::java.lang.Integer.valueOf(seconds) });
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setTransactionTimeout(int)", (object)global::java.lang.Boolean.valueOf(false));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "setTransactionTimeout(int)", global::java.lang.Boolean.valueOf(false));
 			}
 			return false;
 		}
@@ -1112,7 +1112,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", new object[] {
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", new object[] {
 					xid,
 					global::java.lang.Integer.valueOf(flags) });
 			}
@@ -1120,7 +1120,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (this.debugXA)
 				{
-					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append((object)this).append(" start(").append((object)xid).append(")")
+					global::java.lang.System.@out.println(new global::java.lang.StringBuilder().append(this).append(" start(").append(xid).append(")")
 						.toString());
 				}
 				if (this.closed)
@@ -1130,7 +1130,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex.errorCode = -6;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex, 1);
 					}
 					throw ex;
 				}
@@ -1142,31 +1142,31 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 				catch (global::System.Exception obj)
 				{
 					global::java.lang.RuntimeException ex3 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.RuntimeException>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex3 != null)
+					if (ex3 != null)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex3, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex3, 1);
 						}
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex3, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex3, 2);
 						}
 						throw ex3;
 					}
 					global::java.lang.Exception ex5 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(obj, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-					if ((object)ex5 == null)
+					if (ex5 == null)
 					{
 						throw;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex5, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex5, 2);
 					}
 					global::javax.transaction.xa.XAException ex6 = (global::javax.transaction.xa.XAException)(object)ex5;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex6, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex6, 3);
 					}
 					throw ex6;
 				}
@@ -1178,7 +1178,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 					ex7.errorCode = num;
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex7, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex7, 4);
 					}
 					throw ex7;
 				}
@@ -1187,21 +1187,21 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex9, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex9, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("errorCode=").append(ex9.errorCode).toString(), null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", (global::System.Exception)ex9, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)", ex9, 5);
 				}
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "start(Xid,int)");
 			}
 		}
 
@@ -1209,7 +1209,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.MQXAResource", "static", "SCCS id", sccsid);
 			}
 			// The rmid counter starts at 0 for each load of this class.
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQXAResource.nextRMID = 0;

@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		
 		static ConnectionMulticastSupport() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "static", "SCCS id", (object) sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "static", "SCCS id", sccsid);
 			}
 			@debug = new global::com.ibm.disthub2.impl.client.DebugObject("ConnectionMulticastSupport");
 		}
@@ -120,7 +120,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "sendControlMessage(byte [ ])", new object[]{message});
 			}
-			this.bridge.onControlMessage(message, (global::com.ibm.disthub2.impl.multicast.ControlChannelListener) this);
+			this.bridge.onControlMessage(message, this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "sendControlMessage(byte [ ])");
 			}
@@ -135,13 +135,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			for (int i = 0; i < topics.Length; i++) {
 				global::com.ibm.disthub2.impl.multicast.MulticastTopic update = topics[i];
-				if (this.multicastTopics.containsKey((object) update.topic)) {
-					global::com.ibm.disthub2.impl.multicast.MulticastTopic existing = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get((object) update.topic);
+				if (this.multicastTopics.containsKey(update.topic)) {
+					global::com.ibm.disthub2.impl.multicast.MulticastTopic existing = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get(update.topic);
 					if (!update.enabled) {
 						lock (existing) {
 							existing.setSecurity(null, false);
-							if (this.topicToSusbcriptions.containsKey((object) update.topic)) {
-								global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) update.topic);
+							if (this.topicToSusbcriptions.containsKey(update.topic)) {
+								global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(update.topic);
 								global::java.util.Enumeration eC = ((global::com.ibm.disthub2.impl.util.FastVector) clients.clone()).elements();
 								while (eC.hasMoreElements()) {
 									com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl client = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) eC.nextElement();
@@ -153,15 +153,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 						}
 						// Only a topic without a partition label owns partition topics, and they
 						// are stored under its name in partitionTopics.
-						if (existing.partitionLabel == null && this.partitionTopics.containsKey((object) update.topic)) {
-							global::com.ibm.disthub2.impl.util.FastHashtable partition = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get((object) existing.topic);
+						if (existing.partitionLabel == null && this.partitionTopics.containsKey(update.topic)) {
+							global::com.ibm.disthub2.impl.util.FastHashtable partition = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get(existing.topic);
 							global::java.util.Enumeration eP = partition.elements();
 							while (eP.hasMoreElements()) {
 								global::com.ibm.disthub2.impl.multicast.MulticastTopic partitionTopic = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) eP.nextElement();
 								lock (partitionTopic) {
 									partitionTopic.setSecurity(null, false);
-									if (this.topicToSusbcriptions.containsKey((object) partitionTopic.topic)) {
-										global::com.ibm.disthub2.impl.util.FastVector partitionClients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) partitionTopic.topic);
+									if (this.topicToSusbcriptions.containsKey(partitionTopic.topic)) {
+										global::com.ibm.disthub2.impl.util.FastVector partitionClients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(partitionTopic.topic);
 										global::java.util.Enumeration ePC = ((global::com.ibm.disthub2.impl.util.FastVector) partitionClients.clone()).elements();
 										while (ePC.hasMoreElements()) {
 											com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl partitionClient = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) ePC.nextElement();
@@ -184,8 +184,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 							// changes, including a change from null to non-null. A change from
 							// non-null to null also counts, because Equals(null) is false.
 							if ((existing.groupAddress == null && update.groupAddress != null) || (existing.groupAddress != null && !existing.groupAddress.Equals(update.groupAddress))) {
-								if (this.topicToSusbcriptions.containsKey((object) existing.topic)) {
-									global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) existing.topic);
+								if (this.topicToSusbcriptions.containsKey(existing.topic)) {
+									global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(existing.topic);
 									global::java.util.Enumeration eC = clients.elements();
 									while (eC.hasMoreElements()) {
 										com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl client = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) eC.nextElement();
@@ -224,8 +224,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 								this.registerTopic(sub, update);
 							}
 						}
-					} else if (update.partitionLabel != null && this.topicToSusbcriptions.containsKey((object) update.partitionLabel)) {
-						global::com.ibm.disthub2.impl.util.FastVector labelClients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) update.partitionLabel);
+					} else if (update.partitionLabel != null && this.topicToSusbcriptions.containsKey(update.partitionLabel)) {
+						global::com.ibm.disthub2.impl.util.FastVector labelClients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(update.partitionLabel);
 						global::java.util.Enumeration eL = labelClients.elements();
 						while (eL.hasMoreElements()) {
 							com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl labelClient = (com.ibm.msg.client.wmq.v6.direct.@internal.SubscriptionInfoImpl) eL.nextElement();
@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "setClientConfigParameters(FeatureSet)", new object[]{multicastFeature});
 			}
 			if (@debug.debugIt(32)) {
-				@debug.debug(-165922073994779L, (object) "setClientConfigParameters");
+				@debug.debug(-165922073994779L, "setClientConfigParameters");
 			}
 			if (this.bridge == null) {
 				string value = multicastFeature.get("MULTICAST", "MULTICAST_DATA_PORT");
@@ -328,20 +328,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 			}
 			if (@debug.debugIt(16)) {
-				@debug.debug(-153415734321212L, (object) "setClientConfigParameters", (object) new global::java.lang.StringBuilder()
-					.append("MULTICAST_DATA_PORT=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_DATA_PORT)
-					.append("MULTICAST_BACKOFF_TIME_MILLIS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_BACKOFF_TIME_MILLIS)
-					.append("MULTICAST_NACK_CHECK_PERIOD_MILLIS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_NACK_CHECK_PERIOD_MILLIS)
-					.append("MULTICAST_PACKET_BUFFERS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_PACKET_BUFFERS)
-					.append("MULTICAST_SOCKET_BUFFER_SIZE_KBYTE=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_SOCKET_BUFFER_SIZE_KBYTE)
-					.append("brokerMulticastInterface=").append(multicastFeature.get("MULTICAST", "MULTICAST_MULTICAST_INTERFACE"))
-					.append("brokerMulticastInterface=").append(multicastFeature.get("MULTICAST", "MULTICAST_MULTICAST_INTERFACE"))
-					.append("MULTICAST_PROTOCOL_TYPE=").append(this.connection.getSessionConfig().MULTICAST_PROTOCOL_TYPE)
-					.append("MULTICAST_MAX_MEMORY_ALLOWED_K_BYTES=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_MAX_MEMORY_ALLOWED_K_BYTES)
-					.toString());
+				@debug.debug(-153415734321212L, "setClientConfigParameters", new global::java.lang.StringBuilder()
+                    .append("MULTICAST_DATA_PORT=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_DATA_PORT)
+                    .append("MULTICAST_BACKOFF_TIME_MILLIS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_BACKOFF_TIME_MILLIS)
+                    .append("MULTICAST_NACK_CHECK_PERIOD_MILLIS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_NACK_CHECK_PERIOD_MILLIS)
+                    .append("MULTICAST_PACKET_BUFFERS=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_PACKET_BUFFERS)
+                    .append("MULTICAST_SOCKET_BUFFER_SIZE_KBYTE=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_SOCKET_BUFFER_SIZE_KBYTE)
+                    .append("brokerMulticastInterface=").append(multicastFeature.get("MULTICAST", "MULTICAST_MULTICAST_INTERFACE"))
+                    .append("brokerMulticastInterface=").append(multicastFeature.get("MULTICAST", "MULTICAST_MULTICAST_INTERFACE"))
+                    .append("MULTICAST_PROTOCOL_TYPE=").append(this.connection.getSessionConfig().MULTICAST_PROTOCOL_TYPE)
+                    .append("MULTICAST_MAX_MEMORY_ALLOWED_K_BYTES=").append(global::com.ibm.disthub2.impl.client.SessionConfig.MULTICAST_MAX_MEMORY_ALLOWED_K_BYTES)
+                    .toString());
 			}
 			if (@debug.debugIt(64)) {
-				@debug.debug(-142394261359015L, (object) "setClientConfigParameters");
+				@debug.debug(-142394261359015L, "setClientConfigParameters");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "setClientConfigParameters(FeatureSet)");
@@ -357,27 +357,27 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "deregisterTopic(SubscriptionInfoImpl,MulticastTopic)", new object[]{subInfo, topic});
 			}
 			if (topic.enabled) {
-				this.bridge.deregisterTopic((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver) this, this.brokerMulticastInterface, topic);
+				this.bridge.deregisterTopic(this, this.brokerMulticastInterface, topic);
 			}
 			int size = 0;
-			if (this.topicToSusbcriptions.containsKey((object) topic.topic)) {
-				global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) topic.topic);
+			if (this.topicToSusbcriptions.containsKey(topic.topic)) {
+				global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(topic.topic);
 				// The list is locked so that the index lookup, the removal and the size reading
 				// are consistent with concurrent adds in registerTopic.
 				lock (clients) {
-					if (clients.indexOf((object) subInfo) > -1) {
-						clients.removeElementAt(clients.indexOf((object) subInfo));
+					if (clients.indexOf(subInfo) > -1) {
+						clients.removeElementAt(clients.indexOf(subInfo));
 					}
 					size = clients.size();
 				}
 			}
 			if (size == 0) {
-				if (topic.partitionLabel != null && this.partitionTopics.containsKey((object) topic.partitionLabel)) {
-					global::com.ibm.disthub2.impl.util.FastHashtable topics = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get((object) topic.partitionLabel);
-					topics.remove((object) topic.topic);
+				if (topic.partitionLabel != null && this.partitionTopics.containsKey(topic.partitionLabel)) {
+					global::com.ibm.disthub2.impl.util.FastHashtable topics = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get(topic.partitionLabel);
+					topics.remove(topic.topic);
 				}
-				if (this.multicastTopics.containsKey((object) topic.topic)) {
-					this.multicastTopics.remove((object) topic.topic);
+				if (this.multicastTopics.containsKey(topic.topic)) {
+					this.multicastTopics.remove(topic.topic);
 				}
 			}
 			subInfo.deleteMulticastTopic(topic);
@@ -394,7 +394,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", new object[]{msg, multicastTopic});
 			}
 			if (@debug.debugIt(32)) {
-				@debug.debug(-165922073994779L, (object) "incoming", (object) msg, (object) multicastTopic);
+				@debug.debug(-165922073994779L, "incoming", msg, multicastTopic);
 			}
 			global::com.ibm.disthub2.impl.security.MessageProtection protection = null;
 			// A topic that is marked for rekey but has no security context yet gets one built
@@ -405,7 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (multicastTopic.securityContext != null) {
 				try {
-					global::com.ibm.disthub2.impl.security.Qop.checkIntegrity(msg, (global::com.ibm.disthub2.impl.security.SecurityContext) multicastTopic.securityContext, false, true);
+					global::com.ibm.disthub2.impl.security.Qop.checkIntegrity(msg, multicastTopic.securityContext, false, true);
 				} catch (global::com.ibm.disthub2.impl.security.IntegrityCompromisedException ice) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", ice);
@@ -426,7 +426,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 						// failure does not get another retry on the same flag. If the second check
 						// throws, that exception propagates unchanged.
 						multicastTopic.newCounter = false;
-						global::com.ibm.disthub2.impl.security.Qop.checkIntegrity(msg, (global::com.ibm.disthub2.impl.security.SecurityContext) multicastTopic.securityContext, false, true);
+						global::com.ibm.disthub2.impl.security.Qop.checkIntegrity(msg, multicastTopic.securityContext, false, true);
 					} else {
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", ice, 2);
@@ -441,20 +441,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// case the returned encrypter is the context's MessageProtection. For all other
 				// messages null is returned.
 				if (global::com.ibm.disthub2.impl.formats.Framing.qop(msg) == 14) {
-					global::com.ibm.disthub2.impl.security.SecurityContext context = (global::com.ibm.disthub2.impl.security.SecurityContext) multicastTopic.securityContext;
+					global::com.ibm.disthub2.impl.security.SecurityContext context = multicastTopic.securityContext;
 					global::com.ibm.disthub2.impl.security.MessageProtection mp = context.getMP();
-					global::com.ibm.disthub2.impl.security.Qop.sessionDecrypt(msg, mp, (object) context.getServerKey(), multicastTopic.securityContext.getDecryptIV());
+					global::com.ibm.disthub2.impl.security.Qop.sessionDecrypt(msg, mp, context.getServerKey(), multicastTopic.securityContext.getDecryptIV());
 					protection = mp;
 				}
 			}
 			if (@debug.debugIt(16)) {
-				@debug.debug(-153415734321212L, (object) "incoming", (object) global::com.ibm.disthub2.impl.util.Hex.toString(msg));
+				@debug.debug(-153415734321212L, "incoming", global::com.ibm.disthub2.impl.util.Hex.toString(msg));
 			}
 			if (@debug.debugIt(64)) {
-				@debug.debug(-142394261359015L, (object) "incoming", (object) protection);
+				@debug.debug(-142394261359015L, "incoming", protection);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", (object) protection);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "incoming(byte [ ],MulticastTopic)", protection);
 			}
 			return protection;
 		}
@@ -468,11 +468,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "registerTopic(SubscriptionInfoImpl,MulticastTopic)", new object[]{subInfo, topic});
 			}
 			global::com.ibm.disthub2.impl.util.FastVector clients;
-			if (this.topicToSusbcriptions.containsKey((object) topic.topic)) {
-				clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) topic.topic);
+			if (this.topicToSusbcriptions.containsKey(topic.topic)) {
+				clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(topic.topic);
 			} else {
 				clients = new global::com.ibm.disthub2.impl.util.FastVector();
-				this.topicToSusbcriptions.put((object) topic.topic, (object) clients);
+				this.topicToSusbcriptions.put(topic.topic, clients);
 			}
 			if (topic.partitionLabel != null) {
 				// A partition topic that carries a key is marked for rekey, so that its security
@@ -481,29 +481,29 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					topic.rekey = true;
 				}
 				global::com.ibm.disthub2.impl.util.FastHashtable topics;
-				if (this.partitionTopics.containsKey((object) topic.partitionLabel)) {
-					topics = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get((object) topic.partitionLabel);
+				if (this.partitionTopics.containsKey(topic.partitionLabel)) {
+					topics = (global::com.ibm.disthub2.impl.util.FastHashtable) this.partitionTopics.get(topic.partitionLabel);
 				} else {
 					topics = new global::com.ibm.disthub2.impl.util.FastHashtable();
-					this.partitionTopics.put((object) topic.partitionLabel, (object) topics);
+					this.partitionTopics.put(topic.partitionLabel, topics);
 				}
-				topics.put((object) topic.topic, (object) topic);
+				topics.put(topic.topic, topic);
 			}
-			if (clients.indexOf((object) subInfo) < 0) {
+			if (clients.indexOf(subInfo) < 0) {
 				lock (clients) {
-					clients.addElement((object) subInfo);
+					clients.addElement(subInfo);
 				}
 			}
-			if (!this.multicastTopics.containsKey((object) topic.topic)) {
-				this.multicastTopics.put((object) topic.topic, (object) topic);
+			if (!this.multicastTopics.containsKey(topic.topic)) {
+				this.multicastTopics.put(topic.topic, topic);
 			} else if (topic.enabled) {
-				global::com.ibm.disthub2.impl.multicast.MulticastTopic known = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get((object) topic.topic);
+				global::com.ibm.disthub2.impl.multicast.MulticastTopic known = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get(topic.topic);
 				if (!known.enabled) {
-					this.multicastTopics.put((object) topic.topic, (object) topic);
+					this.multicastTopics.put(topic.topic, topic);
 				}
 			}
 			if (topic.enabled) {
-				this.bridge.registerTopic(topic, this.brokerMulticastInterface, (global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver) this, this.connection.ipv6Connection());
+				this.bridge.registerTopic(topic, this.brokerMulticastInterface, this, this.connection.ipv6Connection());
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "registerTopic(SubscriptionInfoImpl,MulticastTopic)");
@@ -519,7 +519,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				this.peerId = new global::com.ibm.disthub2.impl.multicast.PeerId(this.connection.getAddress(), this.connection.getPort());
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "getAddress()", "getter", (object) this.peerId);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "getAddress()", "getter", peerId);
 			}
 			return this.peerId;
 		}
@@ -529,7 +529,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		public virtual bool isOpen() {
 			bool open = this.connection.isActive();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "isOpen()", "getter", (object) global::java.lang.Boolean.valueOf(open));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "isOpen()", "getter", global::java.lang.Boolean.valueOf(open));
 			}
 			return open;
 		}
@@ -544,7 +544,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// the connection. Other multicast exceptions are traced and ignored.
 			if (dhmex is global::com.ibm.disthub2.impl.multicast.client.MulticastPacketLossException) {
 				int lost = ((global::com.ibm.disthub2.impl.multicast.client.MulticastPacketLossException) dhmex).getNumberOfPackets();
-				this.connection.onException(new global::com.ibm.mq.jms.MulticastPacketLossException(ConfigEnvironment.getErrorMessage("MQJMS1103", (object) global::java.lang.Integer.valueOf(lost))));
+				this.connection.onException(new global::com.ibm.mq.jms.MulticastPacketLossException(ConfigEnvironment.getErrorMessage("MQJMS1103", global::java.lang.Integer.valueOf(lost))));
 			} else if (dhmex is global::com.ibm.disthub2.impl.multicast.client.MulticastHeartbeatTimeoutException) {
 				this.connection.onException(new global::com.ibm.mq.jms.MulticastHeartbeatTimeoutException(ConfigEnvironment.getErrorMessage("MQJMS1104")));
 			}
@@ -573,8 +573,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 			}
 			// A message for a topic no longer held in multicastTopics is dropped without error.
-			if (this.multicastTopics.containsKey((object) topic)) {
-				global::com.ibm.disthub2.impl.multicast.MulticastTopic multicastTopic = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get((object) topic);
+			if (this.multicastTopics.containsKey(topic)) {
+				global::com.ibm.disthub2.impl.multicast.MulticastTopic multicastTopic = (global::com.ibm.disthub2.impl.multicast.MulticastTopic) this.multicastTopics.get(topic);
 				// The topic is locked so that key and security changes from updateTopics cannot
 				// interleave with the check, decrypt and dispatch of this message.
 				lock (multicastTopic) {
@@ -599,8 +599,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 							}
 							throw ioe;
 						}
-						if (this.topicToSusbcriptions.containsKey((object) topic)) {
-							global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get((object) topic);
+						if (this.topicToSusbcriptions.containsKey(topic)) {
+							global::com.ibm.disthub2.impl.util.FastVector clients = (global::com.ibm.disthub2.impl.util.FastVector) this.topicToSusbcriptions.get(topic);
 							this.connection.newMulticastMessage(clients, handle);
 						}
 					} catch (global::java.io.IOException ioe) {
@@ -620,7 +620,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void setAddress(global::com.ibm.disthub2.impl.multicast.PeerId peerId) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "setAddress(PeerId)", "setter", (object) peerId);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ConnectionMulticastSupport", "setAddress(PeerId)", "setter", peerId);
 			}
 			this.peerId = peerId;
 		}

@@ -68,7 +68,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// Map operations cast the wrapped context to java.util.Map, so the context passed to
 			// the constructor must also implement Map or this throws an invalid cast. A null
 			// context fails here as well.
-			object obj = ((Map)jmsPropertyContext).put(arg0, arg1);
+			object obj = jmsPropertyContext.put(arg0, arg1);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "put(String,Object)", obj);
@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			// The bool is carried as 1 or 0 so the traced value and the returned value come from
 			// the same single call to the wrapped context.
-			int num = (((JmsReadablePropertyContext)jmsPropertyContext).getBooleanProperty(name) ? 1 : 0);
+			int num = (jmsPropertyContext.getBooleanProperty(name) ? 1 : 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getBooleanProperty(String)", java.lang.Boolean.valueOf(num != 0));
@@ -126,7 +126,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getByteProperty(String)", new object[1] { name });
 			}
-			byte b = ((JmsReadablePropertyContext)jmsPropertyContext).getByteProperty(name);
+			byte b = jmsPropertyContext.getByteProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getByteProperty(String)", java.lang.Byte.valueOf(b));
@@ -142,7 +142,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getBytesProperty(String)", new object[1] { name });
 			}
-			byte[] bytesProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getBytesProperty(name);
+			byte[] bytesProperty = jmsPropertyContext.getBytesProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getBytesProperty(String)", bytesProperty);
@@ -160,7 +160,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			// The char is widened to int and narrowed back, which keeps every UTF-16 value
 			// unchanged, 0 through 65535.
-			int num = ((JmsReadablePropertyContext)jmsPropertyContext).getCharProperty(name);
+			int num = jmsPropertyContext.getCharProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getCharProperty(String)", java.lang.Character.valueOf((char)num));
@@ -176,7 +176,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getDoubleProperty(String)", new object[1] { name });
 			}
-			double doubleProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getDoubleProperty(name);
+			double doubleProperty = jmsPropertyContext.getDoubleProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getDoubleProperty(String)", java.lang.Double.valueOf(doubleProperty));
@@ -192,7 +192,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getFloatProperty(String)", new object[1] { name });
 			}
-			float floatProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getFloatProperty(name);
+			float floatProperty = jmsPropertyContext.getFloatProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getFloatProperty(String)", java.lang.Float.valueOf(floatProperty));
@@ -208,7 +208,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getIntProperty(String)", new object[1] { name });
 			}
-			int intProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getIntProperty(name);
+			int intProperty = jmsPropertyContext.getIntProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getIntProperty(String)", java.lang.Integer.valueOf(intProperty));
@@ -224,7 +224,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getLongProperty(String)", new object[1] { name });
 			}
-			long longProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getLongProperty(name);
+			long longProperty = jmsPropertyContext.getLongProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getLongProperty(String)", java.lang.Long.valueOf(longProperty));
@@ -240,7 +240,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getObjectProperty(String)", new object[1] { name });
 			}
-			object objectProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getObjectProperty(name);
+			object objectProperty = jmsPropertyContext.getObjectProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getObjectProperty(String)", objectProperty);
@@ -254,7 +254,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			// The names come from the wrapped context and are traced as one data record rather
 			// than an entry/exit pair.
-			Enumeration propertyNames = ((JmsReadablePropertyContext)jmsPropertyContext).getPropertyNames();
+			Enumeration propertyNames = jmsPropertyContext.getPropertyNames();
 			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getPropertyNames()", "getter", propertyNames);
@@ -272,7 +272,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			// The short is widened to int and narrowed back, so the round trip keeps every value
 			// from -32768 to 32767.
-			int shortProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getShortProperty(name);
+			int shortProperty = jmsPropertyContext.getShortProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getShortProperty(String)", java.lang.Short.valueOf((short)shortProperty));
@@ -288,7 +288,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getStringProperty(String)", new object[1] { name });
 			}
-			string stringProperty = ((JmsReadablePropertyContext)jmsPropertyContext).getStringProperty(name);
+			string stringProperty = jmsPropertyContext.getStringProperty(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "getStringProperty(String)", stringProperty);
@@ -304,7 +304,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "propertyExists(String)", new object[1] { name });
 			}
-			int num = (((JmsReadablePropertyContext)jmsPropertyContext).propertyExists(name) ? 1 : 0);
+			int num = (jmsPropertyContext.propertyExists(name) ? 1 : 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "propertyExists(String)", java.lang.Boolean.valueOf(num != 0));
@@ -576,7 +576,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "clear()");
 			}
-			((Map)jmsPropertyContext).clear();
+            jmsPropertyContext.clear();
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "clear()");
@@ -590,7 +590,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "containsKey(Object)", new object[1] { key });
 			}
-			int num = (((Map)jmsPropertyContext).containsKey(key) ? 1 : 0);
+			int num = (jmsPropertyContext.containsKey(key) ? 1 : 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "containsKey(Object)", java.lang.Boolean.valueOf(num != 0));
@@ -605,7 +605,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "containsValue(Object)", new object[1] { value });
 			}
-			int num = (((Map)jmsPropertyContext).containsValue(value) ? 1 : 0);
+			int num = (jmsPropertyContext.containsValue(value) ? 1 : 0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "containsValue(Object)", java.lang.Boolean.valueOf(num != 0));
@@ -620,7 +620,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "entrySet()");
 			}
-			Set result = ((Map)jmsPropertyContext).entrySet();
+			Set result = jmsPropertyContext.entrySet();
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "entrySet()", result);
@@ -635,7 +635,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "get(Object)", new object[1] { key });
 			}
-			object obj = ((Map)jmsPropertyContext).get(key);
+			object obj = jmsPropertyContext.get(key);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "get(Object)", obj);
@@ -647,7 +647,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		public virtual bool isEmpty()
 		{
 			// Traced as a single data point after the call, with no entry record.
-			int num = (((Map)jmsPropertyContext).isEmpty() ? 1 : 0);
+			int num = (jmsPropertyContext.isEmpty() ? 1 : 0);
 			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "isEmpty()", "getter", java.lang.Boolean.valueOf(num != 0));
@@ -662,7 +662,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "keySet()");
 			}
-			Set result = ((Map)jmsPropertyContext).keySet();
+			Set result = jmsPropertyContext.keySet();
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "keySet()", result);
@@ -677,7 +677,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "putAll(Map)", new object[1] { arg0 });
 			}
-			((Map)jmsPropertyContext).putAll(arg0);
+            jmsPropertyContext.putAll(arg0);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "putAll(Map)");
@@ -691,7 +691,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "remove(Object)", new object[1] { key });
 			}
-			object result = ((Map)jmsPropertyContext).remove(key);
+			object result = jmsPropertyContext.remove(key);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "remove(Object)", result);
@@ -706,7 +706,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "size()");
 			}
-			int num = ((Map)jmsPropertyContext).size();
+			int num = jmsPropertyContext.size();
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "size()", java.lang.Integer.valueOf(num));
@@ -721,7 +721,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "values()");
 			}
-			Collection result = ((Map)jmsPropertyContext).values();
+			Collection result = jmsPropertyContext.values();
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.DHPropertyContext", "values()", result);

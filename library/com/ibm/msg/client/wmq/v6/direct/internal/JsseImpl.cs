@@ -70,7 +70,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					Trace.traceData(this, "createCredentials identified invalid SSLSocketFactory object", null);
 				ISSLException ise = new ISSLException(ConfigEnvironment.getMessage("MQJMS4131"));
 				if (Trace.isOn)
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createCredentials(Object)", (global::System.Exception) ise);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createCredentials(Object)", ise);
 				throw ByteCodeHelper.MapException<ISSLException>(ise, ByteCodeHelper.MapFlags.NoRemapping);
 			}
 			else
@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					Trace.traceData(this, "createSession identified invalid SSLSocketFactory object", null);
 				ISSLException ise = new ISSLException(ConfigEnvironment.getMessage("MQJMS4131"));
 				if (Trace.isOn)
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", (global::System.Exception) ise, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", ise, 1);
 				throw ByteCodeHelper.MapException<ISSLException>(ise, ByteCodeHelper.MapFlags.NoRemapping);
 			}
 
@@ -115,17 +115,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     Trace.traceData(this, "Post-configuring socket", null);
                 JsseImpl.JsseImplSession obj = new JsseImpl.JsseImplSession(sslSock);
                 if (Trace.isOn)
-                    Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", (object)obj);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", obj);
                 return obj;
             }
             catch (global::com.ibm.mq.MQException mqeSSLException)
             {
                 // Only the message text of the MQException is carried into the ISSLException.
                 if (Trace.isOn)
-                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", (global::System.Exception)mqeSSLException);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", mqeSSLException);
                 ISSLException ise = new ISSLException(mqeSSLException.getMessage());
                 if (Trace.isOn)
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", (global::System.Exception)ise, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "createSession(Socket,Object,boolean,boolean)", ise, 2);
                 throw ByteCodeHelper.MapException<ISSLException>(ise, ByteCodeHelper.MapFlags.NoRemapping);
             }
 
@@ -158,10 +158,10 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				{
 					string token = tokenizer.nextToken();
 					if (!java.lang.String.instancehelper_equals(token, ""))
-						vector.add((object) token);
+						vector.add(token);
 				}
 				this.cipherSuites = new string[vector.size()];
-				vector.copyInto((object[]) this.cipherSuites);
+				vector.copyInto(cipherSuites);
 			}
 			if (Trace.isOn)
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "setEnabledCipherSuites(String)");
@@ -184,7 +184,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "getProperty(String)", new object[]{property});
 			if (Trace.isOn)
-				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "getProperty(String)", (object) null);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.JsseImpl", "getProperty(String)", null);
 			return null;
 		}
 

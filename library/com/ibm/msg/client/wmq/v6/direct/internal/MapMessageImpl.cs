@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", new object[2]
 				{
 				name,
 				value
@@ -52,7 +52,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setObject", (object)name, value);
+				debug.debug(-165922073994779L, "setObject", name, value);
 			}
 			// The checks run in a fixed order: read-only state first, then a null or blank name,
 			// then the identifier rule. A read-only message therefore reports
@@ -60,21 +60,21 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// fails.
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex, 1);
 				}
 				throw ex;
 			}
 			// Trim removes surrounding whitespace, so " " is rejected as well as "" and null.
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -86,7 +86,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex3, 3);
 				}
 				throw ex3;
 			}
@@ -95,14 +95,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// A null value is kept as the NULL marker, so the name still exists in the map.
 				// The java.util.Hashtable that the constructors and clearBody create does not
 				// accept null values.
-				fields.put((object)name, (object)NULL);
+				fields.put(name, NULL);
 			}
 			else if (value is string || value is java.lang.Number || value is java.lang.Boolean || value is java.lang.Character || value is byte[])
 			{
 				// Any java.lang.Number subclass passes this check, including ones no numeric
 				// getter reads back; those then fail with MQJMS0006 on typed reads. A byte[] is
 				// stored without copying, unlike in setBytes.
-				fields.put((object)name, value);
+				fields.put(name, value);
 			}
 			else
 			{
@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex4 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex4, 4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)", ex4, 4);
 				}
 				throw ex4;
 			}
@@ -119,11 +119,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setObject");
+				debug.debug(-142394261359015L, "setObject");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setObject(String,Object)");
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>(MessageHandle,ConnectionImpl)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>(MessageHandle,ConnectionImpl)", new object[2]
 				{
 				cursor,
 				conn
@@ -141,7 +141,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"MapMessageImpl", (object)cursor);
+				debug.debug(-165922073994779L, "MapMessageImpl", cursor);
 			}
 			// A message built from a handle takes the fields it already carries and starts
 			// read-only. Every setter throws MessageNotWriteableException until clearBody runs.
@@ -150,11 +150,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			readOnly = true;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"MapMessageImpl");
+				debug.debug(-142394261359015L, "MapMessageImpl");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>(MessageHandle,ConnectionImpl)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>(MessageHandle,ConnectionImpl)");
 			}
 		}
 
@@ -163,11 +163,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>()");
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"MapMessageImpl");
+				debug.debug(-165922073994779L, "MapMessageImpl");
 			}
 			this.messageClass = CLASS_MAP;
 			// A new message starts with an empty map registered through setNamedFields, the same
@@ -176,11 +176,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"MapMessageImpl");
+				debug.debug(-142394261359015L, "MapMessageImpl");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "<init>()");
 			}
 		}
 
@@ -192,14 +192,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "isSettableMapName(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "isSettableMapName(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"isSettableMapName");
+				debug.debug(-165922073994779L, "isSettableMapName");
 			}
 			bool settable = true;
 			for (int index = 0; index < name.Length; index++)
@@ -221,11 +221,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"isSettableMapName");
+				debug.debug(-142394261359015L, "isSettableMapName");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "isSettableMapName(String)", (object)java.lang.Boolean.valueOf(settable));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "isSettableMapName(String)", java.lang.Boolean.valueOf(settable));
 			}
 			return settable;
 		}
@@ -236,7 +236,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "static", "SCCS id", sccsid);
 			}
 			debug = new DebugObject("MapMessageImpl");
 		}
@@ -246,7 +246,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", new object[4]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", new object[4]
 				{
 				name,
 				value,
@@ -256,24 +256,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setBytes", (object)name, (object)value, (object)java.lang.Integer.valueOf(offset), (object)java.lang.Integer.valueOf(length));
+				debug.debug(-165922073994779L, "setBytes", name, value, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -282,7 +282,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)", ex3, 3);
 				}
 				throw ex3;
 			}
@@ -290,7 +290,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// stores a zero-length array.
 			if (length == 0)
 			{
-				fields.put((object)name, (object)new byte[0]);
+				fields.put(name, new byte[0]);
 			}
 			else
 			{
@@ -300,16 +300,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// length beyond value.Length, makes Array.Copy throw. A negative length already
 				// fails when the array is allocated. In all of these cases nothing is stored.
 				Array.Copy(value, offset, array, 0, length);
-				fields.put((object)name, (object)array);
+				fields.put(name, array);
 			}
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setBytes");
+				debug.debug(-142394261359015L, "setBytes");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ],int,int)");
 			}
 		}
 
@@ -318,16 +318,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getBoolean", (object)name);
+				debug.debug(-165922073994779L, "getBoolean", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			java.lang.Boolean result;
 			if (value == null)
 			{
@@ -350,18 +350,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", ex);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", ex);
 				}
 				throw ex;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getBoolean", (object)result);
+				debug.debug(-142394261359015L, "getBoolean", result);
 			}
 			bool flag = result.booleanValue();
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", (object)java.lang.Boolean.valueOf(flag));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBoolean(String)", java.lang.Boolean.valueOf(flag));
 			}
 			return flag;
 		}
@@ -371,16 +371,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getByte", (object)name);
+				debug.debug(-165922073994779L, "getByte", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				// A missing name is an error, not a default of 0. getByte, getShort, getInt and
@@ -389,7 +389,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				java.lang.NumberFormatException ex = new java.lang.NumberFormatException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -413,17 +413,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getByte", (object)java.lang.Byte.valueOf((byte)result));
+				debug.debug(-142394261359015L, "getByte", java.lang.Byte.valueOf((byte)result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", (object)java.lang.Byte.valueOf((byte)result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getByte(String)", java.lang.Byte.valueOf((byte)result));
 			}
 			return (byte)result;
 		}
@@ -433,22 +433,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getShort", (object)name);
+				debug.debug(-165922073994779L, "getShort", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				java.lang.NumberFormatException ex = new java.lang.NumberFormatException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -470,17 +470,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getShort", (object)java.lang.Short.valueOf(result));
+				debug.debug(-142394261359015L, "getShort", java.lang.Short.valueOf(result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", (object)java.lang.Short.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getShort(String)", java.lang.Short.valueOf(result));
 			}
 			return result;
 		}
@@ -490,22 +490,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getChar", (object)name);
+				debug.debug(-165922073994779L, "getChar", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				java.lang.NullPointerException ex = new java.lang.NullPointerException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -521,17 +521,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getChar", (object)java.lang.Character.valueOf(result));
+				debug.debug(-142394261359015L, "getChar", java.lang.Character.valueOf(result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", (object)java.lang.Character.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getChar(String)", java.lang.Character.valueOf(result));
 			}
 			return result;
 		}
@@ -541,22 +541,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getInt", (object)name);
+				debug.debug(-165922073994779L, "getInt", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				java.lang.NumberFormatException ex = new java.lang.NumberFormatException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -578,17 +578,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getInt", (object)java.lang.Integer.valueOf(result));
+				debug.debug(-142394261359015L, "getInt", java.lang.Integer.valueOf(result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", (object)java.lang.Integer.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getInt(String)", java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -598,22 +598,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getLong", (object)name);
+				debug.debug(-165922073994779L, "getLong", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				java.lang.NumberFormatException ex = new java.lang.NumberFormatException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -633,17 +633,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getLong", (object)java.lang.Long.valueOf(result));
+				debug.debug(-142394261359015L, "getLong", java.lang.Long.valueOf(result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", (object)java.lang.Long.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getLong(String)", java.lang.Long.valueOf(result));
 			}
 			return result;
 		}
@@ -653,16 +653,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getFloat", (object)name);
+				debug.debug(-165922073994779L, "getFloat", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				// A missing name throws NullPointerException here, not the NumberFormatException
@@ -670,7 +670,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				java.lang.NullPointerException ex = new java.lang.NullPointerException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -691,18 +691,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getFloat", (object)result);
+				debug.debug(-142394261359015L, "getFloat", result);
 			}
 			float number = result.floatValue();
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", (object)java.lang.Float.valueOf(number));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getFloat(String)", java.lang.Float.valueOf(number));
 			}
 			return number;
 		}
@@ -712,22 +712,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getDouble", (object)name);
+				debug.debug(-165922073994779L, "getDouble", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			if (value == null)
 			{
 				java.lang.NullPointerException ex = new java.lang.NullPointerException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -752,18 +752,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex2 = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", ex2, 2);
 				}
 				throw ex2;
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getDouble", (object)result);
+				debug.debug(-142394261359015L, "getDouble", result);
 			}
 			double number = result.doubleValue();
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", (object)java.lang.Double.valueOf(number));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getDouble(String)", java.lang.Double.valueOf(number));
 			}
 			return number;
 		}
@@ -773,16 +773,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getString", (object)name);
+				debug.debug(-165922073994779L, "getString", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			string text = null;
 			if (value != null)
 			{
@@ -794,7 +794,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					MessageFormatException ex = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", ex);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", ex);
 					}
 					throw ex;
 				}
@@ -802,11 +802,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getString", (object)text);
+				debug.debug(-142394261359015L, "getString", text);
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", (object)text);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getString(String)", text);
 			}
 			return text;
 		}
@@ -816,16 +816,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getBytes", (object)name);
+				debug.debug(-165922073994779L, "getBytes", name);
 			}
-			object value = fields.get((object)name);
+			object value = fields.get(name);
 			// A missing name gives null rather than an exception.
 			byte[] result = null;
 			if (value != null)
@@ -843,18 +843,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					MessageFormatException ex = new MessageFormatException(ConfigEnvironment.getErrorMessage(errorCode), errorCode);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", ex);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", ex);
 					}
 					throw ex;
 				}
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getBytes", (object)result);
+				debug.debug(-142394261359015L, "getBytes", result);
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", (object)result);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getBytes(String)", result);
 			}
 			return result;
 		}
@@ -864,25 +864,25 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getObject(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getObject(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getObject", (object)name);
+				debug.debug(-165922073994779L, "getObject", name);
 			}
 			// Returns the stored object as it is. A name set to null yields the NULL marker, while
 			// a missing name yields null.
-			object obj = fields.get((object)name);
+			object obj = fields.get(name);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getObject", obj);
+				debug.debug(-142394261359015L, "getObject", obj);
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getObject(String)", obj);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getObject(String)", obj);
 			}
 			return obj;
 		}
@@ -892,18 +892,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getMapNames");
+				debug.debug(-165922073994779L, "getMapNames");
 			}
 			// When fields is a Hashtable, key order follows hashing, not insertion, so callers
 			// must not rely on the order of names.
 			Enumeration names = fields.keys();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getMapNames", (object)names);
+				debug.debug(-142394261359015L, "getMapNames", names);
 			}
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getMapNames()", "getter", (object)names);
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "getMapNames()", "getter", names);
 			}
 			return names;
 		}
@@ -913,7 +913,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", new object[2]
 				{
 				name,
 				java.lang.Boolean.valueOf(value)
@@ -921,24 +921,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setBoolean", (object)name, (object)java.lang.Boolean.valueOf(value));
+				debug.debug(-165922073994779L, "setBoolean", name, java.lang.Boolean.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -947,19 +947,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)java.lang.Boolean.valueOf(value));
+			fields.put(name, java.lang.Boolean.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setBoolean");
+				debug.debug(-142394261359015L, "setBoolean");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBoolean(String,boolean)");
 			}
 		}
 
@@ -968,7 +968,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", new object[2]
 				{
 				name,
 				java.lang.Byte.valueOf(value)
@@ -976,24 +976,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setByte", (object)name, (object)java.lang.Byte.valueOf(value));
+				debug.debug(-165922073994779L, "setByte", name, java.lang.Byte.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1002,20 +1002,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)", ex3, 3);
 				}
 				throw ex3;
 			}
 			// Stored as java.lang.Byte, so getShort, getInt and getLong can widen it.
-			fields.put((object)name, (object)java.lang.Byte.valueOf(value));
+			fields.put(name, java.lang.Byte.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setByte");
+				debug.debug(-142394261359015L, "setByte");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setByte(String,byte)");
 			}
 		}
 
@@ -1024,7 +1024,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", new object[2]
 				{
 				name,
 				java.lang.Short.valueOf(value)
@@ -1032,24 +1032,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setShort", (object)name, (object)java.lang.Short.valueOf(value));
+				debug.debug(-165922073994779L, "setShort", name, java.lang.Short.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1058,19 +1058,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)java.lang.Short.valueOf(value));
+			fields.put(name, java.lang.Short.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setShort");
+				debug.debug(-142394261359015L, "setShort");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setShort(String,short)");
 			}
 		}
 
@@ -1079,7 +1079,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", new object[2]
 				{
 				name,
 				java.lang.Character.valueOf(value)
@@ -1087,24 +1087,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setChar", (object)name, (object)java.lang.Character.valueOf(value));
+				debug.debug(-165922073994779L, "setChar", name, java.lang.Character.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1113,19 +1113,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)java.lang.Character.valueOf(value));
+			fields.put(name, java.lang.Character.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setChar");
+				debug.debug(-142394261359015L, "setChar");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setChar(String,char)");
 			}
 		}
 
@@ -1134,7 +1134,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", new object[2]
 				{
 				name,
 				java.lang.Integer.valueOf(value)
@@ -1142,24 +1142,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setInt", (object)name, (object)java.lang.Integer.valueOf(value));
+				debug.debug(-165922073994779L, "setInt", name, java.lang.Integer.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1168,19 +1168,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)java.lang.Integer.valueOf(value));
+			fields.put(name, java.lang.Integer.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setInt");
+				debug.debug(-142394261359015L, "setInt");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setInt(String,int)");
 			}
 		}
 
@@ -1189,7 +1189,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", new object[2]
 				{
 				name,
 				java.lang.Long.valueOf(value)
@@ -1197,24 +1197,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setLong", (object)name, (object)java.lang.Long.valueOf(value));
+				debug.debug(-165922073994779L, "setLong", name, java.lang.Long.valueOf(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1223,19 +1223,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)java.lang.Long.valueOf(value));
+			fields.put(name, java.lang.Long.valueOf(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setLong");
+				debug.debug(-142394261359015L, "setLong");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setLong(String,long)");
 			}
 		}
 
@@ -1244,7 +1244,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", new object[2]
 				{
 				name,
 				java.lang.Float.valueOf(value)
@@ -1252,24 +1252,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setFloat", (object)name, (object)new java.lang.Float(value));
+				debug.debug(-165922073994779L, "setFloat", name, new java.lang.Float(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1278,20 +1278,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)", ex3, 3);
 				}
 				throw ex3;
 			}
 			// Stored as java.lang.Float. getDouble widens it, but getFloat would reject a Double.
-			fields.put((object)name, (object)new java.lang.Float(value));
+			fields.put(name, new java.lang.Float(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setFloat");
+				debug.debug(-142394261359015L, "setFloat");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setFloat(String,float)");
 			}
 		}
 
@@ -1300,7 +1300,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", new object[2]
 				{
 				name,
 				java.lang.Double.valueOf(value)
@@ -1308,24 +1308,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setDouble", (object)name, (object)new java.lang.Double(value));
+				debug.debug(-165922073994779L, "setDouble", name, new java.lang.Double(value));
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1334,19 +1334,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)", ex3, 3);
 				}
 				throw ex3;
 			}
-			fields.put((object)name, (object)new java.lang.Double(value));
+			fields.put(name, new java.lang.Double(value));
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setDouble");
+				debug.debug(-142394261359015L, "setDouble");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setDouble(String,double)");
 			}
 		}
 
@@ -1355,7 +1355,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", new object[2]
 				{
 				name,
 				value
@@ -1363,24 +1363,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setString", (object)name, (object)value);
+				debug.debug(-165922073994779L, "setString", name, value);
 			}
 			if (readOnly)
 			{
-				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException ex = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex, 1);
 				}
 				throw ex;
 			}
 			if (name == null || name.Trim().Length == 0)
 			{
-				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", (object)name);
+				string message = ConfigEnvironment.getErrorMessage("MQJMS1058", name);
 				java.lang.IllegalArgumentException ex2 = new java.lang.IllegalArgumentException(message);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex2, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex2, 2);
 				}
 				throw ex2;
 			}
@@ -1389,7 +1389,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				MessageFormatException ex3 = new MessageFormatException("MQJMS1066", name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex3, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)", ex3, 3);
 				}
 				throw ex3;
 			}
@@ -1397,20 +1397,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				// A null string is stored as the NULL marker, as in setObject, so the name stays
 				// present.
-				fields.put((object)name, (object)NULL);
+				fields.put(name, NULL);
 			}
 			else
 			{
-				fields.put((object)name, (object)value);
+				fields.put(name, value);
 			}
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setString");
+				debug.debug(-142394261359015L, "setString");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setString(String,String)");
 			}
 		}
 
@@ -1419,7 +1419,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ])", new object[2]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ])", new object[2]
 				{
 				name,
 				value
@@ -1427,7 +1427,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setBytes", (object)name, (object)value);
+				debug.debug(-165922073994779L, "setBytes", name, value);
 			}
 			if (value == null)
 			{
@@ -1449,11 +1449,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setBytes");
+				debug.debug(-142394261359015L, "setBytes");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ])");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "setBytes(String,byte [ ])");
 			}
 		}
 
@@ -1462,25 +1462,25 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "itemExists(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "itemExists(String)", new object[1]
 				{
 				name
 				});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"itemExists", (object)name);
+				debug.debug(-165922073994779L, "itemExists", name);
 			}
 			// fields must be a Hashtable for this cast, because Dictionary has no containsKey. A
 			// name set to null still counts as existing, since it holds the NULL marker.
-			bool exists = ((Hashtable)(object)fields).containsKey((object)name);
+			bool exists = ((Hashtable)(object)fields).containsKey(name);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"itemExists", (object)java.lang.Boolean.valueOf(exists));
+				debug.debug(-142394261359015L, "itemExists", java.lang.Boolean.valueOf(exists));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "itemExists(String)", (object)java.lang.Boolean.valueOf(exists));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "itemExists(String)", java.lang.Boolean.valueOf(exists));
 			}
 			return exists;
 		}
@@ -1490,11 +1490,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "clearBody()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "clearBody()");
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"clearBody");
+				debug.debug(-165922073994779L, "clearBody");
 			}
 			// Replacing the map instead of emptying it leaves the previous map object untouched
 			// for anyone still holding it. The new map goes to setNamedFields, as after every
@@ -1504,11 +1504,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			setNamedFields(fields);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"clearBody");
+				debug.debug(-142394261359015L, "clearBody");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "clearBody()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MapMessageImpl", "clearBody()");
 			}
 		}
 	}

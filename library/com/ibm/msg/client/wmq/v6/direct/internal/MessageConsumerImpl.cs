@@ -68,7 +68,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "dispatch", (object) msg);
+				debug.debug(-165922073994779L, "dispatch", msg);
 			}
 			
 			// The up-read lock records this thread as readThread. acquireWriteLock lets that same
@@ -109,7 +109,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "newMessage", (object) msg);
+				debug.debug(-165922073994779L, "newMessage", msg);
 			}
 			
 			// A local message dropped by the no-local check still returns true. Only false means
@@ -285,7 +285,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			if (debug.debugIt(32))
 			{
 				debug.debug(-165922073994779L, "MessageConsumerImpl", 
-					selector, (object) session);
+					selector, session);
 			}
 			
 			messageSelector = selector;
@@ -354,12 +354,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "getSession", (object) result);
+				debug.debug(-142394261359015L, "getSession", result);
 			}
 			
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "getSession()", (object) result);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "getSession()", result);
 			}
 
 			return result;
@@ -405,7 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "setActiveListener", (object) newListener);
+				debug.debug(-165922073994779L, "setActiveListener", newListener);
 			}
 			
 			// Lock order here is this consumer (the method is synchronized), then the parent
@@ -637,15 +637,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				
 				if (debug.debugIt(64))
 				{
-					debug.debug(-142394261359015L, "receive", (object) message);
+					debug.debug(-142394261359015L, "receive", message);
 				}
 				
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receive()", (ProviderMessage) message);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receive()", message);
 				}
 
-				return (ProviderMessage) message;
+				return message;
 			}
 			catch (java.lang.Exception e2)
 			{
@@ -837,7 +837,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "newMessage", (object) msg);
+				debug.debug(-165922073994779L, "newMessage", msg);
 			}
 
 			// A message already owned by another consumer is duplicated, so setting the consumer,
@@ -1413,7 +1413,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "setMessageListener", (object) newListener);
+				debug.debug(-165922073994779L, "setMessageListener", newListener);
 			}
 			
 			if (isClosed())
@@ -1460,7 +1460,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "setSessionMessageListener", (object) l);
+				debug.debug(-165922073994779L, "setSessionMessageListener", l);
 			}
 			
 			ProviderMessageListener oldLister = sessionListener;
@@ -1538,7 +1538,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				
 				if (debug.debugIt(64))
 				{
-					debug.debug(-142394261359015L, "receive", (object) message);
+					debug.debug(-142394261359015L, "receive", message);
 				}
 				
 				if (Trace.isOn)
@@ -1569,15 +1569,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				
 				if (debug.debugIt(64))
 				{
-					debug.debug(-142394261359015L, "receive", (object) message);
+					debug.debug(-142394261359015L, "receive", message);
 				}
 				
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receive(long)", (ProviderMessage) message, 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receive(long)", message, 2);
 				}
 
-				return (ProviderMessage) message;
+				return message;
 			}
 			catch (java.lang.InterruptedException e)
 			{
@@ -1639,15 +1639,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "receiveNoWait", (object) message);
+				debug.debug(-142394261359015L, "receiveNoWait", message);
 			}
 			
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receiveNoWait()", (ProviderMessage) message);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageConsumerImpl", "receiveNoWait()", message);
 			}
 
-			return (ProviderMessage) message;
+			return message;
 		}
 
 		/// <summary>
@@ -1928,7 +1928,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicWrapper", "toStringInternal()", (object) result);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicWrapper", "toStringInternal()", result);
 				}
 
 				return result;

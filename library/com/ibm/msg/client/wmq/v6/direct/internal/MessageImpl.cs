@@ -100,14 +100,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.expiration = 0L;
 			this.redelivered = false;
 			this.isDisposable = true;
-			this.jmsStrings = (global::com.ibm.msg.client.wmq.v6.jms.@internal.JMSStringResources)new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSStringResources();
+			this.jmsStrings = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSStringResources();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "<init>(MessageHandle,ConnectionImpl)", new object[] {cursor, conn});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"MessageImpl", (global::System.Object)cursor);
+				debug.debug(-165922073994779L, "MessageImpl", cursor);
 			}
 			// A message built over an incoming handle is read-only in both body and properties.
 			// The props field stays null here and is filled lazily from getProperties on first
@@ -116,7 +116,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.propertiesReadOnly = true;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"MessageImpl");
+				debug.debug(-142394261359015L, "MessageImpl");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -131,23 +131,23 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.expiration = 0L;
 			this.redelivered = false;
 			this.isDisposable = true;
-			this.jmsStrings = (global::com.ibm.msg.client.wmq.v6.jms.@internal.JMSStringResources)new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSStringResources();
+			this.jmsStrings = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSStringResources();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "<init>()");
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"MessageImpl");
+				debug.debug(-165922073994779L, "MessageImpl");
 			}
 			// A locally created message starts writable with an empty property table. The setters
 			// rely on props being non-null, so the table must exist before any of them run.
 			this.readOnly = false;
 			this.propertiesReadOnly = false;
-			this.props = (global::java.util.Dictionary)new global::java.util.Hashtable();
+			this.props = new global::java.util.Hashtable();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"MessageImpl");
+				debug.debug(-142394261359015L, "MessageImpl");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -164,13 +164,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"construct", (global::System.Object)cursor, (global::System.Object)conn);
+				debug.debug(-165922073994779L, "construct", cursor, conn);
 			}
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = null;
 			// The body-type choice read from the handle picks the subclass: 2 object, 3 bytes, 4
 			// text, 5 stream and 6 map. Any other value falls back to a plain message with no
 			// body.
-			switch (((global::com.ibm.disthub2.client.MessageBodyHandle) cursor).getChoice(157))
+			switch (cursor.getChoice(157))
 			{
 				case 2:
 				{
@@ -211,11 +211,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"construct", (global::System.Object)message);
+				debug.debug(-142394261359015L, "construct", message);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "construct(MessageHandle,ConnectionImpl)", (global::System.Object)message);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "construct(MessageHandle,ConnectionImpl)", message);
 			}
 			return message;
 		}
@@ -227,16 +227,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSCorrelationID");
+				debug.debug(-165922073994779L, "getJMSCorrelationID");
 			}
 			global::System.String correlationId = this.getCorrelationID();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSCorrelationID", (global::System.Object)correlationId);
+				debug.debug(-142394261359015L, "getJMSCorrelationID", correlationId);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCorrelationID()", "getter", (global::System.Object)correlationId);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCorrelationID()", "getter", correlationId);
 			}
 			return correlationId;
 		}
@@ -252,7 +252,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"validateDeliveryMode", (global::System.Object)global::java.lang.Integer.valueOf(mode));
+				debug.debug(-165922073994779L, "validateDeliveryMode", global::java.lang.Integer.valueOf(mode));
 			}
 			// Only 1 and 2 get past this first check. Any other mode, such as 0 or 3, fails with
 			// MQJMS1042.
@@ -282,7 +282,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"validateDeliveryMode");
+				debug.debug(-142394261359015L, "validateDeliveryMode");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -301,13 +301,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setObjectProperty", (global::System.Object)name, value);
+				debug.debug(-165922073994779L, "setObjectProperty", name, value);
 			}
 			// Messages built from a received handle start with their properties read-only. Writes
 			// fail here until clearProperties resets the flag.
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setObjectProperty(String,Object)", notWriteable, 1);
@@ -319,7 +319,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -342,7 +342,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				// A null value is stored as the shared NULL marker, because Hashtable cannot hold
 				// null values. The getters that check for NULL turn it back into null.
-				this.props.put(name, (global::System.Object)NULL);
+				this.props.put(name, NULL);
 			}
 			else
 			{
@@ -377,7 +377,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setObjectProperty");
+				debug.debug(-142394261359015L, "setObjectProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -394,13 +394,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"Checking property name for validity", (global::System.Object)name);
+				debug.debug(-165922073994779L, "Checking property name for validity", name);
 			}
 			if (name == null)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(false), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(false), 1);
 				}
 				return false;
 			}
@@ -411,7 +411,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(false), 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(false), 2);
 				}
 				return false;
 			}
@@ -423,7 +423,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(false), 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(false), 3);
 					}
 					return false;
 				}
@@ -437,7 +437,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(true), 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(true), 4);
 					}
 					return true;
 				}
@@ -445,7 +445,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(true), 5);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(true), 5);
 					}
 					return true;
 				}
@@ -456,14 +456,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 					bool known = this.jmsStrings.getJMS_IBM_names().containsKey(name);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(known), 6);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(known), 6);
 					}
 					return known;
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", (global::System.Object)global::java.lang.Boolean.valueOf(true), 7);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isSettablePropertyName(String)", global::java.lang.Boolean.valueOf(true), 7);
 			}
 			return true;
 		}
@@ -485,7 +485,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				byte[] empty = new byte[0];
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "hexToBin(String,int)", (global::System.Object)empty, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "hexToBin(String,int)", empty, 1);
 				}
 				return empty;
 			}
@@ -525,7 +525,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "hexToBin(String,int)", (global::System.Object)val, 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "hexToBin(String,int)", val, 2);
 			}
 			return val;
 		}
@@ -541,19 +541,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSDeliveryMode");
+				debug.debug(-165922073994779L, "getJMSDeliveryMode");
 			}
 			// The mode is fixed at 1 and does not read the persistence flag. This matches
 			// setJMSDeliveryMode, which accepts nothing but 1.
 			int val = 1;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSDeliveryMode", (global::System.Object)global::java.lang.Integer.valueOf(val));
+				debug.debug(-142394261359015L, "getJMSDeliveryMode", global::java.lang.Integer.valueOf(val));
 			}
 			global::java.lang.Integer mode = global::java.lang.Integer.valueOf(val);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDeliveryMode()", (global::System.Object)mode);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDeliveryMode()", mode);
 			}
 			return mode;
 		}
@@ -565,16 +565,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSExpiration");
+				debug.debug(-165922073994779L, "getJMSExpiration");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSExpiration", (global::System.Object)global::java.lang.Long.valueOf(this.expiration));
+				debug.debug(-142394261359015L, "getJMSExpiration", global::java.lang.Long.valueOf(this.expiration));
 			}
 			global::java.lang.Long expirationValue = global::java.lang.Long.valueOf(this.getJMSExpirationField());
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSExpiration()", "getter", (global::System.Object)expirationValue);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSExpiration()", "getter", expirationValue);
 			}
 			return expirationValue;
 		}
@@ -590,17 +590,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSPriority");
+				debug.debug(-165922073994779L, "getJMSPriority");
 			}
 			int priority = this.getPriority();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSPriority", (global::System.Object)global::java.lang.Integer.valueOf(priority));
+				debug.debug(-142394261359015L, "getJMSPriority", global::java.lang.Integer.valueOf(priority));
 			}
 			global::java.lang.Integer priorityValue = global::java.lang.Integer.valueOf(priority);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSPriority()", (global::System.Object)priorityValue);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSPriority()", priorityValue);
 			}
 			return priorityValue;
 		}
@@ -616,7 +616,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSMessageID");
+				debug.debug(-165922073994779L, "getJMSMessageID");
 			}
 			// The ID string is built once from the numeric message ID and cached. A later
 			// setJMSMessageID replaces the cached string, and the numeric ID is not consulted
@@ -642,11 +642,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSMessageID", (global::System.Object)this.messageId);
+				debug.debug(-142394261359015L, "getJMSMessageID", messageId);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSMessageID()", (global::System.Object)this.messageId);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSMessageID()", messageId);
 			}
 			return this.messageId;
 		}
@@ -662,17 +662,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSTimestamp");
+				debug.debug(-165922073994779L, "getJMSTimestamp");
 			}
 			long timestamp = this.getTimestamp();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSTimestamp", (global::System.Object)global::java.lang.Long.valueOf(timestamp));
+				debug.debug(-142394261359015L, "getJMSTimestamp", global::java.lang.Long.valueOf(timestamp));
 			}
 			global::java.lang.Long timestampValue = global::java.lang.Long.valueOf(timestamp);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSTimestamp()", (global::System.Object)timestampValue);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSTimestamp()", timestampValue);
 			}
 			return timestampValue;
 		}
@@ -689,7 +689,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDestinationAsString()", "getter", (global::System.Object)destination);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDestinationAsString()", "getter", destination);
 			}
 			return destination;
 		}
@@ -706,7 +706,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSReplyToAsString()", "getter", (global::System.Object)replyTo);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSReplyToAsString()", "getter", replyTo);
 			}
 			return replyTo;
 		}
@@ -718,16 +718,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSRedelivered");
+				debug.debug(-165922073994779L, "getJMSRedelivered");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSRedelivered", (global::System.Object)global::java.lang.Boolean.valueOf(this.redelivered));
+				debug.debug(-142394261359015L, "getJMSRedelivered", global::java.lang.Boolean.valueOf(this.redelivered));
 			}
 			global::java.lang.Boolean redeliveredValue = global::java.lang.Boolean.valueOf(this.redelivered);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSRedelivered()", "getter", (global::System.Object)redeliveredValue);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSRedelivered()", "getter", redeliveredValue);
 			}
 			return redeliveredValue;
 		}
@@ -743,7 +743,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getPropertyNames");
+				debug.debug(-165922073994779L, "getPropertyNames");
 			}
 			if (this.props == null)
 			{
@@ -752,11 +752,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::java.util.Enumeration names = this.props.keys();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getPropertyNames", (global::System.Object)names);
+				debug.debug(-142394261359015L, "getPropertyNames", names);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getPropertyNames()", (global::System.Object)names);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getPropertyNames()", names);
 			}
 			return names;
 		}
@@ -772,11 +772,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getObjectProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getObjectProperty", name1);
 			}
 			if (name1 == null)
 			{
-				global::javax.jms.JMSException nullName = new global::javax.jms.JMSException("MQJMS1029", (global::System.String) null);
+				global::javax.jms.JMSException nullName = new global::javax.jms.JMSException("MQJMS1029", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getObjectProperty(String)", nullName);
@@ -791,7 +791,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::System.Object result;
 			// The NULL marker stands for a property set to null. Comparing by reference means a
 			// real "<null>" string value is still returned as is.
-			if (stored != null && stored != (global::System.Object)NULL)
+			if (stored != null && stored != NULL)
 			{
 				result = stored;
 			}
@@ -801,7 +801,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getObjectProperty", result);
+				debug.debug(-142394261359015L, "getObjectProperty", result);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -828,7 +828,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "entrySet()", (global::System.Object)entries);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "entrySet()", entries);
 			}
 			return entries;
 		}
@@ -859,7 +859,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"construct", (global::System.Object)global::java.lang.Integer.valueOf(type));
+				debug.debug(-165922073994779L, "construct", global::java.lang.Integer.valueOf(type));
 			}
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = null;
 			// The type codes here are the same ones the handle-based construct uses. Unknown codes
@@ -906,11 +906,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"construct", (global::System.Object)message);
+				debug.debug(-142394261359015L, "construct", message);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "construct(int)", (global::System.Object)message);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "construct(int)", message);
 			}
 			return message;
 		}
@@ -924,24 +924,24 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"duplicate");
+				debug.debug(-165922073994779L, "duplicate");
 			}
 			// The message is re-serialised into a fresh frame and parsed back, so the copy owns
 			// its own handle. The copy has the same concrete subclass, because it goes through
 			// construct again.
-			byte[] frame = global::com.ibm.disthub2.impl.formats.Framing.preFrame(this.cursor, global::com.ibm.disthub2.impl.formats.Framing.overhead((byte)1, (global::com.ibm.disthub2.impl.formats.MessageEncrypter) null, false), (global::com.ibm.disthub2.impl.formats.MessageEncrypter) null);
-			global::com.ibm.disthub2.impl.formats.Framing.frameMessage(frame, this.cursor.getInterpreterId(), ((global::com.ibm.disthub2.impl.formats.MessageDataHandle) this.cursor).getEncodingSchema().getId(), frame.Length);
-			global::com.ibm.disthub2.impl.formats.MessageHandle handle = global::com.ibm.disthub2.impl.formats.SchemaRegistry.getMessageHandle(frame, (global::com.ibm.disthub2.impl.formats.MessageEncrypter) null);
+			byte[] frame = global::com.ibm.disthub2.impl.formats.Framing.preFrame(this.cursor, global::com.ibm.disthub2.impl.formats.Framing.overhead(1, null, false), null);
+			global::com.ibm.disthub2.impl.formats.Framing.frameMessage(frame, this.cursor.getInterpreterId(), cursor.getEncodingSchema().getId(), frame.Length);
+			global::com.ibm.disthub2.impl.formats.MessageHandle handle = global::com.ibm.disthub2.impl.formats.SchemaRegistry.getMessageHandle(frame, null);
 			// This casts the base connection to ConnectionImpl, so it must be one when duplicate
 			// is called.
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl copy = global::com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl.construct(handle, (global::com.ibm.msg.client.wmq.v6.direct.@internal.ConnectionImpl)(global::System.Object) this.conn);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"duplicate", (global::System.Object)copy);
+				debug.debug(-142394261359015L, "duplicate", copy);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "duplicate()", (global::System.Object)copy);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "duplicate()", copy);
 			}
 			return copy;
 		}
@@ -951,16 +951,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setSession(SessionImpl)", "setter", (global::System.Object)session);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setSession(SessionImpl)", "setter", session);
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setSession", (global::System.Object)session);
+				debug.debug(-165922073994779L, "setSession", session);
 			}
 			this.session = session;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setSession");
+				debug.debug(-142394261359015L, "setSession");
 			}
 		}
 		
@@ -969,7 +969,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setDisposable(boolean)", "setter", (global::System.Object)global::java.lang.Boolean.valueOf(disposable));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setDisposable(boolean)", "setter", global::java.lang.Boolean.valueOf(disposable));
 			}
 			this.isDisposable = disposable;
 		}
@@ -979,7 +979,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getDisposable()", "getter", (global::System.Object)global::java.lang.Boolean.valueOf(this.isDisposable));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getDisposable()", "getter", global::java.lang.Boolean.valueOf(this.isDisposable));
 			}
 			return this.isDisposable;
 		}
@@ -989,16 +989,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setConsumer(MessageConsumerImpl)", "setter", (global::System.Object)consumer);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setConsumer(MessageConsumerImpl)", "setter", consumer);
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setConsumer", (global::System.Object)consumer);
+				debug.debug(-165922073994779L, "setConsumer", consumer);
 			}
 			this.consumer = consumer;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setConsumer");
+				debug.debug(-142394261359015L, "setConsumer");
 			}
 		}
 		
@@ -1011,7 +1011,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setTopic", (global::System.Object)value);
+				debug.debug(-165922073994779L, "setTopic", value);
 			}
 			// This falls back to the current topic. If reading the destination name fails, the
 			// catch below only traces the error, and the existing topic string is written back
@@ -1031,7 +1031,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.setTopicString(name);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setTopic");
+				debug.debug(-142394261359015L, "setTopic");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1044,15 +1044,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getConsumer");
+				debug.debug(-165922073994779L, "getConsumer");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getConsumer", (global::System.Object)this.consumer);
+				debug.debug(-142394261359015L, "getConsumer", consumer);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getConsumer()", "getter", (global::System.Object)this.consumer);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getConsumer()", "getter", consumer);
 			}
 			return this.consumer;
 		}
@@ -1066,14 +1066,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"dispatch");
+				debug.debug(-165922073994779L, "dispatch");
 			}
 			// setConsumer must have been called first, because a null consumer makes this call
 			// throw.
 			this.consumer.dispatch(this);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"dispatch");
+				debug.debug(-142394261359015L, "dispatch");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1090,18 +1090,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"isFor", (global::System.Object)consumer);
+				debug.debug(-165922073994779L, "isFor", consumer);
 			}
 			// This is a reference comparison, so a message belongs only to the exact consumer
 			// instance it was tagged with.
-			bool isForConsumer = (global::System.Object)this.consumer == (global::System.Object)consumer;
+			bool isForConsumer = this.consumer == consumer;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"isFor", (global::System.Object)global::java.lang.Boolean.valueOf(isForConsumer));
+				debug.debug(-142394261359015L, "isFor", global::java.lang.Boolean.valueOf(isForConsumer));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isFor(ProviderMessageConsumer)", (global::System.Object)global::java.lang.Boolean.valueOf(isForConsumer));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isFor(ProviderMessageConsumer)", global::java.lang.Boolean.valueOf(isForConsumer));
 			}
 			return isForConsumer;
 		}
@@ -1125,7 +1125,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"validatePriority", (global::System.Object)global::java.lang.Integer.valueOf(priority));
+				debug.debug(-165922073994779L, "validatePriority", global::java.lang.Integer.valueOf(priority));
 			}
 			// Priorities run from 0 to 9 inclusive. For example, -1 and 10 both throw, with the
 			// bad value in the reason string.
@@ -1140,7 +1140,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"validatePriority");
+				debug.debug(-142394261359015L, "validatePriority");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1159,14 +1159,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSMessageID", (global::System.Object)id);
+				debug.debug(-165922073994779L, "setJMSMessageID", id);
 			}
 			// This replaces the cached ID string that getJMSMessageID would otherwise build from
 			// the numeric message ID.
 			this.messageId = id;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSMessageID");
+				debug.debug(-142394261359015L, "setJMSMessageID");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1181,16 +1181,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSTimestamp(long)", "setter", (global::System.Object)global::java.lang.Long.valueOf(timestamp));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSTimestamp(long)", "setter", global::java.lang.Long.valueOf(timestamp));
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSTimestamp", (global::System.Object)global::java.lang.Long.valueOf(timestamp));
+				debug.debug(-165922073994779L, "setJMSTimestamp", global::java.lang.Long.valueOf(timestamp));
 			}
 			this.setTimestamp(timestamp);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSTimestamp");
+				debug.debug(-142394261359015L, "setJMSTimestamp");
 			}
 		}
 		
@@ -1205,13 +1205,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"resetJMSTimestamp");
+				debug.debug(-165922073994779L, "resetJMSTimestamp");
 			}
 			// Zero is written as the timestamp rather than clearing the field.
 			this.setTimestamp(0L);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"resetJMSTimestamp");
+				debug.debug(-142394261359015L, "resetJMSTimestamp");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1230,7 +1230,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSCorrelationIDAsBytes");
+				debug.debug(-165922073994779L, "getJMSCorrelationIDAsBytes");
 			}
 			byte[] correlationBytes = null;
 			if (this.getJMSCorrelationID() != null)
@@ -1241,11 +1241,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSCorrelationIDAsBytes");
+				debug.debug(-142394261359015L, "getJMSCorrelationIDAsBytes");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCorrelationIDAsBytes()", (global::System.Object)correlationBytes);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCorrelationIDAsBytes()", correlationBytes);
 			}
 			return correlationBytes;
 		}
@@ -1257,11 +1257,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSCorrelationIDAsBytes(byte [ ])", "setter", (global::System.Object)correlationID);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSCorrelationIDAsBytes(byte [ ])", "setter", correlationID);
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSCorrelationIDAsBytes", (global::System.Object) correlationID);
+				debug.debug(-165922073994779L, "setJMSCorrelationIDAsBytes", correlationID);
 			}
 			// The bytes are decoded with the platform default charset. Values that are not valid
 			// text in that charset may not come back identical from getJMSCorrelationIDAsBytes. A
@@ -1269,7 +1269,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.setCorrelationID(global::java.lang.String.newhelper(correlationID));
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSCorrelationIDAsBytes");
+				debug.debug(-142394261359015L, "setJMSCorrelationIDAsBytes");
 			}
 		}
 		
@@ -1285,11 +1285,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSReplyTo", (global::System.Object)replyTo);
+				debug.debug(-165922073994779L, "setJMSReplyTo", replyTo);
 			}
 			if (replyTo == null)
 			{
-				this.setReplyString((global::System.String) null);
+				this.setReplyString(null);
 			}
 			else
 			{
@@ -1313,7 +1313,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSReplyTo");
+				debug.debug(-142394261359015L, "setJMSReplyTo");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1326,16 +1326,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSDestinationString");
+				debug.debug(-165922073994779L, "getJMSDestinationString");
 			}
 			global::System.String destination = this.getTopicString();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSDestinationString", (global::System.Object)destination);
+				debug.debug(-142394261359015L, "getJMSDestinationString", destination);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDestinationString()", "getter", (global::System.Object)destination);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSDestinationString()", "getter", destination);
 			}
 			return destination;
 		}
@@ -1351,7 +1351,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSDestination", (global::System.Object)destination);
+				debug.debug(-165922073994779L, "setJMSDestination", destination);
 			}
 			// The destination must not be null, and it must be a topic. Its plain name is stored,
 			// not a URI. A queue raises MQJMS0003.
@@ -1372,7 +1372,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSDestination");
+				debug.debug(-142394261359015L, "setJMSDestination");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1387,11 +1387,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSDeliveryMode(int)", "setter", (global::System.Object)global::java.lang.Integer.valueOf(deliveryMode));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSDeliveryMode(int)", "setter", global::java.lang.Integer.valueOf(deliveryMode));
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSDeliveryMode", (global::System.Object)global::java.lang.Integer.valueOf(deliveryMode));
+				debug.debug(-165922073994779L, "setJMSDeliveryMode", global::java.lang.Integer.valueOf(deliveryMode));
 			}
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl.validateDeliveryMode(deliveryMode);
 			// Since validateDeliveryMode lets only 1 through, this always sets persistence to
@@ -1410,12 +1410,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSRedelivered", (global::System.Object)global::java.lang.Boolean.valueOf(redelivered));
+				debug.debug(-165922073994779L, "setJMSRedelivered", global::java.lang.Boolean.valueOf(redelivered));
 			}
 			this.redelivered = redelivered;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSRedelivered");
+				debug.debug(-142394261359015L, "setJMSRedelivered");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1434,7 +1434,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSExpiration", (global::System.Object)global::java.lang.Long.valueOf(expiration));
+				debug.debug(-165922073994779L, "setJMSExpiration", global::java.lang.Long.valueOf(expiration));
 			}
 			// The value is kept in both the local field and the base header, but getJMSExpiration
 			// reads only the header copy.
@@ -1442,7 +1442,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.setJMSExpirationField(expiration);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSExpiration");
+				debug.debug(-142394261359015L, "setJMSExpiration");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1461,14 +1461,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSPriority", (global::System.Object)global::java.lang.Integer.valueOf(priority));
+				debug.debug(-165922073994779L, "setJMSPriority", global::java.lang.Integer.valueOf(priority));
 			}
 			// No range check is made here. validatePriority, which enforces 0 to 9, is a separate
 			// call.
 			this.setPriority(priority);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSPriority");
+				debug.debug(-142394261359015L, "setJMSPriority");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1487,11 +1487,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSType", (global::System.Object)type);
+				debug.debug(-165922073994779L, "setJMSType", type);
 			}
-			if (type != null && global::java.lang.String.instancehelper_startsWith(type, "mcd://") && !global::java.lang.String.instancehelper_equals(CLASS_TEXT, (global::System.Object)this.messageClass) && !global::java.lang.String.instancehelper_equals(CLASS_BYTES, (global::System.Object)this.messageClass))
+			if (type != null && global::java.lang.String.instancehelper_startsWith(type, "mcd://") && !global::java.lang.String.instancehelper_equals(CLASS_TEXT, messageClass) && !global::java.lang.String.instancehelper_equals(CLASS_BYTES, messageClass))
 			{
-				global::javax.jms.JMSException invalidType = new global::javax.jms.JMSException(ConfigEnvironment.getErrorMessage("MQJMS1006", (global::System.Object)"JMSType", (global::System.Object) type));
+				global::javax.jms.JMSException invalidType = new global::javax.jms.JMSException(ConfigEnvironment.getErrorMessage("MQJMS1006", "JMSType", type));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSType(String)", invalidType);
@@ -1501,7 +1501,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			this.setJMSTypeField(type);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSType");
+				debug.debug(-142394261359015L, "setJMSType");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1516,16 +1516,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSType");
+				debug.debug(-165922073994779L, "getJMSType");
 			}
 			global::System.String type = this.getJMSTypeField();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSType");
+				debug.debug(-142394261359015L, "getJMSType");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSType()", "getter", (global::System.Object)type);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSType()", "getter", type);
 			}
 			return type;
 		}
@@ -1535,16 +1535,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSEncoding(int)", "setter", (global::System.Object)global::java.lang.Integer.valueOf(enc));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSEncoding(int)", "setter", global::java.lang.Integer.valueOf(enc));
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSEncoding", (global::System.Object)global::java.lang.Integer.valueOf(enc));
+				debug.debug(-165922073994779L, "setJMSEncoding", global::java.lang.Integer.valueOf(enc));
 			}
 			this.encoding = enc;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSEncoding");
+				debug.debug(-142394261359015L, "setJMSEncoding");
 			}
 		}
 		
@@ -1553,16 +1553,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSEncoding");
+				debug.debug(-165922073994779L, "getJMSEncoding");
 			}
 			int enc = this.encoding;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSEncoding");
+				debug.debug(-142394261359015L, "getJMSEncoding");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSEncoding()", "getter", (global::System.Object)global::java.lang.Integer.valueOf(enc));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSEncoding()", "getter", global::java.lang.Integer.valueOf(enc));
 			}
 			return enc;
 		}
@@ -1572,16 +1572,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSCharset(String)", "setter", (global::System.Object)charset);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSCharset(String)", "setter", charset);
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSCharset", (global::System.Object)charset);
+				debug.debug(-165922073994779L, "setJMSCharset", charset);
 			}
 			this.charset = charset;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSCharset");
+				debug.debug(-142394261359015L, "setJMSCharset");
 			}
 		}
 		
@@ -1590,15 +1590,15 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getJMSCharset");
+				debug.debug(-165922073994779L, "getJMSCharset");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getJMSCharset");
+				debug.debug(-142394261359015L, "getJMSCharset");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCharset()", "getter", (global::System.Object)this.charset);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getJMSCharset()", "getter", charset);
 			}
 			return this.charset;
 		}
@@ -1612,16 +1612,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"clearProperties");
+				debug.debug(-165922073994779L, "clearProperties");
 			}
 			// The base properties are cleared first. A fresh local table then replaces props, and
 			// writes are allowed again even on a received message.
 			base.clearProperties();
-			this.props = (global::java.util.Dictionary)new global::java.util.Hashtable();
+			this.props = new global::java.util.Hashtable();
 			this.propertiesReadOnly = false;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"clearProperties");
+				debug.debug(-142394261359015L, "clearProperties");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -1640,7 +1640,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getBooleanProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getBooleanProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -1652,7 +1652,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				// With no stored value, Boolean.valueOf(null) yields false, so a missing property
 				// reads as false rather than failing.
-				booleanValue = global::java.lang.Boolean.valueOf((global::System.String) null);
+				booleanValue = global::java.lang.Boolean.valueOf(null);
 			}
 			else
 			{
@@ -1685,12 +1685,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getBooleanProperty", (global::System.Object)booleanValue);
+				debug.debug(-142394261359015L, "getBooleanProperty", booleanValue);
 			}
 			bool result = booleanValue.booleanValue();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getBooleanProperty(String)", (global::System.Object)global::java.lang.Boolean.valueOf(result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getBooleanProperty(String)", global::java.lang.Boolean.valueOf(result));
 			}
 			return result;
 		}
@@ -1706,7 +1706,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getByteProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getByteProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -1718,7 +1718,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				// A missing property is parsed as a null string, which makes Byte.valueOf throw
 				// NumberFormatException rather than return a default.
-				byteValue = global::java.lang.Byte.valueOf((global::System.String) null);
+				byteValue = global::java.lang.Byte.valueOf(null);
 			}
 			else
 			{
@@ -1749,14 +1749,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getByteProperty", (global::System.Object)byteValue);
+				debug.debug(-142394261359015L, "getByteProperty", byteValue);
 			}
 			// The Java byte is signed, so the cast goes through sbyte and then back to an unsigned
 			// .NET byte. For example, a stored -1 returns as 255.
 			int result = (sbyte)byteValue.byteValue();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getByteProperty(String)", (global::System.Object)global::java.lang.Byte.valueOf((byte)result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getByteProperty(String)", global::java.lang.Byte.valueOf((byte)result));
 			}
 			return unchecked((byte)result);
 		}
@@ -1772,7 +1772,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getShortProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getShortProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -1784,7 +1784,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				// As with the other numeric getters, a missing name makes the parse throw
 				// NumberFormatException.
-				result = global::java.lang.Short.valueOf((global::System.String) null).shortValue();
+				result = global::java.lang.Short.valueOf(null).shortValue();
 			}
 			else
 			{
@@ -1822,11 +1822,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getShortProperty", (global::System.Object)global::java.lang.Short.valueOf((short)result));
+				debug.debug(-142394261359015L, "getShortProperty", global::java.lang.Short.valueOf((short)result));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getShortProperty(String)", (global::System.Object)global::java.lang.Short.valueOf((short)result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getShortProperty(String)", global::java.lang.Short.valueOf((short)result));
 			}
 			return (unchecked((short)result));
 		}
@@ -1842,7 +1842,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getIntProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getIntProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -1852,7 +1852,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			int result;
 			if (stored == null)
 			{
-				result = global::java.lang.Integer.valueOf((global::System.String) null).intValue();
+				result = global::java.lang.Integer.valueOf(null).intValue();
 			}
 			else
 			{
@@ -1897,11 +1897,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getIntProperty", (global::System.Object)global::java.lang.Integer.valueOf(result));
+				debug.debug(-142394261359015L, "getIntProperty", global::java.lang.Integer.valueOf(result));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getIntProperty(String)", (global::System.Object)global::java.lang.Integer.valueOf(result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getIntProperty(String)", global::java.lang.Integer.valueOf(result));
 			}
 			return result;
 		}
@@ -1917,7 +1917,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getLongProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getLongProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -1927,7 +1927,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			long result;
 			if (stored == null)
 			{
-				result = global::java.lang.Long.valueOf((global::System.String) null).longValue();
+				result = global::java.lang.Long.valueOf(null).longValue();
 			}
 			else
 			{
@@ -1979,11 +1979,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getLongProperty", (global::System.Object)global::java.lang.Long.valueOf(result));
+				debug.debug(-142394261359015L, "getLongProperty", global::java.lang.Long.valueOf(result));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getLongProperty(String)", (global::System.Object)global::java.lang.Long.valueOf(result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getLongProperty(String)", global::java.lang.Long.valueOf(result));
 			}
 			return result;
 		}
@@ -1999,7 +1999,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getFloatProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getFloatProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -2011,7 +2011,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				// A missing name makes Float.valueOf(null) throw NullPointerException, not
 				// NumberFormatException as with the integer types.
-				floatValue = global::java.lang.Float.valueOf((global::System.String) null);
+				floatValue = global::java.lang.Float.valueOf(null);
 			}
 			else
 			{
@@ -2042,12 +2042,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getFloatProperty", (global::System.Object)floatValue);
+				debug.debug(-142394261359015L, "getFloatProperty", floatValue);
 			}
 			float result = floatValue.floatValue();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getFloatProperty(String)", (global::System.Object)global::java.lang.Float.valueOf(result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getFloatProperty(String)", global::java.lang.Float.valueOf(result));
 			}
 			return result;
 		}
@@ -2063,7 +2063,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getDoubleProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getDoubleProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -2073,7 +2073,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::java.lang.Double doubleValue;
 			if (stored == null)
 			{
-				doubleValue = global::java.lang.Double.valueOf((global::System.String) null);
+				doubleValue = global::java.lang.Double.valueOf(null);
 			}
 			else
 			{
@@ -2111,12 +2111,12 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getDoubleProperty", (global::System.Object)doubleValue);
+				debug.debug(-142394261359015L, "getDoubleProperty", doubleValue);
 			}
 			double result = doubleValue.doubleValue();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getDoubleProperty(String)", (global::System.Object)global::java.lang.Double.valueOf(result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getDoubleProperty(String)", global::java.lang.Double.valueOf(result));
 			}
 			return result;
 		}
@@ -2132,11 +2132,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getStringProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getStringProperty", name1);
 			}
 			if (name1 == null)
 			{
-				global::javax.jms.JMSException nullName = new global::javax.jms.JMSException("MQJMS1029", (global::System.String) null);
+				global::javax.jms.JMSException nullName = new global::javax.jms.JMSException("MQJMS1029", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getStringProperty(String)", nullName);
@@ -2151,17 +2151,17 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::System.String result = null;
 			// Any stored type is turned into text with toString. The NULL marker and a missing
 			// name both read as null rather than the text "<null>".
-			if (stored != null && stored != (global::System.Object)NULL)
+			if (stored != null && stored != NULL)
 			{
 				result = global::java.lang.Object.instancehelper_toString(stored);
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getStringProperty", (global::System.Object) result);
+				debug.debug(-142394261359015L, "getStringProperty", result);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getStringProperty(String)", (global::System.Object) result);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getStringProperty(String)", result);
 			}
 			return result;
 		}
@@ -2200,11 +2200,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setBooleanProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Boolean.valueOf(value));
+				debug.debug(-165922073994779L, "setBooleanProperty", name, global::java.lang.Boolean.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setBooleanProperty(String,boolean)", notWriteable, 1);
@@ -2214,7 +2214,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2231,11 +2231,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Boolean.valueOf(value));
+			this.props.put(name, global::java.lang.Boolean.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setBooleanProperty");
+				debug.debug(-142394261359015L, "setBooleanProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2254,11 +2254,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setByteProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Byte.valueOf(value));
+				debug.debug(-165922073994779L, "setByteProperty", name, global::java.lang.Byte.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setByteProperty(String,byte)", notWriteable, 1);
@@ -2268,7 +2268,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2285,11 +2285,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Byte.valueOf(value));
+			this.props.put(name, global::java.lang.Byte.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setByteProperty");
+				debug.debug(-142394261359015L, "setByteProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2308,11 +2308,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setShortProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Short.valueOf(value));
+				debug.debug(-165922073994779L, "setShortProperty", name, global::java.lang.Short.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setShortProperty(String,short)", notWriteable, 1);
@@ -2322,7 +2322,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2339,11 +2339,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Short.valueOf(value));
+			this.props.put(name, global::java.lang.Short.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setShortProperty");
+				debug.debug(-142394261359015L, "setShortProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2362,11 +2362,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setIntProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Integer.valueOf(value));
+				debug.debug(-165922073994779L, "setIntProperty", name, global::java.lang.Integer.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setIntProperty(String,int)", notWriteable, 1);
@@ -2376,7 +2376,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2393,11 +2393,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Integer.valueOf(value));
+			this.props.put(name, global::java.lang.Integer.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setIntProperty");
+				debug.debug(-142394261359015L, "setIntProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2416,11 +2416,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setLongProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Long.valueOf(value));
+				debug.debug(-165922073994779L, "setLongProperty", name, global::java.lang.Long.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setLongProperty(String,long)", notWriteable, 1);
@@ -2430,7 +2430,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2447,11 +2447,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Long.valueOf(value));
+			this.props.put(name, global::java.lang.Long.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setLongProperty");
+				debug.debug(-142394261359015L, "setLongProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2470,11 +2470,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setFloatProperty", (global::System.Object)name, (global::System.Object)new global::java.lang.Float((float)value));
+				debug.debug(-165922073994779L, "setFloatProperty", name, new global::java.lang.Float((float)value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setFloatProperty(String,float)", notWriteable, 1);
@@ -2484,7 +2484,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2501,11 +2501,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)new global::java.lang.Float((float)value));
+			this.props.put(name, new global::java.lang.Float((float)value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setFloatProperty");
+				debug.debug(-142394261359015L, "setFloatProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2524,11 +2524,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setDoubleProperty", (global::System.Object)name, (global::System.Object)new global::java.lang.Double((double)value));
+				debug.debug(-165922073994779L, "setDoubleProperty", name, new global::java.lang.Double((double)value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setDoubleProperty(String,double)", notWriteable, 1);
@@ -2538,7 +2538,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2555,11 +2555,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)new global::java.lang.Double((double)value));
+			this.props.put(name, new global::java.lang.Double((double)value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setDoubleProperty");
+				debug.debug(-142394261359015L, "setDoubleProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2578,11 +2578,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setStringProperty", (global::System.Object)name, (global::System.Object) value);
+				debug.debug(-165922073994779L, "setStringProperty", name, value);
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setStringProperty(String,String)", notWriteable, 1);
@@ -2592,7 +2592,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2611,16 +2611,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (value == null)
 			{
-				this.props.put(name, (global::System.Object)NULL);
+				this.props.put(name, NULL);
 			}
 			else
 			{
-				this.props.put(name, (global::System.Object)value);
+				this.props.put(name, value);
 			}
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setStringProperty");
+				debug.debug(-142394261359015L, "setStringProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2639,7 +2639,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"acknowledge");
+				debug.debug(-165922073994779L, "acknowledge");
 			}
 			if (this.session != null)
 			{
@@ -2660,7 +2660,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"acknowledge");
+				debug.debug(-142394261359015L, "acknowledge");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2677,14 +2677,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"clearBody");
+				debug.debug(-165922073994779L, "clearBody");
 			}
 			// Only the body flag is reset. The property read-only flag is untouched, so properties
 			// need clearProperties to become writable.
 			this.readOnly = false;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"clearBudy");
+				debug.debug(-142394261359015L, "clearBudy");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2703,7 +2703,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setJMSCorrelationID", (global::System.Object) s);
+				debug.debug(-165922073994779L, "setJMSCorrelationID", s);
 			}
 			if (s != null)
 			{
@@ -2743,7 +2743,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setJMSCorrelationID");
+				debug.debug(-142394261359015L, "setJMSCorrelationID");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2760,7 +2760,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"propertyExists", (global::System.Object) s);
+				debug.debug(-165922073994779L, "propertyExists", s);
 			}
 			if (this.props == null)
 			{
@@ -2771,11 +2771,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			bool exists = ((global::java.util.Hashtable)(global::System.Object)this.props).containsKey(s);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"propertyExists", (global::System.Object)global::java.lang.Boolean.valueOf(exists));
+				debug.debug(-142394261359015L, "propertyExists", global::java.lang.Boolean.valueOf(exists));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "propertyExists(String)", (global::System.Object)global::java.lang.Boolean.valueOf(exists));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "propertyExists(String)", global::java.lang.Boolean.valueOf(exists));
 			}
 			return exists;
 		}
@@ -2789,18 +2789,18 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"length");
+				debug.debug(-165922073994779L, "length");
 			}
 			// The length is the encoded size of the message handle, measured without encryption.
 			// It is not the body length.
-			int encodedLength = this.cursor.getEncodedLength((global::com.ibm.disthub2.impl.formats.MessageEncrypter) null);
+			int encodedLength = this.cursor.getEncodedLength(null);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"length", (global::System.Object)global::java.lang.Integer.valueOf(encodedLength));
+				debug.debug(-142394261359015L, "length", global::java.lang.Integer.valueOf(encodedLength));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "length()", (global::System.Object)global::java.lang.Integer.valueOf(encodedLength));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "length()", global::java.lang.Integer.valueOf(encodedLength));
 			}
 			return encodedLength;
 		}
@@ -2817,7 +2817,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.SerialMessage serialMessage = new global::com.ibm.msg.client.wmq.v6.direct.@internal.SerialMessage(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "writeReplace()", (global::System.Object)serialMessage);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "writeReplace()", serialMessage);
 			}
 			return serialMessage;
 		}
@@ -2831,23 +2831,23 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::System.String result;
 			try
 			{
-				buffer.append("\nJMS ProviderMessage class: " + global::java.lang.String.valueOf((global::System.Object)this.messageClass));
-				buffer.append("\n  JMSDeliveryMode: " + global::java.lang.String.valueOf((global::System.Object)this.getJMSDeliveryMode()));
-				buffer.append("\n  JMSExpiration:   " + global::java.lang.String.valueOf((global::System.Object)this.getJMSExpiration()));
-				buffer.append("\n  JMSPriority:     " + global::java.lang.String.valueOf((global::System.Object)this.getJMSPriority()));
-				buffer.append("\n  JMSMessageID:    " + global::java.lang.String.valueOf((global::System.Object)this.getJMSMessageID()));
-				buffer.append("\n  JMSTimestamp:    " + global::java.lang.String.valueOf((global::System.Object)this.getJMSTimestamp()));
-				buffer.append("\n  JMSCorrelationID:" + global::java.lang.String.valueOf((global::System.Object)this.getJMSCorrelationID()));
-				buffer.append("\n  JMSDestination:  " + global::java.lang.String.valueOf((global::System.Object)this.getJMSDestinationAsString()));
-				buffer.append("\n  JMSReplyTo:      " + global::java.lang.String.valueOf((global::System.Object)this.getJMSReplyToAsString()));
-				buffer.append("\n  JMSRedelivered:  " + global::java.lang.String.valueOf((global::System.Object)this.getJMSRedelivered()));
+				buffer.append("\nJMS ProviderMessage class: " + global::java.lang.String.valueOf(messageClass));
+				buffer.append("\n  JMSDeliveryMode: " + global::java.lang.String.valueOf(this.getJMSDeliveryMode()));
+				buffer.append("\n  JMSExpiration:   " + global::java.lang.String.valueOf(this.getJMSExpiration()));
+				buffer.append("\n  JMSPriority:     " + global::java.lang.String.valueOf(this.getJMSPriority()));
+				buffer.append("\n  JMSMessageID:    " + global::java.lang.String.valueOf(this.getJMSMessageID()));
+				buffer.append("\n  JMSTimestamp:    " + global::java.lang.String.valueOf(this.getJMSTimestamp()));
+				buffer.append("\n  JMSCorrelationID:" + global::java.lang.String.valueOf(this.getJMSCorrelationID()));
+				buffer.append("\n  JMSDestination:  " + global::java.lang.String.valueOf(this.getJMSDestinationAsString()));
+				buffer.append("\n  JMSReplyTo:      " + global::java.lang.String.valueOf(this.getJMSReplyToAsString()));
+				buffer.append("\n  JMSRedelivered:  " + global::java.lang.String.valueOf(this.getJMSRedelivered()));
 				global::java.util.Enumeration enumeration = this.getPropertyNames();
 				while (enumeration.hasMoreElements())
 				{
 					global::System.String propertyName = (global::System.String) enumeration.nextElement();
 					// Null-valued properties appear as "null" here, because getObjectProperty maps
 					// the NULL marker back to null.
-					buffer.append("\n  " + global::java.lang.String.valueOf((global::System.Object)propertyName) + ":" + global::java.lang.String.valueOf(this.getObjectProperty(propertyName)));
+					buffer.append("\n  " + global::java.lang.String.valueOf(propertyName) + ":" + global::java.lang.String.valueOf(this.getObjectProperty(propertyName)));
 				}
 			}
 			catch (global::javax.jms.JMSException)
@@ -2868,7 +2868,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getBytesProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getBytesProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -2909,11 +2909,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getBytesProperty", (global::System.Object) result);
+				debug.debug(-142394261359015L, "getBytesProperty", result);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getBytesProperty(String)", (global::System.Object) result);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getBytesProperty(String)", result);
 			}
 			return result;
 		}
@@ -2929,11 +2929,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setBytesProperty", (global::System.Object)name, (global::System.Object) value);
+				debug.debug(-165922073994779L, "setBytesProperty", name, value);
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setBytesProperty(String,byte [ ])", notWriteable, 1);
@@ -2943,7 +2943,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2960,11 +2960,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object) value);
+			this.props.put(name, value);
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setBytesProperty");
+				debug.debug(-142394261359015L, "setBytesProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -2983,7 +2983,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"getCharProperty", (global::System.Object)name1);
+				debug.debug(-165922073994779L, "getCharProperty", name1);
 			}
 			if (this.props == null)
 			{
@@ -3017,11 +3017,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"getCharProperty", (global::System.Object)global::java.lang.Character.valueOf((char)result));
+				debug.debug(-142394261359015L, "getCharProperty", global::java.lang.Character.valueOf((char)result));
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getCharProperty(String)", (global::System.Object)global::java.lang.Character.valueOf((char)result));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "getCharProperty(String)", global::java.lang.Character.valueOf((char)result));
 			}
 			return (unchecked((char)result));
 		}
@@ -3037,11 +3037,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (global::System.Object)"setCharProperty", (global::System.Object)name, (global::System.Object)global::java.lang.Character.valueOf(value));
+				debug.debug(-165922073994779L, "setCharProperty", name, global::java.lang.Character.valueOf(value));
 			}
 			if (this.propertiesReadOnly)
 			{
-				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (global::System.Object[]) null));
+				global::javax.jms.MessageNotWriteableException notWriteable = new global::javax.jms.MessageNotWriteableException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setCharProperty(String,char)", notWriteable, 1);
@@ -3051,7 +3051,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			if (name == null || global::java.lang.String.instancehelper_length(global::java.lang.String.instancehelper_trim(name)) == 0)
 			{
 				global::System.String key = "MQJMS1058";
-				global::System.String message = ConfigEnvironment.getErrorMessage(key, (global::System.Object)name);
+				global::System.String message = ConfigEnvironment.getErrorMessage(key, name);
 				global::java.lang.IllegalArgumentException illegalArgument = new global::java.lang.IllegalArgumentException(message);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -3068,11 +3068,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				}
 				throw invalidName;
 			}
-			this.props.put(name, (global::System.Object)global::java.lang.Character.valueOf(value));
+			this.props.put(name, global::java.lang.Character.valueOf(value));
 			this.setProperties(this.props);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (global::System.Object)"setCharProperty");
+				debug.debug(-142394261359015L, "setCharProperty");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -3110,7 +3110,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSDestinationAsString(String)", "setter", (global::System.Object)destination);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSDestinationAsString(String)", "setter", destination);
 			}
 			global::System.String topic;
 			if (global::java.lang.String.instancehelper_startsWith(destination, "topic://"))
@@ -3131,7 +3131,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSReplyToAsString(String)", "setter", (global::System.Object)replyTo);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "setJMSReplyToAsString(String)", "setter", replyTo);
 			}
 			// As in setJMSDestinationAsString, a leading "topic://" is stripped, because the
 			// reply string holds the plain topic name and getJMSReplyToAsString adds the scheme.
@@ -3175,13 +3175,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsKey(Object)", (global::System.Object)global::java.lang.Boolean.valueOf(true), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsKey(Object)", global::java.lang.Boolean.valueOf(true), 1);
 				}
 				return true;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsKey(Object)", (global::System.Object)global::java.lang.Boolean.valueOf(false), 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsKey(Object)", global::java.lang.Boolean.valueOf(false), 2);
 			}
 			return false;
 		}
@@ -3199,14 +3199,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsValue(Object)", (global::System.Object)global::java.lang.Boolean.valueOf(true), 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsValue(Object)", global::java.lang.Boolean.valueOf(true), 1);
 					}
 					return true;
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsValue(Object)", (global::System.Object)global::java.lang.Boolean.valueOf(false), 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "containsValue(Object)", global::java.lang.Boolean.valueOf(false), 2);
 			}
 			return false;
 		}
@@ -3232,7 +3232,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			bool empty = this.getProperties().isEmpty();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isEmpty()", "getter", (global::System.Object)global::java.lang.Boolean.valueOf(empty));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "isEmpty()", "getter", global::java.lang.Boolean.valueOf(empty));
 			}
 			return empty;
 		}
@@ -3255,7 +3255,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::java.util.HashSet result = keys;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "keySet()", (global::System.Object)result);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "keySet()", result);
 			}
 			return result;
 		}
@@ -3306,7 +3306,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			int count = this.getProperties().size();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "size()", (global::System.Object)global::java.lang.Integer.valueOf(count));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "size()", global::java.lang.Integer.valueOf(count));
 			}
 			return count;
 		}
@@ -3322,7 +3322,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 			global::java.util.Set entries = this.entrySet();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "values()", (global::System.Object)entries);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "values()", entries);
 			}
 			return entries;
 		}
@@ -3331,7 +3331,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal {
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "static", "SCCS id", (global::System.Object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.MessageImpl", "static", "SCCS id", sccsid);
 			}
 			MessageImpl.debug = new global::com.ibm.disthub2.impl.client.DebugObject("MessageImpl");
 			// This shared marker stands in for null property values in Hashtable. The getters

@@ -65,7 +65,7 @@ namespace com
 									public virtual bool containsWildcard(com.ibm.msg.client.wmq.common.@internal.WMQDestination topic)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", new object[]{topic});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", new object[]{topic});
 										System.String tName;
 										try
 										{
@@ -74,16 +74,16 @@ namespace com
 										catch (javax.jms.JMSException e)
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", e);
+												com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", e);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", java.lang.Boolean.valueOf(false), 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", java.lang.Boolean.valueOf(false), 1);
 											return false;
 										}
 										// A wildcard is found when either search returns an index
 										// of 0 or more. Both must return -1 for a plain name.
 										bool retVal = !(findFirstMatchManyWildcard(tName) < 0 && findFirstMatchOneWildcard(tName) < 0);
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", java.lang.Boolean.valueOf(retVal), 2);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "containsWildcard(WMQDestination)", java.lang.Boolean.valueOf(retVal), 2);
 										
 										return retVal;
 									}
@@ -99,7 +99,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "isClosed", java.lang.Boolean.valueOf(!active));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "isClosed()", "getter", java.lang.Boolean.valueOf(!active));
+											com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "isClosed()", "getter", java.lang.Boolean.valueOf(!active));
 										
 										return !active;
 									}
@@ -109,14 +109,14 @@ namespace com
 									public virtual void  setTimeToLive(long timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setTimeToLive", java.lang.Long.valueOf(timeToLive));
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										System.String exMsg;
@@ -131,7 +131,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key);
 											com.ibm.mq.jms.JMSInvalidParameterException illegalParamEx = new com.ibm.mq.jms.JMSInvalidParameterException(exMsg);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", illegalParamEx, 2);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", illegalParamEx, 2);
 											throw illegalParamEx;
 										}
 										else if (timeToLive > 0)
@@ -140,7 +140,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key);
 											javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", jmse, 3);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)", jmse, 3);
 											throw jmse;
 										}
 										// Reached only with timeToLive equal to 0.
@@ -148,7 +148,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "setTimeToLive");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(long)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,12 +156,12 @@ namespace com
 									public virtual void  send(com.ibm.msg.client.provider.ProviderMessage message, int deliveryMode, int priority, long timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										
@@ -176,7 +176,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key, "Topic");
 											com.ibm.mq.jms.JMSNotSupportedException jmse = new com.ibm.mq.jms.JMSNotSupportedException(exMsg);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 2);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 2);
 											throw jmse;
 										}
 										
@@ -191,7 +191,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key);
 											javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 3);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 3);
 											throw jmse;
 										}
 										
@@ -199,7 +199,7 @@ namespace com
 										{
 											javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1006", "Time to Live", java.lang.String.valueOf(timeToLive));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 4);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)", jmse, 4);
 											throw jmse;
 										}
 										
@@ -215,7 +215,7 @@ namespace com
 										
 										publishInternal(topic, gryphonDomesticMessage, deliveryMode, priority, timeToLive);
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage,int,int,long)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -223,14 +223,14 @@ namespace com
 									private MessageImpl  createGryphonDomesticMessage(com.ibm.msg.client.provider.ProviderMessage message)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", new object[]{message});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", new object[]{message});
 										
 										MessageImpl gryphonMessage;
 										if (message is MessageImpl)
 										{
 											gryphonMessage = (MessageImpl) message;
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", gryphonMessage, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", gryphonMessage, 1);
 											return gryphonMessage;
 										}
 										
@@ -282,7 +282,7 @@ namespace com
 												catch (javax.jms.MessageEOFException eofException)
 												{
 													if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-														com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", eofException);
+														com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", eofException);
 												}
 												break;
 											}
@@ -329,15 +329,15 @@ namespace com
 										// The source must implement JmsReadablePropertyContext, or
 										// the cast throws. With no properties, the loop does
 										// nothing.
-										java.util.Enumeration propertyNames = ((com.ibm.msg.client.jms.JmsReadablePropertyContext) message).getPropertyNames();
+										java.util.Enumeration propertyNames = message.getPropertyNames();
 										while (propertyNames.hasMoreElements())
 										{
 											System.String propertyName = (System.String) propertyNames.nextElement();
-											gryphonMessage.setObjectProperty(propertyName, ((com.ibm.msg.client.jms.JmsReadablePropertyContext) message).getObjectProperty(propertyName));
+											gryphonMessage.setObjectProperty(propertyName, message.getObjectProperty(propertyName));
 										}
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", gryphonMessage, 2);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "createGryphonDomesticMessage(ProviderMessage)", gryphonMessage, 2);
 										return gryphonMessage;
 									}
 									
@@ -346,12 +346,12 @@ namespace com
 									protected internal virtual void  publishInternal(com.ibm.msg.client.wmq.common.@internal.WMQDestination topic, MessageImpl message, int deliveryMode, int priority, long timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", new object[]{topic, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", new object[]{topic, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										
@@ -361,7 +361,7 @@ namespace com
 											System.String exMsg = ConfigEnvironment.getErrorMessage(key, "ProviderMessage");
 											javax.jms.MessageFormatException mfe = new javax.jms.MessageFormatException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", mfe, 2);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", mfe, 2);
 											throw mfe;
 										}
 										
@@ -391,7 +391,7 @@ namespace com
 											System.String exMsg = ConfigEnvironment.getErrorMessage(key);
 											javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", jmse, 3);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", jmse, 3);
 											throw jmse;
 										}
 										else
@@ -478,14 +478,14 @@ namespace com
 										catch (java.io.IOException ioe)
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", ioe);
+												com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", ioe);
 											JMSWrappedException jmse = new JMSWrappedException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(800870265, new object[]{ioe}), ioe);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", jmse, 4);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)", jmse, 4);
 											throw jmse;
 										}
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "publishInternal(WMQDestination,MessageImpl,int,int,long)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -496,7 +496,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getSession", parentSession);
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getSession()", "getter", parentSession);
+											com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getSession()", "getter", parentSession);
 										
 										return parentSession;
 									}
@@ -506,12 +506,12 @@ namespace com
 									public virtual void  send(com.ibm.msg.client.provider.ProviderDestination topic, com.ibm.msg.client.provider.ProviderMessage message, int deliveryMode, int priority, long timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", new object[]{topic, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", new object[]{topic, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										
@@ -526,7 +526,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key);
 											javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 2);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 2);
 											throw jmse;
 										}
 										
@@ -537,7 +537,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key, "Topic");
 											com.ibm.mq.jms.JMSParameterIsNullException jmse = new com.ibm.mq.jms.JMSParameterIsNullException(exMsg);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 3);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 3);
 											throw jmse;
 										}
 										
@@ -548,7 +548,7 @@ namespace com
 										{
 											javax.jms.InvalidDestinationException jmse = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(231319338, new object[]{java.lang.Object.instancehelper_getClass(topic).toString()}));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 4);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 4);
 											throw jmse;
 										}
 										
@@ -558,7 +558,7 @@ namespace com
 										{
 											javax.jms.InvalidDestinationException jmse = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(166257773, new object[]{topic}));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 5);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 5);
 											throw jmse;
 										}
 										
@@ -580,7 +580,7 @@ namespace com
 											exMsg = ConfigEnvironment.getErrorMessage(key);
 											javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 6);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 6);
 											throw jmse;
 										}
 										
@@ -588,7 +588,7 @@ namespace com
 										{
 											javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1006", "Time to Live", java.lang.String.valueOf(timeToLive));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 7);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)", jmse, 7);
 											throw jmse;
 										}
 										
@@ -604,7 +604,7 @@ namespace com
 										publishInternal(wmqTopic, gryphonDomesticMessage, deliveryMode, priority, timeToLive);
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage,int,int,long)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -612,20 +612,20 @@ namespace com
 									public virtual long  getTimeToLive()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()");
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "getTimeToLive");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()", illegalStateException);
 											throw illegalStateException;
 										}
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getTimeToLive", java.lang.Long.valueOf(timeToLive));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()", java.lang.Long.valueOf(timeToLive));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getTimeToLive()", java.lang.Long.valueOf(timeToLive));
 										return timeToLive;
 									}
 									
@@ -634,20 +634,20 @@ namespace com
 									public virtual int  getPriority()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()");
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "getPriority");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()", illegalStateException);
 											throw illegalStateException;
 										}
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getPriority", java.lang.Integer.valueOf(priority));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()", java.lang.Integer.valueOf(priority));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getPriority()", java.lang.Integer.valueOf(priority));
 										return priority;
 									}
 									
@@ -656,20 +656,20 @@ namespace com
 									public virtual int  getDeliveryMode()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()");
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "getDeliveryMode");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()", illegalStateException);
 											throw illegalStateException;
 										}
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getDeliveryMode", java.lang.Integer.valueOf(deliveryMode));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()", java.lang.Integer.valueOf(deliveryMode));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDeliveryMode()", java.lang.Integer.valueOf(deliveryMode));
 										return deliveryMode;
 									}
 									
@@ -678,20 +678,20 @@ namespace com
 									public virtual bool  getDisableMessageTimestamp()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()");
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "getDisableMessageTimestamp");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()", illegalStateException);
 											throw illegalStateException;
 										}
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getDisableMessageTimestamp", java.lang.Boolean.valueOf(disableMessageTimestamp));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()", java.lang.Boolean.valueOf(disableMessageTimestamp));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageTimestamp()", java.lang.Boolean.valueOf(disableMessageTimestamp));
 										return disableMessageTimestamp;
 									}
 									
@@ -705,7 +705,7 @@ namespace com
 									{
 										int _closingFromSession = closingFromSession ? 1 : 0;
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", new object[]{java.lang.Boolean.valueOf(_closingFromSession != 0)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", new object[]{java.lang.Boolean.valueOf(_closingFromSession != 0)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "close");
 										if (isClosed())
@@ -713,7 +713,7 @@ namespace com
 											if (debug.debugIt(64))
 												debug.debug(- 142394261359015L, "close");
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", 1);
 											return ;
 										}
 										active = false;
@@ -721,20 +721,20 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "close");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", 2);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "close(boolean)", 2);
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
 									private int  findFirstMatchManyWildcard(System.String requestedTopic)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", new object[]{requestedTopic});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", new object[]{requestedTopic});
 										
 										int requestedTopicLength = requestedTopic.Length;
 										if (requestedTopicLength == 0)
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(- 1), 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(- 1), 1);
 											return - 1;
 										}
 										
@@ -743,13 +743,13 @@ namespace com
 											if (requestedTopic[0] == '#')
 											{
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(0), 2);
+													com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(0), 2);
 												return 0;
 											}
 											else
 											{
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(- 1), 3);
+													com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(- 1), 3);
 												return - 1;
 											}
 										}
@@ -757,7 +757,7 @@ namespace com
 										if (requestedTopic[0] == '#' && requestedTopic[1] == '/')
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(0), 4);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(0), 4);
 											return 0;
 										}
 										
@@ -773,7 +773,7 @@ namespace com
 											// match is at 1 and the result is 2.
 											int secHashPos = first + 1;
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(secHashPos), 5);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(secHashPos), 5);
 											return secHashPos;
 										}
 										
@@ -785,12 +785,12 @@ namespace com
 										{
 											int lastHashPos = requestedTopicLength - 1;
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(lastHashPos), 6);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(lastHashPos), 6);
 											return lastHashPos;
 										}
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(first), 7);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchManyWildcard(String)", java.lang.Integer.valueOf(first), 7);
 										return first;
 									}
 									
@@ -798,13 +798,13 @@ namespace com
 									private int  findFirstMatchOneWildcard(System.String requestedTopic)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", new object[]{requestedTopic});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", new object[]{requestedTopic});
 										
 										int requestedTopicLength = requestedTopic.Length;
 										if (requestedTopicLength == 0)
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(- 1), 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(- 1), 1);
 											return - 1;
 										}
 										
@@ -813,13 +813,13 @@ namespace com
 											if (requestedTopic[0] == '+')
 											{
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(0), 2);
+													com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(0), 2);
 												return 0;
 											}
 											else
 											{
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(- 1), 3);
+													com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(- 1), 3);
 												return - 1;
 											}
 										}
@@ -827,7 +827,7 @@ namespace com
 										if (requestedTopic[0] == '+' && requestedTopic[1] == '/')
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(0), 4);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(0), 4);
 											return 0;
 										}
 										
@@ -839,7 +839,7 @@ namespace com
 										{
 											int secPlusPos = first + 1;
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(secPlusPos), 5);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(secPlusPos), 5);
 											return secPlusPos;
 										}
 										
@@ -850,12 +850,12 @@ namespace com
 										{
 											int lastPlusPos = requestedTopicLength - 1;
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(lastPlusPos), 6);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(lastPlusPos), 6);
 											return lastPlusPos;
 										}
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(first), 7);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "findFirstMatchOneWildcard(String)", java.lang.Integer.valueOf(first), 7);
 										return first;
 									}
 									
@@ -872,7 +872,7 @@ namespace com
 										this.priority = 4;
 										this.timeToLive = 0;
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", new object[]{providerTopic, parentSession, properties});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", new object[]{providerTopic, parentSession, properties});
 										// Records the default delivery mode in the property
 										// context as well, so it must follow the field assignment
 										// above.
@@ -888,7 +888,7 @@ namespace com
 											{
 												javax.jms.InvalidDestinationException invalidDestinationException = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(231319338, new object[]{java.lang.Object.instancehelper_getClass(providerTopic).toString()}));
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", invalidDestinationException, 1);
+													com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", invalidDestinationException, 1);
 												throw invalidDestinationException;
 											}
 											
@@ -898,12 +898,12 @@ namespace com
 											{
 												javax.jms.InvalidDestinationException invalidDestinationException = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(166257773, new object[]{this.topic}));
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", invalidDestinationException, 2);
+													com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)", invalidDestinationException, 2);
 												throw invalidDestinationException;
 											}
 										}
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "<init>(ProviderDestination,SessionImpl,JmsPropertyContext)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -912,21 +912,21 @@ namespace com
 									{
 										int _value = value ? 1 : 0;
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)", new object[]{java.lang.Boolean.valueOf(_value != 0)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)", new object[]{java.lang.Boolean.valueOf(_value != 0)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setDisableMessageID", java.lang.Boolean.valueOf(_value != 0));
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)", illegalStateException);
 											throw illegalStateException;
 										}
 										disableMessageID = _value!=0;
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "setDisableMessageID");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageID(boolean)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -934,20 +934,20 @@ namespace com
 									public virtual bool  getDisableMessageID()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()");
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "getDisableMessageID");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()", illegalStateException);
 											throw illegalStateException;
 										}
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "getDisableMessageID", java.lang.Boolean.valueOf(disableMessageID));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()", java.lang.Boolean.valueOf(disableMessageID));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDisableMessageID()", java.lang.Boolean.valueOf(disableMessageID));
 										return disableMessageID;
 									}
 									
@@ -957,21 +957,21 @@ namespace com
 									{
 										int _value = value ? 1 : 0;
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)", new object[]{java.lang.Boolean.valueOf(_value != 0)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)", new object[]{java.lang.Boolean.valueOf(_value != 0)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setDisableMessageTimestamp", java.lang.Boolean.valueOf(_value != 0));
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)", illegalStateException);
 											throw illegalStateException;
 										}
 										disableMessageTimestamp = _value!=0;
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "setDisableMessageTimestamp");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDisableMessageTimestamp(boolean)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -979,14 +979,14 @@ namespace com
 									public virtual void  setDeliveryMode(int deliveryMode)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)", new object[]{java.lang.Integer.valueOf(deliveryMode)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)", new object[]{java.lang.Integer.valueOf(deliveryMode)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setDeliveryMode", java.lang.Integer.valueOf(deliveryMode));
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)", illegalStateException);
 											throw illegalStateException;
 										}
 										
@@ -997,7 +997,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "setDeliveryMode");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setDeliveryMode(int)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1005,14 +1005,14 @@ namespace com
 									public virtual void  setPriority(int priority)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)", new object[]{java.lang.Integer.valueOf(priority)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)", new object[]{java.lang.Integer.valueOf(priority)});
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setPriority", java.lang.Integer.valueOf(priority));
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)", illegalStateException);
 											throw illegalStateException;
 										}
 										
@@ -1022,7 +1022,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "setPriority");
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setPriority(int)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1030,7 +1030,7 @@ namespace com
 									public virtual void  setTimeToLive(int timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(int)", "setter", java.lang.Integer.valueOf(timeToLive));
+											com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "setTimeToLive(int)", "setter", java.lang.Integer.valueOf(timeToLive));
 										if (debug.debugIt(32))
 											debug.debug(- 165922073994779L, "setTimeToLive", java.lang.Long.valueOf(timeToLive));
 										// Widens to long and applies the same rules, so only 0 is
@@ -1048,7 +1048,7 @@ namespace com
 										if (debug.debugIt(64))
 											debug.debug(- 142394261359015L, "isActive", java.lang.Boolean.valueOf(active));
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "isActive()", "getter", java.lang.Boolean.valueOf(active));
+											com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "isActive()", "getter", java.lang.Boolean.valueOf(active));
 										
 										return active;
 									}
@@ -1058,12 +1058,12 @@ namespace com
 									public virtual void  send(com.ibm.msg.client.provider.ProviderMessage message)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", new object[]{message});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", new object[]{message});
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										
@@ -1073,7 +1073,7 @@ namespace com
 											System.String exMsg = ConfigEnvironment.getErrorMessage(key, "Topic");
 											com.ibm.mq.jms.JMSNotSupportedException jmse = new com.ibm.mq.jms.JMSNotSupportedException(exMsg);
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", jmse, 2);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)", jmse, 2);
 											throw jmse;
 										}
 										
@@ -1082,7 +1082,7 @@ namespace com
 										this.send(message, this.deliveryMode, this.priority, this.timeToLive);
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderMessage)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1091,12 +1091,12 @@ namespace com
 									{
 										com.ibm.msg.client.provider.ProviderDestination objDestination = topic;
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", new object[]{objDestination, message});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", new object[]{objDestination, message});
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", illegalStateException, 1);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", illegalStateException, 1);
 											throw illegalStateException;
 										}
 										
@@ -1113,7 +1113,7 @@ namespace com
 												exMsg = ConfigEnvironment.getErrorMessage(key, "Topic");
 												com.ibm.mq.jms.JMSParameterIsNullException jmse = new com.ibm.mq.jms.JMSParameterIsNullException(exMsg);
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 2);
+													com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 2);
 												throw jmse;
 											}
 											else
@@ -1124,7 +1124,7 @@ namespace com
 										{
 											javax.jms.InvalidDestinationException jmse = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(231319338, new object[]{java.lang.Object.instancehelper_getClass(objDestination).toString()}));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 3);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 3);
 											throw jmse;
 										}
 										
@@ -1134,7 +1134,7 @@ namespace com
 										{
 											javax.jms.InvalidDestinationException jmse = new javax.jms.InvalidDestinationException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(166257773, new object[]{objDestination}));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 4);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)", jmse, 4);
 											throw jmse;
 										}
 										
@@ -1179,10 +1179,10 @@ namespace com
 										if (offset < 0)
 											offset = 1;
 										
-										send((com.ibm.msg.client.provider.ProviderDestination) wmqTopic, message, msgDeliveryMode, msgPriority, offset);
+										send(wmqTopic, message, msgDeliveryMode, msgPriority, offset);
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)");
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "send(ProviderDestination,ProviderMessage)");
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1190,11 +1190,11 @@ namespace com
 									public virtual void  closeTP()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()");
 										if (isClosed())
 										{
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()", 1);
+												com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()", 1);
 											return ;
 										}
 										// The session is notified before close(false) runs,
@@ -1213,7 +1213,7 @@ namespace com
 										
 										close(false);
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()", 2);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "closeTP()", 2);
 									}
 									
 									[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1221,17 +1221,17 @@ namespace com
 									public virtual com.ibm.msg.client.provider.ProviderDestination  getDestination()
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()");
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()");
 										if (isClosed())
 										{
 											javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1924738140, null));
 											if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-												com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()", illegalStateException);
+												com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()", illegalStateException);
 											throw illegalStateException;
 										}
 										
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()", this.topic);
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "getDestination()", this.topic);
 										return this.topic;
 									}
 									
@@ -1246,7 +1246,7 @@ namespace com
 									public override bool  validate(System.Object name, System.Object value)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", new object[]{name, value});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", new object[]{name, value});
 										
 										if (name.Equals("deliveryMode"))
 										{
@@ -1258,7 +1258,7 @@ namespace com
 												System.String exMsg = ConfigEnvironment.getErrorMessage(key);
 												javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", jmse, 1);
+													com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", jmse, 1);
 												throw jmse;
 											}
 										}
@@ -1271,12 +1271,12 @@ namespace com
 												System.String exMsg = ConfigEnvironment.getErrorMessage(key);
 												javax.jms.JMSException jmse = new javax.jms.JMSException(exMsg, key);
 												if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-													com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", jmse, 2);
+													com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", jmse, 2);
 												throw jmse;
 											}
 										}
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", java.lang.Boolean.valueOf(true));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "validate(Object,Object)", java.lang.Boolean.valueOf(true));
 										return true;
 									}
 									
@@ -1286,9 +1286,9 @@ namespace com
 									public virtual bool  providerPriorityValidate(int priority)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerPriorityValidate(int)", new object[]{java.lang.Integer.valueOf(priority)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerPriorityValidate(int)", new object[]{java.lang.Integer.valueOf(priority)});
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerPriorityValidate(int)", java.lang.Boolean.valueOf(false));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerPriorityValidate(int)", java.lang.Boolean.valueOf(false));
 										return false;
 									}
 									
@@ -1297,9 +1297,9 @@ namespace com
 									public virtual bool  providerTimeToLiveValidate(long timeToLive)
 									{
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerTimeToLiveValidate(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
+											com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerTimeToLiveValidate(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
 										if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-											com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerTimeToLiveValidate(long)", java.lang.Boolean.valueOf(false));
+											com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageProducerImpl", "providerTimeToLiveValidate(long)", java.lang.Boolean.valueOf(false));
 										return false;
 									}
 									

@@ -71,7 +71,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"MessageQueue");
+                debug.debug(-165922073994779L, "MessageQueue");
             }
             this.normalQueue = new com.ibm.disthub2.impl.util.Queue();
             this.priorityQueue = new com.ibm.disthub2.impl.util.Queue();
@@ -82,7 +82,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             this.enableFlowControl = false;
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"MessageQueue");
+                debug.debug(-142394261359015L, "MessageQueue");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -102,13 +102,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"start");
+                debug.debug(-165922073994779L, "start");
             }
             this.stopped = false;
             global::java.lang.Object.instancehelper_notifyAll(this);
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"start");
+                debug.debug(-142394261359015L, "start");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"moveTo", (object)target);
+                debug.debug(-165922073994779L, "moveTo", target);
             }
             lock (target)
             {
@@ -154,7 +154,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"moveTo");
+                debug.debug(-142394261359015L, "moveTo");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -178,7 +178,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"moveMessageFor", (object)consumer, (object)target);
+                debug.debug(-165922073994779L, "moveMessageFor", consumer, target);
             }
             // Holding queue with max 0, so the overflow check never applies, and flow control is
             // off because it is never attached. Its messageCount is not touched by enqueue here,
@@ -227,7 +227,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"moveMessagesFor");
+                debug.debug(-142394261359015L, "moveMessagesFor");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -256,7 +256,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"dequeue");
+                debug.debug(-165922073994779L, "dequeue");
             }
             // A loop and not a single wait, so that spurious wakeups, and wakeups from start(),
             // stop() or moveTo that leave nothing to take, all go back to waiting.
@@ -271,11 +271,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     {
                         if (debug.debugIt(64))
                         {
-                            debug.debug(-142394261359015L, (object)"dequeue", (object)null);
+                            debug.debug(-142394261359015L, "dequeue", null);
                         }
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", (object)null, 1);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", null, 1);
                         }
                         return null;
                     }
@@ -303,11 +303,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                         {
                             if (debug.debugIt(64))
                             {
-                                debug.debug(-142394261359015L, (object)"dequeue", (object)"appConnectionClosed=true", (object)null);
+                                debug.debug(-142394261359015L, "dequeue", "appConnectionClosed=true", null);
                             }
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
-                                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", (object)null, 2);
+                                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", null, 2);
                             }
                             return null;
                         }
@@ -348,11 +348,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = this.dequeueImmediate();
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"dequeue", (object)message);
+                debug.debug(-142394261359015L, "dequeue", message);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", (object)message, 3);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeue()", message, 3);
             }
             return message;
         }
@@ -376,7 +376,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"dequeueWait", (object)global::java.lang.Long.valueOf(timeout));
+                debug.debug(-165922073994779L, "dequeueWait", global::java.lang.Long.valueOf(timeout));
             }
             if (!this.stopped)
             {
@@ -385,11 +385,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = this.dequeueImmediate();
                     if (debug.debugIt(64))
                     {
-                        debug.debug(-142394261359015L, (object)"dequeueWait", (object)message);
+                        debug.debug(-142394261359015L, "dequeueWait", message);
                     }
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", (object)message, 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", message, 1);
                     }
                     return message;
                 }
@@ -405,7 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             {
                 if (!this.alive)
                 {
-                    global::java.lang.InterruptedException iex = new global::java.lang.InterruptedException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(-1683405580, (object[])null));
+                    global::java.lang.InterruptedException iex = new global::java.lang.InterruptedException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(-1683405580, null));
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", iex);
@@ -438,11 +438,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                         com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = this.dequeueImmediate();
                         if (debug.debugIt(64))
                         {
-                            debug.debug(-142394261359015L, (object)"dequeueWait", (object)message);
+                            debug.debug(-142394261359015L, "dequeueWait", message);
                         }
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", (object)message, 2);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", message, 2);
                         }
                         return message;
                     }
@@ -450,11 +450,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"dequeueWait", (object)null);
+                debug.debug(-142394261359015L, "dequeueWait", null);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", (object)null, 3);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueWait(long)", null, 3);
             }
             return null;
         }
@@ -471,7 +471,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"dequeueNoWait");
+                debug.debug(-165922073994779L, "dequeueNoWait");
             }
             com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = null;
             if (!this.stopped)
@@ -483,11 +483,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"dequeueNoWait", (object)message);
+                debug.debug(-142394261359015L, "dequeueNoWait", message);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueNoWait()", (object)message);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueNoWait()", message);
             }
             return message;
         }
@@ -506,7 +506,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"close", (object)exception, (object)global::java.lang.Boolean.valueOf(appConnClosed));
+                debug.debug(-165922073994779L, "close", exception, global::java.lang.Boolean.valueOf(appConnClosed));
             }
             this.alive = false;
             // alive is volatile, and the barrier mirrors the one at other writes of it. Waiters
@@ -521,7 +521,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"close");
+                debug.debug(-142394261359015L, "close");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -549,7 +549,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"enqueue", (object)message);
+                debug.debug(-165922073994779L, "enqueue", message);
             }
             // When full, disposable messages are dropped from both bands before the new one is
             // added. For example, with max 10, 10 queued and 3 of them disposable, 7 remain and
@@ -558,7 +558,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             {
                 if (debug.debugIt(2))
                 {
-                    debug.debug(2L, (object)"enqueue", (object)("**>Msg count=" + this.messageCount + " .ge. max(" + this.maxMessageCount + ") will clear disposables"));
+                    debug.debug(2L, "enqueue", "**>Msg count=" + this.messageCount + " .ge. max(" + this.maxMessageCount + ") will clear disposables");
                 }
                 global::java.util.Vector qVector = new global::java.util.Vector();
                 com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl element;
@@ -609,7 +609,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     data.put("ConnectionImpl", "null");
                     // With no connection to report to, a diagnostic record is written and the
                     // overflow is not delivered.
-                    global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "enqueue(MessageImpl)", "XO006001", data, (global::java.lang.Class)null);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "enqueue(MessageImpl)", "XO006001", data, null);
                 }
                 // If clearing freed no room, the buffer is filled with messages that cannot be
                 // dropped. The queue is then shut down so consumers stop waiting:
@@ -619,7 +619,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                 {
                     if (debug.debugIt(2))
                     {
-                        debug.debug(2L, (object)"enqueue", (object)"**>Msg Q full with NON disposables, will throw exception to close connection");
+                        debug.debug(2L, "enqueue", "**>Msg Q full with NON disposables, will throw exception to close connection");
                     }
                     this.alive = false;
                     System.Threading.Thread.MemoryBarrier();
@@ -655,19 +655,19 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     }
                     if (debug.debugIt(2))
                     {
-                        debug.debug(-175584356845707L, (object)"enqueue", (object)(this.conn + ":freeSpace=" + freeSpace + ",changed priority from " + oldhdlpri));
+                        debug.debug(-175584356845707L, "enqueue", this.conn + ":freeSpace=" + freeSpace + ",changed priority from " + oldhdlpri);
                     }
                 }
                 else if (debug.debugIt(2))
                 {
-                    debug.debug(-175584356845707L, (object)"enqueue", (object)(this.conn + ":freeSpace=" + freeSpace + ",priority not updated:" + oldhdlpri));
+                    debug.debug(-175584356845707L, "enqueue", this.conn + ":freeSpace=" + freeSpace + ",priority not updated:" + oldhdlpri);
                 }
             }
             try
             {
                 if (debug.debugIt(16))
                 {
-                    debug.debug(16L, (object)"enqueue", (object)"finally doing it", (object)message);
+                    debug.debug(16L, "enqueue", "finally doing it", message);
                 }
                 // JMS priorities 5 to 9 count as expedited and go to the priority band; 0 to 4 go
                 // to the normal band.
@@ -693,7 +693,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"enqueue");
+                debug.debug(-142394261359015L, "enqueue");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -714,13 +714,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"stop");
+                debug.debug(-165922073994779L, "stop");
             }
             this.stopped = true;
             global::java.lang.Object.instancehelper_notifyAll(this);
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"stop");
+                debug.debug(-142394261359015L, "stop");
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
@@ -744,7 +744,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, (object)"dequeueImmediate");
+                debug.debug(-165922073994779L, "dequeueImmediate");
             }
             com.ibm.msg.client.wmq.v6.direct.@internal.MessageImpl message = null;
             if (!this.priorityQueue.isEmpty())
@@ -759,7 +759,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             {
                 if (debug.debugIt(16))
                 {
-                    debug.debug(-153415734321212L, (object)"dequeueImmediate: result==null");
+                    debug.debug(-153415734321212L, "dequeueImmediate: result==null");
                 }
                 global::com.ibm.disthub2.impl.util.Assert.failure();
             }
@@ -799,27 +799,27 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                             }
                             if (debug.debugIt(2))
                             {
-                                debug.debug(-175584356845707L, (object)"dequeueImmediate", (object)(this.conn + ":freeSpace=" + freeSpace + ",oldprio=" + oldHandlePriority + ",advancedRecvWindow to " + this.fsh.minPriority()));
+                                debug.debug(-175584356845707L, "dequeueImmediate", this.conn + ":freeSpace=" + freeSpace + ",oldprio=" + oldHandlePriority + ",advancedRecvWindow to " + this.fsh.minPriority());
                             }
                         }
                         else if (debug.debugIt(2))
                         {
-                            debug.debug(-175584356845707L, (object)"dequeueImmediate", (object)(this.conn + ":freeSpace=" + freeSpace + ",oldprio=" + oldHandlePriority + ",recvwindow not advanced:" + this.fsh.minPriority()));
+                            debug.debug(-175584356845707L, "dequeueImmediate", this.conn + ":freeSpace=" + freeSpace + ",oldprio=" + oldHandlePriority + ",recvwindow not advanced:" + this.fsh.minPriority());
                         }
                     }
                     else if (debug.debugIt(2))
                     {
-                        debug.debug(-175584356845707L, (object)"dequeueImmediate", (object)(this.conn + ":freeSpace=" + freeSpace + ",priority not changed"));
+                        debug.debug(-175584356845707L, "dequeueImmediate", this.conn + ":freeSpace=" + freeSpace + ",priority not changed");
                     }
                 }
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, (object)"dequeueImmediate", (object)message);
+                debug.debug(-142394261359015L, "dequeueImmediate", message);
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueImmediate()", (object)message);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.MessageQueue", "dequeueImmediate()", message);
             }
             return message;
         }

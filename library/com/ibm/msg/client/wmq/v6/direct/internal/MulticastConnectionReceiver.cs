@@ -35,9 +35,9 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// concurrent register of the same name cannot shift the index in between.
 				lock (topicMatches)
 				{
-					if ((topicMatches.indexOf((System.Object) topic)) > (- 1))
+					if ((topicMatches.indexOf(topic)) > (- 1))
 					{
-						topicMatches.removeElementAt(topicMatches.indexOf((System.Object) topic));
+						topicMatches.removeElementAt(topicMatches.indexOf(topic));
 					}
 				}
 			}
@@ -86,11 +86,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 				// This duplicate check runs outside the lock, so two callers registering the same
 				// topic at once could both add it.
-				if (topicMatches.indexOf((System.Object) topic) < 0)
+				if (topicMatches.indexOf(topic) < 0)
 				{
 					lock (topicMatches)
 					{
-						topicMatches.addElement((System.Object) topic);
+						topicMatches.addElement(topic);
 					}
 				}
 			}

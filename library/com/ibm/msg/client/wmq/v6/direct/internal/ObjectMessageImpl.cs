@@ -26,7 +26,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.ObjectMessageImpl", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.ObjectMessageImpl", "static", "SCCS id", sccsid);
 			}
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.ObjectMessageImpl.debug = new global::com.ibm.disthub2.impl.client.DebugObject("ObjectMessageImpl");
 		}
@@ -39,7 +39,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			// The bytes are never stored. The call only records a failure data capture under probe
 			// XO00F001 and returns with the body unchanged.
-			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setSerializedObject(byte[])", "XO00F001", (global::java.util.HashMap)null, (global::java.lang.Class)null);
+			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setSerializedObject(byte[])", "XO00F001", null, null);
 		}
 
 		public ObjectMessageImpl(global::com.ibm.disthub2.impl.formats.MessageHandle cursor, ConnectionImpl conn) : base(cursor, conn)
@@ -309,7 +309,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			// This provider never hands out raw bytes. The call records a failure data capture
 			// under probe XO00F002 and always returns null.
-			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getSerializedObject()", "XO00F002", (global::java.util.HashMap)null, (global::java.lang.Class)null);
+			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getSerializedObject()", "XO00F002", null, null);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.ObjectMessageImpl", "getSerializedObject()", "getter", null);

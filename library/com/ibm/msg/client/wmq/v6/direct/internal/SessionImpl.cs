@@ -895,7 +895,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			global::java.lang.StringBuffer stringBuffer = new global::java.lang.StringBuffer(array.Length);
 			for (int i = 0; i < array.Length; i++)
 			{
-				int num = (int)array[i];
+				int num = array[i];
 				// Rejected bytes are dropped rather than replaced, so the prefix is usually
 				// shorter than the draw.
 				bool flag2 = num != 47 && num != 35 && num != 43 && num != 63 && num >= 48 && num <= 122;
@@ -1156,7 +1156,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			{
 				global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.debug.debug(-165922073994779L, "close");
 			}
-			this.close((global::java.lang.Exception)null, true);
+			this.close(null, true);
 			flag = global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.debug.debugIt(64);
 			if (flag)
 			{
@@ -1972,7 +1972,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					destination
 				});
 			}
-			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "recreateMessageReference", "XO002001", (global::java.util.HashMap)null, global::ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
+			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "recreateMessageReference", "XO002001", null, global::ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 			flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
@@ -1993,7 +1993,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 					flatMR
 				});
 			}
-			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getDestinationURI", "XO00D001", (global::java.util.HashMap)null, global::ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
+			global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getDestinationURI", "XO00D001", null, global::ikvm.@internal.ClassLiteral<global::javax.jms.JMSException>.Value);
 			flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (flag)
 			{
@@ -2118,7 +2118,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.SessionImpl", "static", "SCCS id", (object)SessionImpl.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.SessionImpl", "static", "SCCS id", sccsid);
 			}
 			SessionImpl.debug = new global::com.ibm.disthub2.impl.client.DebugObject("SessionImpl");
 			SessionImpl.cryptorand = new global::com.ibm.disthub2.impl.security.MinCrypto();

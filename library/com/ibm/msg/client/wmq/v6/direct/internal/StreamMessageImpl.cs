@@ -215,7 +215,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	object field = this.fields.elementAt(this.lastField);
 	// Null and the shared NULL marker are both refused as numbers. The marker is compared by
 	// reference, so only that one instance matches.
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    throw throwable;
 	}
 	object field = this.fields.elementAt(this.lastField);
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -369,7 +369,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	object field = this.fields.elementAt(this.lastField);
 	// Unlike the numeric reads, a null field here raises NullPointerException. There is no string
 	// conversion for char.
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NullPointerException throwable = new java.lang.NullPointerException();
@@ -426,7 +426,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    throw throwable;
 	}
 	object field = this.fields.elementAt(this.lastField);
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -501,7 +501,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    throw throwable;
 	}
 	object field = this.fields.elementAt(this.lastField);
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -575,7 +575,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    throw throwable;
 	}
 	object field = this.fields.elementAt(this.lastField);
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -652,7 +652,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    throw throwable;
 	}
 	object field = this.fields.elementAt(this.lastField);
-	if ((field == null) || (field == (object)NULL))
+	if ((field == null) || (field == NULL))
 	{
 	    this.lastField--;
 	    java.lang.NumberFormatException throwable = new java.lang.NumberFormatException();
@@ -792,7 +792,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	    object field = this.fields.elementAt(this.lastField);
 	    // A null field or the NULL marker is consumed and reported as -1 straight away. buf stays
 	    // null, so the next call moves on.
-	    if ((field == null) || (field == (object)NULL))
+	    if ((field == null) || (field == NULL))
 	    {
 		int nullRet = -1;
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -56,7 +56,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.SxaSecurityImpl", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.SxaSecurityImpl", "static", "SCCS id", sccsid);
 			}
 			debug = new global::com.ibm.disthub2.impl.client.DebugObject("SxaSecurityImpl");
 			// 14 has both bits of 6 set, which is the test outgoing uses to decide on a digest.
@@ -397,7 +397,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (num == 1)
 			{
-				global::com.ibm.disthub2.impl.formats.Framing.frameMessage(array, msg.getInterpreterId(), ((global::com.ibm.disthub2.impl.formats.MessageDataHandle)msg).getEncodingSchema().getId(), array.Length);
+				global::com.ibm.disthub2.impl.formats.Framing.frameMessage(array, msg.getInterpreterId(), msg.getEncodingSchema().getId(), array.Length);
 			}
 			else
 			{
@@ -411,11 +411,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 				// For levels other than privacy, -1 is passed instead of num2. The total length
 				// passed is overhead + encodedLength, which is the full size of the buffer.
-				global::com.ibm.disthub2.impl.security.Qop.frameMessage(array, msg.getInterpreterId(), ((global::com.ibm.disthub2.impl.formats.MessageDataHandle)msg).getEncodingSchema().getId(), (byte)num, (num != 14) ? (-1) : num2, sc, digest, true, overhead + encodedLength);
+				global::com.ibm.disthub2.impl.security.Qop.frameMessage(array, msg.getInterpreterId(), msg.getEncodingSchema().getId(), (byte)num, (num != 14) ? (-1) : num2, sc, digest, true, overhead + encodedLength);
 				// This runs after framing and the digest, so it sees the final framed bytes. Each
 				// call takes the next send count from the security context, so outgoing messages
 				// on one context must be protected in the order they are sent.
-				global::com.ibm.disthub2.impl.security.Qop.channelProtect(array, sc.getMP(), sc.getNextSendCount(), (object[])sc.getClientMAC());
+				global::com.ibm.disthub2.impl.security.Qop.channelProtect(array, sc.getMP(), sc.getNextSendCount(), sc.getClientMAC());
 			}
 			if (debug.debugIt(16))
 			{
@@ -497,7 +497,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			sbyte b = 1;
 			if (baseConfig.ENABLE_QOP_SECURITY)
 			{
-				global::com.ibm.disthub2.client.MessageBodyHandle bodyHandle = (global::com.ibm.disthub2.client.MessageBodyHandle)msg;
+				global::com.ibm.disthub2.client.MessageBodyHandle bodyHandle = msg;
 				int choice = bodyHandle.getChoice(149);
 				switch (choice)
 				{
@@ -564,10 +564,10 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 				throw ex;
 			}
-			global::com.ibm.disthub2.client.MessageBodyHandle bodyHandle = (global::com.ibm.disthub2.client.MessageBodyHandle)msg;
+			global::com.ibm.disthub2.client.MessageBodyHandle bodyHandle = msg;
 			// The entry is keyed by the string in field 45 and holds the level in field 44. An
 			// existing entry for the same key is overwritten.
-			qopCache.put(bodyHandle.getString(45), global::java.lang.Byte.valueOf((byte)bodyHandle.getByte(44)));
+			qopCache.put(bodyHandle.getString(45), global::java.lang.Byte.valueOf(bodyHandle.getByte(44)));
 			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "qopUpdate");

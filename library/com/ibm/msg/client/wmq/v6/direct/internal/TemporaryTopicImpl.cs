@@ -20,16 +20,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{ "javax.jms.JMSException" })]
-		internal TemporaryTopicImpl(SessionImpl session, string name, JmsPropertyContext propertyContext) : base(name, (com.ibm.msg.client.provider.ProviderConnection)session.getConnection(), propertyContext)
+		internal TemporaryTopicImpl(SessionImpl session, string name, JmsPropertyContext propertyContext) : base(name, session.getConnection(), propertyContext)
 		{
 			this.deleted = false;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String,JmsPropertyContext)", new object[]{session, name, propertyContext});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String,JmsPropertyContext)", new object[]{session, name, propertyContext});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "TemporaryTopicImpl", (object)session, (object)name);
+				debug.debug(-165922073994779L, "TemporaryTopicImpl", session, name);
 			}
 			this.session = session;
 			if (debug.debugIt(64))
@@ -38,22 +38,22 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String,JmsPropertyContext)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String,JmsPropertyContext)");
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{ "javax.jms.JMSException" })]
-		internal TemporaryTopicImpl(SessionImpl session, string name) : base(name, (com.ibm.msg.client.provider.ProviderConnection)session.getConnection(), (com.ibm.msg.client.jms.JmsPropertyContext)session)
+		internal TemporaryTopicImpl(SessionImpl session, string name) : base(name, session.getConnection(), session)
 		{
 			this.deleted = false;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String)", new object[]{session, name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String)", new object[]{session, name});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "TemporaryTopicImpl", (object)session, (object)name);
+				debug.debug(-165922073994779L, "TemporaryTopicImpl", session, name);
 			}
 			this.session = session;
 			if (debug.debugIt(64))
@@ -62,7 +62,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(SessionImpl,String)");
 			}
 		}
 
@@ -70,16 +70,16 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		// never counts as created on any connection.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[]{ "javax.jms.JMSException" })]
-		internal TemporaryTopicImpl(string name) : base(name, (com.ibm.msg.client.provider.ProviderConnection)null, (com.ibm.msg.client.jms.JmsPropertyContext)null)
+		internal TemporaryTopicImpl(string name) : base(name, null, null)
 		{
 			this.deleted = false;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(String)", new object[]{name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(String)", new object[]{name});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "TemporaryTopicImpl", (object)name);
+				debug.debug(-165922073994779L, "TemporaryTopicImpl", name);
 			}
 			if (debug.debugIt(64))
 			{
@@ -87,7 +87,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(String)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "<init>(String)");
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "delete()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "delete()");
 			}
 			if (debug.debugIt(32))
 			{
@@ -107,7 +107,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// Dropping the session is what makes isCreatedOnThisConnection answer false from now
 			// on. No broker call is made here, and a second call only repeats the same
 			// assignments.
-			this.session = (SessionImpl)null;
+			this.session = null;
 			this.deleted = true;
 			if (debug.debugIt(64))
 			{
@@ -115,7 +115,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "delete()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "delete()");
 			}
 		}
 
@@ -129,11 +129,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "isDeleted", (object)java.lang.Boolean.valueOf(this.deleted));
+				debug.debug(-142394261359015L, "isDeleted", java.lang.Boolean.valueOf(this.deleted));
 			}
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isDeleted()", "getter", (object)java.lang.Boolean.valueOf(this.deleted));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isDeleted()", "getter", java.lang.Boolean.valueOf(this.deleted));
 			}
 			return this.deleted;
 		}
@@ -143,31 +143,31 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isCreatedOnThisConnection(SessionImpl)", new object[]{otherSession});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isCreatedOnThisConnection(SessionImpl)", new object[]{otherSession});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "isCreatedOnThisConnection", (object)otherSession);
+				debug.debug(-165922073994779L, "isCreatedOnThisConnection", otherSession);
 			}
 			// True only while this topic still holds its session and the other session is that
 			// same session or shares its connection (compared by reference). False after delete()
 			// and for topics built by name alone, since both leave session null. Passing a null
 			// otherSession throws here whenever session is set.
-			bool result = this.session != (SessionImpl)null && ((this.session == otherSession || this.session.getConnection() == otherSession.getConnection()));
+			bool result = this.session != null && ((this.session == otherSession || this.session.getConnection() == otherSession.getConnection()));
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "isCreatedOnThisConnection", (object)java.lang.Boolean.valueOf(result));
+				debug.debug(-142394261359015L, "isCreatedOnThisConnection", java.lang.Boolean.valueOf(result));
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isCreatedOnThisConnection(SessionImpl)", (object)java.lang.Boolean.valueOf(result));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "isCreatedOnThisConnection(SessionImpl)", java.lang.Boolean.valueOf(result));
 			}
 			return result;
 		}
 
 		// Equality and hashing come from the base class alone. The session and deleted state play
 		// no part, so a deleted topic still equals a live one with the same base identity.
-		[LineNumberTable((ushort)265)]
+		[LineNumberTable(265)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int hashCode()
 		{
@@ -175,7 +175,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable((ushort)273)]
+		[LineNumberTable(273)]
 		public override bool equals(object o)
 		{
 			return base.equals(o);
@@ -189,7 +189,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			WMQTemporaryTopic.wg();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "static", "SCCS id", (object)TemporaryTopicImpl.sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.TemporaryTopicImpl", "static", "SCCS id", sccsid);
 			}
 			TemporaryTopicImpl.debug = new DebugObject("TemporaryTopicImpl");
 		}

@@ -24,11 +24,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>(MessageHandle,ConnectionImpl)", new object[]{cursor, conn});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>(MessageHandle,ConnectionImpl)", new object[]{cursor, conn});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "TextMessageImpl", (object)cursor);
+				debug.debug(-165922073994779L, "TextMessageImpl", cursor);
 			}
 			this.messageClass = CLASS_TEXT;
 			// Messages built from a received handle start read-only, so setText throws until
@@ -40,7 +40,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>(MessageHandle,ConnectionImpl)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>(MessageHandle,ConnectionImpl)");
 			}
 		}
 
@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>()");
 			}
 			if (debug.debugIt(32))
 			{
@@ -58,14 +58,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			this.messageClass = CLASS_TEXT;
 			// A new outgoing message starts writable with a null body. setTextBody bypasses the
 			// read-only check, which setText enforces.
-			this.setTextBody((string)null);
+			this.setTextBody(null);
 			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "TextMessageImpl");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "<init>()");
 			}
 		}
 
@@ -75,20 +75,20 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)", new object[]{text});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)", new object[]{text});
 			}
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "setText", (object)text);
+				debug.debug(-165922073994779L, "setText", text);
 			}
 			// Refuses before touching the body, so a rejected write leaves the existing text
 			// unchanged.
 			if (this.readOnly)
 			{
-				MessageNotWriteableException exception = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, (object[])null));
+				MessageNotWriteableException exception = new MessageNotWriteableException(ExceptionBuilder.buildReasonString(2144856379, null));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)", (global::System.Exception)exception);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)", exception);
 				}
 				throw exception;
 			}
@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "setText(String)");
 			}
 		}
 
@@ -113,11 +113,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			string text = this.getTextBody();
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "getText", (object)text);
+				debug.debug(-142394261359015L, "getText", text);
 			}
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "getText()", "getter", (object)text);
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "getText()", "getter", text);
 			}
 			return text;
 		}
@@ -127,7 +127,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "clearBody()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "clearBody()");
 			}
 			if (debug.debugIt(32))
 			{
@@ -136,14 +136,14 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			// Only clearBody, among the paths shown, makes a read-only message writable again. It
 			// also resets the body to null.
 			this.readOnly = false;
-			this.setTextBody((string)null);
+			this.setTextBody(null);
 			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "clearBody");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "clearBody()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "clearBody()");
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			MessageImpl.ajl();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "static", "SCCS id", (object)TextMessageImpl.sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.direct.internal.TextMessageImpl", "static", "SCCS id", sccsid);
 			}
 			TextMessageImpl.debug = new DebugObject("TextMessageImpl");
 		}
@@ -177,13 +177,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 		[IKVM.Attributes.HideFromJava]
 		bool java.util.Map.equals(object other)
 		{
-			return java.lang.Object.instancehelper_equals((object)this, other);
+			return java.lang.Object.instancehelper_equals(this, other);
 		}
 
 		[IKVM.Attributes.HideFromJava]
 		int java.util.Map.hashCode()
 		{
-			return java.lang.Object.instancehelper_hashCode((object)this);
+			return java.lang.Object.instancehelper_hashCode(this);
 		}
 	}
 }

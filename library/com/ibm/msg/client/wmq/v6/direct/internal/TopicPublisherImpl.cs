@@ -226,11 +226,11 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			message.setJMSType(pm.getJMSType());
 			// The source message must also implement JmsReadablePropertyContext, or this cast
 			// fails.
-			Enumeration propertyNames = ((JmsReadablePropertyContext) pm).getPropertyNames();
+			Enumeration propertyNames = pm.getPropertyNames();
 			while (propertyNames.hasMoreElements())
 			{
 				String propertyName = (String) propertyNames.nextElement();
-				message.setObjectProperty(propertyName, ((JmsReadablePropertyContext) pm).getObjectProperty(propertyName));
+				message.setObjectProperty(propertyName, pm.getObjectProperty(propertyName));
 			}
 			if (Trace.isOn)
 			{
@@ -302,7 +302,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 				throw exception;
 			}
-			WMQDestination domesticTopic = (WMQDestination) topic;
+			WMQDestination domesticTopic = topic;
 			// A topic containing wildcards is refused as a publish target.
 			if (domesticTopic.containsWildcard()) {
 				InvalidDestinationException exception = new InvalidDestinationException(ExceptionBuilder.buildReasonString(166257773, new object[] {topic}));
@@ -348,7 +348,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			}
 		}
 
-		internal TopicPublisherImpl(WMQDestination destination, TopicSessionImpl session, JmsPropertyContext propertyContext) : base((ProviderDestination) destination, (SessionImpl) session, propertyContext)
+		internal TopicPublisherImpl(WMQDestination destination, TopicSessionImpl session, JmsPropertyContext propertyContext) : base(destination, session, propertyContext)
 		{
 			if (Trace.isOn)
 			{
@@ -465,7 +465,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				}
 				throw exception;
 			}
-			WMQDestination domesticTopic = (WMQDestination) topic;
+			WMQDestination domesticTopic = topic;
 			if (domesticTopic.containsWildcard()) {
 				InvalidDestinationException exception = new InvalidDestinationException(ExceptionBuilder.buildReasonString(166257773, new object[] {topic}));
 				if (Trace.isOn)
@@ -504,7 +504,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			if (session != null)
 			{
 				// The session is told about this producer before the base close runs.
-				session.closed((MessageProducerImpl) this);
+				session.closed(this);
 			}
 			base.close(false);
 			if (Trace.isOn)

@@ -81,7 +81,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     Trace.traceData(this, "Topic is Null", null);
                 }
                 string replacement = "MQJMS4124";
-                string text2 = ConfigEnvironment.getErrorMessage(replacement, (object) "Topic");
+                string text2 = ConfigEnvironment.getErrorMessage(replacement, "Topic");
                 InvalidDestinationException exception2 = new InvalidDestinationException(text2, replacement);
                 if (Trace.isOn)
                 {
@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             // A temporary topic may only be subscribed to from the connection that created it.
             // Topics of other kinds skip this check.
-            if ((((object) topic) is TemporaryTopicImpl) && !((TemporaryTopicImpl) (object) topic).isCreatedOnThisConnection(this))
+            if ((topic is TemporaryTopicImpl) && !((TemporaryTopicImpl) (object) topic).isCreatedOnThisConnection(this))
             {
                 if (Trace.isOn)
                 {
@@ -363,7 +363,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             // The counter is read and incremented in one step, so each call takes the next value.
             string temporaryTopic = new java.lang.StringBuilder().append(this.unlikely).append('/').append(this.topicCounter++).toString();
             // The session itself is passed in as the property context of the new temporary topic.
-            TemporaryTopicImpl topic = new TemporaryTopicImpl((SessionImpl) this, base.getConnection().getTemporaryTopicString(temporaryTopic), (JmsPropertyContext) this);
+            TemporaryTopicImpl topic = new TemporaryTopicImpl(this, base.getConnection().getTemporaryTopicString(temporaryTopic), this);
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicSessionImpl", "createTemporaryTopic()", topic);
@@ -399,7 +399,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             }
             // Closes with no causing exception and marks the close as requested by the
             // application.
-            this.close((java.lang.Exception) null, true);
+            this.close(null, true);
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicSessionImpl", "close()");
@@ -529,7 +529,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             // MQJMS1112, and anything else with InvalidDestinationException.
             if (destination.isTopic())
             {
-                TopicSubscriberImpl impl = this.createSubscriber((WMQDestination) (object) destination, (string) null, propertyContext);
+                TopicSubscriberImpl impl = this.createSubscriber((WMQDestination) (object) destination, null, propertyContext);
                 if (Trace.isOn)
                 {
                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.direct.internal.TopicSessionImpl", "createConsumer(ProviderDestination,JmsPropertyContext)", impl);

@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					// The same range check is repeated inside the browse loop, so a level accepted
 					// here must also be handled there.
-					JMSException badLevel = ConfigEnvironment.newException("MQJMS1016", (object)("Bad level " + level + " encountered in Cleanup"));
+					JMSException badLevel = ConfigEnvironment.newException("MQJMS1016", "Bad level " + level + " encountered in Cleanup");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "performCleanup(MQQueueManager,int)", badLevel, 1);
@@ -125,7 +125,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if ((openOptions & 2) == 2)
 						{
-							JMSException inUseShared = ConfigEnvironment.newException("MQJMS3045", (object)reportQueueName);
+							JMSException inUseShared = ConfigEnvironment.newException("MQJMS3045", reportQueueName);
 							inUseShared.setLinkedException(accessException);
 							if (Trace.isOn)
 							{
@@ -133,7 +133,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							throw inUseShared;
 						}
-						JMSException inUseExclusive = ConfigEnvironment.newException("MQJMS3046", (object)reportQueueName);
+						JMSException inUseExclusive = ConfigEnvironment.newException("MQJMS3046", reportQueueName);
 						inUseExclusive.setLinkedException(accessException);
 						if (Trace.isOn)
 						{
@@ -141,7 +141,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						throw inUseExclusive;
 					}
-					JMSException openFailure = ConfigEnvironment.newException("MQJMS2008", (object)reportQueueName);
+					JMSException openFailure = ConfigEnvironment.newException("MQJMS2008", reportQueueName);
 					openFailure.setLinkedException(accessException);
 					if (Trace.isOn)
 					{
@@ -253,7 +253,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "performCleanup(MQQueueManager,int)", timeException, 4);
 						}
 						string timeText = "Unexpected error from getPutTimeMillis (" + Throwable.instancehelper_toString(timeException) + ")";
-						JMSException timeFailure = ConfigEnvironment.newException("MQJMS1016", (object)timeText);
+						JMSException timeFailure = ConfigEnvironment.newException("MQJMS1016", timeText);
 						timeFailure.setLinkedException(timeException);
 						if (Trace.isOn)
 						{
@@ -299,11 +299,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							// A message counts as a deregistration reply if it has the DeregSub
 							// command, or if it names the not-registered case, by name in its
 							// reason text or by number (3073) in its reason.
-							if (String.instancehelper_equals("DeregSub", (object)command) || String.instancehelper_equals("MQRCCF_NOT_REGISTERED", (object)reasonText) || String.instancehelper_equals(Integer.toString(3073), (object)reason))
+							if (String.instancehelper_equals("DeregSub", command) || String.instancehelper_equals("MQRCCF_NOT_REGISTERED", reasonText) || String.instancehelper_equals(Integer.toString(3073), reason))
 							{
 								// Completion code "0" gives category 1. Any other code, or no code
 								// at all, gives category 6.
-								if (compCode != null && String.instancehelper_equals(compCode, (object)"0"))
+								if (compCode != null && String.instancehelper_equals(compCode, "0"))
 								{
 									if (Trace.isOn)
 									{
@@ -320,11 +320,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									category = 6;
 								}
 							}
-							else if (String.instancehelper_equals("RegSub", (object)command))
+							else if (String.instancehelper_equals("RegSub", command))
 							{
 								// A successful RegSub reply gives category 2, and a failed one
 								// gives category 4.
-								if (compCode != null && String.instancehelper_equals(compCode, (object)"0"))
+								if (compCode != null && String.instancehelper_equals(compCode, "0"))
 								{
 									int pubOnReqOnly = brokerMessage.isOptionSet("MQPSRegOpts", "PubOnReqOnly") ? 1 : 0;
 									if (pubOnReqOnly != 0)
@@ -362,7 +362,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// When there is no command field, the completion code alone
 								// decides: "0" gives 3, any other code gives 4, and a missing code
 								// leaves the message unrecognised.
-								category = ((compCode != null) ? ((!String.instancehelper_equals(compCode, (object)"0")) ? 4 : 3) : CAT_UNRECOGNISED);
+								category = ((compCode != null) ? ((!String.instancehelper_equals(compCode, "0")) ? 4 : 3) : CAT_UNRECOGNISED);
 							}
 							else
 							{
@@ -381,7 +381,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "performCleanup(MQQueueManager,int)", brokerException, 6);
 						}
 						string brokerText = "Error dealing with MQBrokerMessage (" + Throwable.instancehelper_toString(brokerException) + ")";
-						JMSException brokerFailure = ConfigEnvironment.newException("MQJMS1016", (object)brokerText);
+						JMSException brokerFailure = ConfigEnvironment.newException("MQJMS1016", brokerText);
 						brokerFailure.setLinkedException(brokerException);
 						if (Trace.isOn)
 						{
@@ -393,7 +393,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						// An unrecognised message can still become category 5 if its format is
 						// "MQADMIN " and its message type is 2.
-						if (category == CAT_UNRECOGNISED && String.instancehelper_equals(message.getFormat(), (object)"MQADMIN ") && message.getMessageType() == 2)
+						if (category == CAT_UNRECOGNISED && String.instancehelper_equals(message.getFormat(), "MQADMIN ") && message.getMessageType() == 2)
 						{
 							category = 5;
 						}
@@ -405,7 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "performCleanup(MQQueueManager,int)", headerException, 7);
 						}
 						string headerText = "Could not fetch header data from MQMsg2 (" + Throwable.instancehelper_toString(headerException) + ")";
-						JMSException headerFailure = ConfigEnvironment.newException("MQJMS1016", (object)headerText);
+						JMSException headerFailure = ConfigEnvironment.newException("MQJMS1016", headerText);
 						headerFailure.setLinkedException(headerException);
 						if (Trace.isOn)
 						{
@@ -467,7 +467,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						break;
 					default:
 					{
-						JMSException badLevelInLoop = ConfigEnvironment.newException("MQJMS1016", (object)("Bad level " + level + " encountered in Cleanup"));
+						JMSException badLevelInLoop = ConfigEnvironment.newException("MQJMS1016", "Bad level " + level + " encountered in Cleanup");
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "performCleanup(MQQueueManager,int)", badLevelInLoop, 10);

@@ -83,7 +83,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                         string printKey;
                         printKey = "MQJMS3052";
                         string printMsg;
-                        printMsg = ConfigEnvironment.getMessage(printKey, ((object)(time)), ((object)(date)));
+                        printMsg = ConfigEnvironment.getMessage(printKey, time, date);
                         this.printWriter.println(printMsg);
                         this.printWriter.flush();
                     }
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                             string printKey;
                             printKey = "MQJMS3053";
                             string printMsg;
-                            printMsg = ConfigEnvironment.getMessage(printKey, ((object)(time)), ((object)(date)));
+                            printMsg = ConfigEnvironment.getMessage(printKey, time, date);
                             this.printWriter.println(printMsg);
                             this.printWriter.flush();
                         }
@@ -157,7 +157,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                                 string strTotalMin;
                                 strTotalMin = java.lang.String.valueOf(totalMin);
                                 string printMsg;
-                                printMsg = ConfigEnvironment.getMessage(printKey, ((object)(strTotalMin)));
+                                printMsg = ConfigEnvironment.getMessage(printKey, strTotalMin);
                                 this.printWriter.println(printMsg);
                                 this.printWriter.flush();
                             }
@@ -205,14 +205,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
     
         public virtual void setExceptionListener(ProviderExceptionListener el) {
             if (Trace.isOn) {
-                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "setExceptionListener(ProviderExceptionListener)", "setter", ((object)(el)));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "setExceptionListener(ProviderExceptionListener)", "setter", el);
             }
             this.exceptionListener = el;
         }
     
         public virtual ProviderExceptionListener getExceptionListener() {
             if (Trace.isOn) {
-                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "getExceptionListener()", "getter", ((object)(this.exceptionListener)));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "getExceptionListener()", "getter", this.exceptionListener);
             }
             return this.exceptionListener;
         }
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         /// </summary>
         public virtual bool isRunning() {
             if (Trace.isOn) {
-                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "isRunning()", "getter", ((object)(java.lang.Boolean.valueOf(this.running))));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "isRunning()", "getter", java.lang.Boolean.valueOf(this.running));
             }
             return this.running;
         }

@@ -16,13 +16,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		private const long S390_DOUBLE_EXPONENT_MASK = unchecked(0x7F00000000000000L);
 		private const long S390_DOUBLE_MANTISSA_MASK = unchecked(0xffffffffffffffL);
 		private const int FLOAT_SIGN_MASK = unchecked((int)0x80000000);
-		private const int FLOAT_EXPONENT_MASK = unchecked((int)0x7F800000);
-		private const int FLOAT_MANTISSA_MASK = unchecked((int)0x7fffff);
-		private const int FLOAT_MANTISSA_MSB_MASK = unchecked((int)0x800000);
+		private const int FLOAT_EXPONENT_MASK = unchecked(0x7F800000);
+		private const int FLOAT_MANTISSA_MASK = unchecked(0x7fffff);
+		private const int FLOAT_MANTISSA_MSB_MASK = unchecked(0x800000);
 		private const int FLOAT_BIAS = 127 - 1;
 		private const int S390_FLOAT_BIAS = 65 - 1;
-		private const int S390_FLOAT_EXPONENT_MASK = unchecked((int)0x7F000000);
-		private const int S390_FLOAT_MANTISSA_MASK = unchecked((int)0xffffff);
+		private const int S390_FLOAT_EXPONENT_MASK = unchecked(0x7F000000);
+		private const int S390_FLOAT_MANTISSA_MASK = unchecked(0xffffff);
 		
 		[IKVM.Attributes.Throws(new string[]
 			{
@@ -37,7 +37,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(JMS390FloatSupport.clsName, new java.lang.StringBuilder().append("IEEE double bit pattern= ").append(java.lang.Long.toString(bits, 16)).toString(), null);
 			// The sign is captured before any masking, since both zero returns and the final
 			// assembly depend on it.
-			int isPositive = (bits & unchecked((long)(long)0x8000000000000000L)) == 0 ? 1 : 0;
+			int isPositive = (bits & unchecked((long)0x8000000000000000L)) == 0 ? 1 : 0;
 			
 			/* Deal with 0 efficiently */
 			if ((bits & unchecked(0x7FFFFFFFFFFFFFFFL)) == 0)
@@ -48,10 +48,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// patterns, and the sign is preserved.
 				return bits;
 			}
-			long lexp = bits & unchecked((long)(long)0x7FF0000000000000L);
+			long lexp = bits & unchecked(0x7FF0000000000000L);
 			lexp = unchecked((long)((ulong)lexp >> 52));
 			lexp -= DOUBLE_BIAS;
-			long lmantissa = bits & unchecked((long)(long)0xfffffffffffffL);
+			long lmantissa = bits & unchecked(0xfffffffffffffL);
 			// lexp here is the power of two for a mantissa of form 0.1xxx, because the bias is
 			// 1022 rather than 1023. S/390 exponents count powers of 16, so lexp is split into
 			// whole hex digits (lint) and a 0..3 bit remainder (lmod). Example: 1.0 gives bits
@@ -75,7 +75,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (lexp > -DOUBLE_BIAS)
 			{
 				/* Not subnormal */
-				helpmantissa |= unchecked((long)(long)0x10000000000000L);
+				helpmantissa |= unchecked(0x10000000000000L);
 			}
 			else
 			{
@@ -108,7 +108,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					/* Negative with lexp not integral multiple of 4 */
 					/* Should be subnormal, need to shift left to       */
 					/* move MSB into high 4 bits                 */
-					if ((lexp == -DOUBLE_BIAS) && ((helpmantissa & unchecked((long)(long)0xf0000000000000L)) == 0))
+					if ((lexp == -DOUBLE_BIAS) && ((helpmantissa & unchecked(0xf0000000000000L)) == 0))
 					{
 						/* only shift in subnormal case and when necessary */
 						helpmantissa <<= 4;
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// Guards the loop: a mantissa of zero would never reach the top nibble.
 					if (helpmantissa == 0)
 						break;
-					if ((helpmantissa & unchecked((long)(long)0xf0000000000000L)) != 0)
+					if ((helpmantissa & unchecked(0xf0000000000000L)) != 0)
 						break;
 					helpmantissa <<= 4;
 					--lnewexponent;
@@ -172,7 +172,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (isPositive == 0)
 			{
 				/* Not positive */
-				intgerValue |= unchecked((long)(long)0x8000000000000000L);
+				intgerValue |= unchecked((long)0x8000000000000000L);
 			}
 			intgerValue |= helpmantissa;
 			
@@ -195,10 +195,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int bits = java.lang.Float.floatToIntBits(ieeeFloat);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(JMS390FloatSupport.clsName, new java.lang.StringBuilder().append("IEEE bit pattern = ").append(java.lang.Integer.toString(bits, 16)).toString(), null);
-			int isPositive = (bits & unchecked((int)FLOAT_SIGN_MASK)) == 0 ? 1 : 0;
+			int isPositive = (bits & unchecked(FLOAT_SIGN_MASK)) == 0 ? 1 : 0;
 			
 			/* Deal with 0 efficiently */
-			if ((bits & unchecked((int)0x7FFFFFFF)) == 0)
+			if ((bits & unchecked(0x7FFFFFFF)) == 0)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.JMS390FloatSupport", "floatToS390IntBits(float)", java.lang.Integer.valueOf(bits), 1);
@@ -206,17 +206,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// zero patterns.
 				return bits;
 			}
-			int lexp = bits & unchecked((int)FLOAT_EXPONENT_MASK);
+			int lexp = bits & unchecked(FLOAT_EXPONENT_MASK);
 			lexp = unchecked((int)((uint)lexp >> 23));
 			lexp -= FLOAT_BIAS;
-			int lmantissa = bits & unchecked((int)FLOAT_MANTISSA_MASK);
+			int lmantissa = bits & unchecked(FLOAT_MANTISSA_MASK);
 			// Unlike the double path, the hidden bit is restored before the lmod shifts, and no
 			// shift by 3 is used. The 24-bit IEEE mantissa is already one bit short of the S/390
 			// 24-bit fraction, and the later alignment makes up the difference.
 			if (lexp > -FLOAT_BIAS)
 			{
 				/* Not subnormal */
-				lmantissa |= unchecked((int)FLOAT_MANTISSA_MSB_MASK);
+				lmantissa |= unchecked(FLOAT_MANTISSA_MSB_MASK);
 			}
 			// lexp is the power of two for a mantissa of form 0.1xxx (bias 126). Example: 1.0f has
 			// lexp = 1, so the new exponent is 65 = 0x41, and 0x800000 >> 3 gives 0x100000. The
@@ -246,7 +246,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					/* Negative with lexp not integral multiple of 4 */
 					/* Should be subnormal, need to shift left to       */
 					/* move MSB into high 4 bits                 */
-					if ((lexp == -FLOAT_BIAS) && ((helpmantissa & unchecked((int)0xf00000)) == 0))
+					if ((lexp == -FLOAT_BIAS) && ((helpmantissa & unchecked(0xf00000)) == 0))
 					{
 						/* only shift in subnormal case and when necessary */
 						helpmantissa <<= 4;
@@ -270,7 +270,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (helpmantissa == 0)
 						break;
-					if ((helpmantissa & unchecked((int)0xf00000)) != 0)
+					if ((helpmantissa & unchecked(0xf00000)) != 0)
 						break;
 					helpmantissa <<= 4;
 					--lnewexponent;
@@ -286,7 +286,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (isPositive == 0)
 			{
 				/* Not positive */
-				shiftedexponent |= unchecked((int)FLOAT_SIGN_MASK);
+				shiftedexponent |= unchecked(FLOAT_SIGN_MASK);
 			}
 			// The mantissa is at most 24 bits here, so it never reaches the exponent field.
 			shiftedexponent |= helpmantissa;
@@ -310,10 +310,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.JMS390FloatSupport", "intS390BitsToFloat(int)", new object[]{java.lang.Integer.valueOf(floatBits)});
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(JMS390FloatSupport.clsName, new java.lang.StringBuilder().append("S390 Bit pattern = ").append(java.lang.Integer.toString(floatBits, 16)).toString(), null);
-			int isPositive = (floatBits & unchecked((int)FLOAT_SIGN_MASK)) == 0 ? 1 : 0;
+			int isPositive = (floatBits & unchecked(FLOAT_SIGN_MASK)) == 0 ? 1 : 0;
 			
 			/* Minor optimization for zero */
-			if ((floatBits & unchecked((int)0x7FFFFFFF)) == 0)
+			if ((floatBits & unchecked(0x7FFFFFFF)) == 0)
 			{
 				if (isPositive != 0)
 				{
@@ -332,8 +332,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			
 			/* Convert the bit pattern in floatBits to the actual float value */
 			
-			int lmantissa = floatBits & unchecked((int)S390_FLOAT_MANTISSA_MASK);
-			int lexp = floatBits & unchecked((int)S390_FLOAT_EXPONENT_MASK);
+			int lmantissa = floatBits & unchecked(S390_FLOAT_MANTISSA_MASK);
+			int lexp = floatBits & unchecked(S390_FLOAT_EXPONENT_MASK);
 			lexp = unchecked((int)((uint)lexp >> 24));
 			lexp -= S390_FLOAT_BIAS;
 			// The S/390 exponent is a power of 16, so multiplying by 4 gives the power of two that
@@ -360,7 +360,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (helpmantissa == 0)
 					break;
-				if ((helpmantissa & unchecked((int)FLOAT_MANTISSA_MSB_MASK)) != 0)
+				if ((helpmantissa & unchecked(FLOAT_MANTISSA_MSB_MASK)) != 0)
 					break;
 				if (helpexp <= -FLOAT_BIAS)
 					break;
@@ -407,7 +407,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int newValueBits = 0;
 			if (isPositive == 0)
 			{
-				newValueBits |= unchecked((int)FLOAT_SIGN_MASK);
+				newValueBits |= unchecked(FLOAT_SIGN_MASK);
 			}
 			
 			/* set exponent bits */
@@ -416,7 +416,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			newValueBits |= helpexp;
 			
 			/* set mantissa bits */
-			helpmantissa &= unchecked((int)FLOAT_MANTISSA_MASK);
+			helpmantissa &= unchecked(FLOAT_MANTISSA_MASK);
 			newValueBits |= helpmantissa;
 			
 			/* convert the bit pattern to the value... */
@@ -442,7 +442,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.JMS390FloatSupport", "longS390BitsToDouble(long)", new object[]{java.lang.Long.valueOf(doubleBits)});
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(JMS390FloatSupport.clsName, new java.lang.StringBuilder().append("S390 bit pattern = ").append(java.lang.Long.toString(doubleBits, 16)).toString(), null);
-			int isPositive = (doubleBits & unchecked((long)(long)0x8000000000000000L)) == 0 ? 1 : 0;
+			int isPositive = (doubleBits & unchecked((long)0x8000000000000000L)) == 0 ? 1 : 0;
 			
 			/* Minor optimization for zero */
 			if ((doubleBits & unchecked(0x7FFFFFFFFFFFFFFFL)) == 0)
@@ -466,7 +466,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			/* Convert the bit pattern in floatBits to the actual float value */
 			
 			long lmantissa = doubleBits & unchecked(0xffffffffffffffL);
-			long lexp = doubleBits & unchecked((long)(long)0x7F00000000000000L);
+			long lexp = doubleBits & unchecked(0x7F00000000000000L);
 			lexp = unchecked((long)((ulong)lexp >> 56));
 			lexp -= S390_DOUBLE_BIAS;
 			// The power of 16 becomes a power of two. The shift right by 3 narrows the 56-bit
@@ -495,7 +495,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (helpmantissa == 0)
 					break;
-				if ((helpmantissa & unchecked((long)(long)0x10000000000000L)) != 0)
+				if ((helpmantissa & unchecked(0x10000000000000L)) != 0)
 					break;
 				if (helpexp <= -DOUBLE_BIAS)
 					break;
@@ -540,7 +540,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			long newValueBits = 0;
 			if (isPositive == 0)
 			{
-				newValueBits |= unchecked((long)(long)0x8000000000000000L);
+				newValueBits |= unchecked((long)0x8000000000000000L);
 			}
 			
 			/* set exponent bits */
@@ -549,7 +549,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			newValueBits |= helpexp;
 			
 			/* set mantissa bits */
-			helpmantissa &= unchecked((long)(long)0xfffffffffffffL);
+			helpmantissa &= unchecked(0xfffffffffffffL);
 			newValueBits |= helpmantissa;
 			
 			/* convert the bit pattern to the value... */

@@ -14,7 +14,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 		/// <summary>
 		/// Must stay fixed, or earlier serialized messages will not deserialize.
 		/// </summary>
-		internal new const long serialVersionUID = (long)-8017520360760128818L;
+		internal new const long serialVersionUID = -8017520360760128818L;
 		internal new const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";
 		/// <summary>
 		/// Logs the sccsid once, when the type loads, if tracing is on.
@@ -38,42 +38,42 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 		/// Low four bits of the encoding hold the integer byte order. The ENC_INTEGER_* values fit
 		/// within this mask.
 		/// </summary>
-		public const int ENC_INTEGER_MASK = (int)15;
+		public const int ENC_INTEGER_MASK = 15;
 		
 		
 		
 		/// <summary>
 		/// Bits 8 to 11 (0xF00) hold the float format. The ENC_FLOAT_* values fit within this mask.
 		/// </summary>
-		public const int ENC_FLOAT_MASK = (int)3840;
+		public const int ENC_FLOAT_MASK = 3840;
 		
 		
 		
-		public const int ENC_INTEGER_UNDEFINED = (int)0;
+		public const int ENC_INTEGER_UNDEFINED = 0;
 		
 		
 		
-		public const int ENC_INTEGER_NORMAL = (int)1;
+		public const int ENC_INTEGER_NORMAL = 1;
 		
 		
 		
-		public const int ENC_INTEGER_REVERSED = (int)2;
+		public const int ENC_INTEGER_REVERSED = 2;
 		
 		
 		
-		public const int ENC_FLOAT_UNDEFINED = (int)0;
+		public const int ENC_FLOAT_UNDEFINED = 0;
 		
 		
 		
-		public const int ENC_FLOAT_IEEE_NORMAL = (int)256;
+		public const int ENC_FLOAT_IEEE_NORMAL = 256;
 		
 		
 		
-		public const int ENC_FLOAT_IEEE_REVERSED = (int)512;
+		public const int ENC_FLOAT_IEEE_REVERSED = 512;
 		
 		
 		
-		public const int ENC_FLOAT_S390 = (int)768;
+		public const int ENC_FLOAT_S390 = 768;
 		
 		
 		
@@ -208,7 +208,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "clearBody()");
 			} // end if
 			dataBuffer = null;
-			dataStart = (int)0;
+			dataStart = 0;
 			readStream = null;
 			readLengthStream = null;
 			_writeBytes = new ByteArrayOutputStream();
@@ -240,7 +240,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				} // end if
 			} // end if
 			if( dataBuffer == null ) {
-				dataBuffer = new byte[(int)0];
+				dataBuffer = new byte[0];
 			} // end if
 			// There are two cursors over the same buffer, so getBodyLength can read to the end
 			// without moving the position readBytes uses.
@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			if( Trace.isOn ) {
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "readBytes(byte [ ],int)", new object[]{value, Integer.valueOf(length)});
 			} // end if
-			if( value.Length < length || length < (int)0 ) {
+			if( value.Length < length || length < 0) {
 				IndexOutOfBoundsException iobe = new IndexOutOfBoundsException();
 				if( Trace.isOn ) {
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "readBytes(byte [ ],int)", iobe);
@@ -275,7 +275,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				throw iobe;
 			} // end if
 			checkReadStream();
-			int bytesRead = readStream.read( value, (int)0, length );
+			int bytesRead = readStream.read( value, 0, length );
 			if( Trace.isOn ) {
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "readBytes(byte [ ],int)", Integer.valueOf(bytesRead));
 			} // end if
@@ -318,7 +318,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			if( Trace.isOn ) {
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "writeBytes(byte [ ])", new object[]{value});
 			} // end if
-			writeBytes( value, (int)0, value.Length );
+			writeBytes( value, 0, value.Length );
 			if( Trace.isOn ) {
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "writeBytes(byte [ ])");
 			} // end if
@@ -340,7 +340,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			// Snapshots the writer without leaving write mode. It also rewinds the read cursors.
 			getReadStream( false );
 			byte[] data = new byte[dataBuffer.Length - dataStart];
-			global::System.Array.Copy( dataBuffer, dataStart, data, (int)0, dataBuffer.Length - dataStart );
+			global::System.Array.Copy( dataBuffer, dataStart, data, 0, dataBuffer.Length - dataStart );
 			if( Trace.isOn ) {
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "_exportBody(int,String)", data);
 			} // end if
@@ -369,7 +369,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			// rest is not numeric, the name is stored unchanged.
 			if( charSet.StartsWith( "Cp", StringComparison.Ordinal ) ) {
 				try {
-					charset = Integer.toString( Integer.parseInt( charSet.Substring( (int)2 ) ) );
+					charset = Integer.toString( Integer.parseInt( charSet.Substring(2) ) );
 				} catch(  NumberFormatException nfe  ) {
 					if( Trace.isOn ) {
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "_importBody(byte [ ],int,int,String)", nfe);
@@ -404,8 +404,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 		
 		public override string toString(){
 			
-			int noChunksToOutput = (int)10;
-			int bytesPerLine = (int)40;
+			int noChunksToOutput = 10;
+			int bytesPerLine = 40;
 			
 			StringBuffer sb = new StringBuffer();
 			
@@ -422,10 +422,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			// Each mask takes one field of the encoding. For example, 273 gives 273 & 15 = 1 and
 			// 273 & 3840 = 256. Without an Integer property, the defaults 1 and 256 are the NORMAL
 			// and IEEE_NORMAL values.
-			int intEncoding = !( encProp is Integer ) ? (int)1 : ((Integer) encProp).intValue() & (int)15;
-			int floatEncoding = !( encProp is Integer ) ? (int)256 : ((Integer) encProp).intValue() & (int)3840;
+			int intEncoding = !( encProp is Integer ) ? 1 : ((Integer) encProp).intValue() & 15;
+			int floatEncoding = !( encProp is Integer ) ? 256 : ((Integer) encProp).intValue() & 3840;
 			sb.append( base.toString() + "\n" );
-			sb.append( jmsStrings.getMessage( (int)1027, Integer.valueOf(intEncoding), Integer.valueOf(floatEncoding) ) );
+			sb.append( jmsStrings.getMessage(1027, Integer.valueOf(intEncoding), Integer.valueOf(floatEncoding) ) );
 			sb.append( "\n" );
 			// In write mode, dataBuffer is refreshed so the dump shows what has been written.
 			if( _writeBytes != null ) {
@@ -435,7 +435,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				int dataByteIndex = dataStart;
 				// Dumps at most 10 rows of 40 bytes, 400 bytes in all, and adds "..." when more
 				// remain. A 90-byte body prints rows of 40, 40 and 10.
-				for( int row = (int)0; row < noChunksToOutput; ++row ) {
+				for( int row = 0; row < noChunksToOutput; ++row ) {
 					if( dataBuffer.Length <= dataByteIndex + bytesPerLine ) {
 						binToHex( dataBuffer, dataByteIndex, dataBuffer.Length - dataByteIndex, sb );
 						dataByteIndex = dataBuffer.Length;
@@ -577,11 +577,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			if( Trace.isOn ) {
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "getBodyLength()");
 			} // end if
-			long length = (long)0;
-			byte[] chunk = new byte[(int)4000];
+			long length = 0;
+			byte[] chunk = new byte[4000];
 			try {
 				if( !lengthCheck ) {
-					readLengthStream.mark( (int)0 );
+					readLengthStream.mark(0);
 					lengthCheck = true;
 				}
 				else { 
@@ -589,10 +589,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 				}
 				for(;;) {
 					int bytesRead = readLengthStream.read( chunk );
-					if( bytesRead < (int)0 ) {
+					if( bytesRead < 0) {
 						break;
 					} // end if
-					length += (long) bytesRead;
+					length += bytesRead;
 				} // end for
 				if( Trace.isOn ) {
 					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSBytesMessage", "getBodyLength()", java.lang.Long.valueOf(length));

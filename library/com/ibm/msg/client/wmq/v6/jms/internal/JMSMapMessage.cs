@@ -25,7 +25,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			JMSMessage.alh();
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "static", "SCCS id", sccsid);
 			}
 		}
 
@@ -47,52 +47,52 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool defaultreadonly = true;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", new object[] {name, value});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", new object[] {name, value});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
 			else if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 			{
-				string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+				string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 				IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", (Exception) illegalargumentexception, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", illegalargumentexception, 2);
 				}
 				throw illegalargumentexception;
 			}
 			else if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 			{
-				JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+				JMSException messageformatexception = this.newMessageFormatException(1021, name);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", (Exception) messageformatexception, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", messageformatexception, 3);
 				}
 				throw messageformatexception;
 			}
 			else if (((!(value is string) && !(value is Number)) && (!(value is Boolean) && !(value is Character)) && (!(value is byte[]) && (value != null))))
 			{
-				JMSException messageformatexception = this.newMessageFormatException(1018, (object) Object.instancehelper_getClass(value));
+				JMSException messageformatexception = this.newMessageFormatException(1018, Object.instancehelper_getClass(value));
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", (Exception) messageformatexception, 4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)", messageformatexception, 4);
 				}
 				throw messageformatexception;
 			}
 			else
 			{
 				// The value is stored as given, so a byte[] passed here is not copied.
-				this.mapdata.put((object) name, value);
+				this.mapdata.put(name, value);
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)");
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setObject(String,Object)");
 				}
 			}
 		}
@@ -102,7 +102,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			Enumeration te = this.mapdata.keys();
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getMapNames()", "getter", (object) te);
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getMapNames()", "getter", te);
 			}
 			return te;
 		}
@@ -113,31 +113,31 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				object result = this.mapdata.get((object) name);
+				object result = this.mapdata.get(name);
 				if (result == null)
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", (object) null, 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", null, 1);
 					}
 					return null;
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", result, 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getObject(String)", result, 2);
 				}
 				return result;
 			}
@@ -156,7 +156,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool defaultreadonly = true;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", new object[] {name, datavalue, buffer});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", new object[] {name, datavalue, buffer});
 			}
 			int referenceearlier = 0;
 			buffer.append("<");
@@ -285,7 +285,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									buffer.append(">");
 									if (Trace.isOn)
 									{
-										Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", 1);
+										Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", 1);
 									}
 									return;
 								}
@@ -310,7 +310,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			buffer.append(">");
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", 2);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "eltFormatElement(String,Object,StringBuffer)", 2);
 			}
 		}
 
@@ -323,7 +323,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", new object[] {propertyName});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", new object[] {propertyName});
 			}
 			try
 			{
@@ -360,7 +360,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						tempPropertyName = new StringBuilder().append(midstr).append(nilString).toString();
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, new StringBuilder().append("Altered Name = ").append(tempPropertyName).toString(), null);
+							Trace.traceData(this, new StringBuilder().append("Altered Name = ").append(tempPropertyName).toString(), null);
 						}
 					}
 					else
@@ -383,12 +383,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						tempPropertyName = new StringBuilder().append(midstr).append(nilString).toString();
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, new StringBuilder().append("(String) Altered Name = ").append(tempPropertyName).toString(), null);
+							Trace.traceData(this, new StringBuilder().append("(String) Altered Name = ").append(tempPropertyName).toString(), null);
 						}
 					}
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", (object) tempPropertyName, 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", tempPropertyName, 1);
 					}
 					return tempPropertyName;
 				}
@@ -396,7 +396,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", (object) propertyName, 2);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", propertyName, 2);
 					}
 					return propertyName;
 				}
@@ -405,13 +405,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", (Exception) tempexception);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", tempexception);
 				}
 				JMSException jmse = this.newMessageFormatException(1012);
 				jmse.setLinkedException(tempexception);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_handleIllegalCharacters(String)", jmse);
 				}
 				throw jmse;
 			}
@@ -423,7 +423,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "isSettableMapName(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "isSettableMapName(String)", new object[] {name});
 			}
 			bool ret = true;
 			int m;
@@ -451,7 +451,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool   retn = ret;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "isSettableMapName(String)", (object) Boolean.valueOf(retn));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "isSettableMapName(String)", Boolean.valueOf(retn));
 			}
 			return retn;
 		}
@@ -464,14 +464,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool defaultreadonly = true;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", new object[] {name, value, Integer.valueOf(offset), Integer.valueOf(length)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", new object[] {name, value, Integer.valueOf(offset), Integer.valueOf(length)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException jmse = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", (Exception) jmse, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", jmse, 1);
 				}
 				throw jmse;
 			}
@@ -479,11 +479,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -491,10 +491,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
@@ -502,17 +502,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if ((value.Length == 0))
 						{
-							this.mapdata.put((object) name, (object) new byte[0]);
+							this.mapdata.put(name, new byte[0]);
 						}
 						else
 						{
 							byte[] newvalue = new byte[length];
 							java.lang.System.arraycopy(value, offset, newvalue, 0, length);
-							this.mapdata.put((object) name, (object) newvalue);
+							this.mapdata.put(name, newvalue);
 						}
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ],int,int)");
 						}
 					}
 				}
@@ -527,13 +527,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.inExportBody = false;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "<init>(JMSStringResources)", new object[] {jmsStrings});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "<init>(JMSStringResources)", new object[] {jmsStrings});
 			}
 			this.messageClass = CLASS_MAP;
 			this.jmsStrings = jmsStrings;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "<init>(JMSStringResources)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "<init>(JMSStringResources)");
 			}
 		}
 
@@ -544,7 +544,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", new object[] {Integer.valueOf(encoding), characterSet});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", new object[] {Integer.valueOf(encoding), characterSet});
 			}
 			// inExportBody is true while the elements are being formatted, and getInExportBody
 			// reports it.
@@ -566,7 +566,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				byte[] newbody = String.instancehelper_getBytes(stringbuffer.toString(), characterSet);
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", (object) newbody);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", newbody);
 				}
 				return newbody;
 			}
@@ -574,13 +574,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", (Exception) tempexception);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", tempexception);
 				}
-				JMSException jmse = this.newJMSException(1008, (object) characterSet);
+				JMSException jmse = this.newJMSException(1008, characterSet);
 				jmse.setLinkedException(tempexception);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_exportBody(int,String)", jmse);
 				}
 				throw jmse;
 			}
@@ -595,21 +595,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", new object[] {wireformat, Integer.valueOf(dataStart), Integer.valueOf(encoding), charSet});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", new object[] {wireformat, Integer.valueOf(dataStart), Integer.valueOf(encoding), charSet});
 			}
 			try
 			{
 				// The body is decoded from dataStart to the end of the array. Bytes before
 				// dataStart are not part of the map text.
 				string body = String.newhelper(wireformat, dataStart, wireformat.Length - dataStart, charSet);
-				JMSMapMessage.Tokenizer tokens = new JMSMapMessage.Tokenizer(body, (JMSMapMessage.TokenizerAccess) null);
+				JMSMapMessage.Tokenizer tokens = new JMSMapMessage.Tokenizer(body, null);
 				// The first token must be the "map" tag, otherwise the body is rejected with 1009.
 				if (!Object.instancehelper_equals(JMSMapMessage.Tokenizer.nextTokenOf(tokens), "map"))
 				{
 					JMSException jmse = this.newMessageFormatException(1009);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) jmse, 1);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", jmse, 1);
 					}
 					throw jmse;
 				}
@@ -645,7 +645,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) tempexception, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", tempexception, 1);
 						}
 						hasXsiNil = 0;
 					}
@@ -682,7 +682,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								JMSException jmse = this.newMessageFormatException(1012);
 								if (Trace.isOn)
 								{
-									Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) jmse, 2);
+									Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", jmse, 2);
 								}
 								throw jmse;
 							}
@@ -739,7 +739,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									JMSException jmse = this.newMessageFormatException(1009);
 									if (Trace.isOn)
 									{
-										Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) jmse, 3);
+										Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", jmse, 3);
 									}
 									throw jmse;
 								}
@@ -753,20 +753,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				readOnly = true;
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)");
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)");
 				}
 			}
 			catch (UnsupportedEncodingException tempexception)
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) tempexception, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", tempexception, 2);
 				}
-				JMSException jmse = this.newJMSException(1008, (object) charSet);
+				JMSException jmse = this.newJMSException(1008, charSet);
 				jmse.setLinkedException(tempexception);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) jmse, 4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", jmse, 4);
 				}
 				throw jmse;
 			}
@@ -774,13 +774,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) tempexception, 3);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", tempexception, 3);
 				}
 				JMSException jmse = this.newMessageFormatException(1009);
 				jmse.setLinkedException(tempexception);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", (Exception) jmse, 5);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_importBody(byte [ ],int,int,String)", jmse, 5);
 				}
 				throw jmse;
 			}
@@ -792,13 +792,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "clearBody()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "clearBody()");
 			}
 			this.readOnly = false;
 			this.mapdata.clear();
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "clearBody()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "clearBody()");
 			}
 		}
 
@@ -812,23 +812,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				bool result = toBoolean(this.mapdata.get((object) name));
+				bool result = toBoolean(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", (object) Boolean.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBoolean(String)", Boolean.valueOf(result));
 				}
 				return result;
 			}
@@ -838,23 +838,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				byte result = toByte(this.mapdata.get((object) name));
+				byte result = toByte(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", (object) Byte.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getByte(String)", Byte.valueOf(result));
 				}
 				return result;
 			}
@@ -864,23 +864,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				byte[] result = toBytes(this.mapdata.get((object) name));
+				byte[] result = toBytes(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", (object) result);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getBytes(String)", result);
 				}
 				return result;
 			}
@@ -890,23 +890,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				char result = toChar(this.mapdata.get((object) name));
+				char result = toChar(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", (object) Character.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getChar(String)", Character.valueOf(result));
 				}
 				return result;
 			}
@@ -916,23 +916,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				double result = (double) toDouble(this.mapdata.get((object) name));
+				double result = (double) toDouble(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", (object) Double.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getDouble(String)", Double.valueOf(result));
 				}
 				return result;
 			}
@@ -942,23 +942,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				float result = toFloat(this.mapdata.get((object) name));
+				float result = toFloat(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", (object) Float.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getFloat(String)", Float.valueOf(result));
 				}
 				return result;
 			}
@@ -968,23 +968,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				int result = toInt(this.mapdata.get((object) name));
+				int result = toInt(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", (object) Integer.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInt(String)", Integer.valueOf(result));
 				}
 				return result;
 			}
@@ -994,23 +994,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				long result = toLong(this.mapdata.get((object) name));
+				long result = toLong(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", (object) Long.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getLong(String)", Long.valueOf(result));
 				}
 				return result;
 			}
@@ -1020,23 +1020,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				short result = toShort(this.mapdata.get((object) name));
+				short result = toShort(this.mapdata.get(name));
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", (object) Short.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getShort(String)", Short.valueOf(result));
 				}
 				return result;
 			}
@@ -1049,25 +1049,25 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1002, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", (Exception) jmse, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", jmse, 1);
 				}
 				throw jmse;
 			}
 			else
 			{
-				object o = this.mapdata.get((object) name);
+				object o = this.mapdata.get(name);
 				if ((o == null))
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", (object) null, 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", null, 1);
 					}
 					return null;
 				}
@@ -1076,14 +1076,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					JMSException jmse = this.newMessageFormatException(1011);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", (Exception) jmse, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", jmse, 2);
 					}
 					throw jmse;
 				}
 				string result = Object.instancehelper_toString(o);
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", (object) result, 2);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getString(String)", result, 2);
 				}
 				return result;
 			}
@@ -1094,23 +1094,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", new object[] {name});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", new object[] {name});
 			}
 			if (name == null)
 			{
 				JMSException jmse = this.newJMSException(1003);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", (Exception) jmse);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", jmse);
 				}
 				throw jmse;
 			}
 			else
 			{
-				bool result = this.mapdata.containsKey((object) name);
+				bool result = this.mapdata.containsKey(name);
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", (object) Boolean.valueOf(result));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "itemExists(String)", Boolean.valueOf(result));
 				}
 				return result;
 			}
@@ -1122,14 +1122,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", new object[] {name, Boolean.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", new object[] {name, Boolean.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1137,11 +1137,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1149,19 +1149,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Boolean.valueOf(internalvalue));
+						this.mapdata.put(name, Boolean.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBoolean(String,boolean)");
 						}
 					}
 				}
@@ -1174,14 +1174,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			byte internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", new object[] {name, Byte.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", new object[] {name, Byte.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1189,11 +1189,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1201,19 +1201,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Byte.valueOf(internalvalue));
+						this.mapdata.put(name, Byte.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setByte(String,byte)");
 						}
 					}
 				}
@@ -1226,7 +1226,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ])", new object[] {name, value});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ])", new object[] {name, value});
 			}
 			if ((value == null))
 			{
@@ -1236,7 +1236,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if ((value.Length == 0))
 				{
-					this.setObject(name, (object) value);
+					this.setObject(name, value);
 				}
 				else
 				{
@@ -1245,7 +1245,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ])");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setBytes(String,byte [ ])");
 			}
 		}
 
@@ -1255,14 +1255,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			char internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", new object[] {name, Character.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", new object[] {name, Character.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1270,11 +1270,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1282,19 +1282,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Character.valueOf(internalvalue));
+						this.mapdata.put(name, Character.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setChar(String,char)");
 						}
 					}
 				}
@@ -1307,14 +1307,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			double internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", new object[] {name, Double.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", new object[] {name, Double.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1322,11 +1322,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1334,19 +1334,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) new Double(internalvalue));
+						this.mapdata.put(name, new Double(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setDouble(String,double)");
 						}
 					}
 				}
@@ -1359,14 +1359,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			float internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", new object[] {name, Float.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", new object[] {name, Float.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1374,11 +1374,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1386,19 +1386,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) new Float(internalvalue));
+						this.mapdata.put(name, new Float(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setFloat(String,float)");
 						}
 					}
 				}
@@ -1411,14 +1411,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", new object[] {name, Integer.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", new object[] {name, Integer.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1426,11 +1426,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1438,19 +1438,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Integer.valueOf(internalvalue));
+						this.mapdata.put(name, Integer.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setInt(String,int)");
 						}
 					}
 				}
@@ -1463,14 +1463,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			long internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", new object[] {name, Long.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", new object[] {name, Long.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1478,11 +1478,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1490,19 +1490,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Long.valueOf(internalvalue));
+						this.mapdata.put(name, Long.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setLong(String,long)");
 						}
 					}
 				}
@@ -1515,14 +1515,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			short internalvalue = value;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", new object[] {name, Short.valueOf(internalvalue)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", new object[] {name, Short.valueOf(internalvalue)});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1530,11 +1530,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1542,19 +1542,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) Short.valueOf(internalvalue));
+						this.mapdata.put(name, Short.valueOf(internalvalue));
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setShort(String,short)");
 						}
 					}
 				}
@@ -1566,14 +1566,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool defaultreadonly = true;
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", new object[] {name, value});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", new object[] {name, value});
 			}
 			if (this.readOnly == defaultreadonly)
 			{
 				JMSException messagenotwriteableexception = this.newMessageNotWriteableException();
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", (Exception) messagenotwriteableexception, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", messagenotwriteableexception, 1);
 				}
 				throw messagenotwriteableexception;
 			}
@@ -1581,11 +1581,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (((name == null) || (String.instancehelper_length(String.instancehelper_trim(name)) == 0)))
 				{
-					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, (object) name);
+					string illegalargumentstring = this.jmsStrings.getErrorMessage(1020, name);
 					IllegalArgumentException illegalargumentexception = new IllegalArgumentException(illegalargumentstring);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", (Exception) illegalargumentexception, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", illegalargumentexception, 2);
 					}
 					throw illegalargumentexception;
 				}
@@ -1593,19 +1593,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if ((!this.mapNameStyle && !this.isSettableMapName(name)))
 					{
-						JMSException messageformatexception = this.newMessageFormatException(1021, (object) name);
+						JMSException messageformatexception = this.newMessageFormatException(1021, name);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", (Exception) messageformatexception, 3);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)", messageformatexception, 3);
 						}
 						throw messageformatexception;
 					}
 					else
 					{
-						this.mapdata.put((object) name, (object) value);
+						this.mapdata.put(name, value);
 						if (Trace.isOn)
 						{
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)");
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "setString(String,String)");
 						}
 					}
 				}
@@ -1616,7 +1616,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "readObject(java.io.ObjectInputStream)", new object[] {objectin});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "readObject(java.io.ObjectInputStream)", new object[] {objectin});
 			}
 			objectin.defaultReadObject();
 			if (Object.instancehelper_equals(this.messageClass, CLASS_MAP))
@@ -1625,7 +1625,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "readObject(java.io.ObjectInputStream)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "readObject(java.io.ObjectInputStream)");
 			}
 		}
 
@@ -1645,12 +1645,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_setBodyReadOnly()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_setBodyReadOnly()");
 			}
 			this.readOnly = true;
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_setBodyReadOnly()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "_setBodyReadOnly()");
 			}
 		}
 
@@ -1658,7 +1658,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInExportBody()", "getter", (object) Boolean.valueOf(this.inExportBody));
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMapMessage", "getInExportBody()", "getter", Boolean.valueOf(this.inExportBody));
 			}
 			return this.inExportBody;
 		}
@@ -1681,7 +1681,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()");
+					Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()");
 				}
 				// Tokens are handed out in order and removed. Once none are left this throws
 				// NoSuchElementException, which _importBody turns into a message format error. A
@@ -1692,7 +1692,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					this.tokens.remove(0);
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()", (object) temp);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()", temp);
 					}
 					return temp;
 				}
@@ -1701,7 +1701,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					NoSuchElementException nsee = new NoSuchElementException();
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()", (Exception) nsee);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "nextToken()", nsee);
 					}
 					throw nsee;
 				}
@@ -1720,7 +1720,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.tokens = new Vector();
 				if (Trace.isOn)
 				{
-					Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "<init>(String)", new object[] {@string});
+					Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "<init>(String)", new object[] {@string});
 				}
 				int stringlen = String.instancehelper_length(@string);
 				bool instringmode = false;
@@ -1731,7 +1731,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int j;
 				for (j = 0; (j < stringlen); j++)
 				{
-					int thechar = (int) String.instancehelper_charAt(@string, j);
+					int thechar = String.instancehelper_charAt(@string, j);
 					// A double quote (34) toggles string mode. Inside quotes '<' and '>' are not
 					// delimiters, so a quoted name attribute such as name="a>b" stays in one
 					// token. The quote characters stay in the token.
@@ -1761,7 +1761,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 										string thetoken = String.instancehelper_substring(@string, tokenstart + 1, j);
 										if ((String.instancehelper_length(thetoken) > 0))
 										{
-											this.tokens.add((object) thetoken);
+											this.tokens.add(thetoken);
 										}
 									}
 									inbracketmode = false;
@@ -1778,7 +1778,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 										string thetoken = String.instancehelper_substring(@string, tokenstart + 1, j);
 										if ((String.instancehelper_length(thetoken) > 0))
 										{
-											this.tokens.add((object) thetoken);
+											this.tokens.add(thetoken);
 										}
 									}
 									inbracketmode = true;
@@ -1793,11 +1793,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if ((stringlen - tokenstart > 2))
 				{
 					string thetoken = String.instancehelper_substring(@string, tokenstart + 1, stringlen - 1);
-					this.tokens.add((object) thetoken);
+					this.tokens.add(thetoken);
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "<init>(String)");
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.Tokenizer", "<init>(String)");
 				}
 			}
 		}

@@ -112,13 +112,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 // Properties are copied one at a time so that one rejected name or value does not
                 // stop the rest.
-                global::java.util.Enumeration names = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)inputMsg).getPropertyNames();
+                global::java.util.Enumeration names = inputMsg.getPropertyNames();
                 while (names.hasMoreElements())
                 {
                     string currentName = (string)names.nextElement();
                     try
                     {
-                        result.setObjectProperty(currentName, ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)inputMsg).getObjectProperty(currentName));
+                        result.setObjectProperty(currentName, inputMsg.getObjectProperty(currentName));
                     }
                     catch (global::System.Exception x)
                     {
@@ -218,7 +218,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             sb.append("</jms>");
             string result = sb.toString();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJmsFolder(boolean)", result);
-            return (global::System.String)result;
+            return result;
         }
 
         /// <summary>
@@ -237,40 +237,40 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // accepts any class.
             if (msDomain == null && type == null)
             {
-                if ((object)messageClass == (object)CLASS_TEXT && this.isNullMessage == isNullMessage)
+                if (messageClass == (object)CLASS_TEXT && this.isNullMessage == isNullMessage)
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_TEXT_NULL_MSG, 1);
-                    return (global::System.String)MCD_CLASS_TEXT_NULL_MSG;
+                    return MCD_CLASS_TEXT_NULL_MSG;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_TEXT, messageClass) && !this.isNullMessage)
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_TEXT, 2);
-                    return (global::System.String)MCD_CLASS_TEXT;
+                    return MCD_CLASS_TEXT;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_BYTES, messageClass))
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_BYTES, 3);
-                    return (global::System.String)MCD_CLASS_BYTES;
+                    return MCD_CLASS_BYTES;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_NONE, messageClass))
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_NONE, 4);
-                    return (global::System.String)MCD_CLASS_NONE;
+                    return MCD_CLASS_NONE;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_OBJECT, messageClass))
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_OBJECT, 5);
-                    return (global::System.String)MCD_CLASS_OBJECT;
+                    return MCD_CLASS_OBJECT;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_MAP, messageClass))
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_MAP, 6);
-                    return (global::System.String)MCD_CLASS_MAP;
+                    return MCD_CLASS_MAP;
                 }
                 if (global::java.lang.String.instancehelper_equals(CLASS_STREAM, messageClass))
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMcdFolder()", MCD_CLASS_STREAM, 7);
-                    return (global::System.String)MCD_CLASS_STREAM;
+                    return MCD_CLASS_STREAM;
                 }
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Unhandled message class type in _getMcdFolder() - " + messageClass, null);
                 global::javax.jms.JMSException ex = newJMSException(1001);
@@ -335,7 +335,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 string result = "<psc></psc>";
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getPscFolder()", result, 1);
-                return (global::System.String)result;
+                return result;
             }
             global::java.lang.StringBuffer sb = new global::java.lang.StringBuffer(128);
             sb.append("<psc><Command>Publish</Command><PubOpt>None</PubOpt>");
@@ -347,7 +347,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             sb.append("<UNIQUE_CONNECTION_ID>" + psConnID + "</UNIQUE_CONNECTION_ID></psc>");
             string result_1 = sb.toString();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getPscFolder()", result_1, 2);
-            return (global::System.String)result_1;
+            return result_1;
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.@NoInlining)]
@@ -355,7 +355,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getTimeToLive()");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getTimeToLive()", global::java.lang.Long.valueOf(timeToLive));
-            return (long)timeToLive;
+            return timeToLive;
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             sb.append("</usr>");
             string result = sb.toString();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getUsrFolder()", result);
-            return (global::System.String)result;
+            return result;
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             }
             global::System.String result = sb == null ? null : sb.toString();
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getMQExtFolder()", result);
-            return (global::System.String)result;
+            return result;
         }
 
         /// <summary>

@@ -453,7 +453,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			// The short is widened to int and cast back for tracing and storage. The value does
 			// not change, because every short fits in an int.
-			int intValue = (int)value;
+			int intValue = value;
 			bool traceEntry = Trace.isOn;
 			if (traceEntry)
 			{

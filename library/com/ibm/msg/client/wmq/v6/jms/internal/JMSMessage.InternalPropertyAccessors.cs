@@ -136,7 +136,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					JMSException ex = newJMSException(1001);
 					if (Trace.isOn)
 					{
-						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getInternalPropForName(String)", (Exception)ex);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getInternalPropForName(String)", ex);
 					}
 					throw ex;
 				}
@@ -217,7 +217,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				JMSException ex = newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getStringProperty(String)", (Exception)ex);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getStringProperty(String)", ex);
 				}
 				throw ex;
 			}
@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getStringProperty(String)", (object)null, 1);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getStringProperty(String)", null, 1);
 				}
 				return null;
 			}

@@ -40,8 +40,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// The header must open with an "mcd" element. Splitting on '<' and '>' makes tag names
 			// and element contents alternate as tokens, so the first token is the opening tag's
 			// name.
-			System.String temp_string = (System.String) tokenizer.nextToken();
-			if (!((System.String) temp_string).Equals("mcd"))
+			System.String temp_string = tokenizer.nextToken();
+			if (!temp_string.Equals("mcd"))
 			{
 				javax.jms.JMSException jmsExc = new JMSNullMessage(jmsStrings).newMessageFormatException(1012);
 				
@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				throw ikvm.runtime.Util.mapException(jmsExc);
 			}
-			System.String tagToken = (System.String) tokenizer.nextToken();
+			System.String tagToken = tokenizer.nextToken();
 			
 			// Each pass starts with tagToken on an opening tag and reads the element's content
 			// into next. It stops at "/mcd"; the caller gets whatever message was built up to that
@@ -66,7 +66,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// For an empty element such as <Type></Type>, no content token appears, so next is
 				// already the closing tag. The branches below detect this and set skipNext so that
 				// one token is not consumed twice.
-				System.String next = (System.String) tokenizer.nextToken();
+				System.String next = tokenizer.nextToken();
 				
 				if (tagToken.StartsWith("msgbody"))
 				{
@@ -75,11 +75,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// used.
 					binaryInContents = true;
 					
-					if (tagToken.IndexOf((System.String) "xsi:nil=\"true\"") != - 1)
+					if (tagToken.IndexOf("xsi:nil=\"true\"") != - 1)
 					{
 						isNull = 1;
 					}
-					if (tagToken.IndexOf((System.String) "xsi:nil='true'") != - 1)
+					if (tagToken.IndexOf("xsi:nil='true'") != - 1)
 					{
 						isNull = 1;
 					}
@@ -177,7 +177,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					// A self-closing tag such as msgbody xsi:nil='true'/ has no content or closing
 					// tag, so next is already the following opening tag.
-					if (((System.String) tagToken)[tagToken.Length - 1] == '/')
+					if (tagToken[tagToken.Length - 1] == '/')
 					{
 						skipNext = 1;
 						endToken = next;
@@ -185,16 +185,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					else if (next.Equals("/msgbody"))
 					{
 						skipNext = 1;
-						endToken = (System.String) tokenizer.nextToken();
+						endToken = tokenizer.nextToken();
 					}
 					else
 					{
-						endToken = (System.String) tokenizer.nextToken();
+						endToken = tokenizer.nextToken();
 					}
 				}
 				else
 				{
-					endToken = (System.String) tokenizer.nextToken();
+					endToken = tokenizer.nextToken();
 				}
 				
 				if (skipNext != 0)
@@ -217,7 +217,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							fmt = next;
 						}
 						
-						tagToken = (System.String) tokenizer.nextToken();
+						tagToken = tokenizer.nextToken();
 					}
 					else
 					{
@@ -241,7 +241,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						throw ikvm.runtime.Util.mapException(ex);
 					}
 					
-					tagToken = (System.String) tokenizer.nextToken();
+					tagToken = tokenizer.nextToken();
 				}
 			}
 			while (true);
@@ -342,7 +342,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// past the end of the string gives a negative length.
 			if (len < 0 || len % 2 != 0)
 			{
-				javax.jms.JMSException ex = this.newJMSException(1006, (System.String) value.Substring(off));
+				javax.jms.JMSException ex = this.newJMSException(1006, value.Substring(off));
 				
 				if (Trace.isOn)
 				{
@@ -368,7 +368,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// gives a negative value (-16), so one sign test covers both nibbles.
 				if (n < 0 || lower < 0)
 				{
-					javax.jms.JMSException ex = this.newJMSException(1006, (System.String) value.Substring(off));
+					javax.jms.JMSException ex = this.newJMSException(1006, value.Substring(off));
 					
 					if (Trace.isOn)
 					{
@@ -545,7 +545,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				return result != 0;
 			}
 			
-			javax.jms.JMSException ex = this.newMessageFormatException(1017, (System.Object) ikvm.runtime.Util.getClassFromObject(value));
+			javax.jms.JMSException ex = this.newMessageFormatException(1017, ikvm.runtime.Util.getClassFromObject(value));
 			
 			if (Trace.isOn)
 			{
@@ -601,7 +601,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				return (byte) temp_byte;
 			}
 			
-			javax.jms.JMSException ex = this.newMessageFormatException(1017, (System.Object) ikvm.runtime.Util.getClassFromObject(value));
+			javax.jms.JMSException ex = this.newMessageFormatException(1017, ikvm.runtime.Util.getClassFromObject(value));
 			
 			if (Trace.isOn)
 			{
@@ -623,7 +623,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toBytes(Object)", (System.Object) value, 1);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toBytes(Object)", value, 1);
 				}
 				return null;
 			}
@@ -631,7 +631,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// The stored array itself is returned, so changes a caller makes to it are visible
 				// in the property map.
-				byte[] result = (byte[]) (byte[]) value;
+				byte[] result = (byte[])value;
 				
 				if (Trace.isOn)
 				{
@@ -640,7 +640,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				return result;
 			}
 			
-			javax.jms.JMSException ex = this.newMessageFormatException(1017, (System.Object) ikvm.runtime.Util.getClassFromObject(value));
+			javax.jms.JMSException ex = this.newMessageFormatException(1017, ikvm.runtime.Util.getClassFromObject(value));
 			
 			if (Trace.isOn)
 			{
@@ -676,12 +676,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				
 				if (Trace.isOn)
 				{
-					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toChar(Object)", java.lang.Character.valueOf((char) temp_char));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toChar(Object)", java.lang.Character.valueOf(temp_char));
 				}
-				return (char) temp_char;
+				return temp_char;
 			}
 			
-			javax.jms.JMSException ex = this.newMessageFormatException(1017, (System.Object) ikvm.runtime.Util.getClassFromObject(value));
+			javax.jms.JMSException ex = this.newMessageFormatException(1017, ikvm.runtime.Util.getClassFromObject(value));
 			
 			if (Trace.isOn)
 			{

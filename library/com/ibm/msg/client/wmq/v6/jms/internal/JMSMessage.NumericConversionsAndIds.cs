@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			java.lang.@NullPointerException b = new java.lang.@NullPointerException();
 			if (Trace.isOn)
 			{
-				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toDouble(Object)", (System.Exception) b, 1);
+				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toDouble(Object)", b, 1);
 			}
 			// mapException turns the Java exception into the form thrown across the IKVM boundary.
 			// The trace call comes first so the original object is the one logged.
@@ -81,7 +81,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		javax.jms.JMSException d = newMessageFormatException(1017, java.lang.Object.instancehelper_getClass(a));
 		if (Trace.isOn)
 		{
-			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toDouble(Object)", (System.Exception) d, 2);
+			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toDouble(Object)", d, 2);
 		}
 		throw ikvm.runtime.Util.mapException(d);
 	}
@@ -102,7 +102,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			java.lang.@NullPointerException b = new java.lang.@NullPointerException();
 			if (Trace.isOn)
 			{
-				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toFloat(Object)", (System.Exception) b, 1);
+				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toFloat(Object)", b, 1);
 			}
 			throw ikvm.runtime.Util.mapException(b);
 		}
@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		javax.jms.JMSException d = newMessageFormatException(1017, java.lang.Object.instancehelper_getClass(a));
 		if (Trace.isOn)
 		{
-			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toFloat(Object)", (System.Exception) d, 2);
+			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toFloat(Object)", d, 2);
 		}
 		throw ikvm.runtime.Util.mapException(d);
 	}
@@ -150,7 +150,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			java.lang.@NumberFormatException b = new java.lang.@NumberFormatException();
 			if (Trace.isOn)
 			{
-				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toInt(Object)", (System.Exception) b, 1);
+				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toInt(Object)", b, 1);
 			}
 			throw ikvm.runtime.Util.mapException(b);
 		}
@@ -194,7 +194,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		javax.jms.JMSException d = newMessageFormatException(1017, java.lang.Object.instancehelper_getClass(a));
 		if (Trace.isOn)
 		{
-			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toInt(Object)", (System.Exception) d, 2);
+			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toInt(Object)", d, 2);
 		}
 		throw ikvm.runtime.Util.mapException(d);
 	}
@@ -233,8 +233,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// The bytes are never negative, so the sum is zero only when every byte is zero. An
 			// empty array also sums to zero.
 			checksum += ii;
-			cs[2 * i + 3] = (char) BIN2HEX[ii/16];
-			cs[2 * i + 4] = (char) BIN2HEX[ii % 16];
+			cs[2 * i + 3] = BIN2HEX[ii / 16];
+			cs[2 * i + 4] = BIN2HEX[ii % 16];
 		}
 		// An all-zero or empty id gives null rather than a string of zero digits, so callers must
 		// handle null both for a null id and for one with no set bytes.
@@ -270,7 +270,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			java.lang.@NumberFormatException b = new java.lang.@NumberFormatException();
 			if (Trace.isOn)
 			{
-				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toLong(Object)", (System.Exception) b, 1);
+				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toLong(Object)", b, 1);
 			}
 			throw ikvm.runtime.Util.mapException(b);
 		}
@@ -323,7 +323,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		javax.jms.JMSException d = newMessageFormatException(1017, java.lang.Object.instancehelper_getClass(a));
 		if (Trace.isOn)
 		{
-			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toLong(Object)", (System.Exception) d, 2);
+			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toLong(Object)", d, 2);
 		}
 		throw ikvm.runtime.Util.mapException(d);
 	}
@@ -345,7 +345,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			java.lang.@NumberFormatException b = new java.lang.@NumberFormatException();
 			if (Trace.isOn)
 			{
-				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toShort(Object)", (System.Exception) b, 1);
+				Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toShort(Object)", b, 1);
 			}
 			throw ikvm.runtime.Util.mapException(b);
 		}
@@ -382,7 +382,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		javax.jms.JMSException d = newMessageFormatException(1017, java.lang.Object.instancehelper_getClass(a));
 		if (Trace.isOn)
 		{
-			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toShort(Object)", (System.Exception) d, 2);
+			Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "toShort(Object)", d, 2);
 		}
 		throw ikvm.runtime.Util.mapException(d);
 	}

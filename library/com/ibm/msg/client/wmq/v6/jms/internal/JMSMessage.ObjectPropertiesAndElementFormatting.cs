@@ -171,7 +171,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				data.append(" dt='boolean'>");
 				// The Boolean is replaced by "1" or "0", so the toString step below writes a
 				// digit. deformatElement accepts only these two values.
-				o = ((((global::java.lang.Boolean)o).booleanValue() == verbose) ? ((object)"1") : ((object)"0"));
+				o = ((((global::java.lang.Boolean)o).booleanValue() == verbose) ? "1" : "0");
 			}
 			else if (o is global::java.lang.Character)
 			{
@@ -443,14 +443,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)null, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", null, 1);
 					}
 					return null;
 				}
 				string text = expandRefs(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)text, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", text, 2);
 				}
 				return text;
 			}
@@ -459,7 +459,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Integer integer = global::java.lang.Integer.valueOf(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)integer, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", integer, 3);
 				}
 				return integer;
 			}
@@ -468,7 +468,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Short @short = global::java.lang.Short.valueOf(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@short, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @short, 4);
 				}
 				return @short;
 			}
@@ -477,7 +477,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Long @long = global::java.lang.Long.valueOf(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@long, 5);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @long, 5);
 				}
 				return @long;
 			}
@@ -487,7 +487,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Long @long = global::java.lang.Long.valueOf(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@long, 6);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @long, 6);
 				}
 				return @long;
 			}
@@ -496,7 +496,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Byte @byte = global::java.lang.Byte.valueOf(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@byte, 7);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @byte, 7);
 				}
 				return @byte;
 			}
@@ -505,7 +505,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Float @float = new global::java.lang.Float(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@float, 8);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @float, 8);
 				}
 				return @float;
 			}
@@ -514,7 +514,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.lang.Double @double = new global::java.lang.Double(value);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@double, 9);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @double, 9);
 				}
 				return @double;
 			}
@@ -527,14 +527,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					array = new byte[0];
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)array, 10);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", array, 10);
 					}
 					return array;
 				}
 				array = hexToBin(value, 0);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)array, 11);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", array, 11);
 				}
 				return array;
 			}
@@ -547,7 +547,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::java.lang.Boolean @boolean = global::java.lang.Boolean.valueOf(true);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", (object)@boolean, 12);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "deformatElement(String,String)", @boolean, 12);
 					}
 					return @boolean;
 				}
@@ -619,7 +619,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// A non-blank value needs a factory. If the message already has one, df must be
 				// that same instance, because it is shared by destination and reply-to.
-				if ((object)df == null || ((object)destinationFactory != null && (object)df != (object)destinationFactory))
+				if (df == null || (destinationFactory != null && df != destinationFactory))
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{

@@ -23,7 +23,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", new object[]
                 {
                     name
                 }
@@ -34,10 +34,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // first.
             if (name == null)
             {
-                ex = newJMSException(1003, (object)null);
+                ex = newJMSException(1003, null);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", (System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", ex);
                 }
                 throw ex;
             }
@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             long num = toLong(_getProperty(name));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", (object)Long.valueOf(num));
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getLongProperty(String)", Long.valueOf(num));
             }
             return num;
         }
@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", new object[]
                 {
                     name
                 }
@@ -66,10 +66,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             JMSException ex;
             if (name == null)
             {
-                ex = newJMSException(1003, (object)null);
+                ex = newJMSException(1003, null);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", (System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", ex);
                 }
                 throw ex;
             }
@@ -77,7 +77,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             int num = toShort(_getProperty(name));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", (object)Short.valueOf((short)num));
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getShortProperty(String)", Short.valueOf((short)num));
             }
             return (short)num;
         }
@@ -91,7 +91,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException()");
             }
             // Error code 5 selects both the message text and the native key, so the two always
             // match.
@@ -100,7 +100,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             LinkedMessageEOFException exc = new LinkedMessageEOFException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException()", (object)exc);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageEOFException()", exc);
             }
             return exc;
         }
@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException()");
             }
             // Error code 7 selects both the message text and the native key for this exception.
             int errorCode = 7;
@@ -118,7 +118,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             LinkedMessageNotReadableException exc = new LinkedMessageNotReadableException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException()", (object)exc);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageNotReadableException()", exc);
             }
             return exc;
         }
@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException()");
             }
             // Error code 9 selects both the message text and the native key for this exception.
             int errorCode = 9;
@@ -136,7 +136,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             LinkedResourceAllocationException exc = new LinkedResourceAllocationException(this, message, jmsStrings.getNativeKey(errorCode));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException()", (object)exc);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newResourceAllocationException()", exc);
             }
             return exc;
         }
@@ -150,7 +150,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", new object[]
                 {
                     name
                 }
@@ -160,19 +160,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // A null name throws error 1003 instead of returning false.
             if (name == null)
             {
-                ex = newJMSException(1003, (object)null);
+                ex = newJMSException(1003, null);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", (System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", ex);
                 }
                 throw ex;
             }
             // Only presence of the key is tested, so a property stored with a null value still
             // counts as existing.
-            int num = properties.containsKey((object)name) ? 1 : 0;
+            int num = properties.containsKey(name) ? 1 : 0;
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", (object)Boolean.valueOf(num != 0));
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "propertyExists(String)", Boolean.valueOf(num != 0));
             }
             return num != 0;
         }
@@ -187,7 +187,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBatchProperties(Map)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBatchProperties(Map)", new object[]
                 {
                     properties
                 }
@@ -202,15 +202,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     break;
                 }
-                Map.Entry entry = (Map.Entry)(object)iterator.next();
+                Map.Entry entry = (Map.Entry)iterator.next();
                 // Each entry goes through setObjectProperty, so every key gets the same read-only
                 // and name checks; a failure part-way leaves earlier entries already set, because
                 // nothing is rolled back.
-                setObjectProperty((string)(object)entry.getKey(), entry.getValue());
+                setObjectProperty((string)entry.getKey(), entry.getValue());
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBatchProperties(Map)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBatchProperties(Map)");
             }
         }
 
@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             int num = value ? 1 : 0;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", new object[]
                 {
                     name,
                     Boolean.valueOf(num != 0)
@@ -245,7 +245,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     // The trailing number tells the three failure points apart in the trace: 1
                     // read-only, 2 blank name, 3 unsettable name.
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", ex, 1);
                 }
                 throw ex;
             }
@@ -253,11 +253,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // JMSException, so callers catching only JMSException will not see this case.
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", exc, 2);
                 }
                 throw exc;
             }
@@ -265,19 +265,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // the same error code 1020 as the blank-name case.
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)", ex, 3);
                 }
                 throw ex;
             }
             // Putting an existing name replaces its earlier value whatever its type, so a later
             // get reads only the last value set.
-            properties.put((object)name, (object)Boolean.valueOf(num != 0));
+            properties.put(name, Boolean.valueOf(num != 0));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBooleanProperty(String,boolean)");
             }
         }
 
@@ -291,7 +291,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             int num = (sbyte)value;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", new object[]
                 {
                     name,
                     Byte.valueOf((byte)num)
@@ -304,33 +304,33 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 ex = newMessageNotWriteableException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", ex, 1);
                 }
                 throw ex;
             }
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", exc, 2);
                 }
                 throw exc;
             }
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)", ex, 3);
                 }
                 throw ex;
             }
-            properties.put((object)name, (object)Byte.valueOf((byte)num));
+            properties.put(name, Byte.valueOf((byte)num));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setByteProperty(String,byte)");
             }
         }
 
@@ -341,7 +341,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             bool readOnly = true;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", new object[]
                 {
                     name,
                     value
@@ -354,35 +354,35 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 ex = newMessageNotWriteableException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", ex, 1);
                 }
                 throw ex;
             }
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", exc, 2);
                 }
                 throw exc;
             }
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])", ex, 3);
                 }
                 throw ex;
             }
             // The array reference is stored as passed, so later changes the caller makes to the
             // same array show up in the property value.
-            properties.put((object)name, (object)value);
+            properties.put(name, value);
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setBytesProperty(String,byte [ ])");
             }
         }
 
@@ -396,7 +396,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             int num = value;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", new object[]
                 {
                     name,
                     Character.valueOf((char)num)
@@ -409,33 +409,33 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 ex = newMessageNotWriteableException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", ex, 1);
                 }
                 throw ex;
             }
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", exc, 2);
                 }
                 throw exc;
             }
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)", ex, 3);
                 }
                 throw ex;
             }
-            properties.put((object)name, (object)Character.valueOf((char)num));
+            properties.put(name, Character.valueOf((char)num));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setCharProperty(String,char)");
             }
         }
 
@@ -446,7 +446,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             bool readOnly = true;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", new object[]
                 {
                     name,
                     Double.valueOf(value)
@@ -459,35 +459,35 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 ex = newMessageNotWriteableException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", ex, 1);
                 }
                 throw ex;
             }
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", exc, 2);
                 }
                 throw exc;
             }
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)", ex, 3);
                 }
                 throw ex;
             }
             // A new Double wrapper is created each time, so stored values are equal by value but
             // not by reference.
-            properties.put((object)name, (object)new Double(value));
+            properties.put(name, new Double(value));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setDoubleProperty(String,double)");
             }
         }
 
@@ -498,7 +498,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             bool readOnly = true;
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", new object[]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", new object[]
                 {
                     name,
                     Float.valueOf(value)
@@ -511,35 +511,35 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 ex = newMessageNotWriteableException();
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", (System.Exception)ex, 1);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", ex, 1);
                 }
                 throw ex;
             }
             if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
             {
-                string message = jmsStrings.getErrorMessage(1020, (object)name);
+                string message = jmsStrings.getErrorMessage(1020, name);
                 IllegalArgumentException exc = new IllegalArgumentException(message);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", (System.Exception)exc, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", exc, 2);
                 }
                 throw exc;
             }
             if (!isSettablePropertyName(name))
             {
-                ex = newMessageFormatException(1020, (object)name);
+                ex = newMessageFormatException(1020, name);
                 if (Trace.isOn)
                 {
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", (System.Exception)ex, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)", ex, 3);
                 }
                 throw ex;
             }
             // The float is kept as a Float, not widened to Double, so the stored type matches the
             // setter used.
-            properties.put((object)name, (object)new Float(value));
+            properties.put(name, new Float(value));
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)");
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setFloatProperty(String,float)");
             }
         }
     }

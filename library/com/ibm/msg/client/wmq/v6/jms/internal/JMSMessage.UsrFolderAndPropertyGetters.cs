@@ -74,7 +74,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								javax.jms.JMSException ex = this.newMessageFormatException(1012);
 								if (Trace.isOn)
 								{
-									Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", (global::System.Exception)ex, 1);
+									Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", ex, 1);
 								}
 								throw ex;
 							}
@@ -134,7 +134,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								javax.jms.JMSException ex = this.newMessageFormatException(1012);
 								if (Trace.isOn)
 								{
-									Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", (global::System.Exception)ex, 2);
+									Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", ex, 2);
 								}
 								throw ex;
 							}
@@ -155,13 +155,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", (global::System.Exception)mapped, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", mapped, 2);
 				}
 				javax.jms.JMSException formatException = this.newMessageFormatException(1012);
 				formatException.setLinkedException(mapped);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", (global::System.Exception)formatException, 5);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_parseUsrFolder(String)", formatException, 5);
 				}
 				throw formatException;
 			}
@@ -453,13 +453,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				javax.jms.JMSException ex = this.newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getByteProperty(String)", (global::System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getByteProperty(String)", ex);
 				}
 				throw ex;
 			}
 			// Conversion and its type-mismatch rules belong to toByte. A missing property is
 			// passed on as whatever _getProperty returns for an absent name.
-			byte @byte = (byte)this.toByte(this._getProperty(name));
+			byte @byte = this.toByte(this._getProperty(name));
 			if (Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getByteProperty(String)", java.lang.Byte.valueOf(@byte));
@@ -500,7 +500,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				javax.jms.JMSException ex = this.newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBytesProperty(String)", (global::System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBytesProperty(String)", ex);
 				}
 				throw ex;
 			}
@@ -547,7 +547,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				javax.jms.JMSException ex = this.newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getCharProperty(String)", (global::System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getCharProperty(String)", ex);
 				}
 				throw ex;
 			}
@@ -592,7 +592,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				javax.jms.JMSException ex = this.newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getDoubleProperty(String)", (global::System.Exception)ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getDoubleProperty(String)", ex);
 				}
 				throw ex;
 			}
@@ -637,7 +637,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				javax.jms.JMSException ex = this.newJMSException(1003, null);
 				if (Trace.isOn)
 				{
-                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getFloatProperty(String)",(global::System.Exception) ex);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getFloatProperty(String)", ex);
 				}
 				throw ex;
 			}
@@ -701,13 +701,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getJMSCorrelationIDAsBytes()", (global::System.Exception)encodingException);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getJMSCorrelationIDAsBytes()", encodingException);
 				}
 				javax.jms.JMSException ex4 = this.newJMSException(1022);
 				ex4.setLinkedException(encodingException);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getJMSCorrelationIDAsBytes()", (global::System.Exception)ex4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getJMSCorrelationIDAsBytes()", ex4);
 				}
 				throw ex4;
 			}

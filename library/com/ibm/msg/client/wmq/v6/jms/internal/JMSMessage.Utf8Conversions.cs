@@ -11,7 +11,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         [Throws(new string[] { "javax.jms.JMSException" })]
         private void _setJMSDestinationAsString(MQSession session, string destinationName)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)", new object[] { session, destinationName }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)", new object[] { session, destinationName }); }
             // A null name clears both the object and the string form of the destination.
             if (destinationName == null)
             {
@@ -30,9 +30,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 // one of the two names bound to the wrong session, so a mismatch is refused.
                 if (session == null || (this.destinationFactory != null && session != this.destinationFactory))
                 {
-                    /* trace:data */ if (Trace.isOn) { Trace.traceData((object)this, "Internal error: Invalid destination factory, or did not match existing df", (object)null); }
+                    /* trace:data */ if (Trace.isOn) { Trace.traceData(this, "Internal error: Invalid destination factory, or did not match existing df", null); }
                     javax.jms.JMSException ex = this.newJMSException(1001);
-                    /* trace:throwing */ if (Trace.isOn) { Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)", (System.Exception)ex); }
+                    /* trace:throwing */ if (Trace.isOn) { Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)", ex); }
                     throw ex;
                 }
                 // The object form is cleared so that a stale destination is not kept beside the
@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 this.destinationString = destinationName;
                 this.destinationFactory = session;
             }
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)"); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSDestinationAsString(MQSession,String)"); }
         }
 
         /// <summary>
@@ -51,10 +51,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal virtual javax.jms.JMSException newMessageFormatException(int reason)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", new object[] { java.lang.Integer.valueOf(reason) }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", new object[] { java.lang.Integer.valueOf(reason) }); }
             string message = this.jmsStrings.getErrorMessage(reason);
             LinkedMessageFormatReasonException exception = new LinkedMessageFormatReasonException(this, message, this.jmsStrings.getNativeKey(reason));
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", (object)exception); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newMessageFormatException(int)", exception); }
             return exception;
         }
 
@@ -66,7 +66,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         [Throws(new string[] { "javax.jms.JMSException" })]
         private string safeUTF8ToString(byte[] bytes, int offset, int length)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
             // References only shrink the text, so length chars is always enough room. The string
             // is built from the first count of them.
             char[] chars = new char[length];
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                                 // An unknown reference name is treated as a format error rather
                                 // than passed through as text.
                                 javax.jms.JMSException ex = this.newMessageFormatException(1012);
-                                /* trace:throwing */ if (Trace.isOn) { Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", (System.Exception)ex); }
+                                /* trace:throwing */ if (Trace.isOn) { Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", ex); }
                                 throw ex;
                         }
                         chars[count] = expanded;
@@ -147,14 +147,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             }
             // A reference still open at the end of the range is dropped without error.
             string text = java.lang.String.newhelper(chars, 0, count);
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", (object)text); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "safeUTF8ToString(byte [ ],int,int)", text); }
             return text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private long utf8ToLong(byte[] bytes, int offset, int length)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
             int end = length + offset;
             long result = 0L;
             for (int index = offset; index < end; index++)
@@ -177,18 +177,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         chars[i] = (char)(sbyte)bytes[offset + i];
                     }
                     long parsed = java.lang.Long.parseLong(java.lang.String.newhelper(chars));
-                    /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", (object)java.lang.Long.valueOf(parsed), 1); }
+                    /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", java.lang.Long.valueOf(parsed), 1); }
                     return parsed;
                 }
             }
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", (object)java.lang.Long.valueOf(result), 2); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToLong(byte [ ],int,int)", java.lang.Long.valueOf(result), 2); }
             return result;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int utf8ToInt(byte[] bytes, int offset, int length)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
             int end = length + offset;
             int result = 0;
             for (int index = offset; index < end; index++)
@@ -208,11 +208,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         chars[i] = (char)(sbyte)bytes[offset + i];
                     }
                     int parsed = java.lang.Integer.parseInt(java.lang.String.newhelper(chars));
-                    /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", (object)java.lang.Integer.valueOf(parsed), 1); }
+                    /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", java.lang.Integer.valueOf(parsed), 1); }
                     return parsed;
                 }
             }
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", (object)java.lang.Integer.valueOf(result), 2); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "utf8ToInt(byte [ ],int,int)", java.lang.Integer.valueOf(result), 2); }
             return result;
         }
 
@@ -224,7 +224,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         [Throws(new string[] { "javax.jms.JMSException" })]
         private string unsafeUTF8ToString(byte[] bytes, int offset, int length)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", new object[] { bytes, java.lang.Integer.valueOf(offset), java.lang.Integer.valueOf(length) }); }
             try
             {
                 for (int i = 0; i < length; i++)
@@ -235,30 +235,30 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     if ((sbyte)bytes[i + offset] < 0)
                     {
                         string text = this.expandRefs(java.lang.String.newhelper(bytes, offset, length, "UTF8"));
-                        /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (object)text, 1); }
+                        /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", text, 1); }
                         return text;
                     }
                 }
                 // All bytes are ASCII here, so the byte-per-char path gives the same result
                 // without a charset decode.
                 string text2 = this.safeUTF8ToString(bytes, offset, length);
-                /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (object)text2, 2); }
+                /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", text2, 2); }
                 return text2;
             }
             catch (javax.jms.JMSException e)
             {
-                /* trace:catch */ if (Trace.isOn) { Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (System.Exception)e, 1); }
-                /* trace:throwing */ if (Trace.isOn) { Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (System.Exception)e, 1); }
+                /* trace:catch */ if (Trace.isOn) { Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", e, 1); }
+                /* trace:throwing */ if (Trace.isOn) { Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", e, 1); }
                 // Format errors from the reference expansion pass through unchanged.
                 throw;
             }
             catch (java.io.UnsupportedEncodingException e2)
             {
-                /* trace:catch */ if (Trace.isOn) { Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (System.Exception)e2, 2); }
+                /* trace:catch */ if (Trace.isOn) { Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", e2, 2); }
                 // A missing UTF8 charset is reported as a message format error, so callers only
                 // need to handle JMSException.
                 javax.jms.JMSException ex = this.newMessageFormatException(1012);
-                /* trace:throwing */ if (Trace.isOn) { Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", (System.Exception)ex, 2); }
+                /* trace:throwing */ if (Trace.isOn) { Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "unsafeUTF8ToString(byte [ ],int,int)", ex, 2); }
                 throw ex;
             }
         }
@@ -269,10 +269,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         /// </summary>
         public virtual void _setJMSIBMArmCorrelator(string correlator)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMArmCorrelator(String)", new object[] { correlator }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMArmCorrelator(String)", new object[] { correlator }); }
             this.armCorrelator = correlator;
-            this.properties.put((object)"JMS_IBM_ArmCorrelator", JMSMessage.HELD_INTERNAL);
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMArmCorrelator(String)"); }
+            this.properties.put("JMS_IBM_ArmCorrelator", JMSMessage.HELD_INTERNAL);
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMArmCorrelator(String)"); }
         }
 
         /// <summary>
@@ -280,23 +280,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         /// </summary>
         public virtual void _setJMSIBMWrmCorrelator(string correlator)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMWrmCorrelator(String)", new object[] { correlator }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMWrmCorrelator(String)", new object[] { correlator }); }
             this.wrmCorrelator = correlator;
-            this.properties.put((object)"JMS_IBM_RMCorrelator", JMSMessage.HELD_INTERNAL);
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMWrmCorrelator(String)"); }
+            this.properties.put("JMS_IBM_RMCorrelator", JMSMessage.HELD_INTERNAL);
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_setJMSIBMWrmCorrelator(String)"); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] { "javax.jms.JMSException" })]
         internal virtual string expandRefs(string value)
         {
-            /* trace:method_entry */ if (Trace.isOn) { Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", new object[] { value }); }
+            /* trace:method_entry */ if (Trace.isOn) { Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", new object[] { value }); }
             // Empty input returns at once. An empty string would give a zero-capacity buffer and
             // no loop work anyway.
             if (java.lang.String.instancehelper_length(value) == 0)
             {
                 string text = "";
-                /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", (object)text, 1); }
+                /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", text, 1); }
                 return text;
             }
             java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer(java.lang.String.instancehelper_length(value));
@@ -308,34 +308,34 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     // The three chars after the ampersand are enough to match lt; and gt;. Longer
                     // names are tested below with wider substrings.
                     string text2 = java.lang.String.instancehelper_substring(value, i + 1, i + 4);
-                    if (java.lang.String.instancehelper_equals(text2, (object)"lt;"))
+                    if (java.lang.String.instancehelper_equals(text2, "lt;"))
                     {
                         stringBuffer.append('<');
                         // The index skips the name and semicolon. The loop increment then moves
                         // past the last of them.
                         i += 3;
                     }
-                    else if (java.lang.String.instancehelper_equals(text2, (object)"gt;"))
+                    else if (java.lang.String.instancehelper_equals(text2, "gt;"))
                     {
                         stringBuffer.append('>');
                         i += 3;
                     }
-                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 5), (object)"amp;"))
+                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 5), "amp;"))
                     {
                         stringBuffer.append("&");
                         i += 4;
                     }
-                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 6), (object)"apos;"))
+                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 6), "apos;"))
                     {
                         stringBuffer.append("'");
                         i += 5;
                     }
-                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 6), (object)"quot;"))
+                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 6), "quot;"))
                     {
                         stringBuffer.append('"');
                         i += 5;
                     }
-                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 3), (object)"#x"))
+                    else if (java.lang.String.instancehelper_equals(java.lang.String.instancehelper_substring(value, i + 1, i + 3), "#x"))
                     {
                         // A hexadecimal character reference, as backReference writes for a
                         // surrogate pair.
@@ -347,8 +347,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     {
                         // The error text carries the ampersand plus the three chars that followed
                         // it.
-                        javax.jms.JMSException ex = this.newMessageFormatException(1016, (object)("&" + text2));
-                        /* trace:throwing */ if (Trace.isOn) { Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", (System.Exception)ex); }
+                        javax.jms.JMSException ex = this.newMessageFormatException(1016, "&" + text2);
+                        /* trace:throwing */ if (Trace.isOn) { Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", ex); }
                         throw ex;
                     }
                 }
@@ -358,7 +358,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 }
             }
             string text3 = stringBuffer.toString();
-            /* trace:method_exit */ if (Trace.isOn) { Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", (object)text3, 2); }
+            /* trace:method_exit */ if (Trace.isOn) { Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "expandRefs(String)", text3, 2); }
             return text3;
         }
     }

@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int i = 0;
 				while (i < open_jms.Length)
 				{
-					if ((sbyte)rawData[offset + i] != (int)open_jms[i])
+					if ((sbyte)rawData[offset + i] != open_jms[i])
 					{
 						global::javax.jms.JMSException tracedException4 = newMessageFormatException(1012);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -71,7 +71,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int j = 0;
 				while (j < close_jms.Length)
 				{
-					if ((sbyte)rawData[i] != (int)close_jms[j])
+					if ((sbyte)rawData[i] != close_jms[j])
 					{
 						global::javax.jms.JMSException tracedException5 = newMessageFormatException(1012);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -327,7 +327,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int i = 0;
 				while (i < open_mqext.Length)
 				{
-					if ((sbyte)rawData[offset + i] != (int)open_mqext[i])
+					if ((sbyte)rawData[offset + i] != open_mqext[i])
 					{
 						global::javax.jms.JMSException tracedException4 = newMessageFormatException(1012);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -342,7 +342,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int j = 0;
 				while (j < close_mqext.Length)
 				{
-					if ((sbyte)rawData[i] != (int)close_mqext[j])
+					if ((sbyte)rawData[i] != close_mqext[j])
 					{
 						global::javax.jms.JMSException tracedException5 = newMessageFormatException(1012);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

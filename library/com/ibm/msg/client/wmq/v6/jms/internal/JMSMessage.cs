@@ -236,7 +236,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             // Builds a JMSException for a resource key through jmsStrings. jmsStrings is not
             // serialized, so it has to be set before this is called.
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", new object[] {
                             global::java.lang.Integer.valueOf(key)});
             }
             // The message text and the native key both come from the same resource key. The
@@ -244,7 +244,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             string message = jmsStrings.getErrorMessage(key);
             global::javax.jms.JMSException jmse = new LinkedJMSException(this, message, jmsStrings.getNativeKey(key));
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", ((object)(jmse)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "newJMSException(int)", jmse);
             }
             return jmse;
         }
@@ -260,7 +260,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             // The flag is kept as an int, 1 for true and 0 for false, for the tests below.
             int trim__1 = trim ? 1 : 0;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", new object[] {
                             barr, global::java.lang.Boolean.valueOf((trim__1 != 0))});
             }
             int utf8_UNUSED_saves_conversion_expense = 0;
@@ -299,9 +299,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     retString = global::java.lang.String.newhelper(barr, "UTF-8");
                 }
                 catch (global::java.io.UnsupportedEncodingException x1) {
-                    global::java.io.UnsupportedEncodingException uee = ((global::java.io.UnsupportedEncodingException)(global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.io.UnsupportedEncodingException>(x1, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping)));
+                    global::java.io.UnsupportedEncodingException uee = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.io.UnsupportedEncodingException>(x1, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", ((global::java.lang.Throwable)(uee)), 1);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", uee, 1);
                     }
                     // A failed UTF-8 decode does not throw. The method returns null instead, so
                     // callers must allow a null string.
@@ -322,9 +322,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     retString = global::java.lang.String.newhelper(barr, this.cachedCcsidAsStr);
                 }
                 catch (global::java.io.UnsupportedEncodingException x2) {
-                    global::java.io.UnsupportedEncodingException uee = ((global::java.io.UnsupportedEncodingException)(global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.io.UnsupportedEncodingException>(x2, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping)));
+                    global::java.io.UnsupportedEncodingException uee = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.io.UnsupportedEncodingException>(x2, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", ((global::java.lang.Throwable)(uee)), 2);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", uee, 2);
                     }
                     // The cache is cleared so that the next conversion resolves the charset again
                     // instead of reusing a name that failed. The failure is then reported as error
@@ -332,13 +332,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     this.cachedCcsidAsStr = null;
                     global::javax.jms.JMSException jmse = this.newJMSException(1001);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", ((global::javax.jms.JMSException)(jmse)));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", jmse);
                     }
                     throw jmse;
                 }
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", ((object)(retString)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "convertBytesToString(byte [ ],boolean)", retString);
             }
             return retString;
         }
@@ -357,13 +357,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             191, 20, 103, 176, 98, 119, 103, 162, 254, 72, 226, 58, 97, 103, 241, 71, 103, 177})]
         public virtual string _getJMSIBMArmCorrelator() {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()");
             }
             string result = null;
             // HELD_INTERNAL is an identity sentinel stored in the properties map. It means the
             // value is kept in the armCorrelator field rather than in the map, and the comparison
             // is by reference, not by equals.
-            if ((((object)(this.properties.get("JMS_IBM_ArmCorrelator"))) == HELD_INTERNAL)) {
+            if ((this.properties.get("JMS_IBM_ArmCorrelator") == HELD_INTERNAL)) {
                 result = this.armCorrelator;
             }
             else {
@@ -374,12 +374,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 }
                 catch (global::javax.jms.JMSException jmse) {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()", ((global::java.lang.Throwable)(jmse)));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()", jmse);
                     }
                 }
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()", ((object)(result)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMArmCorrelator()", result);
             }
             return result;
         }
@@ -398,12 +398,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             191, 54, 103, 176, 98, 119, 103, 162, 254, 72, 226, 58, 97, 103, 241, 71, 103, 177})]
         public virtual string _getJMSIBMWrmCorrelator() {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()");
             }
             string result = null;
             // This uses the same sentinel scheme as the ARM correlator. Here the value lives in
             // wrmCorrelator, while the map key is "JMS_IBM_RMCorrelator".
-            if ((((object)(this.properties.get("JMS_IBM_RMCorrelator"))) == HELD_INTERNAL)) {
+            if ((this.properties.get("JMS_IBM_RMCorrelator") == HELD_INTERNAL)) {
                 result = this.wrmCorrelator;
             }
             else {
@@ -412,12 +412,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 }
                 catch (global::javax.jms.JMSException jmse) {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()", ((global::java.lang.Throwable)(jmse)));
+                        global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()", jmse);
                     }
                 }
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()", ((object)(result)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_getJMSIBMWrmCorrelator()", result);
             }
             return result;
         }
@@ -440,22 +440,22 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual int getIntProperty(string name) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", new object[] {
                             name});
             }
             // A null name is rejected with error 1003 before any lookup. Otherwise the stored
             // value is converted by toInt, which decides which value types are accepted.
             if ((name == null)) {
-                global::javax.jms.JMSException jmse = this.newJMSException(1003, ((object)(null)));
+                global::javax.jms.JMSException jmse = this.newJMSException(1003, null);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", ((global::javax.jms.JMSException)(jmse)));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", jmse);
                 }
                 throw jmse;
             }
             else {
                 int result = this.toInt(this._getProperty(name));
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", ((global::java.lang.Object)(global::java.lang.Integer.valueOf(result))));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getIntProperty(String)", global::java.lang.Integer.valueOf(result));
                 }
                 return result;
             }
@@ -479,15 +479,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual bool getBooleanProperty(string name) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", new object[] {
                             name});
             }
             // A null name gives error 1003, just as in getIntProperty. Any other value is
             // converted by toBoolean.
             if ((name == null)) {
-                global::javax.jms.JMSException jmse = this.newJMSException(1003, ((object)(null)));
+                global::javax.jms.JMSException jmse = this.newJMSException(1003, null);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", ((global::javax.jms.JMSException)(jmse)));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", jmse);
                 }
                 throw jmse;
             }
@@ -495,7 +495,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 // The boolean is held as 1 or 0 so that it can be both traced and returned.
                 int result = (this.toBoolean(this._getProperty(name))) ? 1 : 0;
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", ((global::java.lang.Object)(global::java.lang.Boolean.valueOf((result != 0)))));
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "getBooleanProperty(String)", global::java.lang.Boolean.valueOf((result != 0)));
                 }
                 return (result != 0);
             }
@@ -521,7 +521,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual void setJMSType(string type) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", new object[] {
                             type});
             }
             if (((type == null) 
@@ -532,7 +532,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 this.msType = null;
                 this.msFormat = null;
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", 1);
                 }
                 return ;
             }
@@ -542,7 +542,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                         || CLASS_BYTES.Equals(this.messageClass)))) {
                 global::javax.jms.JMSException jmse = newJMSException(1028, "JMSType", type);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", ((global::javax.jms.JMSException)(jmse)), 1);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", jmse, 1);
                 }
                 throw jmse;
             }
@@ -564,7 +564,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 if ((domainSetAndType.Length <= 6)) {
                     global::javax.jms.JMSException jmse = newJMSException(1028, "JMSType", type);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", ((global::javax.jms.JMSException)(jmse)), 2);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", jmse, 2);
                     }
                     throw jmse;
                 }
@@ -576,7 +576,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 if ((slash2 == index)) {
                     global::javax.jms.JMSException jmse = newJMSException(1028, "JMSType", type);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", ((global::javax.jms.JMSException)(jmse)), 3);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", jmse, 3);
                     }
                     throw jmse;
                 }
@@ -606,7 +606,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     if ((format.IndexOf('&') != -1)) {
                         global::javax.jms.JMSException jmse = newJMSException(1028, "JMSType", type);
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", ((global::javax.jms.JMSException)(jmse)), 4);
+                            global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", jmse, 4);
                         }
                         throw jmse;
                     }
@@ -614,7 +614,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 else {
                     global::javax.jms.JMSException jmse = newJMSException(1028, "JMSType", type);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", ((global::javax.jms.JMSException)(jmse)), 5);
+                        global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", jmse, 5);
                     }
                     throw jmse;
                 }
@@ -627,7 +627,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             this.msType = eventType;
             this.msFormat = format;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", 2);
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSType(String)", 2);
             }
         }
         
@@ -650,7 +650,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual void setJMSCorrelationID(string correlationID) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationID(String)", new object[] {
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationID(String)", new object[] {
                             correlationID});
             }
             if ((correlationID == null)) {
@@ -670,7 +670,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             // The string form is always kept, including null, whichever native form was chosen.
             this.correlationId = correlationID;
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationID(String)");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationID(String)");
             }
         }
         
@@ -690,7 +690,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             "javax.jms.JMSException"})]
         public virtual void setJMSReplyToAsString(string newReplyTo) {
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((global::java.lang.Object)(this)), "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSReplyToAsString(String)", "setter", ((object)(newReplyTo)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSReplyToAsString(String)", "setter", newReplyTo);
             }
             // The cached destination object is dropped so that it no longer disagrees with the new
             // string. Any later need for the destination has to work from replyToString.

@@ -36,7 +36,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// The table is filled once in the static constructor and only read afterwards, so
 				// lookups need no locking of their own.
-				string mappedName = (string)fields.get((object)identifier.name);
+				string mappedName = (string)fields.get(identifier.name);
 				// A "JMS" name missing from the table is not rejected here; it is renamed to the
 				// marker "JMS_ERROR", so a misspelt standard field still resolves and fails only
 				// when matched.
@@ -99,17 +99,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.JMSResolver", "static()");
 			// Keys must match the selector names exactly, case included; each maps to one path,
 			// and a second put with the same key would replace the first mapping.
-			fields.put((object)"JMSMessageID", (object)"Root.MQMD.MsgId");
-			fields.put((object)"JMSCorrelationID", (object)"Root.MQRFH2.jms.Cid");
-			fields.put((object)"JMSType", (object)"Root.MQRFH2.mcd.Type");
-			fields.put((object)"JMSXGroupID", (object)"Root.MQRFH2.jms.Gid");
-			fields.put((object)"JMSXUserID", (object)"Root.MQMD.UserIdentifier");
-			fields.put((object)"JMSXAppID", (object)"Root.MQMD.PutApplName");
-			fields.put((object)"JMSXDeliveryCount", (object)"Root.MQMD.BackoutCount");
-			fields.put((object)"JMS_IBM_Format", (object)"Root.MQRFH2.Format");
-			fields.put((object)"JMS_IBM_MsgType", (object)"Root.MQMD.MsgType");
-			fields.put((object)"JMS_IBM_Feedback", (object)"Root.MQMD.Feedback");
-			fields.put((object)"JMS_IBM_PutApplType", (object)"Root.MQMD.PutApplType");
+			fields.put("JMSMessageID", "Root.MQMD.MsgId");
+			fields.put("JMSCorrelationID", "Root.MQRFH2.jms.Cid");
+			fields.put("JMSType", "Root.MQRFH2.mcd.Type");
+			fields.put("JMSXGroupID", "Root.MQRFH2.jms.Gid");
+			fields.put("JMSXUserID", "Root.MQMD.UserIdentifier");
+			fields.put("JMSXAppID", "Root.MQMD.PutApplName");
+			fields.put("JMSXDeliveryCount", "Root.MQMD.BackoutCount");
+			fields.put("JMS_IBM_Format", "Root.MQRFH2.Format");
+			fields.put("JMS_IBM_MsgType", "Root.MQMD.MsgType");
+			fields.put("JMS_IBM_Feedback", "Root.MQMD.Feedback");
+			fields.put("JMS_IBM_PutApplType", "Root.MQMD.PutApplType");
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.JMSResolver", "static()");
 		}

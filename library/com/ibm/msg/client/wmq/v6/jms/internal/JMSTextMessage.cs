@@ -121,7 +121,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSTextMessage", "_exportBody(int,String)", (object)null, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSTextMessage", "_exportBody(int,String)", null, 1);
 						}
 						return null;
 					}

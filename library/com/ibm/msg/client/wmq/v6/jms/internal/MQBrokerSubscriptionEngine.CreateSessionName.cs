@@ -83,7 +83,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else
 				{
-					jmsex1 = ConfigEnvironment.newException("MQJMS3005", (object)myex);
+					jmsex1 = ConfigEnvironment.newException("MQJMS3005", myex);
 				}
 				jmsex1.setLinkedException(myex);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -261,7 +261,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							Trace.traceData(this, "unrecognized completion code: " + brokerMessage.get("MQPSCompCode"), null);
 						}
-						JMSException unknownCode = ConfigEnvironment.newException("MQJMS1087", (object)("MQRCCF: " + brokerMessage.get("MQPSCompCode")));
+						JMSException unknownCode = ConfigEnvironment.newException("MQJMS1087", "MQRCCF: " + brokerMessage.get("MQPSCompCode"));
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQBrokerSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", unknownCode, 6);

@@ -402,7 +402,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					// An interrupt during this sleep is traced and ignored, and the join is still
 					// attempted.
-					Thread.sleep((long)SLEEPTIME);
+					Thread.sleep(SLEEPTIME);
 				}
 				catch (InterruptedException ex)
 				{

@@ -63,7 +63,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					escapedFullName = ((global::com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerSubscription)(object)subscription).getEscapedFullName();
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("Clone Support is enabled. Attempting to remove entry for subscription ").append(escapedFullName).append(" in local subscription list ").append((object)global::com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerSubscriptionEngine.localSubscriptions).toString(), null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("Clone Support is enabled. Attempting to remove entry for subscription ").append(escapedFullName).append(" in local subscription list ").append(localSubscriptions).toString(), null);
 					}
 					global::com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerSubscriptionEngine.localSubscriptions.removeSubscription(escapedFullName);
 				}
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// empty) and MQPSCompCode is not 2. A reply with completion code 2 is let
 					// through even without a topic. If MQPSCompCode is absent or not numeric,
 					// parseInt throws here.
-					if ((mQBrokerMessage.@get("MQPSTopic") == null || global::java.lang.String.instancehelper_equals(mQBrokerMessage.@get("MQPSTopic"), (object)"")) && global::java.lang.Integer.parseInt(mQBrokerMessage.@get("MQPSCompCode")) != 2)
+					if ((mQBrokerMessage.@get("MQPSTopic") == null || global::java.lang.String.instancehelper_equals(mQBrokerMessage.@get("MQPSTopic"), "")) && global::java.lang.Integer.parseInt(mQBrokerMessage.@get("MQPSCompCode")) != 2)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
@@ -237,7 +237,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// inspected. Only a RegSub command leaves a subscription behind on the
 						// broker that has to be cleaned up.
 						global::com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerMessage mQBrokerMessage2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerMessage.fromMessage(request);
-						if (global::java.lang.String.instancehelper_equals(mQBrokerMessage2.@get("MQPSCommand"), (object)"RegSub"))
+						if (global::java.lang.String.instancehelper_equals(mQBrokerMessage2.@get("MQPSCommand"), "RegSub"))
 						{
 							// The CorrelAsId registration option is passed on, so cleanup
 							// addresses the subscription the same way it was registered.
@@ -246,7 +246,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						// An FFST is recorded here, but execution does not stop. The decoded reply
 						// is still returned to the caller after cleanup.
-						global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getBrokerResponse", "XO00H001", (global::java.util.HashMap)null, global::ikvm.@internal.ClassLiteral<global::com.ibm.mq.jms.NoBrokerResponseException>.Value);
+						global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getBrokerResponse", "XO00H001", null, global::ikvm.@internal.ClassLiteral<global::com.ibm.mq.jms.NoBrokerResponseException>.Value);
 					}
 				}
 			}

@@ -317,7 +317,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (this.sessions != null && this.sessions.size() > 0)
 					{
-						((MQSession)(object)this.sessions.elementAt(0)).addPubSubServices();
+						((MQSession)this.sessions.elementAt(0)).addPubSubServices();
 					}
 					else
 					{
@@ -397,11 +397,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			ProviderSession providerSession = null;
 			// A context without XMSC_TRANSACTED, or a null context, creates no session. The case
 			// is recorded as an FFST, and the method returns null rather than throwing.
-			if (jmsPropertyContext1 != null && ((JmsReadablePropertyContext)jmsPropertyContext1).propertyExists("XMSC_TRANSACTED"))
+			if (jmsPropertyContext1 != null && jmsPropertyContext1.propertyExists("XMSC_TRANSACTED"))
 			{
-				int num = ((JmsReadablePropertyContext)jmsPropertyContext1).getBooleanProperty("XMSC_TRANSACTED") ? 1 : 0;
-				int intProperty = ((JmsReadablePropertyContext)jmsPropertyContext1).getIntProperty("XMSC_ACKNOWLEDGE_MODE");
-				int shortProperty = ((JmsReadablePropertyContext)jmsPropertyContext1).getShortProperty("XMSC_ADMIN_OBJECT_TYPE");
+				int num = jmsPropertyContext1.getBooleanProperty("XMSC_TRANSACTED") ? 1 : 0;
+				int intProperty = jmsPropertyContext1.getIntProperty("XMSC_ACKNOWLEDGE_MODE");
+				int shortProperty = jmsPropertyContext1.getShortProperty("XMSC_ADMIN_OBJECT_TYPE");
 				int folder = 2;
 				// Folder is 2 only when bit 256 of the admin object type is set. For example, type
 				// 257 gives 2 and type 1 gives 0.

@@ -14,28 +14,28 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			"javax.jms.JMSException"})]
 		private com.ibm.msg.client.provider.ProviderConnectionBrowser createConnectionBrowser(com.ibm.msg.client.wmq.common.@internal.WMQDestination destination, string selector, com.ibm.msg.client.provider.ProviderMessageReferenceHandler handler, int quantityHint) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", new object[] {destination, selector, handler, global::java.lang.Integer.valueOf(quantityHint)});
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", new object[] {destination, selector, handler, global::java.lang.Integer.valueOf(quantityHint)});
 			}
 			// Keeps the caller's hint unless headerDataSize is set below.
 			int effectiveQuantityHint = quantityHint;
 			try {
-				if ((global::System.Object) destination == null) {
+				if (destination == null) {
 					string messageId = "MQJMS0003";
 					string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 					global::javax.jms.InvalidDestinationException invalidDestination = new global::javax.jms.InvalidDestinationException(message, messageId);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", (global::System.Exception) invalidDestination, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", invalidDestination, 1);
 					}
 					throw invalidDestination;
 				} else {
 					if (destination.isTopic()) {
 						// 1 when there is no services manager or it is not pub/sub. Then topic
 						// browsing needs pub/sub services added through a session first.
-						int needsPubSubServices = (((global::System.Object) this.servicesMgr != null) && this.servicesMgr.isPubSub() ? 0 : 1);
+						int needsPubSubServices = ((servicesMgr != null) && this.servicesMgr.isPubSub() ? 0 : 1);
 						if (needsPubSubServices != 0) {
 							// Reuses the first existing session if there is one, so no extra
 							// session is opened.
-							if (((global::System.Object) this.sessions != null) && (this.sessions.size() > 0)) {
+							if ((sessions != null) && (this.sessions.size() > 0)) {
 								((com.ibm.msg.client.wmq.v6.jms.@internal.MQSession) this.sessions.elementAt(0)).addPubSubServices();
 							}
 							else {
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 					} else {
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Checking queue is valid and could be accessed", null);
+							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Checking queue is valid and could be accessed", null);
 						}
 						// Queues are checked for access here, so a bad or inaccessible queue fails
 						// at creation rather than on first browse.
@@ -59,31 +59,31 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (this.headerDataSize != -1) {
 						effectiveQuantityHint = 1;
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, ("quantityHint set to HEADER_DATA, as headerDataSize set to"), ((new global::java.lang.Integer(this.headerDataSize))));
+							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, ("quantityHint set to HEADER_DATA, as headerDataSize set to"), ((new global::java.lang.Integer(this.headerDataSize))));
 						}
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Creating new ConnectionBrowser", null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Creating new ConnectionBrowser", null);
 					}
 					com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser browser = new com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser(this, destination, selector, handler, effectiveQuantityHint);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Adding Browser to connection's list", null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Adding Browser to connection's list", null);
 					}
 					// Only a fully constructed browser is added. If the constructor throws, the
 					// connection's list is untouched.
 					this.addBrowser(browser);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", browser);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", browser);
 					}
 					return browser;
 				}
 			}
 			catch (global::javax.jms.JMSException jmsException) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", jmsException);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", jmsException);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", jmsException, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createConnectionBrowser(WMQDestination,String,ProviderMessageReferenceHandler,int)", jmsException, 2);
 				}
 				throw;
 			}
@@ -99,13 +99,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			"javax.jms.JMSException"})]
 		private com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager createQM() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()");
 			}
 			try {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("qmgrName = '").append(this.qmgrName).append("'").toString(), null);
-					if ((global::System.Object) this.mqProperties != null) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "mqProperties:", null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("qmgrName = '").append(this.qmgrName).append("'").toString(), null);
+					if (mqProperties != null) {
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "mqProperties:", null);
 						global::java.util.Iterator keys = this.mqProperties.keySet().iterator();
 						while (keys.hasNext()) {
 							string key = (string) keys.next();
@@ -113,33 +113,33 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// The password value is masked so it never appears in trace
 								// output.
 								if (global::java.lang.String.instancehelper_equals(key, "password")) {
-									global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append(key).append(" = '********'").toString(), null);
+									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append(key).append(" = '********'").toString(), null);
 								}
 								else {
 									global::System.Object value = this.mqProperties.get(key);
 									string valueText = global::java.lang.Object.instancehelper_toString(value);
-									global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append(key).append(" = '").append(valueText).append("'").toString(), null);
+									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append(key).append(" = '").append(valueText).append("'").toString(), null);
 								}
 							}
 						}
 					}
 					else {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "mqProperties = null", null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "mqProperties = null", null);
 					}
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, new global::java.lang.StringBuilder().append("runningInWS = ").append(global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.runningInWS()).toString(), null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("runningInWS = ").append(global::com.ibm.msg.client.wmq.v6.@base.@internal.MQEnvironment.runningInWS()).toString(), null);
 				}
 				try {
 					com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager queueManager = new com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager(this.qmgrName, this.mqProperties);
 					global::com.ibm.msg.client.wmq.v6.jms.@internal.MQEventListener eventListener = new com.ibm.msg.client.wmq.v6.jms.@internal.MQEventListener(this);
 					queueManager.setEventListener(eventListener);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", queueManager);
+						global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", queueManager);
 					}
 					return queueManager;
 				}
 				catch (global::com.ibm.mq.MQException mqException) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", mqException, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", mqException, 1);
 					}
 					int reasonCode = mqException.reasonCode;
 					if (reasonCode == 2012) {
@@ -147,14 +147,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// key or any other type is treated as non-XA.
 						global::System.Object xaRequested = this.mqProperties.get("XAReq");
 						bool isXA = false;
-						if (((global::System.Object) xaRequested != null) && (xaRequested is global::java.lang.Boolean)) {
+						if ((xaRequested != null) && (xaRequested is global::java.lang.Boolean)) {
 							isXA = ((global::java.lang.Boolean) xaRequested).booleanValue();
 						}
 						if (isXA) {
 							global::javax.jms.JMSException xaException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2014");
 							xaException.setLinkedException(mqException);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) xaException, 3);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", xaException, 3);
 							}
 							throw xaException;
 						}
@@ -168,7 +168,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// through either the JMS or the Java exception chain.
 						global::java.lang.Throwable.instancehelper_initCause(securityException, mqException);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) securityException, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", securityException, 1);
 						}
 						throw securityException;
 					}
@@ -179,7 +179,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						securityException.setLinkedException(mqException);
 						global::java.lang.Throwable.instancehelper_initCause(securityException, mqException);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) securityException, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", securityException, 2);
 						}
 						throw securityException;
 					}
@@ -200,20 +200,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					else {
 						connectionName = this.qmgrName;
 					}
-					global::javax.jms.JMSException connectException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2005", (object) connectionName);
+					global::javax.jms.JMSException connectException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2005", connectionName);
 					connectException.setLinkedException(mqException);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", (global::System.Exception) connectException, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", connectException, 4);
 					}
 					throw connectException;
 				}
 			}
 			catch (global::javax.jms.JMSException jmsException) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", jmsException, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", jmsException, 2);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", jmsException, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "createQM()", jmsException, 5);
 				}
 				throw;
 			}
@@ -221,7 +221,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		
 		private void setSupportsQAT2(bool supportsQAT2) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSupportsQAT2(boolean)", "setter", global::java.lang.Boolean.valueOf(supportsQAT2));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSupportsQAT2(boolean)", "setter", global::java.lang.Boolean.valueOf(supportsQAT2));
 			}
 			this.supportsQAT2 = supportsQAT2;
 		}
@@ -233,7 +233,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// </summary>
 		private void addSession(com.ibm.msg.client.wmq.v6.jms.@internal.MQSession session) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "addSession(MQSession)", new object[] {session});
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "addSession(MQSession)", new object[] {session});
 			}
 			this.sessions.addElement(session);
 			int sessionCount = this.sessions.size();
@@ -249,10 +249,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::java.util.HashMap data = new global::java.util.HashMap();
 				data.put("sessions Vector size", global::java.lang.Integer.toString(this.sessions.size()));
 				data.put("current thread", global::java.lang.Thread.currentThread().getName());
-				global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object) this, "addSession()", "XO00800B", data, (global::java.lang.Class) null);
+				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "addSession()", "XO00800B", data, null);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "addSession(MQSession)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "addSession(MQSession)");
 			}
 		}
 		
@@ -265,12 +265,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			"javax.jms.JMSException"})]
 		private void setSubscriptionStores() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()");
 			}
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager queueManager = null;
 			// The connection's own queue manager is reused only when it is both connected and
 			// open. Otherwise a separate non-XA one is created.
-			if ((((global::System.Object) this.qm != null) && this.qm.isConnected()) && this.qm.isOpen()) {
+			if (((qm != null) && this.qm.isConnected()) && this.qm.isOpen()) {
 				queueManager = this.qm;
 			}
 			else {
@@ -286,12 +286,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::java.net.URL ccdtUrl = parsedUrl;
 					// The CCDT URL property is cleared only around the createQMNonXA call. It is
 					// then set back to its earlier value, or to null when there was none.
-					if (((global::System.Object) ccdtUrl != null) && (global::java.lang.String.instancehelper_length(ccdtUrl.toString()) > 0)) {
+					if ((ccdtUrl != null) && (global::java.lang.String.instancehelper_length(ccdtUrl.toString()) > 0)) {
 						this.setStringProperty("XMSC_WMQ_CCDTURL", null);
 					}
 					queueManager = this.createQMNonXA();
 					string restoredUrl;
-					if ((global::System.Object) ccdtUrl != null) {
+					if (ccdtUrl != null) {
 						restoredUrl = ccdtUrl.toString();
 					}
 					else {
@@ -301,7 +301,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				catch (global::java.net.MalformedURLException urlException) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", urlException, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", urlException, 1);
 					}
 				}
 			}
@@ -312,42 +312,42 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (global::javax.jms.JMSException jmsException) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", jmsException, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", jmsException, 2);
 				}
 				try {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "setSubScriptionStores()", "Disconnecting queue manager after exception", null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setSubScriptionStores()", "Disconnecting queue manager after exception", null);
 					}
 					queueManager.disconnect();
 				}
 				catch (global::com.ibm.mq.MQException disconnectException) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", disconnectException, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", disconnectException, 3);
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "setSubScriptionStores()", "queue manager disconnect failed", null);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setSubScriptionStores()", "queue manager disconnect failed", null);
 					}
 				}
 				global::java.lang.Exception linkedException = jmsException.getLinkedException();
 				// Reason 2085 is reported as MQJMS1111 only when no pub/sub services exist. The
 				// original JMSException is linked to it and set as its cause. Any other failure is
 				// rethrown as is.
-				if (((global::System.Object) linkedException != null) && ((global::System.Object) this.psServices == null)) {
-					if ((global::System.Object) linkedException is global::com.ibm.mq.MQException) {
+				if ((linkedException != null) && (psServices == null)) {
+					if (linkedException is global::com.ibm.mq.MQException) {
 						global::com.ibm.mq.MQException linkedMQException = (global::com.ibm.mq.MQException) jmsException.getLinkedException();
 						if (linkedMQException.reasonCode == 2085) {
 							global::javax.jms.JMSException missingQueueException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage("MQJMS1111"));
 							missingQueueException.setLinkedException(jmsException);
 							global::java.lang.Throwable.instancehelper_initCause(missingQueueException, jmsException);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-								global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) missingQueueException, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", missingQueueException, 1);
 							}
 							throw missingQueueException;
 						}
 					}
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) jmsException, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", jmsException, 2);
 				}
 				throw;
 			}
@@ -365,7 +365,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			else {
 				this.resolvedQMName = global::java.lang.String.instancehelper_trim(this.resolvedQMName);
 			}
-			if ((global::System.Object) this.subscriptionEngine == null) {
+			if (subscriptionEngine == null) {
 				// 0 is the queue store, 1 the broker store, 2 migrate. Any other value fails with
 				// MQJMS1016.
 				switch (this.getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE")) {
@@ -374,11 +374,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// combination fails with MQJMS4125.
 					if (this.getIntProperty("XMSC_WMQ_CLONE_SUPPORT") == 1) {
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
+							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
 						}
-						global::javax.jms.JMSException cloneSupportException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(QUEUE)", (object) "CLONESUPP(ENABLED)");
+						global::javax.jms.JMSException cloneSupportException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(QUEUE)", "CLONESUPP(ENABLED)");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) cloneSupportException, 3);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", cloneSupportException, 3);
 						}
 						throw cloneSupportException;
 					}
@@ -396,28 +396,28 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				default:
 					global::javax.jms.JMSException storeException = new global::javax.jms.JMSException(global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getMessage("MQJMS1016"));
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", (global::System.Exception) storeException, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", storeException, 4);
 					}
 					throw storeException;
 				}
 			}
 			else {
-				global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object) this, "Sub Engine already registered with this connection", null);
+				global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Sub Engine already registered with this connection", null);
 			}
 			// With the broker store, a queue manager created here is not held by the engine, so it
 			// is disconnected here. A failed disconnect is only traced.
-			if ((this.getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE") == 1) && ((global::System.Object) queueManager != (global::System.Object) this.qm)) {
+			if ((this.getIntProperty("XMSC_WMQ_SUBSCRIPTION_STORE") == 1) && (queueManager != qm)) {
 				try {
 					queueManager.disconnect();
 				}
 				catch (global::com.ibm.mq.MQException disconnectException) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", disconnectException, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()", disconnectException, 4);
 					}
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "setSubscriptionStores()");
 			}
 		}
 	}

@@ -24,10 +24,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQConnection", "getSSLCertStores(JmsPropertyContext)", new object[] { props });
 			}
-			Collection obj = (Collection)((JmsReadablePropertyContext)props).getObjectProperty("XMSC_WMQ_SSL_CERT_STORES_COL");
+			Collection obj = (Collection)props.getObjectProperty("XMSC_WMQ_SSL_CERT_STORES_COL");
 			if (obj == null)
 			{
-				string text = ((JmsReadablePropertyContext)props).getStringProperty("XMSC_WMQ_SSL_CERT_STORES_STR");
+				string text = props.getStringProperty("XMSC_WMQ_SSL_CERT_STORES_STR");
 				if (text != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(text), ""))
 				{
 					try
@@ -239,7 +239,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			try
 			{
-				object objectProperty = ((JmsReadablePropertyContext)props).getObjectProperty("XMSC_WMQ_HEADER_COMP");
+				object objectProperty = props.getObjectProperty("XMSC_WMQ_HEADER_COMP");
 				if (objectProperty is string)
 				{
 					StringTokenizer stringTokenizer = new StringTokenizer((string)objectProperty);
@@ -295,7 +295,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			try
 			{
-				object objectProperty = ((JmsReadablePropertyContext)props).getObjectProperty("XMSC_WMQ_MSG_COMP");
+				object objectProperty = props.getObjectProperty("XMSC_WMQ_MSG_COMP");
 				if (objectProperty is string)
 				{
 					StringTokenizer stringTokenizer = new StringTokenizer((string)objectProperty);

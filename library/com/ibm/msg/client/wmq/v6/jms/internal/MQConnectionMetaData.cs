@@ -96,7 +96,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// The literal 1 is returned directly here rather than JMS_MAJOR, so editing the
 				// constant alone does not change this getter.
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSMajorVersion()", "getter", (object) global::java.lang.Integer.valueOf(1));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSMajorVersion()", "getter", global::java.lang.Integer.valueOf(1));
 			}
 			return 1;
 		}
@@ -104,7 +104,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSMinorVersion()", "getter", (object) global::java.lang.Integer.valueOf(1));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSMinorVersion()", "getter", global::java.lang.Integer.valueOf(1));
 			}
 			return 1;
 		}
@@ -114,7 +114,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// getJMSProviderName and getProviderName both return PROV_NAME, so the two names
 				// always agree.
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSProviderName()", "getter", (object) PROV_NAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getJMSProviderName()", "getter", PROV_NAME);
 			}
 			return PROV_NAME;
 		}
@@ -122,7 +122,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderName()", "getter", (object) PROV_NAME);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderName()", "getter", PROV_NAME);
 			}
 			return PROV_NAME;
 		}
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderMajorVersion()", "getter", (object) global::java.lang.Integer.valueOf(6));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderMajorVersion()", "getter", global::java.lang.Integer.valueOf(6));
 			}
 			// Returns the literal 6, not PROV_MAJOR; the constant and this value must be edited
 			// together.
@@ -140,7 +140,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderMinorVersion()", "getter", (object) global::java.lang.Integer.valueOf(0));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getProviderMinorVersion()", "getter", global::java.lang.Integer.valueOf(0));
 			}
 			return 0;
 		}
@@ -186,7 +186,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getConnectionTypeName()", "getter", (object) "com.ibm.msg.client.wmq");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "getConnectionTypeName()", "getter", "com.ibm.msg.client.wmq");
 			}
 			// The connection type name is fixed and does not depend on connectionType.
 			return "com.ibm.msg.client.wmq";
@@ -204,7 +204,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			stringBuffer.append(", Provider = IBM WebSphere MQ");
 			stringBuffer.append(", ProviderVersion=" + getProviderVersion());
 			
-			var returnValue = ((string) stringBuffer.toString());
+			var returnValue = stringBuffer.toString();
 			return returnValue;
 		}
 		
@@ -214,7 +214,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// This static trace record is written only if tracing is already on when the class
 				// is first loaded.
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "static", "SCCS id", (object) sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQConnectionMetaData", "static", "SCCS id", sccsid);
 			}
 			// The array is filled after the static trace call, so nothing in this static
 			// constructor may read SUPPORTED_JMSX before this line. The order here is the order

@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         private void removeBadMessage(MQJMSMessage mqjmsmessage, int i) //throws javax.jms.JMSException
         {
             if (Trace.isOn)
-                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int)", new object[]{mqjmsmessage, (int)i});
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int)", new object[]{mqjmsmessage, i });
             try
             {
                 // Tests only the discard bit, so other report option bits set alongside it do not
@@ -193,7 +193,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int)", jmsexception);
                 if (Trace.isOn)
-                    Trace.traceData(this, "throwing " + (object)jmsexception, (object[])null);
+                    Trace.traceData(this, "throwing " + jmsexception, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int)", jmsexception);
                 throw  jmsexception;

@@ -95,8 +95,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     string str2 = String.instancehelper_trim(jmsMessage.getReplyToQueueManagerName());
                     try
                     {
-                        MQQueue mqQueue = session.getQM().accessQueue(str1, 8720, str2, (string) null,
-                            (string) null);
+                        MQQueue mqQueue = session.getQM().accessQueue(str1, 8720, str2, null,
+                             null);
                         MQPutMessageOptions pmo = new MQPutMessageOptions();
                         pmo.options = 514;
                         // Both puts pass the consumer's queue as the context reference, with the
@@ -109,11 +109,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     {
                         if (Trace.isOn)
                             Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                                "discard(MQJMSMessage,int)", (Exception) replyException, 1);
+                                "discard(MQJMSMessage,int)", replyException, 1);
                         if (Trace.isOn)
                         {
-                            Trace.traceData(this, "Could not put report message to replyToQ", (object) null);
-                            Trace.traceData(this, "Attempting to put to DLQ instead", (object) null);
+                            Trace.traceData(this, "Could not put report message to replyToQ", null);
+                            Trace.traceData(this, "Attempting to put to DLQ instead", null);
                         }
                         // The DLQ name is looked up once and cached in the field. Later discards
                         // reuse it without asking the queue manager again.
@@ -122,19 +122,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         if (Trace.isOn)
                             Trace.traceData(this,
                                 new StringBuilder().append((object) "DLQ = <").append(mqDLQName).append(
-                                    (object) ">").ToString(), (object) null);
+                                    (object) ">").ToString(), null);
                         // A null or empty name means no DLQ can be used, so the report cannot be
                         // placed anywhere.
                         if (mqDLQName == null || String.instancehelper_length(mqDLQName) == 0)
                         {
                             if (Trace.isOn)
                                 Trace.traceData(this, "Unable to find DLQ name - is one defined?",
-                                    (object) null);
+                                     null);
                             JMSException jmsException =
                                 ConfigEnvironment.newException("MQJMS1079");
                             if (Trace.isOn)
                                 Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                                    "discard(MQJMSMessage,int)", (Exception) jmsException, 1);
+                                    "discard(MQJMSMessage,int)", jmsException, 1);
                             // Thrown from inside the inner catch, so the outer JMSException
                             // handler below receives it. That handler decides by persistence
                             // whether it is rethrown.
@@ -151,15 +151,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         dlh.putApplName = "MQ JMS ConnectionConsumer";
                         GregorianCalendar gregorianCalendar = new GregorianCalendar(TimeZone.getTimeZone(
                             "GMT"));
-                        dlh.putDate = Utils.getDate((Calendar) gregorianCalendar);
-                        dlh.putTime = Utils.getTime((Calendar) gregorianCalendar);
+                        dlh.putDate = Utils.getDate(gregorianCalendar);
+                        dlh.putTime = Utils.getTime(gregorianCalendar);
                         dlh.write(mqMessage);
                         int options = 8720;
                         // The DLQ is opened on this session's own queue manager, not on the
                         // reply-to queue manager. The header still records the original reply-to
                         // destination.
                         MQQueue dlqQueue = session.getQM().accessQueue(mqDLQName, options,
-                            session.getQMName(), (string) null, (string) null);
+                            session.getQMName(), null, null);
                         MQPutMessageOptions dlqPmo = new MQPutMessageOptions();
                         dlqPmo.options = 514;
                         // A failure here escapes the inner catch and reaches the outer MQException
@@ -174,20 +174,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                        "discard(MQJMSMessage,int)", (Exception) mqException, 2);
+                        "discard(MQJMSMessage,int)", mqException, 2);
                 // For this reason code the message is treated as already gone. No error is raised
                 // and the method carries on to the commit.
                 if (mqException.reasonCode == 2033)
                 {
                     if (Trace.isOn)
                         Trace.traceData(this, "ProviderMessage to discard has disappeared! Continue as normal",
-                            (object) null);
+                             null);
                 }
                 else if (jmsMessage.getPersistence() == 0)
                 {
                     if (Trace.isOn)
                         Trace.traceData(this, "Could not send report message, but message isnon-persistent - so subsume the error",
-                            (object) null);
+                             null);
                 }
                 else
                 {
@@ -201,12 +201,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         {
                             if (Trace.isOn)
                                 Trace.traceData(this, "Unable to backout the message as session is transacted or Client Ack",
-                                    (object) null);
+                                     null);
                         }
                         else
                         {
                             if (Trace.isOn)
-                                Trace.traceData(this, "backing out the message", (object) null);
+                                Trace.traceData(this, "backing out the message", null);
                             session.getQM().backout();
                         }
                     }
@@ -214,7 +214,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     {
                         if (Trace.isOn)
                             Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                                "discard(MQJMSMessage,int)", (Exception) backoutException, 3);
+                                "discard(MQJMSMessage,int)", backoutException, 3);
                     }
                     // The MQ error is wrapped so that callers receive a JMSException with the
                     // cause linked.
@@ -222,7 +222,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     jmsException.setLinkedException(mqException);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                            "discard(MQJMSMessage,int)", (Exception) jmsException, 2);
+                            "discard(MQJMSMessage,int)", jmsException, 2);
                     throw jmsException;
                 }
             }
@@ -230,13 +230,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                        "discard(MQJMSMessage,int)", (Exception) jmsException, 4);
+                        "discard(MQJMSMessage,int)", jmsException, 4);
                 // Non-persistent messages are dropped quietly even when the report could not be
                 // delivered. Execution then falls through to the commit.
                 if (jmsMessage.getPersistence() == 0)
                 {
                     if (Trace.isOn)
-                        Trace.traceData(this, "ProviderMessage is non-persistent so ignoring error", (object) null);
+                        Trace.traceData(this, "ProviderMessage is non-persistent so ignoring error", null);
                 }
                 else
                 {
@@ -246,12 +246,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         {
                             if (Trace.isOn)
                                 Trace.traceData(this, "Unable to backout the message as session is transacted or Client Ack",
-                                    (object) null);
+                                     null);
                         }
                         else
                         {
                             if (Trace.isOn)
-                                Trace.traceData(this, "backing out the message", (object) null);
+                                Trace.traceData(this, "backing out the message", null);
                             session.getQM().backout();
                         }
                     }
@@ -259,11 +259,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     {
                         if (Trace.isOn)
                             Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                                "discard(MQJMSMessage,int)", (Exception) backoutException, 5);
+                                "discard(MQJMSMessage,int)", backoutException, 5);
                     }
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                            "discard(MQJMSMessage,int)", (Exception) jmsException, 3);
+                            "discard(MQJMSMessage,int)", jmsException, 3);
                     throw jmsException;
                 }
             }
@@ -277,12 +277,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     if (Trace.isOn)
                         Trace.traceData(this, "Unable to commit the report message as session is transacted or Client Ack",
-                            (object) null);
+                             null);
                 }
                 else
                 {
                     if (Trace.isOn)
-                        Trace.traceData(this, "commiting the report message", (object) null);
+                        Trace.traceData(this, "commiting the report message", null);
                     session.getQM().commit();
                 }
             }
@@ -290,13 +290,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                        "discard(MQJMSMessage,int)", (Exception) commitException, 6);
+                        "discard(MQJMSMessage,int)", commitException, 6);
                 // A commit failure is always raised, whatever the message persistence.
                 JMSException jmsException2 = ConfigEnvironment.newException("MQJMS1082");
                 jmsException2.setLinkedException(commitException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-                        "discard(MQJMSMessage,int)", (Exception) jmsException2, 4);
+                        "discard(MQJMSMessage,int)", jmsException2, 4);
                 throw jmsException2;
             }
             if (!Trace.isOn)

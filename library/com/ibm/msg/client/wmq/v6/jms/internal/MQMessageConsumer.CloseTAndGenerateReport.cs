@@ -123,7 +123,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                             }
                             // A failure closing the queue is rethrown as MQJMS3017 carrying the
                             // queue name, and the outer catch then handles it.
-                            JMSException ex = ConfigEnvironment.newException("MQJMS3017", (object) this.subscription.getQueueName());
+                            JMSException ex = ConfigEnvironment.newException("MQJMS3017", this.subscription.getQueueName());
                             ex.setLinkedException(queueException);
                             if (Trace.isOn)
                             {

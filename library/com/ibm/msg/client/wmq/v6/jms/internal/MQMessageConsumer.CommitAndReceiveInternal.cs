@@ -153,10 +153,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						// Any acknowledge mode outside 0 to 3 is rejected with MQJMS1001 instead
 						// of being silently ignored.
-						global::javax.jms.JMSException invalidModeException = ConfigEnvironment.newException("MQJMS1001", (object)java.lang.Integer.valueOf(acknowledgeMode));
+						global::javax.jms.JMSException invalidModeException = ConfigEnvironment.newException("MQJMS1001", java.lang.Integer.valueOf(acknowledgeMode));
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", (global::System.Exception)invalidModeException, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", invalidModeException, 1);
 						}
 
 						throw invalidModeException;
@@ -213,10 +213,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						break;
 					default:
 					{
-						global::javax.jms.JMSException invalidModeException = ConfigEnvironment.newException("MQJMS1001", (object)java.lang.Integer.valueOf(acknowledgeMode));
+						global::javax.jms.JMSException invalidModeException = ConfigEnvironment.newException("MQJMS1001", java.lang.Integer.valueOf(acknowledgeMode));
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", (global::System.Exception)invalidModeException, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", invalidModeException, 2);
 						}
 
 						throw invalidModeException;
@@ -233,12 +233,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", ex);
 				}
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", (global::System.Exception)ex, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "commitIfRequired(boolean,boolean)", ex, 3);
 				}
 
 				// The JMSException is rethrown unchanged after tracing, so callers see the
@@ -279,7 +279,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", (global::System.Exception)requeueException, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", requeueException, 1);
 					}
 
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -291,7 +291,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// linked MQException if one is present. Otherwise the fixed code 2362 is used.
 					global::java.lang.Exception linkedException = requeueException.getLinkedException();
 					int reasonCode;
-					if ((object)linkedException != null && linkedException is global::com.ibm.mq.MQException)
+					if (linkedException != null && linkedException is global::com.ibm.mq.MQException)
 					{
 						reasonCode = ((global::com.ibm.mq.MQException)linkedException).reasonCode;
 					}
@@ -308,17 +308,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", (global::System.Exception)removeException, 2);
+							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", removeException, 2);
 						}
 
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", (global::System.Exception)removeException);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", removeException);
 						}
 
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", (global::System.Exception)removeException);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutFailedMsgs()", removeException);
 						}
 
 						// If removing the bad message also fails, that exception propagates and
@@ -359,11 +359,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", new object[] { msg });
 			}
 
-			if ((object)msg == null)
+			if (msg == null)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 1);
 				}
 
 				return null;
@@ -384,7 +384,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 2);
 				}
 
 				return null;
@@ -398,7 +398,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 3);
 				}
 
 				return null;
@@ -412,7 +412,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 4);
 				}
 
 				return null;
@@ -425,14 +425,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 5);
 				}
 
 				return null;
 			default:
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)null, 6);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", null, 6);
 				}
 
 				return null;
@@ -458,7 +458,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			string result = idBuffer.toString();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", (object)result, 7);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "getIDFromMessage(com.ibm.msg.client.wmq.v6.base.internal.MQMsg2)", result, 7);
 			}
 
 			return result;
@@ -487,7 +487,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						this, "Performing initial validity checks", null);
 				}
 
-				if (closed || (object)session == null)
+				if (closed || session == null)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -516,13 +516,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (global::System.Exception)closedException, 1);
+							"receiveInternal(long)", closedException, 1);
 					}
 
 					throw closedException;
 				}
 
-				if ((object)queue == null)
+				if (queue == null)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -535,7 +535,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (global::System.Exception)noQueueException, 2);
+							"receiveInternal(long)", noQueueException, 2);
 					}
 
 					throw noQueueException;
@@ -556,7 +556,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (global::System.Exception)asyncModeException, 3);
+							"receiveInternal(long)", asyncModeException, 3);
 					}
 
 					throw asyncModeException;
@@ -578,7 +578,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (global::System.Exception)timeOutException, 4);
+							"receiveInternal(long)", timeOutException, 4);
 					}
 
 					throw timeOutException;
@@ -604,7 +604,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (object)null, 1);
+							"receiveInternal(long)", null, 1);
 					}
 
 					return null;
@@ -651,7 +651,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (object)null, 2);
+							"receiveInternal(long)", null, 2);
 					}
 
 					return null;
@@ -672,7 +672,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.exit(
 							this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-							"receiveInternal(long)", (object)null, 3);
+							"receiveInternal(long)", null, 3);
 					}
 
 					return null;
@@ -683,7 +683,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(
 						this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-						"receiveInternal(long)", (object)message, 4);
+						"receiveInternal(long)", message, 4);
 				}
 
 				return message;
@@ -695,7 +695,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(
 						this,
 						"com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-						"receiveInternal(long)", (global::System.Exception)ex);
+						"receiveInternal(long)", ex);
 				}
 
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -703,7 +703,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(
 						this,
 						"com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer",
-						"receiveInternal(long)", (global::System.Exception)ex, 5);
+						"receiveInternal(long)", ex, 5);
 				}
 
 				throw;

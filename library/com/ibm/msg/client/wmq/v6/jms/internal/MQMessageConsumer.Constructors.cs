@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         104, 144, 103, 135, 104, 113, 130, 177, 103, 105, 
         107, 103, 179, 200, 103, 176
         })]
-        protected internal MQMessageConsumer(WMQDestination topicSpec, MQSession session, MQSubscription subscription, bool transacted, int acknowledgeModeP) : base((JmsPropertyContext)null)
+        protected internal MQMessageConsumer(WMQDestination topicSpec, MQSession session, MQSubscription subscription, bool transacted, int acknowledgeModeP) : base(null)
         {
             int _transacted = transacted ? 1 : 0;
             backoutRetryQueue = null;
@@ -74,7 +74,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             this.session = session;
             this.transacted = _transacted != 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn && queue != null)
-                com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append((object) queue).append("(").append(queue.name).append(")").toString(), (object)null);
+                com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append(queue).append("(").append(queue.name).append(")").toString(), null);
             noLocal = subscription.getNoLocal();
             name = subscription.getQueueName();
             subscriberId = subscription.getCorrelationId();
@@ -83,19 +83,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             this.subscription = subscription;
             acknowledgeMode = _acknowledgeMode;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Queue name = ").append(name).toString(), (object)null);
+                com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Queue name = ").append(name).toString(), null);
             // Durability is inferred only from the queue name prefix SYSTEM.JMS.D., not from the
             // subscription object.
             if (name.StartsWith("SYSTEM.JMS.D."))
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "durable set to TRUE", (object)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "durable set to TRUE", null);
                 durable = true;
             }
             else
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "durable set to FALSE", (object)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "durable set to FALSE", null);
                 durable = false;
             }
 
@@ -108,11 +108,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             catch (global::javax.jms.JMSException _e)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", (Exception) _e, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", _e, 1);
                 this.session = null;
                 queue = null;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", (Exception) _e, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", _e, 1);
                 throw _e;
             }
 
@@ -138,7 +138,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 backoutThreshold = _threshold;
                 type = _intAttrs[1];
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("returned from inquire, threshold = ").append(_threshold).append(", borq = '").append(_borq).append("'").toString(), (object)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("returned from inquire, threshold = ").append(_threshold).append(", borq = '").append(_borq).append("'").toString(), null);
                 // A threshold of 0 leaves the asynchronous attempt limit at its default of 5
                 // rather than setting it to zero. For example, a queue threshold of 3 gives 3
                 // attempts.
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             catch (Exception _e)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", (Exception) _e, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", _e, 2);
 
             }
 
@@ -194,7 +194,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 if (session.getSparseSubscriptions() && syncPoint != 3)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "browse mode", (object)null);
+                        com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "browse mode", null);
                     useBrowse = true;
                 }
             }
@@ -221,7 +221,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     _borq = ConfigEnvironment.getErrorMessage(_reason);
                     global::javax.jms.InvalidDestinationException _newE = new global::javax.jms.InvalidDestinationException(_borq, _reason);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", (Exception) _newE, 2);
+                        com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,MQSession,MQSubscription,boolean,int)", _newE, 2);
                     throw _newE;
                 }
             }
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         98, 103, 211, 103, 211, 136, 98, 103, 243, 72, 
         103, 208
         })]
-        protected internal MQMessageConsumer(WMQDestination queueSpec, String selectorString, MQQueue queue, bool transacted, int acknowledgeModeP, MQSession session) : base((JmsPropertyContext)null)
+        protected internal MQMessageConsumer(WMQDestination queueSpec, String selectorString, MQQueue queue, bool transacted, int acknowledgeModeP, MQSession session) : base(null)
         {
             int _transacted = transacted ? 1 : 0;
             backoutRetryQueue = null;
@@ -309,7 +309,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // The selector setup may fill match fields on the base message and gmo. When it
             // reports a special case, those match options are kept and browsing is not needed.
             // Otherwise matching is reset to none and a non-blank selector is applied by browsing.
-            specialCase = setMessageSelector(selectorString, (MQMsg2) baseMessage, gmo);
+            specialCase = setMessageSelector(selectorString, baseMessage, gmo);
             if (!specialCase)
                 gmo.matchOptions = 0;
 
@@ -331,7 +331,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 _borq = ConfigEnvironment.getErrorMessage(_reason);
                 global::javax.jms.InvalidDestinationException _newE = new global::javax.jms.InvalidDestinationException(_borq, _reason);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", (Exception) _newE, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", _newE, 1);
                 throw _newE;
             }
 
@@ -349,7 +349,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 type = Utils.inquireInt(this.queue, 20);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("queue type: ").append(type).toString(), (object)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("queue type: ").append(type).toString(), null);
                 _ia = new int[] {
                     22,
                     2019
@@ -364,7 +364,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 if (type == 3)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                        com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "QUEUE is an ALIAS queue, checking TARGQ", (object)null);
+                        com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "QUEUE is an ALIAS queue, checking TARGQ", null);
                     com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(useDefaultBOValues, false);
                     if (!com.ibm.msg.client.commonservices.propertystore.PropertyStore.getBooleanPropertyObject(useDefaultBOValues).booleanValue())
                     {
@@ -396,7 +396,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         catch (com.ibm.mq.MQException _e)
                         {
                             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                                com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", (Exception) _e, 1);
+                                com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", _e, 1);
                             java.util.HashMap _inserts = new java.util.HashMap();
                             _inserts.put("XMSC_INSERT_DESTINATION_NAME", baseQueueName);
                             _inserts.put("XMSC_INSERT_STRING", destination.getName());
@@ -418,7 +418,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 _borq = java.lang.String.newhelper(_charAttrs).Trim(' ', '\0');
                 int _threshold = _intAttrs[0];
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("returned from inquire, threshold = ").append(_threshold).append(", borq = '").append(_borq).append("'").append(" type: ").append(type).toString(), (object)null);
+                    com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("returned from inquire, threshold = ").append(_threshold).append(", borq = '").append(_borq).append("'").append(" type: ").append(type).toString(), null);
                 backoutThreshold = _threshold;
                 if (_threshold != 0)
                     maxAsyncAttempts = _threshold;
@@ -431,15 +431,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             catch (java.lang.RuntimeException _e)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", (Exception) _e, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", _e, 2);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", (Exception) _e, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", _e, 2);
                 throw _e;
             }
             catch (java.lang.Exception _e)
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", (Exception) _e, 3);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "<init>(WMQDestination,String,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,boolean,int,MQSession)", _e, 3);
             }
 
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

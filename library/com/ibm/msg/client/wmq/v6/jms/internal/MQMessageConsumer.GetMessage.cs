@@ -75,7 +75,7 @@ public partial class MQMessageConsumer : WMQPropertyContext, ProviderMessageCons
           // Each get waits at most CHUNKTIME, so closing, running and rescan state are rechecked
           // between chunks. Example: 1200 ms left with a CHUNKTIME of 500 gives waits of 500, 500,
           // then 200.
-          this.gmo.waitInterval = ((int)java.lang.Math.min(endTime - java.lang.System.currentTimeMillis(), (long)CHUNKTIME));
+          this.gmo.waitInterval = ((int)java.lang.Math.min(endTime - java.lang.System.currentTimeMillis(), CHUNKTIME));
 
           // A deadline that passed before any get was tried still gets one no-wait attempt, so a
           // zero or already expired timeout can still return a waiting message.

@@ -73,7 +73,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						// The RFH1 case parses the header through RFH. Parse failures are only
 						// traced, so the ID stays null and the message is treated as non-local.
-						RFH val20 = new RFH((MQMsg2)baseMessage);
+						RFH val20 = new RFH(baseMessage);
 						if (val20 != null)
 						{
 							left = val20.getValue("UNIQUE_CONNECTION_ID");
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// A message counts as a repeat only if its ID is in the previous-generation list and
 			// has not yet been moved to the next-generation list. A null ID is always treated as
 			// new.
-			int num = ((iDFromMessage != null && prevGenSeenList.containsKey((object)iDFromMessage) && !nextGenSeenList.containsKey((object)iDFromMessage)) ? 1 : 0);
+			int num = ((iDFromMessage != null && prevGenSeenList.containsKey(iDFromMessage) && !nextGenSeenList.containsKey(iDFromMessage)) ? 1 : 0);
 			if (num != 0)
 			{
 				if (Trace.isOn)
@@ -301,7 +301,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// Records the ID in the next-generation list, so a later sighting of the same ID
 				// in this generation is no longer reported as a repeat.
-				nextGenSeenList.put((object)iDFromMessage, nullValue);
+				nextGenSeenList.put(iDFromMessage, nullValue);
 				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isNewPTPMessage()", new java.lang.Boolean(false), 1);

@@ -30,35 +30,35 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		private JMSMessage isMessageSelected()
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()");
 			try
 			{
 				JMSMessage jmsMessage;
 				try
 				{
-					jmsMessage = baseMessage.createJMSMessage(session, (ProviderDestination)destination);
+					jmsMessage = baseMessage.createJMSMessage(session, destination);
 				}
 				catch (JMSException ex)
 				{
 					if (Trace.isOn)
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex, 1);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex, 1);
 					if (Trace.isOn)
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex, 1);
-					throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex, 1);
+					throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 				}
 				catch (java.io.IOException ex)
 				{
 					if (Trace.isOn)
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex, 2);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex, 2);
 					if (Trace.isOn)
-						Trace.traceData((object)this, "IOException thrown creating JMSMessage, Wrapping in new JMSException", (object)null);
+						Trace.traceData(this, "IOException thrown creating JMSMessage, Wrapping in new JMSException", null);
 					// An IOException is wrapped in a JMSException, so callers only ever see
 					// JMSException.
 					JMSException ex2 = ConfigEnvironment.newException("MQJMS1000");
 					ex2.setLinkedException(ex);
 					if (Trace.isOn)
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex2, 2);
-					throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex2, 2);
+					throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex2);
 				}
 				// Only a queue consumer in browse mode, or a subscriber whose selector was not
 				// given to the subscription as a filter, checks the selector here; every other
@@ -66,25 +66,25 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (setForPTP && useBrowse || (setForPubSub && selectorSet && subscription.getFilter() == null))
 				{
 					if (Trace.isOn)
-						Trace.traceData((object)this, "About to check selector", (object)null);
+						Trace.traceData(this, "About to check selector", null);
 					if (messageSelector.isSelected(jmsMessage, baseMessage))
 					{
 						if (Trace.isOn)
-							Trace.traceData((object)this, "isMessageSelected true, returning JMSMessage", (object)null);
+							Trace.traceData(this, "isMessageSelected true, returning JMSMessage", null);
 						if (Trace.isOn)
-							Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (object)jmsMessage, 2);
+							Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", jmsMessage, 2);
 						return jmsMessage;
 					}
 					if (Trace.isOn)
-						Trace.traceData((object)this, "isMessageSelected false, returning null", (object)null);
+						Trace.traceData(this, "isMessageSelected false, returning null", null);
 				}
 				else
 				{
 					if (Trace.isOn)
-						Trace.traceData((object)this, "isMessageSelected just returning JMSMessage", (object)null);
+						Trace.traceData(this, "isMessageSelected just returning JMSMessage", null);
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (object)jmsMessage, 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", jmsMessage, 1);
 						return jmsMessage;
 					}
 					else
@@ -93,19 +93,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 				}
 				if (Trace.isOn)
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (object)null, 3);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", null, 3);
 				return null;
 			}
 			catch (JMSException ex)
 			{
 				if (Trace.isOn)
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex, 3);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex, 3);
 				// Any JMSException, from building the message or from the selector check, backs
 				// out failed messages before it is rethrown.
 				backoutFailedMsgs();
 				if (Trace.isOn)
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", (System.Exception)ex, 3);
-				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "isMessageSelected()", ex, 3);
+				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (Trace.isOn)
 			{
 				object[] obj = new object[] { java.lang.Boolean.valueOf(browse) };
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", obj);
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", obj);
 			}
 			try
 			{
@@ -160,12 +160,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// Clearing bit 64 of the options keeps this get from running as a plain
 						// browse, so the message is taken off the queue rather than read in place.
 						gmo.options &= -65;
-						reason = queue.getMsg2NoExc((MQMsg2)baseMessage, gmo);
+						reason = queue.getMsg2NoExc(baseMessage, gmo);
 						removed = true;
 					}
 					else
 					{
-						reason = queue.getMsg2NoExc((MQMsg2)baseMessage, gmo, 1);
+						reason = queue.getMsg2NoExc(baseMessage, gmo, 1);
 						removed = true;
 					}
 					// Reason 2079 means the message arrived truncated; the accept options expect
@@ -173,44 +173,44 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (reason == 2079)
 					{
 						if (Trace.isOn)
-							Trace.traceData((object)this, "Accepted truncated message. Expected result", (object)null);
+							Trace.traceData(this, "Accepted truncated message. Expected result", null);
 						removed = true;
 					}
 					else if (reason == 2034)
 					{
 						removed = false;
 						if (Trace.isOn)
-							Trace.traceData((object)this, "couldn't dequeue message - message expired or competing consumers?", (object)null);
+							Trace.traceData(this, "couldn't dequeue message - message expired or competing consumers?", null);
 					}
 					else if (reason == 2033)
 					{
 						removed = false;
 						if (Trace.isOn)
-							Trace.traceData((object)this, "couldn't dequeue message - message expired or competing consumers?", (object)null);
+							Trace.traceData(this, "couldn't dequeue message - message expired or competing consumers?", null);
 					}
 					else if (reason != 0)
 					{
 						if (Trace.isOn)
-							Trace.traceData((object)this, "Unexpected reason code from getMsg2()", (object)null);
-						com.ibm.mq.MQException ex = new com.ibm.mq.MQException(-1, reason, (object)this);
+							Trace.traceData(this, "Unexpected reason code from getMsg2()", null);
+						com.ibm.mq.MQException ex = new com.ibm.mq.MQException(-1, reason, this);
 						JMSException ex2 = ConfigEnvironment.newException("MQJMS2002");
 						ex2.setLinkedException(ex);
 						if (Trace.isOn)
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", (System.Exception)ex2, 1);
-						throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex2);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", ex2, 1);
+						throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex2);
 					}
 				}
 				finally
 				{
 					if (Trace.isOn)
-						Trace.finallyBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)");
+						Trace.finallyBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)");
 					// The saved get-message options are always put back, even after a throw, so
 					// later reads by this consumer use its usual options.
 					gmo.options = savedOptions;
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", (object)java.lang.Boolean.valueOf(removed));
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", java.lang.Boolean.valueOf(removed));
 					flag = removed;
 				}
 				else
@@ -222,10 +222,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch (JMSException ex)
 			{
 				if (Trace.isOn)
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", (System.Exception)ex);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", ex);
 				if (Trace.isOn)
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", (System.Exception)ex, 2);
-				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception)ex);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBrowsedMessage(boolean)", ex, 2);
+				throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(ex);
 			}
 		}
 	}

@@ -37,7 +37,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// The lookup uses the reference's equals/hashCode, so any equal reference removes the
 			// stored one; the stored instance is returned, or null when none matches. Hashtable
 			// throws NullPointerException on a null key.
-			global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference val = (global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference)(global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference)messageGroup.remove(verifier);
+			global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference val = (global::com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference)messageGroup.remove(verifier);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageGroup", "removeMessage(MQMessageReference)", val);
 			return val;
@@ -67,7 +67,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// before any add.
 			int val = messageGroup.size();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageGroup", "size()", (object)global::java.lang.Integer.valueOf(val));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageGroup", "size()", global::java.lang.Integer.valueOf(val));
 			return val;
 		}
 		

@@ -92,11 +92,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// Binds the producer to one queue destination. Sends without a destination go through this
 		/// queue.
 		/// </summary>
-		internal MQMessageProducer(WMQDestination destination, MQQueue queue, MQSession session) : base((com.ibm.msg.client.jms.JmsPropertyContext)null)
+		internal MQMessageProducer(WMQDestination destination, MQQueue queue, MQSession session) : base(null)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQSession)", new object[]{destination, queue, session});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQSession)", new object[]{destination, queue, session});
 			}
 			setForPTP = true;
 			queueSpec = destination;
@@ -105,7 +105,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			pmo = new MQPutMessageOptions(true);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQSession)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQSession)");
 			}
 		}
 
@@ -113,15 +113,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// Binds the producer to one topic, published through pubQueue. queueManager must not be
 		/// null, because its name seeds brokerPubQMgr.
 		/// </summary>
-		internal MQMessageProducer(WMQDestination destination, MQQueue pubQueue, MQQueueManager queueManager, MQConnection connection, MQSession session) : base((com.ibm.msg.client.jms.JmsPropertyContext)null)
+		internal MQMessageProducer(WMQDestination destination, MQQueue pubQueue, MQQueueManager queueManager, MQConnection connection, MQSession session) : base(null)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)", new object[]{destination, pubQueue, queueManager, connection, session});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)", new object[]{destination, pubQueue, queueManager, connection, session});
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn && pubQueue != null)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append((object)pubQueue).append("(").append(pubQueue.name).append(")").toString(), null);
+				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append(pubQueue).append("(").append(pubQueue.name).append(")").toString(), null);
 			}
 			setForPubSub = true;
 			TopicSpec = destination;
@@ -132,7 +132,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			pmo = new MQPutMessageOptions(true);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)");
 			}
 		}
 
@@ -142,11 +142,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// starts null, so a topic naming XMSC_WMQ_BROKER_QMGR reopens the publication queue on
 		/// first use.
 		/// </summary>
-		internal MQMessageProducer(MQQueue pubQueue, MQQueueManager queueManager, MQConnection connection, MQSession session) : base((com.ibm.msg.client.jms.JmsPropertyContext)null)
+		internal MQMessageProducer(MQQueue pubQueue, MQQueueManager queueManager, MQConnection connection, MQSession session) : base(null)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)", new object[]{pubQueue, queueManager, connection, session});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)", new object[]{pubQueue, queueManager, connection, session});
 			}
 			TopicSpec = null;
 			queue = null;
@@ -156,7 +156,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			pmo = new MQPutMessageOptions(true);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "<init>(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,com.ibm.msg.client.wmq.v6.base.internal.MQQueueManager,MQConnection,MQSession)");
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", new object[]{java.lang.Boolean.valueOf(closingFromSession)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", new object[]{java.lang.Boolean.valueOf(closingFromSession)});
 			}
 			try
 			{
@@ -200,11 +200,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					//
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", ex, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", ex, 1);
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
 					}
 				}
 				// The session is told only when no JMSException came first, for example from
@@ -213,24 +213,24 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					session.removeProducer(this);
 				else if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "session null, can't call removeSender", null);
+					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "session null, can't call removeSender", null);
 				}
 			}
 			catch (JMSException je)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", je, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", je, 2);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", je);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)", je);
 				}
 				throw je;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "close(boolean)");
 			}
 		}
 
@@ -243,7 +243,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()");
 			}
 			try
 			{
@@ -254,7 +254,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "session null, can't call removeSender", null);
+					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "session null, can't call removeSender", null);
 				}
 				if (queue != null)
 				{
@@ -267,13 +267,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", ex, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", ex, 1);
 						}
 						JMSException exception = ConfigEnvironment.newException("MQJMS2000");
 						exception.setLinkedException(ex);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", exception, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", exception, 1);
 						}
 						throw exception;
 					}
@@ -294,11 +294,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", ex, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", ex, 2);
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
 					}
 				}
 			}
@@ -306,17 +306,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", e, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", e, 3);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", e, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()", e, 2);
 				}
 				throw e;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeQ()");
 			}
 		}
 
@@ -329,7 +329,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
 			}
 			closed = true;
 			if (TopicSpec != null)
@@ -343,13 +343,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", exception, 1);
 					}
 					JMSException exception4 = ConfigEnvironment.newException("MQJMS2000");
 					exception4.setLinkedException(exception);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", exception4);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", exception4);
 					}
 					throw exception4;
 				}
@@ -357,7 +357,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
+						com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
 					}
 					mqPubQ = null;
 				}
@@ -381,17 +381,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", ex, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()", ex, 2);
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Exception closing mqPubQ: ").append(ex.getMessage()).append(" Reason: ").append(ex.reasonCode).toString(), null);
 					}
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "closeT()");
 			}
 		}
 
@@ -404,11 +404,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool pm = true;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("firstPublish is ").append(firstPublish).toString(), null);
+				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("firstPublish is ").append(firstPublish).toString(), null);
 			}
 			int brokerResendInterval = -1;
 			int reply = 0;
@@ -420,7 +420,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					IllegalStateException exception = new IllegalStateException(errString);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -430,7 +430,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					java.lang.UnsupportedOperationException exception = new java.lang.UnsupportedOperationException(errString);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 2);
 					}
 					throw exception;
 				}
@@ -440,7 +440,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					JMSException exception = ConfigEnvironment.newException("MQJMS2001");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 3);
 					}
 					throw exception;
 				}
@@ -450,12 +450,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "can't publish because session is actively using async delivery", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "can't publish because session is actively using async delivery", null);
 					}
 					JMSException exception = ConfigEnvironment.newException("MQJMS1013");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 4);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception, 4);
 					}
 					throw exception;
 				}
@@ -466,7 +466,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						pmo.options = pmo.options | 8192;
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour YES", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour YES", null);
 						}
 					}
 					else
@@ -474,7 +474,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						pmo.options = pmo.options & -8193;
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour NO", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour NO", null);
 						}
 					}
 				}
@@ -483,7 +483,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "ProviderSession is transacted", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ProviderSession is transacted", null);
 					}
 					pmo.options = pmo.options | 2;
 					pmo.options = pmo.options & -5;
@@ -492,7 +492,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "ProviderSession is NOT transacted", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ProviderSession is NOT transacted", null);
 					}
 					pmo.options = pmo.options | 4;
 					pmo.options = pmo.options & -3;
@@ -508,7 +508,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", levelException, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", levelException, 1);
 					}
 				}
 				buildBaseMessage(TopicSpec, message, deliveryMode, priority, timeToLive);
@@ -520,7 +520,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "First message on this publisher", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "First message on this publisher", null);
 					}
 					reply = 1;
 				}
@@ -536,7 +536,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "Requesting a Broker response", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Requesting a Broker response", null);
 					}
 					// brokerResendInterval holds the message type only for the duration of the
 					// put. The type, report 0 and the empty reply-to names are put back once the
@@ -590,13 +590,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", putException, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", putException, 2);
 					}
 					JMSException exception2 = ConfigEnvironment.newException("MQJMS3011");
 					exception2.setLinkedException(putException);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception2, 5);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception2, 5);
 					}
 					throw exception2;
 				}
@@ -623,7 +623,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "Checking for a Broker response", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Checking for a Broker response", null);
 					}
 					checkBrokerResponse();
 					if (firstMsg)
@@ -643,13 +643,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", ex, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", ex, 3);
 				}
 				JMSException exception3 = ConfigEnvironment.newException("MQJMS3011");
 				exception3.setLinkedException(ex);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception3, 6);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception3, 6);
 				}
 				throw exception3;
 			}
@@ -657,17 +657,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception4, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception4, 4);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception4, 7);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)", exception4, 7);
 				}
 				throw exception4;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -681,7 +681,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", new object[]{destination, queue, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", new object[]{destination, queue, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			try
 			{
@@ -697,12 +697,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "sendInternal given a null message", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "sendInternal given a null message", null);
 					}
-					JMSException exception = ConfigEnvironment.newException("MQJMS1006", (object)"message", (object)"null");
+					JMSException exception = ConfigEnvironment.newException("MQJMS1006", "message", "null");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -713,7 +713,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("sendInternal publishing alien message of class ").append(java.lang.Object.instancehelper_getClass(message).getName()).toString(), null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("sendInternal publishing alien message of class ").append(java.lang.Object.instancehelper_getClass(message).getName()).toString(), null);
 					}
 					jmsMessage = JMSMessage._copyFromMessage(session, message);
 				}
@@ -731,7 +731,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						pmo.options = pmo.options | 8192;
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour: YES", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour: YES", null);
 						}
 					}
 					else
@@ -739,7 +739,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						pmo.options = pmo.options & -8193;
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour: NO", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour: NO", null);
 						}
 					}
 				}
@@ -773,7 +773,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", levelException, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", levelException, 1);
 					}
 				}
 				long now2 = java.lang.System.currentTimeMillis();
@@ -819,10 +819,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else
 						{
-							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", (object)"timeToLive", (object)java.lang.String.valueOf(timeToLive));
+							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", "timeToLive", java.lang.String.valueOf(timeToLive));
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 2);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 2);
 							}
 							throw exception5;
 						}
@@ -847,10 +847,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else
 						{
-							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", (object)"priority", (object)java.lang.String.valueOf(priority));
+							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", "priority", java.lang.String.valueOf(priority));
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 3);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 3);
 							}
 							throw exception5;
 						}
@@ -877,7 +877,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							try
 							{
-								MQQueue inqQueue2 = session.getQM().accessQueue(destination.getName(), 32, destination.getStringProperty("XMSC_WMQ_QUEUE_MANAGER"), session.connection == null ? null : session.connection.temporaryModelQ, (string)null);
+								MQQueue inqQueue2 = session.getQM().accessQueue(destination.getName(), 32, destination.getStringProperty("XMSC_WMQ_QUEUE_MANAGER"), session.connection == null ? null : session.connection.temporaryModelQ, null);
 								if (inqQueue2 != null)
 								{
 									destination.setNPHighSupported(!(session.getPersistenceFromMD() || destination.getIntProperty("targetClient") == 1 || destination.getIntProperty("messageBody") == 1 || !inqQueue2.isNPMClassHigh()));
@@ -895,7 +895,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", inquireException, 2);
+									com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", inquireException, 2);
 								}
 								destination.setNPHighSupported(false);
 							}
@@ -919,10 +919,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								break;
 							default:
 								{
-									JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", (object)"deliveryMode", (object)java.lang.String.valueOf(deliveryMode));
+									JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", "deliveryMode", java.lang.String.valueOf(deliveryMode));
 									if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 									{
-										com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 4);
+										com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 4);
 									}
 									throw exception5;
 								}
@@ -959,10 +959,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						destCharacterSet = MQJMSMessage.getCCSID(msgCharacterSet);
 						if (destCharacterSet == 0)
 						{
-							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", (object)"JMS_IBM_Character_Set", (object)msgCharacterSet);
+							JMSException exception5 = ConfigEnvironment.newException("MQJMS1006", "JMS_IBM_Character_Set", msgCharacterSet);
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 5);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception5, 5);
 							}
 							throw exception5;
 						}
@@ -975,7 +975,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "sendInternal fixing MQMD for priority as qdef", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "sendInternal fixing MQMD for priority as qdef", null);
 						}
 						mqMessage.setPriority(-1);
 					}
@@ -983,7 +983,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "sendInternal fixing MQMD for persistence as qdef", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "sendInternal fixing MQMD for persistence as qdef", null);
 						}
 						// Persistence 2 in the header goes with JMS delivery mode -2 set above.
 						// The trace text calls both the queue default.
@@ -998,11 +998,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje, 3);
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje, 6);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje, 6);
 					}
 					throw jmje;
 				}
@@ -1010,17 +1010,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jre, 4);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jre, 4);
 					}
 					java.util.HashMap inserts = new java.util.HashMap();
 					inserts.put("Exception", jre);
 					inserts.put("Message", "MQJMS1016");
-					com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "sendInternal(MQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", PROBE_02, inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
-					JMSException exception11 = ConfigEnvironment.newException("MQJMS1016", (object)java.lang.Throwable.instancehelper_toString(jre));
+					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "sendInternal(MQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", PROBE_02, inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
+					JMSException exception11 = ConfigEnvironment.newException("MQJMS1016", java.lang.Throwable.instancehelper_toString(jre));
 					exception11.setLinkedException(jre);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception11, 7);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception11, 7);
 					}
 					throw exception11;
 				}
@@ -1033,7 +1033,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("put1 to ").append((object)destination).toString(), null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("put1 to ").append(destination).toString(), null);
 						}
 						session.getQM().putMsg2(destination.getName(), destination.getStringProperty("XMSC_WMQ_QUEUE_MANAGER"), mqMessage, pmo);
 					}
@@ -1041,7 +1041,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("send to ").append(queue.name).toString(), null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("send to ").append(queue.name).toString(), null);
 						}
 						queue.putMsg2(mqMessage, pmo);
 					}
@@ -1059,7 +1059,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", putException, 5);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", putException, 5);
 					}
 					JMSException exception2;
 					// Only reason code 2052 maps to InvalidDestinationException with MQJMS3001.
@@ -1077,13 +1077,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					exception2.setLinkedException(putException);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception2, 8);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", exception2, 8);
 					}
 					throw exception2;
 				}
 				// Only for a copied foreign message: destination, delivery mode, timestamp and
 				// expiration are copied back onto the caller's object.
-				if ((object)message != (object)jmsMessage)
+				if (message != jmsMessage)
 				{
 					message.setJMSDestinationAsString(destination.toURI());
 					message.setJMSDeliveryMode(deliveryMode);
@@ -1095,17 +1095,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje3, 6);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje3, 6);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje3, 9);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)", jmje3, 9);
 				}
 				throw jmje3;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "sendInternal(WMQDestination,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -1135,7 +1135,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "computeMessageContextOptions(WMQDestination)", (object)java.lang.Integer.valueOf(MQ_META_OPT));
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "computeMessageContextOptions(WMQDestination)", java.lang.Integer.valueOf(MQ_META_OPT));
 			}
 			return MQ_META_OPT;
 		}
@@ -1149,7 +1149,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			long t = getLongProperty("timeToLive");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getTimeToLive()", "getter", (object)java.lang.Long.valueOf(t));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getTimeToLive()", "getter", java.lang.Long.valueOf(t));
 			}
 			return t;
 		}
@@ -1159,7 +1159,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int t = getIntProperty("priority");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getPriority()", "getter", (object)java.lang.Integer.valueOf(t));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getPriority()", "getter", java.lang.Integer.valueOf(t));
 			}
 			return t;
 		}
@@ -1169,7 +1169,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			int t = getIntProperty("deliveryMode");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getDeliveryMode()", "getter", (object)java.lang.Integer.valueOf(t));
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "getDeliveryMode()", "getter", java.lang.Integer.valueOf(t));
 			}
 			return t;
 		}
@@ -1183,7 +1183,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "isMQRFH2Required(WMQDestination)", new object[]{t});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "isMQRFH2Required(WMQDestination)", new object[]{t});
 			}
 			int rfh2Required = 1;
 			int destBodyStyle = t.getIntProperty("messageBody");
@@ -1204,7 +1204,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							java.util.HashMap inserts = new java.util.HashMap();
 							inserts.put("targetClient", java.lang.Integer.valueOf(destTarget));
-							com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "isMQRFH2Required(WMQDestination)", "XO00K001", inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
+							com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "isMQRFH2Required(WMQDestination)", "XO00K001", inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
 						}
 						break;
 					}
@@ -1218,13 +1218,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						java.util.HashMap inserts = new java.util.HashMap();
 						inserts.put("messageBody", java.lang.Integer.valueOf(destBodyStyle));
-						com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "isMQRFH2Required(WMQDestination)", "XO00K002", inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
+						com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "isMQRFH2Required(WMQDestination)", "XO00K002", inserts, ikvm.@internal.ClassLiteral<JMSException>.Value);
 						break;
 					}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "isMQRFH2Required(WMQDestination)", (object)java.lang.Boolean.valueOf(rfh2Required == 1));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "isMQRFH2Required(WMQDestination)", java.lang.Boolean.valueOf(rfh2Required == 1));
 			}
 			return rfh2Required == 1;
 		}
@@ -1238,16 +1238,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			try
 			{
 				if (deliveryMode != 2 && deliveryMode != 1 && deliveryMode != -1)
 				{
-					JMSException exception = ConfigEnvironment.newException("MQJMS1006", (object)"Delivery Mode", (object)java.lang.String.valueOf(deliveryMode));
+					JMSException exception = ConfigEnvironment.newException("MQJMS1006", "Delivery Mode", java.lang.String.valueOf(deliveryMode));
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -1255,20 +1255,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (priority < 0 || priority > 9)
 					{
-						JMSException exception = ConfigEnvironment.newException("MQJMS1006", (object)"Priority", (object)java.lang.String.valueOf(priority));
+						JMSException exception = ConfigEnvironment.newException("MQJMS1006", "Priority", java.lang.String.valueOf(priority));
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 2);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 2);
 						}
 						throw exception;
 					}
 				}
 				if (timeToLive != -1L && timeToLive < 0)
 				{
-					JMSException exception = ConfigEnvironment.newException("MQJMS1006", (object)"Time to Live", (object)java.lang.String.valueOf(timeToLive));
+					JMSException exception = ConfigEnvironment.newException("MQJMS1006", "Time to Live", java.lang.String.valueOf(timeToLive));
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", exception, 3);
 					}
 					throw exception;
 				}
@@ -1277,17 +1277,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", ex);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", ex);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", ex, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)", ex, 4);
 				}
 				throw ex;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "validateParms(WMQDestination,ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -1301,7 +1301,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			try
 			{
@@ -1310,7 +1310,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "buildBaseMessage publishing alien message", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "buildBaseMessage publishing alien message", null);
 					}
 					jmsMessage = JMSMessage._copyFromMessage(session, message);
 				}
@@ -1417,10 +1417,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						destCharacterSet = MQJMSMessage.getCCSID(msgCharacterSet);
 						if (destCharacterSet == 0)
 						{
-							JMSException exception = ConfigEnvironment.newException("MQJMS1006", (object)"JMS_IBM_Character_Set", (object)msgCharacterSet);
+							JMSException exception = ConfigEnvironment.newException("MQJMS1006", "JMS_IBM_Character_Set", msgCharacterSet);
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
 							}
 							throw exception;
 						}
@@ -1452,11 +1452,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception3, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception3, 1);
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception3, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception3, 2);
 					}
 					throw exception3;
 				}
@@ -1464,13 +1464,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception4, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception4, 2);
 					}
 					JMSException exception5 = ConfigEnvironment.newException("MQJMS3010");
 					exception5.setLinkedException(exception4);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception5, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", exception5, 3);
 					}
 					throw exception5;
 				}
@@ -1479,7 +1479,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "buildBaseMessage: MQMD priority set as QDEF", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "buildBaseMessage: MQMD priority set as QDEF", null);
 					}
 					baseMessage.setPriority(-1);
 				}
@@ -1487,7 +1487,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "buildBaseMessage: MQMD persistence set as QDEF", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "buildBaseMessage: MQMD persistence set as QDEF", null);
 					}
 					baseMessage.setPersistence(2);
 				}
@@ -1508,7 +1508,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				baseMessage.setGroupId(MQC.MQGI_NONE);
 				baseMessage.setMessageSequenceNumber(1);
 				baseMessage.setMessageFlags(baseMessage.getMessageFlags() & -9);
-				if ((object)jmsMessage != (object)message)
+				if (jmsMessage != message)
 				{
 					message.setJMSDestinationAsString(destination.toURI());
 					message.setJMSDeliveryMode(deliveryMode);
@@ -1520,14 +1520,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", ex3, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", ex3, 3);
 				}
 				JMSException mqje2 = new JMSException("MQJMS1000");
 				mqje2.setLinkedException(ex3);
 				java.lang.Throwable.instancehelper_initCause(mqje2, ex3);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", mqje2, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", mqje2, 4);
 				}
 				throw mqje2;
 			}
@@ -1535,17 +1535,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", jmje3, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", jmje3, 4);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", jmje3, 5);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)", jmje3, 5);
 				}
 				throw jmje3;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessage(WMQDestination,ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -1553,7 +1553,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()");
 			}
 			try
 			{
@@ -1563,17 +1563,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()", mqje);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()", mqje);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()", mqje);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()", mqje);
 				}
 				throw mqje;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "checkBrokerResponse()");
 			}
 		}
 
@@ -1581,14 +1581,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "quoteTopicName(WMQDestination)", new object[]{destination});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "quoteTopicName(WMQDestination)", new object[]{destination});
 			}
 			java.lang.StringBuffer outputTopic = new java.lang.StringBuffer();
 			RFH1BrokerMessageImpl.formatNameValueValue(outputTopic, destination.getName());
 			string rc = outputTopic.toString();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "quoteTopicName(WMQDestination)", (object)rc);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "quoteTopicName(WMQDestination)", rc);
 			}
 			return rc;
 		}
@@ -1602,7 +1602,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", new object[]{pscmdString, messageToInclude, java.lang.Integer.valueOf(msgCharacterSet), destination});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", new object[]{pscmdString, messageToInclude, java.lang.Integer.valueOf(msgCharacterSet), destination});
 			}
 			try
 			{
@@ -1629,14 +1629,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", ex2, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", ex2, 1);
 				}
 				JMSException mqje = new JMSException("MQJMS1000");
 				mqje.setLinkedException(ex2);
 				java.lang.Throwable.instancehelper_initCause(mqje, ex2);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", mqje, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", mqje, 1);
 				}
 				throw mqje;
 			}
@@ -1644,20 +1644,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", ex3, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", ex3, 2);
 				}
 				JMSException mqje = new JMSException("MQJMS1000");
 				mqje.setLinkedException(ex3);
 				java.lang.Throwable.instancehelper_initCause(mqje, ex3);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", mqje, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)", mqje, 2);
 				}
 				throw mqje;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "buildBaseMessageWithCachedRFHAndRFH2(String,JMSMessage,int,ProviderDestination)");
 			}
 		}
 
@@ -1670,7 +1670,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", new object[]{message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			try
 			{
@@ -1680,7 +1680,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					IllegalStateException exception = new IllegalStateException(errString);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -1698,7 +1698,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						java.lang.UnsupportedOperationException exception = new java.lang.UnsupportedOperationException(errString);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 2);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 2);
 						}
 						throw exception;
 					}
@@ -1707,7 +1707,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						JMSException exception = ConfigEnvironment.newException("MQJMS2001");
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 3);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 3);
 						}
 						throw exception;
 					}
@@ -1717,12 +1717,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "can't send because session is actively using async delivery", null);
+								com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "can't send because session is actively using async delivery", null);
 							}
 							JMSException exception = ConfigEnvironment.newException("MQJMS1013");
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 4);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", exception, 4);
 							}
 							throw exception;
 						}
@@ -1737,17 +1737,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", ex);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", ex);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", ex, 5);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)", ex, 5);
 				}
 				throw ex;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -1762,7 +1762,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool pm = true;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			int savedMessageType = -1;
 			int reply = 0;
@@ -1774,7 +1774,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					IllegalStateException exception = new IllegalStateException(errString);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -1784,7 +1784,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					java.lang.UnsupportedOperationException exception = new java.lang.UnsupportedOperationException(errString);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 2);
 					}
 					throw exception;
 				}
@@ -1822,7 +1822,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					try
 					{
 						MQQueue oldPubQ = mqPubQ;
-						mqPubQ = qm.accessQueue(pubQueueName, 48, brokerPubQMgr, (string)null, (string)null);
+						mqPubQ = qm.accessQueue(pubQueueName, 48, brokerPubQMgr, null, null);
 						if (oldPubQ != null && oldPubQ != mqPubQ && oldPubQ.isOpen())
 						{
 							try
@@ -1833,7 +1833,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new java.lang.StringBuilder().append("Exception closing previous mqPubQ: ").append(closeException.getMessage()).append(" Reason: ").append(closeException.reasonCode).toString(), null);
+									com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Exception closing previous mqPubQ: ").append(closeException.getMessage()).append(" Reason: ").append(closeException.reasonCode).toString(), null);
 								}
 							}
 						}
@@ -1842,18 +1842,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", accessException, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", accessException, 1);
 						}
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "publish failed to access publish queue", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "publish failed to access publish queue", null);
 						}
 						// The exception names the queue that could not be opened.
-						JMSException accessFailure = ConfigEnvironment.newException("MQJMS2008", (object)pubQueueName);
+						JMSException accessFailure = ConfigEnvironment.newException("MQJMS2008", pubQueueName);
 						accessFailure.setLinkedException(accessException);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", accessFailure, 3);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", accessFailure, 3);
 						}
 						throw accessFailure;
 					}
@@ -1863,7 +1863,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					JMSException exception = ConfigEnvironment.newException("MQJMS2001");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 4);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 4);
 					}
 					throw exception;
 				}
@@ -1871,12 +1871,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "can't publish because session is actively using async delivery", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "can't publish because session is actively using async delivery", null);
 					}
 					JMSException exception = ConfigEnvironment.newException("MQJMS1013");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 5);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", exception, 5);
 					}
 					throw exception;
 				}
@@ -1885,7 +1885,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					pmo.options = pmo.options | 8192;
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour YES", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour YES", null);
 					}
 				}
 				else
@@ -1893,7 +1893,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					pmo.options = pmo.options & -8193;
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "FIQ behaviour NO", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "FIQ behaviour NO", null);
 					}
 				}
 				int transacted = session.getTransacted() ? 1 : 0;
@@ -1901,7 +1901,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "ProviderSession is transacted", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ProviderSession is transacted", null);
 					}
 					pmo.options = pmo.options | 2;
 					pmo.options = pmo.options & -5;
@@ -1910,7 +1910,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "ProviderSession is NOT transacted", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ProviderSession is NOT transacted", null);
 					}
 					pmo.options = pmo.options | 4;
 					pmo.options = pmo.options & -3;
@@ -1926,7 +1926,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", levelException, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", levelException, 2);
 					}
 				}
 				buildBaseMessage(destination, message, deliveryMode, priority, timeToLive);
@@ -1937,7 +1937,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "First message on this publisher", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "First message on this publisher", null);
 					}
 					reply = 1;
 				}
@@ -1953,7 +1953,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "Requesting a Broker response", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Requesting a Broker response", null);
 					}
 					// savedMessageType keeps the type only while the reply-to settings are in
 					// place for the put.
@@ -1989,13 +1989,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", putException, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", putException, 3);
 					}
 					JMSException putFailure = ConfigEnvironment.newException("MQJMS3011");
 					putFailure.setLinkedException(putException);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", putFailure, 6);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", putFailure, 6);
 					}
 					throw putFailure;
 				}
@@ -2015,7 +2015,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "Checking for a Broker response", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Checking for a Broker response", null);
 					}
 					checkBrokerResponse();
 					if (firstMsg)
@@ -2032,13 +2032,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", ex, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", ex, 4);
 				}
 				JMSException publishFailure = ConfigEnvironment.newException("MQJMS3011");
 				publishFailure.setLinkedException(ex);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", publishFailure);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", publishFailure);
 				}
 				throw publishFailure;
 			}
@@ -2046,17 +2046,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", je, 5);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", je, 5);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", je, 7);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)", je, 7);
 				}
 				throw je;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "publishInt(WMQDestination,ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -2068,7 +2068,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", new object[]{destination, message, java.lang.Integer.valueOf(deliveryMode), java.lang.Integer.valueOf(priority), java.lang.Long.valueOf(timeToLive)});
 			}
 			try
 			{
@@ -2091,7 +2091,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					InvalidDestinationException exception = new InvalidDestinationException(errString, key);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", exception, 1);
 					}
 					throw exception;
 				}
@@ -2100,17 +2100,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", ex);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", ex);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", ex, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)", ex, 2);
 				}
 				throw ex;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage,int,int,long)");
 			}
 		}
 
@@ -2124,7 +2124,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", new object[]{destination, message});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", new object[]{destination, message});
 			}
 			try
 			{
@@ -2175,7 +2175,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					InvalidDestinationException exception = new InvalidDestinationException(errString, key);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", exception, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", exception, 1);
 					}
 					throw exception;
 				}
@@ -2184,17 +2184,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", ex);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", ex);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", ex, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)", ex, 2);
 				}
 				throw ex;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "send(ProviderDestination,ProviderMessage)");
 			}
 		}
 
@@ -2205,13 +2205,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", new object[]{java.lang.Integer.valueOf(priority)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", new object[]{java.lang.Integer.valueOf(priority)});
 			}
 			if (-1 == priority)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", (object)java.lang.Boolean.valueOf(true), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", java.lang.Boolean.valueOf(true), 1);
 				}
 				return true;
 			}
@@ -2219,7 +2219,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", (object)java.lang.Boolean.valueOf(false), 2);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerPriorityValidate(int)", java.lang.Boolean.valueOf(false), 2);
 				}
 				return false;
 			}
@@ -2232,13 +2232,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", new object[]{java.lang.Long.valueOf(timeToLive)});
 			}
 			if (-2L == timeToLive)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", (object)java.lang.Boolean.valueOf(true), 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", java.lang.Boolean.valueOf(true), 1);
 				}
 				return true;
 			}
@@ -2246,7 +2246,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", (object)java.lang.Boolean.valueOf(false), 2);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "providerTimeToLiveValidate(long)", java.lang.Boolean.valueOf(false), 2);
 				}
 				return false;
 			}
@@ -2270,12 +2270,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "readObject(ObjectInputStream)", new object[]{@in});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "readObject(ObjectInputStream)", new object[]{@in});
 			}
 			java.io.NotSerializableException exception = new java.io.NotSerializableException();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "readObject(ObjectInputStream)", exception);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "readObject(ObjectInputStream)", exception);
 			}
 			throw exception;
 		}
@@ -2284,12 +2284,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "writeObject(ObjectOutputStream)", new object[]{@out});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "writeObject(ObjectOutputStream)", new object[]{@out});
 			}
 			java.io.NotSerializableException exception = new java.io.NotSerializableException();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "writeObject(ObjectOutputStream)", exception);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "writeObject(ObjectOutputStream)", exception);
 			}
 			throw exception;
 		}
@@ -2298,7 +2298,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageProducer", "static", "SCCS id", sccsid);
 			}
 		}
 	}

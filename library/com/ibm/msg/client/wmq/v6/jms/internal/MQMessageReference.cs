@@ -143,22 +143,22 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					b
 				});
 			}
-			int num = (int)b[0];
-			int num2 = (int)b[1] << 8;
-			int num3 = (int)b[2] << 16;
+			int num = b[0];
+			int num2 = b[1] << 8;
+			int num3 = b[2] << 16;
 			// The cast to long keeps b[3] << 24 positive. A byte of 0x80 or more would otherwise
 			// make the 4-byte word negative before the OR.
 			long num4 = (long)(int)b[3] << 24;
-			long num5 = ((long)(num + num2 + num3) + num4) | 1077952576L;
+			long num5 = (num + num2 + num3 + num4) | 1077952576L;
 			// The word is below 2^32 and the prime is below 2^31, so this product stays inside a
 			// signed long without overflow.
 			num5 *= prime1;
 			num5 = (long)((ulong)num5 >> 32) ^ (num5 & 4294967295L);
-			num = (int)b[4];
-			num2 = (int)b[5] << 8;
-			num3 = (int)b[6] << 16;
+			num = b[4];
+			num2 = b[5] << 8;
+			num3 = b[6] << 16;
 			num4 = (long)(int)b[7] << 24;
-			long num6 = ((long)(num + num2 + num3) + num4) | 1077952576L;
+			long num6 = (num + num2 + num3 + num4) | 1077952576L;
 			num6 *= prime2;
 			num6 = (long)((ulong)num6 >> 32) ^ (num6 & 4294967295L);
 			// Both folded values can be close to 2^32, so this product can exceed a long and wrap.
@@ -207,7 +207,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()", (object)null, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()", null, 1);
 					}
 					return null;
 				}
@@ -413,7 +413,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool flag = null == array;
 			if (flag)
 			{
-				((OutputStream)byteArrayOutputStream).write(MQMessageReference.intToByteArray(0));
+                byteArrayOutputStream.write(MQMessageReference.intToByteArray(0));
 				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (isOn2)
 				{
@@ -422,8 +422,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			else
 			{
-				((OutputStream)byteArrayOutputStream).write(MQMessageReference.intToByteArray(array.Length));
-				((OutputStream)byteArrayOutputStream).write(array);
+                byteArrayOutputStream.write(MQMessageReference.intToByteArray(array.Length));
+                byteArrayOutputStream.write(array);
 				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (isOn3)
 				{
@@ -960,7 +960,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 				if (isOn3)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", (object)null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", null, 1);
 				}
 				return null;
 			}
@@ -1086,8 +1086,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "about to flatten a version " + java.lang.Integer.toString(this.version) + " messageReference.", null);
 					}
-					((OutputStream)byteArrayOutputStream).write(MQMessageReference.FLATTENED_HEADER_AS_BYTES);
-					((OutputStream)byteArrayOutputStream).write(MQMessageReference.intToByteArray(this.version));
+                    byteArrayOutputStream.write(MQMessageReference.FLATTENED_HEADER_AS_BYTES);
+                    byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.version));
 					// Only version 3 has a layout. Any other version stops with MQJMS1098 before
 					// anything but the header and version int have gone into the buffer.
 					bool flag = this.version == 3;
@@ -1095,16 +1095,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						// The optional-field byte is written before the variable parts because the
 						// reader needs its bit 1 to know whether 16 token bytes come next.
-						byteArrayOutputStream.write((int)(sbyte)this.optionalFields);
+						byteArrayOutputStream.write((sbyte)this.optionalFields);
 						// The token is written only when bit 1 is set, and it must then be exactly
 						// 16 bytes, because the reader always takes a fixed 16.
 						bool flag2 = ((sbyte)this.optionalFields & 1) == 1;
 						if (flag2)
 						{
-							((OutputStream)byteArrayOutputStream).write(this.msgToken);
+                            byteArrayOutputStream.write(this.msgToken);
 						}
-						((OutputStream)byteArrayOutputStream).write(this.messageId);
-						((OutputStream)byteArrayOutputStream).write(this.correlId);
+                        byteArrayOutputStream.write(this.messageId);
+                        byteArrayOutputStream.write(this.correlId);
 						// The destination must be set before flattening, since its URI is written
 						// here and parsed for the domain when the record is read back.
 						MQMessageReference.flattenString(byteArrayOutputStream, this.destination.toURI());
@@ -1113,13 +1113,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "writing msgDataLength= ", new java.lang.Integer(this.msgDataLength));
 						}
-						((OutputStream)byteArrayOutputStream).write(MQMessageReference.intToByteArray(this.msgDataLength));
+                        byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.msgDataLength));
 						bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 						if (isOn4)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "writing msgHeaderLength= ", new java.lang.Integer(this.msgHeaderLength));
 						}
-						((OutputStream)byteArrayOutputStream).write(MQMessageReference.intToByteArray(this.msgHeaderLength));
+                        byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.msgHeaderLength));
 						bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 						if (isOn5)
 						{
@@ -1193,7 +1193,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 158, 91, 67, 103, 255, 0, 69, 139, 103, 183, 162, 103, 183 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public bool checkIfOptionalFieldIsPresent(byte bitMask)
 		{
-			int mask = (int)(sbyte)bitMask;
+			int mask = (sbyte)bitMask;
 			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn)
 			{
@@ -1231,7 +1231,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 158, 84, 101, 103, 255, 9, 69, 99, 112, 130, 178, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private void setOptionalFieldBit(byte mask, bool isSet)
 		{
-			int num = (int)(sbyte)mask;
+			int num = (sbyte)mask;
 			int num2 = isSet ? 1 : 0;
 			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn)
@@ -1483,7 +1483,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDestinationAsString()", "getter", (object)null);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDestinationAsString()", "getter", null);
 			}
 			return null;
 		}

@@ -84,7 +84,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             }
             // Passing a null descriptor means the direct-lookup path is never taken, and the
             // selector is always parsed.
-            this.setSelector(selector, (MQMsg2)null);
+            this.setSelector(selector, null);
         }
 
         [LineNumberTable(new byte[] {
@@ -299,7 +299,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                                     // Each pair of hex characters becomes one byte, high digit
                                     // first. Lowercasing at line 266 lets upper-case digits
                                     // through, so "4D" reads as 4*16+13 = 77.
-                                    int val = (int)global::java.lang.String.instancehelper_charAt(unparsedSelectString, j * 2);
+                                    int val = global::java.lang.String.instancehelper_charAt(unparsedSelectString, j * 2);
                                     if (val >= 48 && val <= 57)
                                     {
                                         val5 += val - 48;
@@ -316,7 +316,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                                         badSelector = 0;
                                     }
                                     val5 *= 16;
-                                    int num3 = (int)global::java.lang.String.instancehelper_charAt(unparsedSelectString, j * 2 + 1);
+                                    int num3 = global::java.lang.String.instancehelper_charAt(unparsedSelectString, j * 2 + 1);
                                     if (num3 >= 48 && num3 <= 57)
                                     {
                                         val5 += num3 - 48;

@@ -17,13 +17,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         private MQMsg2 sendBrokerMessage(MQSession session, MQMsg2 message, MQPutMessageOptions putOptions, bool deferred, int failIfQuiesce)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", new object[5]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", new object[5]
                 {
-                    (object) session,
-                    (object) message,
-                    (object) putOptions,
-                    (object) java.lang.Boolean.valueOf(deferred),
-                    (object) Integer.valueOf(failIfQuiesce)
+                     session,
+                     message,
+                     putOptions,
+                     java.lang.Boolean.valueOf(deferred),
+                     Integer.valueOf(failIfQuiesce)
                 });
             try
             {
@@ -53,30 +53,30 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                             if (!qm.spiSupportsDeferred())
                             {
                                 if (Trace.isOn)
-                                    Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", (object)null, 1);
+                                    Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", null, 1);
                                 return null;
                             }
                             // The queue opened here is closed below on both branches, so a
                             // deferred put is handed off before the handle is released.
-                            mqQueue = qm.accessQueue(brk.controlQ, openOptions, brk.qmName, (string)null, (string)null);
+                            mqQueue = qm.accessQueue(brk.controlQ, openOptions, brk.qmName, null, null);
                             mqQueue.spiDeferredPut(message, putOptions);
                         }
                         else
                         {
-                            mqQueue = session.getQM().accessQueue(brk.controlQ, openOptions, brk.qmName, (string)null, (string)null);
+                            mqQueue = session.getQM().accessQueue(brk.controlQ, openOptions, brk.qmName, null, null);
                             mqQueue.putMsg2(message, putOptions);
                         }
                     }
                     catch (MQException ex)
                     {
                         if (Trace.isOn)
-                            Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 1);
-                        JMSException putException = ConfigEnvironment.newException("MQJMS2008", (object)brk.controlQ);
+                            Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 1);
+                        JMSException putException = ConfigEnvironment.newException("MQJMS2008", brk.controlQ);
                         putException.setLinkedException(ex);
                         if (Trace.isOn)
-                            Trace.traceData((object)this, "Failed to MQPUT broker command.", (object)null);
+                            Trace.traceData(this, "Failed to MQPUT broker command.", null);
                         if (Trace.isOn)
-                            Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", putException, 1);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", putException, 1);
                         throw putException;
                     }
                     // Close runs only after a successful put. A close failure is reported as
@@ -88,37 +88,37 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     catch (MQException ex)
                     {
                         if (Trace.isOn)
-                            Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 2);
+                            Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 2);
                         JMSException closeException = ConfigEnvironment.newException("MQJMS2000");
                         closeException.setLinkedException(ex);
                         if (Trace.isOn)
-                            Trace.traceData((object)this, "Failed to close broker queue.", (object)null);
+                            Trace.traceData(this, "Failed to close broker queue.", null);
                         if (Trace.isOn)
-                            Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", closeException, 2);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", closeException, 2);
                         throw closeException;
                     }
                 }
                 catch (JMSException ex)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 3);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 3);
                     if (Trace.isOn)
-                        Trace.traceData((object)this, "Failed to put message to broker queue.", (object)null);
+                        Trace.traceData(this, "Failed to put message to broker queue.", null);
                     if (Trace.isOn)
-                        Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 3);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 3);
                     throw ex;
                 }
             }
             catch (JMSException ex)
             {
                 if (Trace.isOn)
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 4);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 4);
                 if (Trace.isOn)
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 4);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", ex, 4);
                 throw ex;
             }
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", (object)message, 2);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "sendBrokerMessage(MQSession,MQMsg2,MQPutMessageOptions,boolean,int)", message, 2);
             return message;
         }
 
@@ -129,10 +129,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         private MQBrokerMessage getBrokerResponse(MQSession session, MQMsg2 request)
         {
             if (Trace.isOn)
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", new object[2]
                 {
-                    (object) session,
-                    (object) request
+                     session,
+                     request
                 });
             MQBrokerMessage brokerMessageImpl1;
             try
@@ -166,23 +166,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     if (this.getMQConnection().getFailIfQuiesce() == 1)
                         getMessageOptions.options |= 8192;
                     if (Trace.isOn)
-                        Trace.traceData((object)this, "setting broker timeout to 120000", (object)null);
+                        Trace.traceData(this, "setting broker timeout to 120000", null);
                     responseQueue.getMsg2(mqMsg2, getMessageOptions);
                 }
                 catch (MQException ex)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 1);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 1);
                     string message = "MQJMS5053";
                     string str = ConfigEnvironment.getErrorMessage(message);
                     NoBrokerResponseException brokerResponseException = new NoBrokerResponseException(str, message);
                     brokerResponseException.setLinkedException(ex);
                     if (Trace.isOn)
-                        Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", brokerResponseException, 1);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", brokerResponseException, 1);
                     throw brokerResponseException;
                 }
                 if (Trace.isOn)
-                    Trace.traceData((object)this, "got broker response", (object)null);
+                    Trace.traceData(this, "got broker response", null);
                 brokerMessageImpl1.initializeFromMessage(mqMsg2);
                 // The request is parsed again here only so its registration options and topic can
                 // be checked against the reply.
@@ -193,7 +193,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 if (brokerMessageImpl2.isOptionSet("MQPSRegOpts", 65536) && Integer.parseInt(brokerMessageImpl1.get("MQPSCompCode")) != 2 && brokerMessageImpl2.get("MQPSTopic") == null)
                 {
                     if (Trace.isOn)
-                        Trace.traceData((object)this, "Full response didn't work, using workaround and setting fail", (object)null);
+                        Trace.traceData(this, "Full response didn't work, using workaround and setting fail", null);
                     // The reply is overwritten as failed with reason 2337, so callers that read
                     // MQPSCompCode and MQPSReason see an error rather than a reply that looks
                     // successful.
@@ -205,13 +205,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             catch (JMSException ex)
             {
                 if (Trace.isOn)
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 2);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 2);
                 if (Trace.isOn)
-                    Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 2);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", ex, 2);
                 throw ex;
             }
             if (Trace.isOn)
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", (object)brokerMessageImpl1);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getBrokerResponse(MQSession,MQMsg2)", brokerMessageImpl1);
             return brokerMessageImpl1;
         }
     }

@@ -126,7 +126,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
-							global::javax.jms.JMSException cloneException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS4125", (object)"SUBSTORE(BROKER)", (object)"CLONESUPP(ENABLED)");
+							global::javax.jms.JMSException cloneException = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(BROKER)", "CLONESUPP(ENABLED)");
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openSubscription(MQSession,WMQDestination,String,boolean,boolean,String)", cloneException, 3);
 							throw cloneException;

@@ -27,19 +27,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// request is refused rather than silently served without it.
 					if (WSClone == 1)
 					{
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", (object) null);
-						javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(BROKER)", (object) "CLONESUPP(ENABLED)");
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
+						javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(BROKER)", "CLONESUPP(ENABLED)");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", cloneException, 1);
 						throw cloneException;
 					}
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubStore unavailable. returning queueSubscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubStore unavailable. returning queueSubscription", null);
 					MQSubscription subscription = queueSubStore.openDurableSubscription(session, destination, selector, noLocal, sharedQueue, queueName, subscriptionName);
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) subscription, 1);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", subscription, 1);
 					return subscription;
 				}
 				if (useBrokerSubStore == -1)
 				{
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "brokerSubStore state unknown. Checking QM level", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "brokerSubStore state unknown. Checking QM level", null);
 					try
 					{
 						// The queue manager level is checked only while the store choice is
@@ -47,7 +47,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// the queue store.
 						if (!session.getQM().spiSupportsDeferred())
 						{
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "deferred messages not supported. Returning queueSubscription", (object) null);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "deferred messages not supported. Returning queueSubscription", null);
 							// The queue store is fixed here, so the broker engine is closed and
 							// dropped. Later calls then take the early return at the top.
 							if (useBrokerSubStore != 0)
@@ -58,13 +58,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							if (WSClone == 1)
 							{
-								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", (object) null);
-								javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(BROKER)", (object) "CLONESUPP(ENABLED)");
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
+								javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(BROKER)", "CLONESUPP(ENABLED)");
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", cloneException, 2);
 								throw cloneException;
 							}
 							MQSubscription subscription = queueSubStore.openDurableSubscription(session, destination, selector, noLocal, sharedQueue, queueName, subscriptionName);
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) subscription, 2);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", subscription, 2);
 							return subscription;
 						}
 					}
@@ -106,7 +106,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				try
 				{
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Checking for existing queueSubscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Checking for existing queueSubscription", null);
 					try
 					{
 						adminQueue = getAdminQueueAccess(session, failIfQuiesce);
@@ -120,25 +120,25 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// nothing to migrate.
 						if (linkedException is global::com.ibm.mq.MQException && ((global::com.ibm.mq.MQException) linkedException).reasonCode == 2085)
 						{
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "adminQueue does not exist. Using brokerSubStore", (object) null);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "adminQueue does not exist. Using brokerSubStore", null);
 							// The flag is set before the broker open is attempted. If that open
 							// throws, the state stays at 1 and is not rolled back here.
 							useBrokerSubStore = 1;
 							brokerSubscription = (MQBrokerSubscription) brokerSubStore.openDurableSubscription(session, destination, selector, noLocal, sharedQueue, queueName, subscriptionName);
 							if (queueSubStore != null)
 							{
-								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", (object) null);
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", null);
 								queueSubStore.close();
 								queueSubStore = null;
 							}
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) brokerSubscription, 3);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", brokerSubscription, 3);
 							return brokerSubscription;
 						}
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "problem opening admin queue to check for existing subscription", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "problem opening admin queue to check for existing subscription", null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 4);
 						throw jmsException;
 					}
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "opened adminQueue. Checking for existing subscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "opened adminQueue. Checking for existing subscription", null);
 					queueSubscription = checkQueueSubscription(session, subscriptionName, adminQueue, failIfQuiesce);
 					// There is no queue-store entry to migrate, so the admin queue is released
 					// early and the broker store is tried directly. A close failure is only
@@ -152,11 +152,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						catch (global::com.ibm.mq.MQException mqException)
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", mqException, 3);
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing adminQueue", (object) null);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing adminQueue", null);
 						}
 						try
 						{
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "no existing queueSubscription. attempting to return brokerSubscription", (object) null);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "no existing queueSubscription. attempting to return brokerSubscription", null);
 							brokerSubscription = (MQBrokerSubscription) brokerSubStore.openDurableSubscription(session, destination, selector, noLocal, sharedQueue, queueName, subscriptionName);
 							// Here the flag is set only after the broker open succeeds. A failure
 							// therefore leaves the state unchanged for the reason-code check
@@ -164,11 +164,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							useBrokerSubStore = 1;
 							if (queueSubStore != null)
 							{
-								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", (object) null);
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", null);
 								queueSubStore.close();
 								queueSubStore = null;
 							}
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) brokerSubscription, 4);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", brokerSubscription, 4);
 							return brokerSubscription;
 						}
 						catch (javax.jms.JMSException jmsException)
@@ -183,7 +183,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// and leaves the store choice unknown.
 								if (failed.getReason() == 3083 || failed.getReason() == 2337)
 								{
-									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "new broker commands not recognized. Returning new queueSubscription", (object) null);
+									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "new broker commands not recognized. Returning new queueSubscription", null);
 									if (useBrokerSubStore != 0)
 									{
 										useBrokerSubStore = 0;
@@ -192,12 +192,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									}
 									if (WSClone == 1)
 									{
-										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", (object) null);
-										javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(BROKER)", (object) "CLONESUPP(ENABLED)");
+										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
+										javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(BROKER)", "CLONESUPP(ENABLED)");
 										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", cloneException, 5);
 										throw cloneException;
 									}
-									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "about to call openDurableSubscription on queueSubStore object: " + java.lang.String.valueOf((object) queueSubStore), (object) null);
+									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "about to call openDurableSubscription on queueSubStore object: " + java.lang.String.valueOf(queueSubStore), null);
 									// queueSubStore may already be null if an earlier call chose
 									// the broker store. In that case no queue subscription can be
 									// made, and the original broker error is thrown instead.
@@ -208,18 +208,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									else
 									{
 										queueSubscription = null;
-										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "queueSubStore object was null - returning null.", (object) null);
+										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "queueSubStore object was null - returning null.", null);
 									}
 									if (queueSubscription != null)
 									{
-										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) queueSubscription, 5);
+										if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", queueSubscription, 5);
 										return queueSubscription;
 									}
 									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 6);
 									throw jmsException;
 								}
 							}
-							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "test of brokerSubStore failed. Broker type still unknown", (object) null);
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "test of brokerSubStore failed. Broker type still unknown", null);
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 7);
 							throw jmsException;
 						}
@@ -235,7 +235,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// every path where it returned null has already returned or thrown. The stored
 				// entry gets the current destination so its topic can be compared below.
 				queueSubscription.setMQTopic(destination);
-				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "queueSubscription exists: " + queueSubscription.toString(), (object) null);
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "queueSubscription exists: " + queueSubscription.toString(), null);
 				// Both selectors are made empty rather than null so the equality test treats "no
 				// selector" the same on both sides. For example, a null selector and a stored
 				// empty selector count as unchanged.
@@ -255,7 +255,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				try
 				{
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "opening existing queueSubscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "opening existing queueSubscription", null);
 					try
 					{
 						adminQueue.close();
@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", mqException, 6);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing adminQueue", (object) null);
+							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing adminQueue", null);
 							javax.jms.JMSException closeException = new javax.jms.JMSException("error closing admin queue");
 							closeException.setLinkedException(mqException);
 							java.lang.Throwable.instancehelper_initCause(closeException, mqException);
@@ -278,7 +278,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// subscription can still be opened and migrated.
 					if (queueSubStore == null)
 					{
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Reopening queueSubscriptionEngine for migration", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Reopening queueSubscriptionEngine for migration", null);
 						global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager queueManager = getMQConnection().createQMNonXA();
 						queueSubStore = new MQQueueSubscriptionEngine(getMQConnection(), queueManager);
 					}
@@ -291,7 +291,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				catch (javax.jms.JMSException jmsException)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 7);
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error opening existing queueSubscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error opening existing queueSubscription", null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 10);
 					throw jmsException;
 				}
@@ -316,7 +316,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							// rethrown and the old queue entry is kept.
 							if (failed.getReason() == 3083 || failed.getReason() == 2337)
 							{
-								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "new broker commands not recognized. Returning new queueSubscription", (object) null);
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "new broker commands not recognized. Returning new queueSubscription", null);
 								if (useBrokerSubStore != 0)
 								{
 									useBrokerSubStore = 0;
@@ -325,16 +325,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								}
 								if (WSClone == 1)
 								{
-									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", (object) null);
+									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Cannot have clone support enabled for a queueSubscriptionEngine.", null);
 									// Clone support cannot be used with the queue store, so the
 									// queue subscription opened above is closed before the error
 									// is thrown.
 									queueSubscription.close();
-									javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", (object) "SUBSTORE(BROKER)", (object) "CLONESUPP(ENABLED)");
+									javax.jms.JMSException cloneException = ConfigEnvironment.newException("MQJMS4125", "SUBSTORE(BROKER)", "CLONESUPP(ENABLED)");
 									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", cloneException, 11);
 									throw cloneException;
 								}
-								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) queueSubscription, 6);
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", queueSubscription, 6);
 								return queueSubscription;
 							}
 						}
@@ -344,11 +344,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					if (queueSubStore != null)
 					{
 						queueSubStore.durableUnsubscribe(session, subscriptionName);
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", null);
 						queueSubStore.close();
 						queueSubStore = null;
 					}
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) brokerSubscription, 7);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", brokerSubscription, 7);
 					return brokerSubscription;
 				}
 				try
@@ -364,8 +364,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// support. The open queue subscription is then returned instead of failing.
 					if (useBrokerSubStore == 0)
 					{
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "broker appears not to support brokerSubscriptions. Returning queueSubscription", (object) null);
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) queueSubscription, 8);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "broker appears not to support brokerSubscriptions. Returning queueSubscription", null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", queueSubscription, 8);
 						return queueSubscription;
 					}
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 12);
@@ -373,13 +373,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				try
 				{
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "removing old adminQueue entry", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "removing old adminQueue entry", null);
 					// The old admin-queue entry is removed only after the broker subscription
 					// exists, so a failure before this point leaves the original entry in place.
 					removeQueueSubscription(session, queueSubscription);
 					if (queueSubStore != null)
 					{
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "BrokerSubEngine available. Closing QueueSubscriptionEngine", null);
 						queueSubStore.close();
 						queueSubStore = null;
 					}
@@ -387,11 +387,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				catch (javax.jms.JMSException jmsException)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 10);
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error removing queueSubscription", (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error removing queueSubscription", null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 13);
 					throw jmsException;
 				}
-				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", (object) brokerSubscription, 9);
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", brokerSubscription, 9);
 				return brokerSubscription;
 			}
 			catch (javax.jms.JMSException jmsException)
@@ -403,13 +403,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					try
 					{
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "closing opened queueSubscription", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "closing opened queueSubscription", null);
 						queueSubStore.closeDurableSubscription(queueSubscription);
 					}
 					catch (javax.jms.JMSException closeException)
 					{
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", closeException, 12);
-						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing queueSubscription after exception", (object) null);
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "error closing queueSubscription after exception", null);
 					}
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", jmsException, 14);
@@ -443,7 +443,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				catch (global::com.ibm.mq.MQException mqException)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", mqException, 14);
-					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Ignoring MQException closing admin Queue : " + mqException.getMessage(), (object) null);
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Ignoring MQException closing admin Queue : " + mqException.getMessage(), null);
 				}
 			}
 		}

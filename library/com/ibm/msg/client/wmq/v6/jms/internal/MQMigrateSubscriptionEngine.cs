@@ -15,7 +15,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getMigratedSubscription(MQQueueSubscription,MQSession,String)", new object[3] { qSub, session, correlId });
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getMigratedSubscription(MQQueueSubscription,MQSession,String)", new object[3] { qSub, session, correlId });
 			}
 			byte[] deferredMsgId = null;
 			bool deferredSent = false;
@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string fullName = "JMS:" + qmgrName + ":" + clientId + ":" + subName;
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "Fullname = '" + fullName + "'", null);
+					Trace.traceData(this, "Fullname = '" + fullName + "'", null);
 				}
 				string selector = qSub.getSelector();
 				string userData;
@@ -97,7 +97,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "setting filter to " + filter, null);
+								Trace.traceData(this, "setting filter to " + filter, null);
 							}
 							brokerMessage.set("MQPSFilter", filter);
 						}
@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error composing update MQBrokerMessage", null);
+							Trace.traceData(this, "error composing update MQBrokerMessage", null);
 						}
 						if (Trace.isOn)
 						{
@@ -151,7 +151,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error building deferred deregister MQMsg2", null);
+							Trace.traceData(this, "error building deferred deregister MQMsg2", null);
 						}
 						if (Trace.isOn)
 						{
@@ -174,7 +174,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error sending deferred broker message", null);
+							Trace.traceData(this, "error sending deferred broker message", null);
 						}
 						if (Trace.isOn)
 						{
@@ -191,7 +191,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "error attempting to put deferred deregister", null);
+						Trace.traceData(this, "error attempting to put deferred deregister", null);
 					}
 					if (Trace.isOn)
 					{
@@ -252,7 +252,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "setting filter to " + filter, null);
+								Trace.traceData(this, "setting filter to " + filter, null);
 							}
 							brokerMessage.set("MQPSFilter", filter);
 						}
@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error composing update MQBrokerMessage", null);
+							Trace.traceData(this, "error composing update MQBrokerMessage", null);
 						}
 						if (Trace.isOn)
 						{
@@ -301,7 +301,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error building broker update MQMsg2", null);
+							Trace.traceData(this, "error building broker update MQMsg2", null);
 						}
 						if (Trace.isOn)
 						{
@@ -321,7 +321,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error sending update subscription message to broker", null);
+							Trace.traceData(this, "error sending update subscription message to broker", null);
 						}
 						if (Trace.isOn)
 						{
@@ -338,7 +338,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "error sending broker update message", null);
+						Trace.traceData(this, "error sending broker update message", null);
 					}
 					if (Trace.isOn)
 					{
@@ -361,7 +361,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "got update response from broker", null);
+						Trace.traceData(this, "got update response from broker", null);
 					}
 					// A missing or non-numeric field throws a Java NumberFormatException, which
 					// the JMSException handlers in this method do not catch.
@@ -376,7 +376,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "error getting response from broker update message", null);
+						Trace.traceData(this, "error getting response from broker update message", null);
 					}
 					if (Trace.isOn)
 					{
@@ -386,7 +386,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "requested full Response. Did we get it?", null);
+					Trace.traceData(this, "requested full Response. Did we get it?", null);
 				}
 				// A reply without a topic is not the full response that was asked for. It is
 				// forced to compCode 2 with reason 2337, unless compCode is already 2, so it fails
@@ -397,7 +397,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "No full Response. This should be a failure", null);
+							Trace.traceData(this, "No full Response. This should be a failure", null);
 						}
 						compCode = 2;
 						reason = 2337;
@@ -423,15 +423,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "error attempting to close brokerSubStore", null);
+								Trace.traceData(this, "error attempting to close brokerSubStore", null);
 							}
 						}
 						brokerSubStore = null;
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "something went wrong updating the subscription", null);
-						Trace.traceData((object)this, response.get("MQPSReasonText"), null);
+						Trace.traceData(this, "something went wrong updating the subscription", null);
+						Trace.traceData(this, response.get("MQPSReasonText"), null);
 					}
 					// The broker's reason text becomes the exception message. The completion and
 					// reason codes are not attached.
@@ -450,7 +450,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					string responseCorrelId = java.lang.String.instancehelper_trim(response.get("MQPSCorrelId"));
 					// The queue manager, queue and correlation id come from the broker reply,
 					// trimmed. The correlation id is converted from hex back to bytes.
-					subscription = new MQBrokerSubscription(this, session, true, qSub.isSharedQueue(), responseQmgrName, getMQConnection().getClientID(), correlId, qSub.getMQTopic(), qSub.getSelector(), qSub.getNoLocal(), responseQueueName, (MQQueue)null, Utils.hexToBytes(responseCorrelId));
+					subscription = new MQBrokerSubscription(this, session, true, qSub.isSharedQueue(), responseQmgrName, getMQConnection().getClientID(), correlId, qSub.getMQTopic(), qSub.getSelector(), qSub.getNoLocal(), responseQueueName, null, Utils.hexToBytes(responseCorrelId));
 					// The subscriber queue is opened on the queue name from the broker reply, not
 					// the name stored in qSub.
 					MQQueue subscriberQueue = openSubscriberQueue(session, responseQueueName, qSub.isSharedQueue(), true, failIfQuiesce);
@@ -467,7 +467,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "error creating new MQBrokerSubscription object from migrated subscription", null);
+						Trace.traceData(this, "error creating new MQBrokerSubscription object from migrated subscription", null);
 					}
 					if (Trace.isOn)
 					{
@@ -477,7 +477,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getMigratedSubscription(MQQueueSubscription,MQSession,String)", (object)subscription);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMigrateSubscriptionEngine", "getMigratedSubscription(MQQueueSubscription,MQSession,String)", subscription);
 				}
 				return subscription;
 			}
@@ -489,7 +489,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "error encountered while trying to migrate subscription.", null);
+					Trace.traceData(this, "error encountered while trying to migrate subscription.", null);
 				}
 				// Only a deferred message that was actually queued is cancelled. deferredSent
 				// turns true only after the first send returns, so earlier failures skip this
@@ -498,7 +498,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "cancelling deferred message", null);
+						Trace.traceData(this, "cancelling deferred message", null);
 					}
 					try
 					{
@@ -527,7 +527,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "error cancelling deferred deregister message.", null);
+							Trace.traceData(this, "error cancelling deferred deregister message.", null);
 						}
 					}
 				}

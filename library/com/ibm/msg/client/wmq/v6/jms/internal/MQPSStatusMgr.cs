@@ -454,7 +454,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Debug.isOn)
 			{
-				Debug.data("com.ibm.msg.client.wmq.v6.jms.internal.MQPSStatusMgr", "static", "SCCS id", (System.Object) sccsid);
+				Debug.data("com.ibm.msg.client.wmq.v6.jms.internal.MQPSStatusMgr", "static", "SCCS id", sccsid);
 			}
 			statusMgrConnectionsLock = new System.Object();
 		}
@@ -546,7 +546,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			
 			if (Debug.isOn)
 			{
-				Debug.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQPSStatusMgr", "addConnection(MQConnection)", (System.Object) sm_ref);
+				Debug.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQPSStatusMgr", "addConnection(MQConnection)", sm_ref);
 			}
 			return sm_ref;
 		}
@@ -823,7 +823,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				
 				if (Debug.isOn)
 				{
-					Debug.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.StatusMgrConnection", "jvmReferenceId()", (System.Object) nonSynchMessageId);
+					Debug.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.StatusMgrConnection", "jvmReferenceId()", nonSynchMessageId);
 				}
 				return nonSynchMessageId;
 			}

@@ -26,7 +26,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)", new object[]
 				{
 					qmgrName,
 					queueName,
@@ -44,7 +44,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl2)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)");
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)", new object[]
 				{
 					connection
 				});
@@ -198,7 +198,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "removeBrowser(MQConnectionBrowser)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "removeBrowser(MQConnectionBrowser)", new object[]
 				{
 					browser
 				});
@@ -330,7 +330,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deactivate()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deactivate()");
 			}
 			object obj2;
 			global::System.Threading.Monitor.Enter(obj2 = this.threadLock);
@@ -476,7 +476,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", new object[]
 				{
 					browser,
 					global::java.lang.Boolean.valueOf(num != 0)
@@ -965,7 +965,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "setProviderDestination(WMQDestination)", "setter", (object)dest);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "setProviderDestination(WMQDestination)", "setter", dest);
 			}
 			this.providerDestination = dest;
 		}
@@ -976,7 +976,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getProviderDestination()", "getter", (object)this.providerDestination);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getProviderDestination()", "getter", providerDestination);
 			}
 			return this.providerDestination;
 		}
@@ -987,7 +987,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()");
 			}
 			// Pending means at least one browser was added since the last performConfigChange and
 			// is not yet receiving.
@@ -995,7 +995,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl2)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()", (object)global::java.lang.Boolean.valueOf(num != 0));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()", global::java.lang.Boolean.valueOf(num != 0));
 			}
 			return num != 0;
 		}
@@ -1011,7 +1011,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "performConfigChange()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "performConfigChange()");
 			}
 			object obj2;
 			global::System.Threading.Monitor.Enter(obj2 = this.browsers);
@@ -1097,7 +1097,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deliverException(JMSException)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deliverException(JMSException)", new object[]
 				{
 					e
 				});
@@ -1165,7 +1165,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getDomain()", "getter", (object)global::java.lang.Integer.valueOf(this.domainFlag));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getDomain()", "getter", global::java.lang.Integer.valueOf(this.domainFlag));
 			}
 			return this.domainFlag;
 		}
@@ -1180,7 +1180,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "startBrowsers()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "startBrowsers()");
 			}
 			global::java.util.Enumeration enumeration = this.browsers.elements();
 			while (enumeration.hasMoreElements())
@@ -1210,7 +1210,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getMatches(String,MQMessageReference,SearchResults)", new object[]
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getMatches(String,MQMessageReference,SearchResults)", new object[]
 				{
 					consumerPropertyString,
 					mqmRef,
@@ -1240,7 +1240,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getBrowsers()", "getter", (object)this.browsers);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getBrowsers()", "getter", browsers);
 			}
 			return this.browsers;
 		}
@@ -1251,7 +1251,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getPubSubBrowserLookup()", "getter", (object)this.pubSubBrowserLookup);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getPubSubBrowserLookup()", "getter", pubSubBrowserLookup);
 			}
 			return this.pubSubBrowserLookup;
 		}
@@ -1262,7 +1262,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getUseCorrelId()", "getter", (object)global::java.lang.Boolean.valueOf(this.useCorrelId));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getUseCorrelId()", "getter", global::java.lang.Boolean.valueOf(this.useCorrelId));
 			}
 			return this.useCorrelId;
 		}
@@ -1273,7 +1273,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getRequiredDataQuantity()", "getter", (object)global::java.lang.Integer.valueOf(this.quantityRequired));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getRequiredDataQuantity()", "getter", global::java.lang.Integer.valueOf(this.quantityRequired));
 			}
 			return this.quantityRequired;
 		}
@@ -1283,7 +1283,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (bl)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "static", "SCCS id", (object)MQQueueAgent.sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "static", "SCCS id", sccsid);
 			}
 		}
 

@@ -1398,7 +1398,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (firstLinked != null && secondLinked != null) {
 				if (firstLinked is com.ibm.mq.MQException && secondLinked is com.ibm.mq.MQException) {
 					if (Trace.isOn) {
-						Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", (object)"Checking if MQExceptions reason codes are equal");
+						Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", "Checking if MQExceptions reason codes are equal");
 					}
 					if (((com.ibm.mq.MQException)firstLinked).getReason() == ((com.ibm.mq.MQException)secondLinked).getReason()) {
 						same = true;
@@ -1406,7 +1406,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else {
 					if (Trace.isOn) {
-						Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", (object)"Checking if LinkedExceptions messages are equal");
+						Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", "Checking if LinkedExceptions messages are equal");
 					}
 					if (firstLinked.getMessage() != null && firstLinked.getMessage().Equals(secondLinked.getMessage())) {
 						same = true;
@@ -1415,14 +1415,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			else if (firstLinked == null && secondLinked == null) {
 				if (Trace.isOn) {
-					Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", (object)"No LinkedException, checking JMSException message are equal");
+					Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", "No LinkedException, checking JMSException message are equal");
 				}
 				if (first.getMessage() != null && first.getMessage().Equals(second.getMessage())) {
 					same = true;
 				}
 			}
 			if (Trace.isOn) {
-				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", (object)new object[]{ java.lang.Boolean.valueOf(same) });
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "isSameException()", new object[] { java.lang.Boolean.valueOf(same) });
 			}
 			return same;
 		}
@@ -1442,7 +1442,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 			}
 			if (Trace.isOn) {
-				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "shouldThreadSleep()", (object)new object[]{ java.lang.Boolean.valueOf(sleep) });
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "shouldThreadSleep()", new object[] { java.lang.Boolean.valueOf(sleep) });
 			}
 			return sleep;
 		}
@@ -1484,7 +1484,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			startSweep = true;
 			sweepTimeoutStart = 0L;
 			// The sleep time property defaults to 5000 with a minimum of 0 and no maximum.
-			PropertyStore.register(QUEUEAGENTTHREAD_SLEEPTIME, 5000L, new java.lang.Long(0L), (java.lang.Long)null);
+			PropertyStore.register(QUEUEAGENTTHREAD_SLEEPTIME, 5000L, new java.lang.Long(0L), null);
 			this.lastException = null;
 			mqBORQName = null;
 			puttingToBORQ = false;
@@ -1548,7 +1548,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		static MQQueueAgentThread()
 		{
 			if (Trace.isOn) {
-				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "static", "SCCS id", (object)sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "static", "SCCS id", sccsid);
 			}
 		}
 	}

@@ -59,7 +59,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 	private const string PROBE_01 = "01";
 
 	[CompilerServices.MethodImpl(CompilerServices.MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[]{"javax.jms.JMSException"}), IKVM.Attributes.LineNumberTable(new byte[]{63, 233, 38, 231, 72, 139, 103, 103, 235, 79, 103, 255, 3, 69, 104, 103, 130, 102, 103, 104, 103, 178, 199, 118, 139, 171, 108, 254, 75, 103, 255, 7, 70, 104, 252, 86, 255, 3, 45, 98, 103, 211, 135, 102, 104, 106, 105, 138, 103, 179, 214, 251, 76, 226, 54, 98, 103, 179, 103, 179, 168, 103, 176})]
-	internal MQQueueBrowser(WMQDestination destination, string selector, MQSession session) : base((JmsPropertyContext) null){
+	internal MQQueueBrowser(WMQDestination destination, string selector, MQSession session) : base(null)
+        {
 		messageSelector = null;
 		enumerations = new Vector();
 		baseMessage = null;
@@ -91,9 +92,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 					// The returned flag marks the special selector case. baseMessage and
 					// selectorGMO are handed to setSelector here and later shared by every
 					// enumeration this browser creates.
-					this.specialSelector = this.messageSelector.setSelector(selector, (MQMsg2) this.baseMessage, this.selectorGMO);
+					this.specialSelector = this.messageSelector.setSelector(selector, baseMessage, this.selectorGMO);
 					if (Trace.isOn){
-						Trace.traceData(this, new global::java.lang.StringBuilder().append("Selector set, special case flag is ").append(this.specialSelector).toString(), (object) null);
+						Trace.traceData(this, new global::java.lang.StringBuilder().append("Selector set, special case flag is ").append(this.specialSelector).toString(), null);
 					}
 					// Outside the special case, any match options set while parsing are discarded,
 					// so gets made with selectorGMO use no match options.
@@ -148,9 +149,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 		MQQueueEnumeration.anl();
 		MQQueueEnumeration enumeration = new MQQueueEnumeration(this.session, queue, this.messageSelector, this, this.queue, this.baseMessage, this.selectorGMO);
 		// The enumeration is recorded so that close can later close its queue handle.
-		this.enumerations.addElement((object) enumeration);
+		this.enumerations.addElement(enumeration);
 		if (Trace.isOn){
-			Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "getEnumeration()", (object) enumeration);
+			Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "getEnumeration()", enumeration);
 		}
 		return enumeration;
 	}
@@ -176,8 +177,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "close(boolean)", exception);
 					}
 					global::java.util.HashMap hashMap = new global::java.util.HashMap();
-					hashMap.put((object) "Exception", (object) exception);
-					hashMap.put((object) "Message", (object) "MQJMS2000");
+					hashMap.put("Exception", exception);
+					hashMap.put("Message", "MQJMS2000");
 					Trace.ffst(this, "close()", PROBE_01, hashMap, ikvm.@internal.ClassLiteral<javax.jms.JMSException>.Value);
 				}
 				finally{
@@ -198,11 +199,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 			Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "removeEnumeration(MQQueueEnumeration)", new object[]{mqEnumeration});
 		}
 		if (Trace.isOn){
-			Trace.traceData(this, new global::java.lang.StringBuilder().append("Removing enumeration ").append(global::java.lang.Object.instancehelper_toString((object) mqEnumeration)).toString(), (object) null);
+			Trace.traceData(this, new global::java.lang.StringBuilder().append("Removing enumeration ").append(global::java.lang.Object.instancehelper_toString(mqEnumeration)).toString(), null);
 		}
 		// Vector.remove matches by equals and removes only the first match. Passing an enumeration
 		// that is not in the list changes nothing.
-		this.enumerations.remove((object) mqEnumeration);
+		this.enumerations.remove(mqEnumeration);
 		if (Trace.isOn)
 			Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "removeEnumeration(MQQueueEnumeration)");
 
@@ -262,7 +263,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 	static MQQueueBrowser(){
 		WMQPropertyContext.wc();
 		if (Trace.isOn)
-			Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "static", "SCCS id", (object) sccsid);
+			Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueBrowser", "static", "SCCS id", sccsid);
 
 	}
 

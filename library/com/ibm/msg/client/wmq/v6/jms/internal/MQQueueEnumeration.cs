@@ -27,7 +27,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "static", "SCCS id", (object)"@(#) com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/jms/internal/MQQueueEnumeration.java, jmscc.wmq.v6, k710  1.27.1.4 12/02/02 10:44:26");
+				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "static", "SCCS id", "@(#) com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/jms/internal/MQQueueEnumeration.java, jmscc.wmq.v6, k710  1.27.1.4 12/02/02 10:44:26");
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)", new object[]{session, queue, messageSelector, browser, destination, message, gmo});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)", new object[]{session, queue, messageSelector, browser, destination, message, gmo});
 			}
 			this.session = session;
 			this.queue = queue;
@@ -137,7 +137,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "Using provided message at gmo", (object)null);
+					Trace.traceData(this, "Using provided message at gmo", null);
 				}
 				this.baseMessage = message;
 
@@ -145,7 +145,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Matching on message id", (object)null);
+						Trace.traceData(this, "Matching on message id", null);
 					}
 					this.gmo.matchOptions |= MQConstants_Fields.MQMO_MATCH_MSG_ID;
 				}
@@ -153,7 +153,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Matching on correlation id", (object)null);
+						Trace.traceData(this, "Matching on correlation id", null);
 					}
 					this.gmo.matchOptions |= MQConstants_Fields.MQMO_MATCH_CORREL_ID;
 				}
@@ -162,7 +162,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "baseMessage or gmo not set, using blank message", (object)null);
+					Trace.traceData(this, "baseMessage or gmo not set, using blank message", null);
 				}
 				this.baseMessage = new MQJMSMessage();
 			}
@@ -195,7 +195,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					this.backoutThreshold = threshold;
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "returned from inquire, threshold = " + threshold + ", borq = '" + qname + "'", (object)null);
+						Trace.traceData(this, "returned from inquire, threshold = " + threshold + ", borq = '" + qname + "'", null);
 					}
 					if (qname.Length != 0)
 					{
@@ -209,7 +209,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "backoutRetryQueue is not valid, setting to DLQName", (object)this.backoutRetryQueue);
+						Trace.traceData(this, "backoutRetryQueue is not valid, setting to DLQName", backoutRetryQueue);
 					}
 					this.backoutRetryQueue = session.getDLQName();
 				}
@@ -218,12 +218,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)", (System.Exception)e, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)", e, 2);
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "<init>(MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQMessageSelector,MQQueueBrowser,WMQDestination,MQJMSMessage,MQGetMessageOptions)");
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "closeDeqQueue(MQQueue)", (System.Exception)e);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "closeDeqQueue(MQQueue)", e);
 				}
 			}
 		}
@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "getQueue()", "getter", (object)queue);
+				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "getQueue()", "getter", queue);
 			}
 			return queue;
 		}
@@ -279,7 +279,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()");
 			}
 
 			// Setting com.ibm.mq.jms.useDefaultBOValues to true skips reading the base queue, and
@@ -296,7 +296,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "Attempting to read Backout Requeue Queue from underlying LOCAL queue " + aliasBaseQueueName, (object)null);
+					Trace.traceData(this, "Attempting to read Backout Requeue Queue from underlying LOCAL queue " + aliasBaseQueueName, null);
 				}
 
 				try
@@ -319,7 +319,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()", (System.Exception)e, 1);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()", e, 1);
 					}
 
 					// Issue warning message
@@ -333,13 +333,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						messageInserts.put("XMSC_INSERT_COMP_CODE", new java.lang.Integer(((com.ibm.mq.MQException)e).getCompCode()));
 						messageInserts.put("XMSC_INSERT_REASON", new java.lang.Integer(((com.ibm.mq.MQException)e).getReason()));
 					}
-					com.ibm.msg.client.commonservices.Log.Log.log((object)this, "obtainAliasQueueDetails()", "MQJMS1115", messageInserts);
+					com.ibm.msg.client.commonservices.Log.Log.log(this, "obtainAliasQueueDetails()", "MQJMS1115", messageInserts);
 				}
 			}
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "obtainAliasQueueDetails()");
 			}
 		}
 
@@ -355,7 +355,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()");
 			}
 
 			try
@@ -366,7 +366,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (object)null, 1);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", null, 1);
 					}
 					return null;
 				}
@@ -430,7 +430,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									{
 										if (Trace.isOn)
 										{
-											Trace.data((object)this, "Destructively got message has a backout count below the threshold, aborting requeue", (object)null);
+											Trace.data(this, "Destructively got message has a backout count below the threshold, aborting requeue", null);
 										}
 										session.getQM().backout();
 										closeDeqQueue(deqq);
@@ -445,7 +445,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								{
 									if (Trace.isOn)
 									{
-										Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)mqe, 3);
+										Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", mqe, 3);
 									}
 
 									// Any failure of the destructive get is rolled back and the
@@ -464,7 +464,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								{
 									if (Trace.isOn)
 									{
-										Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)jmse, 1);
+										Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse, 1);
 									}
 									java.lang.Exception lex = jmse.getLinkedException();
 									int reason;
@@ -491,15 +491,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									{
 										if (Trace.isOn)
 										{
-											Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)jmse2, 2);
+											Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse2, 2);
 										}
 										if (Trace.isOn)
 										{
-											Trace.traceData((object)this, "removeBadMessage failed", (object)null);
+											Trace.traceData(this, "removeBadMessage failed", null);
 										}
 										if (Trace.isOn)
 										{
-											Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse2, 1);
+											Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse2, 1);
 										}
 										closeDeqQueue(deqq);
 										throw jmse2;
@@ -517,7 +517,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								if (Trace.isOn)
 								{
-									Trace.data((object)this, "Skipping backout requeue processing as session transaction is unclean or an XA session", (object)session);
+									Trace.data(this, "Skipping backout requeue processing as session transaction is unclean or an XA session", session);
 								}
 								// The message is over the threshold but cannot be moved in this
 								// session, so it is left on the queue and silently skipped.
@@ -529,7 +529,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)e, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e, 1);
 						}
 
 						// An empty queue ends the enumeration. The queue is closed and
@@ -548,18 +548,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								if (Trace.isOn)
 								{
-									Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)e2, 2);
+									Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e2, 2);
 								}
 								java.util.HashMap messageInserts = new java.util.HashMap();
 								messageInserts.put("Exception", e2);
 								messageInserts.put("Message", "MQJMS2000");
-								Trace.ffst((object)this, "retrieveMessage()", PROBE_02, messageInserts, ikvm.runtime.Util.getClassFromTypeHandle(typeof(javax.jms.JMSException).TypeHandle));
+								Trace.ffst(this, "retrieveMessage()", PROBE_02, messageInserts, ikvm.runtime.Util.getClassFromTypeHandle(typeof(javax.jms.JMSException).TypeHandle));
 							}
 							finally
 							{
 								if (Trace.isOn)
 								{
-									Trace.finallyBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()");
+									Trace.finallyBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()");
 								}
 								// This runs in finally, so the enumeration is finished even when
 								// close or deregistration fails.
@@ -567,19 +567,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							if (Trace.isOn)
 							{
-								Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (object)null, 2);
+								Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", null, 2);
 							}
 							return null;
 						}
 
-						javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1025");
+						javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1025");
 						jmse.setLinkedException(e);
 						// Before the error is thrown, it is also passed to the connection's
 						// exception listener.
 						session.connection.deliverException(jmse);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse, 1);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse, 1);
 						}
 						throw jmse;
 					}
@@ -587,13 +587,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)e, 3);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e, 3);
 						}
-						javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1000");
+						javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1000");
 						jmse.setLinkedException(e);
 						if (Trace.isOn)
 						{
-							Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse, 2);
+							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", jmse, 2);
 						}
 						throw jmse;
 					}
@@ -604,7 +604,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "retrieveMessage() message rejected", (object)null);
+							Trace.traceData(this, "retrieveMessage() message rejected", null);
 						}
 						retMessage = null;
 					}
@@ -616,7 +616,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (Trace.isOn)
 				{
-					Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (object)retMessage, 3);
+					Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", retMessage, 3);
 				}
 				return retMessage;
 			}
@@ -624,12 +624,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", (System.Exception)e, 4);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e, 4);
 				}
 
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "retrieveMessage()", e, 3);
 				}
 				throw e;
 			}
@@ -646,7 +646,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", new object[]{tempMessage});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", new object[]{tempMessage});
 			}
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue backoutRequeueQueue = null;
 
@@ -674,10 +674,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// dead-letters or discards the message instead.
 				if (backoutRetryQueue == null || backoutRetryQueue.Length == 0)
 				{
-					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1080");
+					javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1080");
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 1);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 1);
 					}
 					throw jmse;
 				}
@@ -686,7 +686,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				backoutRetryQueue = backoutRetryQueue.Trim();
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "BORQ = <" + backoutRetryQueue + ">", (object)null);
+					Trace.traceData(this, "BORQ = <" + backoutRetryQueue + ">", null);
 				}
 
 				try
@@ -708,7 +708,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", (System.Exception)mqe, 2);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", mqe, 2);
 					}
 
 					// is it just that the message has been remvoed..?
@@ -716,24 +716,24 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "ProviderMessage to requeue has disappeared! Continue as normal", (object)null);
+							Trace.traceData(this, "ProviderMessage to requeue has disappeared! Continue as normal", null);
 						}
 					}
 					else
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "Unable to requeue message", (object)null);
+							Trace.traceData(this, "Unable to requeue message", null);
 						}
 					}
 
 					// Every put failure, including a message that has disappeared, is reported as
 					// MQJMS1081, so the caller moves on to removeBadMessage.
-					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1081");
+					javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1081");
 					jmse.setLinkedException(mqe);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 2);
 					}
 					throw jmse;
 				}
@@ -742,12 +742,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", (System.Exception)jmse, 3);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 3);
 				}
 				// throw the expt to the caller...
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 3);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", jmse, 3);
 				}
 				throw jmse;
 			}
@@ -755,7 +755,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.finallyBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)");
+					Trace.finallyBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)");
 				}
 				// The requeue queue handle is closed whether or not the put succeeded, and a
 				// failure to close is only traced.
@@ -770,14 +770,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", (System.Exception)e, 4);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", e, 4);
 					}
 				}
 			}
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)");
 			}
 		}
 
@@ -797,7 +797,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", new object[]{message, new java.lang.Integer(reason)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", new object[]{message, new java.lang.Integer(reason)});
 			}
 			try
 			{
@@ -807,7 +807,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Discarding message as per MQMD.Report", (object)null);
+						Trace.traceData(this, "Discarding message as per MQMD.Report", null);
 					}
 					discard(message, reason);
 				}
@@ -815,7 +815,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Dead-lettering message as per MQMD.Report", (object)null);
+						Trace.traceData(this, "Dead-lettering message as per MQMD.Report", null);
 					}
 					deadLetter(message, reason, sourceQueue);
 				}
@@ -824,21 +824,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", (System.Exception)e);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", e);
 				}
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "throwing " + e, (object)null);
+					Trace.traceData(this, "throwing " + e, null);
 				}
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", e);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)", e);
 				}
 				throw e;
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "removeBadMessage(MQJMSMessage,int,MQQueue)");
 			}
 		}
 
@@ -854,7 +854,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", new object[]{message, new java.lang.Integer(reason)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", new object[]{message, new java.lang.Integer(reason)});
 			}
 
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage rptMsg = new com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage();
@@ -930,7 +930,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", (System.Exception)e, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", e, 1);
 						}
 					}
 				}
@@ -939,14 +939,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", (System.Exception)ioe, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", ioe, 2);
 				}
 
-				javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1016");
+				javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1016");
 				jmse.setLinkedException(ioe);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", jmse, 1);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", jmse, 1);
 				}
 				throw jmse;
 			}
@@ -954,21 +954,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", (System.Exception)mqe, 3);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", mqe, 3);
 				}
 
-				javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1016");
+				javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1016");
 				jmse.setLinkedException(mqe);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", jmse, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", jmse, 2);
 				}
 				throw jmse;
 			}
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", (object)rptMsg);
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "generateReport(MQJMSMessage,int)", rptMsg);
 			}
 
 			return rptMsg;
@@ -986,7 +986,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", new object[]{message, new java.lang.Integer(reason)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", new object[]{message, new java.lang.Integer(reason)});
 			}
 
 			MQJMSMessage m = message;
@@ -1014,13 +1014,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)mqe, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", mqe, 1);
 						}
 
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "Could not put report message to replyToQ", (object)null);
-							Trace.traceData((object)this, "Attempting to put to DLQ instead", (object)null);
+							Trace.traceData(this, "Could not put report message to replyToQ", null);
+							Trace.traceData(this, "Attempting to put to DLQ instead", null);
 						}
 
 						// The dead-letter queue name is looked up once from the queue manager and
@@ -1031,7 +1031,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "DLQ = <" + mqDLQName + ">", (object)null);
+							Trace.traceData(this, "DLQ = <" + mqDLQName + ">", null);
 						}
 
 						// If no dead-letter queue is defined, MQJMS1079 is thrown.
@@ -1039,12 +1039,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "Unable to find DLQ name - is one defined?", (object)null);
+								Trace.traceData(this, "Unable to find DLQ name - is one defined?", null);
 							}
-							javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1079");
+							javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1079");
 							if (Trace.isOn)
 							{
-								Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse, 1);
+								Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse, 1);
 							}
 							throw jmse;
 						}
@@ -1076,7 +1076,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)mqe, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", mqe, 2);
 				}
 
 				// is it just that the message has disappeared though..?
@@ -1084,14 +1084,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "ProviderMessage to discard has disappeared! Continue as normal", (object)null);
+						Trace.traceData(this, "ProviderMessage to discard has disappeared! Continue as normal", null);
 					}
 				}
 				else if (m != null && m.getPersistence() == MQConstants_Fields.MQPER_NOT_PERSISTENT)
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Could not send report message, but message isnon-persistent - so subsume the error", (object)null);
+						Trace.traceData(this, "Could not send report message, but message isnon-persistent - so subsume the error", null);
 					}
 				}
 				else
@@ -1105,14 +1105,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "Unable to backout the message as session is transacted or Client Ack", (object)null);
+								Trace.traceData(this, "Unable to backout the message as session is transacted or Client Ack", null);
 							}
 						}
 						else
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "backing out the message", (object)null);
+								Trace.traceData(this, "backing out the message", null);
 							}
 							session.getQM().backout();
 						}
@@ -1121,18 +1121,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)mqe2, 3);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", mqe2, 3);
 						}
 
 						// already handling exception.. ignore..
 					}
 
 					// we could not put the report anywhere - throw exception.
-					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1082");
+					javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1082");
 					jmse.setLinkedException(mqe);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse, 2);
 					}
 					throw jmse;
 				}
@@ -1141,14 +1141,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)e, 4);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", e, 4);
 				}
 
 				if (m != null && m.getPersistence() == MQConstants_Fields.MQPER_NOT_PERSISTENT)
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "ProviderMessage is non-persistent so ignoring error", (object)null);
+						Trace.traceData(this, "ProviderMessage is non-persistent so ignoring error", null);
 					}
 				}
 				else
@@ -1160,14 +1160,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "Unable to backout the message as session is transacted or Client Ack", (object)null);
+								Trace.traceData(this, "Unable to backout the message as session is transacted or Client Ack", null);
 							}
 						}
 						else
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "backing out the message", (object)null);
+								Trace.traceData(this, "backing out the message", null);
 							}
 							session.getQM().backout();
 						}
@@ -1176,12 +1176,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)mqe3, 5);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", mqe3, 5);
 						}
 					}
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", e, 3);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", e, 3);
 					}
 					throw e;
 				}
@@ -1198,14 +1198,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Unable to commit the report message as session is transacted or Client Ack", (object)null);
+						Trace.traceData(this, "Unable to commit the report message as session is transacted or Client Ack", null);
 					}
 				}
 				else
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "commiting the report message", (object)null);
+						Trace.traceData(this, "commiting the report message", null);
 					}
 					session.getQM().commit();
 				}
@@ -1214,20 +1214,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", (System.Exception)mqe4, 6);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", mqe4, 6);
 				}
-				javax.jms.JMSException jmse4 = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1082");
+				javax.jms.JMSException jmse4 = ConfigEnvironment.newException("MQJMS1082");
 				jmse4.setLinkedException(mqe4);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse4, 4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)", jmse4, 4);
 				}
 				throw jmse4;
 			}
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "discard(MQJMSMessage,int)");
 			}
 		}
 
@@ -1248,7 +1248,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", new object[]{message, new java.lang.Integer(reason)});
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", new object[]{message, new java.lang.Integer(reason)});
 			}
 
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage reportMessage = null;
@@ -1266,19 +1266,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "DLQ = <" + mqDLQName + ">", (object)null);
+					Trace.traceData(this, "DLQ = <" + mqDLQName + ">", null);
 				}
 
 				if (mqDLQName == null || mqDLQName.Length == 0)
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Unable to find DLQ name - is one defined?", (object)null);
+						Trace.traceData(this, "Unable to find DLQ name - is one defined?", null);
 					}
-					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1079");
+					javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1079");
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse, 1);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse, 1);
 					}
 					throw jmse;
 				}
@@ -1294,7 +1294,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "Constructing DLH", (object)null);
+					Trace.traceData(this, "Constructing DLH", null);
 				}
 
 				DLH dlh = new DLH();
@@ -1343,7 +1343,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", mqe, 1);
 						}
 
 						// change the dlh destQ to be correct
@@ -1366,7 +1366,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe, 2);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", mqe, 2);
 				}
 
 				// is it just that the original message has disappeared though..?
@@ -1374,14 +1374,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "ProviderMessage to dead-letter has disappeared! Continue as normal", (object)null);
+						Trace.traceData(this, "ProviderMessage to dead-letter has disappeared! Continue as normal", null);
 					}
 				}
 				else if (message != null && message.getPersistence() == MQConstants_Fields.MQPER_NOT_PERSISTENT)
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Could not send report message, but message isnon-persistent - so subsume the error", (object)null);
+						Trace.traceData(this, "Could not send report message, but message isnon-persistent - so subsume the error", null);
 					}
 				}
 				else
@@ -1390,20 +1390,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "backing out attempt to send Report message", (object)null);
+							Trace.traceData(this, "backing out attempt to send Report message", null);
 						}
 						if (session.getTransacted() || session.getAcknowledgeMode() == javax.jms.Session.__Fields.CLIENT_ACKNOWLEDGE)
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "Unable to backout Report message as session is transacted or Client Ack", (object)null);
+								Trace.traceData(this, "Unable to backout Report message as session is transacted or Client Ack", null);
 							}
 						}
 						else
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "backing out Report message", (object)null);
+								Trace.traceData(this, "backing out Report message", null);
 							}
 							session.getQM().backout();
 						}
@@ -1412,7 +1412,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe2, 3);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", mqe2, 3);
 						}
 
 						// ignore, we are already handling an exception
@@ -1420,11 +1420,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 					closeDeqQueue(dlqq);
 					closeDeqQueue(brqq);
-					javax.jms.JMSException jmse = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1079");
+					javax.jms.JMSException jmse = ConfigEnvironment.newException("MQJMS1079");
 					jmse.setLinkedException(mqe);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse, 2);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse, 2);
 					}
 					throw jmse;
 				}
@@ -1433,14 +1433,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)e, 4);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", e, 4);
 				}
 
 				if (message != null && message.getPersistence() == MQConstants_Fields.MQPER_NOT_PERSISTENT)
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "ProviderMessage is non-persistent so ignoring error", (object)null);
+						Trace.traceData(this, "ProviderMessage is non-persistent so ignoring error", null);
 					}
 				}
 				else
@@ -1449,20 +1449,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "backing out attempt to DLQ message", (object)null);
+							Trace.traceData(this, "backing out attempt to DLQ message", null);
 						}
 						if (session.getTransacted() || session.getAcknowledgeMode() == javax.jms.Session.__Fields.CLIENT_ACKNOWLEDGE)
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "Unable to backout DLQ'd message as session is transacted or Client Ack", (object)null);
+								Trace.traceData(this, "Unable to backout DLQ'd message as session is transacted or Client Ack", null);
 							}
 						}
 						else
 						{
 							if (Trace.isOn)
 							{
-								Trace.traceData((object)this, "backing out DLQ'd message", (object)null);
+								Trace.traceData(this, "backing out DLQ'd message", null);
 							}
 							session.getQM().backout();
 						}
@@ -1471,14 +1471,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe3, 5);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", mqe3, 5);
 						}
 					}
 					closeDeqQueue(dlqq);
 					closeDeqQueue(brqq);
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", e, 3);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", e, 3);
 					}
 					throw e;
 				}
@@ -1505,14 +1505,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "Unable to commit requeued message as session is transacted or Client Ack", (object)null);
+						Trace.traceData(this, "Unable to commit requeued message as session is transacted or Client Ack", null);
 					}
 				}
 				else
 				{
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "commiting requeued message", (object)null);
+						Trace.traceData(this, "commiting requeued message", null);
 					}
 					session.getQM().commit();
 				}
@@ -1521,20 +1521,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", (System.Exception)mqe4, 6);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", mqe4, 6);
 				}
-				javax.jms.JMSException jmse4 = (javax.jms.JMSException)ConfigEnvironment.newException("MQJMS1079");
+				javax.jms.JMSException jmse4 = ConfigEnvironment.newException("MQJMS1079");
 				jmse4.setLinkedException(mqe4);
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse4, 4);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)", jmse4, 4);
 				}
 				throw jmse4;
 			}
 
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "deadLetter(MQJMSMessage,int,MQQueue)");
 			}
 		}
 
@@ -1551,7 +1551,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()");
 			}
 			bool moreElements;
 			// A message fetched by hasMoreElements is cached until nextElement takes it. Repeated
@@ -1560,7 +1560,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.traceData((object)this, "hasMoreElements found previously cached message", (object)null);
+					Trace.traceData(this, "hasMoreElements found previously cached message", null);
 				}
 				moreElements = true;
 			}
@@ -1575,7 +1575,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()", e);
+						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()", e);
 					}
 				}
 				if (message == null)
@@ -1588,13 +1588,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					moreElements = true;
 					if (Trace.isOn)
 					{
-						Trace.traceData((object)this, "hasMoreElements put message in cache", (object)null);
+						Trace.traceData(this, "hasMoreElements put message in cache", null);
 					}
 				}
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()", (object)java.lang.Boolean.valueOf(moreElements));
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "hasMoreElements()", java.lang.Boolean.valueOf(moreElements));
 			}
 			return moreElements;
 		}
@@ -1609,7 +1609,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()");
 			}
 
 			try
@@ -1633,26 +1633,26 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", (System.Exception)jmse, 1);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", jmse, 1);
 						}
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "JMSException thrown by retrieveMessage()", (object)null);
+							Trace.traceData(this, "JMSException thrown by retrieveMessage()", null);
 						}
 					}
 					catch (Exception e)
 					{
 						if (Trace.isOn)
 						{
-							Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", (System.Exception)e, 2);
+							Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", e, 2);
 						}
 						java.util.HashMap messageInserts = new java.util.HashMap();
 						messageInserts.put("Exception", e);
 						messageInserts.put("Message", "MQJMS1016");
-						Trace.ffst((object)this, "nextElement()", PROBE_01, messageInserts, (java.lang.Class)null);
+						Trace.ffst(this, "nextElement()", PROBE_01, messageInserts, null);
 						if (Trace.isOn)
 						{
-							Trace.traceData((object)this, "Unexpected Exception thrown by retrieveMessage()", (object)null);
+							Trace.traceData(this, "Unexpected Exception thrown by retrieveMessage()", null);
 						}
 					}
 				}
@@ -1662,7 +1662,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					java.util.NoSuchElementException ne = new java.util.NoSuchElementException();
 					if (Trace.isOn)
 					{
-						Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", ne, 1);
+						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", ne, 1);
 					}
 					throw ne;
 				}
@@ -1670,7 +1670,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (Trace.isOn)
 					{
-						Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", retMessage);
+						Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", retMessage);
 					}
 					return retMessage;
 				}
@@ -1679,12 +1679,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", (System.Exception)e, 3);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", e, 3);
 				}
 
 				if (Trace.isOn)
 				{
-					Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", e, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueEnumeration", "nextElement()", e, 2);
 				}
 				throw e;
 			}

@@ -18,7 +18,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 
         static MQQueueSubscription() {
             if (Trace.isOn) {
-                Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "static", "SCCS id", (object)MQQueueSubscription.sccsid);
+                Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "static", "SCCS id", sccsid);
             }
         }
 
@@ -29,10 +29,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         /// invalid.
         /// </summary>
         public MQQueueSubscription(MQSubscriptionEngine subscriptionEngine, MQSession session, global::com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage m)
-            : base(subscriptionEngine, session, false, false, session.getQMName(), (string)null, (string)null, (global::com.ibm.msg.client.wmq.common.@internal.WMQDestination)null, (string)null, false, (string)null, (global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue)null, (global::System.Byte[])null) {
+            : base(subscriptionEngine, session, false, false, session.getQMName(), null, null, null, null, false, null, null, null) {
             this.validity = false;
             if (Trace.isOn) {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", new object[]{(object)subscriptionEngine, (object)session, (object)m});
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", new object[]{ subscriptionEngine, session, m });
             }
             try {
                 int num;
@@ -44,15 +44,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 if (!String.instancehelper_equals(str, "MQJMS_PS_SUBENTRY_v2")) {
                     if (String.instancehelper_equals(str, "MQJMS_PS_ADMIN_ENTRY")) {
                         if (Trace.isOn) {
-                            Trace.traceData((object)this, "v1 style subscriber entry found on DurSubAdmin queue.", (object)null);
+                            Trace.traceData(this, "v1 style subscriber entry found on DurSubAdmin queue.", null);
                         }
                         num1 = 1;
                     } else {
                         if (Trace.isOn) {
-                            Trace.traceData((object)this, "Non-DurSubEntry message on DurSubAdmin queue!", (object)null);
+                            Trace.traceData(this, "Non-DurSubEntry message on DurSubAdmin queue!", null);
                         }
                         if (Trace.isOn) {
-                            Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", 1);
+                            Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", 1);
                         }
                         // An unrecognised message returns early with validity still false, so
                         // callers must check isValid before using the object.
@@ -73,7 +73,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     if (num2 == -1) {
                         Exception exception = new Exception();
                         if (Trace.isOn) {
-                            Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", (Exception)exception);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", exception);
                         }
                         throw exception;
                     } else {
@@ -100,11 +100,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 }
                 // The no-local flag is a single char: 121 ('y') means true, and any other value,
                 // including 'n', means false.
-                this.setNoLocal((int)m.readChar() == 121);
+                this.setNoLocal(m.readChar() == 121);
                 // A v1 entry ends after the no-local flag. So the shared flag, subscriber state
                 // and ids are only read for v2 entries and keep their constructor defaults for v1.
                 if (num1 != 1) {
-                    this.setSharedQueue((int)m.readChar() == 121);
+                    this.setSharedQueue(m.readChar() == 121);
                     this.subscriberState = m.readChar();
                     // The ids are swapped across the message header fields. The message's
                     // correlation id becomes statusMgrId, and its message id becomes this
@@ -119,15 +119,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 if (throwable == null)
                     throw;
                 if (Trace.isOn) {
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", (Exception)throwable);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", throwable);
                 }
                 if (Trace.isOn) {
-                    Trace.traceData((object)this, "Could not create MQQueueSubscription.", (object)null);
+                    Trace.traceData(this, "Could not create MQQueueSubscription.", null);
                 }
                 this.validity = false;
             }
             if (Trace.isOn) {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", 2);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "<init>(MQSubscriptionEngine,MQSession,com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", 2);
             }
         }
 
@@ -135,7 +135,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         {
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "isValid()", "getter", (object)Boolean.valueOf(this.validity));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "isValid()", "getter", Boolean.valueOf(this.validity));
             }
             return this.validity;
         }
@@ -149,7 +149,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             string str = (new StringBuilder()).append(this.getClientId()).append(":").append(this.getSubName()).toString();
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getFullName()", "getter", (object)str);
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getFullName()", "getter", str);
             }
             return str;
         }
@@ -159,7 +159,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             int num = character;
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "setSubscriberState(char)", "setter", (object)Character.valueOf((char)num));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "setSubscriberState(char)", "setter", Character.valueOf((char)num));
             }
             this.subscriberState = (char)num;
         }
@@ -168,7 +168,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         {
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getSubscriberState()", "getter", (object)Character.valueOf(this.subscriberState));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getSubscriberState()", "getter", Character.valueOf(this.subscriberState));
             }
             return this.subscriberState;
         }
@@ -177,7 +177,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         {
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "setStatusMgrId(byte [ ])", "setter", (object)bs);
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "setStatusMgrId(byte [ ])", "setter", bs);
             }
             this.statusMgrId = bs;
         }
@@ -186,7 +186,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         {
             if (Trace.isOn)
             {
-                Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getStatusMgrId()", "getter", (object)this.statusMgrId);
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "getStatusMgrId()", "getter", statusMgrId);
             }
             return this.statusMgrId;
         }
@@ -199,7 +199,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
         {
             if (Trace.isOn)
             {
-                Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()");
             }
             string subName = this.getSubName();
             string clientId = this.getClientId();
@@ -209,12 +209,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
             byte[] correlationId = this.getCorrelationId();
             if (Trace.isOn)
             {
-                Trace.traceData((object)this, (new StringBuilder()).append("subName: ").append(subName).toString(), (object)null);
-                Trace.traceData((object)this, (new StringBuilder()).append("clientId: ").append(clientId).toString(), (object)null);
-                Trace.traceData((object)this, (new StringBuilder()).append("topic: ").append(topic).toString(), (object)null);
-                Trace.traceData((object)this, (new StringBuilder()).append("queueName: ").append(queueName).toString(), (object)null);
-                Trace.traceData((object)this, (new StringBuilder()).append("selector: ").append(selector).toString(), (object)null);
-                Trace.traceData((object)this, (new StringBuilder()).append("correlationId: ").append(Arrays.toString(correlationId)).toString(), (object)null);
+                Trace.traceData(this, (new StringBuilder()).append("subName: ").append(subName).toString(), null);
+                Trace.traceData(this, (new StringBuilder()).append("clientId: ").append(clientId).toString(), null);
+                Trace.traceData(this, (new StringBuilder()).append("topic: ").append(topic).toString(), null);
+                Trace.traceData(this, (new StringBuilder()).append("queueName: ").append(queueName).toString(), null);
+                Trace.traceData(this, (new StringBuilder()).append("selector: ").append(selector).toString(), null);
+                Trace.traceData(this, (new StringBuilder()).append("correlationId: ").append(Arrays.toString(correlationId)).toString(), null);
             }
             global::com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage mQMessage = new global::com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage();
             try
@@ -228,21 +228,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     str = "";
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, "Writing Signature: MQJMS_PS_SUBENTRY_v2", (object)null);
+                    Trace.traceData(this, "Writing Signature: MQJMS_PS_SUBENTRY_v2", null);
                 }
                 // The signature is written without a length prefix, because the reader takes a
                 // fixed 20-character read.
                 mQMessage.writeString("MQJMS_PS_SUBENTRY_v2");
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, (new StringBuilder()).append("Writing fullNameLength: ").append(String.instancehelper_length(str)).toString(), (object)null);
+                    Trace.traceData(this, (new StringBuilder()).append("Writing fullNameLength: ").append(String.instancehelper_length(str)).toString(), null);
                 }
                 // The prefix is the string's char count. The reader treats it as a byte length, so
                 // the two agree only when writeString emits one byte per char.
                 mQMessage.writeInt(String.instancehelper_length(str));
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, (new StringBuilder()).append("Writing fullName: ").append(str).toString(), (object)null);
+                    Trace.traceData(this, (new StringBuilder()).append("Writing fullName: ").append(str).toString(), null);
                 }
                 mQMessage.writeString(str);
                 mQMessage.writeInt(String.instancehelper_length(topic));
@@ -284,17 +284,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                     throw;
                 if (Trace.isOn)
                 {
-                    Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()", (Exception)throwable);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()", throwable);
                 }
                 if (Trace.isOn)
                 {
-                    Trace.traceData((object)this, "Could not convert MQQueueSubscription to MQMessage", (object)null);
+                    Trace.traceData(this, "Could not convert MQQueueSubscription to MQMessage", null);
                 }
                 mQMessage = null;
             }
             if (Trace.isOn)
             {
-                Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()", (object)mQMessage);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscription", "toMessage()", mQMessage);
             }
             return mQMessage;
         }

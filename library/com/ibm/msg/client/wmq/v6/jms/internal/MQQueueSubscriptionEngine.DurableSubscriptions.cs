@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     Trace.throwing(this, CLASS, "openDurableSubscription(MQSession,WMQDestination,String,boolean,boolean,String,String)", noClientId, 1);
                 throw noClientId;
             }
-            MQQueueSubscription newSub = new MQQueueSubscription(this, session, true, sharedQueue, session.getQMName(), clientID, subscriptionName, destination, selector, noLocal, subscriberQueueName, (MQQueue)null, (byte[])null);
+            MQQueueSubscription newSub = new MQQueueSubscription(this, session, true, sharedQueue, session.getQMName(), clientID, subscriptionName, destination, selector, noLocal, subscriberQueueName, null, null);
             newSub.setStatusMgrId(statusMgrId);
             MQQueue adminQueue = getAdminQueueAccess(session, 1);
             MQQueueSubscription result;

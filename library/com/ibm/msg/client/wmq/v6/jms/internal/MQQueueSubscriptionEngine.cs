@@ -95,7 +95,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     // The subscription is built with no queue and no correlation id; both are
                     // filled in by the steps below.
-                    qSub = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription(this, session, false, durable, session.getQMName(), getMQConnection().getClientID(), (string)null, destination, topic, noLocal, subName, (global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue)null, (byte[])null);
+                    qSub = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription(this, session, false, durable, session.getQMName(), getMQConnection().getClientID(), null, destination, topic, noLocal, subName, null, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setting StatusMgrId = ", statusMgrId);
                     qSub.setStatusMgrId(statusMgrId);
@@ -938,7 +938,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         // The subscription's stored queue name is passed to the model queue open
                         // as the dynamic name. The name the queue manager really gave is then
                         // written back.
-                        subscriberQueue = qm.accessQueue("SYSTEM.JMS.MODEL.QUEUE", openOptions, (string)null, queueName, (string)null);
+                        subscriberQueue = qm.accessQueue("SYSTEM.JMS.MODEL.QUEUE", openOptions, null, queueName, null);
                         subscription.setQueueName(subscriberQueue.name);
                         queueName = subscriberQueue.name;
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -1303,7 +1303,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscriptionEngine", "unsubscribe(com.ibm.msg.client.wmq.v6.base.internal.MQQueue,MQSession,String)", new object[] { adminQueue, session, subName });
             try
             {
-                global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription testSub = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription(this, session, true, false, session.getQMName(), getMQConnection().getClientID(), subName, (global::com.ibm.msg.client.wmq.common.@internal.WMQDestination)null, (string)null, false, (string)null, (com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue)null, (byte[])null);
+                global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription testSub = new global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription(this, session, true, false, session.getQMName(), getMQConnection().getClientID(), subName, null, null, false, null, null, null);
                 global::com.ibm.msg.client.wmq.v6.jms.@internal.MQQueueSubscription existingSub = getResolvedSubscription(adminQueue, testSub, null, false);
                 if (existingSub == null)
                 {

@@ -112,7 +112,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				WMQDestination queueSpec = destination;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("queueSpec: ").append((object)queueSpec).toString(), null);
+					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("queueSpec: ").append(queueSpec).toString(), null);
 				this.getServicesMgr().checkQueueAccess(queueSpec, this);
 				string qName = queueSpec.getName();
 				string qMgrName = queueSpec.getStringProperty("XMSC_WMQ_QUEUE_MANAGER");

@@ -84,7 +84,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else if (state != STATE_CLOSED)
 				{
-					javax.jms.JMSException e = ConfigEnvironment.newException("MQJMS1005", (System.Object) System.Convert.ToString(state), (System.Object) "STATE_CLOSED");
+					javax.jms.JMSException e = ConfigEnvironment.newException("MQJMS1005", System.Convert.ToString(state), "STATE_CLOSED");
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "close(boolean)", e, 1);
 					throw e;
@@ -139,7 +139,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								case 2124: 
 								case 2195: 
 								case 2219: 
-									javax.jms.JMSException e2 = ConfigEnvironment.newException("MQJMS1032", (System.Object) e.getMessage());
+									javax.jms.JMSException e2 = ConfigEnvironment.newException("MQJMS1032", e.getMessage());
 									e2.setLinkedException(e);
 									if (Trace.isOn)
 										Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "close(boolean)", e2, 2);
@@ -301,7 +301,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					else
 					{
-						javax.jms.JMSException e = ConfigEnvironment.newException("MQJMS1005", (System.Object) System.Convert.ToString(state), (System.Object) "STATE_STARTED");
+						javax.jms.JMSException e = ConfigEnvironment.newException("MQJMS1005", System.Convert.ToString(state), "STATE_STARTED");
 						if (Trace.isOn)
 							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "start()", e, 2);
 						throw e;

@@ -20,14 +20,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         public virtual void commit()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()");
             // A session that is not transacted, not in acknowledge mode 2 and not called by ASF
             // has nothing to commit, so this is a no-op rather than an error.
             if (!this.transacted && this.acknowledgeMode != 2 && !this.calledByAsf)
             {
                 if (!Trace.isOn)
                     return;
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 1);
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 1);
                 return;
             }
             // Acknowledge mode 2 and ASF calls commit straight on the queue manager. The
@@ -44,15 +44,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 catch (com.ibm.mq.MQException mqe)
                 {
                     if (Trace.isOn)
-                        Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) mqe);
+                        Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", mqe);
                     JMSException commitException = ConfigEnvironment.newException("MQJMS2009");
                     commitException.setLinkedException(mqe);
                     if (Trace.isOn)
-                        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) commitException, 3);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", commitException, 3);
                     throw commitException;
                 }
                 if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 2);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 2);
                 return;
             }
             // To get this far the session must be transacted, because every non-transacted path
@@ -72,7 +72,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     string errorMessage = ConfigEnvironment.getErrorMessage(key);
                     javax.jms.IllegalStateException illegalStateException = new javax.jms.IllegalStateException(errorMessage, key);
                     if (Trace.isOn)
-                        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) illegalStateException, 1);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", illegalStateException, 1);
                     throw illegalStateException;
                 }
                 // With no queue manager there is nothing to commit against, so this fails with
@@ -81,13 +81,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     JMSException jmsException = ConfigEnvironment.newException("MQJMS2004");
                     if (Trace.isOn)
-                        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", (Exception) jmsException, 2);
+                        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", jmsException, 2);
                     throw jmsException;
                 }
             }
             if (!Trace.isOn)
                 return;
-            Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 3);
+            Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "commit()", 3);
         }
 
         [LineNumberTable(new byte[] { 180, 164, 103, 208, 146, 103, 101, 107, 103, 204, 109, 103, 140, 103, 103, 130, 103, 140, 103, 249, 80, 226, 51, 97, 
@@ -96,7 +96,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual bool supportsInherited()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()");
             // Distributed transaction modes 1 and 2 always report no inherited-transaction
             // support. They do not query the queue manager and do not set the checked flag, so a
             // later call in another mode will still run the check.
@@ -111,20 +111,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 if (!this.ITXSupportChecked)
                 {
                     if (Trace.isOn)
-                        Trace.traceData((object) this, "Haven't yet checked for session ITX support. Checking now", (object) null);
+                        Trace.traceData(this, "Haven't yet checked for session ITX support. Checking now", null);
                     try
                     {
                         if (this.qm.spiSupportsInherited())
                         {
                             if (Trace.isOn)
-                                Trace.traceData((object) this, "Queue manager supports ITX", (object) null);
+                                Trace.traceData(this, "Queue manager supports ITX", null);
                             this.ITXSupported = true;
                             this.ITXSupportChecked = true;
                         }
                         else
                         {
                             if (Trace.isOn)
-                                Trace.traceData((object) this, "Queue manager doesn't support ITX", (object) null);
+                                Trace.traceData(this, "Queue manager doesn't support ITX", null);
                             this.ITXSupported = false;
                             this.ITXSupportChecked = true;
                         }
@@ -134,18 +134,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         // A failed check is cached as "not supported", the same as a negative
                         // answer. It is not retried on later calls.
                         if (Trace.isOn)
-                            Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()", (Exception) mqe);
+                            Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()", mqe);
                         if (Trace.isOn)
-                            Trace.traceData((object) this, "Exception thrown checking for ITX support. Assuming not supported", (object) null);
+                            Trace.traceData(this, "Exception thrown checking for ITX support. Assuming not supported", null);
                         this.ITXSupported = false;
                         this.ITXSupportChecked = true;
                     }
                 }
                 else if (Trace.isOn)
-                    Trace.traceData((object) this, new StringBuilder().append("ITXSupport was previously checked. ITXSupported = ").append(this.ITXSupported).toString(), (object) null);
+                    Trace.traceData(this, new StringBuilder().append("ITXSupport was previously checked. ITXSupported = ").append(this.ITXSupported).toString(), null);
             }
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()", (object) Boolean.valueOf(this.ITXSupported));
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "supportsInherited()", Boolean.valueOf(this.ITXSupported));
             return this.ITXSupported;
         }
 
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual int getProcessDuration()
         {
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getProcessDuration()", "getter", (object) Integer.valueOf(this.processDuration));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getProcessDuration()", "getter", Integer.valueOf(this.processDuration));
             return this.processDuration;
         }
 
@@ -164,7 +164,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal int getDistTransactionMode()
         {
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDistTransactionMode()", "getter", (object) Integer.valueOf(this.distTransactionMode));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDistTransactionMode()", "getter", Integer.valueOf(this.distTransactionMode));
             return this.distTransactionMode;
         }
 
@@ -174,7 +174,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual int getReceiveIsolation()
         {
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getReceiveIsolation()", "getter", (object) Integer.valueOf(this.receiveIsolation));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getReceiveIsolation()", "getter", Integer.valueOf(this.receiveIsolation));
             return this.receiveIsolation;
         }
 
@@ -184,7 +184,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual void inhibitITX()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "inhibitITX()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "inhibitITX()");
             // The process duration is zeroed before the unit of work is undone, so it reads 0 even
             // though this method always ends by throwing.
             this.processDuration = 0;
@@ -204,7 +204,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             string errorMessage = ConfigEnvironment.getErrorMessage(key);
             TransactionRolledBackException rolledBackException = new TransactionRolledBackException(errorMessage, key);
             if (Trace.isOn)
-                Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "inhibitITX()", (Exception) rolledBackException);
+                Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "inhibitITX()", rolledBackException);
             throw rolledBackException;
         }
 
@@ -214,7 +214,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual bool getOutcomeNotification()
         {
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getOutcomeNotification()", "getter", (object) Boolean.valueOf(this.outcomeNotification));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getOutcomeNotification()", "getter", Boolean.valueOf(this.outcomeNotification));
             return this.outcomeNotification;
         }
 
@@ -224,24 +224,24 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual string getConnectionID()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()");
             try
             {
                 string connectionId = this.connection.getConnectionID();
                 if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", (object) connectionId);
+                    Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", connectionId);
                 return connectionId;
             }
             catch (JMSException jmse)
             {
                 if (Trace.isOn)
-                    Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", (Exception) jmse);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", jmse);
                 // The checked JMSException is replaced by an unchecked RuntimeException that
                 // carries only the key MQJMS1016. The original exception is not attached as the
                 // cause.
                 RuntimeException runtimeException = new RuntimeException("MQJMS1016");
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", (Exception) runtimeException);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getConnectionID()", runtimeException);
                 throw runtimeException;
             }
         }
@@ -253,7 +253,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // Only state 1 counts as started. The closed state 2 is neither started nor stopped.
             int num = this.state == STATE_STARTED ? 1 : 0;
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStarted()", "getter", (object) Boolean.valueOf(num != 0));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStarted()", "getter", Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -262,7 +262,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         internal virtual bool callingFromOnMessage()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "callingFromOnMessage()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "callingFromOnMessage()");
             int num;
             // A session with no async helper has no message listener running, so it reports false
             // instead of dereferencing null.
@@ -271,7 +271,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             else
                 num = this.asyncHelper.callingFromOnMessage() ? 1 : 0;
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "callingFromOnMessage()", (object) Boolean.valueOf(num != 0));
+                Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "callingFromOnMessage()", Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -283,7 +283,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // looping.
             int num = this.state != STATE_STOPPED ? 0 : 1;
             if (Trace.isOn)
-                Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStopped()", "getter", (object) Boolean.valueOf(num != 0));
+                Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isStopped()", "getter", Boolean.valueOf(num != 0));
             return num != 0;
         }
 
@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         protected internal virtual void waitForStart()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()");
+                Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()");
             try
             {
                 // The state is polled with a five-second timed wait rather than a single untimed
@@ -314,7 +314,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                             // caller cannot cancel the wait by interrupting the thread. It ends
                             // only when the state leaves 0.
                             if (Trace.isOn)
-                                Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", (Exception) interruptedException, 1);
+                                Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", interruptedException, 1);
                         }
                     }
                 }
@@ -329,17 +329,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         string errorMessage = ConfigEnvironment.getErrorMessage("MQJMS1024");
                         com.ibm.mq.jms.SessionClosedException sessionClosedException = new com.ibm.mq.jms.SessionClosedException(errorMessage);
                         if (Trace.isOn)
-                            Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", (Exception) sessionClosedException, 1);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", sessionClosedException, 1);
                         throw sessionClosedException;
                     default:
-                        string s = ConfigEnvironment.getMessage("MQJMS1006", (object) "state", (object) String.valueOf(this.state));
+                        string s = ConfigEnvironment.getMessage("MQJMS1006", "state", String.valueOf(this.state));
                         HashMap hashMap = new HashMap();
-                        hashMap.put((object) "Message", (object) "MQJMS1016");
-                        hashMap.put((object) "Comment", (object) s);
-                        Trace.ffst((object) this, "waitForStart()", "03", (global::java.util.Map) hashMap, ikvm.@internal.ClassLiteral<JMSException>.Value);
-                        JMSException jmsException = ConfigEnvironment.newException("MQJMS1016", (object) new StringBuilder().append("unknown value of state ").append(this.state).toString());
+                        hashMap.put("Message", "MQJMS1016");
+                        hashMap.put("Comment", s);
+                        Trace.ffst(this, "waitForStart()", "03", hashMap, ikvm.@internal.ClassLiteral<JMSException>.Value);
+                        JMSException jmsException = ConfigEnvironment.newException("MQJMS1016", new StringBuilder().append("unknown value of state ").append(this.state).toString());
                         if (Trace.isOn)
-                            Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", (Exception) jmsException, 2);
+                            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", jmsException, 2);
                         throw jmsException;
                 }
             }
@@ -348,14 +348,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 // JMSExceptions from the switch are traced again here and rethrown unchanged, so
                 // callers get the original exception.
                 if (Trace.isOn)
-                    Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", (Exception) jmse, 2);
+                    Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", jmse, 2);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", (Exception) jmse, 3);
+                    Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()", jmse, 3);
                 throw jmse;
             }
             if (!Trace.isOn)
                 return;
-            Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()");
+            Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "waitForStart()");
         }
     }
 }

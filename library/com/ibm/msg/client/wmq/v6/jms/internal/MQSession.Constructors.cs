@@ -13,7 +13,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// up here, and any exception thrown during setup is traced and then dropped, so a session
 		/// is always built. A null connection leaves both names null and persistenceFromMD false.
 		/// </summary>
-		protected internal MQSession(MQConnection connection, bool transacted, int acknowledgeMode) : base((com.ibm.msg.client.jms.JmsPropertyContext)connection)
+		protected internal MQSession(MQConnection connection, bool transacted, int acknowledgeMode) : base(connection)
 		{
 			this.asyncHelper = null;
 			this.brokerConnectionInfo = new BrokerConnectionInfo(null, null, null);
@@ -192,7 +192,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		/// lookups throw, the outer catch swallows the exception, and both names stay null.
 		/// </summary>
 		protected internal MQSession(MQQueueManager qm, string controlQName, string streamQName)
-            : base((com.ibm.msg.client.jms.JmsPropertyContext)null)
+            : base(null)
 		{
 			this.asyncHelper = null;
 			this.brokerConnectionInfo = new BrokerConnectionInfo(null, null, null);

@@ -22,7 +22,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       // then skipped.
       assertionsDisabled = !ikvm.@internal.ClassLiteral<MQSession>.Value.desiredAssertionStatus();
       if (Trace.isOn)
-        Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "static", "SCCS id", (object) sccsid);
+        Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "static", "SCCS id", sccsid);
       // The string resources are created once per type and shared by every session and every
       // message it creates.
       jmsStringResources = new MQJMSStringResources();
@@ -87,14 +87,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       // Each trace call is guarded so that argument arrays and boxed values are built only while
       // tracing is on.
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createDurableSubscriber(ProviderDestination,String,String,boolean,JmsPropertyContext)", new object[] { (object) destination, (object) subscriptionName, (object) selector, (object) java.lang.Boolean.valueOf(num != 0), (object) propertyContext });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createDurableSubscriber(ProviderDestination,String,String,boolean,JmsPropertyContext)", new object[] { destination, subscriptionName, selector, java.lang.Boolean.valueOf(num != 0), propertyContext });
       // The property context is attached after the consumer exists and before it is returned, so
       // callers never see a consumer without one.
       MQMessageConsumer mqMessageConsumer = this.createDurableSubscriber((WMQDestination) destination, subscriptionName, selector, num != 0);
       mqMessageConsumer.setPropertyContext(propertyContext);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createDurableSubscriber(ProviderDestination,String,String,boolean,JmsPropertyContext)", (object) mqMessageConsumer);
-      return (ProviderMessageConsumer) mqMessageConsumer;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createDurableSubscriber(ProviderDestination,String,String,boolean,JmsPropertyContext)", mqMessageConsumer);
+      return mqMessageConsumer;
     }
 
     [LineNumberTable(new byte[] {
@@ -109,10 +109,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual string createMessageID()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createMessageID()");
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createMessageID()");
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createMessageID()", (object) null);
-      return (string) null;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createMessageID()", null);
+      return null;
     }
 
     [LineNumberTable(new byte[] {
@@ -125,14 +125,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       object obj = @object.ToObject();
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createObjectMessage(Serializable)", new object[] { obj });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createObjectMessage(Serializable)", new object[] { obj });
       JMSStringResources stringResources = MQSession.jmsStrings;
       // Each object message gets the shared string resources. The payload is passed through as
       // given.
       JMSObjectMessage jmsObjectMessage = new JMSObjectMessage(stringResources, @object);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createObjectMessage(Serializable)", (object) jmsObjectMessage);
-      return (ProviderObjectMessage) jmsObjectMessage;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createObjectMessage(Serializable)", jmsObjectMessage);
+      return jmsObjectMessage;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -145,13 +145,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       JmsPropertyContext propertyContext)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination,JmsPropertyContext)", new object[] { (object) destination, (object) propertyContext });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination,JmsPropertyContext)", new object[] { destination, propertyContext });
       // The same ordering applies here: the context is set before the producer is handed back.
       MQMessageProducer mqMessageProducer = this.createProducer(destination);
       mqMessageProducer.setPropertyContext(propertyContext);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination,JmsPropertyContext)", (object) mqMessageProducer);
-      return (ProviderMessageProducer) mqMessageProducer;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination,JmsPropertyContext)", mqMessageProducer);
+      return mqMessageProducer;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       JmsPropertyContext propertyContext)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", new object[] { (object) java.lang.Integer.valueOf(destType), (object) propertyContext });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", new object[] { java.lang.Integer.valueOf(destType), propertyContext });
       WMQDestination wmqDestination;
       // Only 1 and 2 are accepted. Any other value throws InvalidDestinationException MQJMS0003
       // before anything is created.
@@ -197,14 +197,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         {
           InvalidDestinationException destinationException = new InvalidDestinationException(ConfigEnvironment.getErrorMessage("MQJMS0003"), "MQJMS0003");
           if (Trace.isOn)
-            Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", (Exception) destinationException);
+            Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", destinationException);
           throw destinationException;
         }
         wmqDestination = this.createTemporaryTopic(propertyContext);
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", (object) wmqDestination);
-      return (ProviderDestination) wmqDestination;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryDestination(int,JmsPropertyContext)", wmqDestination);
+      return wmqDestination;
     }
 
     [Throws(new string[] {"javax.jms.JMSException"})]
@@ -221,12 +221,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual ProviderTextMessage createTextMessage(string @string)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTextMessage(String)", new object[] { (object) @string });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTextMessage(String)", new object[] { @string });
       // A null string is passed through to the message unchanged.
       JMSTextMessage jmsTextMessage = new JMSTextMessage(MQSession.jmsStrings, @string);
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTextMessage(String)", (object) jmsTextMessage);
-      return (ProviderTextMessage) jmsTextMessage;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTextMessage(String)", jmsTextMessage);
+      return jmsTextMessage;
     }
 
     [Throws(new string[] {"javax.jms.JMSException"})]
@@ -243,13 +243,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual void deleteDurableSubscriber(string subscriptionName)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteDurableSubscriber(String)", new object[] { (object) subscriptionName });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteDurableSubscriber(String)", new object[] { subscriptionName });
       // Removing a durable subscription is delegated entirely to unsubscribe, so its failures
       // surface unchanged.
       this.unsubscribe(subscriptionName);
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteDurableSubscriber(String)");
+      Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteDurableSubscriber(String)");
     }
 
     [Throws(new string[] {"javax.jms.JMSException"})]
@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual void deleteTemporaryDestination(ProviderDestination dest)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteTemporaryDestination(ProviderDestination)", new object[] { (object) dest });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteTemporaryDestination(ProviderDestination)", new object[] { dest });
       // A destination that is not temporary is ignored without error. The cast happens only after
       // isTemporary is true, so a temporary destination of another type throws
       // InvalidCastException.
@@ -275,7 +275,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         ((WMQDestination) dest).delete();
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteTemporaryDestination(ProviderDestination)");
+      Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "deleteTemporaryDestination(ProviderDestination)");
     }
 
     [LineNumberTable(new byte[] {
@@ -304,10 +304,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     internal virtual void discQM()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()");
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()");
       // A failed disconnect leaves qm set, so a later call tries the disconnect again. The
       // MQException is only traced, and discQM returns normally either way.
-      if ((object) this.qm != null)
+      if (qm != null)
       {
         try
         {
@@ -319,18 +319,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         catch (com.ibm.mq.MQException mqException)
         {
           if (Trace.isOn)
-            Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()", (Exception) mqException);
+            Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()", mqException);
           if (Trace.isOn)
-            Trace.traceData((object) this, "qm.disconnect failed.", (object) null);
+            Trace.traceData(this, "qm.disconnect failed.", null);
         }
       }
       else if (Trace.isOn)
       {
-        Trace.traceData((object) this, "qm already null", (object) null);
+        Trace.traceData(this, "qm already null", null);
       }
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()");
+      Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "discQM()");
     }
 
     [LineNumberTable(new byte[] {
@@ -344,7 +344,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     protected internal bool getPlayNice()
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getPlayNice()", "getter", (object) java.lang.Boolean.valueOf(this.playNice));
+        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getPlayNice()", "getter", java.lang.Boolean.valueOf(this.playNice));
       return this.playNice;
     }
 
@@ -366,7 +366,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual void loadMessageReference(ProviderMessageReference messageReference)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "loadMessageReference(ProviderMessageReference)", new object[] { (object) messageReference });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "loadMessageReference(ProviderMessageReference)", new object[] { messageReference });
       // The flag is set before consume runs and is not reset here, so it stays true for the rest
       // of the session's life.
       this.calledByAsf = true;
@@ -379,7 +379,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       ((MQMessageReference) messageReference).setJMSMessage(providerMessage, 2);
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "loadMessageReference(ProviderMessageReference)");
+      Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "loadMessageReference(ProviderMessageReference)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -404,22 +404,22 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       ProviderDestination dest)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", new object[] { (object) flatMR, (object) dest });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", new object[] { flatMR, dest });
       try
       {
         // Any JMSException from rebuilding the reference is traced and then rethrown to the
         // caller.
         MQMessageReference providerMessageReference = new MQMessageReference(this, flatMR, dest);
         if (Trace.isOn)
-          Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", (object) providerMessageReference);
-        return (ProviderMessageReference) providerMessageReference;
+          Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", providerMessageReference);
+        return providerMessageReference;
       }
       catch (JMSException jmsException)
       {
         if (Trace.isOn)
-          Trace.catchBlock((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", (Exception) jmsException);
+          Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", jmsException);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", (Exception) jmsException);
+          Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recreateMessageReference(byte [ ],ProviderDestination)", jmsException);
         throw jmsException;
       }
     }
@@ -438,10 +438,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual string getDestinationURI(byte[] flatMR)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDestinationURI(byte [ ])", new object[] { (object) flatMR });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDestinationURI(byte [ ])", new object[] { flatMR });
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDestinationURI(byte [ ])", (object) null);
-      return (string) null;
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "getDestinationURI(byte [ ])", null);
+      return null;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -452,16 +452,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     public virtual bool isMessageAlien(ProviderMessage message)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", new object[] { (object) message });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", new object[] { message });
       // Anything that is not a JMSMessage counts as alien, and so does a null message.
       if (message is JMSMessage)
       {
         if (Trace.isOn)
-          Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", (object) java.lang.Boolean.valueOf(false), 1);
+          Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", java.lang.Boolean.valueOf(false), 1);
         return false;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", (object) java.lang.Boolean.valueOf(true), 2);
+        Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isMessageAlien(ProviderMessage)", java.lang.Boolean.valueOf(true), 2);
       return true;
     }
 
@@ -475,7 +475,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
       // when distTransactionMode is not 1.
       bool flag = this.distTransactionMode == DIST_TRAN_XA || Utils.isRRSTransactionInProgress();
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isInGlobalTransaction()", "getter", (object) java.lang.Boolean.valueOf(flag));
+        Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "isInGlobalTransaction()", "getter", java.lang.Boolean.valueOf(flag));
       return flag;
     }
 
@@ -500,12 +500,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     private void readObject(java.io.ObjectInputStream ois)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "readObject(ObjectInputStream)", new object[] { (object) ois });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "readObject(ObjectInputStream)", new object[] { ois });
       // Java serialization is refused in both directions. A session always throws
       // NotSerializableException here instead of reading any state.
       java.io.NotSerializableException serializableException = new java.io.NotSerializableException();
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "readObject(ObjectInputStream)", (Exception) serializableException);
+        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "readObject(ObjectInputStream)", serializableException);
       throw serializableException;
     }
 
@@ -523,22 +523,22 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     private void writeObject(java.io.ObjectOutputStream oos)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "writeObject(ObjectOutputStream)", new object[] { (object) oos });
+        Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "writeObject(ObjectOutputStream)", new object[] { oos });
       // Writing is refused the same way, so a session can never be written to a stream.
       java.io.NotSerializableException serializableException = new java.io.NotSerializableException();
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "writeObject(ObjectOutputStream)", (Exception) serializableException);
+        Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "writeObject(ObjectOutputStream)", serializableException);
       throw serializableException;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [LineNumberTable((ushort) 5843)]
+    [LineNumberTable(5843)]
     public override int hashCode()
     {
       return base.hashCode();
     }
 
-    [LineNumberTable((ushort) 5851)]
+    [LineNumberTable(5851)]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override bool equals(object o)
     {
@@ -548,7 +548,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     internal sealed class BrokerResponseLock : java.lang.Object
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      [LineNumberTable((ushort) 5885)]
+      [LineNumberTable(5885)]
       internal BrokerResponseLock()
       {
       }
@@ -562,7 +562,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     internal sealed class TransactionLock : java.lang.Object
     {
       [MethodImpl(MethodImplOptions.NoInlining)]
-      [LineNumberTable((ushort) 5881)]
+      [LineNumberTable(5881)]
       internal TransactionLock()
       {
       }

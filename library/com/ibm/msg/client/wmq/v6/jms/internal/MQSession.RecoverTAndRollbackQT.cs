@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", ex, 1);
 					}
 					throw ex;
 				}
@@ -67,7 +67,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex2, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", ex2, 2);
 					}
 					throw ex2;
 				}
@@ -100,13 +100,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value, 1);
+									global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", value, 1);
 								}
 								global::javax.jms.JMSException ex3 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
 								ex3.setLinkedException(value);
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
-									global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex3, 3);
+									global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", ex3, 3);
 								}
 								throw ex3;
 							}
@@ -128,13 +128,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value2, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", value2, 2);
 					}
 					global::javax.jms.JMSException ex6 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1021");
 					ex6.setLinkedException(value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)ex6, 4);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", ex6, 4);
 					}
 					throw ex6;
 				}
@@ -143,11 +143,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value3, 3);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", value3, 3);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", (global::System.Exception)value3, 5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recoverT()", value3, 5);
 				}
 				throw value3;
 			}
@@ -186,7 +186,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", ex, 1);
 					}
 					throw ex;
 				}
@@ -195,7 +195,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)ex2, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", ex2, 2);
 					}
 					throw ex2;
 				}
@@ -223,13 +223,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)value2, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", value2, 1);
 					}
 					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
 					ex4.setLinkedException(value2);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)ex4, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", ex4, 3);
 					}
 					throw ex4;
 				}
@@ -238,11 +238,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)value3, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", value3, 2);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", (global::System.Exception)value3, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackQ()", value3, 4);
 				}
 				throw value3;
 			}
@@ -281,7 +281,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.IllegalStateException ex = new global::javax.jms.IllegalStateException(text, message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)ex, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", ex, 1);
 					}
 					throw ex;
 				}
@@ -290,7 +290,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					global::javax.jms.JMSException ex2 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)ex2, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", ex2, 2);
 					}
 					throw ex2;
 				}
@@ -318,13 +318,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)value3, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", value3, 1);
 					}
 					global::javax.jms.JMSException ex4 = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.newException("MQJMS1023");
 					ex4.setLinkedException(value3);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)ex4, 3);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", ex4, 3);
 					}
 					throw ex4;
 				}
@@ -333,11 +333,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)value4, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", value4, 2);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", (global::System.Exception)value4, 4);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollbackT()", value4, 4);
 				}
 				throw value4;
 			}

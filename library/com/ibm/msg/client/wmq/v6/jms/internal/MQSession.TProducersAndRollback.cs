@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS2004");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)ex, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", ex, 1);
 					throw ex;
 				}
 				// Only a temporary topic is expected here, so the cast assumes every temporary
@@ -60,7 +60,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::javax.jms.JMSException ex = new JMSException("TemporaryTopic already deleted");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)ex, 2);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", ex, 2);
 						throw ex;
 					}
 				}
@@ -85,13 +85,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				catch(global::com.ibm.mq.MQException mqex)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)mqex, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", mqex, 1);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, ((new global::java.lang.StringBuilder()).append("createTProducer failed to access publish queue because of ").append(mqex)).toString(), null);
 					global::javax.jms.JMSException jmsex = ConfigEnvironment.newException("MQJMS2008", pubQName);
 					jmsex.setLinkedException(mqex);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)jmsex, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", jmsex, 3);
 					throw jmsex;
 				}
 				MQMessageProducer mqMessageProducer;
@@ -103,9 +103,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch(global::javax.jms.JMSException jmse)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)jmse, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", jmse, 2);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", (global::java.lang.Exception)jmse, 4);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTProducer(WMQDestination)", jmse, 4);
 				throw jmse;
 			}
 			return result;
@@ -128,11 +128,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS2004");
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", (global::java.lang.Exception)ex, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", ex, 1);
 						throw ex;
 					}
 					MQMessageProducer aMQMessageProducer;
-					aMQMessageProducer = new MQMessageProducer((global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueue)null, this.qm, this.connection, this);
+					aMQMessageProducer = new MQMessageProducer(null, this.qm, this.connection, this);
 					this.addProducer(aMQMessageProducer);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", aMQMessageProducer, 1);
@@ -162,15 +162,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string msg = ConfigEnvironment.getErrorMessage(aMsgKey);
 				global::javax.jms.InvalidDestinationException destinationException = new InvalidDestinationException(msg, aMsgKey);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", (global::java.lang.Exception)destinationException, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", destinationException, 2);
 				throw destinationException;
 			}
 			catch(global::javax.jms.JMSException jmse)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", (global::java.lang.Exception)jmse);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", jmse);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", (global::java.lang.Exception)jmse, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createProducer(ProviderDestination)", jmse, 3);
 				throw jmse;
 			}
 		}
@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1018");
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", (global::java.lang.Exception)ex, 1);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", ex, 1);
 					throw ex;
 				}
 				WMQTemporaryQueue aWMQTemporaryQueue;
@@ -200,9 +200,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch(global::javax.jms.JMSException jmse)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", (global::java.lang.Exception)jmse);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", jmse);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", (global::java.lang.Exception)jmse, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryQueue(JmsPropertyContext)", jmse, 2);
 				throw jmse;
 			}
 		}
@@ -221,9 +221,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch(global::javax.jms.JMSException jmse)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryTopic(JmsPropertyContext)", (global::java.lang.Exception)jmse);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryTopic(JmsPropertyContext)", jmse);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryTopic(JmsPropertyContext)", (global::java.lang.Exception)jmse);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "createTemporaryTopic(JmsPropertyContext)", jmse);
 				throw jmse;
 			}
 			WMQTemporaryTopic aWMQTemporaryTopic;
@@ -253,7 +253,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch(global::javax.jms.JMSException jmse)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", (global::java.lang.Exception)jmse, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", jmse, 1);
 				try
 				{
 					// The provider error code is expected to be a numeric reason string. If it is
@@ -271,17 +271,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						ex.setLinkedException(jmse.getLinkedException());
 						ex.initCause(jmse.getLinkedException());
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", (global::java.lang.Exception)ex);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", ex);
 						throw ex;
 					}
 				}
 				catch(global::java.lang.NumberFormatException nfe)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", (global::java.lang.Exception)nfe, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", nfe, 2);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", (global::java.lang.Exception)jmse);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "unsubscribe(String)", jmse);
 				throw jmse;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -316,7 +316,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				catch(global::com.ibm.mq.MQException mqex)
 				{
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", (global::java.lang.Exception)mqex);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", mqex);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", 2);
@@ -337,14 +337,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string msg = ConfigEnvironment.getErrorMessage(aMsgKey);
 				ex = new IllegalStateException(msg, aMsgKey);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", (global::java.lang.Exception)ex, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", ex, 1);
 				throw ex;
 			}
 			else if (this.qm == null)
 			{
 				global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS2004");
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", (global::java.lang.Exception)ex, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "rollback()", ex, 2);
 				throw ex;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -370,14 +370,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string msg = ConfigEnvironment.getErrorMessage(aMsgKey);
 				ex = new IllegalStateException(msg, aMsgKey);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recover()", (global::java.lang.Exception)ex, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recover()", ex, 1);
 				throw ex;
 			}
 			else if (this.qm == null)
 			{
 				global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS2004");
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recover()", (global::java.lang.Exception)ex, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "recover()", ex, 2);
 				throw ex;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -84,7 +84,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						 }
 						 else
 						 {
-						     JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS2008", "SYSTEM.JMS.ADMIN.QUEUE");
+						     JMSException jmsexc = ConfigEnvironment.newException("MQJMS2008", "SYSTEM.JMS.ADMIN.QUEUE");
 						    jmsexc.setLinkedException(exc);
 						    if (Trace.isOn)
 						    {
@@ -95,7 +95,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 }
 					 else
 					 {
-					     JMSException jmsexc2 = (JMSException)ConfigEnvironment.newException("MQJMS2008", "SYSTEM.JMS.ADMIN.QUEUE");
+					     JMSException jmsexc2 = ConfigEnvironment.newException("MQJMS2008", "SYSTEM.JMS.ADMIN.QUEUE");
 					    jmsexc2.setLinkedException(exc);
 						 if (Trace.isOn)
 						 {
@@ -163,7 +163,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						Trace.traceData(this, "getResolved ERROR: couldn't reset browse cursor position", null);
 					}
-					JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+					JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "getResolved(MQQueueManager,BrokerConnectionInfo,String,byte [ ],boolean)", jmsexc);
@@ -277,7 +277,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				 {
 					 Trace.traceData(this, "entry already exists!", null);
 				 }
-				 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+				 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 				 if (Trace.isOn)
 				 {
 					 Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "add(MQSubEntry,boolean)", jmsexc, 1);
@@ -311,7 +311,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 Trace.traceData(this, "unable to MQPUT new entry", null);
 				 }
 
-				 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+				 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 				jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {
@@ -398,7 +398,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "remove(MQSubEntry)", exc);
 				 }
 
-			  JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+			  JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 			  jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {
@@ -444,7 +444,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "close()", exc);
 				 }
 
-				JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS2000");
+				JMSException jmsexc = ConfigEnvironment.newException("MQJMS2000");
 				jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {
@@ -635,7 +635,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "getNumRecords()", exc);
 				 }
 
-				JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS2011");
+				JMSException jmsexc = ConfigEnvironment.newException("MQJMS2011");
 				jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {
@@ -805,7 +805,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				 {
 					 Trace.traceData(this, "checkInactive: state is neither unknown or inactive!", null);
 				 }
-				 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3005");
+				 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3005");
 				 if (Trace.isOn)
 				 {
 					 Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "checkInactive(MQQueueManager,MQSubEntry)", jmsexc, 1);
@@ -847,7 +847,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							 {
 								 Trace.traceData(this, "shared subscriber assumed active.", null);
 							 }
-							 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3023");
+							 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3023");
 							 jmsexc.setLinkedException(exc);
 							 if (Trace.isOn)
 							 {
@@ -893,7 +893,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				 if (exc.reasonCode == MQException.MQRC_OBJECT_IN_USE)
 				 {
-					 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3023");
+					 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3023");
 					 jmsexc.setLinkedException(exc);
 
 					 if (Trace.isOn)
@@ -904,7 +904,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				 }
 				 else
 				 {
-					 JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3005");
+					 JMSException jmsexc = ConfigEnvironment.newException("MQJMS3005");
 					 jmsexc.setLinkedException(exc);
 					 if (Trace.isOn)
 					 {
@@ -950,7 +950,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					 Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "addND(MQQueueManager,MQSubEntry)", exc);
 				 }
 
-				JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+				JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 				jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {
@@ -997,7 +997,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				 {
 					 Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQSubAdmin", "removeND(MQQueueManager,byte [ ])", exc, 1);
 				 }
-				JMSException jmsexc = (JMSException)ConfigEnvironment.newException("MQJMS3013");
+				JMSException jmsexc = ConfigEnvironment.newException("MQJMS3013");
 				jmsexc.setLinkedException(exc);
 				 if (Trace.isOn)
 				 {

@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// The value is copied into a new array so that the caller's array can be changed
 				// afterwards without affecting this subscription. Null is stored as null.
 				correlationId = new byte[value.Length];
-				Array.Copy((System.Array) value, 0, (System.Array) correlationId, 0, value.Length);
+				Array.Copy(value, 0, correlationId, 0, value.Length);
 			}
 		}
 		
@@ -92,7 +92,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "subscriber queue is null!", null);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "getSubscriberQueue()", (object) null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "getSubscriberQueue()", null, 1);
 				return null;
 			}
 			
@@ -249,7 +249,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else
 						{
-							com.ibm.disthub2.impl.matching.selector.Selector resolved = (com.ibm.disthub2.impl.matching.selector.Selector) com.ibm.disthub2.impl.matching.selector.Transformer.resolve(selector, jmsResolver, null);
+							com.ibm.disthub2.impl.matching.selector.Selector resolved = com.ibm.disthub2.impl.matching.selector.Transformer.resolve(selector, jmsResolver, null);
 							filter = resolved.ToString();
 							
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -500,7 +500,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			else
 			{
 				this.correlationId = new byte[correlationId.Length];
-				Array.Copy((System.Array) correlationId, 0, (System.Array) this.correlationId, 0, correlationId.Length);
+				Array.Copy(correlationId, 0, this.correlationId, 0, correlationId.Length);
 			}
 			// This call runs last because it reads the session to decide how the broker filter is
 			// built. It may throw a RuntimeException if that lookup fails.
@@ -538,10 +538,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "close()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "close()", e);
 				}
 				// The JMSException is traced and then rethrown unchanged.
-				throw (System.Exception) e;
+				throw e;
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -583,10 +583,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "remove()", e);
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "remove()", (System.Exception) e);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscription", "remove()", e);
 				}
 				// The JMSException is rethrown unchanged after tracing.
-				throw (System.Exception) e;
+				throw e;
 			}
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

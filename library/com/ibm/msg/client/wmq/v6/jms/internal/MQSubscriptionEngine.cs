@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					//MQJMS3021 Queue name must begin with SYSTEM.JMS.D. or SYSTEM.JMS.ND. for Version 1.0 subscriptions
 					if (Trace.isOn)
 					{
-						Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "validateQueueName(String,int)", (Exception)ex);
+						Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "validateQueueName(String,int)", ex);
 					}
 					throw ex;
 				}
@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "openSubscriberQueue(MQSession,String,boolean,boolean,int)", (Exception) mqe);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "openSubscriberQueue(MQSession,String,boolean,boolean,int)", mqe);
 				}
 
 				// Now create the exception and link the original underlying MQ exception
@@ -305,7 +305,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				je.setLinkedException(mqe);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "openSubscriberQueue(MQSession,String,boolean,boolean,int)", (Exception)je, 2);
+					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSubscriptionEngine", "openSubscriberQueue(MQSession,String,boolean,boolean,int)", je, 2);
 				}
 				throw je;
 			}

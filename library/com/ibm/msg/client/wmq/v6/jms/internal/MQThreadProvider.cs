@@ -67,7 +67,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQThreadProvider", "schedule(Runnable)", (Exception)ex);
+					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQThreadProvider", "schedule(Runnable)", ex);
 				}
 				HashMap hashMap = new HashMap();
 				hashMap.put("exception", ex);

@@ -31,8 +31,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			if (Trace.isOn)
 				Trace.entry((object)"com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])", new object[1]
 				{
-				  (object) args
-				});
+                   args
+                });
 			if (Trace.isOn)
 				Trace.exit((object)"com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "main(String [ ])");
 		}
@@ -44,20 +44,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		private PublishSubscribeSetupException() : base("JMS Not Supported Exception")
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>()");
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>()");
 		}
 		
 		public PublishSubscribeSetupException(string reason) : base(reason)
 		{
 			if (Trace.isOn)
-				Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>(String)", new object[1]
+				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>(String)", new object[1]
 				{
-				  (object) reason
-				});
+                   reason
+                });
 			if (Trace.isOn)
-				Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>(String)");
+				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "<init>(String)");
 		}
 		
 		/// <summary>
@@ -67,7 +67,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		static PublishSubscribeSetupException()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "static", "SCCS id", (object)PublishSubscribeSetupException.sccsid);
+				Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.PublishSubscribeSetupException", "static", "SCCS id", sccsid);
 		}
 		
 		/// <summary>

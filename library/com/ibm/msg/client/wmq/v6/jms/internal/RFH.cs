@@ -204,11 +204,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string @string = global::java.lang.String.newhelper(srcBytes, global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSMessage.getCharacterSetString(msgCharSet, msgEncoding));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getString(byte [ ])", (object)@string);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getString(byte [ ])", @string);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getString(byte [ ])", (object)@string);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getString(byte [ ])", @string);
 				}
 				return @string;
 			}
@@ -324,11 +324,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				byte[] arrayOfByte = global::java.lang.String.instancehelper_getBytes(src, global::com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSMessage.getCharacterSetString(msgCharSet, msgEncoding));
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getByteArray(String)", (object)arrayOfByte);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getByteArray(String)", arrayOfByte);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getByteArray(String)", (object)arrayOfByte);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH", "getByteArray(String)", arrayOfByte);
 				}
 				return arrayOfByte;
 			}

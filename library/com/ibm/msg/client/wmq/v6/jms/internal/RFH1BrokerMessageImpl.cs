@@ -39,11 +39,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			auxilliaryNVPairs = new global::java.util.Vector();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "<init>()");
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "<init>()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "<init>()");
 			}
 		}
 
@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// Without this branch an empty value would write nothing and shift every later
 			// name/value pair out of step.
-			if (global::java.lang.String.instancehelper_equals(theValue, (object)""))
+			if (global::java.lang.String.instancehelper_equals(theValue, ""))
 			{
 				aStringBuffer.append("\"\"");
 			}
@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				while (stringTokenizer.hasMoreTokens())
 				{
 					string token = stringTokenizer.nextToken();
-					if (global::java.lang.String.instancehelper_equals(token, (object)"\""))
+					if (global::java.lang.String.instancehelper_equals(token, "\""))
 					{
 						aStringBuffer.append("\"\"");
 					}
@@ -116,9 +116,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "formatNameValueValue(StringBuffer,String)", (object)new object[1]
-				{
-	aStringBuffer.toString()
+				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "formatNameValueValue(StringBuffer,String)", new object[1]
+                {
+    aStringBuffer.toString()
 });
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -135,14 +135,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "clear()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "clear()");
 			}
 			rfh = null;
 			auxilliaryNVPairs = new global::java.util.Vector();
 			base.clear();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "clear()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "clear()");
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", new object[1]
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", new object[1]
 				{
 	nameValuesString
 });
@@ -165,7 +165,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			string quotedValue = null;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("parseNameValues>>").append(nameValuesString).toString(), null);
+				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("parseNameValues>>").append(nameValuesString).toString(), null);
 			}
 			string nullString = "\0";
 			string replacement = "";
@@ -179,7 +179,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("parseNameValues<<").append(nameValuesString).toString(), null);
+				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("parseNameValues<<").append(nameValuesString).toString(), null);
 			}
 			global::java.util.Vector result;
 			try
@@ -196,15 +196,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						token = stringTokenizer.nextToken();
 						tokenType = 0;
-						if (global::java.lang.String.instancehelper_equals(token, (object)" "))
+						if (global::java.lang.String.instancehelper_equals(token, " "))
 						{
 							tokenType = 1;
 						}
-						else if (global::java.lang.String.instancehelper_equals(token, (object)"\""))
+						else if (global::java.lang.String.instancehelper_equals(token, "\""))
 						{
 							tokenType = 2;
 						}
-						else if (global::java.lang.String.instancehelper_equals(token, (object)"\0"))
+						else if (global::java.lang.String.instancehelper_equals(token, "\0"))
 						{
 							tokenType = 3;
 						}
@@ -216,7 +216,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, new global::java.lang.StringBuilder().append("Parser state is ").append(state).append(", token is ").append(token).append(" of type ").append(tokenType)
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new global::java.lang.StringBuilder().append("Parser state is ").append(state).append(", token is ").append(token).append(" of type ").append(tokenType)
 							.toString(), null);
 					}
 					// The states are the PARSE_STATE_* values: 0 start, 1 unquoted token, 2 inside
@@ -334,7 +334,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", nameValues);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", nameValues);
 				}
 				result = nameValues;
 			}
@@ -342,11 +342,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", aJMSException);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", aJMSException);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", aJMSException);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "parseNameValues(String)", aJMSException);
 				}
 				throw aJMSException;
 			}
@@ -360,7 +360,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "appendToken(StringBuffer,String)", new object[2]
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "appendToken(StringBuffer,String)", new object[2]
 				{
 	aStringBuffer,
 	aToken
@@ -369,7 +369,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			formatNameValueValue(aStringBuffer, aToken);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "appendToken(StringBuffer,String)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "appendToken(StringBuffer,String)");
 			}
 		}
 
@@ -378,13 +378,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badTokType()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badTokType()");
 			}
 			string text = "RFH1BrokerMessageImpl encountered impossible token type";
-			global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1016", (object)text);
+			global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1016", text);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badTokType()", ex);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badTokType()", ex);
 			}
 			throw ex;
 		}
@@ -394,12 +394,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "invalidNVPairs()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "invalidNVPairs()");
 			}
 			global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1087");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "invalidNVPairs()", ex);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "invalidNVPairs()", ex);
 			}
 			throw ex;
 		}
@@ -409,13 +409,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badState()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badState()");
 			}
 			string text = "RFH1BrokerMessageImpl encountered impossible state value";
-			global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1016", (object)text);
+			global::javax.jms.JMSException ex = ConfigEnvironment.newException("MQJMS1016", text);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badState()", ex);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "badState()", ex);
 			}
 			throw ex;
 		}
@@ -429,7 +429,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", new object[1]
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", new object[1]
 				{
 	theMQMsg2
 });
@@ -464,13 +464,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", ex, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", ex, 1);
 						}
 						global::javax.jms.JMSException ex2 = ConfigEnvironment.newException("MQJMS1087");
 						ex2.setLinkedException(ex);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", ex2, 1);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", ex2, 1);
 						}
 						throw ex2;
 					}
@@ -484,7 +484,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException, 2);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException, 2);
 						}
 						auxilliaryNVPairs.addElement(name);
 						auxilliaryNVPairs.addElement(value);
@@ -495,17 +495,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException2, 3);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException2, 3);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException2, 2);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)", aJMSException2, 2);
 				}
 				throw aJMSException2;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "initializeFromMessage(MQMsg2)");
 			}
 		}
 
@@ -518,14 +518,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", new object[1]
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", new object[1]
 				{
 	theMQMsg2
 });
 			}
 			try
 			{
-				if ((object)rfh == null)
+				if (rfh == null)
 				{
 					rfh = new global::com.ibm.msg.client.wmq.v6.jms.@internal.RFH();
 				}
@@ -554,7 +554,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					string name = (string)enumeration.nextElement();
 					// The command is skipped here because it was already written above.
-					if (!global::java.lang.String.instancehelper_equals(name, (object)MQPS_COMMAND))
+					if (!global::java.lang.String.instancehelper_equals(name, MQPS_COMMAND))
 					{
 						value = get(name);
 						if (separatorNeeded != 0)
@@ -590,17 +590,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", aJMSException);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", aJMSException);
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", aJMSException);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)", aJMSException);
 				}
 				throw aJMSException;
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "writeToMessage(MQMsg2)");
 			}
 		}
 
@@ -611,7 +611,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "getHeaderFormat()", "getter", (object)"MQHRF   ");
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "getHeaderFormat()", "getter", "MQHRF   ");
 			}
 			return "MQHRF   ";
 		}
@@ -622,7 +622,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			com.ibm.msg.client.wmq.v6.jms.@internal.MQBrokerMessage.als();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.RFH1BrokerMessageImpl", "static", "SCCS id", sccsid);
 			}
 		}
 	}

@@ -23,7 +23,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
     static SearchResults()
     {
-      if (Trace.isOn) Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.SearchResults", "static", "SCCS id", (Object)sccsid);
+      if (Trace.isOn) Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.SearchResults", "static", "SCCS id", sccsid);
       // Every method calls debug.debugIt without a null check, so debug must be set here, before
       // any instance is used.
       debug = new DebugObject("SearchResults");
@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
     {
       if (Trace.isOn) Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.SearchResults", "addObjects(FastVector [ ])", new Object[] { vectors });
       if (debug.debugIt(32))
-        debug.debug(-165922073994779L, "addObjects", (Object)vectors);
+        debug.debug(-165922073994779L, "addObjects", vectors);
 
       // Only slot 4 of the array is collected. A shorter array or a null slot adds nothing, but a
       // null array throws here.

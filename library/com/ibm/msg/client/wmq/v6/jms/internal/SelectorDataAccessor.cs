@@ -213,7 +213,7 @@ using ProviderMessage = com.ibm.msg.client.provider.ProviderMessage;
 						// message is null, the JMSX name is not one of the three mapped here, or
 						// the MQ getter returned null.
 						if (o == null)
-							o = ((JmsReadablePropertyContext) omsgJMS).getObjectProperty(fieldName);
+							o = omsgJMS.getObjectProperty(fieldName);
 					}
 					// JMS Provider-specific message properties
 					else if (fieldName.IndexOf("JMS_").Equals(0) && omsgMQSeries != null)
@@ -227,7 +227,7 @@ using ProviderMessage = com.ibm.msg.client.provider.ProviderMessage;
 							// Format, ArmCorrelator and RMCorrelator come from the JMS property
 							// context, not from MQ message fields. They still need a non-null MQ
 							// message to reach this branch.
-							o = ((JmsReadablePropertyContext) omsgJMS).getObjectProperty("JMS_IBM_Format");
+							o = omsgJMS.getObjectProperty("JMS_IBM_Format");
 						}
 						else if (fieldName.Equals("JMS_IBM_MsgType"))
 						{
@@ -296,12 +296,12 @@ using ProviderMessage = com.ibm.msg.client.provider.ProviderMessage;
 						//ARM Correlator string, set by ARM enabled applications
 						else if (fieldName.Equals("JMS_IBM_ArmCorrelator"))
 						{
-							o = ((JmsReadablePropertyContext) omsgJMS).getObjectProperty("JMS_IBM_ArmCorrelator");
+							o = omsgJMS.getObjectProperty("JMS_IBM_ArmCorrelator");
 						}
 						//Resource Monitoring Correlator, set by a message producing application
 						else if (fieldName.Equals("JMS_IBM_RMCorrelator"))
 						{
-							o = ((JmsReadablePropertyContext) omsgJMS).getObjectProperty("JMS_IBM_RMCorrelator");
+							o = omsgJMS.getObjectProperty("JMS_IBM_RMCorrelator");
 						}
 					}
 					else if (fieldName.IndexOf("JMS_").Equals(0))
@@ -381,7 +381,7 @@ using ProviderMessage = com.ibm.msg.client.provider.ProviderMessage;
 						// Any name without a "JMS" prefix is looked up as an application user
 						// property. An unknown "JMS..." header name falls through with o still
 						// null and is reported as missing.
-						o = ((JmsReadablePropertyContext) omsgJMS).getObjectProperty(fieldName);
+						o = omsgJMS.getObjectProperty(fieldName);
 					}
 					// The result is wrapped for the matcher. Null stays null, strings pass through
 					// unchanged, and Booleans become BooleanValue. Every other object is cast to

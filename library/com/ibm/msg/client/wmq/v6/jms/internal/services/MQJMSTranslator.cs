@@ -41,17 +41,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal.services
 			// The key must be boxed as java.lang.Integer because the table is keyed by Integer
 			// objects. A .NET int boxed as System.Int32 would not be equal to those keys, and
 			// every lookup would miss.
-			string jmsErrorCode = (string) (object) MQJMSTranslator.disthubMsgMap.get((object) key);
+			string jmsErrorCode = (string)MQJMSTranslator.disthubMsgMap.get(key);
 			if (jmsErrorCode != null)
 			{
 				// A null args array is treated like an empty one and gives a message with no
 				// inserts. Only the first three elements are passed, so a fourth or later argument
 				// is silently dropped. For example, five args yield inserts args[0] to args[2].
-				if (args == null || ((object[]) args).Length == 0)
+				if (args == null || args.Length == 0)
 					message = ConfigEnvironment.getErrorMessage(jmsErrorCode);
-				else if (((object[]) args).Length == 1)
+				else if (args.Length == 1)
 					message = ConfigEnvironment.getErrorMessage(jmsErrorCode, args[0]);
-				else if (((object[]) args).Length == 2)
+				else if (args.Length == 2)
 					message = ConfigEnvironment.getErrorMessage(jmsErrorCode, args[0], args[1]);
 				else
 					message = ConfigEnvironment.getErrorMessage(jmsErrorCode, args[0], args[1], args[2]);
@@ -64,7 +64,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal.services
 				// Only the numeric code is traced, not the inserts, so the trace shows which
 				// reason had no message.
 				if (Trace.isOn)
-					Trace.traceData((object) this, string.Concat ("Error code is ",type), (object) null);
+					Trace.traceData(this, string.Concat ("Error code is ",type), null);
 				// The fallback is looked up without inserts, so the caller's args never appear in
 				// the generic message.
 				message = ConfigEnvironment.getErrorMessage("MQJMS1031");
@@ -80,81 +80,81 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal.services
 		{
 			
 			MQJMSTranslator.disthubMsgMap = new java.util.Hashtable();
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-228824350), (object) "MQJMS0007");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(2144856379), (object) "MQJMS0008");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1019955564), (object) "MQJMS0005");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1603263993), (object) "MQJMS0006");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-181372107), (object) "MQJMS6079");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1967595332), (object) "MQJMS0006");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-881562132), (object) "MQJMS6081");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(66471145), (object) "MQJMS6083");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1442602204), (object) "MQJMS6085");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1676719413), (object) "MQJMS6088");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1509413953), (object) "MQJMS3038");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1839392006), (object) "MQJMS6090");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1165683931), (object) "MQJMS6091");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1984288331), (object) "MQJMS6093");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1305206872), (object) "MQJMS1042");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-540408008), (object) "MQJMS1010");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-522107999), (object) "MQJMS6096");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-297750435), (object) "MQJMS6097");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-597439962), (object) "MQJMS0003");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(556454374), (object) "MQJMS6105");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1422303942), (object) "MQJMS6106");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1923708604), (object) "MQJMS6115");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1924738140), (object) "MQJMS6116");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(231319338), (object) "MQJMS6117");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(166257773), (object) "MQJMS6118");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(800870265), (object) "MQJMS6119");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(793507705), (object) "MQJMS6120");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-179745901), (object) "MQJMS6121");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-873358984), (object) "MQJMS6228");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1015179332), (object) "MQJMS6229");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-210787062), (object) "MQJMS6232");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1200843245), (object) "MQJMS6233");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1617888306), (object) "MQJMS6234");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-980208654), (object) "MQJMS6235");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1374292958), (object) "MQJMS6236");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1090247690), (object) "MQJMS6237");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(475213519), (object) "MQJMS6238");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(447680256), (object) "MQJMS6239");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(906763490), (object) "MQJMS6240");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(404727568), (object) "MQJMS6241");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(973908005), (object) "MQJMS6242");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1954331796), (object) "MQJMS6243");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(61872650), (object) "MQJMS6244");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(142186165), (object) "MQJMS6245");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1462961341), (object) "MQJMS6246");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-2052046540), (object) "MQJMS6247");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1090878551), (object) "MQJMS6248");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1817627243), (object) "MQJMS6249");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(848340020), (object) "MQJMS6250");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1005717551), (object) "MQJMS6251");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-943238968), (object) "MQJMS6252");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(269306113), (object) "MQJMS6040");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1266173347), (object) "MQJMS6041");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(347943087), (object) "MQJMS6056");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(754669422), (object) "MQJMS6057");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1104995892), (object) "MQJMS6058");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(111981380), (object) "MQJMS6059");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(322992620), (object) "MQJMS6060");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(32172136), (object) "MQJMS6061");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-359372290), (object) "MQJMS6062");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1024325086), (object) "MQJMS6063");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1124040193), (object) "MQJMS6064");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1612396596), (object) "MQJMS6065");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1714011970), (object) "MQJMS6066");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-405169512), (object) "MQJMS6067");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1623779279), (object) "MQJMS6350");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1368123826), (object) "MQJMS6068");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-412851445), (object) "MQJMS6069");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-784342957), (object) "MQJMS6070");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-402291761), (object) "MQJMS6071");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(698806460), (object) "MQJMS6072");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(1472973823), (object) "MQJMS6073");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-2048318799), (object) "MQJMS6351");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-1155560158), (object) "MQJMS6312");
-			MQJMSTranslator.disthubMsgMap.put((object) java.lang.Integer.valueOf(-117071853), (object) "MQJMS1106");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-228824350), "MQJMS0007");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(2144856379), "MQJMS0008");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1019955564), "MQJMS0005");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1603263993), "MQJMS0006");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-181372107), "MQJMS6079");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1967595332), "MQJMS0006");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-881562132), "MQJMS6081");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(66471145), "MQJMS6083");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1442602204), "MQJMS6085");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1676719413), "MQJMS6088");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1509413953), "MQJMS3038");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1839392006), "MQJMS6090");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1165683931), "MQJMS6091");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1984288331), "MQJMS6093");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1305206872), "MQJMS1042");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-540408008), "MQJMS1010");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-522107999), "MQJMS6096");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-297750435), "MQJMS6097");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-597439962), "MQJMS0003");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(556454374), "MQJMS6105");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1422303942), "MQJMS6106");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1923708604), "MQJMS6115");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1924738140), "MQJMS6116");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(231319338), "MQJMS6117");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(166257773), "MQJMS6118");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(800870265), "MQJMS6119");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(793507705), "MQJMS6120");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-179745901), "MQJMS6121");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-873358984), "MQJMS6228");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1015179332), "MQJMS6229");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-210787062), "MQJMS6232");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1200843245), "MQJMS6233");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1617888306), "MQJMS6234");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-980208654), "MQJMS6235");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1374292958), "MQJMS6236");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1090247690), "MQJMS6237");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(475213519), "MQJMS6238");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(447680256), "MQJMS6239");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(906763490), "MQJMS6240");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(404727568), "MQJMS6241");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(973908005), "MQJMS6242");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1954331796), "MQJMS6243");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(61872650), "MQJMS6244");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(142186165), "MQJMS6245");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1462961341), "MQJMS6246");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-2052046540), "MQJMS6247");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1090878551), "MQJMS6248");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1817627243), "MQJMS6249");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(848340020), "MQJMS6250");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1005717551), "MQJMS6251");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-943238968), "MQJMS6252");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(269306113), "MQJMS6040");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1266173347), "MQJMS6041");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(347943087), "MQJMS6056");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(754669422), "MQJMS6057");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1104995892), "MQJMS6058");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(111981380), "MQJMS6059");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(322992620), "MQJMS6060");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(32172136), "MQJMS6061");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-359372290), "MQJMS6062");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1024325086), "MQJMS6063");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1124040193), "MQJMS6064");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1612396596), "MQJMS6065");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1714011970), "MQJMS6066");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-405169512), "MQJMS6067");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1623779279), "MQJMS6350");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1368123826), "MQJMS6068");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-412851445), "MQJMS6069");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-784342957), "MQJMS6070");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-402291761), "MQJMS6071");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(698806460), "MQJMS6072");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(1472973823), "MQJMS6073");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-2048318799), "MQJMS6351");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-1155560158), "MQJMS6312");
+			MQJMSTranslator.disthubMsgMap.put(java.lang.Integer.valueOf(-117071853), "MQJMS1106");
 		}
 	}
 }
