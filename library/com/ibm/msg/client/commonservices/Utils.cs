@@ -138,7 +138,7 @@ namespace com.ibm.msg.client.commonservices
             {
                 // The signed view of 0xFF is -1, and adding 256 brings it back to 255. The output
                 // therefore always uses unsigned values from 0 to 255.
-                int num = (int)((sbyte)bArray[i]);
+                int num = (sbyte)bArray[i];
                 if (num < 0)
                 {
                     num += 256;
@@ -428,7 +428,7 @@ namespace com.ibm.msg.client.commonservices
                 java.lang.StringBuffer stringBuffer3 = new java.lang.StringBuffer();
                 for (int j = i; j < num; j++)
                 {
-                    int num2 = (int)((sbyte)toDump[j]);
+                    int num2 = (sbyte)toDump[j];
                     // Maps the signed value into the range 0 to 255, so -1 becomes 255.
                     num2 = (num2 + 256) % 256;
                     int num3 = num2 / 16;

@@ -35,7 +35,7 @@ namespace com.ibm.msg.client.jms
 		// each null case separately.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SignatureAttribute("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/util/Map<Ljava/lang/String;+Ljava/lang/Object;>;)V")]
-		[LineNumberTableAttribute(new byte[]{(byte) 41, (byte) 106, (byte) 103, (byte) 223, (byte) 13, (byte) 103, (byte) 104, (byte) 104, (byte) 103, (byte) 178})]
+		[LineNumberTableAttribute(new byte[]{ 41, 106, 103, 223, 13, 103, 104, 104, 103, 178 })]
 		public DetailedInvalidClientIDException(string message, string id, string explanation, string useraction, java.util.Map inserts) : 
 			base(message, id)
 		{
@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTableAttribute(new byte[]{(byte) 65, (byte) 103, (byte) 187})]
+		[LineNumberTableAttribute(new byte[]{ 65, 103, 187 })]
 		public virtual string getExplanation()
 		{
 			if (Trace.isOn)
@@ -68,7 +68,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTableAttribute(new byte[]{(byte) 80, (byte) 103, (byte) 187})]
+		[LineNumberTableAttribute(new byte[]{ 80, 103, 187 })]
 		public virtual string getUserAction()
 		{
 			if (Trace.isOn)
@@ -79,7 +79,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTableAttribute(new byte[]{(byte) 99, (byte) 103, (byte) 186, (byte) 105, (byte) 103, (byte) 178, (byte) 130, (byte) 114, (byte) 103, (byte) 178})]
+		[LineNumberTableAttribute(new byte[]{ 99, 103, 186, 105, 103, 178, 130, 114, 103, 178 })]
 		public virtual string getValue(string insertKey)
 		{
 			if (Trace.isOn)
@@ -114,7 +114,7 @@ namespace com.ibm.msg.client.jms
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SignatureAttribute("()Ljava/util/Iterator<Ljava/lang/String;>;")]
-		[LineNumberTableAttribute(new byte[]{(byte) 160, (byte) 64, (byte) 103, (byte) 144, (byte) 105, (byte) 103, (byte) 178, (byte) 130, (byte) 113, (byte) 103, (byte) 178})]
+		[LineNumberTableAttribute(new byte[]{ 160, 64, 103, 144, 105, 103, 178, 130, 113, 103, 178 })]
 		public virtual java.util.Iterator getKeys()
 		{
 			if (Trace.isOn)
@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTableAttribute(new byte[]{(byte) 160, (byte) 89, (byte) 103, (byte) 186, (byte) 135, (byte) 255, (byte) 0, (byte) 72, (byte) 226, (byte) 58, (byte) 97, (byte) 103, (byte) 241, (byte) 69, (byte) 103, (byte) 176})]
+		[LineNumberTableAttribute(new byte[]{ 160, 89, 103, 186, 135, 255, 0, 72, 226, 58, 97, 103, 241, 69, 103, 176 })]
 		public override void setLinkedException(java.lang.Exception ex)
 		{
 			if (Trace.isOn)
@@ -178,7 +178,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTableAttribute(new byte[]{(byte) 160, (byte) 117, (byte) 135, (byte) 104, (byte) 191, (byte) 7, (byte) 104, (byte) 191, (byte) 7})]
+		[LineNumberTableAttribute(new byte[]{ 160, 117, 135, 104, 191, 7, 104, 191, 7 })]
 		public override string toString()
 		{
 			// Unlike the illegal-state variant, the extras are joined with single spaces on one
@@ -201,7 +201,7 @@ namespace com.ibm.msg.client.jms
 		// decides what is rebuilt on the other side.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[ThrowsAttribute(new string[] {"java.io.ObjectStreamException"})]
-		[LineNumberTableAttribute(new byte[]{(byte) 160, (byte) 139, (byte) 103, (byte) 176, (byte) 103, (byte) 103, (byte) 177})]
+		[LineNumberTableAttribute(new byte[]{ 160, 139, 103, 176, 103, 103, 177 })]
 		private object writeReplace()
 		{
 			if (Trace.isOn)
@@ -219,7 +219,7 @@ namespace com.ibm.msg.client.jms
 		}
 		
 		// static initializer
-		[LineNumberTableAttribute(new byte[]{(byte) 159, (byte) 188, (byte) 103, (byte) 187})]
+		[LineNumberTableAttribute(new byte[]{ 159, 188, 103, 187 })]
 		static DetailedInvalidClientIDException()
 		{
             // Records the source identity in the trace once, when the type is first used.

@@ -23,8 +23,8 @@ namespace com.ibm.msg.client.jms {
 			// Tracing is guarded by Trace.isOn so the argument array is only built when tracing is
 			// enabled.
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
-				",String,String,String,Map<String , ? extends Object>)", (object[]) new object[]{(object) message, (object) id, (object) explanation, (object) useraction, (object) inserts});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
+				",String,String,String,Map<String , ? extends Object>)", new object[] { message, id, explanation, useraction, inserts });
 			// Explanation, user action and inserts are stored as given, with no copy and no null
 			// check; every getter and toString must therefore allow null.
 			this.explanation = explanation;
@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.jms {
 			// show through getValue and getKeys.
 			this.inserts = inserts;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "<init>(String" +
 				",String,String,String,Map<String , ? extends Object>)");
 		}
 		
@@ -55,14 +55,14 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 139, 103, 176, 103, 103, 177})]
 		private object writeReplace() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
 				"place()");
 			// Java serialization writes the factory object in place of this exception, so the
 			// receiving side gets whatever exception the factory rebuilds rather than this class.
-			JmsExceptionFactory jef = new JmsExceptionFactory((System.Exception) this);
+			JmsExceptionFactory jef = new JmsExceptionFactory(this);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
-				"place()", (object) jef);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "writeRe" +
+				"place()", jef);
 			return jef;
 		}
 		
@@ -80,8 +80,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{66, 103, 187})]
 		public virtual string getExplanation() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getExpl" +
-				"anation()", "getter", (object) explanation);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getExpl" +
+				"anation()", "getter", explanation);
 			return explanation;
 		}
 		
@@ -95,8 +95,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{81, 103, 187})]
 		public virtual string getUserAction() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getUser" +
-				"Action()", "getter", (object) useraction);
+				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getUser" +
+				"Action()", "getter", useraction);
 			return useraction;
 		}
 		
@@ -111,22 +111,22 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{100, 103, 186, 105, 103, 178, 130, 114, 103, 178})]
 		public virtual string getValue(string insertKey) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
-				"e(String)", (object[]) new object[]{(object) insertKey});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
+				"e(String)", new object[] { insertKey });
 			// With no inserts map at all, null is returned for every key, the same result as a key
 			// that is missing from a map.
-			if (null == (object) inserts) {
+			if (null == inserts) {
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
-					"e(String)", (object) null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
+					"e(String)", null, 1);
 				return null;
 			}
 			// The cast to string throws if the value stored under this key is not a string, even
 			// though the map's declared value type allows any object.
-			string _insertValue = (string) inserts.get((object) insertKey);
+			string _insertValue = (string) inserts.get(insertKey);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
-				"e(String)", (object) _insertValue, 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getValu" +
+				"e(String)", _insertValue, 2);
 			return _insertValue;
 		}
 		
@@ -140,22 +140,22 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 65, 103, 176, 105, 103, 178, 130, 113, 103, 178})]
 		public virtual java.util.Iterator getKeys() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
 				"()");
 			// Callers must check for null here: with no inserts map there is no iterator, not an
 			// empty one.
-			if (null == (object) inserts) {
+			if (null == inserts) {
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
-					"()", (object) null, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
+					"()", null, 1);
 				return null;
 			}
 			// The iterator runs over the live key set, so changing the map while iterating can
 			// fail in the usual Java way.
 			java.util.Iterator _key = inserts.keySet().iterator();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
-				"()", (object) _key, 2);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "getKeys" +
+				"()", _key, 2);
 			return _key;
 		}
 		
@@ -168,8 +168,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{160, 91, 103, 186, 135, 255, 0, 72, 226, 58, 97, 103, 241, 69, 103, 176})]
 		public override void setLinkedException(java.lang.Exception ex) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
-				"edException(Exception)", (object[]) new object[]{(object) ex});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
+				"edException(Exception)", new object[] { ex });
 			// The JMS linked exception is set first, so it is kept even if setting the cause below
 			// fails.
 			base.setLinkedException(ex);
@@ -177,7 +177,7 @@ namespace com.ibm.msg.client.jms {
 				// The same exception is also made the standard cause, so ordinary cause chains
 				// show it too. Setting a cause twice, or setting the exception as its own cause,
 				// throws.
-				java.lang.Throwable.instancehelper_initCause((System.Exception) this, (System.Exception) ex);
+				java.lang.Throwable.instancehelper_initCause(this, ex);
 			}
 			catch (System.Exception e) {
 				// A failure to set the cause is traced and otherwise ignored; only errors that do
@@ -190,12 +190,12 @@ namespace com.ibm.msg.client.jms {
 				}
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
-						"edException(Exception)", (System.Exception) mapped);
+						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
+						"edException(Exception)", mapped);
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object) this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedInvalidDestinationException", "setLink" +
 				"edException(Exception)");
 		}
 		
@@ -264,8 +264,8 @@ namespace com.ibm.msg.client.jms {
 		[IKVM.Attributes.LineNumberTable(new byte[]{159, 189, 103, 187})]
 		static DetailedInvalidDestinationException() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			    com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedInvalidDestinationException", "static", "SCCS id", (object) ("@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.clie" +
-			    "nt.jms/src/com/ibm/msg/client/jms/DetailedInvalidDestinationException.java"));
+			    com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedInvalidDestinationException", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.clie" +
+                "nt.jms/src/com/ibm/msg/client/jms/DetailedInvalidDestinationException.java");
 		}
 		
 		#endregion

@@ -194,7 +194,7 @@ namespace com.ibm.msg.client.jms
 		/// Serialization writes a JmsExceptionFactory in place of this object, so the stream holds
 		/// the factory form rather than these fields directly.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Throws(((global::System.String) "java.io.ObjectStreamException"))]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Throws("java.io.ObjectStreamException")]
 		private global::System.Object writeReplace()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

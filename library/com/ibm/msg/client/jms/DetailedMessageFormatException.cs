@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.jms
 		/// This exception is serialized as a JmsExceptionFactory built from it, not as its own
 		/// fields.
 		/// </summary>
-		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Throws(((global::System.String) "java.io.ObjectStreamException"))]
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining), global::IKVM.Attributes.Throws("java.io.ObjectStreamException")]
 		private global::System.Object writeReplace()
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.jms {
         )]
         public virtual string getExplanation() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getExplanation()", "getter", (object)explanation);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getExplanation()", "getter", explanation);
 
             }
             return explanation;
@@ -90,7 +90,7 @@ namespace com.ibm.msg.client.jms {
         )]
         public virtual string getUserAction() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getUserAction()", "getter", (object)useraction);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getUserAction()", "getter", useraction);
 
             }
             return useraction;
@@ -119,7 +119,7 @@ namespace com.ibm.msg.client.jms {
             // null as both "no map" and "no such key".
             if (null == inserts) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getValue(String)", (object)null, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getValue(String)", null, 1);
 
                 }
                 return null;
@@ -127,7 +127,7 @@ namespace com.ibm.msg.client.jms {
             // A missing key gives null. A non-string value makes this cast throw.
             string value = (string)inserts.@get(insertKey);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getValue(String)", (object)value, 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getValue(String)", value, 2);
 
             }
             return value;
@@ -157,7 +157,7 @@ namespace com.ibm.msg.client.jms {
             // null before iterating.
             if (null == inserts) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getKeys()", (object)null, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getKeys()", null, 1);
 
                 }
                 return null;
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.jms {
             // iteration can make the iterator fail.
             java.util.Iterator keys = inserts.keySet().iterator();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getKeys()", (object)keys, 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "getKeys()", keys, 2);
 
             }
             return keys;
@@ -270,7 +270,7 @@ namespace com.ibm.msg.client.jms {
             // therefore goes through JmsExceptionFactory, not through this class's fields.
             JmsExceptionFactory exceptionFactory = new JmsExceptionFactory(this);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "writeReplace()", (object)exceptionFactory);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotReadableException", "writeReplace()", exceptionFactory);
 
             }
             return exceptionFactory;
@@ -284,7 +284,7 @@ namespace com.ibm.msg.client.jms {
         )]
         static DetailedMessageNotReadableException() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedMessageNotReadableException", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedMessageNotReadableException.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedMessageNotReadableException", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedMessageNotReadableException.java");
 
             }
         }

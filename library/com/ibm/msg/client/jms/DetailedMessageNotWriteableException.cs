@@ -75,7 +75,7 @@ namespace com.ibm.msg.client.jms {
         )]
         public virtual string getExplanation() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getExplanation()", "getter", (object)explanation);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getExplanation()", "getter", explanation);
 
             }
             return explanation;
@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.jms {
         )]
         public virtual string getUserAction() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getUserAction()", "getter", (object)useraction);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getUserAction()", "getter", useraction);
 
             }
             return useraction;
@@ -118,7 +118,7 @@ namespace com.ibm.msg.client.jms {
             // null as both "no map" and "no such key".
             if (null == inserts) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getValue(String)", (object)null, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getValue(String)", null, 1);
 
                 }
                 return null;
@@ -126,7 +126,7 @@ namespace com.ibm.msg.client.jms {
             // A missing key gives null. A non-string value makes this cast throw.
             string value = (string)inserts.@get(insertKey);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getValue(String)", (object)value, 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getValue(String)", value, 2);
 
             }
             return value;
@@ -156,7 +156,7 @@ namespace com.ibm.msg.client.jms {
             // null before iterating.
             if (null == inserts) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getKeys()", (object)null, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getKeys()", null, 1);
 
                 }
                 return null;
@@ -165,7 +165,7 @@ namespace com.ibm.msg.client.jms {
             // iteration can make the iterator fail.
             java.util.Iterator keys = inserts.keySet().iterator();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getKeys()", (object)keys, 2);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "getKeys()", keys, 2);
 
             }
             return keys;
@@ -269,7 +269,7 @@ namespace com.ibm.msg.client.jms {
             // therefore goes through JmsExceptionFactory, not through this class's fields.
             JmsExceptionFactory exceptionFactory = new JmsExceptionFactory(this);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "writeReplace()", (object)exceptionFactory);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "writeReplace()", exceptionFactory);
 
             }
             return exceptionFactory;
@@ -283,7 +283,7 @@ namespace com.ibm.msg.client.jms {
         )]
         static DetailedMessageNotWriteableException() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedMessageNotWriteableException.java");
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.DetailedMessageNotWriteableException", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedMessageNotWriteableException.java");
 
             }
         }

@@ -93,7 +93,7 @@ namespace com.ibm.msg.client.jms {
 			}
 			// With no insert map there is nothing to look up, so the method returns null rather
 			// than failing on the map.
-			if (null == (object)inserts) {
+			if (null == inserts) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "getValue(String)", null, 1);
 				}
@@ -102,7 +102,7 @@ namespace com.ibm.msg.client.jms {
 			// The cast assumes every insert value is a string. A value of any other type fails
 			// here even though the map is declared to hold any object. A missing key also gives
 			// null, so callers cannot tell it apart from an absent map.
-			string text = (string)inserts.get((object)insertKey);
+			string text = (string)inserts.get(insertKey);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "getValue(String)", text, 2);
 			}
@@ -121,7 +121,7 @@ namespace com.ibm.msg.client.jms {
 			}
 			// A null map gives a null iterator, not an empty one, so callers must check before
 			// iterating.
-			if (null == (object)inserts) {
+			if (null == inserts) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "getKeys()", null, 1);
 				}
@@ -164,7 +164,7 @@ namespace com.ibm.msg.client.jms {
 				global::java.lang.Exception ex4 = ex3;
 				global::java.lang.Exception ex5 = ex4;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "setLinkedException(Exception)", (global::System.Exception)ex5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "setLinkedException(Exception)", ex5);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -199,7 +199,7 @@ namespace com.ibm.msg.client.jms {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "writeReplace()");
 			}
-			global::com.ibm.msg.client.jms.JmsExceptionFactory result = new global::com.ibm.msg.client.jms.JmsExceptionFactory((global::System.Exception)this);
+			global::com.ibm.msg.client.jms.JmsExceptionFactory result = new global::com.ibm.msg.client.jms.JmsExceptionFactory(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedResourceAllocationException", "writeReplace()", result);
 			}

@@ -96,7 +96,7 @@ namespace com.ibm.msg.client.jms {
 				});
 			}
 			// Without an insert map the lookup returns null instead of throwing.
-			if (null == (object)inserts) {
+			if (null == inserts) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "getValue(String)", null, 1);
 				}
@@ -104,7 +104,7 @@ namespace com.ibm.msg.client.jms {
 			}
 			// Values are cast to string, so a non-string value in the map throws here. A missing
 			// key and a missing map both produce null.
-			string text = (string)inserts.get((object)insertKey);
+			string text = (string)inserts.get(insertKey);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "getValue(String)", text, 2);
 			}
@@ -123,7 +123,7 @@ namespace com.ibm.msg.client.jms {
 			}
 			// A null map yields a null iterator rather than an empty one, so callers must test for
 			// null before looping.
-			if (null == (object)inserts) {
+			if (null == inserts) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "getKeys()", null, 1);
 				}
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.jms {
 				global::java.lang.Exception ex4 = ex3;
 				global::java.lang.Exception ex5 = ex4;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "setLinkedException(Exception)", (global::System.Exception)ex5);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "setLinkedException(Exception)", ex5);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -201,7 +201,7 @@ namespace com.ibm.msg.client.jms {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "writeReplace()");
 			}
-			global::com.ibm.msg.client.jms.JmsExceptionFactory result = new global::com.ibm.msg.client.jms.JmsExceptionFactory((global::System.Exception)this);
+			global::com.ibm.msg.client.jms.JmsExceptionFactory result = new global::com.ibm.msg.client.jms.JmsExceptionFactory(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.DetailedTransactionInProgressException", "writeReplace()", result);
 			}

@@ -21,7 +21,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(@"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"static", @"SCCS id", ((object) @"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedTransactionRolledBackException.java"));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(@"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"static", @"SCCS id", @"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms/src/com/ibm/msg/client/jms/DetailedTransactionRolledBackException.java");
 			}
 		}
 		
@@ -32,7 +32,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"<init>(String,String,String,String,Map<String , ? extends Object>)", new object[] { message, id, explanation, useraction, inserts });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"<init>(String,String,String,String,Map<String , ? extends Object>)", new object[] { message, id, explanation, useraction, inserts });
 			}
 			this.explanation = explanation;
 			this.useraction = useraction;
@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.jms
 			this.inserts = inserts;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"<init>(String,String,String,String,Map<String , ? extends Object>)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"<init>(String,String,String,String,Map<String , ? extends Object>)");
 			}
 		}
 		
@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getExplanation()", @"getter", ((object) this.explanation));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getExplanation()", @"getter", explanation);
 			}
 			return this.explanation;
 		}
@@ -62,7 +62,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getUserAction()", @"getter", ((object) this.useraction));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getUserAction()", @"getter", useraction);
 			}
 			return this.useraction;
 		}
@@ -73,7 +73,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", new object[] { insertKey });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", new object[] { insertKey });
 			}
 			// Inserts may be null when the constructor was given none, so lookups return null
 			// instead of failing.
@@ -81,17 +81,17 @@ namespace com.ibm.msg.client.jms
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", ((object) null), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", null, 1);
 				}
 				return null;
 			}
 			// The cast assumes every insert value is a string. The map is typed to hold any
 			// object, so a value of another type makes this throw. An absent key returns null, the
 			// same as when there is no map at all.
-			global::System.String value = ((global::System.String) this.inserts.get(((object) insertKey)));
+			global::System.String value = ((global::System.String) this.inserts.get(insertKey));
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", ((object) value), 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getValue(String)", value, 2);
 			}
 			return value;
 		}
@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()");
 			}
 			// With no inserts this returns null rather than an empty iterator, so callers must
 			// check for null before iterating.
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.jms
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()", ((object) null), 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()", null, 1);
 				}
 				return null;
 			}
@@ -120,7 +120,7 @@ namespace com.ibm.msg.client.jms
 			global::java.util.Iterator keys = this.inserts.keySet().iterator();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()", ((object) keys), 2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"getKeys()", keys, 2);
 			}
 			return keys;
 		}
@@ -131,7 +131,7 @@ namespace com.ibm.msg.client.jms
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)", new object[] { ex });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)", new object[] { ex });
 			}
 			// The base call runs first, so the linked exception is kept even when setting the
 			// cause below fails.
@@ -141,7 +141,7 @@ namespace com.ibm.msg.client.jms
 				// Also records the linked exception as the standard cause, so cause-chain walkers
 				// see it. If initCause fails, the linked exception set above still stands and the
 				// method returns normally.
-				global::java.lang.Throwable.instancehelper_initCause(((global::System.Exception) this), ((global::System.Exception) ex));
+				global::java.lang.Throwable.instancehelper_initCause(this, ex);
 			}
 			catch (global::System.Exception caught)
 			{
@@ -153,12 +153,12 @@ namespace com.ibm.msg.client.jms
 				global::java.lang.Exception e = mapped;
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)", ((global::System.Exception) e));
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)", e);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"setLinkedException(Exception)");
 			}
 		}
 		
@@ -190,12 +190,12 @@ namespace com.ibm.msg.client.jms
 			// stream never holds this class's own fields.
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"writeReplace()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"writeReplace()");
 			}
-			global::com.ibm.msg.client.jms.JmsExceptionFactory factory = new global::com.ibm.msg.client.jms.JmsExceptionFactory(((global::System.Exception) this));
+			global::com.ibm.msg.client.jms.JmsExceptionFactory factory = new global::com.ibm.msg.client.jms.JmsExceptionFactory(this);
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object) this), @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"writeReplace()", ((object) factory));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, @"com.ibm.msg.client.jms.DetailedTransactionRolledBackException", @"writeReplace()", factory);
 			}
 			return factory;
 		}

@@ -145,7 +145,7 @@ namespace com.ibm.msg.client.services
 			try
 			{
 				// The lookup is made by type alone, with a null map as the second argument.
-				components = componentManager.getComponents(type, (HashMap)null);
+				components = componentManager.getComponents(type, null);
 			}
 			catch (CSIException exception)
 			{
@@ -187,7 +187,7 @@ namespace com.ibm.msg.client.services
 			// Unlike the typed overloads, this one has no catch for CSIException, so any exception
 			// from this call reaches the caller.
 			ComponentManager componentManager = ComponentManager.getInstance();
-			com.ibm.msg.client.commonservices.componentmanager.Component[] components = componentManager.getComponents((HashMap)null);
+			com.ibm.msg.client.commonservices.componentmanager.Component[] components = componentManager.getComponents(null);
 			Version.Component[] comps = convertComponents(components);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -265,7 +265,7 @@ namespace com.ibm.msg.client.services
 			com.ibm.msg.client.commonservices.componentmanager.Component[] components = null;
 			try
 			{
-				components = componentManager.getComponents(type, (HashMap)null);
+				components = componentManager.getComponents(type, null);
 			}
 			catch (CSIException exception)
 			{

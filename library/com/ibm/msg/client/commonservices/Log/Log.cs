@@ -53,7 +53,7 @@ namespace com.ibm.msg.client.commonservices.Log
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "static", "SCCS id", sccsid);
 			}
 			isOn = false;
 			currentLogger = null;
@@ -96,7 +96,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock("com.ibm.msg.client.commonservices.Log.Log", "static()", (global::System.Exception) ex);
+					Trace.catchBlock("com.ibm.msg.client.commonservices.Log.Log", "static()", ex);
 				}
 			}
 			if (Trace.isOn)
@@ -117,7 +117,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			{
 				Trace.entry("com.ibm.msg.client.commonservices.Log.Log", "logNLS(String,String,String)", new object[] {parentClassName, methodSignature, NLSMessage});
 			}
-			logNLSInternal((object) null, parentClassName, methodSignature, NLSMessage);
+			logNLSInternal(null, parentClassName, methodSignature, NLSMessage);
 			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "logNLS(String,String,String)");
@@ -137,7 +137,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			{
 				Trace.entry("com.ibm.msg.client.commonservices.Log.Log", "log(String,String,String,HashMap<String , ? extends Object>)", new object[] {parentClassName, methodSignature, key, inserts});
 			}
-			logInternal((object) null, parentClassName, methodSignature, key, inserts);
+			logInternal(null, parentClassName, methodSignature, key, inserts);
 			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "log(String,String,String,HashMap<String , ? extends Object>)");
@@ -186,7 +186,7 @@ namespace com.ibm.msg.client.commonservices.Log
 				{
 					if (Trace.isOn)
 					{
-						Trace.catchBlock("com.ibm.msg.client.commonservices.Log.Log", "initialize()", (global::System.Exception) ex);
+						Trace.catchBlock("com.ibm.msg.client.commonservices.Log.Log", "initialize()", ex);
 					}
 					// When CommonServices is not ready yet, a startup or null logger stands in. A
 					// listener is added only once, so repeated failed attempts do not stack up
@@ -207,7 +207,7 @@ namespace com.ibm.msg.client.commonservices.Log
 					}
 					if (Trace.isOn)
 					{
-						Trace.throwing("com.ibm.msg.client.commonservices.Log.Log", "initialize()", (global::System.Exception) ex);
+						Trace.throwing("com.ibm.msg.client.commonservices.Log.Log", "initialize()", ex);
 					}
 					throw;
 				}
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.commonservices.Log
 					// example after setCSPLog supplied a new one. isOn is held false while the new
 					// logger initializes, so a log call in the meantime is dropped rather than
 					// sent to a logger that is not ready.
-					if ((object) currentLogger != (object) functionalLogger)
+					if (currentLogger != functionalLogger)
 					{
 						isOn = false;
 						currentLogger = functionalLogger;
@@ -384,7 +384,7 @@ namespace com.ibm.msg.client.commonservices.Log
 					endLogging();
 					global::java.util.HashMap ffstInfo = new global::java.util.HashMap();
 					ffstInfo.put("exception", logFailure);
-					Trace.ffst("com.ibm.msg.client.commonservices.Log.Log", "LogDataInternal(Object, String, String, String, HashMap)", "XC006001", ffstInfo, (global::java.lang.Class) null);
+					Trace.ffst("com.ibm.msg.client.commonservices.Log.Log", "LogDataInternal(Object, String, String, String, HashMap)", "XC006001", ffstInfo, null);
 				}
 				finally
 				{
@@ -470,7 +470,7 @@ namespace com.ibm.msg.client.commonservices.Log
 				buffer.append(global::java.lang.Throwable.instancehelper_toString(current));
 				buffer.append(lineSeparator);
 				buffer.append(padTitle(global::com.ibm.msg.client.commonservices.nls.NLSServices.getMessage("JMSCS0012")));
-				buffer.append((object) global::java.lang.Object.instancehelper_getClass(current));
+				buffer.append(global::java.lang.Object.instancehelper_getClass(current));
 				buffer.append(lineSeparator);
 				dumpStackTrace(current, buffer);
 				current = global::java.lang.Throwable.instancehelper_getCause(current);
@@ -546,7 +546,7 @@ namespace com.ibm.msg.client.commonservices.Log
 					endLogging();
 					global::java.util.HashMap ffstInfo = new global::java.util.HashMap();
 					ffstInfo.put("exception", logFailure);
-					Trace.ffst("com.ibm.msg.client.commonservices.Log.Log", "LogNLSInternal(Object, String, String, String)", "XC006002", ffstInfo, (global::java.lang.Class) null);
+					Trace.ffst("com.ibm.msg.client.commonservices.Log.Log", "LogNLSInternal(Object, String, String, String)", "XC006002", ffstInfo, null);
 				}
 				finally
 				{
@@ -658,11 +658,11 @@ namespace com.ibm.msg.client.commonservices.Log
 			// Private constructor: the class is only used through its static members.
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.msg.client.commonservices.Log.Log", "<init>()");
+				Trace.entry(this, "com.ibm.msg.client.commonservices.Log.Log", "<init>()");
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.msg.client.commonservices.Log.Log", "<init>()");
+				Trace.exit(this, "com.ibm.msg.client.commonservices.Log.Log", "<init>()");
 			}
 		}
 
@@ -678,7 +678,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			bool on = isOn;
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "getOn()", "getter", (object) global::java.lang.Boolean.valueOf(on));
+				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "getOn()", "getter", global::java.lang.Boolean.valueOf(on));
 			}
 			return on;
 		}
@@ -713,7 +713,7 @@ namespace com.ibm.msg.client.commonservices.Log
 		{
 			if (Trace.isOn)
 			{
-				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "setCSPLog(CSPLog)", "setter", (object) newLogr);
+				Trace.data("com.ibm.msg.client.commonservices.Log.Log", "setCSPLog(CSPLog)", "setter", newLogr);
 			}
 			// A null argument falls back to the shared null logger, so functionalLogger is never
 			// null after this call.
@@ -754,7 +754,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "getCSPLog()", (object) functionalLogger, 2);
+				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "getCSPLog()", functionalLogger, 2);
 			}
 			return functionalLogger;
 		}
@@ -792,7 +792,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			{
 				Trace.entry("com.ibm.msg.client.commonservices.Log.Log", "log(Object,String,String,HashMap<String , ? extends Object>)", new object[] {parentClass, methodSignature, key, inserts});
 			}
-			logInternal(parentClass, (string) null, methodSignature, key, inserts);
+			logInternal(parentClass, null, methodSignature, key, inserts);
 			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "log(Object,String,String,HashMap<String , ? extends Object>)");
@@ -812,7 +812,7 @@ namespace com.ibm.msg.client.commonservices.Log
 			{
 				Trace.entry("com.ibm.msg.client.commonservices.Log.Log", "logNLS(Object,String,String)", new object[] {parentClass, methodSignature, NLSMessage});
 			}
-			logNLSInternal(parentClass, (string) null, methodSignature, NLSMessage);
+			logNLSInternal(parentClass, null, methodSignature, NLSMessage);
 			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.msg.client.commonservices.Log.Log", "logNLS(Object,String,String)");

@@ -26,7 +26,7 @@ return this.table.containsKey(key);
 return this.table.get(key);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(134)]public override int  hashCode(){
-return java.lang.Object.instancehelper_hashCode((object)this.table);
+return java.lang.Object.instancehelper_hashCode(table);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(144)]public virtual bool  isEmpty() {
 return this.table.isEmpty();
@@ -51,53 +51,53 @@ return this.table.remove(key);
 return this.table.size();
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(220)]public override string  toString(){
-return java.lang.Object.instancehelper_toString((object)this.table);
+return java.lang.Object.instancehelper_toString(table);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 113, 103, 186, 109, 103, 182})]public virtual bool  containsValue(object value) {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "containsValue(Object)", new object[]{
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "containsValue(Object)", new object[]{
 value});
 }
 bool flag = this.table.containsValue(value);
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "containsValue(Object)", (object)global::java.lang.Boolean.valueOf(flag));
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "containsValue(Object)", global::java.lang.Boolean.valueOf(flag));
 }
 return flag;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Signature("()Ljava/util/Set<Ljava/util/Map$Entry<TK;TV;>;>;")][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 129, 103, 176, 108, 103, 177})]public virtual global::java.util.Set  entrySet() {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "entrySet()", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "entrySet()", new object[0]);
 }
 global::java.util.Set set = this.table.entrySet();
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "entrySet()", (object)set);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "entrySet()", set);
 }
 return set;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Signature("(Ljava/util/Map<+TK;+TV;>;)V")][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 145, 103, 186, 108, 103, 178})]public virtual void  putAll(global::java.util.Map arg0) {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "putAll(Map)", new object[]{
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "putAll(Map)", new object[]{
 arg0});
 }
 this.table.putAll(arg0);
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "putAll(Map)", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "putAll(Map)", new object[0]);
 }
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Signature("()Ljava/util/Collection<TV;>;")][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 161, 103, 144, 108, 103, 177})]public virtual global::java.util.Collection  values() {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "values()", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "values()", new object[0]);
 }
 global::java.util.Collection collection = this.table.values();
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "values()", (object)collection);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.collections.CSHashtable", "values()", collection);
 }
 return collection;
 }
 static CSHashtable() {
 {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.collections.CSHashtable", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/collections/CSHashtable.java");
+global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.collections.CSHashtable", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/collections/CSHashtable.java");
 }
 }
 
@@ -107,17 +107,17 @@ global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.c
 return global::java.io.Serializable.Cast(a);
 }
 [global::IKVM.Attributes.HideFromJava]bool global::java.util.Map.equals(object obj){
-return java.lang.Object.instancehelper_equals((object)this, obj);
+return java.lang.Object.instancehelper_equals(this, obj);
 }
 [global::System.Security.SecurityCritical]
 [global::IKVM.Attributes.HideFromJava]protected virtual void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context){
-global::ikvm.@internal.Serialization.writeObject((object)this, info);
+global::ikvm.@internal.Serialization.writeObject(this, info);
 }
 void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo param0, global::System.Runtime.Serialization.StreamingContext param1){GetObjectData(param0, param1);}
 [global::IKVM.Attributes.HideFromJava]protected CSHashtable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context){
 
 {
-global::ikvm.@internal.Serialization.readObject((object)this, info);
+global::ikvm.@internal.Serialization.readObject(this, info);
 }
 }
 }

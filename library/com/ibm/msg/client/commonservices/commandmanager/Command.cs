@@ -32,13 +32,13 @@ finally{
 global::System.Threading.Monitor.Exit(stateLock);
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "getState()", "getter", (object)global::java.lang.Integer.valueOf(result));
+global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "getState()", "getter", global::java.lang.Integer.valueOf(result));
 }
 return result;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Throws(new string[]{"java.lang.Exception"})][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 79, 103, 191, 0, 109, 105, 103, 162, 139, 103, 103, 177, 135, 111, 103, 176})]public virtual void  setState(int state){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", new object[]{
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", new object[]{
 global::java.lang.Integer.valueOf(state)});
 }
 object stateLock;
@@ -51,7 +51,7 @@ else{
 string msg = global::com.ibm.msg.client.commonservices.nls.NLSServices.getMessage("JMSCS0015");
 global::com.ibm.msg.client.commonservices.CSIException t = new global::com.ibm.msg.client.commonservices.CSIException(msg);
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", t);
+global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", t);
 }
 throw t;
 }
@@ -60,7 +60,7 @@ finally{
 global::System.Threading.Monitor.Exit(stateLock);
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setState(int)", new object[0]);
 }
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{78, 103, 185, 102, 114, 159, 1, 103, 176})]public static global::com.ibm.msg.client.commonservices.commandmanager.Command  createCommand(string commandType) {
@@ -69,28 +69,28 @@ global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.
 commandType});
 }
 global::com.ibm.msg.client.commonservices.commandmanager.Command command = new global::com.ibm.msg.client.commonservices.commandmanager.Command();
-command.parameters.put((object)"cmd", (object)commandType);
+command.parameters.put("cmd", commandType);
 command.uid = new global::java.lang.StringBuilder().append(global::java.lang.System.currentTimeMillis()).append(commandType).toString();
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.commonservices.commandmanager.Command", "createCommand(String)", (object)command);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.commonservices.commandmanager.Command", "createCommand(String)", command);
 }
 return command;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{127, 103, 187})]public virtual string  getUID(){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "getUID()", "getter", (object)this.uid);
+global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "getUID()", "getter", uid);
 }
 return this.uid;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 113, 103, 182, 109, 105, 114, 135, 143})]public virtual void  setFailed(global::java.lang.Exception exception){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setFailed(Exception)", "setter", (object)exception);
+global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "setFailed(Exception)", "setter", exception);
 }
 object stateLock;
 global::System.Threading.Monitor.Enter(stateLock = this.stateLock);
 try{
 if(this.state < 4){
-this.results.put((object)"exc", (object)exception);
+this.results.put("exc", exception);
 this.state = 4;
 }
 }
@@ -100,7 +100,7 @@ global::System.Threading.Monitor.Exit(stateLock);
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 133, 103, 144, 162, 102, 135, 140, 140, 140, 140, 254, 76, 226, 54, 98, 103, 242, 73, 103, 177})]public virtual byte[]  flatten(){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", new object[0]);
 }
 byte[] bytes = default(byte[]);
 global::java.io.ByteArrayOutputStream baos = default(global::java.io.ByteArrayOutputStream);
@@ -108,10 +108,10 @@ global::java.io.ObjectOutputStream oos = default(global::java.io.ObjectOutputStr
 try{
 baos = new global::java.io.ByteArrayOutputStream();
 oos = new global::java.io.ObjectOutputStream(baos);
-oos.writeObject((object)this.parameters);
-oos.writeObject((object)this.results);
+oos.writeObject(parameters);
+oos.writeObject(results);
 oos.writeInt(this.getState());
-oos.writeObject((object)this.uid);
+oos.writeObject(uid);
 bytes = baos.toByteArray();
 }
 catch(global::System.Exception caught){
@@ -120,17 +120,17 @@ if(e == null){
 throw;
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", e);
+global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", e);
 }
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", (object)bytes);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "flatten()", bytes);
 }
 return bytes;
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.Throws(new string[]{"java.lang.Exception"})][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 182, 103, 218, 103, 135, 145, 145, 140, 255, 9, 78, 226, 52, 97, 103, 177, 108, 109, 103, 178, 136, 103, 176})]public virtual void  unFlatten(byte[] bytes){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", new object[]{
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", new object[]{
 bytes});
 }
 global::java.io.ByteArrayInputStream bais = default(global::java.io.ByteArrayInputStream);
@@ -150,24 +150,24 @@ if(e == null){
 throw;
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", e);
+global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", e);
 }
 string msg = "Problem with Comand Object send accross network";
 global::java.lang.Exception t = new global::java.lang.Exception(msg);
 global::java.lang.Throwable.instancehelper_setStackTrace(t, global::java.lang.Throwable.instancehelper_getStackTrace(e));
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", t);
+global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", t);
 }
 throw t;
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.commandmanager.Command", "unFlatten(byte [ ])", new object[0]);
 }
 }
 static Command() {
 {
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.commandmanager.Command", "static", "SCCS id", (object)"@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/commandmanager/Command.java");
+global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.commandmanager.Command", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.commonservices/src/com/ibm/msg/client/commonservices/commandmanager/Command.java");
 }
 }
 
@@ -178,13 +178,13 @@ return global::java.io.Serializable.Cast(a);
 }
 [global::System.Security.SecurityCritical]
 [global::IKVM.Attributes.HideFromJava]protected virtual void GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context){
-global::ikvm.@internal.Serialization.writeObject((object)this, info);
+global::ikvm.@internal.Serialization.writeObject(this, info);
 }
 void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo param0, global::System.Runtime.Serialization.StreamingContext param1){GetObjectData(param0, param1);}
 [global::IKVM.Attributes.HideFromJava]protected Command(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context){
 
 {
-global::ikvm.@internal.Serialization.readObject((object)this, info);
+global::ikvm.@internal.Serialization.readObject(this, info);
 }
 }
 }

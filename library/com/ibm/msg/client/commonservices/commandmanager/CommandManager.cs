@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.commonservices.commandmanager{
 			}
 			Command result = functionalCommandManager.runCommand( command );
 			if( Trace.isOn ){
-				Trace.exit( "com.ibm.msg.client.commonservices.commandmanager.CommandManager", "runCommand(Command)", (object) result );
+				Trace.exit( "com.ibm.msg.client.commonservices.commandmanager.CommandManager", "runCommand(Command)", result);
 			}
 			return result;
 		}

@@ -5,7 +5,7 @@ namespace com.ibm.msg.client.commonservices.commandmanager{
 }
 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)][global::IKVM.Attributes.LineNumberTable(new byte[]{160, 89, 103, 208, 101, 102, 248, 78, 226, 52, 97, 103, 209, 102, 109, 246, 69, 103, 176})]public void  onCSIInitialize(){
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.commonservices.commandmanager.CommandManager", "onCSIInitialize()", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.commandmanager.CommandManager", "onCSIInitialize()", new object[0]);
 }
 try{
 global::com.ibm.msg.client.commonservices.commandmanager.CommandManager.initialize();
@@ -15,14 +15,14 @@ global::com.ibm.msg.client.commonservices.CommonServices.removeCSIListener(this)
 catch(global::com.ibm.msg.client.commonservices.CSIException caught){
 global::com.ibm.msg.client.commonservices.CSIException ex = global::IKVM.Runtime.ByteCodeHelper.MapException<global::com.ibm.msg.client.commonservices.CSIException>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.commonservices.commandmanager.null", "onCSIInitialize()", ex);
+global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.commandmanager.null", "onCSIInitialize()", ex);
 }
 global::java.util.HashMap inserts = new global::java.util.HashMap();
-inserts.put((object)"Exception", (object)ex);
-global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "onCSIInitialize", "Failed to initialize CSI from CommandManager listener", inserts, global::ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.commonservices.CSIException>.Value);
+inserts.put("Exception", ex);
+global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "onCSIInitialize", "Failed to initialize CSI from CommandManager listener", inserts, global::ikvm.@internal.ClassLiteral<global::com.ibm.msg.client.commonservices.CSIException>.Value);
 }
 if(global::com.ibm.msg.client.commonservices.trace.Trace.isOn){
-global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.commonservices.commandmanager.null", "onCSIInitialize()", new object[0]);
+global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.commandmanager.null", "onCSIInitialize()", new object[0]);
 }
 }
 }

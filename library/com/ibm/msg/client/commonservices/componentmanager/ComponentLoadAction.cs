@@ -10,7 +10,7 @@ namespace com.ibm.msg.client.commonservices.componentmanager
     /// A privileged action created by ComponentManager.init. It loads the components in the given
     /// list, running with the permissions of this code rather than those of its callers.
     /// </summary>
-    [global::IKVM.Attributes.InnerClassAttribute((string)null, (global::IKVM.Attributes.Modifiers)0)]
+    [global::IKVM.Attributes.InnerClassAttribute(null, 0)]
     [global::IKVM.Attributes.ImplementsAttribute(new string[] {
         "java.security.PrivilegedAction"})]
     [global::IKVM.Attributes.SignatureAttribute("Ljava/lang/Object;Ljava/security/PrivilegedAction<Ljava/lang/Object;>;")]
@@ -43,8 +43,8 @@ namespace com.ibm.msg.client.commonservices.componentmanager
                 // The two nulls are passed straight to ComponentManager.createComponents. The caller gets
                 // either a Component[] or an exception as a plain object and has to test the type
                 // to tell them apart.
-                global::com.ibm.msg.client.commonservices.componentmanager.Component[] loaded = global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.createComponents(this.Manager, this.Components, (string)null, (global::java.util.Map)null);
-                return (object)loaded;
+                global::com.ibm.msg.client.commonservices.componentmanager.Component[] loaded = global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.createComponents(this.Manager, this.Components, null, null);
+                return loaded;
             }
             catch (sl.Exception caught)
             {
@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.commonservices.componentmanager
                 if (mapped != null)
                 {
                     global::java.lang.Exception failure = mapped;
-                    return (object)failure;
+                    return failure;
                 }
                 else
                 {

@@ -12,7 +12,7 @@ namespace com.ibm.msg.client.commonservices.nls {
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(34)))]
+        [IKVM.Attributes.LineNumberTableAttribute(34)]
         public PINLSServices() {
         }
 
@@ -32,13 +32,13 @@ namespace com.ibm.msg.client.commonservices.nls {
             // Catalogues are not loaded here. The call is traced and otherwise ignored, so this
             // method never throws the declared MissingResourceException.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "addCatalogue(String,String,Class<?>)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "addCatalogue(String,String,Class<?>)", new object[] {
                             bundlefilename,
                             @namespace,
                             loadingClass});
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "addCatalogue(String,String,Class<?>)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "addCatalogue(String,String,Class<?>)");
             }
         }
         
@@ -59,7 +59,7 @@ namespace com.ibm.msg.client.commonservices.nls {
                 177})]
         public virtual string getMessage(string key, params object[] inserts) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,Object ...)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,Object ...)", new object[] {
                             key,
                             inserts});
             }
@@ -78,7 +78,7 @@ namespace com.ibm.msg.client.commonservices.nls {
             }
             string retVal = message.toString();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,Object ...)", retVal);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,Object ...)", retVal);
             }
             return retVal;
         }
@@ -95,16 +95,16 @@ namespace com.ibm.msg.client.commonservices.nls {
                 177})]
         public virtual java.lang.Exception createException(string messageId, java.util.HashMap inserts) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "createException(String,HashMap<String , ? extends Object>)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "createException(String,HashMap<String , ? extends Object>)", new object[] {
                             messageId,
                             inserts});
             }
             // An exception cannot be built without a catalogue, so this records FFST probe
             // XC003001 and returns null instead of an exception. Callers that throw the result
             // must check for null first.
-            com.ibm.msg.client.commonservices.trace.Trace.ffst(((java.lang.Object)(this)), "createException(String,HashMap)", "XC003001", null, null);
+            com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "createException(String,HashMap)", "XC003001", null, null);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "createException(String,HashMap<String , ? extends Object>)", null);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "createException(String,HashMap<String , ? extends Object>)", null);
             }
             return null;
         }
@@ -121,15 +121,15 @@ namespace com.ibm.msg.client.commonservices.nls {
                 177})]
         public virtual string getMessage(string key, java.util.HashMap inserts) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,HashMap<String , ? extends Object>)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,HashMap<String , ? extends Object>)", new object[] {
                             key,
                             inserts});
             }
             // Keyed inserts need catalogue text to fill in, so this records FFST probe XC003002
             // and returns null.
-            com.ibm.msg.client.commonservices.trace.Trace.ffst(((java.lang.Object)(this)), "getMessage(String,HashMap)", "XC003002", null, null);
+            com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getMessage(String,HashMap)", "XC003002", null, null);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,HashMap<String , ? extends Object>)", null);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getMessage(String,HashMap<String , ? extends Object>)", null);
             }
             return null;
         }
@@ -146,15 +146,15 @@ namespace com.ibm.msg.client.commonservices.nls {
                 177})]
         public virtual string getExplanation(string key, java.util.HashMap inserts) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getExplanation(String,HashMap<String , ? extends Object>)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getExplanation(String,HashMap<String , ? extends Object>)", new object[] {
                             key,
                             inserts});
             }
             // There is no explanation text without a catalogue. This records FFST probe XC003003
             // and returns null.
-            com.ibm.msg.client.commonservices.trace.Trace.ffst(((java.lang.Object)(this)), "getExplanation(String,HashMap)", "XC003003", null, null);
+            com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getExplanation(String,HashMap)", "XC003003", null, null);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getExplanation(String,HashMap<String , ? extends Object>)", null);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getExplanation(String,HashMap<String , ? extends Object>)", null);
             }
             return null;
         }
@@ -172,15 +172,15 @@ namespace com.ibm.msg.client.commonservices.nls {
                 177})]
         public virtual string getUserAction(string key, java.util.HashMap inserts) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getUserAction(String,HashMap<String , ? extends Object>)", new object[] {
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getUserAction(String,HashMap<String , ? extends Object>)", new object[] {
                             key,
                             inserts});
             }
             // There is no user action text without a catalogue. This records FFST probe XC003004
             // and returns null.
-            com.ibm.msg.client.commonservices.trace.Trace.ffst(((java.lang.Object)(this)), "getUserAction(String,HashMap)", "XC003004", null, null);
+            com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getUserAction(String,HashMap)", "XC003004", null, null);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.nls.PINLSServices", "getUserAction(String,HashMap<String , ? extends Object>)", null);
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.nls.PINLSServices", "getUserAction(String,HashMap<String , ? extends Object>)", null);
             }
             return null;
         }

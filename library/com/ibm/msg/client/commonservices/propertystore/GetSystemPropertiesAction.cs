@@ -8,7 +8,7 @@ namespace com.ibm.msg.client.commonservices.propertystore {
     [IKVM.Attributes.EnclosingMethodAttribute("com.ibm.msg.client.commonservices.propertystore.PIPropertyStore", null, null)]
     internal sealed class GetSystemPropertiesAction : java.lang.Object, java.security.PrivilegedAction {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(86)))]
+        [IKVM.Attributes.LineNumberTableAttribute(86)]
         internal GetSystemPropertiesAction() {
         }
         
@@ -28,14 +28,14 @@ namespace com.ibm.msg.client.commonservices.propertystore {
                 146})]
         public object run() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.propertystore.PIPropertyStore", "run()");
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.propertystore.PIPropertyStore", "run()");
             }
             try {
                 // getProperties can throw AccessControlException when the security policy denies
                 // access. That case is handled by the catch below.
                 java.util.Properties systemProps = java.lang.System.getProperties();
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.propertystore.null", "run()", systemProps, 1);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.propertystore.null", "run()", systemProps, 1);
                     // Both branches return the same Properties object; this one only adds the exit
                     // trace before returning.
                     return systemProps;
@@ -44,10 +44,10 @@ namespace com.ibm.msg.client.commonservices.propertystore {
             }
             catch (java.security.AccessControlException securityException) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.propertystore.null", "run()", securityException);
+                    com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.commonservices.propertystore.null", "run()", securityException);
                 }
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    com.ibm.msg.client.commonservices.trace.Trace.exit(((java.lang.Object)(this)), "com.ibm.msg.client.commonservices.propertystore.null", "run()", securityException, 2);
+                    com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.propertystore.null", "run()", securityException, 2);
                 }
                 // The denial is returned as the result instead of being thrown. Callers must check
                 // whether the result is a Properties instance or an AccessControlException before

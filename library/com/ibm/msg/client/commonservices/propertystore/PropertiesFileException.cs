@@ -14,14 +14,14 @@ namespace com.ibm.msg.client.commonservices.propertystore {
         public PropertiesFileException(string text, Exception cause) : base(text, cause) {
             // The isOn check comes first so the argument array is built only while tracing is on.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.entry((object)(object)this, "com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "<init>(String,Throwable)", new object[] {
-            (object)text,
-            (object)cause});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "<init>(String,Throwable)", new object[] {
+            text,
+            cause});
             }
             // Tracing may be switched on or off between the two checks, so an entry record can
             // appear without its exit, or the reverse.
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit((object)(object)this, "com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "<init>(String,Throwable)");
+                com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "<init>(String,Throwable)");
             }
         }
 
@@ -32,7 +32,7 @@ namespace com.ibm.msg.client.commonservices.propertystore {
         static PropertiesFileException() {
             CSIException.ClearState();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.propertystore.PropertiesFileException", "static", "SCCS id", sccsid);
             }
         }
 

@@ -10,7 +10,7 @@ namespace com.ibm.msg.client.commonservices.trace
 	[InnerClass(null, Modifiers.Static)]
 	[Implements(new string[] { "java.security.PrivilegedAction" })]
 	[Signature("Ljava/lang/Object;Ljava/security/PrivilegedAction<Ljava/lang/Object;>;")]
-	[EnclosingMethod("com.ibm.msg.client.commonservices.trace.FlightRecorder", (string)null, (string)null)]
+	[EnclosingMethod("com.ibm.msg.client.commonservices.trace.FlightRecorder", null, null)]
 	[SourceFile("FlightRecorder.java")]
 	[Modifiers(Modifiers.Super)]
 	internal sealed class LineSeparatorAction : Object, global::java.security.PrivilegedAction

@@ -43,7 +43,7 @@ namespace com.ibm.msg.client.commonservices.trace
 		{
 			// An object's runtime class name wins over the supplied class name; a string passed as
 			// the object is printed as it stands.
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			// Indenting is done before the exit marker so exit lines would sit at the caller's
 			// depth, but the indent helpers below are empty.
 			this.decrementIndents();
@@ -63,14 +63,14 @@ namespace com.ibm.msg.client.commonservices.trace
 			}
 			// Each call builds its own buffer and prints it with a single println, which keeps one
 			// event on one line unless a value contains line breaks.
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 82, 142, 108, 159, 3, 134, 103, 103, 140, 98, 104, 133, 99, 100, 135, 105, 109, 108, 237, 54, 233, 80, 142 })]
 		public virtual void methodEntry(int level, object parentClass, string parentClassName, string methodSignature, object[] parameters)
 		{
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			baseMessage.append("==> ");
 			baseMessage.append(java.lang.String.valueOf(methodSignature) + " entry ");
 			this.incrementIndents();
@@ -95,21 +95,21 @@ namespace com.ibm.msg.client.commonservices.trace
 							this.indent(baseMessage);
 						}
 						baseMessage.append('\t');
-						baseMessage.append((object)Object.instancehelper_getClass(obj));
+						baseMessage.append(Object.instancehelper_getClass(obj));
 						baseMessage.append(" = ");
 						baseMessage.append(Object.instancehelper_toString(obj));
 					}
 					num++;
 				}
 			}
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 160, 131, 142, 105, 169, 100, 103, 108, 174, 110 })]
 		public virtual void traceData(int level, object parentClass, string parentClassName, string methodSignature, string uniqueDescription, object data)
 		{
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			baseMessage.append(' ');
 			baseMessage.append(uniqueDescription);
 			if (data != null)
@@ -118,14 +118,14 @@ namespace com.ibm.msg.client.commonservices.trace
 				baseMessage.append(" Data==>");
 				baseMessage.append(Object.instancehelper_toString(data));
 			}
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 160, 85, 142, 127, 3, 101, 159, 13, 115, 191, 8, 136, 102, 102, 103, 127, 12, 127, 8, 104, 134, 103, 133, 142 })]
 		public virtual void throwing(int level, object parentClass, string parentClassName, string methodSignature, global::System.Exception thrown, int exitIndex)
 		{
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			// Only the causes get stack traces; the thrown exception itself prints just its class
 			// name and message.
 			baseMessage.append(java.lang.String.valueOf(methodSignature) + " ");
@@ -151,14 +151,14 @@ namespace com.ibm.msg.client.commonservices.trace
 				this.decrementIndents();
 				ex = Throwable.instancehelper_getCause(ex);
 			}
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] { 42, 142, 100, 172, 127, 3, 101, 159, 13, 115, 159, 8, 105, 110 })]
 		public virtual void catchBlock(int level, object parentClass, string parentClassName, string methodSignature, global::System.Exception thrown, int exitIndex)
 		{
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			// A null argument is swapped for a placeholder so the class name and stack trace steps
 			// below have something to work on.
 			if (thrown == null)
@@ -173,7 +173,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			baseMessage.append(Object.instancehelper_getClass(thrown).getName());
 			baseMessage.append(" caught: " + java.lang.String.valueOf(Throwable.instancehelper_getMessage(thrown)));
 			this.appendStackTrace(thrown, baseMessage);
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,7 +212,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			this.stream = Trace.errorStream;
 			StringBuffer stringBuffer = this.getBaseMessage(this);
 			stringBuffer.append("Startup Trace Initalized.... STARTUP_INIT");
-			this.stream.println((object)stringBuffer);
+			this.stream.println(stringBuffer);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,14 +285,14 @@ namespace com.ibm.msg.client.commonservices.trace
 		[LineNumberTable(new byte[] { 65, 142, 105, 101, 159, 13, 140, 110 })]
 		public virtual void finallyBlock(int level, object parentClass, string parentClassName, string methodSignature, int exitIndex)
 		{
-			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : ((object)parentClassName));
+			StringBuffer baseMessage = this.getBaseMessage((parentClass != null) ? parentClass : parentClassName);
 			baseMessage.append(methodSignature);
 			if (exitIndex != -1)
 			{
 				baseMessage.append(" <exitIndex " + exitIndex + ">");
 			}
 			baseMessage.append(" finally");
-			this.stream.println((object)baseMessage);
+			this.stream.println(baseMessage);
 		}
 
 		public virtual void close()

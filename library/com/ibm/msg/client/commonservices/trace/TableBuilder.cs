@@ -45,7 +45,7 @@ namespace com.ibm.msg.client.commonservices.trace
 				if (obj is TableBuilder.Entry)
 				{
 					TableBuilder.Entry entry = (TableBuilder.Entry)obj;
-					return ((!java.lang.String.instancehelper_equals(this.key, (object)entry.key)) || (!Object.instancehelper_equals(this.value, entry.value))) ? false : true;
+					return ((!java.lang.String.instancehelper_equals(this.key, entry.key)) || (!Object.instancehelper_equals(this.value, entry.value))) ? false : true;
 				}
 				return false;
 			}
@@ -140,7 +140,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			object obj2;
 			// Appends lock on the entry list, but rendering does not take the lock, so appending
 			// while rendering is unsafe.
-			Monitor.Enter((object)(obj2 = this.entries));
+			Monitor.Enter(obj2 = this.entries);
 			try
 			{
 				TableBuilder.Entry entry = new TableBuilder.Entry();
@@ -213,7 +213,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			}
 			finally
 			{
-				Monitor.Exit((object)obj2);
+				Monitor.Exit(obj2);
 			}
 		}
 
@@ -231,7 +231,7 @@ namespace com.ibm.msg.client.commonservices.trace
 			{
 				// Sorting reorders the stored list itself, so insertion order is lost for later
 				// renders.
-				Collections.sort((java.util.List)this.entries);
+				Collections.sort(entries);
 			}
 			int num = 0;
 			Iterator iterator = this.entries.iterator();

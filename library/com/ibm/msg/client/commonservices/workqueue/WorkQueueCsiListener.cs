@@ -49,7 +49,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 					Trace.catchBlock(this, "com.ibm.msg.client.commonservices.workqueue.null", "onCSIInitialize()", ex2);
 				}
 				java.util.HashMap h = new java.util.HashMap();
-				h.put((global::System.Object)"Exception", (global::System.Object)ex2);
+				h.put("Exception", ex2);
 				// The failure is reported through an FFST record instead of being thrown, since
 				// the callback has no caller to handle it.
 				Trace.ffst(this, "onCSIInitialize", "Failed to initialize CSI from WorkQueueManager listener", h, ClassLiteral<CSIException>.Value);

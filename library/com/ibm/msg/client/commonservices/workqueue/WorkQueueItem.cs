@@ -45,7 +45,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				Trace.entry(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueItem", "end()");
 			}
 			WorkQueueItem obj = this;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				// Ending is only a request; run() later moves the item to complete.
@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 			if (Trace.isOn)
 			{
@@ -158,7 +158,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				Trace.entry(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueItem", "pause()");
 			}
 			WorkQueueItem obj = this;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				state = 1;
@@ -166,7 +166,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 			if (Trace.isOn)
 			{
@@ -183,7 +183,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				Trace.entry(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueItem", "resume()");
 			}
 			WorkQueueItem obj = this;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				state = 0;
@@ -191,7 +191,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 			if (Trace.isOn)
 			{
@@ -244,7 +244,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				end();
 			}
 			object obj = completedNotifier;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				// setState is set while holding completedNotifier, so a waiter that checks the
@@ -254,7 +254,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 			if (Trace.isOn)
 			{
@@ -296,7 +296,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				Trace.entry(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueItem", "waitForCompletion()");
 			}
 			object obj = completedNotifier;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				// The loop guards against spurious wakeups. Interrupts are logged and then
@@ -322,7 +322,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 		}
 
@@ -342,7 +342,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 				Trace.entry(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueItem", "waitForCompletion(long)", java.lang.Long.valueOf(timeout));
 			}
 			object obj = completedNotifier;
-			Monitor.Enter((object)obj);
+			Monitor.Enter(obj);
 			try
 			{
 				// This fast path skips waiting when run() has already finished; without it, the
@@ -369,7 +369,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
 			}
 			finally
 			{
-				Monitor.Exit((object)obj);
+				Monitor.Exit(obj);
 			}
 			if (Trace.isOn)
 			{

@@ -519,15 +519,15 @@ namespace com.ibm.msg.client.commonservices.workqueue
             // The pool size is registered as a long property with an allowed range of -1 to
             // 1000000 and a default of -1. The upper bound keeps the later intValue() conversion
             // in range, with no truncation.
-            com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(maxThreadPoolSizeProperty, (long) maxThreadPoolSizeProperty_default,
-            java.lang.Long.valueOf((long) -1), 
-            java.lang.Long.valueOf((long) 1000000));
+            com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(maxThreadPoolSizeProperty, maxThreadPoolSizeProperty_default,
+            java.lang.Long.valueOf(-1), 
+            java.lang.Long.valueOf(1000000));
             com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(maintainThreadPoolSizeProperty, maintainThreadPoolSizeProperty_default);
             // The timeout has a lower bound of 0 and a null upper bound, so any non-negative long
             // is accepted. A value of 0 means an infinite lifetime, as the class notes describe.
             com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(threadPoolInactiveTimeoutProperty, 
             threadPoolInactiveTimeoutProperty_default,
-            java.lang.Long.valueOf((long) 0), (java.lang.Long) null);
+            java.lang.Long.valueOf(0), null);
 
             if(com.ibm.msg.client.commonservices.trace.Trace.isOn) 
 			{

@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
         {
             global::System.Exception lastThrown = item.getLastThrown();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueToken", "getLastThrown()", "getter", (object)lastThrown);
+                com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.commonservices.workqueue.WorkQueueToken", "getLastThrown()", "getter", lastThrown);
             return lastThrown;
         }
 
@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.commonservices.workqueue
         static WorkQueueToken()
         {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.workqueue.WorkQueueToken", "static", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.commonservices.workqueue.WorkQueueToken", "static", "SCCS id", sccsid);
         }
     }
 }

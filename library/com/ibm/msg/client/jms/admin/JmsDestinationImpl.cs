@@ -106,7 +106,7 @@ namespace com.ibm.msg.client.jms.admin
 				}
 				HashMap hashMap = new HashMap();
 				hashMap.put("exception", ex);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005008", hashMap, (Class)null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005008", hashMap, null);
 			}
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -138,7 +138,7 @@ namespace com.ibm.msg.client.jms.admin
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.admin.JmsDestinationImpl", "setConnectionTypeName(String)", ex, 1);
 				}
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005004", (HashMap)null, (Class)null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005004", null, null);
 			}
 			int num = 0;
 			// The match is case-insensitive and the first match wins. Its position in
@@ -160,7 +160,7 @@ namespace com.ibm.msg.client.jms.admin
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.admin.JmsDestinationImpl", "setConnectionTypeName(String)", ex2, 2);
 					}
-					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005005", (HashMap)null, (Class)null);
+					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005005", null, null);
 				}
 				num = 1;
 				break;
@@ -172,7 +172,7 @@ namespace com.ibm.msg.client.jms.admin
 				HashMap hashMap = new HashMap();
 				hashMap.put("XMSC_CONNECTION_TYPE_NAME", connectionTypeName);
 				hashMap.put("MSG", "Unkown connection type name");
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005006", hashMap, (Class)null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setConnectionTypeName(String)", "XJ005006", hashMap, null);
 			}
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -284,7 +284,7 @@ namespace com.ibm.msg.client.jms.admin
 				// so it stays negative.
 				if (useCount < 0)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "decrementUsageCount()", "XJ005001", (HashMap)null, (Class)null);
+					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "decrementUsageCount()", "XJ005001", null, null);
 				}
 			}
 			finally
@@ -358,7 +358,7 @@ namespace com.ibm.msg.client.jms.admin
 				}
 				HashMap hashMap = new HashMap();
 				hashMap.put("exception", ex);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005002", hashMap, (Class)null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005002", hashMap, null);
 			}
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -390,7 +390,7 @@ namespace com.ibm.msg.client.jms.admin
 				}
 				HashMap hashMap = new HashMap();
 				hashMap.put("exception", ex);
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005003", hashMap, (Class)null);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setDefaultProperties()", "XJ005003", hashMap, null);
 			}
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -512,7 +512,7 @@ namespace com.ibm.msg.client.jms.admin
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.admin.JmsDestinationImpl", "setName(String)", ex);
 				}
-				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setName(String)", "XJ005009", (HashMap)null, ikvm.@internal.ClassLiteral<JMSException>.Value);
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "setName(String)", "XJ005009", null, ikvm.@internal.ClassLiteral<JMSException>.Value);
 			}
 			if (!com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

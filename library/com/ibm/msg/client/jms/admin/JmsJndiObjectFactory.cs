@@ -238,7 +238,7 @@ namespace com.ibm.msg.client.jms.admin
 								// type-name and admin-object-type entries that drove the choice,
 								// so the new object receives those as properties as well; an
 								// address that is not a StringRefAddr fails the cast.
-								jmsPropertyContext.setObjectProperty(((global::javax.naming.RefAddr)stringRefAddr3).getType(), stringRefAddr3.getContent());
+								jmsPropertyContext.setObjectProperty(stringRefAddr3.getType(), stringRefAddr3.getContent());
 							}
 						}
 						else

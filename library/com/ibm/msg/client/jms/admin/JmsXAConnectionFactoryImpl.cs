@@ -147,7 +147,7 @@ namespace com.ibm.msg.client.jms.admin
 				connectionTypeName = getStringProperty("XMSC_CONNECTION_TYPE_NAME");
 				providerFactory = ((JmsFactoryFactoryImpl)JmsFactoryFactoryImpl.getInstance(connectionTypeName)).getProviderFactoryFactory();
 
-				ProviderXAConnectionFactory providerXAConnectionFactory = ((ProviderFactory)providerFactory).createProviderXAConnectionFactory(this);
+				ProviderXAConnectionFactory providerXAConnectionFactory = providerFactory.createProviderXAConnectionFactory(this);
 				setProviderXAConnectionFactory(providerXAConnectionFactory);
 			}
 			if (Trace.isOn)

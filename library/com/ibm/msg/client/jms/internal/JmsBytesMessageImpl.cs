@@ -23,16 +23,16 @@ namespace com.ibm.msg.client.jms.@internal
 
 		// The integer order is kept in the low nibble and the float format in bits 8 to 11, so one
 		// int holds both, e.g. 0x112 is reversed integers with normal IEEE floats.
-		public const int ENC_INTEGER_MASK = unchecked((int)(0xF));
-		public const int ENC_FLOAT_MASK = unchecked((int)(0xF00));
+		public const int ENC_INTEGER_MASK = unchecked(0xF);
+		public const int ENC_FLOAT_MASK = unchecked(0xF00);
 
-		public const int ENC_INTEGER_UNDEFINED = unchecked((int)(0x0));
-		public const int ENC_INTEGER_NORMAL = unchecked((int)(0x1));
-		public const int ENC_INTEGER_REVERSED = unchecked((int)(0x2));
-		public const int ENC_FLOAT_UNDEFINED = unchecked((int)(0x0));
-		public const int ENC_FLOAT_IEEE_NORMAL = unchecked((int)(0x100));
-		public const int ENC_FLOAT_IEEE_REVERSED = unchecked((int)(0x200));
-		public const int ENC_FLOAT_S390 = unchecked((int)(0x300));
+		public const int ENC_INTEGER_UNDEFINED = unchecked(0x0);
+		public const int ENC_INTEGER_NORMAL = unchecked(0x1);
+		public const int ENC_INTEGER_REVERSED = unchecked(0x2);
+		public const int ENC_FLOAT_UNDEFINED = unchecked(0x0);
+		public const int ENC_FLOAT_IEEE_NORMAL = unchecked(0x100);
+		public const int ENC_FLOAT_IEEE_REVERSED = unchecked(0x200);
+		public const int ENC_FLOAT_S390 = unchecked(0x300);
 
 		private ProviderBytesMessage providerBytesMessage;
 
@@ -53,9 +53,9 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::System.NonSerialized]
 		private DataOutputStream writeStream;
 
-		private const int ARRAY_SIZE = unchecked((int)(0x14));
+		private const int ARRAY_SIZE = unchecked(0x14);
 
-		private int integerCount = unchecked((int)(0x0));
+		private int integerCount = unchecked(0x0);
 		// Offsets and byte widths (2, 4 or 8) of every integer, short and char written, so
 		// encodeBody can byte-swap them. Full chunks move into integers.
 		private int[] integerOffsets = null;
@@ -98,7 +98,7 @@ namespace com.ibm.msg.client.jms.@internal
 		// Wraps a received provider message. The body is read-only, and its bytes and encoding are
 		// loaded lazily.
 		[Throws(new string[] { "javax.jms.JMSException" })]
-		internal JmsBytesMessageImpl(ProviderBytesMessage providerBytesMessage, JmsSessionImpl session, string connectionType) : base((ProviderMessage) providerBytesMessage, session, connectionType)
+		internal JmsBytesMessageImpl(ProviderBytesMessage providerBytesMessage, JmsSessionImpl session, string connectionType) : base(providerBytesMessage, session, connectionType)
 		{
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "<init>(ProviderBytesMessage,JmsSessionImpl,String)", new object[] { providerBytesMessage, session, connectionType });
@@ -774,7 +774,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual void writeShort(short value0)
 		{
-			int value = (int) value0;
+			int value = value0;
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "writeShort(short)", new object[] { Short.valueOf((short) value) });
 
@@ -911,7 +911,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual void writeChar(char value0)
 		{
-			int value = (int) value0;
+			int value = value0;
 			if (Trace.isOn)
 				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "writeChar(char)", new object[] { Character.valueOf((char) value) });
 
@@ -1007,7 +1007,7 @@ namespace com.ibm.msg.client.jms.@internal
 				if (writeByteStream == null)
 					length = 0L;
 				else
-					length = (long) writeByteStream.size();
+					length = writeByteStream.size();
 			}
 
 			if (Trace.isOn)
@@ -1423,8 +1423,8 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (cachedBytesToString == null)
 			{
-				int MAX_ROWS = unchecked((int)(0xA));
-				int BUFFER_SIZE = unchecked((int)(0x28));
+				int MAX_ROWS = unchecked(0xA);
+				int BUFFER_SIZE = unchecked(0x28);
 				StringBuffer result = new StringBuffer();
 				// A writable body is encoded first so the dump shows what would be sent. Encoding
 				// errors are ignored here.
@@ -1451,8 +1451,8 @@ namespace com.ibm.msg.client.jms.@internal
 						// 40 and 20.
 						if (dataBuffer.Length <= offset + BUFFER_SIZE)
 						{
-							binToHex(dataBuffer, offset, (int) dataBuffer.Length - offset, result);
-							offset = (int) dataBuffer.Length;
+							binToHex(dataBuffer, offset, dataBuffer.Length - offset, result);
+							offset = dataBuffer.Length;
 							result.append("\n");
 							break;
 						}
@@ -1611,7 +1611,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (isBodyReadOnly())
 			{
 				readStream = new ByteArrayInputStream(dataBuffer);
-				readStream.skip((long) streamOffset);
+				readStream.skip(streamOffset);
 			}
 			else
 			{
@@ -1627,7 +1627,7 @@ namespace com.ibm.msg.client.jms.@internal
 		static JmsBytesMessageImpl()
 		{
 			if (Trace.isOn)
-				Trace.data("com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "static", "SCCS id", (object) sccsid);
+				Trace.data("com.ibm.msg.client.jms.internal.JmsBytesMessageImpl", "static", "SCCS id", sccsid);
 		}
 	} // class JmsBytesMessageImpl
 

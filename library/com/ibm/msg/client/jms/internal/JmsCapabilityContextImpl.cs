@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.jms.@internal
             com.ibm.msg.client.jms.@internal.JmsReadablePropertyContextImpl.ClassInit();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsCapabilityContextImpl", "stati" + "c", "SCCS id", (object)sccsid);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsCapabilityContextImpl", "stati" + "c", "SCCS id", sccsid);
             }
         }
         #endregion

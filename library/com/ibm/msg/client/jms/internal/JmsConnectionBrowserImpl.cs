@@ -41,7 +41,7 @@ namespace com.ibm.msg.client.jms.@internal
             this.state = new global::com.ibm.msg.client.jms.@internal.State(1);
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "<in" + "it>(JmsConnectionImpl,JmsDestination,String,JmsMessageReferenceHa" + "ndler,int)", (object[])new object[] {conn, destination, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint)});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "<in" + "it>(JmsConnectionImpl,JmsDestination,String,JmsMessageReferenceHa" + "ndler,int)", new object[] { conn, destination, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint) });
             }
             
         
@@ -86,7 +86,7 @@ namespace com.ibm.msg.client.jms.@internal
             int v_2_closingFromConnection = closingFromConnection ? 1 : 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "clo" + "se(boolean)", (object[])new object[] {global::java.lang.Boolean.valueOf(v_2_closingFromConnection != 0)});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "clo" + "se(boolean)", new object[] { global::java.lang.Boolean.valueOf(v_2_closingFromConnection != 0) });
             }
             // When state.close() returns true, nothing below runs and the exit trace carries 1.
             // The full teardown exits with 2.
@@ -143,13 +143,13 @@ namespace com.ibm.msg.client.jms.@internal
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] {
                 159, 104, 67, 112, 103, 255, 32, 70, 103, 103, 103, 178})]
-        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.JmsTopic topic, string subName, string selector, global::com.ibm.msg.client.jms.JmsMessageReferenceHandler messageRefHandler, int quantityHint, bool noLocal) : this(conn, (global::com.ibm.msg.client.jms.JmsDestination) topic, selector, messageRefHandler, quantityHint)
+        public JmsConnectionBrowserImpl(global::com.ibm.msg.client.jms.@internal.JmsConnectionImpl conn, global::com.ibm.msg.client.jms.JmsTopic topic, string subName, string selector, global::com.ibm.msg.client.jms.JmsMessageReferenceHandler messageRefHandler, int quantityHint, bool noLocal) : this(conn, topic, selector, messageRefHandler, quantityHint)
         {
             int v_7_noLocal = noLocal ? 1 : 0;
             
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "<in" + "it>(JmsConnectionImpl,JmsTopic,String,String,JmsMessageReferenceHa" + "ndler,int,boolean)", (object[])new object[] {conn, topic, subName, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf(v_7_noLocal != 0)});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "<in" + "it>(JmsConnectionImpl,JmsTopic,String,String,JmsMessageReferenceHa" + "ndler,int,boolean)", new object[] { conn, topic, subName, selector, messageRefHandler, global::java.lang.Integer.valueOf(quantityHint), global::java.lang.Boolean.valueOf(v_7_noLocal != 0) });
             }
             this.subName = subName;
             this.noLocal = v_7_noLocal != 0;
@@ -231,7 +231,7 @@ namespace com.ibm.msg.client.jms.@internal
         private void writeObject(global::java.io.ObjectOutputStream s) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "wri" + "teObject(ObjectOutputStream)", (object[])new object[] {s});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "wri" + "teObject(ObjectOutputStream)", new object[] { s });
             }
             global::java.io.NotSerializableException ex = new global::java.io.NotSerializableException("com.ibm.msg.client.jms.JmsConnectionBrowser");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -250,7 +250,7 @@ namespace com.ibm.msg.client.jms.@internal
         private void readObject(global::java.io.ObjectInputStream s) {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "rea" + "dObject(ObjectInputStream)", (object[])new object[] {s});
+                com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "rea" + "dObject(ObjectInputStream)", new object[] { s });
             }
             global::java.io.NotSerializableException ex = new global::java.io.NotSerializableException("com.ibm.msg.client.jms.JmsConnectionBrowser");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -269,7 +269,7 @@ namespace com.ibm.msg.client.jms.@internal
             global::com.ibm.msg.client.jms.@internal.JmsPropertyContextImpl.ClassInit();
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {
-                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "static", "SCCS id", (object)sccsid1);
+                com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsConnectionBrowserImpl", "static", "SCCS id", sccsid1);
             }
         }
         #endregion

@@ -38,23 +38,23 @@ namespace com.ibm.msg.client.jms.@internal {
 
     public virtual ServerSessionPool getServerSessionPool() {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "getServerSessionPool()", "getter", (object) this.serverSessionPool);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "getServerSessionPool()", "getter", serverSessionPool);
       return this.serverSessionPool;
     }
 
     public virtual void close() {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()");
       // The browser is closed only when state.close() returns false. On true, close() returns
       // without touching connBrowser.
       if (this.state.close()) {
         if (Trace.isOn)
-          Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()", 1);
+          Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()", 1);
       } else {
         this.connBrowser.close();
         if (!Trace.isOn)
           return;
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()", 2);
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "close()", 2);
       }
     }
 
@@ -63,15 +63,15 @@ namespace com.ibm.msg.client.jms.@internal {
     private void writeObject(ObjectOutputStream outputStream)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "writeObject(ObjectOutputStream)", new object[1]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "writeObject(ObjectOutputStream)", new object[1]
         {
-          (object) outputStream
+           outputStream
         });
       // The consumer holds a live connection and browser, so serialization always fails. The same
       // exception is thrown for writing and for reading.
       NotSerializableException notSerializable = new NotSerializableException("com.ibm.msg.client.jms.JmsConnectionConsumer");
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "writeObject(ObjectOutputStream)", (System.Exception) notSerializable);
+        Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "writeObject(ObjectOutputStream)", notSerializable);
       throw notSerializable;
     }
 
@@ -80,13 +80,13 @@ namespace com.ibm.msg.client.jms.@internal {
     private void readObject(ObjectInputStream inputStream)
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "readObject(ObjectInputStream)", new object[1]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "readObject(ObjectInputStream)", new object[1]
         {
-          (object) inputStream
+           inputStream
         });
       NotSerializableException notSerializable = new NotSerializableException("com.ibm.msg.client.jms.JmsConnectionConsumer");
       if (Trace.isOn)
-        Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "readObject(ObjectInputStream)", (System.Exception) notSerializable);
+        Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "readObject(ObjectInputStream)", notSerializable);
       throw notSerializable;
     }
 
@@ -98,7 +98,7 @@ namespace com.ibm.msg.client.jms.@internal {
       // runs.
       assertionsDisabled = !ClassLiteral<JmsConnectionConsumerImpl>.Value.desiredAssertionStatus();
       if (Trace.isOn)
-        Trace.data("com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "static", "SCCS id", (object) "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsConnectionConsumerImpl.java");
+        Trace.data("com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsConnectionConsumerImpl.java");
     }
 
     // Static accessors let the nested handler read the batch size and the pool from its owner.
@@ -120,23 +120,23 @@ namespace com.ibm.msg.client.jms.@internal {
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Throws(new string[] {"javax.jms.JMSException"})]
     protected internal JmsConnectionConsumerImpl(JmsConnectionImpl connection, JmsDestination destination, string subscriptionName, string messageSelector, ServerSessionPool serverSessionPool, int maxMessages)
-      : base((Map) connection, true)
+      : base(connection, true)
     {
       // State is created before anything else, so close() always has an object to work with.
       this.state = new State(1);
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)", new object[6]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)", new object[6]
         {
-          (object) connection,
-          (object) destination,
-          (object) subscriptionName,
-          (object) messageSelector,
-          (object) serverSessionPool,
-          (object) Integer.valueOf(maxMessages)
+           connection,
+           destination,
+           subscriptionName,
+           messageSelector,
+           serverSessionPool,
+           Integer.valueOf(maxMessages)
         });
       // Null connection is checked only when assertions are enabled. Otherwise a null connection
       // fails on the next use with a null dereference.
-      if (!JmsConnectionConsumerImpl.assertionsDisabled && (object) null == connection)
+      if (!JmsConnectionConsumerImpl.assertionsDisabled && null == connection)
       {
         throw new AssertionError();
       }
@@ -154,38 +154,38 @@ namespace com.ibm.msg.client.jms.@internal {
       try
       {
         // A failure to set the identity property is only traced. The consumer is still created.
-        this.setLongProperty("XMSC_OBJECT_IDENTITY", (long) java.lang.System.identityHashCode((object) this));
+        this.setLongProperty("XMSC_OBJECT_IDENTITY", java.lang.System.identityHashCode(this));
       }
       catch (JMSException ex)
       {
         if (Trace.isOn)
-          Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)", "Caught expected exception", (object) ex);
+          Trace.data(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)", "Caught expected exception", ex);
       }
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)");
+      Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,String,ServerSessionPool,int)");
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     [Throws(new string[] {"javax.jms.JMSException"})]
     [LineNumberTable(new byte[] {66, 112, 103, byte.MaxValue, 18, 70, 103, 178})]
     protected internal JmsConnectionConsumerImpl(JmsConnectionImpl connection, JmsDestination destination, string messageSelector, ServerSessionPool serverSessionPool, int maxMessages)
-      : this(connection, destination, (string) null, messageSelector, serverSessionPool, maxMessages)
+      : this(connection, destination, null, messageSelector, serverSessionPool, maxMessages)
     {
       if (!Trace.isOn)
         return;
       // This entry trace is written after the chained constructor has already logged its own entry
       // and exit.
-      Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,ServerSessionPool,int)", new object[5]
+      Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,ServerSessionPool,int)", new object[5]
       {
-        (object) connection,
-        (object) destination,
-        (object) messageSelector,
-        (object) serverSessionPool,
-        (object) Integer.valueOf(maxMessages)
+         connection,
+         destination,
+         messageSelector,
+         serverSessionPool,
+         Integer.valueOf(maxMessages)
       });
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,ServerSessionPool,int)");
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "<init>(JmsConnectionImpl,JmsDestination,String,ServerSessionPool,int)");
     }
 
     [LineNumberTable(new byte[] {160, 118, 103, 208, 135, 117, 127, 0, 226, 72, 98, 191, 12, 103, 178})]
@@ -194,18 +194,18 @@ namespace com.ibm.msg.client.jms.@internal {
     private void createConnectionBrowser()
     {
       if (Trace.isOn)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "createConnectionBrowser()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "createConnectionBrowser()");
       JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl msgHandler = new JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl(this);
       // A queue, or a topic with no subscription name, gets a plain connection browser. Otherwise
       // a durable browser is created. That path casts destination to JmsTopic, so any other
       // non-queue destination that has a subscription name fails with an invalid cast.
       if (this.destination is JmsQueue || this.subscriptionName == null)
-        this.connBrowser = this.connection.createConnectionBrowser(this.destination, this.messageSelector, (JmsMessageReferenceHandler) msgHandler, 0);
+        this.connBrowser = this.connection.createConnectionBrowser(this.destination, this.messageSelector, msgHandler, 0);
       else
-        this.connBrowser = this.connection.createDurableConnectionBrowser((JmsTopic) this.destination, this.subscriptionName, this.messageSelector, (JmsMessageReferenceHandler) msgHandler, 0, false);
+        this.connBrowser = this.connection.createDurableConnectionBrowser((JmsTopic) this.destination, this.subscriptionName, this.messageSelector, msgHandler, 0, false);
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "createConnectionBrowser()");
+      Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionConsumerImpl", "createConnectionBrowser()");
     }
 
     [ImplementsAttribute(new string[] {"com.ibm.msg.client.jms.JmsMessageReferenceHandler"})]
@@ -227,32 +227,32 @@ namespace com.ibm.msg.client.jms.@internal {
       {
         this.owner = paramJmsConnectionConsumerImpl;
         if (Trace.isOn)
-          Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()");
+          Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()");
         // A batch size of zero or less fails with JMSCC0086. Because this handler is built while
         // the consumer constructor runs, that failure aborts construction.
         if (JmsConnectionConsumerImpl.maxMessagesOf(paramJmsConnectionConsumerImpl) <= 0)
         {
           HashMap hashMap = new HashMap();
-          hashMap.put((object) "XMSC_INSERT_BATCH_SIZE", (object) Integer.valueOf(JmsConnectionConsumerImpl.maxMessagesOf(paramJmsConnectionConsumerImpl)));
+          hashMap.put("XMSC_INSERT_BATCH_SIZE", Integer.valueOf(JmsConnectionConsumerImpl.maxMessagesOf(paramJmsConnectionConsumerImpl)));
           JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0086", hashMap);
           if (Trace.isOn)
-            Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", (System.Exception) jmsException, 1);
+            Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", jmsException, 1);
           throw jmsException;
         }
         // A null pool fails with JMSCC0087 for the same reason, so after construction
         // serverSessionPoolOf is never null.
         if (JmsConnectionConsumerImpl.serverSessionPoolOf(paramJmsConnectionConsumerImpl) == null)
         {
-          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0087", (HashMap) null);
+          JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0087", null);
           if (Trace.isOn)
-            Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", (System.Exception) jmsException, 2);
+            Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()", jmsException, 2);
           throw jmsException;
         }
         // The batch list is presized to maxMessages, since it never grows past that size.
         this.messageReferences = new ArrayList(JmsConnectionConsumerImpl.maxMessagesOf(paramJmsConnectionConsumerImpl));
         if (!Trace.isOn)
           return;
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()");
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "<init>()");
       }
 
       [LineNumberTable(new byte[] {160, 223, 103, 186, 130, byte.MaxValue, 9, 72, 226, 58, 97, 103, 242, 70, 227, 69, 235, 69, 103, 177, 161, 98, 131, byte.MaxValue, 1, 73, 226, 57, 98, 103, 211, 164, 107, 103, 142, 115, 100, 137, 103, 178, 232, 72, byte.MaxValue, 1, 75, 226, 55, 98, 103, 179, 103, 110, 111, 243, 69, 134, 103, 177})]
@@ -261,11 +261,11 @@ namespace com.ibm.msg.client.jms.@internal {
       private void endDeliverInternal(ArrayList messageReferences)
       {
         if (Trace.isOn)
-          Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", new object[1]
+          Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", new object[1]
           {
-            (object) messageReferences
+             messageReferences
           });
-        ServerSession serverSession = (ServerSession) null;
+        ServerSession serverSession = null;
         try
         {
           serverSession = JmsConnectionConsumerImpl.serverSessionPoolOf(this.owner).getServerSession();
@@ -278,7 +278,7 @@ namespace com.ibm.msg.client.jms.@internal {
           if (mapException == null)
             throw;
           if (Trace.isOn)
-            Trace.catchBlock((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", (System.Exception) mapException, 1);
+            Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", mapException, 1);
         }
         // With no server session, either because the pool returned null or because
         // getServerSession threw (that exception is only traced above), the batch is cleared and
@@ -287,12 +287,12 @@ namespace com.ibm.msg.client.jms.@internal {
         {
           messageReferences.clear();
           if (Trace.isOn)
-            Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", 1);
+            Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", 1);
         }
         else
         {
-          Session session1 = (Session) null;
-          java.lang.Exception exception1 = (java.lang.Exception) null;
+          Session session1 = null;
+          java.lang.Exception exception1 = null;
           try
           {
             session1 = serverSession.getSession();
@@ -303,7 +303,7 @@ namespace com.ibm.msg.client.jms.@internal {
             if (mapException == null)
               throw;
             if (Trace.isOn)
-              Trace.catchBlock((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", (System.Exception) mapException, 2);
+              Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", mapException, 2);
             exception1 = mapException;
           }
           // A null session, or one that is not a JmsSession, fails with JMSCC0089. The cause from
@@ -312,12 +312,12 @@ namespace com.ibm.msg.client.jms.@internal {
           if (session1 == null || !(session1 is JmsSession))
           {
             HashMap hashMap = new HashMap();
-            hashMap.put((object) "XMSC_INSERT_SESSION", (object) session1);
+            hashMap.put("XMSC_INSERT_SESSION", session1);
             JMSException jmsException = (JMSException) JmsErrorUtils.createException("JMSCC0089", hashMap);
             if (exception1 != null)
               jmsException.setLinkedException(exception1);
             if (Trace.isOn)
-              Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", (System.Exception) jmsException);
+              Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", jmsException);
             throw jmsException;
           }
           // A JMSException from deliver is recorded in an FFST rather than thrown. The server
@@ -329,16 +329,16 @@ namespace com.ibm.msg.client.jms.@internal {
           catch (JMSException jmsException)
           {
             if (Trace.isOn)
-              Trace.catchBlock((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", (System.Exception) jmsException, 3);
+              Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", jmsException, 3);
             HashMap hashMap = new HashMap();
-            hashMap.put((object) "JMS Session", (object) session1);
-            hashMap.put((object) "Exception", (object) jmsException);
-            Trace.ffst((object) this, "endDeliverInternal()", "XJ009003", hashMap, (Class) null);
+            hashMap.put("JMS Session", session1);
+            hashMap.put("Exception", jmsException);
+            Trace.ffst(this, "endDeliverInternal()", "XJ009003", hashMap, null);
           }
           serverSession.start();
           if (!Trace.isOn)
             return;
-          Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", 2);
+          Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliverInternal(ArrayList)", 2);
         }
       }
 
@@ -348,9 +348,9 @@ namespace com.ibm.msg.client.jms.@internal {
       public void endDeliver()
       {
         if (Trace.isOn)
-          Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()");
+          Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()");
         JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl handlerImpl;
-        Monitor.Enter((object) (JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl) (handlerImpl = this));
+        Monitor.Enter(handlerImpl = this);
         ArrayList messageReferences2;
         try
         {
@@ -358,7 +358,7 @@ namespace com.ibm.msg.client.jms.@internal {
           if (0 == this.messageReferences.size())
           {
             if (Trace.isOn)
-              Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()", 1);
+              Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()", 1);
             return;
           }
           // The batch is detached under the lock but delivered outside it. While a server session
@@ -369,12 +369,12 @@ namespace com.ibm.msg.client.jms.@internal {
         }
         finally
         {
-          Monitor.Exit((object) handlerImpl);
+          Monitor.Exit(handlerImpl);
         }
         this.endDeliverInternal(messageReferences2);
         if (!Trace.isOn)
           return;
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()", 2);
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "endDeliver()", 2);
       }
 
       [Throws(new string[] {"javax.jms.JMSException"})]
@@ -383,13 +383,13 @@ namespace com.ibm.msg.client.jms.@internal {
       public void handleMessageReference(JmsMessageReference messageReference)
       {
         if (Trace.isOn)
-          Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "handleMessageReference(JmsMessageReference)", new object[1]
+          Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "handleMessageReference(JmsMessageReference)", new object[1]
           {
-            (object) messageReference
+             messageReference
           });
-        ArrayList messageReferences = (ArrayList) null;
+        ArrayList messageReferences = null;
         JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl handlerImpl;
-        Monitor.Enter((object) (JmsConnectionConsumerImpl.JmsMessageReferenceHandlerImpl) (handlerImpl = this));
+        Monitor.Enter(handlerImpl = this);
         try
         {
           // A reference is added only while the batch is below maxMessages. Otherwise it is
@@ -397,14 +397,14 @@ namespace com.ibm.msg.client.jms.@internal {
           // size at or under maxMessages.
           if (this.messageReferences.size() < JmsConnectionConsumerImpl.maxMessagesOf(this.owner))
           {
-            this.messageReferences.add((object) messageReference);
+            this.messageReferences.add(messageReference);
           }
           else
           {
             HashMap hashMap = new HashMap();
-            hashMap.put((object) "maxMessages", (object) Integer.valueOf(JmsConnectionConsumerImpl.maxMessagesOf(this.owner)));
-            hashMap.put((object) "messageReferences.size()", (object) Integer.valueOf(this.messageReferences.size()));
-            Trace.ffst((object) this, "handleMessageReference()", "XJ009002", hashMap, (Class) null);
+            hashMap.put("maxMessages", Integer.valueOf(JmsConnectionConsumerImpl.maxMessagesOf(this.owner)));
+            hashMap.put("messageReferences.size()", Integer.valueOf(this.messageReferences.size()));
+            Trace.ffst(this, "handleMessageReference()", "XJ009002", hashMap, null);
           }
           // Once the list is full, it is swapped for a fresh one under the lock and delivered
           // after the lock is released. For example, with maxMessages 3 the third reference fills
@@ -418,13 +418,13 @@ namespace com.ibm.msg.client.jms.@internal {
         }
         finally
         {
-          Monitor.Exit((object) handlerImpl);
+          Monitor.Exit(handlerImpl);
         }
         if (messageReferences != null)
           this.endDeliverInternal(messageReferences);
         if (!Trace.isOn)
           return;
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "handleMessageReference(JmsMessageReference)");
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageReferenceHandlerImpl", "handleMessageReference(JmsMessageReference)");
       }
     }
   }

@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.jms.@internal
 		internal static bool assertionsDisabled;
 
 		public JmsConnectionImpl(com.ibm.msg.client.jms.admin.JmsConnectionFactoryImpl connectionFactory)
-			: base((Map)connectionFactory, true)
+			: base(connectionFactory, true)
 		{
 			clientIDFixed = false;
 			state = new State(2);
@@ -121,7 +121,7 @@ namespace com.ibm.msg.client.jms.@internal
 			Monitor.Enter(state);
 			try
 			{
-				browsers.remove((object)jmsConnectionBrowser);
+				browsers.remove(jmsConnectionBrowser);
 			}
 			finally
 			{
@@ -183,7 +183,7 @@ namespace com.ibm.msg.client.jms.@internal
 					if (!assertionsDisabled && browsers.size() != 0)
 					{
 						string text = Trace.ffstAssertion(this, "close()", "XJ006002", new object[2] { "assertion=>browsers.size()==0", browsers });
-						throw new AssertionError((object)text);
+						throw new AssertionError(text);
 					}
 					// Sessions follow the same pattern. The copy keeps the loop valid while each
 					// session removes itself through removeSession. Browsers are always closed
@@ -198,7 +198,7 @@ namespace com.ibm.msg.client.jms.@internal
 					if (!assertionsDisabled && sessions.size() != 0)
 					{
 						string text2 = Trace.ffstAssertion(this, "close()", "XJ006001", new object[2] { "assertion=>sessions.size()==0", sessions });
-						throw new AssertionError((object)text2);
+						throw new AssertionError(text2);
 					}
 				}
 				finally
@@ -372,7 +372,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionImpl", "createConnectionConsumer(Destination,String,ServerSessionPool,int)", jmsConnectionConsumerImpl);
 			}
-			return (javax.jms.ConnectionConsumer)jmsConnectionConsumerImpl;
+			return jmsConnectionConsumerImpl;
 		}
 
 		public virtual javax.jms.ConnectionConsumer createDurableConnectionConsumer(javax.jms.Topic destination, string subscriptionName, string messageSelector, javax.jms.ServerSessionPool sessionPool, int maxMessages)
@@ -405,8 +405,8 @@ namespace com.ibm.msg.client.jms.@internal
 			if (providerDestination.isTemporary())
 			{
 				HashMap hashMap = new HashMap();
-				hashMap.put((object)"XMSC_INSERT_TYPE", (object)"Topic");
-				hashMap.put((object)"XMSC_DESTINATION_NAME", (object)jmsDestinationImpl.getTopicName());
+				hashMap.put("XMSC_INSERT_TYPE", "Topic");
+				hashMap.put("XMSC_DESTINATION_NAME", jmsDestinationImpl.getTopicName());
 				JMSException ex2 = (JMSException)JmsErrorUtils.createException("JMSCC0093", hashMap);
 				if (Trace.isOn)
 				{
@@ -455,7 +455,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				throw ex6;
 			}
-			JmsConnectionConsumerImpl jmsConnectionConsumerImpl = new JmsConnectionConsumerImpl(this, (JmsDestination)(JmsTopic)destination, subscriptionName, messageSelector, sessionPool, maxMessages);
+			JmsConnectionConsumerImpl jmsConnectionConsumerImpl = new JmsConnectionConsumerImpl(this, (JmsTopic)destination, subscriptionName, messageSelector, sessionPool, maxMessages);
 			// The destination's use count is raised only after the consumer is built, so a failure
 			// during construction leaves the count unchanged.
 			JmsDestinationImplProxy.incrementUseCount((com.ibm.msg.client.jms.admin.JmsDestinationImpl)destination);
@@ -463,7 +463,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionImpl", "createDurableConnectionConsumer(Topic,String,String,ServerSessionPool,int)", jmsConnectionConsumerImpl);
 			}
-			return (javax.jms.ConnectionConsumer)jmsConnectionConsumerImpl;
+			return jmsConnectionConsumerImpl;
 		}
 
 		public virtual javax.jms.Session createSession(bool transacted, int ackModeParam)
@@ -484,7 +484,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (!transacted && 1 != num && 2 != num && 3 != num)
 			{
 				HashMap hashMap = new HashMap();
-				hashMap.put((object)"XMSC_ACKNOWLEDGE_MODE", (object)Integer.valueOf(num));
+				hashMap.put("XMSC_ACKNOWLEDGE_MODE", Integer.valueOf(num));
 				JMSException ex = (JMSException)JmsErrorUtils.createException("JMSCC0097", hashMap);
 				if (Trace.isOn)
 				{
@@ -523,7 +523,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					jmsSessionImpl.start();
 				}
-				sessions.add((object)jmsSessionImpl);
+				sessions.add(jmsSessionImpl);
 			}
 			finally
 			{
@@ -533,7 +533,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionImpl", "createSession(boolean,int)", jmsSessionImpl);
 			}
-			return (javax.jms.Session)jmsSessionImpl;
+			return jmsSessionImpl;
 		}
 
 		public virtual javax.jms.ExceptionListener getExceptionListener()
@@ -788,7 +788,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					jmsConnectionBrowserImpl.start();
 				}
-				browsers.add((object)jmsConnectionBrowserImpl);
+				browsers.add(jmsConnectionBrowserImpl);
 			}
 			finally
 			{
@@ -801,7 +801,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionImpl", "createConnectionBrowser(JmsDestination,String,JmsMessageReferenceHandler,int)", jmsConnectionBrowserImpl);
 			}
-			return (JmsConnectionBrowser)jmsConnectionBrowserImpl;
+			return jmsConnectionBrowserImpl;
 		}
 
 		public virtual JmsConnectionBrowser createDurableConnectionBrowser(JmsTopic topic, string subName, string selector, JmsMessageReferenceHandler messageRefHandler, int quantityHint, bool noLocal)
@@ -845,8 +845,8 @@ namespace com.ibm.msg.client.jms.@internal
 			if (providerDestination.isTemporary())
 			{
 				HashMap hashMap = new HashMap();
-				hashMap.put((object)"XMSC_INSERT_TYPE", (object)"Topic");
-				hashMap.put((object)"XMSC_DESTINATION_NAME", (object)jmsDestinationImpl.getTopicName());
+				hashMap.put("XMSC_INSERT_TYPE", "Topic");
+				hashMap.put("XMSC_DESTINATION_NAME", jmsDestinationImpl.getTopicName());
 				JMSException ex3 = (JMSException)JmsErrorUtils.createException("JMSCC0093", hashMap);
 				if (Trace.isOn)
 				{
@@ -900,7 +900,7 @@ namespace com.ibm.msg.client.jms.@internal
 					// happen as one step under the state lock.
 					jmsConnectionBrowserImpl.start();
 				}
-				browsers.add((object)jmsConnectionBrowserImpl);
+				browsers.add(jmsConnectionBrowserImpl);
 			}
 			finally
 			{
@@ -911,7 +911,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsConnectionImpl", "createDurableConnectionBrowser(JmsTopic,String,String,JmsMessageReferenceHandler,int,boolean)", jmsConnectionBrowserImpl);
 			}
-			return (JmsConnectionBrowser)jmsConnectionBrowserImpl;
+			return jmsConnectionBrowserImpl;
 		}
 
 		public virtual ProviderFactoryFactory getProviderFactory()
@@ -976,7 +976,7 @@ namespace com.ibm.msg.client.jms.@internal
 			Monitor.Enter(state);
 			try
 			{
-				sessions.remove((object)sess);
+				sessions.remove(sess);
 			}
 			finally
 			{
@@ -1019,7 +1019,7 @@ namespace com.ibm.msg.client.jms.@internal
 			Monitor.Enter(temporaryDestinations);
 			try
 			{
-				temporaryDestinations.add((object)tempDest);
+				temporaryDestinations.add(tempDest);
 			}
 			finally
 			{
@@ -1040,7 +1040,7 @@ namespace com.ibm.msg.client.jms.@internal
 			Monitor.Enter(temporaryDestinations);
 			try
 			{
-				temporaryDestinations.remove((object)tempDest);
+				temporaryDestinations.remove(tempDest);
 			}
 			finally
 			{

@@ -79,7 +79,7 @@ namespace com.ibm.msg.client.jms.@internal
       try
       {
         // The int identity hash is widened to long, so its value is unchanged.
-        this.setLongProperty("XMSC_OBJECT_IDENTITY", (long)java.lang.System.identityHashCode(this));
+        this.setLongProperty("XMSC_OBJECT_IDENTITY", java.lang.System.identityHashCode(this));
       }
       catch (javax.jms.JMSException x_1)
       {
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.jms.@internal
       if (this.isInitialized)
       {
         // No cause is attached. The error code alone identifies the rejected write.
-        javax.jms.JMSException ex = (javax.jms.JMSException) JmsErrorUtils.createException("JMSCC3040", (global::java.util.HashMap) null);
+        javax.jms.JMSException ex = (javax.jms.JMSException) JmsErrorUtils.createException("JMSCC3040", null);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
         {
           global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsConnectionMetaDataImpl", "validateProperty(String,Object)", ex);

@@ -89,7 +89,7 @@ namespace com.ibm.msg.client.jms.@internal
       }
     }
 
-    [LineNumberTable((ushort) 44)]
+    [LineNumberTable(44)]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public JmsDestinationImplProxy()
     {

@@ -410,7 +410,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// MessageFormatException as the exception type, which the getters below also use.
 			bool retVal = JmsReadablePropertyContextImpl.parseBoolean(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getBoolean(String)", (System.Boolean) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getBoolean(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -433,7 +433,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getShort(String)", new System.Object[]{name});
 			System.Object val = providerMapMessage.getObject(name);
-			int retVal = (short) JmsReadablePropertyContextImpl.parseShort(val, name, typeof(javax.jms.MessageFormatException));
+			int retVal = JmsReadablePropertyContextImpl.parseShort(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getShort(String)", (System.Int16) retVal);
 			return (short) retVal;
@@ -469,7 +469,7 @@ namespace com.ibm.msg.client.jms.@internal
 				JmsReadablePropertyContextImpl.throwBadConvertException(val, name, "Character", typeof(javax.jms.MessageFormatException));
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getChar(String)", (System.Char) ((char) retVal));
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getChar(String)", (char)retVal);
 			return (char) retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -480,7 +480,7 @@ namespace com.ibm.msg.client.jms.@internal
 			System.Object val = providerMapMessage.getObject(name);
 			int retVal = JmsReadablePropertyContextImpl.parseInt(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getInt(String)", (System.Int32) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getInt(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -491,7 +491,7 @@ namespace com.ibm.msg.client.jms.@internal
 			System.Object val = providerMapMessage.getObject(name);
 			long retVal = JmsReadablePropertyContextImpl.parseLong(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getLong(String)", (System.Int64) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getLong(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -502,7 +502,7 @@ namespace com.ibm.msg.client.jms.@internal
 			System.Object val = providerMapMessage.getObject(name);
 			float retVal = JmsReadablePropertyContextImpl.parseFloat(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getFloat(String)", (System.Single) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getFloat(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -513,7 +513,7 @@ namespace com.ibm.msg.client.jms.@internal
 			System.Object val = providerMapMessage.getObject(name);
 			double retVal = (double) JmsReadablePropertyContextImpl.parseDouble(val, name, typeof(javax.jms.MessageFormatException));
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getDouble(String)", (System.Double) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "getDouble(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -579,7 +579,7 @@ namespace com.ibm.msg.client.jms.@internal
             // was passed in.
             int boolValueAsInt = value ? 1 : 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setBoolean(String,boolean)", new System.Object[]{name, (System.Boolean) (boolValueAsInt != 0)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setBoolean(String,boolean)", new System.Object[]{name, boolValueAsInt != 0 });
 			checkBodyWriteable("setBoolean");
 			checkMapName(name, "setBoolean");
 			providerMapMessage.setBoolean(name, boolValueAsInt != 0);
@@ -630,7 +630,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			System.Int32 charValueAsInt = value;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setChar(String,char)", new System.Object[]{name, (System.Char) ((char) charValueAsInt)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setChar(String,char)", new System.Object[]{name, (char)charValueAsInt });
 			checkBodyWriteable("setChar");
 			checkMapName(name, "setChar");
 			providerMapMessage.setChar(name, (char) charValueAsInt);
@@ -642,7 +642,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual void  setDouble(System.String name, double value)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setDouble(String,double)", new System.Object[]{name, (System.Double) value});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setDouble(String,double)", new System.Object[]{name, value });
 			checkBodyWriteable("setDouble");
 			checkMapName(name, "setDouble");
 			providerMapMessage.setDouble(name, (double) value);
@@ -654,7 +654,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual void  setFloat(System.String name, float value)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setFloat(String,float)", new System.Object[]{name, (System.Single) value});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setFloat(String,float)", new System.Object[]{name, value });
 			checkBodyWriteable("setFloat");
 			checkMapName(name, "setFloat");
 			providerMapMessage.setFloat(name, (float) value);
@@ -666,7 +666,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual void  setInt(System.String name, int value)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setInt(String,int)", new System.Object[]{name, (System.Int32) value});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setInt(String,int)", new System.Object[]{name, value });
 			checkBodyWriteable("setInt");
 			checkMapName(name, "setInt");
 			providerMapMessage.setInt(name, value);
@@ -678,7 +678,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual void  setLong(System.String name, long value)
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setLong(String,long)", new System.Object[]{name, (System.Int64) value});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setLong(String,long)", new System.Object[]{name, value });
 			checkBodyWriteable("setLong");
 			checkMapName(name, "setLong");
 			providerMapMessage.setLong(name, value);
@@ -693,7 +693,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// -5.
 			int svint = value;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setShort(String,short)", new System.Object[]{name, (System.Int16) ((System.Int16) svint)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "setShort(String,short)", new System.Object[]{name, (System.Int16)svint });
 			checkBodyWriteable("setShort");
 			checkMapName(name, "setShort");
 			providerMapMessage.setShort(name, (short) svint);
@@ -720,7 +720,7 @@ namespace com.ibm.msg.client.jms.@internal
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "itemExists(String)", new System.Object[]{name});
 			bool retVal = providerMapMessage.itemExists(name);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "itemExists(String)", (System.Boolean) retVal);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "itemExists(String)", retVal);
 			return retVal;
 		}
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -789,7 +789,7 @@ namespace com.ibm.msg.client.jms.@internal
 				providerMapMessage = providerMessageFactory.createMapMessage(null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "createProviderMessage(JmsSessionImpl)", (com.ibm.msg.client.provider.ProviderMessage)providerMapMessage);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMapMessageImpl", "createProviderMessage(JmsSessionImpl)", providerMapMessage);
 			// The same object is kept in the field and returned, so the base class and this class
 			// share one provider message.
 			return providerMapMessage;

@@ -67,9 +67,9 @@ namespace com.ibm.msg.client.jms.@internal
 				int result = 1;
 				try
 				{
-					if (((JmsReadablePropertyContext)providermessage).propertyExists("JMSXDeliveryCount"))
+					if (providermessage.propertyExists("JMSXDeliveryCount"))
 					{
-						result = ((JmsReadablePropertyContext)providermessage).getIntProperty("JMSXDeliveryCount");
+						result = providermessage.getIntProperty("JMSXDeliveryCount");
 					}
 				}
 				catch (NumberFormatException ex)
@@ -456,7 +456,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal JmsMessageConsumerImpl(JmsSessionImpl session, Destination destination, string selector, bool noLocal)
-			: base((Map)session, true)
+			: base(session, true)
 		{
 			closed = false;
 			inboundDisabled = false;

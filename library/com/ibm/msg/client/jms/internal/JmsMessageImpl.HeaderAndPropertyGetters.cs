@@ -26,7 +26,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()");
       Long jmsExpiration = this.providerMessage.getJMSExpiration();
       long expiration;
       if (jmsExpiration != null)
@@ -38,14 +38,14 @@ namespace com.ibm.msg.client.jms.@internal
         // The insert map fills the property name into the error message text, so the same code
         // serves every missing header field.
         HashMap markerHashmap = new HashMap();
-        ((AbstractMap) markerHashmap).put((object) "XMSC_INSERT_PROPERTY", (object) "JMSExpiration");
+                markerHashmap.put("XMSC_INSERT_PROPERTY", "JMSExpiration");
         JMSException result = (JMSException) JmsErrorUtils.createException("JMSCC0084", markerHashmap);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()", (Exception)result);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()", result);
         throw result;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()", (object) Long.valueOf(expiration));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()", Long.valueOf(expiration));
       return expiration;
     }
 
@@ -57,7 +57,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()");
       Integer jmsPriority = this.providerMessage.getJMSPriority();
       int priority;
       if (jmsPriority != null)
@@ -67,14 +67,14 @@ namespace com.ibm.msg.client.jms.@internal
       else
       {
         HashMap markerHashmap = new HashMap();
-        ((AbstractMap) markerHashmap).put((object) "XMSC_INSERT_PROPERTY", (object) "JMSPriority");
+                markerHashmap.put("XMSC_INSERT_PROPERTY", "JMSPriority");
         JMSException result = (JMSException) JmsErrorUtils.createException("JMSCC0084", markerHashmap);
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()", (Exception)result);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()", result);
         throw result;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()", (object) Integer.valueOf(priority));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()", Integer.valueOf(priority));
       return priority;
     }
 
@@ -82,7 +82,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       string messageId = this.providerMessage.getJMSMessageID();
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSMessageID()", "getter", (object) messageId);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSMessageID()", "getter", messageId);
       return messageId;
     }
 
@@ -93,7 +93,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSTimestamp()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSTimestamp()");
       Long jmsTimestamp = this.providerMessage.getJMSTimestamp();
       long timestamp;
       if (jmsTimestamp != null)
@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.jms.@internal
       else
         timestamp = 0L;
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSTimestamp()", (object) Long.valueOf(timestamp));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSTimestamp()", Long.valueOf(timestamp));
       return timestamp;
     }
 
@@ -109,7 +109,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       string correlationId = this.providerMessage.getJMSCorrelationID();
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSCorrelationID()", "getter", (object) correlationId);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSCorrelationID()", "getter", correlationId);
       return correlationId;
     }
 
@@ -117,7 +117,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       byte[] correlationIdAsBytes = this.providerMessage.getJMSCorrelationIDAsBytes();
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSCorrelationIDAsBytes()", "getter", (object) correlationIdAsBytes);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSCorrelationIDAsBytes()", "getter", correlationIdAsBytes);
       return correlationIdAsBytes;
     }
 
@@ -128,7 +128,7 @@ namespace com.ibm.msg.client.jms.@internal
     public virtual void setJMSCorrelationIDAsBytes(byte[] correlIdBytes)
     {
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSCorrelationIDAsBytes(byte [ ])", "setter", (object) correlIdBytes);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSCorrelationIDAsBytes(byte [ ])", "setter", correlIdBytes);
       this.providerMessage.setJMSCorrelationIDAsBytes(correlIdBytes);
       this.invalidateToStringCache();
     }
@@ -140,7 +140,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual Destination getJMSDestination()
     {
-      string source = (string)null;
+      string source = null;
       try
       {
         if (this.jmsDestination != null)
@@ -159,7 +159,7 @@ namespace com.ibm.msg.client.jms.@internal
         // from the provider message, the traced destination field is still null, so the trace
         // shows null rather than the returned object.
         if (Trace.isOn)
-          Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSDestination()", "getter. Returning Destination " + source, (object) this.jmsDestination);
+          Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSDestination()", "getter. Returning Destination " + source, jmsDestination);
       }
     }
 
@@ -172,7 +172,7 @@ namespace com.ibm.msg.client.jms.@internal
       if (this.jmsReplyTo != null)
       {
         if (Trace.isOn)
-          Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", "getter", (object) this.jmsReplyTo);
+          Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", "getter", jmsReplyTo);
         return this.jmsReplyTo;
       }
       try
@@ -185,11 +185,11 @@ namespace com.ibm.msg.client.jms.@internal
       catch(Exception ex)
       {
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", ex);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", ex);
         throw;
       }
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", "getter", (object) this.jmsReplyTo);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSReplyTo()", "getter", jmsReplyTo);
       return this.jmsReplyTo;
     }
 
@@ -200,7 +200,7 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSRedelivered()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSRedelivered()");
       Boolean redelivered = this.providerMessage.getJMSRedelivered();
       int isRedelivered;
       if (redelivered != null)
@@ -208,7 +208,7 @@ namespace com.ibm.msg.client.jms.@internal
       else
         isRedelivered = 0;
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSRedelivered()", (object) Boolean.valueOf(isRedelivered != 0));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSRedelivered()", Boolean.valueOf(isRedelivered != 0));
       return isRedelivered != 0;
     }
 
@@ -220,20 +220,20 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearProperties()");
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearProperties()");
       this.providerMessage.clearProperties();
       this.propertiesReadOnly = false;
       this.invalidateToStringCache();
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearProperties()");
+      Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearProperties()");
     }
 
     public override Enumeration getPropertyNames()
     {
-      Enumeration propertyNames = ((JmsReadablePropertyContext) this.providerMessage).getPropertyNames();
+      Enumeration propertyNames = providerMessage.getPropertyNames();
       if (Trace.isOn)
-        Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getPropertyNames()", "getter", (object) propertyNames);
+        Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getPropertyNames()", "getter", propertyNames);
       return propertyNames;
     }
 
@@ -241,13 +241,13 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "propertyExists(String)", new object[1]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "propertyExists(String)", new object[1]
         {
-          (object) name
+           name
         });
-      int exists = ((JmsReadablePropertyContext) this.providerMessage).propertyExists(name) ? 1 : 0;
+      int exists = providerMessage.propertyExists(name) ? 1 : 0;
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "propertyExists(String)", (object) Boolean.valueOf(exists != 0));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "propertyExists(String)", Boolean.valueOf(exists != 0));
       return exists != 0;
     }
 
@@ -265,14 +265,14 @@ namespace com.ibm.msg.client.jms.@internal
         object objectProperty = this.getObjectProperty(name);
         bool flag = JmsReadablePropertyContextImpl.parseBoolean(objectProperty, name, ikvm.@internal.ClassLiteral<javax.jms.MessageFormatException>.Value);
         if (Trace.isOn)
-          Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getBooleanProperty(String)", (object) Boolean.valueOf(flag));
+          Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getBooleanProperty(String)", Boolean.valueOf(flag));
         return flag;
       }
       catch (JMSException ex)
       {
         var jmsException = ex;
         if (Trace.isOn)
-          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getBooleanProperty(String)", (Exception)jmsException);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getBooleanProperty(String)", jmsException);
         throw jmsException;
       }
     }
@@ -285,9 +285,9 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", new object[1]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", new object[1]
         {
-          (object) name
+           name
         });
       byte value;
       try
@@ -299,18 +299,18 @@ namespace com.ibm.msg.client.jms.@internal
       {
         var e = ex;
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", (Exception)e);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", e);
         throw e;
       }
       catch (NumberFormatException ex)
       {
         var e = ex;
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", (Exception)e);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", e);
         throw e;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", (object) Byte.valueOf(value));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", Byte.valueOf(value));
       return value;
     }
 
@@ -321,9 +321,9 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", new object[1]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", new object[1]
         {
-          (object) name
+           name
         });
       int value;
       try
@@ -335,18 +335,18 @@ namespace com.ibm.msg.client.jms.@internal
       {
         var e = ex;
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", (Exception)e);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", e);
         throw e;
       }
       catch (NumberFormatException ex)
       {
         var e = ex;
         if (Trace.isOn)
-          Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", (Exception)e);
+          Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", e);
         throw e;
       }
       if (Trace.isOn)
-        Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", (object) Short.valueOf((short) value));
+        Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", Short.valueOf((short)value));
       return (short) value;
     }
 
@@ -358,11 +358,11 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(ProviderMessage,JmsSessionImpl,String)", new object[3]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(ProviderMessage,JmsSessionImpl,String)", new object[3]
         {
-          (object) msg,
-          (object) sess,
-          (object) connectionTypeName
+           msg,
+           sess,
+           connectionTypeName
         });
       this.connectionTypeName = connectionTypeName;
       if (sess != null)
@@ -377,7 +377,7 @@ namespace com.ibm.msg.client.jms.@internal
       this.messageType = MESSAGETYPE_NONE;
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(ProviderMessage,JmsSessionImpl,String)");
+      Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(ProviderMessage,JmsSessionImpl,String)");
     }
 
     /// <summary>
@@ -389,16 +389,16 @@ namespace com.ibm.msg.client.jms.@internal
     {
       bool on = Trace.isOn;
       if (on)
-        Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl,Message)", new object[2]
+        Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl,Message)", new object[2]
         {
-          (object) sessIn,
-          (object) msgIn
+           sessIn,
+           msgIn
         });
       this.theSession = sessIn;
       this.copyMessageState(msgIn);
       if (!Trace.isOn)
         return;
-      Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl,Message)");
+      Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl,Message)");
     }
   }
 }

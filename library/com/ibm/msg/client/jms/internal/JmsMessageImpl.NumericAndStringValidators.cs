@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.jms.@internal
 					insertMap.put("XMSC_INSERT_TYPE", "java.lang.Float");
 					// A null source fails every type test, including the string test, and ends
 					// here. The other-type insert is then null instead of a class.
-					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null?(java.lang.Class)null:java.lang.Object.instancehelper_getClass(sourceValue));
+					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null? null : java.lang.Object.instancehelper_getClass(sourceValue));
 					javax.jms.JMSException exception = (javax.jms.JMSException) com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0068", insertMap);
 					throw exception;
 				}
@@ -140,7 +140,7 @@ namespace com.ibm.msg.client.jms.@internal
 					java.util.HashMap insertMap = new java.util.HashMap();
 					insertMap.put("XMSC_INSERT_PROPERTY", property);
 					insertMap.put("XMSC_INSERT_TYPE", "java.lang.Integer");
-					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null?(java.lang.Class)null:java.lang.Object.instancehelper_getClass(sourceValue));
+					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null? null : java.lang.Object.instancehelper_getClass(sourceValue));
 					javax.jms.JMSException exception = (javax.jms.JMSException) com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0068", insertMap);
 					throw exception;
 				}
@@ -230,7 +230,7 @@ namespace com.ibm.msg.client.jms.@internal
 					java.util.HashMap insertMap = new java.util.HashMap();
 					insertMap.put("XMSC_INSERT_PROPERTY", property);
 					insertMap.put("XMSC_INSERT_TYPE", "java.lang.Long");
-					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null?(java.lang.Class)null:java.lang.Object.instancehelper_getClass(sourceValue));
+					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null? null : java.lang.Object.instancehelper_getClass(sourceValue));
 					javax.jms.JMSException exception = (javax.jms.JMSException) com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0068", insertMap);
 					throw exception;
 				}
@@ -307,7 +307,7 @@ namespace com.ibm.msg.client.jms.@internal
 					java.util.HashMap insertMap = new java.util.HashMap();
 					insertMap.put("XMSC_INSERT_PROPERTY", property);
 					insertMap.put("XMSC_INSERT_TYPE", "java.lang.Short");
-					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null?(java.lang.Class)null:java.lang.Object.instancehelper_getClass(sourceValue));
+					insertMap.put("XMSC_INSERT_OTHER_TYPE", sourceValue == null? null : java.lang.Object.instancehelper_getClass(sourceValue));
 					javax.jms.JMSException exception = (javax.jms.JMSException) com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0068", insertMap);
 					throw exception;
 				}

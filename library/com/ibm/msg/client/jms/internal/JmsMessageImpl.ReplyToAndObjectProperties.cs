@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.jms.@internal
 			JmsFactoryFactory instance = JmsFactoryFactory.getInstance(connectionTypeName);
 			// The name comes from the provider form of the source, not from the JMS-level name, so
 			// the copy matches the provider-side naming.
-			com.ibm.msg.client.provider.ProviderDestination providerDestination = JmsDestinationImplProxy.getProviderDestination((com.ibm.msg.client.jms.admin.JmsDestinationImpl)sourceDest);
+			com.ibm.msg.client.provider.ProviderDestination providerDestination = JmsDestinationImplProxy.getProviderDestination(sourceDest);
 			string name = providerDestination.getName();
 			if (sourceDest is javax.jms.Queue)
 			{
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			if (flag)
 			{
-				((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
+                providerMessage.setObjectProperty(name, obj);
 				this.invalidateToStringCache();
 			}
 			else
@@ -283,7 +283,7 @@ namespace com.ibm.msg.client.jms.@internal
 				// Converted values skip this test.
 				if (obj == null || obj is java.lang.Boolean || obj is java.lang.Number || obj is string)
 				{
-					((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
+                    providerMessage.setObjectProperty(name, obj);
 					this.invalidateToStringCache();
 				}
 				else
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.jms.@internal
 					// byte[] falls through to JMSCC0039.
 					if (obj is byte[] && (name.Equals("JMS_IBM_MQMD_MsgId") || name.Equals("JMS_IBM_MQMD_CorrelId") || name.Equals("JMS_IBM_MQMD_AccountingToken") || name.Equals("JMS_IBM_MQMD_GroupId")))
 					{
-						((JmsPropertyContext)this.providerMessage).setObjectProperty(name, obj);
+                        providerMessage.setObjectProperty(name, obj);
 						this.invalidateToStringCache();
 					}
 					else
@@ -386,7 +386,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				throw ex;
 			}
-			object objectProperty = ((JmsReadablePropertyContext)this.providerMessage).getObjectProperty(name);
+			object objectProperty = providerMessage.getObjectProperty(name);
 			bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
 			if (isOn3)
 			{
@@ -549,11 +549,11 @@ namespace com.ibm.msg.client.jms.@internal
 			// String-typed name first, under its own spelling.
 			if (name.Equals("JMS_TOG_ARM_Correlator"))
 			{
-				((JmsPropertyContext)this.providerMessage).setObjectProperty("JMS_IBM_ArmCorrelator", val);
+                providerMessage.setObjectProperty("JMS_IBM_ArmCorrelator", val);
 			}
 			else
 			{
-				((JmsPropertyContext)this.providerMessage).setObjectProperty(name, val);
+                providerMessage.setObjectProperty(name, val);
 			}
 			this.invalidateToStringCache();
 			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;

@@ -39,14 +39,14 @@ namespace com.ibm.msg.client.jms.@internal {
                         // failure there prints "<ERROR>" for that header alone and the rest of the
                         // dump still gets built.
                         try {
-                            sb.append(((object)(this.getJMSDestination())));
+                            sb.append(this.getJMSDestination());
                         }
                         catch (global::java.lang.Exception) {
                             sb.append("<ERROR>");
                         }
                         sb.append("\n  JMSReplyTo:       ");
                         try {
-                            sb.append(((object)(this.getJMSReplyTo())));
+                            sb.append(this.getJMSReplyTo());
                         }
                         catch (global::java.lang.Exception) {
                             sb.append("<ERROR>");
@@ -96,7 +96,7 @@ namespace com.ibm.msg.client.jms.@internal {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal virtual com.ibm.msg.client.provider.ProviderMessage getProviderMessage() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)(this)), "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getProviderMessage()", "getter", ((object)(this.providerMessage)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getProviderMessage()", "getter", this.providerMessage);
             }
             return this.providerMessage;
         }
@@ -111,7 +111,7 @@ namespace com.ibm.msg.client.jms.@internal {
             // XMSC_INSERT_METHOD insert so the JMSCC0044 text names the method that was called.
             if (this.bodyReadOnly) {
                 global::java.util.HashMap markers = new global::java.util.HashMap();
-                markers.put("XMSC_INSERT_METHOD", ((object)(callingMethodName)));
+                markers.put("XMSC_INSERT_METHOD", callingMethodName);
                 javax.jms.JMSException e = ((javax.jms.JMSException)(global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0044", markers)));
                 throw e;
             }
@@ -127,7 +127,7 @@ namespace com.ibm.msg.client.jms.@internal {
             // MessageNotReadableException built from JMSCC0046.
             if (!this.bodyReadOnly) {
                 global::java.util.HashMap markers = new global::java.util.HashMap();
-                markers.put("XMSC_INSERT_METHOD", ((object)(callingMethodName)));
+                markers.put("XMSC_INSERT_METHOD", callingMethodName);
                 javax.jms.MessageNotReadableException e = ((javax.jms.MessageNotReadableException)(global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0046", markers)));
                 throw e;
             }
@@ -182,7 +182,7 @@ namespace com.ibm.msg.client.jms.@internal {
             newMsg.bodyReadOnly = true;
             newMsg.propertiesReadOnly = true;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.jms.internal.JmsMessageImpl", "inboundJmsInstance(ProviderMessage,JmsSessionImpl,String)", ((object)(newMsg)));
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.jms.internal.JmsMessageImpl", "inboundJmsInstance(ProviderMessage,JmsSessionImpl,String)", newMsg);
             }
             return newMsg;
         }
@@ -231,7 +231,7 @@ namespace com.ibm.msg.client.jms.@internal {
                 }
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.jms.internal.JmsMessageImpl", "messageToJmsMessageImpl(JmsSessionImpl,Message)", ((object)(returnMsg)));
+                com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.jms.internal.JmsMessageImpl", "messageToJmsMessageImpl(JmsSessionImpl,Message)", returnMsg);
             }
             return returnMsg;
         }
@@ -253,7 +253,7 @@ namespace com.ibm.msg.client.jms.@internal {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected internal virtual string getConnectionTypeName() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.data(((object)(this)), "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getConnectionTypeName()", "getter", ((object)(this.connectionTypeName)));
+                global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getConnectionTypeName()", "getter", this.connectionTypeName);
             }
             return this.connectionTypeName;
         }
@@ -266,7 +266,7 @@ namespace com.ibm.msg.client.jms.@internal {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void readObjectNoData() {
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.entry(((object)(this)), "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()");
             }
             try {
                 // The factories are looked up again from connectionTypeName, so that field must
@@ -278,14 +278,14 @@ namespace com.ibm.msg.client.jms.@internal {
             }
             catch (javax.jms.JMSException e) {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(((object)(this)), "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()", e);
+                    global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()", e);
                 }
                 // A lookup failure is recorded as an FFST and not thrown, so the object is still
                 // returned with providerMessageFactory and providerJmsFactory left unset.
-                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(((object)(this)), "readObjectNoData()", "XJ001003", ((java.util.HashMap)(null)), global::ikvm.@internal.ClassLiteral<global::java.lang.Exception>.Value);
+                global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "readObjectNoData()", "XJ001003", null, global::ikvm.@internal.ClassLiteral<global::java.lang.Exception>.Value);
             }
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-                global::com.ibm.msg.client.commonservices.trace.Trace.exit(((object)(this)), "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()");
+                global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "readObjectNoData()");
             }
         }
     }

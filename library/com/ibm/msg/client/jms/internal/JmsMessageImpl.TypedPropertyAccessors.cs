@@ -31,7 +31,7 @@ namespace com.ibm.msg.client.jms.@internal
         public override int getIntProperty(string name)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", new object[1]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", new object[1]
                 {
                     name
                 });
@@ -48,22 +48,22 @@ namespace com.ibm.msg.client.jms.@internal
             catch (JMSException ex)
             {
                 // JMS errors are traced and rethrown unchanged to the caller.
-                JMSException e = ByteCodeHelper.MapException<JMSException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                JMSException e = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", (System.Exception) e);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) e);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", e);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(e);
             }
             catch (NumberFormatException ex)
             {
                 // A NumberFormatException from the parse is traced and rethrown as is, so callers
                 // may see it as well as MessageFormatException.
-                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", (System.Exception) nfe);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) nfe);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", nfe);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(nfe);
             }
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", (object) Integer.valueOf(num));
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getIntProperty(String)", Integer.valueOf(num));
             return num;
         }
         
@@ -80,7 +80,7 @@ namespace com.ibm.msg.client.jms.@internal
         public override long getLongProperty(string name)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", new object[1] {
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", new object[1] {
                   name
                 });
             object obj;
@@ -94,20 +94,20 @@ namespace com.ibm.msg.client.jms.@internal
             }
             catch (JMSException ex)
             {
-                JMSException e = ByteCodeHelper.MapException<JMSException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                JMSException e = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", (System.Exception) e);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) e);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", e);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(e);
             }
             catch (NumberFormatException ex)
             {
-                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", (System.Exception) nfe);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) nfe);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", nfe);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(nfe);
             }
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", (object) Long.valueOf(num));
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getLongProperty(String)", Long.valueOf(num));
             return num;
         }
         
@@ -124,7 +124,7 @@ namespace com.ibm.msg.client.jms.@internal
         public override float getFloatProperty(string name)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", new object[1] {
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", new object[1] {
                   name
                 });
             object obj;
@@ -138,20 +138,20 @@ namespace com.ibm.msg.client.jms.@internal
             }
             catch (JMSException ex)
             {
-                JMSException e = ByteCodeHelper.MapException<JMSException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                JMSException e = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", (System.Exception) e);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) e);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", e);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(e);
             }
             catch (NumberFormatException ex)
             {
-                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", (System.Exception) nfe);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) nfe);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", nfe);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(nfe);
             }
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", (object) Float.valueOf(num));
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getFloatProperty(String)", Float.valueOf(num));
             return num;
         }
         
@@ -168,7 +168,7 @@ namespace com.ibm.msg.client.jms.@internal
         public override double getDoubleProperty(string name)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", new object[1]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", new object[1]
                 {
                     name
                 });
@@ -183,20 +183,20 @@ namespace com.ibm.msg.client.jms.@internal
             }
             catch (JMSException ex)
             {
-                JMSException e = ByteCodeHelper.MapException<JMSException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                JMSException e = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", (System.Exception) e);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) e);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", e);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(e);
             }
             catch (NumberFormatException x)
             {
-                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>((System.Exception) x, ByteCodeHelper.MapFlags.NoRemapping);
+                NumberFormatException nfe = ByteCodeHelper.MapException<NumberFormatException>(x, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", (System.Exception) nfe);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) nfe);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", nfe);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(nfe);
             }
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", (object) Double.valueOf(num));
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getDoubleProperty(String)", Double.valueOf(num));
             return num;
         }
 
@@ -213,8 +213,8 @@ namespace com.ibm.msg.client.jms.@internal
         public override string getStringProperty(string name)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", new object[1] {
-                  (object) name
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", new object[1] {
+                   name
                 });
             object obj;
             try
@@ -229,10 +229,10 @@ namespace com.ibm.msg.client.jms.@internal
             }
             catch (JMSException ex)
             {
-                JMSException e = ByteCodeHelper.MapException<JMSException>((System.Exception) ex, ByteCodeHelper.MapFlags.NoRemapping);
+                JMSException e = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
-                    Trace.throwing((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", (System.Exception) e);
-                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20((System.Exception) e);
+                    Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", e);
+                throw Throwable.__nb13fd5996ee5e4f6b5d3ea20(e);
             }
             string str;
             // A missing property gives null rather than an exception; any non-string stored value
@@ -242,7 +242,7 @@ namespace com.ibm.msg.client.jms.@internal
             else
                 str = obj.ToString();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", (object) str);
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getStringProperty(String)", str);
             return str;
         }
         
@@ -259,7 +259,7 @@ namespace com.ibm.msg.client.jms.@internal
         {
             int num = val ? 1 : 0;
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setBooleanProperty(String,boolean)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setBooleanProperty(String,boolean)", new object[2]
                 {
                     name,
                     java.lang.Boolean.valueOf(num != 0)
@@ -269,13 +269,13 @@ namespace com.ibm.msg.client.jms.@internal
             // message unchanged.
             this.checkPropertiesWriteable("setBooleanProperty");
             this.checkPropName(name, "setBooleanProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Boolean>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Boolean>.Value);
             // The value is held in the provider message as a boxed Boolean; the cached string form
             // is dropped afterwards so the next ToString shows the new value.
             this.providerMessage.setObjectProperty(name, java.lang.Boolean.valueOf(num != 0));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setBooleanProperty(String,boolean)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setBooleanProperty(String,boolean)");
         }
 
         [LineNumberTable(new byte[]
@@ -291,22 +291,22 @@ namespace com.ibm.msg.client.jms.@internal
         {
             // The byte is read as signed, so 200 becomes -56, matching the signed Java byte that
             // is traced and stored.
-            int num = (int) (sbyte) val;
+            int num = (sbyte)val;
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setByteProperty(String,byte)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setByteProperty(String,byte)", new object[2]
                 {
-                    (object) name,
-                    (object) java.lang.Byte.valueOf((byte) num)
+                     name,
+                     java.lang.Byte.valueOf((byte) num)
                 });
             this.checkPropertiesWriteable("setByteProperty");
             this.checkPropName(name, "setByteProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Byte>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Byte>.Value);
             // Stored as a boxed Byte; the cached string form is dropped after every successful set
             // so ToString never shows a stale property.
             this.providerMessage.setObjectProperty(name, java.lang.Byte.valueOf((byte) num));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setByteProperty(String,byte)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setByteProperty(String,byte)");
         }
 
         [LineNumberTable(new byte[]
@@ -320,22 +320,22 @@ namespace com.ibm.msg.client.jms.@internal
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void setShortProperty(string name, short val)
         {
-            int num = (int) val;
+            int num = val;
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setShortProperty(String,short)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setShortProperty(String,short)", new object[2]
                 {
-                    (object) name,
-                    (object) java.lang.Short.valueOf((short) num)
+                     name,
+                     java.lang.Short.valueOf((short) num)
                 });
             this.checkPropertiesWriteable("setShortProperty");
             this.checkPropName(name, "setShortProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Short>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Short>.Value);
             // Stored as a boxed Short after the same writable, name and type checks as the other
             // setters.
             this.providerMessage.setObjectProperty(name, java.lang.Short.valueOf((short) num));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setShortProperty(String,short)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setShortProperty(String,short)");
         }
 
         [LineNumberTable(new byte[]
@@ -351,10 +351,10 @@ namespace com.ibm.msg.client.jms.@internal
         public override void setIntProperty(string name, int val)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", new object[2]
                 {
-                    (object) name,
-                    (object) Integer.valueOf(val)
+                     name,
+                     Integer.valueOf(val)
                 });
             this.checkPropertiesWriteable("setIntProperty");
             this.checkPropName(name, "setIntProperty");
@@ -366,18 +366,18 @@ namespace com.ibm.msg.client.jms.@internal
                 this.setStringProperty(name, Integer.toString(val));
                 if (!Trace.isOn)
                     return;
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", 1);
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", 1);
             }
             else
             {
                 // Other names are checked as taking an Integer value before the store, so a
                 // restricted name rejects the call before anything is changed.
-                this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Integer>.Value);
+                this.checkSettablePropertyName(name, ClassLiteral<Integer>.Value);
                 this.providerMessage.setObjectProperty(name, Integer.valueOf(val));
                 this.invalidateToStringCache();
                 if (!Trace.isOn)
                     return;
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", 2);
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setIntProperty(String,int)", 2);
             }
         }
         
@@ -393,19 +393,19 @@ namespace com.ibm.msg.client.jms.@internal
         public override void setLongProperty(string name, long val)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setLongProperty(String,long)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setLongProperty(String,long)", new object[2]
                 {
-                    (object) name,
-                    (object) Long.valueOf(val)
+                     name,
+                     Long.valueOf(val)
                 });
             this.checkPropertiesWriteable("setLongProperty");
             this.checkPropName(name, "setLongProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Long>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Long>.Value);
             // Stored as a boxed Long after the writable, name and type checks.
             this.providerMessage.setObjectProperty(name, Long.valueOf(val));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setLongProperty(String,long)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setLongProperty(String,long)");
         }
 
         [LineNumberTable(new byte[]
@@ -420,19 +420,19 @@ namespace com.ibm.msg.client.jms.@internal
         public override void setFloatProperty(string name, float val)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setFloatProperty(String,float)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setFloatProperty(String,float)", new object[2]
                 {
-                    (object) name,
-                    (object) Float.valueOf(val)
+                     name,
+                     Float.valueOf(val)
                 });
             this.checkPropertiesWriteable("setFloatProperty");
             this.checkPropName(name, "setFloatProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Float>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Float>.Value);
             // Stored as a boxed Float, then the cached string form is dropped.
-            this.providerMessage.setObjectProperty(name, (object) new Float(val));
+            this.providerMessage.setObjectProperty(name, new Float(val));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setFloatProperty(String,float)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setFloatProperty(String,float)");
         }
 
         [LineNumberTable(new byte[]
@@ -447,19 +447,19 @@ namespace com.ibm.msg.client.jms.@internal
         public override void setDoubleProperty(string name, double val)
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setDoubleProperty(String,double)", new object[2]
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setDoubleProperty(String,double)", new object[2]
                 {
-                    (object) name,
-                    (object) Double.valueOf(val)
+                     name,
+                     Double.valueOf(val)
                 });
             this.checkPropertiesWriteable("setDoubleProperty");
             this.checkPropName(name, "setDoubleProperty");
-            this.checkSettablePropertyName(name, (Class) ClassLiteral<java.lang.Double>.Value);
+            this.checkSettablePropertyName(name, ClassLiteral<Double>.Value);
             // Stored as a boxed Double, then the cached string form is dropped.
-            this.providerMessage.setObjectProperty(name, (object) new Double(val));
+            this.providerMessage.setObjectProperty(name, new Double(val));
             this.invalidateToStringCache();
             if (Trace.isOn)
-                Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setDoubleProperty(String,double)");
+                Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setDoubleProperty(String,double)");
         }
         
         [LineNumberTable(new byte[] 
@@ -474,13 +474,13 @@ namespace com.ibm.msg.client.jms.@internal
         public virtual void acknowledge()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()");
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()");
             // A message with no session, for example one built locally for sending, has nothing to
             // acknowledge, so the call returns quietly instead of failing.
             if (this.theSession == null)
             {
                 if (Trace.isOn)
-                    Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 1);
+                    Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 1);
             }
             else
             {
@@ -496,7 +496,7 @@ namespace com.ibm.msg.client.jms.@internal
                 {
                     if (!Trace.isOn)
                         return;
-                    Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 2);
+                    Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 2);
                 }
                 else
                 {
@@ -523,7 +523,7 @@ namespace com.ibm.msg.client.jms.@internal
                     }
                     if (!Trace.isOn)
                         return;
-                    Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 3);
+                    Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "acknowledge()", 3);
                 }
             }
         }
@@ -538,7 +538,7 @@ namespace com.ibm.msg.client.jms.@internal
         public virtual void clearBody()
         {
             if (Trace.isOn)
-                Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearBody()");
+                Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearBody()");
             // The provider body is emptied first, then the body is made writable again so a
             // received message can be refilled and reused.
             this.providerMessage.clearBody();
@@ -547,7 +547,7 @@ namespace com.ibm.msg.client.jms.@internal
             this.invalidateToStringCache();
             if (!Trace.isOn)
                 return;
-            Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearBody()");
+            Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearBody()");
         }
     }
 }

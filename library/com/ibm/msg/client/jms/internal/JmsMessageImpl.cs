@@ -75,7 +75,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// copied.
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(String,Message)", (object[])new object[] { connectionType, message });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(String,Message)", new object[] { connectionType, message });
 			}
 			// The factories must be found before createProviderMessage runs, because that method
 			// calls providerMessageFactory.
@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(String,Message)", (Exception)e);
+					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(String,Message)", e);
 				}
 				HashMap _data = new HashMap();
 				_data.put("exception", e);
@@ -131,7 +131,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// own body type.
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createProviderMessage(JmsSessionImpl)", (object[])new object[] { session });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createProviderMessage(JmsSessionImpl)", new object[] { session });
 			}
 			messageType = MESSAGETYPE_NONE;
 
@@ -148,7 +148,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createProviderMessage(JmsSessionImpl)", (object)result);
+				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createProviderMessage(JmsSessionImpl)", result);
 			}
 			return result;
 		}
@@ -161,7 +161,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", (object[])new object[] { theConnectionType });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", new object[] { theConnectionType });
 			}
 			// The lookup runs only when no factory is set yet, so calling this again does not
 			// replace factories already found.
@@ -184,7 +184,7 @@ namespace com.ibm.msg.client.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", (Exception)e);
+						Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", e);
 					}
 					HashMap _data = new HashMap();
 					_data.put("exception", e);
@@ -193,7 +193,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", (object)providerMessageFactory);
+				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "obtainFactories(String)", providerMessageFactory);
 			}
 			return providerMessageFactory;
 		}
@@ -213,7 +213,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// default headers and exit code 1.
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "copyMessageState(Message)", (object[])new object[] { message });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "copyMessageState(Message)", new object[] { message });
 			}
 			if (message == null)
 			{
@@ -281,7 +281,7 @@ namespace com.ibm.msg.client.jms.@internal
 					}
 					if (Trace.isOn)
 					{
-						Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "copyMessageState(Message)", (Exception)e);
+						Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "copyMessageState(Message)", e);
 					}
 				}
 			}
@@ -301,16 +301,16 @@ namespace com.ibm.msg.client.jms.@internal
 			// session instead of looking them up by connection type.
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl)", (object[])new object[] { session });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl)", new object[] { session });
 			}
 			// The assertion message reads connectionTypeName, which is still null at this point.
 			if (!assertionsDisabled && session == null)
 			{
-				string text = Trace.ffstAssertion(this, "<init>(JmsSessionImpl)", "XJ001004", (object[])new object[]
-				{
-					new StringBuilder().append("connectionTypeName=>").append(connectionTypeName).toString()
-				});
-				throw new AssertionError((object)text);
+				string text = Trace.ffstAssertion(this, "<init>(JmsSessionImpl)", "XJ001004", new object[]
+                {
+                    new StringBuilder().append("connectionTypeName=>").append(connectionTypeName).toString()
+                });
+				throw new AssertionError(text);
 			}
 			// The factories must be set before createProviderMessage, which uses
 			// providerMessageFactory.
@@ -331,7 +331,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl)", (Exception)e);
+					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl)", e);
 				}
 				HashMap _data = new HashMap();
 				_data.put("exception", e);
@@ -354,7 +354,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSCorrelationID(String)", "setter", (object)correl);
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSCorrelationID(String)", "setter", correl);
 			}
 			providerMessage.setJMSCorrelationID(correl);
 			invalidateToStringCache();
@@ -368,7 +368,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSType(String)", "setter", (object)jmsType);
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSType(String)", "setter", jmsType);
 			}
 			providerMessage.setJMSType(jmsType);
 			invalidateToStringCache();
@@ -382,7 +382,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDeliveryMode(int)", (object[])new object[] { Integer.valueOf(dm) });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDeliveryMode(int)", new object[] { Integer.valueOf(dm) });
 			}
 			// Only the values 1 and 2 are accepted; anything else raises JMSCC0005 and leaves the
 			// current mode and the cached string unchanged.
@@ -398,7 +398,7 @@ namespace com.ibm.msg.client.jms.@internal
 				javax.jms.JMSException ex = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0005", _data);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDeliveryMode(int)", (Exception)ex);
+					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDeliveryMode(int)", ex);
 				}
 				throw ex;
 			}
@@ -417,7 +417,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSExpiration(long)", "setter", (object)Long.valueOf(exp));
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSExpiration(long)", "setter", Long.valueOf(exp));
 			}
 			providerMessage.setJMSExpiration(exp);
 			invalidateToStringCache();
@@ -431,7 +431,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", (object[])new object[] { Integer.valueOf(newPriority) });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", new object[] { Integer.valueOf(newPriority) });
 			}
 			// The range check on priority is done by the provider message. An
 			// IllegalArgumentException from it is turned into JMSCC0005 with the original
@@ -445,7 +445,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", (Exception)e);
+					Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", e);
 				}
 				HashMap _data = new HashMap();
 				_data.put("XMSC_INSERT_VALUE", new StringBuilder().append("").append(newPriority).toString());
@@ -454,7 +454,7 @@ namespace com.ibm.msg.client.jms.@internal
 				ex.setLinkedException(e);
 				if (Trace.isOn)
 				{
-					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", (Exception)ex);
+					Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSPriority(int)", ex);
 				}
 				throw ex;
 			}
@@ -473,7 +473,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSRedelivered(boolean)", "setter", (object)Boolean.valueOf(redelivered));
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSRedelivered(boolean)", "setter", Boolean.valueOf(redelivered));
 			}
 			providerMessage.setJMSRedelivered(redelivered);
 			invalidateToStringCache();
@@ -487,7 +487,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSTimestamp(long)", "setter", (object)Long.valueOf(time));
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSTimestamp(long)", "setter", Long.valueOf(time));
 			}
 			providerMessage.setJMSTimestamp(time);
 			invalidateToStringCache();
@@ -501,7 +501,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSMessageID(String)", "setter", (object)newMsgId);
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSMessageID(String)", "setter", newMsgId);
 			}
 			providerMessage.setJMSMessageID(newMsgId);
 			invalidateToStringCache();
@@ -517,7 +517,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (Trace.isOn)
 			{
-				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDestination(Destination)", (object[])new object[] { destination });
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSDestination(Destination)", new object[] { destination });
 			}
 			// The cache is cleared before the branches so that a later exception still leaves no
 			// stale string.
@@ -531,25 +531,25 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			else if (destination is com.ibm.msg.client.jms.admin.JmsDestinationImpl)
 			{
-				com.ibm.msg.client.jms.admin.JmsDestinationImpl cjmsD = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)(javax.jms.Destination)destination;
+				com.ibm.msg.client.jms.admin.JmsDestinationImpl cjmsD = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)destination;
 				// This throws if the destination has no XMSC_CONNECTION_TYPE_NAME property,
 				// because Equals is called on the returned value.
 				if (cjmsD.getStringProperty("XMSC_CONNECTION_TYPE_NAME").Equals(connectionTypeName))
 				{
 					if (Trace.isOn)
 					{
-						Trace.data(this, "destination is a common client Destination from the same provider as this Message.Storing the ProviderDestination in the ProviderMessage", (object)null);
+						Trace.data(this, "destination is a common client Destination from the same provider as this Message.Storing the ProviderDestination in the ProviderMessage", null);
 					}
 					ProviderDestination provDestination = JmsDestinationImplProxy.getProviderDestination(cjmsD);
 					// In this same-provider branch jmsDestination is not cleared, so a foreign
 					// destination stored by an earlier call stays in that field.
-					providerMessage.setJMSDestinationAsString((string)provDestination.toURI());
+					providerMessage.setJMSDestinationAsString(provDestination.toURI());
 				}
 				else
 				{
 					if (Trace.isOn)
 					{
-						Trace.data(this, "destination is a common client Destination, but is from a different provider to this Message.Storing the Destination in the common client Message", (object)null);
+						Trace.data(this, "destination is a common client Destination, but is from a different provider to this Message.Storing the Destination in the common client Message", null);
 					}
 					// A destination from another provider or from another JMS implementation
 					// cannot be turned into a provider URI, so the object itself is kept on this
@@ -562,7 +562,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (Trace.isOn)
 				{
-					Trace.data(this, "destination is from a non-common client JMS implementation. Storing the Destination in the common client Message", (object)null);
+					Trace.data(this, "destination is from a non-common client JMS implementation. Storing the Destination in the common client Message", null);
 				}
 				jmsDestination = destination;
 				providerMessage.setJMSDestinationAsString(null);

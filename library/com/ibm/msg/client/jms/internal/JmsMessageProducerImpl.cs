@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			164,
 			18,
-			(byte)103,
+            103,
 			186,
 			107,
 			102,
@@ -1019,10 +1019,10 @@ namespace com.ibm.msg.client.jms.@internal
 			// java.lang.Exception is rethrown.
 			try
 			{
-				message.setStringProperty("JMSXAppID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXAppID"));
-				message.setStringProperty("JMSXUserID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXUserID"));
-				message.setStringProperty("JMSXGroupID", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMSXGroupID"));
-				message.setIntProperty("JMSXGroupSeq", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getIntProperty("JMSXGroupSeq"));
+				message.setStringProperty("JMSXAppID", pm.getStringProperty("JMSXAppID"));
+				message.setStringProperty("JMSXUserID", pm.getStringProperty("JMSXUserID"));
+				message.setStringProperty("JMSXGroupID", pm.getStringProperty("JMSXGroupID"));
+				message.setIntProperty("JMSXGroupSeq", pm.getIntProperty("JMSXGroupSeq"));
 			}
 			catch (System.Exception obj)
 			{
@@ -1039,9 +1039,9 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			try
 			{
-				message.setStringProperty("JMS_IBM_PutDate", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutDate"));
-				message.setStringProperty("JMS_IBM_PutTime", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getStringProperty("JMS_IBM_PutTime"));
-				message.setIntProperty("JMS_IBM_PutApplType", ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)pm).getIntProperty("JMS_IBM_PutApplType"));
+				message.setStringProperty("JMS_IBM_PutDate", pm.getStringProperty("JMS_IBM_PutDate"));
+				message.setStringProperty("JMS_IBM_PutTime", pm.getStringProperty("JMS_IBM_PutTime"));
+				message.setIntProperty("JMS_IBM_PutApplType", pm.getIntProperty("JMS_IBM_PutApplType"));
 			}
 			catch (System.Exception obj2)
 			{
@@ -1855,12 +1855,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				// The destination's delivery mode becomes an override only when it is 1 or 2. Any
 				// other value leaves the override unset, so the send's own mode applies.
-				int intProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getIntProperty("deliveryMode");
+				int intProperty = dest.getIntProperty("deliveryMode");
 				if (intProperty == 1 || intProperty == 2)
 				{
 					this.inDeliveryModeOverride = intProperty;
 				}
-				int intProperty2 = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getIntProperty("priority");
+				int intProperty2 = dest.getIntProperty("priority");
 				// Any priority other than -2 becomes the override, and no range check is made
 				// here. Example: destination priority 7 with producer priority 4 sends with 7;
 				// destination priority -2 sends with 4.
@@ -1868,7 +1868,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					this.inPriorityOverride = intProperty2;
 				}
-				long longProperty = ((global::com.ibm.msg.client.jms.JmsReadablePropertyContext)this.dest).getLongProperty("timeToLive");
+				long longProperty = dest.getLongProperty("timeToLive");
 				// Same rule for TTL: any value other than -2 overrides. That includes 0, which
 				// then turns off expiry for sends to this destination.
 				if (longProperty != -2L)
@@ -2016,7 +2016,7 @@ namespace com.ibm.msg.client.jms.@internal
 					hashMap.put("effectiveDeliveryMode", "" + num);
 					hashMap.put("inDeliveryModeOverride", "" + this.inDeliveryModeOverride);
 					hashMap.put("inDeliveryMode", "" + this.inDeliveryMode);
-					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectiveDeliveryMode()", "XJ007001", hashMap, (global::java.lang.Class)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectiveDeliveryMode()", "XJ007001", hashMap, null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2073,7 +2073,7 @@ namespace com.ibm.msg.client.jms.@internal
 					hashMap.put("effectivePriority", "" + num);
 					hashMap.put("inPriorityOverride", "" + this.inPriorityOverride);
 					hashMap.put("inPriority", "" + this.inPriority);
-					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectivePriority()", "XJ007002", hashMap, (global::java.lang.Class)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectivePriority()", "XJ007002", hashMap, null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -2130,7 +2130,7 @@ namespace com.ibm.msg.client.jms.@internal
 					hashMap.put("effectiveTTL", "" + num);
 					hashMap.put("inTTLOverride", "" + this.inTTLOverride);
 					hashMap.put("inTTL", "" + this.inTTL);
-					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectiveTTL()", "XJ007003", hashMap, (global::java.lang.Class)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "getEffectiveTTL()", "XJ007003", hashMap, null);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{

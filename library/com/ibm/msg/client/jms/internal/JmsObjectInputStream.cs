@@ -64,7 +64,7 @@ namespace com.ibm.msg.client.jms.@internal {
             }
 
             string name = objectStreamClass.getName();
-            Class @class = (Class)primitiveClasses.get((object)name);
+            Class @class = (Class)primitiveClasses.get(name);
             Class result;
             if (@class != null) {
                 if (Trace.isOn) {

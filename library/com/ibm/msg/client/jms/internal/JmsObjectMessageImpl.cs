@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.jms.@internal
 					providerObjectMessage.setSerializedObject(bytes.toByteArray());
 				}
 
-				cachedObjectToString = (System.String)null;
+				cachedObjectToString = null;
 
 
 			}

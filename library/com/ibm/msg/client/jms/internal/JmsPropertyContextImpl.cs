@@ -22,7 +22,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 123, 103, 144, 135, 108, 104, 108, 127, 3, 130, 103, 146 })]
 		protected internal virtual void initCache() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "initCache()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "initCache()");
 			}
 			// The base map is read directly to avoid flushCache. That flush would otherwise copy
 			// the not-yet-filled cache into the map before the map is pushed into the cache.
@@ -38,7 +38,7 @@ namespace com.ibm.msg.client.jms.@internal
 				((JmsPropertyCacheInterface)providerPropertyContext).setCachedValue((string)entry.getKey(), entry.getValue());
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "initCache()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "initCache()");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -46,7 +46,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 174, 103, 177, 122, 104, 194, 235, 82, 114, 99, 103, 145, 226, 69, 103, 240, 69, 178, 114, 99, 237, 69, 211, 226, 69, 104 })]
 		public override object getObjectProperty(string name) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "getObjectProperty(String)", "via JmsPropertyContextImpl", (object)name);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "getObjectProperty(String)", "via JmsPropertyContextImpl", name);
 			}
 			
 			// Only destinations and connection factories are looked up through the provider cache
@@ -62,12 +62,12 @@ namespace com.ibm.msg.client.jms.@internal
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 						// Only the exact key XMSC_PASSWORD is masked in trace output. A password
 						// stored under any other key is traced as it is.
-						global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "getObjectProperty(String)", "Returning cached value.", java.lang.@String.instancehelper_equals("XMSC_PASSWORD", (object)name) ? (object)"********" : cachedValue);
+						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "getObjectProperty(String)", "Returning cached value.", java.lang.@String.instancehelper_equals("XMSC_PASSWORD", name) ? "********" : cachedValue);
 					}
 					return cachedValue;
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "getObjectProperty(String)", (object)"Performing property mapping.");
+					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "getObjectProperty(String)", "Performing property mapping.");
 				}
 				string canonicalKey = ((JmsValidationInterface)providerPropertyContext).getCanonicalKey(name);
 				cachedValue = ((JmsPropertyCacheInterface)providerPropertyContext).getCachedValue(canonicalKey);
@@ -117,11 +117,11 @@ namespace com.ibm.msg.client.jms.@internal
 				bool valid = ((JmsValidationInterface)providerPropertyContext).validate(name, value);
 				if (!valid) {
 					java.util.HashMap inserts = new java.util.HashMap();
-					inserts.put((object)"XMSC_INSERT_NAME", (object)name);
-					inserts.put((object)"XMSC_INSERT_VALUE", (object)(value != null ? java.lang.Object.instancehelper_toString(value) : "<null>"));
+					inserts.put("XMSC_INSERT_NAME", name);
+					inserts.put("XMSC_INSERT_VALUE", value != null ? java.lang.Object.instancehelper_toString(value) : "<null>");
 					javax.jms.JMSException je = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0005", inserts);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectPropertyInternal(String,Object,boolean)", (global::System.Exception)je, 1);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectPropertyInternal(String,Object,boolean)", je, 1);
 					}
 					throw je;
 				}
@@ -149,7 +149,7 @@ namespace com.ibm.msg.client.jms.@internal
 			if (cached) {
 				providerCacheSynched = false;
 			} else {
-				base.getProperties().put((object)key, keyValue);
+				base.getProperties().put(key, keyValue);
 				// Entries from index 2 onward come as extra key/value pairs. For example, a result
 				// of size 4 also stores element 3 under key element 2. These extra pairs are only
 				// written when the cache did not take the main value.
@@ -167,10 +167,10 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 161, 250, 103, 109, 127, 3, 130, 254, 69, 251, 74, 226, 56, 97, 103, 145, 103, 145, 135, 103, 144 })]
 		public virtual void setObjectProperty(string name, object value) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				if (java.lang.@String.instancehelper_equals("XMSC_PASSWORD", (object)name)) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", new object[] { name, "********" });
+				if (java.lang.@String.instancehelper_equals("XMSC_PASSWORD", name)) {
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", new object[] { name, "********" });
 				} else {
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", new object[] { name, value });
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", new object[] { name, value });
 				}
 			}
 			try
@@ -181,16 +181,16 @@ namespace com.ibm.msg.client.jms.@internal
 			catch (javax.jms.JMSException ex)
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", ex);
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)", ex);
 				}
 				// The exception is rethrown as it was, keeping its stack.
 				throw;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setObjectProperty(String,Object)");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -199,7 +199,7 @@ namespace com.ibm.msg.client.jms.@internal
 			bool cachingEnabled = isProviderCachingEnabled();
 			if (cachingEnabled && !providerCacheSynched) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "flushCache()", "Synchronising the current provider cache into the propertyContext", (object)null);
+					global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "flushCache()", "Synchronising the current provider cache into the propertyContext", null);
 				}
 				global::java.util.Map properties = base.getProperties();
 				((JmsPropertyCacheInterface)providerPropertyContext).getCachedValueAll(properties);
@@ -218,10 +218,10 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 251, 103, 109, 127, 3, 130, 190, 130, 109, 255, 0, 72, 226, 58, 97, 102, 109, 109, 109, 178, 103, 145 })]
 		public virtual object put(string arg0, object arg1) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				if (java.lang.@String.instancehelper_equals("XMSC_PASSWORD", (object)arg0)) {
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", new object[] { arg0, "********" });
+				if (java.lang.@String.instancehelper_equals("XMSC_PASSWORD", arg0)) {
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", new object[] { arg0, "********" });
 				} else {
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", new object[] { arg0, arg1 });
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", new object[] { arg0, arg1 });
 				}
 			}
 			
@@ -236,13 +236,13 @@ namespace com.ibm.msg.client.jms.@internal
 			catch (javax.jms.JMSException ex)
 			{
 				java.util.HashMap ffstData = new java.util.HashMap();
-				ffstData.put((object)"arg0", (object)arg0);
-				ffstData.put((object)"arg1", java.lang.@String.instancehelper_equals("XMSC_PASSWORD", (object)arg0) ? (object)"********" : arg1);
-				ffstData.put((object)"exception", (object)ex);
-				global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "put(Object arg0, Object arg1)", "XJ00A001", ffstData, (java.lang.Class)null);
+				ffstData.put("arg0", arg0);
+				ffstData.put("arg1", java.lang.@String.instancehelper_equals("XMSC_PASSWORD", arg0) ? "********" : arg1);
+				ffstData.put("exception", ex);
+				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "put(Object arg0, Object arg1)", "XJ00A001", ffstData, null);
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", previousValue);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "put(Object,Object)", previousValue);
 			}
 			return previousValue;
 		}
@@ -277,17 +277,17 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 107, 103, 109, 103, 113, 122, 130, 250, 71, 237, 69, 171, 108, 168, 200, 143, 235, 70, 118, 226, 70, 99, 167, 121, 168, 168, 154, 130, 255, 13, 72, 255, 4, 58, 98, 103, 179, 144, 100, 163, 159, 27, 176, 255, 6, 76, 248, 54, 98, 103, 179, 195, 191, 40, 197, 99, 122, 242, 70, 135, 108, 168, 232, 69, 138, 144, 194, 141, 135, 110, 114, 109, 238, 61, 232, 71, 103, 111, 147, 103, 147, 232, 70, 167, 109, 105, 238, 69, 122, 194, 157, 105, 103, 147, 168, 143, 103, 144 })]
 		public virtual void setBatchProperties(java.util.Map properties) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				if (properties.containsKey((object)"XMSC_PASSWORD"))
+				if (properties.containsKey("XMSC_PASSWORD"))
 				{
 					// A copy is masked so the trace never holds the password and the caller's map
 					// is left as it was.
 					java.util.HashMap maskedProperties = new java.util.HashMap(properties);
-					maskedProperties.put((object)"XMSC_PASSWORD", (object)"********");
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", new object[] { maskedProperties });
+					maskedProperties.put("XMSC_PASSWORD", "********");
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", new object[] { maskedProperties });
 				}
 				else
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", new object[] { properties });
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", new object[] { properties });
 				}
 			}
 			global::java.util.Map propertyMap = base.getProperties();
@@ -330,7 +330,7 @@ namespace com.ibm.msg.client.jms.@internal
 						catch (javax.jms.JMSException ex)
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", (global::System.Exception)ex, 1);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", ex, 1);
 							}
 							valid = false;
 						}
@@ -339,7 +339,7 @@ namespace com.ibm.msg.client.jms.@internal
 							allValid = false;
 							// Each entry is written as "key (value)". Two failures give a list
 							// such as "a (1), b (x)" in the JMSCC3041 inserts.
-							invalidProperties.add((object)new java.lang.StringBuilder().append(key).append(" (").append(properties.get(key)).append(")").toString());
+							invalidProperties.add(new java.lang.StringBuilder().append(key).append(" (").append(properties.get(key)).append(")").toString());
 						}
 					}
 					else
@@ -353,10 +353,10 @@ namespace com.ibm.msg.client.jms.@internal
 						catch (javax.jms.JMSException ex)
 						{
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", (global::System.Exception)ex, 2);
+								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", ex, 2);
 							}
 							allValid = false;
-							invalidProperties.add((object)new java.lang.StringBuilder().append(key).append(" (").append(properties.get(key)).append(")").toString());
+							invalidProperties.add(new java.lang.StringBuilder().append(key).append(" (").append(properties.get(key)).append(")").toString());
 						}
 					}
 				}
@@ -389,10 +389,10 @@ namespace com.ibm.msg.client.jms.@internal
 							}
 						}
 						java.util.HashMap inserts = new java.util.HashMap();
-						inserts.put((object)"XMSC_INSERT_PROPERTY", (object)propertyList);
+						inserts.put("XMSC_INSERT_PROPERTY", propertyList);
 						javax.jms.JMSException je = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC3041", inserts);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-							global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", (global::System.Exception)je, 1);
+							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", je, 1);
 						}
 						throw je;
 					}
@@ -410,13 +410,13 @@ namespace com.ibm.msg.client.jms.@internal
 					string message = new java.lang.StringBuilder().append("Cross-property validation failed for ").append(failedProperty).toString();
 					javax.jms.JMSException je = new javax.jms.JMSException(message);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-						global::com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", (global::System.Exception)je, 2);
+						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)", je, 2);
 					}
 					throw je;
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "setBatchProperties(Map)");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -437,7 +437,7 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 249, 106 })]
 		public virtual void setBytesProperty(string name, byte[] value) {
-			setObjectProperty(name, (object)value);
+			setObjectProperty(name, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
@@ -476,7 +476,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual void setShortProperty(string name, short value) {
 			int shortValue = value;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "setShortProperty(String,short)", "via JmsPropertyContextImpl", (object)name);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "setShortProperty(String,short)", "via JmsPropertyContextImpl", name);
 			}
 			setObjectProperty(name, java.lang.Short.valueOf((short)shortValue));
 		}
@@ -484,14 +484,14 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 43, 106 })]
 		public virtual void setStringProperty(string name, string value) {
-			setObjectProperty(name, (object)value);
+			setObjectProperty(name, value);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 53, 103, 218, 130, 109, 178, 99, 136, 103, 182 })]
 		public override bool propertyExists(string name) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "propertyExists(String)", new object[] { name });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "propertyExists(String)", new object[] { name });
 			}
 			int exists = 0;
 			// Any provider object with the cache interface is checked here, not only destinations
@@ -503,7 +503,7 @@ namespace com.ibm.msg.client.jms.@internal
 				exists = (base.propertyExists(name)) ? 1 : 0;
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "propertyExists(String)", java.lang.Boolean.valueOf(exists != 0));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "propertyExists(String)", java.lang.Boolean.valueOf(exists != 0));
 			}
 			return exists != 0;
 		}
@@ -511,20 +511,20 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 81, 103, 176, 104, 134, 103, 178 })]
 		protected internal override void flushPendingPropertyUpdates() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "flushPendingPropertyUpdates()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "flushPendingPropertyUpdates()");
 			}
 			if (isProviderCachingEnabled()) {
                 flushCache();
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "flushPendingPropertyUpdates()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "flushPendingPropertyUpdates()");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 162, 103, 144, 109, 144, 107, 103, 146 })]
 		public virtual void clear() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "clear()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "clear()");
 			}
 			// The cache is cleared before the map. The flush triggered by getProperties() then has
 			// nothing left to copy back into the map.
@@ -533,7 +533,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			getProperties().clear();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "clear()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "clear()");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -552,14 +552,14 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 162, 200, 103, 176, 103, 135, 103, 159, 21 })]
 		public virtual java.util.Set entrySet() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "entrySet()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "entrySet()");
 			}
 			java.util.Map properties = getProperties();
 			// The returned set is a live view of the local map. Values that later go only to the
 			// provider cache show up in it after the next getProperties call.
 			java.util.Set entries = properties.entrySet();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "entrySet()", (object)new java.lang.StringBuilder().append("@").append(java.lang.Integer.toHexString(java.lang.System.identityHashCode(entries))).toString());
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "entrySet()", new java.lang.StringBuilder().append("@").append(java.lang.Integer.toHexString(java.lang.System.identityHashCode(entries))).toString());
 			}
 			return entries;
 		}
@@ -573,7 +573,7 @@ namespace com.ibm.msg.client.jms.@internal
 		public virtual bool isEmpty() {
 			int empty = (getProperties().isEmpty()) ? 1 : 0;
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "isEmpty()", "getter", java.lang.Boolean.valueOf(empty != 0));
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "isEmpty()", "getter", java.lang.Boolean.valueOf(empty != 0));
 			}
 			return empty != 0;
 		}
@@ -586,16 +586,16 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 28, 103, 109, 103, 113, 122, 130, 218, 103, 103, 107, 140, 255, 12, 71, 226, 59, 98, 103, 110, 111, 147, 133, 103, 144 })]
 		public virtual void putAll(java.util.Map arg0) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				if (arg0.containsKey((object)"XMSC_PASSWORD"))
+				if (arg0.containsKey("XMSC_PASSWORD"))
 				{
 					
 					java.util.HashMap maskedMap = new java.util.HashMap(arg0);
-					maskedMap.put((object)"XMSC_PASSWORD", (object)"********");
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)", new object[] { maskedMap });
+					maskedMap.put("XMSC_PASSWORD", "********");
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)", new object[] { maskedMap });
 				}
 				else
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)", new object[] { arg0 });
+					global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)", new object[] { arg0 });
 				}
 			}
 			java.util.Set entries = arg0.entrySet();
@@ -617,26 +617,26 @@ namespace com.ibm.msg.client.jms.@internal
 				catch (javax.jms.JMSException ex)
 				{
 					java.util.Map reportedMap = arg0;
-					if (arg0.containsKey((object)"XMSC_PASSWORD")) {
+					if (arg0.containsKey("XMSC_PASSWORD")) {
 						// The password is masked in a copy, leaving the caller's map unchanged.
 						reportedMap = new java.util.HashMap(arg0);
-						reportedMap.put((object)"XMSC_PASSWORD", (object)"********");
+						reportedMap.put("XMSC_PASSWORD", "********");
 					}
 					java.util.HashMap ffstData = new java.util.HashMap();
-					ffstData.put((object)"arg0", (object)reportedMap);
-					ffstData.put((object)"exception", (object)ex);
-					global::com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "putAll(Map arg0)", "XJ00A002", ffstData, (java.lang.Class)null);
+					ffstData.put("arg0", reportedMap);
+					ffstData.put("exception", ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "putAll(Map arg0)", "XJ00A002", ffstData, null);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "putAll(Map)");
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 66, 103, 186, 109, 150, 141, 103, 109, 117, 130, 177 })]
 		public virtual object remove(object key) {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", new object[] { key });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", new object[] { key });
 			}
 			// The cached entry is dropped first. The flush inside getProperties() could otherwise
 			// copy it back into the map just before removal.
@@ -647,11 +647,11 @@ namespace com.ibm.msg.client.jms.@internal
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
 				if (java.lang.@String.instancehelper_equals("XMSC_PASSWORD", key))
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", (object)"********");
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", "********");
 				}
 				else
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", removedValue);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "remove(Object)", removedValue);
 				}
 			}
 			return removedValue;
@@ -660,11 +660,11 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 90, 103, 144, 108, 103, 182 })]
 		public virtual int size() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "size()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "size()");
 			}
 			int count = getProperties().size();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "size()", (object)java.lang.Integer.valueOf(count));
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "size()", java.lang.Integer.valueOf(count));
 			}
 			return count;
 		}
@@ -672,25 +672,25 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 163, 107, 103, 176, 103, 135, 103, 109, 103, 113, 103, 113, 130, 177 })]
 		public virtual java.util.Collection values() {
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()");
 			}
 			java.util.Map properties = getProperties();
 			java.util.Collection propertyValues = properties.values();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				if (properties.containsKey((object)"XMSC_PASSWORD"))
+				if (properties.containsKey("XMSC_PASSWORD"))
 				{
 					
 					// Masking works on a copy used only for the trace. The collection returned to
 					// the caller holds the real values.
 					java.util.HashMap maskedMap = new java.util.HashMap(properties);
-					maskedMap.put((object)"XMSC_PASSWORD", (object)"********");
+					maskedMap.put("XMSC_PASSWORD", "********");
 					
 					java.util.Collection maskedValues = maskedMap.values();
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()", (object)maskedValues);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()", maskedValues);
 				}
 				else
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()", (object)propertyValues);
+					global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "values()", propertyValues);
 				}
 			}
 			return propertyValues;
@@ -704,7 +704,7 @@ namespace com.ibm.msg.client.jms.@internal
 		static JmsPropertyContextImpl() {
 			global::com.ibm.msg.client.jms.@internal.JmsReadablePropertyContextImpl.ud();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "static", "SCCS id", (object)sccsid);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsPropertyContextImpl", "static", "SCCS id", sccsid);
 			}
 		}
 		[global::IKVM.Attributes.HideFromJavaAttribute]

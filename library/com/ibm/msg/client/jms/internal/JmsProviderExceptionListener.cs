@@ -33,11 +33,11 @@ namespace com.ibm.msg.client.jms.@internal {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {
 			66, 106, 103, 191, 0, 103, 178})]
-		public JmsProviderExceptionListener(int exceptionFlags) : this(exceptionFlags, (global::javax.jms.ExceptionListener)null) {
+		public JmsProviderExceptionListener(int exceptionFlags) : this(exceptionFlags, null) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int)", new object[]{global::java.lang.Integer.valueOf(exceptionFlags)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int)", new object[]{global::java.lang.Integer.valueOf(exceptionFlags)});
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int)");
 		}
 		#endregion
 		#region Methods
@@ -54,12 +54,12 @@ namespace com.ibm.msg.client.jms.@internal {
 			130, 167, 143, 103, 177})]
 		public void setExceptionListener(global::javax.jms.ExceptionListener listener) {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", new object[]{listener});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", new object[]{listener});
 			// Setting the same handler again is a no-op and takes no lock. The comparison is by
 			// reference.
 			if (listener == eListener) {
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 1);
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 1);
 				return;
 			}
 			lock (@lock) {
@@ -67,16 +67,16 @@ namespace com.ibm.msg.client.jms.@internal {
 				// concurrent swap is dropped rather than stacked.
 				if (state != 0 && state != 1) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "setExceptionListener(ExceptionListener)", "Concurrent use - ignored", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setExceptionListener(ExceptionListener)", "Concurrent use - ignored", null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 2);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 2);
 					return;
 				}
 				// Only a foreign thread has to pause the worker; the worker itself may swap the
 				// handler from inside its own callback, since it is not waiting on the lock then.
 				if (state == 1 && activeDeliveryThread != global::java.lang.Thread.currentThread()) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "setExceptionListener(ExceptionListener)", "Pausing exception delivery", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setExceptionListener(ExceptionListener)", "Pausing exception delivery", null);
 					// Pausing hands the lock-wait to run(): at its next loop turn it sets state 3
 					// and notifies, so the handler is never swapped halfway through a delivery.
 					state = 2;
@@ -88,14 +88,14 @@ namespace com.ibm.msg.client.jms.@internal {
 					} catch (global::java.lang.InterruptedException e) {
 						global::java.lang.InterruptedException interrupted = ByteCodeHelper.MapException<global::java.lang.InterruptedException>(e, ByteCodeHelper.MapFlags.NoRemapping);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", (global::System.Exception)interrupted);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", interrupted);
 					}
 					// If state is still 2, the worker never acknowledged the pause, whether from
 					// timeout or interrupt. Delivery is treated as still running, and the new
 					// handler is picked up by the worker's next read of eListener.
 					if (state == 2) {
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "setExceptionListener(ExceptionListener)", "Pause failed - continuing", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setExceptionListener(ExceptionListener)", "Pause failed - continuing", null);
 						state = 1;
 					}
 				}
@@ -105,7 +105,7 @@ namespace com.ibm.msg.client.jms.@internal {
 				if (state != 1) {
 					if (exceptions.size() > 0) {
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "setExceptionListener(ExceptionListener)", "Creating new work item to re-start delivery of remaining exceptions", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "setExceptionListener(ExceptionListener)", "Creating new work item to re-start delivery of remaining exceptions", null);
 						queueWorkItem();
 						state = 1;
 					} else {
@@ -114,16 +114,16 @@ namespace com.ibm.msg.client.jms.@internal {
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 3);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "setExceptionListener(ExceptionListener)", 3);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {
 			160, 135, 103, 240, 69, 103, 182})]
 		public global::javax.jms.ExceptionListener getExceptionListener() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "getExceptionListener()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "getExceptionListener()");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "getExceptionListener()", eListener);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "getExceptionListener()", eListener);
 			return eListener;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -139,41 +139,41 @@ namespace com.ibm.msg.client.jms.@internal {
 		public void onException(global::javax.jms.JMSException exception, bool connectionBroken) {
 			int broken = connectionBroken ? 1 : 0;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", new object[]{exception, global::java.lang.Boolean.valueOf(broken != 0)});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", new object[]{exception, global::java.lang.Boolean.valueOf(broken != 0)});
 			lock (@lock) {
 				// A null error is ignored before any other check, so it cannot set the broken flag
 				// or be queued.
 				if (exception == null) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "Null Exception", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "Null Exception", null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 1);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 1);
 					return;
 				}
 				// With no handler registered, the error is logged and not queued, so it is not
 				// delivered to a handler set later.
 				if (eListener == null) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "No listener  - Exception ignored", exception);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "No listener  - Exception ignored", exception);
 					global::java.util.HashMap hash = new global::java.util.HashMap();
-					hash.put((object)"XMSC_INSERT_EXCEPTION", (object)exception);
-					com.ibm.msg.client.jms.@internal.JmsErrorUtils.log((object)this, "onException(JMSException, boolean)", "JMSCC3034", hash);
+					hash.put("XMSC_INSERT_EXCEPTION", exception);
+					com.ibm.msg.client.jms.@internal.JmsErrorUtils.log(this, "onException(JMSException, boolean)", "JMSCC3034", hash);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 2);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 2);
 					return;
 				}
 				// Once a connection-broken error has been accepted, every later error is dropped,
 				// including further broken ones. The flag is never reset here.
 				if (connectionBrokenExReceived) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "connection already broken - Exception ignored", exception);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "connection already broken - Exception ignored", exception);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 3);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 3);
 					return;
 				}
 				if (broken != 0) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "Connection broken exception received", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "Connection broken exception received", null);
 					// The flag is set before the flag filter below, so an error filtered out there
 					// still stops later errors.
 					connectionBrokenExReceived = true;
@@ -187,29 +187,29 @@ namespace com.ibm.msg.client.jms.@internal {
 					ex &= ~1;
 				if ((ex & asyncExceptionFlags) == 0) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "Exception type not required for listener - ignored", exception);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "Exception type not required for listener - ignored", exception);
 					global::java.util.HashMap hash = new global::java.util.HashMap();
-					hash.put((object)"XMSC_INSERT_EXCEPTION", (object)exception);
-					com.ibm.msg.client.jms.@internal.JmsErrorUtils.log((object)this, "onException(JMSException, boolean)", "JMSCC3035", hash);
+					hash.put("XMSC_INSERT_EXCEPTION", exception);
+					com.ibm.msg.client.jms.@internal.JmsErrorUtils.log(this, "onException(JMSException, boolean)", "JMSCC3035", hash);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 4);
+						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 4);
 					return;
 				}
 				global::java.util.HashMap hash2 = new global::java.util.HashMap();
-				hash2.put((object)"XMSC_INSERT_EXCEPTION", (object)exception);
-				com.ibm.msg.client.jms.@internal.JmsErrorUtils.log((object)this, "onException(JMSException, boolean)", "JMSCC3036", hash2);
-				exceptions.add((object)exception);
+				hash2.put("XMSC_INSERT_EXCEPTION", exception);
+				com.ibm.msg.client.jms.@internal.JmsErrorUtils.log(this, "onException(JMSException, boolean)", "JMSCC3036", hash2);
+				exceptions.add(exception);
 				// Only the idle state starts a worker. While delivering, the running loop picks
 				// the error up. While pausing or paused, setExceptionListener restarts delivery.
 				if (state == 0) {
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "onException(JMSException, boolean)", "Starting new work item to deliver exception", null);
+						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "onException(JMSException, boolean)", "Starting new work item to deliver exception", null);
 					queueWorkItem();
 					state = 1;
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 5);
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "onException(JMSException,boolean)", 5);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {
@@ -229,13 +229,13 @@ namespace com.ibm.msg.client.jms.@internal {
 			// -1 has every bit set, so all error types pass until exceptionFlags replaces it.
 			asyncExceptionFlags = -1;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int,ExceptionListener)", new object[]{global::java.lang.Integer.valueOf(exceptionFlags), listener});
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int,ExceptionListener)", new object[]{global::java.lang.Integer.valueOf(exceptionFlags), listener});
 			asyncExceptionFlags = exceptionFlags;
 			eListener = listener;
-			@lock = (object)new global::java.lang.Object();
+			@lock = new global::java.lang.Object();
 			exceptions = new global::java.util.Vector();
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int,ExceptionListener)");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "<init>(int,ExceptionListener)");
 		}
 		// Posts this object as a Runnable. If enqueue fails, an FFST is raised and the exception
 		// is swallowed. Callers still set state 1 afterwards, so queued errors wait until a later
@@ -247,22 +247,22 @@ namespace com.ibm.msg.client.jms.@internal {
 			103, 176})]
 		private void queueWorkItem() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()");
 			try {
-				com.ibm.msg.client.commonservices.workqueue.WorkQueueManager.enqueue((global::java.lang.Runnable)this);
+				com.ibm.msg.client.commonservices.workqueue.WorkQueueManager.enqueue(this);
 			} catch (global::System.Exception e) {
 				global::java.lang.Exception mapped = ByteCodeHelper.MapException<global::java.lang.Exception>(e, ByteCodeHelper.MapFlags.None);
 				if (mapped == null)
 					throw;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()", (global::System.Exception)mapped);
+					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()", mapped);
 				global::java.util.HashMap hash = new global::java.util.HashMap();
-				hash.put((object)"Exception", (object)mapped);
-				hash.put((object)"Message", (object)"JMSCC1027");
-				com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "onException(JMSException)", "XJ008002", hash, null);
+				hash.put("Exception", mapped);
+				hash.put("Message", "JMSCC1027");
+				com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "onException(JMSException)", "XJ008002", hash, null);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "queueWorkItem()");
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(new byte[] {
@@ -274,7 +274,7 @@ namespace com.ibm.msg.client.jms.@internal {
 			144})]
 		public void run() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()");
+				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()");
 			while (true) {
 				global::javax.jms.JMSException exception;
 				lock (@lock) {
@@ -309,29 +309,29 @@ namespace com.ibm.msg.client.jms.@internal {
 				if (exceptionListener != null) {
 					try {
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "run()", "Delivering Exception to listener", new object[]{exceptionListener});
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "run()", "Delivering Exception to listener", new object[]{exceptionListener});
 						exceptionListener.onException(exception);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.traceData((object)this, "run()", "Delivered Exception to listener", null);
+							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "run()", "Delivered Exception to listener", null);
 					} catch (global::System.Exception e) {
 						global::System.Exception mapped = ByteCodeHelper.MapException<global::System.Exception>(e, ByteCodeHelper.MapFlags.None);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()", mapped);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()", mapped);
 						global::java.util.HashMap hash = new global::java.util.HashMap();
-						hash.put((object)"Exception", (object)mapped);
-						hash.put((object)"Message", (object)"JMSCC1026");
-						com.ibm.msg.client.commonservices.trace.Trace.ffst((object)this, "run()", "XJ008001", hash, null);
+						hash.put("Exception", mapped);
+						hash.put("Message", "JMSCC1026");
+						com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "run()", "XJ008001", hash, null);
 					}
 				}
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()");
+				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "run()");
 		}
 		[LineNumberTable(new byte[] {
 			159, 187, 103, 187})]
 		static JmsProviderExceptionListener() {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "static", "SCCS id", (object)sccsid);
+				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsProviderExceptionListener", "static", "SCCS id", sccsid);
 		}
 		#endregion
 	}

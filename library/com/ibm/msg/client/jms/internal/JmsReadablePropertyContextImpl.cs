@@ -656,7 +656,7 @@ namespace com.ibm.msg.client.jms.@internal
   	    {
   	    	// Boolean.valueOf of a null string is false, so a missing property reads as false
   	    	// rather than throwing, unlike the numeric getters.
-  	    	retval = java.lang.Boolean.valueOf((string)null).booleanValue();
+  	    	retval = java.lang.Boolean.valueOf(null).booleanValue();
   	    }
               else
               {

@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.jms.@internal
                             {
                                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                                     com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "stop(boolean)", syncException, 1);
-                                if ((object)firstException == null)
+                                if (firstException == null)
                                     firstException = syncException;
                             }
                         }
@@ -96,13 +96,13 @@ namespace com.ibm.msg.client.jms.@internal
                     {
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "stop(boolean)", asyncException, 2);
-                        if ((object)firstException == null)
+                        if (firstException == null)
                             firstException = asyncException;
                     }
                 }
                 // If any stop failed, the first failure is thrown now, after all consumers have
                 // had their stop attempt.
-                if ((object)firstException != null)
+                if (firstException != null)
                 {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "stop(boolean)", firstException);
@@ -239,7 +239,7 @@ namespace com.ibm.msg.client.jms.@internal
                 }
                 // A temporary queue is only usable from the connection that created it.
                 // Connections are compared by reference, not by equality.
-                if (queue is JmsTemporaryQueueImpl && (object)((JmsTemporaryQueueImpl)queue).getConnection() != (object)connection)
+                if (queue is JmsTemporaryQueueImpl && ((JmsTemporaryQueueImpl)queue).getConnection() != connection)
                 {
                     java.util.HashMap inserts = new java.util.HashMap();
                     inserts.put("XMSC_DESTINATION_NAME", queue);
@@ -326,7 +326,7 @@ namespace com.ibm.msg.client.jms.@internal
                 inserts.put("XMSC_INSERT_METHOD", insertMethod);
                 // The inserted type is the runtime class name of the destination. A null dest
                 // never reaches this line because null matches neither Queue nor Topic.
-                inserts.put("XMSC_INSERT_TYPE", java.lang.Object.instancehelper_getClass((object)dest).getName());
+                inserts.put("XMSC_INSERT_TYPE", java.lang.Object.instancehelper_getClass(dest).getName());
                 javax.jms.JMSException exception = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC1112", inserts);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "checkNotMixedDomain(Destination,String)", exception);
@@ -418,7 +418,7 @@ namespace com.ibm.msg.client.jms.@internal
                 }
                 // Temporary queues and temporary topics must both belong to this session's
                 // connection, compared by reference. Other destinations skip this check.
-                if ((dest is JmsTemporaryQueueImpl && (object)((JmsTemporaryQueueImpl)dest).getConnection() != (object)connection) || (dest is JmsTemporaryTopicImpl && (object)((JmsTemporaryTopicImpl)dest).getConnection() != (object)connection))
+                if ((dest is JmsTemporaryQueueImpl && ((JmsTemporaryQueueImpl)dest).getConnection() != connection) || (dest is JmsTemporaryTopicImpl && ((JmsTemporaryTopicImpl)dest).getConnection() != connection))
                 {
                     java.util.HashMap inserts = new java.util.HashMap();
                     inserts.put("XMSC_DESTINATION_NAME", dest);

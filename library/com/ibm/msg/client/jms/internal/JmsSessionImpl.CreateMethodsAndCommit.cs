@@ -286,7 +286,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// string, the delegate is loaded as it is.
 			if (null != destinationAsString)
 			{
-				JmsDestination jmsDestination = this.providerFactory.getJmsFactory().createDestination(destinationAsString, (JmsSession)this);
+				JmsDestination jmsDestination = this.providerFactory.getJmsFactory().createDestination(destinationAsString, this);
 				JmsDestinationImpl jmsDestinationImpl = (JmsDestinationImpl)jmsDestination;
 				JmsDestinationImplProxy.setProviderDestination(jmsDestinationImpl);
 				ProviderDestination providerDestination = JmsDestinationImplProxy.getProviderDestination(jmsDestinationImpl);
@@ -344,7 +344,7 @@ namespace com.ibm.msg.client.jms.@internal
 				ProviderDestination providerDestination = null;
 				if (destinationURI != null)
 				{
-					JmsDestination jmsDestination = this.providerFactory.getJmsFactory().createDestination(destinationURI, (JmsSession)this);
+					JmsDestination jmsDestination = this.providerFactory.getJmsFactory().createDestination(destinationURI, this);
 					JmsDestinationImpl jmsDestinationImpl = (JmsDestinationImpl)jmsDestination;
 					JmsDestinationImplProxy.setProviderDestination(jmsDestinationImpl);
 					providerDestination = JmsDestinationImplProxy.getProviderDestination(jmsDestinationImpl);

@@ -277,7 +277,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 
 				// Look up the Queue using the association with this session
-				JmsQueue retVal = providerFactory.getJmsFactory().createQueue(name, (JmsSession) this);
+				JmsQueue retVal = providerFactory.getJmsFactory().createQueue(name, this);
 				// The provider destination is bound straight away, so the returned queue can be
 				// passed to createProducer. That method reads it through the same proxy.
 				JmsDestinationImplProxy.setProviderDestination((JmsDestinationImpl)retVal);
@@ -534,7 +534,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 
 				// Look up the Topic using the association with this session
-				JmsTopic retVal = providerFactory.getJmsFactory().createTopic(name, (JmsSession) this);
+				JmsTopic retVal = providerFactory.getJmsFactory().createTopic(name, this);
 				// The provider destination is bound just as in createQueue, so a producer created
 				// from this topic finds it already set.
 				JmsDestinationImplProxy.setProviderDestination((JmsDestinationImpl)retVal);

@@ -54,7 +54,7 @@ namespace com.ibm.msg.client.jms.@internal
 					
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "deliver(List)", (System.Exception) ex);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "deliver(List)", ex);
 					}
 					
 					throw ex;
@@ -102,7 +102,7 @@ namespace com.ibm.msg.client.jms.@internal
 				
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "consume(byte [ ])", (System.Exception) ex);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "consume(byte [ ])", ex);
 				}
 				
 				throw ex;
@@ -173,7 +173,7 @@ namespace com.ibm.msg.client.jms.@internal
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "readObject(ObjectInputStream)", (System.Exception) ex);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "readObject(ObjectInputStream)", ex);
 			}
 			
 			throw ex;
@@ -192,7 +192,7 @@ namespace com.ibm.msg.client.jms.@internal
 			
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "writeObject(ObjectOutputStream)", (System.Exception) ex);
+				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "writeObject(ObjectOutputStream)", ex);
 			}
 			
 			throw ex;

@@ -101,7 +101,7 @@ namespace com.ibm.msg.client.jms.@internal
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
-						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "start()", (global::System.Exception)ex2);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "start()", ex2);
 					}
 					throw ex2;
 				}
@@ -175,7 +175,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// fails for this reason.
 			try
 			{
-				setLongProperty("XMSC_OBJECT_IDENTITY", (long)global::java.lang.System.identityHashCode(this));
+				setLongProperty("XMSC_OBJECT_IDENTITY", global::java.lang.System.identityHashCode(this));
 			}
 			catch (global::javax.jms.JMSException ex)
 			{

@@ -11,7 +11,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 	public virtual void unsubscribe(string subscriptionName)
 	{
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
 				, new object[]{
 				subscriptionName
 			});
@@ -28,40 +28,40 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 			if (this is global::javax.jms.QueueSession)
 			{
 				java.util.HashMap hashMap = new java.util.HashMap();
-				hashMap.put((object)"XMSC_INSERT_METHOD", (object)"unsubscribe(String)");
-				hashMap.put((object)"XMSC_INSERT_TYPE", (object)java.lang.Object.instancehelper_getClass((object)this).
-					getName());
+				hashMap.put("XMSC_INSERT_METHOD", "unsubscribe(String)");
+				hashMap.put("XMSC_INSERT_TYPE", java.lang.Object.instancehelper_getClass(this).
+                    getName());
 				global::javax.jms.JMSException jmsexc = ((global::javax.jms.JMSException)JmsErrorUtils.createException("JMSCC1112", hashMap));
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
-						, (global::System.Exception)jmsexc, 1);
+					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
+						, jmsexc, 1);
 				throw jmsexc;
 			}
 			else
 			{
 				// A null or empty name is rejected before the client ID is read.
-				if (subscriptionName == null || java.lang.String.instancehelper_equals("", (object)
-					subscriptionName))
+				if (subscriptionName == null || java.lang.String.instancehelper_equals("",
+                    subscriptionName))
 				{
 					global::javax.jms.JMSException jmsexc = ((global::javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0100",
 						null));
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
-							, (global::System.Exception)jmsexc, 2);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
+							, jmsexc, 2);
 					throw jmsexc;
 				}
 				// --  Get ClientId.
 				string clientID = connection.getClientID();
 				// A durable subscription is removed by name under the connection's client ID, so
 				// one must be set.
-				if (clientID == null || java.lang.String.instancehelper_equals("", (object)
-					clientID))
+				if (clientID == null || java.lang.String.instancehelper_equals("",
+                    clientID))
 				{
 					global::javax.jms.JMSException jmsexc = ((global::javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0101",
 						null));
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-						com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
-							, (global::System.Exception)jmsexc, 3);
+						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)"
+							, jmsexc, 3);
 					throw jmsexc;
 				}
 				// -- Delete durable subscription.
@@ -74,7 +74,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 				sessionSyncLock.unlock();
 		}
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)")
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "unsubscribe(String)")
 				;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,8 +82,8 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 	{
 		int producerCount = producers.size();
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getProducerCount()", "getter"
-				, (object)java.lang.Integer.valueOf(producerCount));
+			com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getProducerCount()", "getter"
+				, java.lang.Integer.valueOf(producerCount));
 		return producerCount;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -93,8 +93,8 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 		int consumerCount = syncConsumers.size();
 		consumerCount += asyncConsumers.size();
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getConsumerCount()", "getter"
-				, (object)java.lang.Integer.valueOf(consumerCount));
+			com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getConsumerCount()", "getter"
+				, java.lang.Integer.valueOf(consumerCount));
 		return consumerCount;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,15 +105,15 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 		int commitCount = uncommittedReceiveCount;
 		uncommittedReceiveCount = 0;
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getAndResetCommitCount()", "getter"
-				, (object)java.lang.Integer.valueOf(commitCount));
+			com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "getAndResetCommitCount()", "getter"
+				, java.lang.Integer.valueOf(commitCount));
 		return commitCount;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public virtual void run()
 	{
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()");
+			com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()");
 		// The lock is taken only for a session that is not async; the finally block unlocks only
 		// when this thread holds it, so the async path needs no unlock.
 		if (!isAsync())
@@ -125,7 +125,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 			if (state.getState() == 3)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-					com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
 						, 1);
 				return;
 			}
@@ -163,14 +163,14 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 									if (t == null)
 										throw;
 									if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-										com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-											, (global::System.Exception)t, 1);
+										com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+											, t, 1);
 									// Marks the failure as the listener's own, so the outer
 									// handler reports JMSCC0109 rather than JMSCC0110.
 									onMessageFailed = true;
 									if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-										com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-											, (global::System.Exception)t, 1);
+										com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+											, t, 1);
 									throw;
 								}
 							}
@@ -181,18 +181,18 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 								if (cause == null)
 									throw;
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-									com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-										, (global::System.Exception)cause, 2);
+									com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+										, cause, 2);
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-									com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-										, (global::System.Exception)cause, 4);
+									com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+										, cause, 4);
 								// An Error thrown by the listener is also treated as a listener
 								// failure; throwables that map to neither Exception nor Error pass
 								// out unhandled.
 								onMessageFailed = true;
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-									com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-										, (global::System.Exception)cause, 2);
+									com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+										, cause, 2);
 								throw;
 							}
 							// Uses the same conditions as the rollback path: each message is
@@ -216,7 +216,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 								if (suppressBrowseWithMarkMsg)
 								{
 									if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-										com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()", "Marked message not found, but browse-with-mark warning message is suppressed by user"
+										com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()", "Marked message not found, but browse-with-mark warning message is suppressed by user"
 											, null);
 								}
 								else
@@ -234,13 +234,13 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 						if (t == null)
 							throw;
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-								, (global::System.Exception)t, 3);
+							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+								, t, 3);
 						string errorMsg = "JMSCC0110";
 						if (onMessageFailed)
 							errorMsg = "JMSCC0109";
 						java.util.HashMap hashMap4 = new java.util.HashMap();
-						hashMap4.put((object)"XMSC_INSERT_EXCEPTION", (object)t);
+						hashMap4.put("XMSC_INSERT_EXCEPTION", t);
 						// Only the first listener failure is logged for this session; later
 						// listener failures are not logged again, while other failures are always
 						// logged.
@@ -265,13 +265,13 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 								global::javax.jms.JMSException e2 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::javax.jms.JMSException
 									>(re, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-									com.ibm.msg.client.commonservices.trace.Trace.catchBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-										, (global::System.Exception)e2, 4);
+									com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+										, e2, 4);
 								// A failed rollback is reported to the connection and logged, but
 								// the original failure is still the one thrown below.
 								connection.reportException(e2, false);
 								java.util.HashMap hashMap2 = new java.util.HashMap();
-								hashMap2.put((object)"XMSC_INSERT_EXCEPTION", (object)e2);
+								hashMap2.put("XMSC_INSERT_EXCEPTION", e2);
 								JmsErrorUtils.log(this, "run()", "JMSCC0110", hashMap2);
 							}
 							// Reset whether or not the rollback succeeded, so the same receipts
@@ -284,17 +284,17 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 						if (t is java.lang.RuntimeException)
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-								com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-									, (global::System.Exception)t, 3);
+								com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+									, t, 3);
 							throw;
 						}
 						java.lang.RuntimeException jmsEx = ((java.lang.RuntimeException)JmsErrorUtils.createException(errorMsg
 							, hashMap4));
-						java.lang.Throwable.instancehelper_initCause((global::System.Exception)jmsEx, (global::System.Exception)
-							t);
+						java.lang.Throwable.instancehelper_initCause(jmsEx,
+                            t);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-							com.ibm.msg.client.commonservices.trace.Trace.throwing((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
-								, (global::System.Exception)jmsEx, 4);
+							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+								, jmsEx, 4);
 						throw jmsEx;
 					}
 				}
@@ -303,7 +303,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 		finally
 		{
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-				com.ibm.msg.client.commonservices.trace.Trace.finallyBlock((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
+				com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()"
 					);
 			// Cleared on every exit, including the early return and a failure, so a batch of
 			// references is handed to the listener at most once.
@@ -312,7 +312,7 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 				sessionSyncLock.unlock();
 		}
 		if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
-			com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()", 2
+			com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsSessionImpl", "run()", 2
 				);
 	}
 }

@@ -77,7 +77,7 @@ namespace com.ibm.msg.client.jms.@internal
 				global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0061", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "getNextField(String)", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "getNextField(String)", ex, 1);
 				}
 				throw ex;
 			}
@@ -92,7 +92,7 @@ namespace com.ibm.msg.client.jms.@internal
 				global::javax.jms.JMSException ex3 = (global::javax.jms.JMSException)global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0060", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "getNextField(String)", (global::System.Exception)ex3, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "getNextField(String)", ex3, 2);
 				}
 				throw ex3;
 			}
@@ -112,7 +112,7 @@ namespace com.ibm.msg.client.jms.@internal
 			103, 241, 72, 103, 176
 		})]
 		internal JmsStreamMessageImpl(global::com.ibm.msg.client.provider.ProviderStreamMessage providerMessage, global::com.ibm.msg.client.jms.@internal.JmsSessionImpl session, string flavour)
-			: base((global::com.ibm.msg.client.provider.ProviderMessage)providerMessage, session, flavour)
+			: base(providerMessage, session, flavour)
 		{
 			partReadBytesElement = false;
 			bytesElement = null;
@@ -132,7 +132,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "<init>(ProviderStreamMessage,JmsSessionImpl,String)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "<init>(ProviderStreamMessage,JmsSessionImpl,String)", ex);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -150,7 +150,7 @@ namespace com.ibm.msg.client.jms.@internal
 			72, 103, 176
 		})]
 		internal JmsStreamMessageImpl(global::com.ibm.msg.client.jms.@internal.JmsSessionImpl session, global::javax.jms.StreamMessage message)
-			: base(session, (global::javax.jms.Message)message)
+			: base(session, message)
 		{
 			partReadBytesElement = false;
 			bytesElement = null;
@@ -179,7 +179,7 @@ namespace com.ibm.msg.client.jms.@internal
 				// completes with the fields copied before it.
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "<init>(JmsSessionImpl,StreamMessage)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "<init>(JmsSessionImpl,StreamMessage)", ex);
 				}
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -233,7 +233,7 @@ namespace com.ibm.msg.client.jms.@internal
 				global::javax.jms.JMSException ex = (global::javax.jms.JMSException)global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0083", hashMap);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "writeObject(Object)", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "writeObject(Object)", ex);
 				}
 				throw ex;
 			}
@@ -280,12 +280,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", ex, 1);
 				}
 				throw;
 			}
@@ -301,12 +301,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBoolean()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -343,12 +343,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", ex5, 2);
 				}
 				throw;
 			}
@@ -361,12 +361,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", (global::System.Exception)ex3, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", ex3, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", (global::System.Exception)ex3, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readByte()", ex3, 1);
 				}
 				throw ex3;
 			}
@@ -402,12 +402,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", ex, 1);
 				}
 				throw;
 			}
@@ -420,12 +420,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readShort()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -458,7 +458,7 @@ namespace com.ibm.msg.client.jms.@internal
 				global::java.lang.NullPointerException ex = (global::java.lang.NullPointerException)global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0062", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readChar()", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readChar()", ex);
 				}
 				throw ex;
 			}
@@ -505,12 +505,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", ex, 1);
 				}
 				throw;
 			}
@@ -523,12 +523,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readInt()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -564,12 +564,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", ex, 1);
 				}
 				throw;
 			}
@@ -582,12 +582,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readLong()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -623,12 +623,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", ex, 1);
 				}
 				throw;
 			}
@@ -641,12 +641,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readFloat()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -682,12 +682,12 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", ex, 1);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", (global::System.Exception)ex, 1);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", ex, 1);
 				}
 				throw;
 			}
@@ -700,12 +700,12 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", ex5, 2);
 				}
 				providerStreamMessage.stepBack();
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", (global::System.Exception)ex5, 2);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readDouble()", ex5, 2);
 				}
 				throw ex5;
 			}
@@ -821,7 +821,7 @@ namespace com.ibm.msg.client.jms.@internal
 				global::java.lang.NullPointerException ex = (global::java.lang.NullPointerException)global::com.ibm.msg.client.jms.@internal.JmsErrorUtils.createException("JMSCC0059", null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
-					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBytes(byte [ ])", (global::System.Exception)ex);
+					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsStreamMessageImpl", "readBytes(byte [ ])", ex);
 				}
 				throw ex;
 			}

@@ -63,7 +63,7 @@ namespace com.ibm.msg.client.jms.@internal
 		// provider supplies the destination.
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal JmsTemporaryTopicImpl(JmsConnection connection, ProviderSession providerSession)
-			: base(((JmsReadablePropertyContext)providerSession).getStringProperty("XMSC_CONNECTION_TYPE_NAME"), (string)null)
+			: base(providerSession.getStringProperty("XMSC_CONNECTION_TYPE_NAME"), null)
 		{
 			deleted = false;
 			if (Trace.isOn)

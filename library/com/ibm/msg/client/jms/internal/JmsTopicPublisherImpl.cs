@@ -138,7 +138,7 @@ namespace com.ibm.msg.client.jms.@internal
 			}
 			// Topic is a Destination, so the cast always succeeds, and a null topic stays null.
 			// The explicit cast picks the send overload that takes a destination.
-			this.send((global::javax.jms.Destination)topic, message, deliveryMode, priority, expiry);
+			this.send(topic, message, deliveryMode, priority, expiry);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsTopicPublisherImpl", "publish(Topic,Message,int,int,long)");
@@ -162,7 +162,7 @@ namespace com.ibm.msg.client.jms.@internal
 				});
 			}
 			// Sends to the topic given in this call rather than the one fixed at construction.
-			this.send((global::javax.jms.Destination)topic, message);
+			this.send(topic, message);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsTopicPublisherImpl", "publish(Topic,Message)");

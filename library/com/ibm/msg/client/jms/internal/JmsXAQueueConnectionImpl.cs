@@ -33,7 +33,7 @@ namespace com.ibm.msg.client.jms.@internal
             // The check comes first so the trace argument array is built only when tracing is on.
             if (Trace.isOn)
             {
-                Trace.data("com.ibm.msg.client.jms.internal.JmsXAQueueConnectionImpl", "static", "SCCS id", (object) sccsid2);
+                Trace.data("com.ibm.msg.client.jms.internal.JmsXAQueueConnectionImpl", "static", "SCCS id", sccsid2);
             }
         }
 
@@ -149,7 +149,7 @@ namespace com.ibm.msg.client.jms.@internal
             }
             // Queue extends Destination, so this cast cannot fail, and a null queue passes through
             // unchanged. It selects the base overload that takes a Destination.
-            ConnectionConsumer consumer = base.createConnectionConsumer((Destination) queue, selector, sessionPool, maxMessages);
+            ConnectionConsumer consumer = base.createConnectionConsumer(queue, selector, sessionPool, maxMessages);
             if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsXAQueueConnectionImpl", "createConnectionConsumer(Queue,String,ServerSessionPool,int)", consumer);

@@ -39,7 +39,7 @@ namespace com.ibm.msg.client.jms.@internal
 			JmsXASessionImpl.ensureStaticInitialized();
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "static", "SCCS id", (object)sccsid2);
+				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "static", "SCCS id", sccsid2);
 			}
 		}
 
@@ -50,8 +50,8 @@ namespace com.ibm.msg.client.jms.@internal
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()");
-				global::com.ibm.msg.client.commonservices.trace.Trace.data((object)this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()", (object)"creating new JmsQueueSession() for use with this XA session");
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()");
+				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()", "creating new JmsQueueSession() for use with this XA session");
 			}
 			// Every call creates a separate queue session and passes this XA session to it.
 			// Nothing is cached, so two calls return two distinct objects.
@@ -61,7 +61,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// be logged without its entry.
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()", (object)queueSession);
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "getQueueSession()", queueSession);
 			}
 			return queueSession;
 		}
@@ -70,15 +70,15 @@ namespace com.ibm.msg.client.jms.@internal
 		[Throws(new string[] { "javax.jms.JMSException" })]
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal JmsXAQueueSessionImpl(JmsXAQueueConnectionImpl connection)
-			: base((JmsXAConnectionImpl)connection)
+			: base(connection)
 		{
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.entry((object)this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "<init>(JmsXAQueueConnectionImpl)", new object[1] { connection });
+				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "<init>(JmsXAQueueConnectionImpl)", new object[1] { connection });
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
-				global::com.ibm.msg.client.commonservices.trace.Trace.exit((object)this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "<init>(JmsXAQueueConnectionImpl)");
+				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsXAQueueSessionImpl", "<init>(JmsXAQueueConnectionImpl)");
 			}
 		}
 

@@ -39,8 +39,8 @@ namespace com.ibm.msg.client.jms.@internal
 			// arguments are built otherwise.
 			if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()");
-				Trace.data((object) this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()", (object) "creating new JmsTopicSession() for use with this XA session");
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()");
+				Trace.data(this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()", "creating new JmsTopicSession() for use with this XA session");
 			}
 			// Every call builds a new JmsTopicSession around this XA session; nothing is cached,
 			// so two calls return two distinct wrappers over the same session.
@@ -48,7 +48,7 @@ namespace com.ibm.msg.client.jms.@internal
 			javax.jms.TopicSession topicSession2 = topicSession;
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()", (object) topicSession2);
+				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "getTopicSession()", topicSession2);
 			}
 			return topicSession2;
 		}
@@ -59,18 +59,18 @@ namespace com.ibm.msg.client.jms.@internal
 		[global::IKVM.Attributes.ThrowsAttribute(new string[] {
 			"javax.jms.JMSException"})]
 		protected internal JmsXATopicSessionImpl(JmsXATopicConnectionImpl connection)
-			: base((JmsXAConnectionImpl) connection)
+			: base(connection)
 		{
             if (Trace.isOn)
 			{
-				Trace.entry((object) this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "<init>(JmsXATopicConnectionImpl)", (object) new object[1]
+				Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "<init>(JmsXATopicConnectionImpl)", (object) new object[1]
 				{
 			  connection
 				});
 			}
 			if (Trace.isOn)
 			{
-				Trace.exit((object) this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "<init>(JmsXATopicConnectionImpl)");
+				Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsXATopicSessionImpl", "<init>(JmsXATopicConnectionImpl)");
 			}
 		}
 

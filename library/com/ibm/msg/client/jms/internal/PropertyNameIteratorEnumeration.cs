@@ -5,7 +5,7 @@ namespace com.ibm.msg.client.jms.@internal
 	/// getPropertyNames. Each call passes straight through to the iterator, so the enumeration
 	/// reflects whatever that iterator sees.
 	/// </summary>
-	[IKVM.Attributes.InnerClassAttribute(null, (IKVM.Attributes.Modifiers)0)]
+	[IKVM.Attributes.InnerClassAttribute(null, 0)]
 	[IKVM.Attributes.ImplementsAttribute(new string[]{"java.util.Enumeration"})]
 	[IKVM.Attributes.EnclosingMethodAttribute("com.ibm.msg.client.jms.internal.JmsReadablePropertyContextImpl", "getPropertyNames", "()Ljava.util.Enumeration;")]
 	[IKVM.Attributes.SourceFileAttribute("JmsReadablePropertyContextImpl.java")]

@@ -123,7 +123,7 @@ public class DefaultFormatter : java.util.logging.Formatter
 			ffstInserts.put("throwable", e);
 			// XS003001 is the probe id for the fault, and the inserts carry the key, the table of
 			// inserts and the exception that caused it.
-			Trace.ffst(this, "format", "XS003001", ffstInserts, (global::java.lang.Class) null);
+			Trace.ffst(this, "format", "XS003001", ffstInserts, null);
 			
 			if (Trace.isOn)
 			{

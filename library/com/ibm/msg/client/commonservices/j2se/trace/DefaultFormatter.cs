@@ -188,7 +188,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 							// other type uses its own ToString.
 							if (p is byte[])
 							{
-								msg.append((object)TraceUtils.formatObjectDetailed(p, DataOwner.maxTraceBytes));
+								msg.append(TraceUtils.formatObjectDetailed(p, DataOwner.maxTraceBytes));
 							}
 							else
 							{
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 							{
 								// Entry parameters use the plain hex form, unlike the detailed
 								// dump in data records.
-								msg.append((object)TraceUtils.bytesToHex((byte[])p, EntryOwner.maxTraceBytes));
+								msg.append(TraceUtils.bytesToHex((byte[])p, EntryOwner.maxTraceBytes));
 							}
 							else
 							{
@@ -304,7 +304,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 					msg.append(" return = ");
 					if (obj is byte[])
 					{
-						msg.append((object)TraceUtils.bytesToHex((byte[])obj, ExitOwner.maxTraceBytes));
+						msg.append(TraceUtils.bytesToHex((byte[])obj, ExitOwner.maxTraceBytes));
 					}
 					else
 					{

@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				string token = enumeration.nextElement().ToString();
 				sortedSystemProperties.add(token);
 			}
-			java.util.Collections.sort((java.util.List) sortedSystemProperties);
+			java.util.Collections.sort(sortedSystemProperties);
 			// Print system properties
 			com.ibm.msg.client.commonservices.trace.TableBuilder sysPropsTable = new com.ibm.msg.client.commonservices.trace.TableBuilder();
 			buffer.append("System properties:");
@@ -277,7 +277,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				string attribute = (string) sortedSystemProperties.get(i);
 				sysPropsTable.append(attribute, systemProperties.getProperty(attribute));
 			}
-			buffer.append((object) sysPropsTable.toStringBuilder());
+			buffer.append(sysPropsTable.toStringBuilder());
 			buffer.append(lineSeparator);
 			buffer.append(lineSeparator);
 			// Print runtime properties
@@ -306,7 +306,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			java.lang.StackTraceElement[] ex = e.getStackTrace();
 			for (int i = 0; i < ex.Length; i++)
 			{
-				buffer.append(HumanFormatter.spacesBetweenColumns).append((object) ex[i]).append(lineSeparator);
+				buffer.append(HumanFormatter.spacesBetweenColumns).append(ex[i]).append(lineSeparator);
 			}
 			buffer.append("Version information in main body of trace");
 			buffer.append(lineSeparator);
@@ -345,7 +345,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				try
 				{
 					// Format problem reported in trace line
-					buffer.append((object) t);
+					buffer.append(t);
 					java.io.StringWriter sw = new java.io.StringWriter();
 					java.io.PrintWriter pw = new java.io.PrintWriter(sw);
 					t.printStackTrace(pw);
@@ -435,7 +435,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				{
 					this.buffer.append(this.prefix);
 					this.buffer.append(HumanFormatter.spacesBetweenColumns);
-					this.buffer.append((object) elements[i]);
+					this.buffer.append(elements[i]);
 					this.buffer.append(HumanFormatter.GetLineSeparator());
 				}
 			}
@@ -453,7 +453,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 					}
 					this.buffer.append(this.prefix);
 					this.buffer.append("Object ClassLoader = ");
-					this.buffer.append((object) objectCL);
+					this.buffer.append(objectCL);
 					this.buffer.append(HumanFormatter.GetLineSeparator());
 					this.buffer.append(this.prefix);
 					this.buffer.append("CurrentThread ClassLoader = ");
@@ -639,7 +639,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
                                     // A byte is sign-extended before it is turned into hex, so
                                     // 0xFF becomes "ffffffff"; pad keeps the last two characters,
                                     // which gives "ff".
-                                    newpart[k] = this.pad(java.lang.Integer.toHexString((int)(sbyte)data[baseaddr]), 2);
+                                    newpart[k] = this.pad(java.lang.Integer.toHexString((sbyte)data[baseaddr]), 2);
                                     rowEmpty = false;
                                 }
                                 else

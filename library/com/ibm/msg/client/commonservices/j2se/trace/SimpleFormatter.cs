@@ -77,7 +77,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				// written instead.
 				try
 				{
-					stringBuffer.append((object) ex2);
+					stringBuffer.append(ex2);
 				}
 				catch (System.Exception ex4)
 				{
@@ -394,7 +394,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				for (int i = 0; i < stackTrace.Length; i++)
 				{
 					b.append('#');
-					b.append((object) stackTrace[i]);
+					b.append(stackTrace[i]);
 				}
 			}
 			[LineNumberTable(new byte[]

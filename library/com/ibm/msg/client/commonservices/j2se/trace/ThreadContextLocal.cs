@@ -8,7 +8,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 {
 	[Signature("Ljava/lang/ThreadLocal<Lcom/ibm/msg/client/commonservices/j2se/trace/HumanFormatter$ThreadContext;>;")]
 	[InnerClass(null, default(Modifiers))]
-	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.HumanFormatter", (string)null, (string)null)]
+	[EnclosingMethod("com.ibm.msg.client.commonservices.j2se.trace.HumanFormatter", null, null)]
 	[SourceFile("HumanFormatter.java")]
 	[Modifiers(Modifiers.Super)]
 	internal sealed class ThreadContextLocal : ThreadLocal

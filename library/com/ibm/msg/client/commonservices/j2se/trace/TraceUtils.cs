@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			{
 				// Bytes are treated as signed Java bytes, so negative values are shifted into
 				// 0..255. For example, -1 becomes 255 and prints as "FF".
-				int num2 = (int)((sbyte)bb[i]);
+				int num2 = (sbyte)bb[i];
 				if (num2 < 0)
 				{
 					num2 += 256;
@@ -251,7 +251,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				StringBuilder stringBuilder3 = new StringBuilder();
 				for (int j = i; j < num2; j++)
 				{
-					int num3 = (int)((sbyte)toDump[j]);
+					int num3 = (sbyte)toDump[j];
 					// Adding 256 and taking the remainder maps signed -128..127 to 0..255 without
 					// a branch.
 					num3 += 256;
@@ -429,7 +429,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 				result = true;
 				for (int i = 0; i < a.Length; i++)
 				{
-					if ((int)((sbyte)a[i]) != (int)((sbyte)b[i]))
+					if ((sbyte)a[i] != (sbyte)b[i])
 					{
 						result = false;
 						break;
@@ -657,7 +657,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			}
 		}
 
-		[InnerClass((string)null, Modifiers.Abstract)]
+		[InnerClass(null, Modifiers.Abstract)]
 		[SourceFile("TraceUtils.java")]
 		internal abstract class ObjectFormatAdapter : java.lang.Object
 		{
