@@ -33,7 +33,7 @@ namespace com.ibm.disthub2.client
 		[SpecialName]
 		private static global::ikvm.@internal.CallerID callerID;
 		
-		[LineNumberTable((ushort)113), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(113), MethodImpl(MethodImplOptions.NoInlining)]
 		internal static global::java.lang.Class classForName(string name)
 		{
 			try
@@ -46,7 +46,7 @@ namespace com.ibm.disthub2.client
 			}
 		}
 		
-		[LineNumberTable((ushort)92), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(92), MethodImpl(MethodImplOptions.NoInlining)]
 		private Factory()
 		{
 			
@@ -125,7 +125,7 @@ namespace com.ibm.disthub2.client
 		public static Topic createTopic(string str)
 		{
 			com.ibm.disthub2.impl.client.ConnectorImpl.initialize((baseConfigClass != null)?baseConfigClass:baseConfigClass = classForName("com.ibm.disthub2.impl.client.BaseConfig"));
-			return (Topic) new com.ibm.disthub2.impl.client.TopicImpl(str);
+			return new com.ibm.disthub2.impl.client.TopicImpl(str);
 		}
 		
 		/// <summary> Creates a Connector Object.

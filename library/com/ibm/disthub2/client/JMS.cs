@@ -22,7 +22,7 @@ namespace com.ibm.disthub2.client
 		[SpecialName]
 		private static global::ikvm.@internal.CallerID callerID;
 		
-		[LineNumberTable((ushort)156), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(156), MethodImpl(MethodImplOptions.NoInlining)]
 		internal static global::java.lang.Class classForName(string name)
 		{
 			try
@@ -94,7 +94,7 @@ namespace com.ibm.disthub2.client
 			}
 			// Only this package's TopicSessionImpl is accepted. A null session also fails the type
 			// test, so it raises IllegalArgumentException, not a null dereference.
-			if (!((object) ts is com.ibm.disthub2.impl.jms.TopicSessionImpl))
+			if (!(ts is com.ibm.disthub2.impl.jms.TopicSessionImpl))
 			{
 				throw new global::java.lang.IllegalArgumentException("session is not an Gryphon implementation");
 			}
@@ -199,7 +199,7 @@ namespace com.ibm.disthub2.client
 				i = 0;
 			}
 			// Topics of any other type, and null, are ignored without an error.
-			if ((object) t is com.ibm.disthub2.impl.jms.TopicImpl)
+			if (t is com.ibm.disthub2.impl.jms.TopicImpl)
 			{
 				((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).setMulticastEnabled(i != 0);
 			}
@@ -211,7 +211,7 @@ namespace com.ibm.disthub2.client
 		public static bool  getMulticastEnabled(javax.jms.Topic t)
 		{
 			// False for null or any topic that is not a TopicImpl, whatever its real setting.
-			return ((object) t is com.ibm.disthub2.impl.jms.TopicImpl) && ((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).getMulticastEnabled();
+			return (t is com.ibm.disthub2.impl.jms.TopicImpl) && ((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).getMulticastEnabled();
 		}
 		
 		/// <summary> Sets the reliable mutlicast enabled flag to the given value
@@ -232,7 +232,7 @@ namespace com.ibm.disthub2.client
 				i = 0;
 			}
 			// Topics of any other type, and null, are ignored without an error.
-			if ((object) t is com.ibm.disthub2.impl.jms.TopicImpl)
+			if (t is com.ibm.disthub2.impl.jms.TopicImpl)
 			{
 				((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).setReliableMulticast(i != 0);
 			}
@@ -244,7 +244,7 @@ namespace com.ibm.disthub2.client
 		public static bool  getReliableMulticast(javax.jms.Topic t)
 		{
 			// False for null or any topic that is not a TopicImpl.
-			return ((object) t is com.ibm.disthub2.impl.jms.TopicImpl) && ((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).getReliableMulticast();
+			return (t is com.ibm.disthub2.impl.jms.TopicImpl) && ((com.ibm.disthub2.impl.jms.TopicImpl) (object) t).getReliableMulticast();
 		}
 		
 		/// <summary> Returns whether or not the given TopicSubscriber is multicast
@@ -253,7 +253,7 @@ namespace com.ibm.disthub2.client
 		public static bool  isTopicSubscriberMulticast(javax.jms.TopicSubscriber ts)
 		{
 			// False for null or any subscriber that is not a TopicSubscriberImpl.
-			return ((object) ts is com.ibm.disthub2.impl.jms.TopicSubscriberImpl) && ((com.ibm.disthub2.impl.jms.TopicSubscriberImpl) (object) ts).isSubscriptionMulticast();
+			return (ts is com.ibm.disthub2.impl.jms.TopicSubscriberImpl) && ((com.ibm.disthub2.impl.jms.TopicSubscriberImpl) (object) ts).isSubscriptionMulticast();
 		}
 		
 		/// <summary> Returns whether or not the given TopicSubscriber is reliable multicast
@@ -264,7 +264,7 @@ namespace com.ibm.disthub2.client
 		public static bool  isTopicSubscriberReliableMulticast(javax.jms.TopicSubscriber ts)
 		{
 			// False for null or any subscriber that is not a TopicSubscriberImpl.
-			return ((object) ts is com.ibm.disthub2.impl.jms.TopicSubscriberImpl) && ((com.ibm.disthub2.impl.jms.TopicSubscriberImpl) (object) ts).isSubscriptionReliableMulticast();
+			return (ts is com.ibm.disthub2.impl.jms.TopicSubscriberImpl) && ((com.ibm.disthub2.impl.jms.TopicSubscriberImpl) (object) ts).isSubscriptionReliableMulticast();
 		}
 		
 		[SpecialName]

@@ -54,7 +54,7 @@ namespace com.ibm.disthub2.spi
 			// trace is left out.
 			if (this.wrapped != null)
 			{
-				java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception) this.wrapped);
+				java.lang.Throwable.instancehelper_printStackTrace(wrapped);
 				return;
 			}
 			base.printStackTrace();
@@ -70,7 +70,7 @@ namespace com.ibm.disthub2.spi
 			// Same rule as the no-argument form, with output going to ps.
 			if (this.wrapped != null)
 			{
-				java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception) this.wrapped, ps);
+				java.lang.Throwable.instancehelper_printStackTrace(wrapped, ps);
 				return;
 			}
 			base.printStackTrace(ps);
@@ -87,7 +87,7 @@ namespace com.ibm.disthub2.spi
 			// Same rule as the no-argument form, with output going to pw.
 			if (this.wrapped != null)
 			{
-				java.lang.Throwable.instancehelper_printStackTrace((global::System.Exception) this.wrapped, pw);
+				java.lang.Throwable.instancehelper_printStackTrace(wrapped, pw);
 				return;
 			}
 			base.printStackTrace(pw);

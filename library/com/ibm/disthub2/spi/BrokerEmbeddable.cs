@@ -66,7 +66,7 @@ namespace com.ibm.disthub2.spi
 		public override void setParameter(System.String str1, System.String str2, bool b)
 		{
 			java.util.Properties properties = new java.util.Properties();
-			properties.put((object)str1, (object)str2);
+			properties.put(str1, str2);
 			// The single pair is wrapped in a one-entry Properties and handed to the bulk
 			// overload, so it ends in the same NoClassDefFoundError. Both overloads lock this
 			// instance, and the nested call is allowed because the monitor is reentrant.
@@ -170,62 +170,62 @@ namespace com.ibm.disthub2.spi
 		{
 			// ur stays null until something assigns it. Code reading it must allow for null.
 			ur = null;
-			showList.put((object)"ENABLE_AUTH_PROTOCOL_CHECK", (object)"");
-			showList.put((object)"MY_BROKER_NAME", (object)"");
-			showList.put((object)"MY_BROKER_UID", (object)"");
-			showList.put((object)"CLIENT_AUTH_PROTOCOLS", (object)"");
-			showList.put((object)"CLIENT_LAGGARD_THRESHOLD", (object)"");
-			showList.put((object)"COMPRESSION_FACTOR", (object)"");
-			showList.put((object)"ENABLE_CUT_THRU", (object)"");
-			showList.put((object)"ENABLE_CLIENT_DISC_ON_QUEUE_OVERFLOW", (object)"");
-			showList.put((object)"ENABLE_ACL_CHECK", (object)"");
-			showList.put((object)"INITIAL_STATE_FILE", (object)"");
-			showList.put((object)"BROKER_INPUT_QUEUES", (object)"");
-			showList.put((object)"BROKER_INPUT_QUEUE_LENGTH", (object)"");
-			showList.put((object)"ADMIN_TOPIC_PREFIX", (object)"");
-			showList.put((object)"MAX_AUTH_THREADS", (object)"");
-			showList.put((object)"MAX_BROKER_QUEUE_SIZE", (object)"");
-			showList.put((object)"MAX_CLIENT_QUEUE_SIZE", (object)"");
-			showList.put((object)"MAX_READ_THREADS", (object)"");
-			showList.put((object)"MAX_WRITE_THREADS", (object)"");
-			showList.put((object)"MAX_CONNECTIONS", (object)"");
-			showList.put((object)"MAX_HOP_COUNT", (object)"");
-			showList.put((object)"OVER_CONNECTION_LIMIT_USERS", (object)"");
-			showList.put((object)"BROKER_PING_INTERVAL", (object)"");
-			showList.put((object)"BROKER_AUTH_ATTEMPTS", (object)"");
-			showList.put((object)"BROKER_AUTH_PROTOCOLS", (object)"");
-			showList.put((object)"SYNC", (object)"");
-			showList.put((object)"SYNC_HEADER", (object)"");
-			showList.put((object)"THREAD_DEAD_INTERVAL", (object)"");
-			showList.put((object)"THREAD_REAPER_INTERVAL", (object)"");
-			showList.put((object)"THREAD_POLLING_INTERVAL", (object)"");
-			showList.put((object)"BROKERS_THRU_SOCKS", (object)"");
-			showList.put((object)"SOCKS_HOST", (object)"");
-			showList.put((object)"SOCKS_PORT", (object)"");
-			showList.put((object)"STATS_MASK", (object)"");
-			showList.put((object)"HTTP_PORT", (object)"");
-			showList.put((object)"HTTP_PROTOCOL_TIMEOUT", (object)"");
-			showList.put((object)"HTTP_DISPATCH_THREADS", (object)"");
-			showList.put((object)"TEMPORARY_TOPIC_QOP", (object)"");
-			showList.put((object)"ENABLE_CEP_DEFAULT_USER", (object)"");
-			showList.put((object)"MY_BROKER_PORT", (object)"");
-			showList.put((object)"CLIENT_PING_INTERVAL", (object)"");
-			showList.put((object)"PING_TIMEOUT_MULTIPLE", (object)"");
-			showList.put((object)"PING_MIN", (object)"");
-			showList.put((object)"ENABLE_SOCKS", (object)"");
-			showList.put((object)"LOG_MAX_QUEUE", (object)"");
-			showList.put((object)"AUTH_PROTOCOLS", (object)"");
-			showList.put((object)"EXPECTED_MESSAGE_SIZE", (object)"");
-			showList.put((object)"MAX_MESSAGE_SIZE", (object)"");
-			showList.put((object)"MESSAGE_SIZE_EXTRA_ALLOWANCE", (object)"");
-			showList.put((object)"MINI_TRANSLATE", (object)"");
-			showList.put((object)"DEBUG_NAME", (object)"");
-			showList.put((object)"LOG_LEVEL_ERROR", (object)"");
-			showList.put((object)"LOG_LEVEL_WARNING", (object)"");
-			showList.put((object)"LOG_LEVEL_INFO", (object)"");
-			showList.put((object)"DEBUG_LEVEL", (object)"");
-			showList.put((object)"ENABLE_QOP_SECURITY", (object)"");
-			showList.put((object)"MATCH_CACHE_INITIAL_CAPACITY", (object)"");
+			showList.put("ENABLE_AUTH_PROTOCOL_CHECK", "");
+			showList.put("MY_BROKER_NAME", "");
+			showList.put("MY_BROKER_UID", "");
+			showList.put("CLIENT_AUTH_PROTOCOLS", "");
+			showList.put("CLIENT_LAGGARD_THRESHOLD", "");
+			showList.put("COMPRESSION_FACTOR", "");
+			showList.put("ENABLE_CUT_THRU", "");
+			showList.put("ENABLE_CLIENT_DISC_ON_QUEUE_OVERFLOW", "");
+			showList.put("ENABLE_ACL_CHECK", "");
+			showList.put("INITIAL_STATE_FILE", "");
+			showList.put("BROKER_INPUT_QUEUES", "");
+			showList.put("BROKER_INPUT_QUEUE_LENGTH", "");
+			showList.put("ADMIN_TOPIC_PREFIX", "");
+			showList.put("MAX_AUTH_THREADS", "");
+			showList.put("MAX_BROKER_QUEUE_SIZE", "");
+			showList.put("MAX_CLIENT_QUEUE_SIZE", "");
+			showList.put("MAX_READ_THREADS", "");
+			showList.put("MAX_WRITE_THREADS", "");
+			showList.put("MAX_CONNECTIONS", "");
+			showList.put("MAX_HOP_COUNT", "");
+			showList.put("OVER_CONNECTION_LIMIT_USERS", "");
+			showList.put("BROKER_PING_INTERVAL", "");
+			showList.put("BROKER_AUTH_ATTEMPTS", "");
+			showList.put("BROKER_AUTH_PROTOCOLS", "");
+			showList.put("SYNC", "");
+			showList.put("SYNC_HEADER", "");
+			showList.put("THREAD_DEAD_INTERVAL", "");
+			showList.put("THREAD_REAPER_INTERVAL", "");
+			showList.put("THREAD_POLLING_INTERVAL", "");
+			showList.put("BROKERS_THRU_SOCKS", "");
+			showList.put("SOCKS_HOST", "");
+			showList.put("SOCKS_PORT", "");
+			showList.put("STATS_MASK", "");
+			showList.put("HTTP_PORT", "");
+			showList.put("HTTP_PROTOCOL_TIMEOUT", "");
+			showList.put("HTTP_DISPATCH_THREADS", "");
+			showList.put("TEMPORARY_TOPIC_QOP", "");
+			showList.put("ENABLE_CEP_DEFAULT_USER", "");
+			showList.put("MY_BROKER_PORT", "");
+			showList.put("CLIENT_PING_INTERVAL", "");
+			showList.put("PING_TIMEOUT_MULTIPLE", "");
+			showList.put("PING_MIN", "");
+			showList.put("ENABLE_SOCKS", "");
+			showList.put("LOG_MAX_QUEUE", "");
+			showList.put("AUTH_PROTOCOLS", "");
+			showList.put("EXPECTED_MESSAGE_SIZE", "");
+			showList.put("MAX_MESSAGE_SIZE", "");
+			showList.put("MESSAGE_SIZE_EXTRA_ALLOWANCE", "");
+			showList.put("MINI_TRANSLATE", "");
+			showList.put("DEBUG_NAME", "");
+			showList.put("LOG_LEVEL_ERROR", "");
+			showList.put("LOG_LEVEL_WARNING", "");
+			showList.put("LOG_LEVEL_INFO", "");
+			showList.put("DEBUG_LEVEL", "");
+			showList.put("ENABLE_QOP_SECURITY", "");
+			showList.put("MATCH_CACHE_INITIAL_CAPACITY", "");
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]

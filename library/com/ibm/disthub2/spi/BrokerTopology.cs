@@ -72,7 +72,7 @@ namespace com.ibm.disthub2.spi{
 			{
 				for (int i = 0; i < linkBundles.Length; i++)
 				{
-					buf.append((System.Object) linkBundles[i]);
+					buf.append(linkBundles[i]);
 					if (i < (linkBundles.Length - 1))
 						buf.append(',');
 				}

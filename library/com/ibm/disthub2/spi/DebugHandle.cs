@@ -166,7 +166,7 @@ namespace com.ibm.disthub2.spi
 
 		// This class wraps a .NET exception so that it can be handled as a Throwable, and it
 		// renders the wrapped exception's stack trace as its text.
-		[global::IKVM.Attributes.InnerClass((string)null, global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static)]
+		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static)]
 		[global::IKVM.Attributes.SourceFile("DebugHandle.java")]
 		[global::System.Serializable]
 		public class ThrowableWrapper : global::java.lang.Throwable
@@ -201,7 +201,7 @@ namespace com.ibm.disthub2.spi
 				if (rep == null)
 				{
 					global::java.io.StringWriter stringwriter = new global::java.io.StringWriter();
-					global::java.lang.Throwable.instancehelper_printStackTrace(this.x, new global::java.io.PrintWriter((global::java.io.Writer)stringwriter));
+					global::java.lang.Throwable.instancehelper_printStackTrace(this.x, new global::java.io.PrintWriter(stringwriter));
 					this.rep = stringwriter.toString();
 				}
 				return this.rep;

@@ -112,7 +112,7 @@ namespace com.ibm.disthub2.impl.client
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.LineNumberTableAttribute((ushort) 166)]
+		[IKVM.Attributes.LineNumberTableAttribute(166)]
 		public override string toString()
 		{
 			return "topic=" + (topic ?? "null") + ",selector=" + (selector ?? "null") + "," + vc.toString();

@@ -51,7 +51,7 @@ namespace com.ibm.disthub2.impl.client
 		private void  xwait(long delay)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "xwait", (System.Object) new java.lang.Long(delay));
+				debug.debug(- 165922073994779L, "xwait", new java.lang.Long(delay));
 			// If stop() has already run, the wait is skipped. Both methods are synchronized, so
 			// the notify cannot be missed.
 			if (die == false)

@@ -254,9 +254,9 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	private void connect(string family, string host, int port, string user, string password, Principal principal, bool startThreads, BaseConfig config)
 	{
 		int num = (startThreads ? 1 : 0);
-		if (debug.debugIt((short)32))
+		if (debug.debugIt(32))
 		{
-			debug.debug(-165922073994779L, "ConnectorImpl", (object)family, (object)host, (object)new Integer(port), (object)principal, (object)user, (object)listener, (object)new Boolean(num != 0));
+			debug.debug(-165922073994779L, "ConnectorImpl", family, host, new Integer(port), principal, user, listener, new Boolean(num != 0));
 		}
 		lock (this)
 		{
@@ -359,7 +359,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			Volatile.Write(ref pingClock, java.lang.System.currentTimeMillis());
 			connMon = DoPrivileged.createAndStartThread(new ConnectionMonitor(this), true);
 		}
-		bool flag9 = debug.debugIt((short)64);
+		bool flag9 = debug.debugIt(64);
 		if (flag9)
 		{
 			debug.debug(-142394261359015L, "ConnectorImpl");
@@ -401,7 +401,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	private Security getSecurity(string user, string password)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "getSecurity");
@@ -411,10 +411,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			try
 			{
-				bool flag3 = debug.debugIt((short)16);
+				bool flag3 = debug.debugIt(16);
 				if (flag3)
 				{
-					debug.debug(-153415734321212L, "getSecurity", (object)new StringBuffer().append("Loading impl: ").append(BaseConfig.CLIENT_SECURITY_IMPL).toString());
+					debug.debug(-153415734321212L, "getSecurity", new StringBuffer().append("Loading impl: ").append(BaseConfig.CLIENT_SECURITY_IMPL).toString());
 				}
 				// The class named by CLIENT_SECURITY_IMPL must have a constructor taking a
 				// BaseConfig. Any Java failure while loading it becomes an IOException. Once
@@ -441,7 +441,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "getSecurity", security);
@@ -474,10 +474,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal static MessageHandle newMessage(int i1, string str, int i2)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "newMessage", (object)new Integer(i1), (object)str, (object)new Integer(i2));
+			debug.debug(-165922073994779L, "newMessage", new Integer(i1), str, new Integer(i2));
 		}
 		// Every header field gets an explicit default, so callers only set the fields they need.
 		// i2 is the priority byte that handleMessage tests against CONTROL_PRIORITY.
@@ -496,7 +496,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageHandle.setBoolean(10, false);
 		messageHandle.setChoice(147, 1);
 		messageHandle.setChoice(149, i1);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "newMessage", messageHandle);
@@ -509,7 +509,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual byte[] receive()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "receive");
@@ -527,7 +527,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		rdr.prepGet(null);
 		Volatile.Write(ref lastMRTime, Volatile.Read(ref pingClock));
 		pingCnt = 0;
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "receive", array);
@@ -540,7 +540,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleMessage(byte[] barr)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "handleMessage", barr);
@@ -555,8 +555,8 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			string message = ExceptionBuilder.buildReasonString(1481488182, new object[]
 			{
-				new Byte((byte)Framing.qop(barr)),
-				new Byte((byte)security.getQop(messageHandleExplicitEncryption)),
+				new Byte(Framing.qop(barr)),
+				new Byte(security.getQop(messageHandleExplicitEncryption)),
 				new Integer(messageHandleExplicitEncryption.getChoice(149))
 			});
 			throw new IOException(message);
@@ -606,7 +606,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			// Messages sent at CONTROL_PRIORITY (40) do not count against the receive window.
 			// Every other handled message advances rwfm, which advanceRecvWindow compares with
 			// rwr.
-			int i = (int)messageHandleExplicitEncryption.getByte(2);
+			int i = messageHandleExplicitEncryption.getByte(2);
 			bool flag3 = i != 40;
 			if (flag3)
 			{
@@ -616,7 +616,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "handleMessage");
@@ -628,7 +628,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void checkException()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "checkException");
@@ -645,7 +645,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			shutdown();
 		}
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "checkException");
@@ -661,17 +661,17 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// the close below is still always attempted.
 		try
 		{
-			global::java.lang.reflect.Method method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownInput", (Class[])null);
+			global::java.lang.reflect.Method method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownInput", null);
 			bool flag = method != null;
 			if (flag)
 			{
-				method.invoke(socket, (object[])null);
+				method.invoke(socket, null);
 			}
-			method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownOutput", (Class[])null);
+			method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownOutput", null);
 			bool flag2 = method != null;
 			if (flag2)
 			{
-				method.invoke(socket, (object[])null);
+				method.invoke(socket, null);
 			}
 		}
 		catch (NoSuchMethodException)
@@ -719,10 +719,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	internal virtual TopicImpl createTopicInternal(string name, bool temporary)
 	{
 		int num = (temporary ? 1 : 0);
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "createTopicInternal", (object)name, (object)new Boolean(num != 0));
+			debug.debug(-165922073994779L, "createTopicInternal", name, new Boolean(num != 0));
 		}
 		TopicImpl topicImpl;
 		bool flag2;
@@ -756,7 +756,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				requestProperties(name);
 			}
 		}
-		bool flag5 = debug.debugIt((short)64);
+		bool flag5 = debug.debugIt(64);
 		if (flag5)
 		{
 			debug.debug(-142394261359015L, "createTopicInternal", topicImpl);
@@ -798,7 +798,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	protected internal virtual int getTrackingNumber()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "getTrackingNumber");
@@ -832,7 +832,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// number before the request is sent.
 		outReqs[i] = -1;
 		int result = i;
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "getTrackingNumber", new Integer(result));
@@ -842,10 +842,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal static MessageHandle newControlMessage(int i1, int i2)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "newControlMessage", (object)new Integer(i1), (object)new Integer(i2));
+			debug.debug(-165922073994779L, "newControlMessage", new Integer(i1), new Integer(i2));
 		}
 		MessageHandle messageHandle = ConnectorImpl.newMessage(10, "", 4);
 		// A tracking number of 0 means no reply is expected, so the tracking field is left absent.
@@ -860,7 +860,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageHandle.setInt(47, i2);
 		}
 		messageHandle.setChoice(162, i1);
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "newControlMessage", messageHandle);
@@ -874,10 +874,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public virtual void send(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "send", (object)mh);
+			debug.debug(-165922073994779L, "send", mh);
 		}
 		bool flag2 = mh == null;
 		if (flag2)
@@ -900,7 +900,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		try
 		{
-			int num = (int)security.getQop(mh);
+			int num = security.getQop(mh);
 			// Schema propagation frames must reach the broker before the message that uses those
 			// schemata, so they are written first.
 			ByteSequence byteSequence = getPropagationMessages(mh.getSchemata());
@@ -924,7 +924,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			setException(e);
 		}
 		checkException();
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "send");
@@ -937,10 +937,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	protected internal virtual int waitFor(int i)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "waitFor", (object)new Integer(i));
+			debug.debug(-165922073994779L, "waitFor", new Integer(i));
 		}
 		// The wait releases this monitor, which lets the reader thread call postTrack on it. An
 		// interrupt does not end the wait; only a posted status or a recorded connection exception
@@ -963,7 +963,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// The slot is freed only after the status is read, so a slot is never reused while its
 		// caller still needs it.
 		outReqs[i] = 0;
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "waitFor", new Integer(num));
@@ -973,13 +973,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual string createTemporaryTopicString(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "createTemporaryTopicString");
 		}
 		string result = new StringBuffer().append(this.tempTopicPrefix).append("/").append(str).toString();
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "createTemporaryTopicString", result);
@@ -1238,7 +1238,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 					break;
 			}
 		}
-		bool flag5 = debug.debugIt((short)64);
+		bool flag5 = debug.debugIt(64);
 		if (flag5)
 		{
 			debug.debug(-142394261359015L, "subscribe", new Integer(num3));
@@ -1284,7 +1284,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void setException(global::java.lang.Exception e)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "setException", e);
@@ -1308,7 +1308,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			connectionDropped();
 		}
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "setException");
@@ -1317,7 +1317,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void connectionDropped()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "connectionDropped");
@@ -1338,7 +1338,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			dispatcher.enqueue(null);
 		}
 		active = false;
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "connectionDropped");
@@ -1350,7 +1350,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleNormal(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "handleNormal", mh);
@@ -1376,7 +1376,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "handleNormal");
@@ -1385,7 +1385,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void handleConnGrant(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "handleConnGrant", mh);
@@ -1403,10 +1403,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		else
 		{
-			bool flag3 = debug.debugIt((short)16);
+			bool flag3 = debug.debugIt(16);
 			if (flag3)
 			{
-				debug.debug(-153415734321212L, "congrant", (object)" no clientid supplied ");
+				debug.debug(-153415734321212L, "congrant", " no clientid supplied ");
 			}
 		}
 		bool flag4 = mh.isPresent(39);
@@ -1416,18 +1416,18 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		else
 		{
-			bool flag5 = debug.debugIt((short)16);
+			bool flag5 = debug.debugIt(16);
 			if (flag5)
 			{
-				debug.debug(-153415734321212L, "congrant", (object)" no publisherid supplied ");
+				debug.debug(-153415734321212L, "congrant", " no publisherid supplied ");
 			}
 		}
-		bool flag6 = debug.debugIt((short)16);
+		bool flag6 = debug.debugIt(16);
 		if (flag6)
 		{
-			debug.debug(-153415734321212L, "congrant", (object)new StringBuffer().append(" clientid=").append(clientId).append(" publisherId=").append(publisherId).toString());
+			debug.debug(-153415734321212L, "congrant", new StringBuffer().append(" clientid=").append(clientId).append(" publisherId=").append(publisherId).toString());
 		}
-		bool flag7 = debug.debugIt((short)64);
+		bool flag7 = debug.debugIt(64);
 		if (flag7)
 		{
 			debug.debug(-142394261359015L, "handleConnGrant");
@@ -1455,7 +1455,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleControl(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "handleControl", mh);
@@ -1466,10 +1466,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int subid = mh.getInt(54);
 				int track = mh.getInt(47);
-				bool flag2 = debug.debugIt((short)16);
+				bool flag2 = debug.debugIt(16);
 				if (flag2)
 				{
-					debug.debug(-153415734321212L, "subscribeReply", (object)("just in, for id=" + subid + " and track=" + track));
+					debug.debug(-153415734321212L, "subscribeReply", "just in, for id=" + subid + " and track=" + track);
 				}
 				// completeSubscribe must run before postTrack. The waiting subscriber thread wakes
 				// as soon as its slot is posted, and it expects subid, Tmin and the tables to be
@@ -1492,10 +1492,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				{
 					status = 1;
 				}
-				bool flag3 = debug.debugIt((short)16);
+				bool flag3 = debug.debugIt(16);
 				if (flag3)
 				{
-					debug.debug(-153415734321212L, "unsubscribeReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "unsubscribeReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1505,10 +1505,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 10:
 			{
 				int track = mh.getInt(47);
-				bool flag4 = debug.debugIt((short)16);
+				bool flag4 = debug.debugIt(16);
 				if (flag4)
 				{
-					debug.debug(-153415734321212L, "start/stopDel/disc reply", (object)("just in, track=" + track));
+					debug.debug(-153415734321212L, "start/stopDel/disc reply", "just in, track=" + track);
 				}
 				postTrack(mh, 1);
 				break;
@@ -1517,10 +1517,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int status = mh.getInt(64);
 				int track = mh.getInt(47);
-				bool flag5 = debug.debugIt((short)16);
+				bool flag5 = debug.debugIt(16);
 				if (flag5)
 				{
-					debug.debug(-153415734321212L, "publishReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "publishReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1528,10 +1528,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 15:
 			{
 				int track = mh.getInt(47);
-				bool flag6 = debug.debugIt((short)16);
+				bool flag6 = debug.debugIt(16);
 				if (flag6)
 				{
-					debug.debug(-153415734321212L, "topicQueryReply", (object)("just in, track=" + track));
+					debug.debug(-153415734321212L, "topicQueryReply", "just in, track=" + track);
 				}
 				registerTopicProperties(mh);
 				postTrack(mh, 1);
@@ -1541,10 +1541,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(70);
-				bool flag7 = debug.debugIt((short)16);
+				bool flag7 = debug.debugIt(16);
 				if (flag7)
 				{
-					debug.debug(-153415734321212L, "setClientIdReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "setClientIdReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1553,10 +1553,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(72);
-				bool flag8 = debug.debugIt((short)16);
+				bool flag8 = debug.debugIt(16);
 				if (flag8)
 				{
-					debug.debug(-153415734321212L, "setPublisherIdReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "setPublisherIdReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1565,10 +1565,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(74);
-				bool flag9 = debug.debugIt((short)16);
+				bool flag9 = debug.debugIt(16);
 				if (flag9)
 				{
-					debug.debug(-153415734321212L, "deactivateReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "deactivateReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1577,10 +1577,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int subid = mh.getInt(80);
 				int track = mh.getInt(47);
-				bool flag10 = debug.debugIt((short)16);
+				bool flag10 = debug.debugIt(16);
 				if (flag10)
 				{
-					debug.debug(-153415734321212L, "reactivateReply", (object)("just in, for id=" + subid + " and track=" + track));
+					debug.debug(-153415734321212L, "reactivateReply", "just in, for id=" + subid + " and track=" + track);
 				}
 				completeSubscribe(subid, track, mh, true);
 				postTrack(mh, subid);
@@ -1589,10 +1589,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 25:
 			{
 				int track = mh.getInt(47);
-				bool flag11 = debug.debugIt((short)16);
+				bool flag11 = debug.debugIt(16);
 				if (flag11)
 				{
-					debug.debug(-153415734321212L, "querySubscriptionseply", (object)("just in, track=" + track));
+					debug.debug(-153415734321212L, "querySubscriptionseply", "just in, track=" + track);
 				}
 				// The result array is put into responseHolders before the slot is posted.
 				// querySubscriptions reads it back after waitFor and clears it.
@@ -1604,10 +1604,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int status = mh.getInt(88);
 				int track = mh.getInt(47);
-				bool flag12 = debug.debugIt((short)16);
+				bool flag12 = debug.debugIt(16);
 				if (flag12)
 				{
-					debug.debug(-153415734321212L, "releaseReply", (object)("just in, status=" + status + " and track=" + track));
+					debug.debug(-153415734321212L, "releaseReply", "just in, status=" + status + " and track=" + track);
 				}
 				postTrack(mh, status);
 				break;
@@ -1621,10 +1621,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 29:
 			{
 				int subid = mh.getInt(91);
-				bool flag13 = debug.debugIt((short)16);
+				bool flag13 = debug.debugIt(16);
 				if (flag13)
 				{
-					debug.debug(-153415734321212L, "gap control", (object)("just in, id=" + subid));
+					debug.debug(-153415734321212L, "gap control", "just in, id=" + subid);
 				}
 				this.signalGap(mh, subid);
 				break;
@@ -1637,10 +1637,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				{
 					subid = mh.getInt(95);
 				}
-				bool flag15 = debug.debugIt((short)16);
+				bool flag15 = debug.debugIt(16);
 				if (flag15)
 				{
-					debug.debug(-153415734321212L, "silence control", (object)("just in, id=" + subid));
+					debug.debug(-153415734321212L, "silence control", "just in, id=" + subid);
 				}
 				this.signalSilence(mh, subid);
 				break;
@@ -1651,7 +1651,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag16 = debug.debugIt((short)64);
+		bool flag16 = debug.debugIt(64);
 		if (flag16)
 		{
 			debug.debug(-142394261359015L, "handleControl");
@@ -1663,7 +1663,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleFeatureExchange(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "handleFeatureExchange", mh);
@@ -1691,7 +1691,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageHandle.setTable(43, null);
 			this.send(messageHandle);
 		}
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "handleFeatureExchange");
@@ -1701,15 +1701,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	private void postTrack(MessageBodyHandle mh, int status)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "postTrack", (object)mh, (object)new Integer(status));
+			debug.debug(-165922073994779L, "postTrack", mh, new Integer(status));
 		}
 		int track = mh.getInt(47);
 		outReqs[track] = status;
 		java.lang.Object.instancehelper_notifyAll(this);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "postTrack");
@@ -1721,7 +1721,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void newJMSMessage(MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "newJMSMessage", mh);
@@ -1748,7 +1748,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			bool flag5 = mh.isPresent(32);
 			if (flag5)
 			{
-				int subid = (int)mh.getInt(32);
+				int subid = mh.getInt(32);
 				Integer key = new Integer(subid);
 				SubscriptionInfo subscriptionInfo = (SubscriptionInfo)this.allSubs.get(key);
 				// A message for a subscription id no longer in allSubs is dropped silently.
@@ -1788,7 +1788,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageImpl2.targetted = false;
 			this.newMessageForClient(null, messageImpl2);
 		}
-		bool flag7 = debug.debugIt((short)64);
+		bool flag7 = debug.debugIt(64);
 		if (flag7)
 		{
 			debug.debug(-142394261359015L, "newJMSMessage");
@@ -1802,14 +1802,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual void newMessageForClient(SubscriptionInfo si, MessageImpl mi)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "newMessageForClient1", (object)si, (object)mi);
+			debug.debug(-165922073994779L, "newMessageForClient1", si, mi);
 		}
 		mi.subInfo = si;
 		dispatcher.enqueue(mi);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "newMessageForClient");
@@ -1839,7 +1839,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		bool flag = !mdh.isPresent(56);
 		if (flag)
 		{
-			bool flag2 = debug.debugIt((short)2);
+			bool flag2 = debug.debugIt(2);
 			if (flag2)
 			{
 				debug.debug(2L, "extractTmins", " no data present, return with nothing");
@@ -1879,7 +1879,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageImpl.gsPub = l1;
 		messageImpl.gsTic = l2;
 		this.newMessageForClient(si, messageImpl);
-		bool flag = debug.debugIt((short)64);
+		bool flag = debug.debugIt(64);
 		if (flag)
 		{
 			debug.debug(-142394261359015L, "signalSilence");
@@ -1916,7 +1916,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				initTminFromSubReply(subscriptionInfo, mdh);
 			}
 		}
-		bool flag3 = debug.debugIt((short)16);
+		bool flag3 = debug.debugIt(16);
 		if (flag3)
 		{
 			debug.debug(-153415734321212L, new StringBuffer().append("completeSubscribe: id=").append(i1).append(",,reconnId=").append(subscriptionInfo.reconnId).toString());
@@ -1972,7 +1972,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void signalCatchupComplete(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "signalCatchupComplete", new Integer(i));
@@ -1982,7 +1982,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		bool flag2 = subscriptionInfo == null;
 		if (flag2)
 		{
-			bool flag3 = debug.debugIt((short)2);
+			bool flag3 = debug.debugIt(2);
 			if (flag3)
 			{
 				debug.debug(2L, "signalCatchupComplete", "attempted catchup on UNKNOWN subscriber subid=" + i);
@@ -1995,13 +1995,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				long pid = table[num].getLong(0);
 				subscriptionInfo.changeCatchup(new Long(pid), true);
-				bool flag4 = debug.debugIt((short)16);
+				bool flag4 = debug.debugIt(16);
 				if (flag4)
 				{
 					debug.debug(16L, "signalCatchupComplete", "catchup state now complete for pub=" + pid);
 				}
 			}
-			bool flag5 = debug.debugIt((short)64);
+			bool flag5 = debug.debugIt(64);
 			if (flag5)
 			{
 				debug.debug(-142394261359015L, "signalCatchupComplete");
@@ -2014,7 +2014,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void signalGap(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt((short)2);
+		bool flag = debug.debugIt(2);
 		if (flag)
 		{
 			debug.debug(2L, "signalGap", new Integer(i));
@@ -2045,7 +2045,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageImpl.gsPub = pub;
 			messageImpl.gsTic = tic;
 			this.newMessageForClient(subscriptionInfo, messageImpl);
-			bool flag3 = debug.debugIt((short)2);
+			bool flag3 = debug.debugIt(2);
 			if (flag3)
 			{
 				debug.debug(2L, "signalGap");
@@ -2058,7 +2058,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void signalSilence(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "signalSilence", new Integer(i));
@@ -2111,7 +2111,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	private void extractQueryResults(MessageDataHandle mdh, int track)
 	{
 		string[] array;
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "extractQueryResults");
@@ -2129,7 +2129,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			num++;
 		}
 		responseHolders[track] = array;
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "extractQueryResults");
@@ -2138,7 +2138,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void featureExchangeComplete()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(32L, "featureExchangeComplete");
@@ -2150,7 +2150,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			setInFeatureExchange(false);
 			java.lang.Object.instancehelper_notifyAll(features);
 		}
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(64L, "featureExchangeComplete");
@@ -2162,7 +2162,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	private ByteSequence getPropagationMessages(Schema[] schemata)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "getPropagationMessages", schemata);
@@ -2185,7 +2185,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			byteSequence = byteSequence.next;
 		}
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "getPropagationMessages", byteSequence2);
@@ -2206,7 +2206,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(string str1, string str2, int i)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "unsubscribe-DMS", new StringBuffer().append(str1).append(" ").append(i).toString());
@@ -2259,7 +2259,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				this.removeSubscription(subscriptionInfo);
 			}
-			bool flag6 = debug.debugIt((short)64);
+			bool flag6 = debug.debugIt(64);
 			if (flag6)
 			{
 				debug.debug(-142394261359015L, "unsubscribe-DMS");
@@ -2273,10 +2273,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	public virtual void release(string str, VectorClock vc, bool b)
 	{
 		int num = (b ? 1 : 0);
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "release-I", (object)str, vc.toString());
+			debug.debug(-165922073994779L, "release-I", str, vc.toString());
 		}
 		bool flag2;
 		if (!this.pre1_2)
@@ -2335,7 +2335,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message2);
 			}
 		}
-		bool flag6 = debug.debugIt((short)64);
+		bool flag6 = debug.debugIt(64);
 		if (flag6)
 		{
 			debug.debug(-142394261359015L, "release-I");
@@ -2382,10 +2382,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	internal static MessageHandle newNormalMessage(string str, int i1, string str2, int i2)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "normalMessage", (object)str, (object)new Integer(i1), (object)str2, (object)new Integer(i2));
+			debug.debug(-165922073994779L, "normalMessage", str, new Integer(i1), str2, new Integer(i2));
 		}
 		MessageHandle messageHandle = ConnectorImpl.newMessage(1, str, 4);
 		// A null name or a zero value selects the absent variant of the corresponding field.
@@ -2409,7 +2409,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		messageHandle.setChoice(152, i1);
 		messageHandle.setLong(11, 0L);
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "normalMessage", messageHandle);
@@ -2419,12 +2419,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual global::java.lang.Exception getException()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "getException");
 		}
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "getException", lastException);
@@ -2437,13 +2437,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual Topic createTemporaryTopic(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "createTemporaryTopic");
 		}
 		TopicImpl topicImpl = new TopicImpl(createTemporaryTopicString(str), true);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "createTemporaryTopic", topicImpl);
@@ -2487,7 +2487,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void startDelivery()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "startDelivery");
@@ -2495,7 +2495,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		int trackingNumber = getTrackingNumber();
 		send(newControlMessage(5, trackingNumber));
 		waitFor(trackingNumber);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "startDelivery");
@@ -2507,7 +2507,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void stopDelivery()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "stopDelivery");
@@ -2515,7 +2515,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		int trackingNumber = getTrackingNumber();
 		send(newControlMessage(7, trackingNumber));
 		waitFor(trackingNumber);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "stopDelivery");
@@ -2546,7 +2546,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(int i)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "unsubscribe", new Integer(i));
@@ -2564,7 +2564,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			removeSubscription(subscriptionInfo);
 		}
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "unsubscribe");
@@ -2575,7 +2575,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	public virtual void close(bool b)
 	{
 		int num = (b ? 1 : 0);
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "close", new Boolean(num != 0));
@@ -2619,7 +2619,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		active = false;
 		java.lang.Object.instancehelper_notifyAll(this);
-		bool flag6 = debug.debugIt((short)64);
+		bool flag6 = debug.debugIt(64);
 		if (flag6)
 		{
 			debug.debug(-142394261359015L, "close");
@@ -2628,7 +2628,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual void run()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "run");
@@ -2654,7 +2654,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			setException(e);
 		}
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "run");
@@ -2663,12 +2663,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual bool isActive()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "isActive");
 		}
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "isActive", new Boolean(active));
@@ -2681,15 +2681,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void deliverUntargeted(SubscriptionInfo si, MessageHandle mh)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "deliverUntargeted", si.topic, (object)mh);
+			debug.debug(-165922073994779L, "deliverUntargeted", si.topic, mh);
 		}
 		MessageImpl messageImpl = constructMessageImpl(mh);
 		bool flag2 = si != null;
 		Assert.condition(flag2);
-		bool flag3 = debug.debugIt((short)16);
+		bool flag3 = debug.debugIt(16);
 		if (flag3)
 		{
 			debug.debug(-153415734321212L, "deliverUntargeted:subInfo!=null");
@@ -2714,21 +2714,21 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		if (deliver != 0)
 		{
-			bool flag6 = debug.debugIt((short)16);
+			bool flag6 = debug.debugIt(16);
 			if (flag6)
 			{
 				debug.debug(-153415734321212L, "deliverUntargeted: in if (deliver)");
 			}
 			messageImpl.subInfo = si;
 			messageImpl.targetted = false;
-			bool flag7 = debug.debugIt((short)16);
+			bool flag7 = debug.debugIt(16);
 			if (flag7)
 			{
 				debug.debug(-153415734321212L, "deliverUntargeted: before newMessageForClient");
 			}
 			newMessageForClient(si, messageImpl);
 		}
-		bool flag8 = debug.debugIt((short)64);
+		bool flag8 = debug.debugIt(64);
 		if (flag8)
 		{
 			debug.debug(-142394261359015L, "deliverUntargeted");
@@ -2740,7 +2740,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void send(Message m)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "sendMessage", m);
@@ -2790,7 +2790,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message4);
 			}
 		}
-		bool flag7 = debug.debugIt((short)64);
+		bool flag7 = debug.debugIt(64);
 		if (flag7)
 		{
 			debug.debug(-142394261359015L, "sendMessage");
@@ -2799,7 +2799,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual string hostandportString()
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "hostandportString");
@@ -2811,7 +2811,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			happy = new StringBuffer().append(socket.getInetAddress().toString()).append(':').append(socket.getPort()).append(':').append(socket.getLocalPort()).toString();
 		}
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(-142394261359015L, "hostandportString", happy);
@@ -2829,7 +2829,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void setClientId(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "setClientId", str);
@@ -2901,7 +2901,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag4 = debug.debugIt((short)64);
+		bool flag4 = debug.debugIt(64);
 		if (flag4)
 		{
 			debug.debug(-142394261359015L, "setClientId");
@@ -2918,7 +2918,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void setPublisherId(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "setPublisherId", str);
@@ -2969,7 +2969,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 				case -23:
 				{
-					bool flag4 = debug.debugIt((short)2);
+					bool flag4 = debug.debugIt(2);
 					if (flag4)
 					{
 						debug.debug(-175584356845707L, "Attempting to set a duplicate publisher id");
@@ -2996,7 +2996,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag5 = debug.debugIt((short)64);
+		bool flag5 = debug.debugIt(64);
 		if (flag5)
 		{
 			debug.debug(-142394261359015L, "setPublisherId");
@@ -3008,7 +3008,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual string newSubscription(Topic t, string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "newSubscription-1", "pre-id");
@@ -3070,7 +3070,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void reactivate(string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "reactivate", str);
@@ -3107,7 +3107,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void deactivate(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "deactivate", str);
@@ -3152,7 +3152,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			removeSubscription(subscriptionInfo);
 		}
-		bool flag5 = debug.debugIt((short)64);
+		bool flag5 = debug.debugIt(64);
 		if (flag5)
 		{
 			debug.debug(-142394261359015L, "deactivate");
@@ -3164,13 +3164,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "unsubscribe", str);
 		}
 		this.unsubscribe(str, str, 0);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "unsubscribe");
@@ -3182,10 +3182,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual string[] querySubscriptions(Topic t, string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
-			debug.debug(-165922073994779L, "querySubscriptions", t, (object)str);
+			debug.debug(-165922073994779L, "querySubscriptions", t, str);
 		}
 		bool flag2;
 		if (!this.pre1_2)
@@ -3225,14 +3225,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void release(string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "release", str);
 		}
 		CheckpointImpl checkpointImpl = (CheckpointImpl)c;
 		this.release(str, checkpointImpl.vc, false);
-		bool flag2 = debug.debugIt((short)64);
+		bool flag2 = debug.debugIt(64);
 		if (flag2)
 		{
 			debug.debug(-142394261359015L, "release");
@@ -3244,7 +3244,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual Checkpoint checkpoint(com.ibm.disthub2.client.Event e, string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "checkpoint-full", str);
@@ -3297,7 +3297,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			result = new CheckpointImpl(subscriptionInfo.topic, subscriptionInfo.selector, subscriptionInfo.Delivered.clonep());
 		}
-		bool flag6 = debug.debugIt((short)64);
+		bool flag6 = debug.debugIt(64);
 		if (flag6)
 		{
 			debug.debug(-142394261359015L, "checkpoint-full");
@@ -3310,7 +3310,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual global::com.ibm.disthub2.client.Checkpoint.Increment checkpoint(com.ibm.disthub2.client.Event e, string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(-165922073994779L, "checkpoint-incr", str);
@@ -3364,7 +3364,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			increment = subscriptionInfo.Delivered.getIncrementFromOld(checkpointImpl.vc);
 		}
 		CheckpointImpl.IncrementImpl result = new CheckpointImpl.IncrementImpl(increment);
-		bool flag6 = debug.debugIt((short)64);
+		bool flag6 = debug.debugIt(64);
 		if (flag6)
 		{
 			debug.debug(-142394261359015L, "checkpoint-incr");
@@ -3396,17 +3396,17 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				// maxWindowSize. For example, with rwr=100, rwfm=90, i=30 and maxWindowSize=40,
 				// num=20, 20*2>=40 holds, so a grant of 20 starting at 101 is sent and rwr becomes
 				// 120.
-				bool flag2 = this.rwfm + (long)i < this.rwr;
+				bool flag2 = this.rwfm + i < this.rwr;
 				if (flag2)
 				{
-					Assert.failure(new StringBuffer().append("regression on receive window from ").append(this.rwr).append(" to ").append(this.rwfm + (long)i).toString());
+					Assert.failure(new StringBuffer().append("regression on receive window from ").append(this.rwr).append(" to ").append(this.rwfm + i).toString());
 				}
-				bool flag3 = this.rwfm + (long)i == this.rwr;
+				bool flag3 = this.rwfm + i == this.rwr;
 				if (!flag3)
 				{
-					long num = this.rwfm + (long)i - this.rwr;
+					long num = this.rwfm + i - this.rwr;
 					// With maxWindowSize at 0 or below, no window update is ever sent.
-					bool flag4 = (long)this.maxWindowSize > 0L && num * 2L >= (long)this.maxWindowSize;
+					bool flag4 = maxWindowSize > 0L && num * 2L >= maxWindowSize;
 					if (flag4)
 					{
 						MessageHandle messageHandle = ConnectorImpl.newControlMessage(31, 0);
@@ -3438,7 +3438,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void waitForFeatureExchange(string str)
 	{
-		bool flag = debug.debugIt((short)32);
+		bool flag = debug.debugIt(32);
 		if (flag)
 		{
 			debug.debug(32L, "waitForFeatureExchange");
@@ -3459,7 +3459,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 		}
 		checkException();
-		bool flag3 = debug.debugIt((short)64);
+		bool flag3 = debug.debugIt(64);
 		if (flag3)
 		{
 			debug.debug(64L, "waitForFeatureExchange");

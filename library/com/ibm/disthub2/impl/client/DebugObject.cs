@@ -23,7 +23,7 @@ namespace com.ibm.disthub2.impl.client
 			this.debugMask = DebugState.register(this);
 			if (this.debugIt(1))
 			{
-				this.debug(-157801339138874L, (object) "DebugObject", (object) java.lang.Integer.toHexString(this.debugMask));
+				this.debug(-157801339138874L, "DebugObject", java.lang.Integer.toHexString(this.debugMask));
 			}
 		}
 		

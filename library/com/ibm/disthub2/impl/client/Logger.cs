@@ -58,7 +58,7 @@ namespace com.ibm.disthub2.impl.client
 			try
 			{
 				// Every fatal error is logged, even repeats that are not passed on.
-				global::com.ibm.disthub2.impl.client.Logger.log(-215071858178937L, "Logger.fatalError", (object)t);
+				global::com.ibm.disthub2.impl.client.Logger.log(-215071858178937L, "Logger.fatalError", t);
 				if (fDone)
 				{
 					return;

@@ -55,7 +55,7 @@ namespace com.ibm.disthub2.impl.client
 				{
 					// Matching is by reference, so an equal but different SubscriptionInfo is not
 					// removed; only the first occurrence is dropped.
-					if ((object)si == consumers.m_data[i])
+					if (si == consumers.m_data[i])
 					{
 						consumers.dropElementAt(i);
 						return;
@@ -138,7 +138,7 @@ namespace com.ibm.disthub2.impl.client
 
 					try
 					{
-						BooleanValue value = (BooleanValue)Evaluator.eval(selector, (EvalContext)context, false);
+						BooleanValue value = (BooleanValue)Evaluator.eval(selector, context, false);
 						// A null result from the selector, meaning unknown, counts as no match,
 						// just like false.
 						evalResult = (value != null && value.booleanValue()) ? 1 : 0;
@@ -202,7 +202,7 @@ namespace com.ibm.disthub2.impl.client
 							{
 								// A null result counts as no match; any other result must be a
 								// BooleanValue or the cast throws.
-								object eval_result = Evaluator.eval(selector, (EvalContext)context, false);
+								object eval_result = Evaluator.eval(selector, context, false);
 
 								if (eval_result != null)
 								{

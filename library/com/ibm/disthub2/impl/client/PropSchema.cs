@@ -29,8 +29,8 @@ namespace com.ibm.disthub2.impl.client
 		{
 			// The name is everything before the first '['. With no '[' the index is -1 and
 			// Substring throws.
-			int bracket = str.IndexOf((System.Char) '[');
-			System.String name = str.Substring(0, (System.Int32) (bracket) - (0));
+			int bracket = str.IndexOf('[');
+			System.String name = str.Substring(0, bracket - (0));
 			FastVector syms = new FastVector();
 			TupleDef tuple = decodeTuple(str.Substring(bracket), syms);
 			int n_extents = countExtents(tuple);
@@ -59,7 +59,7 @@ namespace com.ibm.disthub2.impl.client
 				// A column with a sub-schema is written inline as a nested bracket group, taken
 				// from the sub-schema's second tuple.
 				if (cs == null)
-					str.append(getSymbol(fs, syms, cdef)).append("(").append((int) (sbyte) cdef.getTypeCode()).append(")");
+					str.append(getSymbol(fs, syms, cdef)).append("(").append((sbyte)cdef.getTypeCode()).append(")");
 				else
 					encodeTuple(syms, fs, str, cs.getTupleDef(1));
 			}
@@ -72,7 +72,7 @@ namespace com.ibm.disthub2.impl.client
 			// field matches.
 			for (int i = 0; i < fs.fields.Length; i++)
 			{
-				if ((System.Object) cdef == (System.Object) fs.fields[i].field)
+				if (cdef == fs.fields[i].field)
 					return (System.String) syms[i];
 			}
 			return null;
@@ -85,8 +85,8 @@ namespace com.ibm.disthub2.impl.client
 			TupleDef tdef = new TupleDef();
 			while (true)
 			{
-				int L1 = str.IndexOf((System.Char) '[');
-				int L2 = str.IndexOf((System.Char) '(');
+				int L1 = str.IndexOf('[');
+				int L2 = str.IndexOf('(');
 				
 				// A nested group ends this tuple, so a nested group is only ever decoded as the
 				// last column.
@@ -104,7 +104,7 @@ namespace com.ibm.disthub2.impl.client
 					return tdef;
 				}
 				syms.addElement(str.Substring(0, System.Convert.ToInt32(L2) - (0)));
-				int L3 = str.IndexOf((System.Char) ')', L2 + 1);
+				int L3 = str.IndexOf(')', L2 + 1);
 				// Parses the text between the parentheses, so "(-1)" reads back as sbyte -1, which
 				// is byte 255.
 				sbyte typ = (System.SByte) java.lang.Integer.parseInt(str.Substring(L2 + 1, System.Convert.ToInt32(L3) - (L2 + 1)));

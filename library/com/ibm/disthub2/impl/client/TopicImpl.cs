@@ -16,7 +16,7 @@ namespace com.ibm.disthub2.impl.client
 		// key at index i.
 		internal static string[] propertyKeys = new string[] {"schema"};
 		internal static string[] propertyDefaults = new string[] {"*"};
-		private static TopicImpl.PropertyHandler[] handlers = new TopicImpl.PropertyHandler[] {new TopicImpl.SchemaPropertyHandler((TopicImpl.SyntheticAccess) null)};
+		private static TopicImpl.PropertyHandler[] handlers = new TopicImpl.PropertyHandler[] {new TopicImpl.SchemaPropertyHandler(null) };
 		protected internal string fullName = null;
 		public bool propertiesSet = false;
 		public int schemaType = 0;
@@ -123,7 +123,7 @@ namespace com.ibm.disthub2.impl.client
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.LineNumberTableAttribute((ushort) 192)]
+		[IKVM.Attributes.LineNumberTableAttribute(192)]
 		public override int hashCode()
 		{
 			// The Java string hash is used so the value agrees with equals, which compares full
@@ -203,14 +203,14 @@ namespace com.ibm.disthub2.impl.client
 			private static int propKeyLength;
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[IKVM.Attributes.LineNumberTableAttribute((ushort) 258)]
+			[IKVM.Attributes.LineNumberTableAttribute(258)]
 			internal SchemaPropertyHandler(TopicImpl.SyntheticAccess access)
 				:this()
 			{
 			}
 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-			[IKVM.Attributes.LineNumberTableAttribute((ushort) 258)]
+			[IKVM.Attributes.LineNumberTableAttribute(258)]
 			private SchemaPropertyHandler()
 			{
 			}
@@ -270,7 +270,7 @@ namespace com.ibm.disthub2.impl.client
 				t2.symTab = t1.symTab;
 			}
 
-			[IKVM.Attributes.LineNumberTableAttribute((ushort) 260)]
+			[IKVM.Attributes.LineNumberTableAttribute(260)]
 			static SchemaPropertyHandler()
 			{
 				propKeyLength = propKey.Length;
@@ -282,7 +282,7 @@ namespace com.ibm.disthub2.impl.client
 		[IKVM.Attributes.ModifiersAttribute(IKVM.Attributes.Modifiers.Super)]
 		internal sealed class SyntheticAccess : java.lang.Object
 		{
-			[IKVM.Attributes.LineNumberTableAttribute((ushort) 309)]
+			[IKVM.Attributes.LineNumberTableAttribute(309)]
 			internal SyntheticAccess()
 			{
 			}

@@ -33,7 +33,7 @@ public class BrokerReleaseCallBack : java.lang.Object, com.ibm.disthub2.spi.Serv
             }
             else {
                 if (Logger.logIt(36081044581347445L)) {
-                    Logger.log(36081044581347445L, "onCall", (object) ioe);
+                    Logger.log(36081044581347445L, "onCall", ioe);
                 }
                 // Fields are cleared before putObject so a later taker of this pooled object never
                 // sees the previous pubend or release count.

@@ -32,7 +32,7 @@ public class ClientReleaseCallBack : java.lang.Object, com.ibm.disthub2.spi.Serv
                 }
                 else {
                     if (Logger.logIt(36081044581347445L)) {
-                        Logger.log(36081044581347445L, "ClientReleaseCallBack.onCall", (object) ioe);
+                        Logger.log(36081044581347445L, "ClientReleaseCallBack.onCall", ioe);
                     }
                     if (debug.debugIt(2)) {
                         debug.debug(-175584356845707L, debug.debugX(ioe));

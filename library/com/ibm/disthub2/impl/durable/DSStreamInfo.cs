@@ -47,14 +47,14 @@ namespace com.ibm.disthub2.impl.durable
 		internal int nrtDev;
 		internal int nrtEstimated;
 		internal System.Object nrtLock = new System.Object();
-		internal const double g = (double) (0.125F);
-		internal const double h = (double) (0.25F);
+		internal const double g = 0.125F;
+		internal const double h = 0.25F;
 		
 		internal int msgSizeAccumed = 0;
 		internal int msgNumAccumed = 0;
 		internal int msgSizeExpected = 1000;
 		
-		internal const double w = (double) (0.25F);
+		internal const double w = 0.25F;
 		internal long firstDTick = - 1L;
 		internal long dTickNumAccumed = 0L;
 		internal TimerThreadPool tpool;
@@ -316,15 +316,15 @@ namespace com.ibm.disthub2.impl.durable
 					if (done)
 						break;
 				}
-				switch ((byte) ktr.type)
+				switch (ktr.type)
 				{
 					
-					case (byte) KnStream.KS_CpTICK_Q: 
+					case KnStream.KS_CpTICK_Q: 
 						break;
 					
 					// A D tick must cover a single stamp. Stamps are buffered up to
 					// DNackBatchSize, and each full batch shares one timer handle.
-					case (byte) KnStream.KS_CpTICK_D: 
+					case KnStream.KS_CpTICK_D: 
 						if (ktr.startstamp != ktr.endstamp)
 						{
 							com.ibm.disthub2.impl.util.Assert.failure("D tick startstamp=" + ktr.startstamp + ", endstamp=" + ktr.endstamp);
@@ -353,7 +353,7 @@ namespace com.ibm.disthub2.impl.durable
 						}
 						break;
 					
-					case (byte) KnStream.KS_CpTICK_S: 
+					case KnStream.KS_CpTICK_S: 
 						if (nacked < ktr.endstamp)
 							nacked = ktr.endstamp;
 						KnIncrement km2 = new KnIncrement();
@@ -577,7 +577,7 @@ namespace com.ibm.disthub2.impl.durable
 			while (true)
 			{
 				ktr = knStr.getNext();
-				if ((int) ktr.type == KnStream.KS_CpTICK_Q)
+				if (ktr.type == KnStream.KS_CpTICK_Q)
 				{
 					break;
 				}
@@ -729,10 +729,10 @@ namespace com.ibm.disthub2.impl.durable
 			{
 				ktr = knStr.getNext();
 				
-				if ((int) ktr.type != KnStream.KS_CpTICK_S
-					&& (int) ktr.type != KnStream.KS_CpTICK_L)
+				if (ktr.type != KnStream.KS_CpTICK_S
+					&& ktr.type != KnStream.KS_CpTICK_L)
 				{
-					if ((int) ktr.type == KnStream.KS_CpTICK_D)
+					if (ktr.type == KnStream.KS_CpTICK_D)
 					{
 						mayHaveDTicks = true;
 					}
@@ -1184,9 +1184,9 @@ namespace com.ibm.disthub2.impl.durable
 						ReferrableNtkTickRange ss = (ReferrableNtkTickRange) referers.nextElement();
 						// Only referers with a type above 5 are re-nacked, and among those only
 						// RTYPE_Q is legal.
-						if ((int) ss.type > 5)
+						if (ss.type > 5)
 						{
-							if ((int) ss.type != ReferrableNtkStream.RTYPE_Q)
+							if (ss.type != ReferrableNtkStream.RTYPE_Q)
 							{
 								com.ibm.disthub2.impl.util.Assert.failure("Illegal curiosity: CpTYPE");
 							}

@@ -298,7 +298,7 @@ namespace com.ibm.disthub2.impl.durable
             return (((long)(int)chars[0]) << 48) +
                 (((long)(int)chars[1]) << 32) +
                 (((long)(int)chars[2]) << 16) +
-                ((int)chars[3]);
+                chars[3];
         }
 
         public virtual object getSubEnd()

@@ -135,7 +135,7 @@ namespace com.ibm.disthub2.impl.durable
 					if (prev2 == prev)
 					{
 						wu.setIndex(index);
-						doneVec.m_data[index] = (object) wu;
+						doneVec.m_data[index] = wu;
 						alreadythere = 1;
 					}
 				}
@@ -143,7 +143,7 @@ namespace com.ibm.disthub2.impl.durable
 			if (alreadythere == 0)
 			{
 				wu.setIndex(doneVec.m_count);
-				doneVec.addElement((object) wu);
+				doneVec.addElement(wu);
 			}
 		}
 
@@ -306,7 +306,7 @@ namespace com.ibm.disthub2.impl.durable
 			}
 			else
 			{
-				ioe = new java.io.IOException(new java.lang.StringBuffer().append("Commit failed due to exception").append((object) done).toString());
+				ioe = new java.io.IOException(new java.lang.StringBuffer().append("Commit failed due to exception").append(done).toString());
 			}
 			i = 0;
 			// Every unit executed in this batch is told the outcome of the single shared commit.
@@ -361,7 +361,7 @@ namespace com.ibm.disthub2.impl.durable
 				{
 					if (debugObject.debugIt(128))
 					{
-						debugObject.debug(-172628506547309L, (object) new java.lang.StringBuffer().append(myid).append("units=").append(totalUnits).append(" rows=").append(totalRows).append(" idle=").append(totalIdleTime).append(" time=").append(totalIterTime).append(" updateNcommit=").append(totalUpdateCommitTime).append(" justcommit=").append(totalJustCommitTime).append(" iter=").append(totalIter).append(" print=").append(thisEndIter - lastPrintTime).toString());
+						debugObject.debug(-172628506547309L, new java.lang.StringBuffer().append(myid).append("units=").append(totalUnits).append(" rows=").append(totalRows).append(" idle=").append(totalIdleTime).append(" time=").append(totalIterTime).append(" updateNcommit=").append(totalUpdateCommitTime).append(" justcommit=").append(totalJustCommitTime).append(" iter=").append(totalIter).append(" print=").append(thisEndIter - lastPrintTime).toString());
 					}
 					totalIter = totalJustCommitTime = totalUpdateCommitTime = totalIterTime = totalIdleTime = totalRows = totalUnits = 0L;
 					lastPrintTime = thisEndIter;

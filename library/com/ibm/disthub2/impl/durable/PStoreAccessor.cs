@@ -41,7 +41,7 @@ namespace com.ibm.disthub2.impl.durable
 		private static com.ibm.disthub2.impl.util.FastVector setReleaseTimeClockInternal(DurableSubscriptionInfo dsInfo, com.ibm.disthub2.impl.durable.pstore.PSVectorClockSet vcs)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "setReleaseTimeClockInternal");
+				debug.debug(- 165922073994779L, "setReleaseTimeClockInternal");
 			// A subscription in state 4 yields no update; execute then reports zero pairs and
 			// committed skips the heap-node pass.
 			if (dsInfo.state == 4)
@@ -84,7 +84,7 @@ namespace com.ibm.disthub2.impl.durable
 			// wrongly.
 			com.ibm.disthub2.impl.util.Assert.condition(len % 2 == 0);
 			if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (object) "setReleaseTimeClockInternal");
+				debug.debug(- 142394261359015L, "setReleaseTimeClockInternal");
 			return res;
 		}
 		
@@ -135,7 +135,7 @@ namespace com.ibm.disthub2.impl.durable
 			int init = (b1) ? 1 : 0;
 			int initial = (b2) ? 1 : 0;
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) ("scheduleBatchRelease " + (init != 0) + " " + crcb));
+				debug.debug(- 165922073994779L, "scheduleBatchRelease " + (init != 0) + " " + crcb);
 			long pubKey = dsi.getHashKey();
 			// The writer is chosen from the subscription's hash key, so every update for one
 			// subscription goes to the same writer and stays in order. With hash key 17 and 4
@@ -146,7 +146,7 @@ namespace com.ibm.disthub2.impl.durable
 			PStoreAccessor.ClientReleaseTimeUpdate rtu = new PStoreAccessor.ClientReleaseTimeUpdate(dsi, crcb, null, init != 0, initial != 0, index);
 			psWriters[index].enqueueWork(rtu);
 			if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (object) ("scheduleBatchRelease " + (init != 0)));
+				debug.debug(- 142394261359015L, "scheduleBatchRelease " + (init != 0));
 			return rtu;
 		}
 		
@@ -197,7 +197,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static void initAdmittedPubend(long pubId, long pClock, long release_pClock)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "initAdmittedPubend");
+				debug.debug(- 165922073994779L, "initAdmittedPubend");
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -210,7 +210,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static void initAllDurableSubscriptions(java.util.Hashtable htAllDSInfo, com.ibm.disthub2.impl.util.FastVector vAllPubs)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "initAllDurableSubscriptions");
+				debug.debug(- 165922073994779L, "initAllDurableSubscriptions");
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -257,7 +257,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static string removeJMSDSInfo(string cid, string name)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) ("removeJMSDSInfo:" + cid + "," + name));
+				debug.debug(- 165922073994779L, "removeJMSDSInfo:" + cid + "," + name);
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -270,7 +270,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static void setNewJMSDSInfo(DurableSubscriptionInfo dsi)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "setNewJMSDSInfo:");
+				debug.debug(- 165922073994779L, "setNewJMSDSInfo:");
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -283,7 +283,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static void removeLWDSInfo(string name)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) ("removeLWDSInfo:" + name));
+				debug.debug(- 165922073994779L, "removeLWDSInfo:" + name);
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -296,7 +296,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static void setNewLWDSInfo(DurableSubscriptionInfo dsi)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "setNewLWDSInfo:");
+				debug.debug(- 165922073994779L, "setNewLWDSInfo:");
 			if (psm == null)
 			{
 				throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.BrokerControl");
@@ -309,7 +309,7 @@ namespace com.ibm.disthub2.impl.durable
 		public static java.util.Hashtable getReleaseTimeClock(string name)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) ("getReleaseTimeClock:" + name));
+				debug.debug(- 165922073994779L, "getReleaseTimeClock:" + name);
 			name.Substring(name.Length - 6);
 			if (psm == null)
 			{
@@ -323,14 +323,14 @@ namespace com.ibm.disthub2.impl.durable
 		public static void setReleaseTimeClock(DurableSubscriptionInfo dsi, ClientReleaseCallBack crcb)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "setReleaseTimeClock");
+				debug.debug(- 165922073994779L, "setReleaseTimeClock");
 			// An immediate release needs a callback to report commit or failure to the caller.
 			if (crcb == null)
 				com.ibm.disthub2.impl.util.Assert.failure("Null ClientReleaseCallBack object for immediate release");
 			// This is queued as high priority and runs under the dsInfo lock.
 			scheduleBatchRelease(dsi, true, crcb, false);
 			if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (object) "setReleaseTimeClock");
+				debug.debug(- 142394261359015L, "setReleaseTimeClock");
 		}
 
 		[LineNumberTable(new byte[]{162, 85, 107, 161, 107, 110, 112, 235, 69})]
@@ -376,12 +376,12 @@ namespace com.ibm.disthub2.impl.durable
 		public static PStoreAccessor.ClientReleaseTimeUpdate scheduleBatchRelease(DurableSubscriptionInfo dsi)
 		{
 			if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (object) "scheduleBatchRelease ");
+				debug.debug(- 165922073994779L, "scheduleBatchRelease ");
 			// A low-priority release with no callback. The caller learns the outcome only through
 			// the returned work unit.
 			PStoreAccessor.ClientReleaseTimeUpdate rtu = scheduleBatchRelease(dsi, false, null, false);
 			if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (object) "scheduleBatchRelease ");
+				debug.debug(- 142394261359015L, "scheduleBatchRelease ");
 			return rtu;
 		}
 		
@@ -577,7 +577,7 @@ namespace com.ibm.disthub2.impl.durable
 			public int execute()
 			{
 				if (debug.debugIt(32))
-					debug.debug(- 165922073994779L, (object) "ClientReleaseTimeUpdate.execute");
+					debug.debug(- 165922073994779L, "ClientReleaseTimeUpdate.execute");
 				try
 				{
 					// Initial updates run without locking dsInfo. All others hold its lock so the
@@ -598,10 +598,10 @@ namespace com.ibm.disthub2.impl.durable
 					// vals can then stay null, and zero pairs are reported.
 					this.excp = excp;
 					if (debug.debugIt(2))
-						debug.debug(- 175584356845707L, (object) "ClientReleaseTimeUpdate.execute", (object) ("vals=" + vals + "," + dsInfo.ToString() + ":" + debug.debugX(excp)));
+						debug.debug(- 175584356845707L, "ClientReleaseTimeUpdate.execute", "vals=" + vals + "," + dsInfo.ToString() + ":" + debug.debugX(excp));
 				}
 				if (debug.debugIt(64))
-					debug.debug(- 142394261359015L, (object) "ClientReleaseTimeUpdate.execute");
+					debug.debug(- 142394261359015L, "ClientReleaseTimeUpdate.execute");
 				return (vals == null) ? 0 : vals.size() / 2;
 			}
 			

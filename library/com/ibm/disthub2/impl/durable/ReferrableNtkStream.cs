@@ -22,14 +22,14 @@ public partial class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.Serve
         public virtual void accumCs(RangeObject ro, ReferredNtkTickRange rntr, FastVector fv) {
             ReferrableNtkTickRange referrableNtkTickRange = new ReferrableNtkTickRange(7, ro.startstamp, ro.endstamp, rntr);
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, (object) "accumCs", (object) new java.lang.StringBuffer().append(referrableNtkTickRange.toString()).append(",numCss=").append(this.numCss).toString());
+                debug.debug(-165922073994779L, "accumCs", new java.lang.StringBuffer().append(referrableNtkTickRange.toString()).append(",numCss=").append(this.numCss).toString());
             }
             this.accumCsInternal(referrableNtkTickRange, fv);
             // Both stamps are inclusive, so the count is end - start + 1; for example ticks 10 to
             // 14 add 5.
             this.numCss += referrableNtkTickRange.endstamp - referrableNtkTickRange.startstamp + 1L;
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, (object) "accumCs", (object) new java.lang.StringBuffer().append("numCss=").append(this.numCss).toString());
+                debug.debug(-142394261359015L, "accumCs", new java.lang.StringBuffer().append("numCss=").append(this.numCss).toString());
             }
         }
 
@@ -50,17 +50,17 @@ public partial class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.Serve
         /// </summary>
         protected internal override void partlyRemoved(NtkTickRange ntr, long l) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, (object) "partlyRemoved", (object) new java.lang.StringBuffer().append(l).append(java.lang.Object.instancehelper_toString(ntr)).append(",numCss=").append(this.numCss).toString());
+                debug.debug(-165922073994779L, "partlyRemoved", new java.lang.StringBuffer().append(l).append(java.lang.Object.instancehelper_toString(ntr)).append(",numCss=").append(this.numCss).toString());
             }
             this.numCss -= l;
             if (this.numCss < 0L && debug.debugIt(2)) {
-                debug.debug(-175584356845707L, (object) "partlyRemoved", (object) new java.lang.StringBuffer().append("numCss < 0 (").append(this.numCss).append(")").toString());
+                debug.debug(-175584356845707L, "partlyRemoved", new java.lang.StringBuffer().append("numCss < 0 (").append(this.numCss).append(")").toString());
             }
             // numCss must never go below zero; a negative value means more ticks were removed than
             // were ever added.
             Assert.condition(this.numCss >= 0L);
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, (object) "partlyRemoved", (object) new java.lang.StringBuffer().append(l).append(java.lang.Object.instancehelper_toString(ntr)).toString());
+                debug.debug(-142394261359015L, "partlyRemoved", new java.lang.StringBuffer().append(l).append(java.lang.Object.instancehelper_toString(ntr)).toString());
             }
         }
         
@@ -70,11 +70,11 @@ public partial class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.Serve
         /// </summary>
         protected internal override void fullyRemoved(NtkTickRange ntr) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, (object) "fullyRemoved", (object) new java.lang.StringBuffer().append(java.lang.Object.instancehelper_toString(ntr)).append(",numCss=").append(this.numCss).toString());
+                debug.debug(-165922073994779L, "fullyRemoved", new java.lang.StringBuffer().append(java.lang.Object.instancehelper_toString(ntr)).append(",numCss=").append(this.numCss).toString());
             }
             this.numCss -= ntr.endstamp - ntr.startstamp + 1L;
             if (this.numCss < 0L && debug.debugIt(2)) {
-                debug.debug(-175584356845707L, (object) "fullyRemoved", (object) new java.lang.StringBuffer().append("numCss < 0 (").append(this.numCss).append(")").toString());
+                debug.debug(-175584356845707L, "fullyRemoved", new java.lang.StringBuffer().append("numCss < 0 (").append(this.numCss).append(")").toString());
             }
             Assert.condition(this.numCss >= 0L);
             // The cast holds because accumCs only ever adds ReferrableNtkTickRange objects.
@@ -85,7 +85,7 @@ public partial class ReferrableNtkStream : NtkStream, com.ibm.disthub2.spi.Serve
                 reference.deregisterReference(referrableNtkTickRange);
             }
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, (object) "fullyRemoved", (object) java.lang.Object.instancehelper_toString(ntr));
+                debug.debug(-142394261359015L, "fullyRemoved", java.lang.Object.instancehelper_toString(ntr));
             }
         }
         

@@ -15,7 +15,7 @@ public partial class ReferrableNtkTickRange : NtkTickRange, com.ibm.disthub2.spi
         private ReferredNtkTickRange @ref;
         
         public override string toString() {
-            return new java.lang.StringBuffer().append(base.toString()).append("(").append((int) (sbyte) this.type).append(",[").append(this.startstamp).append(",").append(this.endstamp).append("],ref=").append((object) this.@ref)
+            return new java.lang.StringBuffer().append(base.toString()).append("(").append((sbyte)this.type).append(",[").append(this.startstamp).append(",").append(this.endstamp).append("],ref=").append(@ref)
                 .append(")").toString();
         }
 
@@ -33,14 +33,14 @@ public partial class ReferrableNtkTickRange : NtkTickRange, com.ibm.disthub2.spi
         /// </summary>
         public override object clone() {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, (object) "clone", (object) this);
+                debug.debug(-165922073994779L, "clone", this);
             }
             object o = base.clone();
             if (this.@ref != null) {
                 this.@ref.registerReference((ReferrableNtkTickRange) o);
             }
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, (object) "clone", o);
+                debug.debug(-142394261359015L, "clone", o);
             }
             return o;
         }

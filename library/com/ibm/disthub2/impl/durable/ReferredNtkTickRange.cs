@@ -30,7 +30,7 @@ public partial class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.S
         }
         
         public virtual void registerCleanListener(ReferenceCleanListener rcl) {
-            this.cls.addElement((object) rcl);
+            this.cls.addElement(rcl);
         }
         
         public virtual Enumeration getAllReferers() {
@@ -43,22 +43,22 @@ public partial class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.S
         /// </summary>
         public virtual void deregisterReference(ReferrableNtkTickRange rntr) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, (object) "deregisterReference", (object) rntr.toString());
+                debug.debug(-165922073994779L, "deregisterReference", rntr.toString());
             }
             ReferredNtkTickRange reference = rntr.getReference();
             if (reference == null) {
                 if (debug.debugIt(64)) {
-                    debug.debug(-142394261359015L, (object) "deregisterReference", (object) "oldRef == null");
+                    debug.debug(-142394261359015L, "deregisterReference", "oldRef == null");
                 }
                 return;
             }
             // rntr must point at this range and be recorded in referers, or the reference count
             // would drift.
-            if (reference != this || this.referers.get((object) rntr) == null) {
+            if (reference != this || this.referers.get(rntr) == null) {
                 Assert.failure("referring to somebody but not me or I don't know it");
             }
             rntr.setReference(null);
-            this.referers.remove((object) rntr);
+            this.referers.remove(rntr);
             this.refCnt--;
             // Listeners fire each time the count reaches zero, not only the first time.
             if (this.refCnt == 0) {
@@ -69,7 +69,7 @@ public partial class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.S
                 }
             }
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, (object) "deregisterReference", (object) rntr);
+                debug.debug(-142394261359015L, "deregisterReference", rntr);
             }
         }
         
@@ -78,13 +78,13 @@ public partial class ReferredNtkTickRange : NtkTickRange, com.ibm.disthub2.spi.S
         /// count and the referer set stop matching.
         /// </summary>
         public virtual void registerReference(ReferrableNtkTickRange rntr) {
-            this.referers.put((object) rntr, (object) present);
+            this.referers.put(rntr, present);
             this.refCnt++;
             rntr.setReference(this);
         }
         
         public override string toString() {
-            return new java.lang.StringBuffer().append(base.toString()).append("(").append((int) (sbyte) this.type).append(",[").append(this.startstamp).append(",").append(this.endstamp).append("])").toString();
+            return new java.lang.StringBuffer().append(base.toString()).append("(").append((sbyte)this.type).append(",[").append(this.startstamp).append(",").append(this.endstamp).append("])").toString();
         }
     }
 }

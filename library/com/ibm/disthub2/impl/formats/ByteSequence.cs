@@ -295,7 +295,7 @@ namespace com.ibm.disthub2.impl.formats
 			int i = 0;
 			for (ByteSequence bs = this; bs != null; bs = bs.next)
 			{
-				Array.Copy((System.Array) bs.frame, bs.offset, (System.Array) buffer, i, bs.framelen);
+				Array.Copy(bs.frame, bs.offset, buffer, i, bs.framelen);
 				i += bs.framelen;
 			}
 			// The segment then owns the flat buffer and drops its successors.
@@ -375,7 +375,7 @@ namespace com.ibm.disthub2.impl.formats
 				else if (i1 < framelen)
 				{
 					byte[] bytes = linearize();
-					Array.Copy((System.Array) bytes, i1, (System.Array) barr, i2, i3);
+					Array.Copy(bytes, i1, barr, i2, i3);
 				}
 				else
 				{
@@ -384,7 +384,7 @@ namespace com.ibm.disthub2.impl.formats
 			}
 			else
 			{
-				Array.Copy((System.Array) frame, offset + i1, (System.Array) barr, i2, i3);
+				Array.Copy(frame, offset + i1, barr, i2, i3);
 			}
 		}
 		
@@ -491,12 +491,12 @@ namespace com.ibm.disthub2.impl.formats
 				else
 				{
 					ensure(i1 + i3);
-					Array.Copy((System.Array) barr, i2, (System.Array) frame, offset + i1, i3);
+					Array.Copy(barr, i2, frame, offset + i1, i3);
 				}
 			}
 			else
 			{
-				Array.Copy((System.Array) barr, i2, (System.Array) frame, offset + i1, i3);
+				Array.Copy(barr, i2, frame, offset + i1, i3);
 			}
 			getLength();
 		}
@@ -580,7 +580,7 @@ namespace com.ibm.disthub2.impl.formats
 			ByteSequence bs = this;
 			do 
 			{
-				Array.Copy((System.Array) bs.frame, bs.offset, (System.Array) bytes, pos, bs.framelen);
+				Array.Copy(bs.frame, bs.offset, bytes, pos, bs.framelen);
 				pos += bs.framelen;
 				bs = bs.next;
 			}

@@ -57,7 +57,7 @@ namespace com.ibm.disthub2.impl.formats
 		
 		private static ikvm.@internal.CallerID GetCallerId()
 		{
-			if ((object)callerId == null)
+			if (callerId == null)
 			{
 				callerId = new ExtendedObjectInputStream.CallerIdImpl();
 			}

@@ -130,7 +130,7 @@ public sealed class
         if (debugObject.debugIt(32)) {
             debugObject.debug(-165922073994779L, "frame", barr, new java.lang.Integer(i), new java.lang.Byte((byte) j));
         }
-        com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, 0, (short) -13647);
+        com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, 0, -13647);
         com.ibm.disthub2.impl.util.ArrayUtil.writeInt(barr, 2, i - 6);
         barr[6] = (byte) j;
         if (debugObject.debugIt(64)) {
@@ -199,13 +199,13 @@ public sealed class
         if (debugObject.debugIt(32)) {
             debugObject.debug(-165922073994779L, "framePropagationMessage", barr, new java.lang.Integer(i));
         }
-        com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, 7, (short) -1);
+        com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, 7, -1);
         if (debugObject.debugIt(16)) debugObject.debug(-153415734321212L,
                                                        "framePropagationMessage",
                                                        "Propagation frame contents: ",
                                                        com.ibm.disthub2.impl.util.Hex.
                                                        toString(barr, 0, i));
-        frame(barr, i, (byte) 1);
+        frame(barr, i, 1);
         if (debugObject.debugIt(64)) {
             debugObject.debug(-142394261359015L, "framePropagationMessage");
         }
@@ -226,7 +226,7 @@ public sealed class
         }
         com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, 7, (short) j);
         com.ibm.disthub2.impl.util.ArrayUtil.writeLong(barr, 9, l);
-        frame(barr, i, (byte) 1);
+        frame(barr, i, 1);
         if (debugObject.debugIt(64)) {
             debugObject.debug(-142394261359015L, "frameMessage");
         }

@@ -12,7 +12,7 @@ public sealed class
 
     public long multiChoice;
     public int offsetsNeeded;
-    internal int lastH = (((int) -1));
+    internal int lastH = -1;
     public int[] choiceCodes;
     public MessageMap.Remap[] fields;
 
@@ -89,16 +89,16 @@ public MessageMap(FlatSchema fs, long l) {
 
         FlatSchema.Variant[] afsvariant = null;
         if (fsvarr[i].subVariants != null) {
-            afsvariant = (FlatSchema.Variant[]) fsvarr[i].subVariants[j];
+            afsvariant = fsvarr[i].subVariants[j];
         }
         if (afsvariant == null) {
             return l;
         }
         long l1 = 0L;
         for (int i1 = 0; i1 < afsvariant.Length; i1++) {
-            l1 = (l1 * ((long) afsvariant[i1].multiCount) +
+            l1 = (l1 * afsvariant[i1].multiCount +
                   getMultiChoice(iarr, fsvarr,
-                                 ((int) afsvariant[i1].index))
+                                 afsvariant[i1].index)
                   );
         }
 
@@ -157,7 +157,7 @@ private void setChoices(long l, FlatSchema.Variant[] afsvariant, int i) {
                     }
 
                     l = l11;
-                    setChoices(l8, afsvariant, ((int) afsvariant1[k].index));
+                    setChoices(l8, afsvariant, afsvariant1[k].index);
                 }
 
                 return;

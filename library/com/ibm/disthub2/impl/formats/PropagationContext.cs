@@ -41,7 +41,7 @@ namespace com.ibm.disthub2.impl.formats
 			if (nSchemata == schemaIds.Length)
 			{
 				long[] temp = new long[nSchemata * 2];
-				Array.Copy((System.Array) schemaIds, 0, (System.Array) temp, 0, nSchemata);
+				Array.Copy(schemaIds, 0, temp, 0, nSchemata);
 				schemaIds = temp;
 			}
 			schemaIds[nSchemata++] = l;

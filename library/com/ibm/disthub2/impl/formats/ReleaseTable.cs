@@ -27,8 +27,8 @@ public sealed class
 
     internal static com.ibm.disthub2.impl.formats.ReleaseTable.Entry[] entries
         = new [] {
-            new com.ibm.disthub2.impl.formats.ReleaseTable.Entry(65537, (short) -13647, ((byte) 1), (short) 0),
-            new com.ibm.disthub2.impl.formats.ReleaseTable.Entry(65538, (short) -13647, ((byte) 1), (short) 1)};
+            new com.ibm.disthub2.impl.formats.ReleaseTable.Entry(65537,  -13647,  1,  0),
+            new com.ibm.disthub2.impl.formats.ReleaseTable.Entry(65538,  -13647,  1,  1)};
 
 
     public const int FMR2 = 65538;

@@ -51,7 +51,7 @@ namespace com.ibm.disthub2.impl.formats
 		{
 			// Reads start at pos[0] and must stop before pos[1]; every read advances pos[0], so
 			// pos is shared cursor state for the whole nested decode.
-			this.version = (byte) getByte(barr, pos);
+			this.version = getByte(barr, pos);
 			nChoices = getCount(barr, pos);
 			// Every record takes at least one byte, so a count larger than the bytes left cannot
 			// be valid; rejecting it here stops a huge array being allocated from a corrupt count.
@@ -84,7 +84,7 @@ namespace com.ibm.disthub2.impl.formats
             // fail.
             for (int i = 0; i < nChoices; i++)
             {
-                choices[i].setNames((Names)n.subNames[i], null);
+                choices[i].setNames(n.subNames[i], null);
             }
         }
 
@@ -116,18 +116,18 @@ namespace com.ibm.disthub2.impl.formats
                 {
                     // Two-byte form with prefix bits 10: for example 0x81 0x2C gives (0x01 << 8) |
                     // 0x2C = 300.
-                    n = (n & 63) << 8 | ((int) getByte(a, p)) & 0xFF;
+                    n = (n & 63) << 8 | getByte(a, p) & 0xFF;
                 }
                 else if ((n & 224) == 192)
                 {
                     // Three-byte form with prefix bits 110 carries 21 value bits.
-                    n = (n & 31) << 16 | (((int) getByte(a, p)) & 0xFF) << 8 | ((int) getByte(a, p)) & 0xFF;
+                    n = (n & 31) << 16 | (getByte(a, p) & 0xFF) << 8 | getByte(a, p) & 0xFF;
                 }
                 else if ((n & 240) == 224)
                 {
                     // Four-byte form with prefix bits 1110 carries 28 value bits, which matches
                     // the 268435455 limit in setCount.
-                    n = (n & 15) << 24 | (((int) getByte(a, p)) & 0xFF) << 16 | (((int) getByte(a, p)) & 0xFF) << 8 | ((int) getByte(a, p)) & 0xFF;
+                    n = (n & 15) << 24 | (getByte(a, p) & 0xFF) << 16 | (getByte(a, p) & 0xFF) << 8 | getByte(a, p) & 0xFF;
                 }
                 else
                 {
@@ -168,7 +168,7 @@ namespace com.ibm.disthub2.impl.formats
 		
         internal virtual void encode(byte[] a, int[] p)
         {
-            setByte(a, p, (byte) version);
+            setByte(a, p, version);
             setCount(a, p, nChoices);
             for (int i = 0; i < nChoices; )
             {
@@ -246,7 +246,7 @@ namespace com.ibm.disthub2.impl.formats
 			name = "";
 			// Layouts built in memory always start at version 1; decoded ones keep the version
 			// read from the bytes.
-			version = (byte) (1);
+			version = 1;
 		}
 		
         /// <summary>

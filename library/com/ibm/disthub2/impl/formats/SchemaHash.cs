@@ -27,7 +27,7 @@ namespace com.ibm.disthub2.impl.formats
             else if (entries.Length == count)
             {
                 var grown = new Entry[count * 2];
-                global::System.Array.Copy((global::System.Array)(entries), (int)(0), (global::System.Array)(grown), (int)(0), count);
+                global::System.Array.Copy(entries, 0, grown, 0, count);
                 buckets[bucket] = entries = grown;
             }
             entries[count] = new Entry(l);

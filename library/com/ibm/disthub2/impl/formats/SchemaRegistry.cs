@@ -9,14 +9,14 @@ namespace com.ibm.disthub2.impl.formats
             debug = new com.ibm.disthub2.impl.client.DebugObject("SchemaRegistry");
             idTab = new SchemaHash();
             interpTab = new SchemaInterpreter[2];
-            interpTab[(int)(1)] = new StandardInterpreter(false);
+            interpTab[1] = new StandardInterpreter(false);
             interpTab[0] = new StandardInterpreter(true);
         }
         private static void register(byte[] buffer, int offset, int end)
         {
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, "register", (object)buffer, ((object)(new java.lang.Integer(offset))));
+                debug.debug(-165922073994779L, "register", buffer, new java.lang.Integer(offset));
             }
             int extended = 0;
             if ((sbyte)buffer[offset] == -1)
@@ -37,14 +37,14 @@ namespace com.ibm.disthub2.impl.formats
                 int charCount;
                 try
                 {
-                    charCount = com.ibm.disthub2.impl.util.UTF.UTFToChars(buffer, offset, chars, (int)(0), nameLength);
+                    charCount = com.ibm.disthub2.impl.util.UTF.UTFToChars(buffer, offset, chars, 0, nameLength);
                 }
                 catch (java.io.UTFDataFormatException)
                 {
-                    throw ((System.Exception)(com.ibm.disthub2.impl.util.Assert.failureError()));
+                    throw com.ibm.disthub2.impl.util.Assert.failureError();
                 }
                 offset += nameLength;
-                name = new string(chars, (int)(0), charCount);
+                name = new string(chars, 0, charCount);
             }
             int schemaLength = end - offset;
             if (extended != 0)
@@ -68,7 +68,7 @@ namespace com.ibm.disthub2.impl.formats
                     offset += 2;
                     var map = new CompatibilityMap(buffer, offset, mapLength);
                     offset += mapLength;
-                    if (((object)(entry.compatibility)) == null)
+                    if (entry.compatibility == null)
                     {
                         entry.compatibility = new SchemaHash();
                     }
@@ -83,22 +83,22 @@ namespace com.ibm.disthub2.impl.formats
         public static MessageDataHandle getCompatibility(Schema s, MessageDataHandle mdh, SchemaHash.Entry she)
         {
             var compatibility = she.compatibility;
-            if (((object)(compatibility)) == null)
+            if (compatibility == null)
             {
                 she.compatibility = compatibility = new SchemaHash();
             }
             var entry = compatibility.get(s.getId());
             var flat = s.getFlatSchema();
             CompatibilityMap map;
-            if (((object)(entry.map)) == null)
+            if (entry.map == null)
             {
-                entry.map = map = new CompatibilityMap(flat, she.encoding.getFlatSchema(), ((ColumnDef)(null)));
+                entry.map = map = new CompatibilityMap(flat, she.encoding.getFlatSchema(), null);
             }
             else
             {
                 map = entry.map;
             }
-            if (((object)(mdh)) is MessageHandle)
+            if (mdh is MessageHandle)
             {
                 return (new CompatibleMessageHandle(map, (MessageHandle)mdh, flat));
             }
@@ -111,9 +111,9 @@ namespace com.ibm.disthub2.impl.formats
         {
             long id = s.getId();
             var entry = idTab.get(id);
-            if (((object)(entry.encoding)) != null)
+            if (entry.encoding != null)
             {
-                com.ibm.disthub2.impl.util.Assert.condition(s.equals((object)(entry.encoding)));
+                com.ibm.disthub2.impl.util.Assert.condition(s.equals(entry.encoding));
             }
             else
             {
@@ -126,20 +126,20 @@ namespace com.ibm.disthub2.impl.formats
         }
         public static MessageHandle getMessageHandle()
         {
-            return (interpTab[(int)(1)].newMessage(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema.getFlatSchema()));
+            return (interpTab[1].newMessage(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema.getFlatSchema()));
         }
         public static MessageHandle getMessageHandle(byte[] barr, MessageEncrypter me)
         {
             if (debug.debugIt(32))
             {
-                debug.debug(-165922073994779L, "getMessageHandle", (object)barr, (object)me);
+                debug.debug(-165922073994779L, "getMessageHandle", barr, me);
             }
             int interp = com.ibm.disthub2.impl.formats.Framing.interpId(barr);
             MessageHandle handle;
             if (interp == -1)
             {
                 register(barr, com.ibm.disthub2.impl.formats.Framing.propagationBodyOffset(barr), com.ibm.disthub2.impl.formats.Framing.fullLength(barr));
-                handle = ((MessageHandle)(null));
+                handle = null;
             }
             else
             {
@@ -149,7 +149,7 @@ namespace com.ibm.disthub2.impl.formats
                 int bodyLength = com.ibm.disthub2.impl.formats.Framing.fullLength(barr) - bodyOffset;
                 if (interp == 1 && schemaId == com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema.getId())
                 {
-                    handle = ((MessageHandle)(StandardInterpreter.fastDecode(barr, bodyOffset, bodyLength, me, keyLength)));
+                    handle = StandardInterpreter.fastDecode(barr, bodyOffset, bodyLength, me, keyLength);
                 }
                 else
                 {
@@ -158,13 +158,13 @@ namespace com.ibm.disthub2.impl.formats
                     handle = interpreter.decode(entry.encoding.getFlatSchema(), barr, bodyOffset, bodyLength, me, keyLength);
                     if (schemaId != com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema.getId())
                     {
-                        handle = ((MessageHandle)(getCompatibility(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema, (MessageDataHandle)handle, entry)));
+                        handle = ((MessageHandle)(getCompatibility(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema, handle, entry)));
                     }
                 }
             }
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, "getMessageHandle", (object)handle);
+                debug.debug(-142394261359015L, "getMessageHandle", handle);
             }
             return (handle);
         }
@@ -173,10 +173,10 @@ namespace com.ibm.disthub2.impl.formats
             var index = s;
             var interpreter = interpTab[index];
             var entry = idTab.get(l);
-            var handle = interpreter.decode(entry.encoding.getFlatSchema(), barr, i1, i2, ((MessageEncrypter)(null)), -1);
+            var handle = interpreter.decode(entry.encoding.getFlatSchema(), barr, i1, i2, null, -1);
             if (l != com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema.getId())
             {
-                handle = ((MessageHandle)(getCompatibility(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema, (MessageDataHandle)handle, entry)));
+                handle = ((MessageHandle)(getCompatibility(com.ibm.disthub2.impl.formats.ReleaseTable.envelopSchema, handle, entry)));
             }
             return (handle);
         }
@@ -191,7 +191,7 @@ namespace com.ibm.disthub2.impl.formats
         }
         public static ByteSequence getPropagationMessages(Schema[] sarr, PropagationContext pc)
         {
-            ByteSequence result = ((ByteSequence)(null));
+            ByteSequence result = null;
             for (int index = 0; index < sarr.Length; index++)
             {
                 var schema = sarr[index];
@@ -210,7 +210,7 @@ namespace com.ibm.disthub2.impl.formats
                         if (schemas.Length > 0)
                         {
                             var known = schemas[0];
-                            if (((object)(known)) != null && schemaId == known.getId())
+                            if (known != null && schemaId == known.getId())
                             {
                                 propagate = 0;
                             }
@@ -219,7 +219,7 @@ namespace com.ibm.disthub2.impl.formats
                     if (propagate != 0)
                     {
                         string name = schema.getName();
-                        char[] nameChars = ((char[])(null));
+                        char[] nameChars = null;
                         int nameLength;
                         if (name == null || (name.Length) == 0)
                         {
@@ -228,16 +228,16 @@ namespace com.ibm.disthub2.impl.formats
                         else
                         {
                             nameChars = name.ToCharArray();
-                            nameLength = com.ibm.disthub2.impl.util.UTF.lengthUTF(nameChars, (int)(0), nameChars.Length);
+                            nameLength = com.ibm.disthub2.impl.util.UTF.lengthUTF(nameChars, 0, nameChars.Length);
                         }
                         byte[] encoded = schema.toEncodedForm();
-                        int length = ((int)(2 + nameLength + encoded.Length));
-                        SchemaHash.Entry[] maps = ((SchemaHash.Entry[])(null));
+                        int length = 2 + nameLength + encoded.Length;
+                        SchemaHash.Entry[] maps = null;
                         if (release >= 65538)
                         {
                             length += 5;
                             var entry = idTab.get(schemaId);
-                            if (((object)(entry.compatibility)) != null)
+                            if (entry.compatibility != null)
                             {
                                 maps = entry.compatibility.allEntries();
                                 if (maps != null)
@@ -253,14 +253,14 @@ namespace com.ibm.disthub2.impl.formats
                         int pos = 0;
                         if (release >= 65538)
                         {
-                            message[0] = ((byte)(0xFF));
+                            message[0] = 0xFF;
                             pos++;
                         }
                         com.ibm.disthub2.impl.util.ArrayUtil.writeShort(message, pos, (short)nameLength);
                         pos += 2;
                         if (nameLength > 0)
                         {
-                            com.ibm.disthub2.impl.util.UTF.charsToUTF(nameChars, (int)(0), message, pos, nameLength);
+                            com.ibm.disthub2.impl.util.UTF.charsToUTF(nameChars, 0, message, pos, nameLength);
                         }
                         pos += nameLength;
                         if (release >= 65538)
@@ -268,13 +268,13 @@ namespace com.ibm.disthub2.impl.formats
                             com.ibm.disthub2.impl.util.ArrayUtil.writeShort(message, pos, (short)encoded.Length);
                             pos += 2;
                         }
-                        ((global::System.Array)encoded).CopyTo(((global::System.Array)message), ((int)(pos)));
+                        encoded.CopyTo(message, pos);
                         pos += encoded.Length;
                         if (release >= 65538)
                         {
                             if (maps == null)
                             {
-                                com.ibm.disthub2.impl.util.ArrayUtil.writeShort(message, pos, (short)0);
+                                com.ibm.disthub2.impl.util.ArrayUtil.writeShort(message, pos, 0);
                             }
                             else
                             {
@@ -287,12 +287,12 @@ namespace com.ibm.disthub2.impl.formats
                                     byte[] mapBytes = maps[mapIndex].map.toEncodedForm();
                                     com.ibm.disthub2.impl.util.ArrayUtil.writeShort(message, pos, (short)mapBytes.Length);
                                     pos += 2;
-                                    ((global::System.Array)mapBytes).CopyTo(((global::System.Array)message), ((int)(pos)));
+                                    mapBytes.CopyTo(message, pos);
                                     pos += mapBytes.Length;
                                 }
                             }
                         }
-                        if (((object)(result)) == null)
+                        if (result == null)
                         {
                             result = new ByteSequence(message);
                         }

@@ -277,7 +277,7 @@ namespace com.ibm.disthub2.impl.formats {
         protected internal virtual int toByteArray (byte[] barr, int i) {
         	if (this.contents != null) {
         		if (StandardMessageDataHandle.debug.debugIt(16)) {
-        			StandardMessageDataHandle.debug.debug(-153415734321212L, (object)"toByteArray", (object)new java.lang.StringBuffer().append("Already assembled: tableOffset=").append(this.tableOffset).append(",offset=").append(i).append(",length=").append(this.length).append(",buffer.length=").append(barr.Length).toString());
+        			StandardMessageDataHandle.debug.debug(-153415734321212L, "toByteArray", new java.lang.StringBuffer().append("Already assembled: tableOffset=").append(this.tableOffset).append(",offset=").append(i).append(",length=").append(this.length).append(",buffer.length=").append(barr.Length).toString());
         		}
         		System.Array.Copy(this.contents, this.tableOffset, barr, i, this.length);
         		return this.sksl;
@@ -294,7 +294,7 @@ namespace com.ibm.disthub2.impl.formats {
         			if (g == null) {
         				uninit(f);
         			}
-        			i = writeObject(g, (byte)this.schema.fields[f].@field.getTypeCode(), barr, i);
+        			i = writeObject(g, this.schema.fields[f].@field.getTypeCode(), barr, i);
         			if (this.map.fields[f].length == -1 && d < c.Length) {
         				c[d++] = i - b;
         			}
@@ -337,7 +337,7 @@ namespace com.ibm.disthub2.impl.formats {
             case 2:
             	{
             		com.ibm.disthub2.impl.matching.selector.NumericValue g = (com.ibm.disthub2.impl.matching.selector.NumericValue)a;
-            		c[d] = (byte)g.byteValue();
+            		c[d] = g.byteValue();
             		return d + 1;
             	}
             case 3:
@@ -419,7 +419,7 @@ namespace com.ibm.disthub2.impl.formats {
             		int t = s.getEncodedLength();
             		com.ibm.disthub2.impl.util.ArrayUtil.writeInt(c, d, t + 18);
             		d += 4;
-            		com.ibm.disthub2.impl.util.ArrayUtil.writeShort(c, d, (short)1);
+            		com.ibm.disthub2.impl.util.ArrayUtil.writeShort(c, d, 1);
             		d += 2;
             		com.ibm.disthub2.impl.util.ArrayUtil.writeLong(c, d, s.getEncodingSchema().getId());
             		d += 8;
@@ -609,7 +609,7 @@ namespace com.ibm.disthub2.impl.formats {
         		this.dataOffset += 4;
         	}
         	if (StandardMessageDataHandle.debug.debugIt(16)) {
-        		StandardMessageDataHandle.debug.debug(-153415734321212L, (object)"oldMessage", (object)new java.lang.StringBuffer().append("tableOffset=").append(this.tableOffset).append(",dataOffset=").append(this.dataOffset).append(",length=").append(i2).toString());
+        		StandardMessageDataHandle.debug.debug(-153415734321212L, "oldMessage", new java.lang.StringBuffer().append("tableOffset=").append(this.tableOffset).append(",dataOffset=").append(this.dataOffset).append(",length=").append(i2).toString());
         	}
         }
         
@@ -675,7 +675,7 @@ namespace com.ibm.disthub2.impl.formats {
         		if (d == null || d.Length == 0) {
         			d = java.lang.String.valueOf(b);
         		}
-        		StandardMessageDataHandle.debug.debug(-153415734321212L, (object)"setChoiceInternal", (object)c, (object)d);
+        		StandardMessageDataHandle.debug.debug(-153415734321212L, "setChoiceInternal", c, d);
         	}
         	this.choiceCache[a] = b;
         	FlatSchema.Variant e = this.schema.variants[a];
@@ -715,7 +715,7 @@ namespace com.ibm.disthub2.impl.formats {
         	string b;
         	if (StandardMessageDataHandle.debug.debugIt(16)) {
         		b = this.schema.fields[a].getFullName(true);
-        		StandardMessageDataHandle.debug.debug(-153415734321212L, (object)"assembledForField", (object)b);
+        		StandardMessageDataHandle.debug.debug(-153415734321212L, "assembledForField", b);
         	}
         	this.changed = true;
         	if (this.contents != null) {
@@ -777,7 +777,7 @@ namespace com.ibm.disthub2.impl.formats {
         	int d = (sbyte)c;
         	try {
         		checkSchema((byte)d, a);
-        		this.cache[a] = b != null ? (object)b : nullIndicator;
+        		this.cache[a] = b != null ? b : nullIndicator;
         	}
         	catch (IndexOutOfRangeException) {
         		throw badIndex(a);
@@ -901,7 +901,7 @@ namespace com.ibm.disthub2.impl.formats {
         public virtual byte getByte (int i) {
             try {
                 if (this.cache[i] != null)
-                    return (byte)((com.ibm.disthub2.impl.matching.selector.NumericValue)this.cache[i]).byteValue();
+                    return ((com.ibm.disthub2.impl.matching.selector.NumericValue)this.cache[i]).byteValue();
             }
             catch (IndexOutOfRangeException) {
                 throw badIndex(i);
@@ -1085,7 +1085,7 @@ namespace com.ibm.disthub2.impl.formats {
         	}
         	b += 4;
         	if (StandardMessageDataHandle.debug.debugIt(16)) {
-        		StandardMessageDataHandle.debug.debug(-153415734321212L, (object)"getString", (object)new java.lang.StringBuffer().append("len=").append(c).append(",offset=").append(b).append(",dataOffset=").append(this.dataOffset).append(",length=").append(this.length).toString());
+        		StandardMessageDataHandle.debug.debug(-153415734321212L, "getString", new java.lang.StringBuffer().append("len=").append(c).append(",offset=").append(b).append(",dataOffset=").append(this.dataOffset).append(",length=").append(this.length).toString());
         	}
         	com.ibm.disthub2.impl.util.Assert.condition((c + b <= this.tableOffset + this.length));
         	string d = readString(this.contents, b, c);
@@ -1334,7 +1334,7 @@ namespace com.ibm.disthub2.impl.formats {
         public virtual void setString (int i, string str) {
         	try {
         		checkSchema(unchecked((byte)-2), i);
-        		this.cache[i] = str != null ? (object)str : nullIndicator;
+        		this.cache[i] = str != null ? str : nullIndicator;
         	}
         	catch (IndexOutOfRangeException) {
         		throw badIndex(i);
@@ -1454,7 +1454,7 @@ namespace com.ibm.disthub2.impl.formats {
         		a = readjust(i, a, c);
         		com.ibm.disthub2.impl.util.ArrayUtil.writeInt(this.contents, a, c);
         		a += 4;
-        		com.ibm.disthub2.impl.util.ArrayUtil.writeShort(this.contents, a, (short)1);
+        		com.ibm.disthub2.impl.util.ArrayUtil.writeShort(this.contents, a, 1);
         		a += 2;
         		com.ibm.disthub2.impl.util.ArrayUtil.writeLong(this.contents, a, b.getEncodingSchema().getId());
         		a += 8;

@@ -97,7 +97,7 @@ namespace com.ibm.disthub2.impl.formats
                             // After the skip, offset points past the key, so the key starts keyLen
                             // bytes back.
                             this.keyOffset = offset - keyLen;
-                            this.keyLength = ((short)(keyLen));
+                            this.keyLength = keyLen;
                             // The plaintext copy holds the first sksl bytes as sent, then the
                             // decrypted tail at the same positions, so later offsets into the body
                             // stay valid once contents is replaced.
@@ -111,7 +111,7 @@ namespace com.ibm.disthub2.impl.formats
                 }
                 if (debug.debugIt(16))
                 {
-                    debug.debug(-153415734321212L, ((object)("oldMessage: sksl=" + sksl + ", multiChoice=" + multiChoice + ", contents=" + com.ibm.disthub2.impl.util.Hex.toString(contents, offset, length))));
+                    debug.debug(-153415734321212L, "oldMessage: sksl=" + sksl + ", multiChoice=" + multiChoice + ", contents=" + com.ibm.disthub2.impl.util.Hex.toString(contents, offset, length));
                 }
                 // Whether or not decryption happened, the base sees the body starting after the
                 // header, with sksl and the variant choice read above.
@@ -198,7 +198,7 @@ namespace com.ibm.disthub2.impl.formats
                 dataLength = base.toByteArray(sideBuffer, 0);
                 if (debug.debugIt(16))
                 {
-                    debug.debug(-153415734321212L, "toByteArray", ((object)("Encryption side buffer: " + com.ibm.disthub2.impl.util.Hex.toString(sideBuffer))));
+                    debug.debug(-153415734321212L, "toByteArray", "Encryption side buffer: " + com.ibm.disthub2.impl.util.Hex.toString(sideBuffer));
                 }
                 Array.Copy(sideBuffer, 0, barr, dataOffset, dataLength);
                 if (this.cryptoContents != null)
@@ -224,10 +224,10 @@ namespace com.ibm.disthub2.impl.formats
                     int encryptLength = i2 + i1 - encryptOffset;
                     if (debug.debugIt(16))
                     {
-                        debug.debug(-153415734321212L, "toByteArray", ((object)("Encrypting at " + encryptOffset + " for length " + encryptLength)));
+                        debug.debug(-153415734321212L, "toByteArray", "Encrypting at " + encryptOffset + " for length " + encryptLength);
                     }
                     short keySize = ((short)(me.keySize()));
-                    com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, pos + 8, ((short)(keySize)));
+                    com.ibm.disthub2.impl.util.ArrayUtil.writeShort(barr, pos + 8, keySize);
                     this.keyOffset = pos + 10;
                     // A fresh random key is written into the header, and the encryption key is
                     // derived from those bytes, matching how the reading constructor derives it.
@@ -238,7 +238,7 @@ namespace com.ibm.disthub2.impl.formats
                     this.cryptoContents = barr;
                     this.cryptoOffset = encryptOffset;
                     this.cryptoLength = encryptLength;
-                    this.keyLength = ((short)(keySize));
+                    this.keyLength = keySize;
                 }
             }
             com.ibm.disthub2.impl.util.ArrayUtil.writeLong(barr, pos, base.map.multiChoice);

@@ -77,7 +77,7 @@ namespace com.ibm.disthub2.impl.formats
 				{
 					// Each column gets the sub-entry at its own index, with this record passed as
 					// its parent.
-					columns[i].setNames((Names)n.subNames[i], this);
+					columns[i].setNames(n.subNames[i], this);
 				}
 				if (nextDef != null)
 				{

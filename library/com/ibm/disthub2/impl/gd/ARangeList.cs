@@ -126,7 +126,7 @@ namespace com.ibm.disthub2.impl.gd
 				{
 					return linearSearchInternal(l, i1, i2);
 				}
-				int probe = i1 + (int) (((double) l - (double) lowStamp) * (double) (i2 - i1)/(double) (highStamp - lowStamp));
+				int probe = i1 + (int) ((l - (double) lowStamp) * (i2 - i1) / (highStamp - lowStamp));
 				RangeObject probeRange = (RangeObject) v.m_data[probe];
 				if (l >= probeRange.startstamp && l <= probeRange.endstamp)
 				{

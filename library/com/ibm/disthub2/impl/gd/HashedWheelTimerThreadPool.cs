@@ -91,7 +91,7 @@ namespace com.ibm.disthub2.impl.gd
 
 			// Example: i2 = 100 gives k = 7 and 128 slots, so lmod = 127 masks a position and
 			// ticks >> 7 counts full turns.
-			k = (int) java.lang.Math.ceil(java.lang.Math.log((double)i2) / java.lang.Math.log(2));
+			k = (int) java.lang.Math.ceil(java.lang.Math.log(i2) / java.lang.Math.log(2));
 			int w = (int) java.lang.Math.pow(2,k);
 			wheel = new DoublyLinkedListElement[w];
 			for (int i = 0; i < wheel.Length; i++)

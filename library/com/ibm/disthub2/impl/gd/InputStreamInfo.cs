@@ -59,7 +59,7 @@ namespace com.ibm.disthub2.impl.gd
 			{
 				if (com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debugIt(16))
 				{
-					com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debug(-153415734321212L, (object)new global::java.lang.StringBuffer().append("iack(").append(container.pubendId).append(") updated =").append(quentum).toString());
+					com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debug(-153415734321212L, new global::java.lang.StringBuffer().append("iack(").append(container.pubendId).append(") updated =").append(quentum).toString());
 				}
 				iack = quentum;
 				// A reply is scheduled whenever iack advances. schedPS forces one even when iack
@@ -107,7 +107,7 @@ namespace com.ibm.disthub2.impl.gd
 			{
 				if (com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debugIt(16))
 				{
-					com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debug(-153415734321212L, (object)new global::java.lang.StringBuffer().append("irelease(").append(container.pubendId).append(") updated =").append(quentum).toString());
+					com.ibm.disthub2.impl.gd.InputStreamInfo.debug.debug(-153415734321212L, new global::java.lang.StringBuffer().append("irelease(").append(container.pubendId).append(") updated =").append(quentum).toString());
 				}
 				irelease = quentum;
 				scheduleReleaseReply();

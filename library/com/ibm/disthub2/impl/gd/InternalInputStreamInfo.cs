@@ -312,7 +312,7 @@ public class InternalInputStreamInfo : InputStreamInfo,
 			lock (owner)
 			{
 				DoublyLinkedListElement element = lists[cursor].getNext();
-				while ((object)element != lists[cursor])
+				while (element != lists[cursor])
 				{
 					NtkDTickLL tick = (NtkDTickLL)element;
 					// Each tick is dropped from the table so that a later request for the same
@@ -548,7 +548,7 @@ public class InternalInputStreamInfo : InputStreamInfo,
 					previous = range;
 					range = icurious.getNext();
 				}
-				while (range.startstamp <= l2 && (object)previous != (object)range);
+				while (range.startstamp <= l2 && previous != range);
 				if (found != 0)
 				{
 					if (isCs != 0)

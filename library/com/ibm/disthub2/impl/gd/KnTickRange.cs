@@ -14,15 +14,15 @@ namespace com.ibm.disthub2.impl.gd
 	{
 		private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 		
-		public const byte QTYPE = (byte)0;
+		public const byte QTYPE = 0;
 		
-		public const byte STYPE = (byte)1;
+		public const byte STYPE = 1;
 		
-		public const byte DTYPE = (byte)2;
+		public const byte DTYPE = 2;
 		
-		public const byte VTYPE = (byte)3;
+		public const byte VTYPE = 3;
 		
-		public const byte LTYPE = (byte)4;
+		public const byte LTYPE = 4;
 		
 		public byte type;
 		
@@ -39,39 +39,39 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual string printIt()
 		{
 			// Types outside 0 to 4 print as "*".
-			string s = (string)"*";
+			string s = "*";
 			if ((sbyte)type == 0) {
-				s = (string)"Q";
+				s = "Q";
 			} else if ((sbyte)type == 1) {
-				s = (string)"S";
+				s = "S";
 			} else if ((sbyte)type == 2) {
-				s = (string)"D";
+				s = "D";
 			} else if ((sbyte)type == 3) {
-				s = (string)"V";
+				s = "V";
 			} else if ((sbyte)type == 4) {
-				s = (string)"L";
+				s = "L";
 			} 
-			string s0 = (string)new java.lang.StringBuffer().append("[").append(s).append(" ").append(startstamp).append(", ").append(endstamp).append("] ").toString();
+			string s0 = new java.lang.StringBuffer().append("[").append(s).append(" ").append(startstamp).append(", ").append(endstamp).append("] ").toString();
 			return s0;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)79)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(79)]
 		public static com.ibm.disthub2.impl.gd.KnTickRange newQTick(long l1, long l2) {
-			return new com.ibm.disthub2.impl.gd.KnTickRange((byte)0, l1, l2);
+			return new com.ibm.disthub2.impl.gd.KnTickRange(0, l1, l2);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)76)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(76)]
 		public static com.ibm.disthub2.impl.gd.KnTickRange newSTick(long l1, long l2) {
-			return new com.ibm.disthub2.impl.gd.KnTickRange((byte)1, l1, l2);
+			return new com.ibm.disthub2.impl.gd.KnTickRange(1, l1, l2);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)73)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(73)]
 		public static com.ibm.disthub2.impl.gd.KnTickRange newDTick(long l) {
 			// A D tick always covers a single tick, so its start equals its end.
-			return new com.ibm.disthub2.impl.gd.KnTickRange((byte)2, l, l);
+			return new com.ibm.disthub2.impl.gd.KnTickRange(2, l, l);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -83,9 +83,9 @@ namespace com.ibm.disthub2.impl.gd
 			this.vDiscarded = false;
 			com.ibm.disthub2.impl.util.Assert.condition(l1 <= l2);
 			this.type = (byte)i;
-			this.startstamp = (long)(l1);
-			this.endstamp = (long)(l2);
-			this.value = (object)null;
+			this.startstamp = l1;
+			this.endstamp = l2;
+			this.value = null;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -93,8 +93,8 @@ namespace com.ibm.disthub2.impl.gd
 		public static com.ibm.disthub2.impl.gd.KnTickRange newVTick(long l, object obj) {
 			// A V tick covers a single tick and carries a value. This is the only factory that
 			// sets value.
-			com.ibm.disthub2.impl.gd.KnTickRange ktr = new com.ibm.disthub2.impl.gd.KnTickRange((byte)3, l, l);
-			ktr.value = (object)obj;
+			com.ibm.disthub2.impl.gd.KnTickRange ktr = new com.ibm.disthub2.impl.gd.KnTickRange(3, l, l);
+			ktr.value = obj;
 			return ktr;
 		}
 		

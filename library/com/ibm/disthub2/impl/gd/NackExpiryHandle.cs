@@ -16,7 +16,7 @@ namespace com.ibm.disthub2.impl.gd
 			// on.
 			if (com.ibm.disthub2.impl.gd.OutputStreamInfo.debug.debugIt(16))
 			{
-				com.ibm.disthub2.impl.gd.OutputStreamInfo.debug.debug(-153415734321212L, (object)new global::java.lang.StringBuffer().append("Nack timer expired for range [").append(ro.startstamp).append(",").append(ro.endstamp).append("]").toString());
+				com.ibm.disthub2.impl.gd.OutputStreamInfo.debug.debug(-153415734321212L, new global::java.lang.StringBuffer().append("Nack timer expired for range [").append(ro.startstamp).append(",").append(ro.endstamp).append("]").toString());
 			}
 			// Timers that are not due to GCT go straight to the owner. Only the GCT path below
 			// takes the owner's lock.

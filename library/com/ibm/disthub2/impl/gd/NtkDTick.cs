@@ -20,7 +20,7 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual void removed() {}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)32)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(32)]
 		public NtkDTick() {}
 	}
 }

@@ -25,14 +25,14 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual void accumCuriousD(NtkDTick ndt)
 		{
 			// An entry with the same t is replaced without its removed() hook being called.
-			table.put((object)ndt.t, (object)ndt);
+			table.put(ndt.t, ndt);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {12, 109, 99, 130})]
 		public virtual bool lookupCuriousD(java.lang.Long l)
 		{
-			object o = (object)table.get((object)l);
+			object o = table.get(l);
 			if (o == null) {
 				return false;
 			} 
@@ -45,7 +45,7 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			// Unlike forgetCuriousD, this calls the tick's removed() hook. A missing key does
 			// nothing.
-			NtkDTick ndt = (NtkDTick)table.remove((object)l);
+			NtkDTick ndt = (NtkDTick)table.remove(l);
 			if (ndt != null) {
 				ndt.removed();
 			} 
@@ -56,7 +56,7 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual void forgetCuriousD(NtkDTick ndt)
 		{
 			// This drops the entry without calling removed().
-			table.remove((object)ndt.t);
+			table.remove(ndt.t);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

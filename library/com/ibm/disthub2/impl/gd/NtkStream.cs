@@ -27,7 +27,7 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			// The stream starts as one N range covering every tick from 0 to Long.MaxValue. The
 			// remove and lookup code relies on each tick always lying in exactly one range.
-			NtkTickRange l = new NtkTickRange((byte)5, (long)(0L), (long)(9223372036854775807L));
+			NtkTickRange l = new NtkTickRange(5, 0L, 9223372036854775807L);
 			ARangeList l0 = new ARangeList();
 			l0.init(l, i);
 			list = l0;
@@ -38,13 +38,13 @@ namespace com.ibm.disthub2.impl.gd
 		public virtual bool removeCs(RangeObject ro, com.ibm.disthub2.impl.util.FastVector fv)
 		{
 			if (debug.debugIt(32)) {
-				debug.debug(-165922073994779L, (object)new java.lang.StringBuffer().append("removeCs ").append((object)ro).toString());
+				debug.debug(-165922073994779L, new java.lang.StringBuffer().append("removeCs ").append(ro).toString());
 			} 
 			// Type 7 is the highest tick type, so this removes both Cp and Cs ranges in the
 			// interval. The result is true if anything was removed.
-			int i = removeCInternal(ro.startstamp, ro.endstamp, (byte)7, fv) ? 1 : 0;
+			int i = removeCInternal(ro.startstamp, ro.endstamp, 7, fv) ? 1 : 0;
 			if (debug.debugIt(64)) {
-				debug.debug(-142394261359015L, (object)new java.lang.StringBuffer().append("removeCs ").append((object)ro).toString());
+				debug.debug(-142394261359015L, new java.lang.StringBuffer().append("removeCs ").append(ro).toString());
 			} 
 			return i != 0;
 		}
@@ -55,7 +55,7 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			// This clears Cs and Cp ranges from tick 0 through l. Ranges after l are left as they
 			// are.
-			int i = removeCInternal((long)(0L), l, (byte)7, fv) ? 1 : 0;
+			int i = removeCInternal(0L, l, 7, fv) ? 1 : 0;
 			return i != 0;
 		}
 		
@@ -66,7 +66,7 @@ namespace com.ibm.disthub2.impl.gd
 			// The vector is reset before and after use, so callers can reuse one scratch vector
 			// and never see stale elements.
 			fv.reset();
-			fv.addElement((object)ntr);
+			fv.addElement(ntr);
 			list.replace(fv);
 			fv.reset();
 		}
@@ -77,30 +77,30 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			int i = (sbyte)b;
 			if (debug.debugIt(32)) {
-				debug.debug(-165922073994779L, (object)new java.lang.StringBuffer().append("removeCInternal [").append(l1).append(",").append(l2).append("], type=").append(i).toString());
+				debug.debug(-165922073994779L, new java.lang.StringBuffer().append("removeCInternal [").append(l1).append(",").append(l2).append("], type=").append(i).toString());
 			} 
 			// i0 records that something was removed. i1 records that something was removed in the
 			// current merge run. i2 records that an N run is open, starting at l3.
-			int i0 = (int)0;
-			int i1 = (int)0;
-			int i2 = (int)0;
+			int i0 = 0;
+			int i1 = 0;
+			int i2 = 0;
 			long l3 = l1;
 			NtkTickRange ntr;
-			if (l3 > (long)(0L)) {
+			if (l3 > 0L) {
 				// The range holding l1-1 is checked so a preceding N range can be absorbed into
 				// the merge.
-				list.setCursor(l1 - (long)(1L));
+				list.setCursor(l1 - 1L);
 				ntr = (NtkTickRange)list.getCurr();
 				if ((sbyte)ntr.type == 5) {
 					l3 = ntr.startstamp;
-					i2 = (int)1;
+					i2 = 1;
 				} 
 				// l1 lies beyond that range, so the scan starts at the next one.
 				if (l1 > ntr.endstamp) {
 					list.getNext();
 				} 
 			} else {
-				list.setCursor((long)(0L));
+				list.setCursor(0L);
 			} 
 			ntr = (NtkTickRange)list.getCurr();
 			long l4;
@@ -111,49 +111,49 @@ namespace com.ibm.disthub2.impl.gd
 				// before this range, then the cursor is placed back on this range.
 				if ((sbyte)ntr.type > i) {
 					if (i2 != 0 && i1 != 0) {
-						l4 = ntr.startstamp - (long)(1L);
-						ntr0 = new NtkTickRange((byte)5, (long)l3, (long)l4);
+						l4 = ntr.startstamp - 1L;
+						ntr0 = new NtkTickRange(5, l3, l4);
 						fv.reset();
-						fv.addElement((object)ntr0);
+						fv.addElement(ntr0);
 						list.replace(fv);
 						fv.reset();
 						list.setCursor(ntr.startstamp);
 						ntr = (NtkTickRange)list.getCurr();
 					} 
-					i2 = (int)0;
-					i1 = (int)0;
+					i2 = 0;
+					i1 = 0;
 				} else if ((sbyte)ntr.type == 5) {
 					if (i2 == 0) {
-						i2 = (int)1;
+						i2 = 1;
 						l3 = ntr.startstamp;
 					} 
 				} else if ((sbyte)ntr.type <= i) {
-					i0 = (int)1;
-					i1 = (int)1;
+					i0 = 1;
+					i1 = 1;
 					// This range starts before l1, so only its tail is removed. Example: a range
 					// [5,20] with l1=8 and l2=12 reports 12-8+1 = 5 ticks.
 					if (ntr.startstamp < l1) {
 						if (i2 == 0) {
 							l3 = l1;
 						} 
-						partlyRemoved(ntr, (long)(min((long)ntr.endstamp, (long)l2) - l1 + 1L));
+						partlyRemoved(ntr, min(ntr.endstamp, l2) - l1 + 1L);
 					} else {
 						if (i2 == 0) {
 							l3 = ntr.startstamp;
 						} 
 						if (ntr.endstamp > l2) {
-							partlyRemoved(ntr, (long)(l2 - (long)ntr.startstamp + 1L));
+							partlyRemoved(ntr, l2 - ntr.startstamp + 1L);
 						} else {
 							fullyRemoved(ntr);
 						} 
 					} 
-					i2 = (int)1;
+					i2 = 1;
 				} 
 				ntr1 = ntr;
 				list.getNext();
 				ntr = (NtkTickRange)list.getCurr();
 			}
-			while ((long)ntr.startstamp <= l2 && ntr != ntr1);
+			while (ntr.startstamp <= l2 && ntr != ntr1);
 			if (i2 != 0 && i1 != 0) {
 				if (ntr == ntr1) {
 				}  else if (ntr.startstamp > l2 + 1L) {
@@ -164,16 +164,16 @@ namespace com.ibm.disthub2.impl.gd
 				if ((sbyte)ntr.type == 5) {
 					l4 = ntr.endstamp;
 				} else {
-					l4 = (long)(l2);
+					l4 = l2;
 				} 
-				ntr0 = new NtkTickRange((byte)5, (long)l3, (long)l4);
+				ntr0 = new NtkTickRange(5, l3, l4);
 				fv.reset();
-				fv.addElement((object)ntr0);
+				fv.addElement(ntr0);
 				list.replace(fv);
 				fv.reset();
 			} 
 			if (debug.debugIt(64)) {
-				debug.debug(-142394261359015L, (object)new java.lang.StringBuffer().append("removeCInternal [").append(l1).append(",").append(l2).append("], type=").append(i).append(" value=").append(printIt("")).toString());
+				debug.debug(-142394261359015L, new java.lang.StringBuffer().append("removeCInternal [").append(l1).append(",").append(l2).append("], type=").append(i).append(" value=").append(printIt("")).toString());
 			} 
 			return i0 != 0;
 		}
@@ -197,9 +197,9 @@ namespace com.ibm.disthub2.impl.gd
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {160, 192, 127, 6, 104, 135, 102, 106, 104, 106, 104, 106, 134, 127, 54, 130, 110})]
 		public virtual string printIt(string str)
 		{
-			string s = (string)new java.lang.StringBuffer().append("Elements").append(str).append(":").toString();
-			setCursor((long)(0L));
-			NtkTickRange ntr = (NtkTickRange)getNext();
+			string s = new java.lang.StringBuffer().append("Elements").append(str).append(":").toString();
+			setCursor(0L);
+			NtkTickRange ntr = getNext();
 			string s0;
 			NtkTickRange ntr0;
 			NtkTickRange ntr1;
@@ -212,9 +212,9 @@ namespace com.ibm.disthub2.impl.gd
 				} else if ((sbyte)ntr.type == 7) {
 					s0 = "Cs";
 				} 
-				s = (string)new java.lang.StringBuffer().append(s).append("[").append(s0).append(" ").append(ntr.startstamp).append(", ").append(ntr.endstamp).append("] ").toString();
+				s = new java.lang.StringBuffer().append(s).append("[").append(s0).append(" ").append(ntr.startstamp).append(", ").append(ntr.endstamp).append("] ").toString();
 				ntr0 = ntr;
-				ntr1 = (NtkTickRange)getNext();
+				ntr1 = getNext();
 				ntr = ntr1;
 			}
 			while (ntr1 != ntr0);
@@ -228,7 +228,7 @@ namespace com.ibm.disthub2.impl.gd
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)335)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(335)]
 		public NtkTickRange getNext() {
 			return (NtkTickRange)list.getNext();
 		}
@@ -243,7 +243,7 @@ namespace com.ibm.disthub2.impl.gd
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {16, 145, 145, 130, 141, 142, 145, 179, 142, 145, 179, 167, 108, 145, 117})]
 		public virtual void accumCp(RangeObject ro, com.ibm.disthub2.impl.util.FastVector fv)
 		{
-			list.setCursor((long)ro.startstamp);
+			list.setCursor(ro.startstamp);
 			NtkTickRange ntr = (NtkTickRange)list.getCurr();
 			NtkTickRange ntr0;
 			NtkTickRange ntr1;
@@ -251,20 +251,20 @@ namespace com.ibm.disthub2.impl.gd
 				ntr0 = ntr;
 				if ((sbyte)ntr0.type == 5) {
 					if (ntr0.startstamp < ro.startstamp) {
-						list.splitStart((long)(ro.startstamp));
+						list.splitStart(ro.startstamp);
 						ntr0 = (NtkTickRange)list.getCurr();
 					} 
 					if (ntr0.endstamp > ro.endstamp) {
-						list.splitEnd((long)(ro.endstamp));
+						list.splitEnd(ro.endstamp);
 						ntr0 = (NtkTickRange)list.getCurr();
 					} 
-					ntr0.type = (byte)6;
+					ntr0.type = 6;
 				} 
 				list.getNext();
 				ntr = (NtkTickRange)list.getCurr();
 				ntr1 = ntr;
 			}
-			while ((long)ntr.startstamp <= ro.endstamp && ntr0 != ntr1);
+			while (ntr.startstamp <= ro.endstamp && ntr0 != ntr1);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -273,7 +273,7 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			// Cs overrides any earlier state for the whole range, because replace writes it over
 			// whatever types were there.
-			NtkTickRange ntr = new NtkTickRange((byte)7, (long)ro.startstamp, (long)ro.endstamp);
+			NtkTickRange ntr = new NtkTickRange(7, ro.startstamp, ro.endstamp);
 			accumCsInternal(ntr, fv);
 		}
 		
@@ -283,7 +283,7 @@ namespace com.ibm.disthub2.impl.gd
 		{
 			// This clears Cp ranges from tick 0 through l. Cs ranges are kept and separate the
 			// merged N runs.
-			int i = removeCInternal((long)(0L), l, (byte)6, fv) ? 1 : 0;
+			int i = removeCInternal(0L, l, 6, fv) ? 1 : 0;
 			return i != 0;
 		}
 		
@@ -291,7 +291,7 @@ namespace com.ibm.disthub2.impl.gd
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {78, 117})]
 		public virtual bool removeCp(RangeObject ro, com.ibm.disthub2.impl.util.FastVector fv)
 		{
-			int i = removeCInternal(ro.startstamp, ro.endstamp, (byte)6, fv) ? 1 : 0;
+			int i = removeCInternal(ro.startstamp, ro.endstamp, 6, fv) ? 1 : 0;
 			return i != 0;
 		}
 		
@@ -299,8 +299,8 @@ namespace com.ibm.disthub2.impl.gd
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {98, 98, 145, 145, 98, 113, 106, 104, 114})]
 		public virtual byte lookupC(RangeObject ro, com.ibm.disthub2.impl.util.FastVector fv)
 		{
-			int i = (int)5;
-			list.setCursor((long)ro.startstamp);
+			int i = 5;
+			list.setCursor(ro.startstamp);
 			NtkTickRange ntr = (NtkTickRange)list.getNext();
 			NtkTickRange ntr0;
 			NtkTickRange ntr1;
@@ -312,7 +312,7 @@ namespace com.ibm.disthub2.impl.gd
 					i = (sbyte)ntr0.type;
 				} 
 			}
-			while ((long)ntr.startstamp <= ro.endstamp && ntr0 != ntr1);
+			while (ntr.startstamp <= ro.endstamp && ntr0 != ntr1);
 			return (byte)i;
 		}
 		
@@ -332,7 +332,7 @@ namespace com.ibm.disthub2.impl.gd
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)338)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(338)]
 		public NtkTickRange getPrev() {
 			return (NtkTickRange)list.getPrev();
 		}
@@ -341,7 +341,7 @@ namespace com.ibm.disthub2.impl.gd
 			return l1 <= l2 ? l2 : l1;
 		}
 		
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)45)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(45)]
 		static NtkStream() {
 			debug = new com.ibm.disthub2.impl.client.DebugObject("NtkStream");
 		}

@@ -13,11 +13,11 @@ namespace com.ibm.disthub2.impl.gd
 	{
 		private const string copyright = "Licensed Material - Property of IBM \n5648-C63 (c) Copyright IBM Corp. 2000, 2001 - All Rights Reserved. \nUS Government Users Restricted Rights - Use, duplication or disclosure \nrestricted by GSA ADP Schedule Contract with IBM Corp.";
 		
-		public const byte NTYPE = (byte)5;
+		public const byte NTYPE = 5;
 		
-		public const byte CpTYPE = (byte)6;
+		public const byte CpTYPE = 6;
 		
-		public const byte CsTYPE = (byte)7;
+		public const byte CsTYPE = 7;
 		
 		public byte type;
 		
@@ -29,8 +29,8 @@ namespace com.ibm.disthub2.impl.gd
 			// Unlike KnTickRange, no start <= end check is made here.
 			int i = (sbyte)b;
 			this.type = (byte)i;
-			this.startstamp = (long)(l1);
-			this.endstamp = (long)(l2);
+			this.startstamp = l1;
+			this.endstamp = l2;
 		}
 	}
 }

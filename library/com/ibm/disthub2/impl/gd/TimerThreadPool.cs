@@ -113,7 +113,7 @@ namespace com.ibm.disthub2.impl.gd
 					if (runtimeException != null)
 					{
 						if (TimerThreadPool.debugLog.debugIt(2))
-							TimerThreadPool.debugLog.debug(-175584356845707L, (object) ("Timer dispatch thread exception " + TimerThreadPool.debugLog.debugX(runtimeException)));
+							TimerThreadPool.debugLog.debug(-175584356845707L, "Timer dispatch thread exception " + TimerThreadPool.debugLog.debugX(runtimeException));
 						// Runtime exceptions and errors are rethrown after logging; the finally
 						// still gives back the pool slot.
 						throw;
@@ -122,7 +122,7 @@ namespace com.ibm.disthub2.impl.gd
 					if (error != null)
 					{
 						if (TimerThreadPool.debugLog.debugIt(2))
-							TimerThreadPool.debugLog.debug(-175584356845707L, (object) ("Timer dispatch thread error " + error));
+							TimerThreadPool.debugLog.debug(-175584356845707L, "Timer dispatch thread error " + error);
 					}
 					throw;
 				}

@@ -141,7 +141,7 @@ namespace com.ibm.disthub2.impl.jms
 		/// <param name="sc">a SessionConfig object with the settings not covered by the other parameters; the default
 		/// SessionConfig is used when it is null.
 		/// </param>
-		protected internal ConnectionImpl(System.String str1, System.String str2, int i, System.String str3, System.String str4, com.ibm.disthub2.impl.client.SessionConfig sc) : base(str1, str2, i, str3, str4, (com.ibm.disthub2.client.Listener) null, false, (com.ibm.disthub2.impl.client.BaseConfig) sc)
+		protected internal ConnectionImpl(System.String str1, System.String str2, int i, System.String str3, System.String str4, com.ibm.disthub2.impl.client.SessionConfig sc) : base(str1, str2, i, str3, str4, (com.ibm.disthub2.client.Listener) null, false, sc)
 		{
 			base.allocateMatchSupport();
 			if (sc != null)

@@ -52,39 +52,39 @@ namespace com.ibm.disthub2.impl.jms {
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual int getJMSMajorVersion() {
-            return (int)(1);
+            return 1;
         }
         
         #line 35 "ConnectionMetaDataImpl.java"
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual int getJMSMinorVersion() {
-            return (int)(0);
+            return 0;
         }
         
         #line 36 "ConnectionMetaDataImpl.java"
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual string getJMSProviderName() {
-            return ((string)(@"IBM Gryphon"));
+            return @"IBM Gryphon";
         }
         
         #line 37 "ConnectionMetaDataImpl.java"
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual string getJMSVersion() {
-            return ((string)(@"1.0.2"));
+            return @"1.0.2";
         }
         
         #line 63
-        [LineNumberTable((ushort)80)]
+        [LineNumberTable(80)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual java.util.Enumeration getJMSXPropertyNames() {
             // A fresh enumeration each call, so callers never share a cursor; it walks XProps,
             // which is empty, giving no JMSX names.
-            return ((java.util.Enumeration)(object)((com.ibm.disthub2.impl.jms.ConnectionMetaDataImpl.XNameEnumeration)new com.ibm.disthub2.impl.jms.ConnectionMetaDataImpl.XNameEnumeration(((string[])(XProps)))));
+            return ((java.util.Enumeration)(object)new com.ibm.disthub2.impl.jms.ConnectionMetaDataImpl.XNameEnumeration(XProps));
         }
         
         #line 43
@@ -93,21 +93,21 @@ namespace com.ibm.disthub2.impl.jms {
         public virtual int getProviderMajorVersion() {
             // Together with getProviderMinorVersion this matches the provider version string
             // "1.2"; change them together.
-            return (int)(1);
+            return 1;
         }
         
         #line 52
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual int getProviderMinorVersion() {
-            return (int)(2);
+            return 2;
         }
         
         #line 58
         [Throws(new string[] {
             "javax.jms.JMSException"})]
         public virtual string getProviderVersion() {
-            return ((string)(@"1.2"));
+            return @"1.2";
         }
         
         #line 12
@@ -116,9 +116,9 @@ namespace com.ibm.disthub2.impl.jms {
         static ConnectionMetaDataImpl() {
             
             #line 14
-            ConnectionMetaDataImpl.debug = ((com.ibm.disthub2.impl.client.DebugObject)new com.ibm.disthub2.impl.client.DebugObject(@"ConnectionMetaDataImpl"));
+            ConnectionMetaDataImpl.debug = new com.ibm.disthub2.impl.client.DebugObject(@"ConnectionMetaDataImpl");
             // Zero-length array: hasMoreElements is false at once and nextElement throws.
-            ConnectionMetaDataImpl.XProps = new string[(int)(0)];
+            ConnectionMetaDataImpl.XProps = new string[0];
         }
         
         #line 96 "ConnectionMetaDataImpl.java"
@@ -168,11 +168,11 @@ namespace com.ibm.disthub2.impl.jms {
                 // instead of an index error.
                 if (this.cur >= this.es.Length) {
                     string message = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1790781823, null);
-                    throw new java.util.NoSuchElementException(((string)message));
+                    throw new java.util.NoSuchElementException(message);
                 }
                 // Post-increment: returns es[cur] and then advances, e.g. cur 0 yields es[0] and
                 // leaves cur at 1.
-                return ((string[])(object)this.es)[(int)((this.cur += 1) - 1)];
+                return ((string[])(object)this.es)[(this.cur += 1) - 1];
             }
             
             #line 123
@@ -182,9 +182,9 @@ namespace com.ibm.disthub2.impl.jms {
             }
             
             #line 98
-            [LineNumberTable((ushort)97)]
+            [LineNumberTable(97)]
             static XNameEnumeration() {
-                ConnectionMetaDataImpl.XNameEnumeration.debug = ((com.ibm.disthub2.impl.client.DebugObject)new com.ibm.disthub2.impl.client.DebugObject(@"XNameEnumeration"));
+                ConnectionMetaDataImpl.XNameEnumeration.debug = new com.ibm.disthub2.impl.client.DebugObject(@"XNameEnumeration");
             }
         }
     }

@@ -176,7 +176,7 @@ namespace com.ibm.disthub2.impl.jms
 							// QoP and key replace the stored ones.
 							if (mtarr[i].hasQop() || tmp_mt.hasQop())
 							{
-								tmp_mt.qop = (byte) mtarr[i].qop;
+								tmp_mt.qop = mtarr[i].qop;
 								tmp_mt.newKey(mtarr[i].getKey(), mtarr[i].timeStamp);
 							}
 							tmp_mt.reliable = mtarr[i].reliable;

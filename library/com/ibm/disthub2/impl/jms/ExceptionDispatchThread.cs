@@ -39,7 +39,7 @@ namespace com.ibm.disthub2.impl.jms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void enqueue(javax.jms.ExceptionListener el, java.lang.Exception e) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, ((object)(@"enqueue")), el, e);
+                debug.debug(-165922073994779L, @"enqueue", el, e);
             }
             // The listener and exception are captured together so that dispatch can deliver them
             // as a pair later.
@@ -48,7 +48,7 @@ namespace com.ibm.disthub2.impl.jms {
             // this call.
             this.q.enqueue(queueelement);
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, ((object)(@"enqueue")));
+                debug.debug(-142394261359015L, @"enqueue");
             }
         }
         
@@ -60,16 +60,16 @@ namespace com.ibm.disthub2.impl.jms {
 
             #line 16
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, ((object)(@"ExceptionDispatchThread")));
+                debug.debug(-165922073994779L, @"ExceptionDispatchThread");
             }
             // The queue calls back into dispatch on this instance for each element, so it must
             // exist before it is scheduled.
-            this.q = ((com.ibm.disthub2.impl.util.SafeDispatchQueue)new com.ibm.disthub2.impl.util.SafeDispatchQueue(((com.ibm.disthub2.impl.util.RealDispatcher)this)));
+            this.q = new com.ibm.disthub2.impl.util.SafeDispatchQueue(this);
             // Scheduling starts servicing of the queue; without it enqueued elements would never
             // be delivered.
             ConnectionImpl.threadProvider.schedule(this.q);
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, ((object)(@"ExceptionDispatchThread")));
+                debug.debug(-142394261359015L, @"ExceptionDispatchThread");
             }
         }
         
@@ -79,12 +79,12 @@ namespace com.ibm.disthub2.impl.jms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void close() {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, ((object)(@"close")));
+                debug.debug(-165922073994779L, @"close");
             }
             // Stops the queue; the shared instance is not recreated here.
             this.q.close();
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, ((object)(@"close")));
+                debug.debug(-142394261359015L, @"close");
             }
         }
         
@@ -95,7 +95,7 @@ namespace com.ibm.disthub2.impl.jms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void dispatch(object obj) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, ((object)(@"dispatch")), obj);
+                debug.debug(-165922073994779L, @"dispatch", obj);
             }
             // Only QueueElement objects are ever enqueued by this class, so the cast holds for its
             // own items.
@@ -107,7 +107,7 @@ namespace com.ibm.disthub2.impl.jms {
                     // onException accepts only JMSException, so any other exception is wrapped in
                     // JMSWrappedException first.
                     if (queueelement.e is javax.jms.JMSException) jmsexception = ((javax.jms.JMSException)queueelement.e);
-                    else jmsexception = ((javax.jms.JMSException)new com.ibm.disthub2.impl.jms.JMSWrappedException(queueelement.e));
+                    else jmsexception = new com.ibm.disthub2.impl.jms.JMSWrappedException(queueelement.e);
                     queueelement.el.onException(((javax.jms.JMSException)jmsexception));
                 }
             } catch (System.Exception t) {
@@ -119,7 +119,7 @@ namespace com.ibm.disthub2.impl.jms {
                 }
             }
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, ((object)(@"dispatch")));
+                debug.debug(-142394261359015L, @"dispatch");
             }
         }
         
@@ -127,9 +127,9 @@ namespace com.ibm.disthub2.impl.jms {
         [LineNumberTable(new byte[] {
             1, 239, 69, 106})]
         static ExceptionDispatchThread() {
-            ExceptionDispatchThread.debug = ((com.ibm.disthub2.impl.client.DebugObject)new com.ibm.disthub2.impl.client.DebugObject(@"ExceptionDispatchThread"));
+            ExceptionDispatchThread.debug = new com.ibm.disthub2.impl.client.DebugObject(@"ExceptionDispatchThread");
             // Debug must be assigned first because the constructor calls debug.debugIt.
-            ExceptionDispatchThread.xThread = ((com.ibm.disthub2.impl.jms.ExceptionDispatchThread)new com.ibm.disthub2.impl.jms.ExceptionDispatchThread());
+            ExceptionDispatchThread.xThread = new com.ibm.disthub2.impl.jms.ExceptionDispatchThread();
         }
         
         #line 85 "ExceptionDispatchThread.java"

@@ -165,7 +165,7 @@ namespace com.ibm.disthub2.impl.jms
                 global::java.io.PrintStream stream = new global::java.io.PrintStream(os);
                 while (!tempQueue.isEmpty())
                 {
-                    stream.println(((object) tempQueue.dequeue()).ToString());
+                    stream.println(tempQueue.dequeue().ToString());
                     num++;
                 }
                 return num;

@@ -47,16 +47,16 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "setSessionMessageListener", (System.Object) a);
+				debug.debug(- 165922073994779L, "setSessionMessageListener", a);
 			}
 			// The session listener takes precedence over the consumer's own listener. When it is
 			// cleared, the consumer listener, possibly null, becomes active again. Nothing happens
 			// if the same reference is set twice.
 			javax.jms.MessageListener messagelistener = this.sessionListener;
 			this.sessionListener = a;
-			if ((System.Object) messagelistener != (System.Object) a)
+			if (messagelistener != a)
 			{
-				if ((System.Object) a != null)
+				if (a != null)
 				{
 					this.setActiveListener(a);
 				}
@@ -67,7 +67,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "setSessionMessageListener");
+				debug.debug(- 142394261359015L, "setSessionMessageListener");
 			}
 			return ;
 		}
@@ -79,12 +79,12 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "stop");
+				debug.debug(- 165922073994779L, "stop");
 			}
 			this.receiveQueue.stop();
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "stop");
+				debug.debug(- 142394261359015L, "stop");
 			}
 			return ;
 		}
@@ -96,12 +96,12 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "start");
+				debug.debug(- 165922073994779L, "start");
 			}
 			this.receiveQueue.start();
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "start");
+				debug.debug(- 142394261359015L, "start");
 			}
 			return ;
 		}
@@ -114,7 +114,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "close", (System.Object) e, (System.Object) new java.lang.Boolean(b));
+				debug.debug(- 165922073994779L, "close", e, new java.lang.Boolean(b));
 			}
 			// Only the first close closes the queue. Later calls skip it because active is already
 			// false.
@@ -125,14 +125,14 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "close");
+				debug.debug(- 142394261359015L, "close");
 			}
 			return ;
 		}
 		
 		/// <summary> Deliver a new, disposable message to this consumer</summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[IKVM.Attributes.LineNumberTable((ushort)624)]
+		[IKVM.Attributes.LineNumberTable(624)]
 		public virtual bool  newMessage(MessageImpl mi)
 		{
 			// Messages delivered through this overload are always marked disposable.
@@ -154,7 +154,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "setActiveListener", (System.Object) a);
+				debug.debug(- 165922073994779L, "setActiveListener", a);
 			}
 			SessionImpl sessionimpl = this.parentSession;
 			lock (sessionimpl)
@@ -174,29 +174,29 @@ namespace com.ibm.disthub2.impl.jms
 					this.activeListener = a;
 					// If listener presence does not change, either both null or both set, messages
 					// are already in the right queue and nothing moves.
-					if ((System.Object) a == null && (System.Object) messagelistener == null)
+					if (a == null && messagelistener == null)
 					{
 						if (debug.debugIt(64))
 						{
-							debug.debug(- 142394261359015L, (System.Object) "setActiveListener");
+							debug.debug(- 142394261359015L, "setActiveListener");
 						}
 						return ;
 					}
-					if ((System.Object) a != null && (System.Object) messagelistener != null)
+					if (a != null && messagelistener != null)
 					{
 						if (debug.debugIt(64))
 						{
-							debug.debug(- 142394261359015L, (System.Object) "setActiveListener");
+							debug.debug(- 142394261359015L, "setActiveListener");
 						}
 						return ;
 					}
-					if ((System.Object) a != null && (System.Object) messagelistener == null)
+					if (a != null && messagelistener == null)
 					{
 						// A listener now exists, so everything pending in this consumer's queue
 						// goes to the session dispatch queue for asynchronous delivery.
 						this.receiveQueue.moveTo(this.sessionDispatchQueue);
 					}
-					if ((System.Object) a == null && (System.Object) messagelistener != null)
+					if (a == null && messagelistener != null)
 					{
 						// The dispatch queue is shared by the session, so only this consumer's
 						// messages return to its receive queue.
@@ -216,7 +216,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "setActiveListener");
+				debug.debug(- 142394261359015L, "setActiveListener");
 			}
 			return ;
 		}
@@ -231,14 +231,14 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "acquireWriteLock");
+				debug.debug(- 165922073994779L, "acquireWriteLock");
 			}
 			java.lang.Thread thread = java.lang.Thread.currentThread();
 			// The writer waits while any reader holds the lock, and while up-readers exist unless
 			// the caller is the recorded up-read thread. For example, with readers == 0, upreaders
 			// == 1 and the caller being the dispatching thread, it proceeds; with readers == 1 it
 			// always waits.
-			while (this.readers > 0 || this.upreaders > 0 && (System.Object) thread != (System.Object) this.readThread)
+			while (this.readers > 0 || this.upreaders > 0 && thread != readThread)
 			{
 				try
 				{
@@ -254,7 +254,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "acquireWriteLock");
+				debug.debug(- 142394261359015L, "acquireWriteLock");
 			}
 		}
 		
@@ -265,11 +265,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "releaseWriteLock");
+				debug.debug(- 165922073994779L, "releaseWriteLock");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "releaseWriteLock");
+				debug.debug(- 142394261359015L, "releaseWriteLock");
 			}
 			return ;
 		}
@@ -281,24 +281,24 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "receive");
+				debug.debug(- 165922073994779L, "receive");
 			}
 			if (this.isClosed())
 			{
-				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, (System.Object[]) null);
+				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, null);
 				throw new javax.jms.IllegalStateException(string_local2);
 			}
 			// Synchronous receive is refused while any listener, session or consumer, is active.
-			if ((System.Object) this.activeListener != null)
+			if (activeListener != null)
 			{
-				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, (System.Object[]) null);
+				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, null);
 				throw new JMSListenerSetException(string_local1);
 			}
 			// isClosed was checked just above, so getSession returns the session here rather than
 			// null.
 			if (this.getSession().isAsyncOnly())
 			{
-				System.String string_local0 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, (System.Object[]) null);
+				System.String string_local0 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, null);
 				throw new javax.jms.IllegalStateException(string_local0);
 			}
 			try
@@ -306,7 +306,7 @@ namespace com.ibm.disthub2.impl.jms
 				MessageImpl messageimpl = this.receiveQueue.dequeue();
 				if (debug.debugIt(64))
 				{
-					debug.debug(- 142394261359015L, (System.Object) "receive", (System.Object) messageimpl);
+					debug.debug(- 142394261359015L, "receive", messageimpl);
 				}
 				return messageimpl;
 			}
@@ -332,11 +332,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "newMessage", (System.Object) mi);
+				debug.debug(- 165922073994779L, "newMessage", mi);
 			}
 			// A message already bound to another consumer is duplicated, so setting consumer,
 			// session and disposable below does not alter the other consumer's copy.
-			if ((System.Object) mi.getConsumer() != null)
+			if (mi.getConsumer() != null)
 			{
 				mi = mi.duplicate();
 			}
@@ -349,7 +349,7 @@ namespace com.ibm.disthub2.impl.jms
 			bool j;
 			try
 			{
-				if ((System.Object) this.activeListener != null)
+				if (activeListener != null)
 				{
 					j = this.sessionDispatchQueue.enqueue(mi);
 				}
@@ -382,7 +382,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "newMessage", (System.Object) new java.lang.Boolean(j));
+				debug.debug(- 142394261359015L, "newMessage", new java.lang.Boolean(j));
 			}
 			return j;
 		}
@@ -397,11 +397,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "isClosed");
+				debug.debug(- 165922073994779L, "isClosed");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "isClosed", (System.Object) new java.lang.Boolean(!this.active));
+				debug.debug(- 142394261359015L, "isClosed", new java.lang.Boolean(!this.active));
 			}
 			return !this.active;
 		}
@@ -412,7 +412,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "getSession");
+				debug.debug(- 165922073994779L, "getSession");
 			}
 			SessionImpl sessionimpl = null;
 			// Returns null once the consumer is inactive, so callers must check isClosed first.
@@ -422,7 +422,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "getSession", (System.Object) sessionimpl);
+				debug.debug(- 142394261359015L, "getSession", sessionimpl);
 			}
 			return sessionimpl;
 		}
@@ -434,12 +434,12 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "acquireReadLock");
+				debug.debug(- 165922073994779L, "acquireReadLock");
 			}
 			this.readers++;
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "acquireReadLock");
+				debug.debug(- 142394261359015L, "acquireReadLock");
 			}
 			return ;
 		}
@@ -450,14 +450,14 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "releaseReadLock");
+				debug.debug(- 165922073994779L, "releaseReadLock");
 			}
 			this.readers--;
 			// Wakes any writer waiting for the reader count to fall.
 			java.lang.Object.instancehelper_notifyAll(this);
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "releaseReadLock");
+				debug.debug(- 142394261359015L, "releaseReadLock");
 			}
 			return ;
 		}
@@ -469,7 +469,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "acquireUpReadLock");
+				debug.debug(- 165922073994779L, "acquireUpReadLock");
 			}
 			this.upreaders++;
 			// Records the owner so acquireWriteLock lets this thread through. For example,
@@ -478,7 +478,7 @@ namespace com.ibm.disthub2.impl.jms
 			this.readThread = java.lang.Thread.currentThread();
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "acquireUpReadLock");
+				debug.debug(- 142394261359015L, "acquireUpReadLock");
 			}
 			return ;
 		}
@@ -489,7 +489,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "releaseUpReadLock");
+				debug.debug(- 165922073994779L, "releaseUpReadLock");
 			}
 			this.upreaders--;
 			// The owner is cleared only when the count reaches zero, so nested up-reads by the
@@ -501,7 +501,7 @@ namespace com.ibm.disthub2.impl.jms
 			java.lang.Object.instancehelper_notifyAll(this);
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "releaseUpReadLock");
+				debug.debug(- 142394261359015L, "releaseUpReadLock");
 			}
 			return ;
 		}
@@ -518,7 +518,7 @@ namespace com.ibm.disthub2.impl.jms
 			this.readThread = null;
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "MessageConsumerImpl", (System.Object) str, (System.Object) si);
+				debug.debug(- 165922073994779L, "MessageConsumerImpl", str, si);
 			}
 			this.messageSelector = str;
 			MessageQueue.vw();
@@ -534,7 +534,7 @@ namespace com.ibm.disthub2.impl.jms
 			this.activeListener = this.sessionListener;
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "MessageConsumerImpl");
+				debug.debug(- 142394261359015L, "MessageConsumerImpl");
 			}
 			return ;
 		}
@@ -545,11 +545,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "getMessageSelector");
+				debug.debug(- 165922073994779L, "getMessageSelector");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "getMessageSelector", (System.Object) this.messageSelector);
+				debug.debug(- 142394261359015L, "getMessageSelector", messageSelector);
 			}
 			return this.messageSelector;
 		}
@@ -559,11 +559,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "getMessageListener");
+				debug.debug(- 165922073994779L, "getMessageListener");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "getMessageListener", (System.Object) this.listener);
+				debug.debug(- 142394261359015L, "getMessageListener", listener);
 			}
 			return this.listener;
 		}
@@ -576,33 +576,33 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "setMessageListener", (System.Object) ml);
+				debug.debug(- 165922073994779L, "setMessageListener", ml);
 			}
 			if (this.isClosed())
 			{
-				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, (System.Object[]) null);
+				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, null);
 				throw new javax.jms.IllegalStateException(string_local1);
 			}
 			// The session is told only on null to non-null transitions. Replacing one listener
 			// with another leaves its listener count unchanged.
-			if ((System.Object) ml == null && (System.Object) this.listener != null)
+			if (ml == null && listener != null)
 			{
 				this.getSession().listenerRemoved();
 			}
-			else if ((System.Object) ml != null && (System.Object) this.listener == null)
+			else if (ml != null && listener == null)
 			{
 				this.getSession().listenerAdd();
 			}
 			this.listener = ml;
 			// The consumer's listener becomes active only while no session listener is set.
 			// Otherwise it is stored and applied later, when the session listener is cleared.
-			if ((System.Object) this.sessionListener == null)
+			if (sessionListener == null)
 			{
 				this.setActiveListener(ml);
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "setMessageListener");
+				debug.debug(- 142394261359015L, "setMessageListener");
 			}
 			return ;
 		}
@@ -621,11 +621,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "receive", (System.Object) new java.lang.Long(l));
+				debug.debug(- 165922073994779L, "receive", new java.lang.Long(l));
 			}
 			if (this.isClosed())
 			{
-				System.String string_local3 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, (System.Object[]) null);
+				System.String string_local3 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, null);
 				throw new javax.jms.IllegalStateException(string_local3);
 			}
 			// A timeout of zero means wait indefinitely, so the call goes to the blocking receive.
@@ -634,18 +634,18 @@ namespace com.ibm.disthub2.impl.jms
 				javax.jms.Message message = this.receive();
 				if (debug.debugIt(64))
 				{
-					debug.debug(- 142394261359015L, (System.Object) "receive", (System.Object) message);
+					debug.debug(- 142394261359015L, "receive", message);
 				}
 				return message;
 			}
-			if ((System.Object) this.activeListener != null)
+			if (activeListener != null)
 			{
-				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, (System.Object[]) null);
+				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, null);
 				throw new JMSListenerSetException(string_local2);
 			}
 			if (this.getSession().isAsyncOnly())
 			{
-				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, (System.Object[]) null);
+				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, null);
 				throw new javax.jms.IllegalStateException(string_local1);
 			}
 			try
@@ -654,7 +654,7 @@ namespace com.ibm.disthub2.impl.jms
 				MessageImpl messageimpl = this.receiveQueue.dequeueWait(l);
 				if (debug.debugIt(64))
 				{
-					debug.debug(- 142394261359015L, (System.Object) "receive", (System.Object) messageimpl);
+					debug.debug(- 142394261359015L, "receive", messageimpl);
 				}
 				return messageimpl;
 			}
@@ -673,28 +673,28 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "receiveNoWait");
+				debug.debug(- 165922073994779L, "receiveNoWait");
 			}
 			if (this.isClosed())
 			{
-				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, (System.Object[]) null);
+				System.String string_local2 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(- 1509413953, null);
 				throw new javax.jms.IllegalStateException(string_local2);
 			}
-			if ((System.Object) this.activeListener != null)
+			if (activeListener != null)
 			{
-				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, (System.Object[]) null);
+				System.String string_local1 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1839392006, null);
 				throw new JMSListenerSetException(string_local1);
 			}
 			if (this.getSession().isAsyncOnly())
 			{
-				System.String string_local0 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, (System.Object[]) null);
+				System.String string_local0 = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(659411021, null);
 				throw new javax.jms.IllegalStateException(string_local0);
 			}
 			// Returns immediately. The result is null when the queue is empty.
 			MessageImpl messageimpl = this.receiveQueue.dequeueNoWait();
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "receiveNoWait", (System.Object) messageimpl);
+				debug.debug(- 142394261359015L, "receiveNoWait", messageimpl);
 			}
 			return messageimpl;
 		}
@@ -707,13 +707,13 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "close");
+				debug.debug(- 165922073994779L, "close");
 			}
 			// Closes with no cause and the flag true.
-			this.close((java.lang.Exception) null, true);
+			this.close(null, true);
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "close");
+				debug.debug(- 142394261359015L, "close");
 			}
 			return ;
 		}
@@ -725,11 +725,11 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "isActive");
+				debug.debug(- 165922073994779L, "isActive");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "isActive", (System.Object) new java.lang.Boolean(this.active));
+				debug.debug(- 142394261359015L, "isActive", new java.lang.Boolean(this.active));
 			}
 			return this.active;
 		}
@@ -741,14 +741,14 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "dispatch", (System.Object) a);
+				debug.debug(- 165922073994779L, "dispatch", a);
 			}
 			this.acquireUpReadLock();
 			try
 			{
 				// The listener is read while the up-read is held, so a writer on another thread
 				// cannot swap it mid-delivery.
-				this.activeListener.onMessage((javax.jms.Message) a);
+				this.activeListener.onMessage(a);
 			}
 			finally
 			{
@@ -756,7 +756,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "dispatch");
+				debug.debug(- 142394261359015L, "dispatch");
 			}
 			return ;
 		}
@@ -767,16 +767,16 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, (System.Object) "getReceiveQueue");
+				debug.debug(- 165922073994779L, "getReceiveQueue");
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, (System.Object) "getReceiveQueue", (System.Object) this.receiveQueue);
+				debug.debug(- 142394261359015L, "getReceiveQueue", receiveQueue);
 			}
 			return this.receiveQueue;
 		}
 		
-		[IKVM.Attributes.LineNumberTable((ushort)117)]
+		[IKVM.Attributes.LineNumberTable(117)]
 		static MessageConsumerImpl()
 		{
 			debug = new com.ibm.disthub2.impl.client.DebugObject("MessageConsumerImpl");

@@ -132,7 +132,7 @@ namespace com.ibm.disthub2.impl.jms
 			//
 			byte[] msgbuf = Framing.preFrame(cursor, Framing.overhead(1, null, false), null);
 			Framing.frameMessage(msgbuf, cursor.getInterpreterId(), cursor.getEncodingSchema().getId(), msgbuf.Length);
-			MessageHandle newmh = com.ibm.disthub2.impl.formats.SchemaRegistry.getMessageHandle(msgbuf, (MessageEncrypter) null);
+			MessageHandle newmh = com.ibm.disthub2.impl.formats.SchemaRegistry.getMessageHandle(msgbuf, null);
 			// construct chooses the subclass again from the re-parsed body, so the copy keeps the
 			// concrete message type.
 			MessageImpl nm = construct(newmh, (ConnectionImpl) (object) conn);
@@ -648,7 +648,7 @@ namespace com.ibm.disthub2.impl.jms
 
 		public virtual void setShortProperty(string str, short s)
 		{
-			short a = (short) s;
+			short a = s;
 			if (debug.debugIt(DEBUG_ENTRY))
 				debug.debug(-165922073994779L, "setShortProperty", str, new java.lang.Short(a));
 			if (propertiesReadOnly)
@@ -828,7 +828,7 @@ namespace com.ibm.disthub2.impl.jms
 			java.lang.Boolean booleanValue;
 			if (obj == null)
 				// per JMS spec, interpret NULL as false ...
-				booleanValue = java.lang.Boolean.valueOf((string) null);
+				booleanValue = java.lang.Boolean.valueOf(null);
 			else if (obj is string)
 				booleanValue = java.lang.Boolean.valueOf((string) obj);
 			else if (obj is java.lang.Boolean)
@@ -855,7 +855,7 @@ namespace com.ibm.disthub2.impl.jms
 			// rather than reading as zero; the same holds for short, int, long, float and double
 			// below.
 			if (obj == null)
-				byteValue = java.lang.Byte.valueOf((string) null);
+				byteValue = java.lang.Byte.valueOf(null);
 			else if (obj is string)
 				byteValue = java.lang.Byte.valueOf((string) obj);
 			else if (obj is java.lang.Byte)
@@ -881,7 +881,7 @@ namespace com.ibm.disthub2.impl.jms
 			// Only narrower integer types widen here; an Integer or Long stored under this name is
 			// a format error rather than a truncated value.
 			if (obj == null)
-				shortValue = java.lang.Short.valueOf((string) null).shortValue();
+				shortValue = java.lang.Short.valueOf(null).shortValue();
 			else if (obj is string)
 				shortValue = java.lang.Short.valueOf((string) obj).shortValue();
 			else if (obj is java.lang.Short)
@@ -895,7 +895,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(DEBUG_EXIT))
 				debug.debug(-142394261359015L, "getShortProperty", new java.lang.Short(shortValue));
-			return (short) shortValue;
+			return shortValue;
 		}
 
 		public virtual int getIntProperty(string str)
@@ -907,7 +907,7 @@ namespace com.ibm.disthub2.impl.jms
 			object obj = props.get(str);
 			int intValue;
 			if (obj == null)
-				intValue = java.lang.Integer.valueOf((string) null).intValue();
+				intValue = java.lang.Integer.valueOf(null).intValue();
 			else if (obj is string)
 				intValue = java.lang.Integer.valueOf((string) obj).intValue();
 			else if (obj is java.lang.Integer)
@@ -937,7 +937,7 @@ namespace com.ibm.disthub2.impl.jms
 			// Long accepts Long, Integer, Short and Byte, widening each; Float, Double and Boolean
 			// are rejected with MessageFormatException.
 			if (obj == null)
-				longValue = java.lang.Long.valueOf((string) null).longValue();
+				longValue = java.lang.Long.valueOf(null).longValue();
 			else if (obj is string)
 				longValue = java.lang.Long.valueOf((string) obj).longValue();
 			else if (obj is java.lang.Long)
@@ -967,7 +967,7 @@ namespace com.ibm.disthub2.impl.jms
 			object obj = props.get(str);
 			java.lang.Float floatValue;
 			if (obj == null)
-				floatValue = java.lang.Float.valueOf((string) null);
+				floatValue = java.lang.Float.valueOf(null);
 			else if (obj is string)
 				floatValue = java.lang.Float.valueOf((string) obj);
 			else if (obj is java.lang.Float)
@@ -991,7 +991,7 @@ namespace com.ibm.disthub2.impl.jms
 			object obj = props.get(str);
 			java.lang.Double doubleValue;
 			if (obj == null)
-				doubleValue = java.lang.Double.valueOf((string) null);
+				doubleValue = java.lang.Double.valueOf(null);
 			else if (obj is string)
 				doubleValue = java.lang.Double.valueOf((string) obj);
 			else if (obj is java.lang.Double)

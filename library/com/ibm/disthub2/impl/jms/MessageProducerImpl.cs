@@ -265,7 +265,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (MessageProducerImpl.debug.debugIt(32))
 			{
-				MessageProducerImpl.debug.debug(-165922073994779L, "setTimeToLive", new java.lang.Long((long)i));
+				MessageProducerImpl.debug.debug(-165922073994779L, "setTimeToLive", new java.lang.Long(i));
 			}
 			// Delegates to the long overload so the non-negative check lives in one place; the
 			// widening cast keeps the sign, so -1 still fails there. With tracing on, entry and
@@ -367,7 +367,7 @@ namespace com.ibm.disthub2.impl.jms
 			// Always the negation of isActive, so the two can never both be true.
 			return !this.active;
 		}
-		[LineNumberTable((ushort)63)]
+		[LineNumberTable(63)]
 		static MessageProducerImpl()
 		{
 			// One trace object is shared by every instance of this type and is created when the

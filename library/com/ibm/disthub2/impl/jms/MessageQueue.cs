@@ -265,7 +265,7 @@ namespace com.ibm.disthub2.impl.jms
 				{
 					if (debug.debugIt(16))
 					{
-						debug.debug(16L, "enqueue", new java.lang.StringBuffer().append("***> got JMS exception, ignored je=").append((object)je).toString());
+						debug.debug(16L, "enqueue", new java.lang.StringBuffer().append("***> got JMS exception, ignored je=").append(je).toString());
 					}
 				}
 				// If no disposable message was removed, the queue is still at capacity. The queue
@@ -302,12 +302,12 @@ namespace com.ibm.disthub2.impl.jms
 					}
 					if (debug.debugIt(2))
 					{
-						debug.debug(-175584356845707L, "enqueue", new java.lang.StringBuffer().append((object)conn).append(":freeSpace=").append(num3).append(",changed priority from ").append(priority).toString());
+						debug.debug(-175584356845707L, "enqueue", new java.lang.StringBuffer().append(conn).append(":freeSpace=").append(num3).append(",changed priority from ").append(priority).toString());
 					}
 				}
 				else if (debug.debugIt(2))
 				{
-					debug.debug(-175584356845707L, "enqueue", new java.lang.StringBuffer().append((object)conn).append(":freeSpace=").append(num3).append(",priority not updated:").append(priority).toString());
+					debug.debug(-175584356845707L, "enqueue", new java.lang.StringBuffer().append(conn).append(":freeSpace=").append(num3).append(",priority not updated:").append(priority).toString());
 				}
 			}
 			try
@@ -550,7 +550,7 @@ namespace com.ibm.disthub2.impl.jms
 					{
 						if (debug.debugIt(64))
 						{
-							debug.debug(-142394261359015L, "dequeue", (object)null);
+							debug.debug(-142394261359015L, "dequeue", null);
 						}
 						return null;
 					}
@@ -573,7 +573,7 @@ namespace com.ibm.disthub2.impl.jms
 						{
 							if (debug.debugIt(64))
 							{
-								debug.debug(-142394261359015L, "dequeue", "appConnectionClosed=true", (object)null);
+								debug.debug(-142394261359015L, "dequeue", "appConnectionClosed=true", null);
 							}
 							return null;
 						}
@@ -693,7 +693,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "dequeueWait", (object)null);
+				debug.debug(-142394261359015L, "dequeueWait", null);
 			}
 			return null;
 		}
@@ -927,17 +927,17 @@ namespace com.ibm.disthub2.impl.jms
 							}
 							if (debug.debugIt(2))
 							{
-								debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append((object)conn).append(":freeSpace=").append(num).append(",oldprio=").append(priority).append(",advancedRecvWindow to ").append(fsh.minPriority()).toString());
+								debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append(conn).append(":freeSpace=").append(num).append(",oldprio=").append(priority).append(",advancedRecvWindow to ").append(fsh.minPriority()).toString());
 							}
 						}
 						else if (debug.debugIt(2))
 						{
-							debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append((object)conn).append(":freeSpace=").append(num).append(",oldprio=").append(priority).append(",recvwindow not advanced:").append(fsh.minPriority()).toString());
+							debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append(conn).append(":freeSpace=").append(num).append(",oldprio=").append(priority).append(",recvwindow not advanced:").append(fsh.minPriority()).toString());
 						}
 					}
 					else if (debug.debugIt(2))
 					{
-						debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append((object)conn).append(":freeSpace=").append(num).append(",priority not changed").toString());
+						debug.debug(-175584356845707L, "dequeueImmediate", new java.lang.StringBuffer().append(conn).append(":freeSpace=").append(num).append(",priority not changed").toString());
 					}
 				}
 			}

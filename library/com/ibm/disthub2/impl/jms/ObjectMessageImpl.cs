@@ -39,7 +39,7 @@ namespace com.ibm.disthub2.impl.jms
 				} 
 				if (readOnly)
 				{
-					string _reason = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, (object[]) null).ToString();
+					string _reason = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(2144856379, null).ToString();
 					throw new javax.jms.MessageNotWriteableException(_reason);
 				} 
 				try

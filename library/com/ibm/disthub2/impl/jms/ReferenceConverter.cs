@@ -24,7 +24,7 @@ namespace com.ibm.disthub2.impl.jms{
 		javax.naming.BinaryRefAddr binaryrefaddr = new javax.naming.BinaryRefAddr(REFKEY, bytes);	// pack the topicImpl into a RefAddr
 		String s1 = "com.ibm.disthub2.impl.jms.ReferenceConverter";
 		
-			javax.naming.Reference reference = new javax.naming.Reference(str1, (javax.naming.RefAddr) binaryrefaddr, s1, null);	// and stuff the References factory into the Reference
+			javax.naming.Reference reference = new javax.naming.Reference(str1, binaryrefaddr, s1, null);	// and stuff the References factory into the Reference
 			return reference;
 			}catch(java.io.IOException){
 			return null;

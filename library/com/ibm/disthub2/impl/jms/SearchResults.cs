@@ -51,7 +51,7 @@ namespace com.ibm.disthub2.impl.jms
             }
             // Only slot 4 of the entries array is taken. A shorter array, or a null in that slot,
             // adds nothing and raises no error. The other slots are ignored.
-            if (((int)entries.Length > 4) && entries[4] != null)
+            if ((entries.Length > 4) && entries[4] != null)
             {
                 this.m_receivers.append(entries[4]);
             }
@@ -74,7 +74,7 @@ namespace com.ibm.disthub2.impl.jms
             object result = null;
             if (debug.debugIt(64))
             {
-                debug.debug(-142394261359015L, "provideCacheable", (object)result);
+                debug.debug(-142394261359015L, "provideCacheable", result);
             }
             return result;
         }
@@ -142,7 +142,7 @@ namespace com.ibm.disthub2.impl.jms
             }
         }
 
-        [IKVM.Attributes.LineNumberTableAttribute((ushort)51)]
+        [IKVM.Attributes.LineNumberTableAttribute(51)]
         static SearchResults()
         {
             debug = new com.ibm.disthub2.impl.client.DebugObject("SearchResults");

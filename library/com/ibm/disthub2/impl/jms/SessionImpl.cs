@@ -48,7 +48,7 @@ namespace com.ibm.disthub2.impl.jms
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, "setAcknowledgeMode", (System.Object) new java.lang.Integer(a));
+				debug.debug(- 165922073994779L, "setAcknowledgeMode", new java.lang.Integer(a));
 			}
 			
 			switch (a)
@@ -159,7 +159,7 @@ namespace com.ibm.disthub2.impl.jms
 
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "isClosed", (System.Object) new java.lang.Boolean(!active));
+				debug.debug(- 142394261359015L, "isClosed", new java.lang.Boolean(!active));
 			}
 			
 			return !active;
@@ -174,7 +174,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, "close", e, (System.Object) new java.lang.Boolean(i != 0));
+				debug.debug(- 165922073994779L, "close", e, new java.lang.Boolean(i != 0));
 			}
 			
 			if (isClosed())
@@ -304,7 +304,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(32))
 			{
-				debug.debug(- 165922073994779L, "SessionImpl", a, (System.Object) new java.lang.Boolean(d != 0), (System.Object) new java.lang.Integer(c));
+				debug.debug(- 165922073994779L, "SessionImpl", a, new java.lang.Boolean(d != 0), new java.lang.Integer(c));
 			}
 			
 			// Transacted sessions are rejected before any state is set up, so a failed
@@ -548,7 +548,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "getTransacted", (System.Object) new java.lang.Boolean(transacted));
+				debug.debug(- 142394261359015L, "getTransacted", new java.lang.Boolean(transacted));
 			}
 			
 			return transacted;
@@ -760,7 +760,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "getAcknowledgeMode", (System.Object) new java.lang.Integer(acknowledgeMode));
+				debug.debug(- 142394261359015L, "getAcknowledgeMode", new java.lang.Integer(acknowledgeMode));
 			}
 			
 			return acknowledgeMode;
@@ -779,7 +779,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "acknowledgeModeIsAuto", (System.Object) new java.lang.Boolean(i != 0));
+				debug.debug(- 142394261359015L, "acknowledgeModeIsAuto", new java.lang.Boolean(i != 0));
 			}
 			
 			return i != 0;
@@ -798,7 +798,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "acknowledgeModeIsClient", (System.Object) new java.lang.Boolean(i != 0));
+				debug.debug(- 142394261359015L, "acknowledgeModeIsClient", new java.lang.Boolean(i != 0));
 			}
 			
 			return i != 0;
@@ -817,7 +817,7 @@ namespace com.ibm.disthub2.impl.jms
 			
 			if (debug.debugIt(64))
 			{
-				debug.debug(- 142394261359015L, "acknowledgeModeIsDupsOK", (System.Object) new java.lang.Boolean(i != 0));
+				debug.debug(- 142394261359015L, "acknowledgeModeIsDupsOK", new java.lang.Boolean(i != 0));
 			}
 			
 			return i != 0;

@@ -518,7 +518,7 @@ namespace com.ibm.disthub2.impl.jms {
 
       // count has been clamped to no more than both the bytes left and barr.Length, so the copy
       // never runs past either array.
-      Array.Copy((System.Array)buf,offset,(System.Array)barr,0,count);
+      Array.Copy(buf, offset, barr, 0,count);
       offset += count;
       if (debug.debugIt(debugExit)) {
 	debug.debug(exitPoint,"readBytes", new java.lang.Integer(count));
@@ -771,7 +771,7 @@ namespace com.ibm.disthub2.impl.jms {
       // Takes i2 bytes from barr starting at i1 and copies them into a new array. Later changes to
       // the caller's array therefore do not reach the message.
       byte[] newBarr = new byte[i2];
-      Array.Copy((System.Array)barr,i1,(System.Array)newBarr,0,i2);
+      Array.Copy(barr, i1, newBarr, 0,i2);
       fields.insertElementAt(newBarr,lastField);
       setFields(fields);
       if (debug.debugIt(debugExit)) {

@@ -11,11 +11,11 @@ namespace com.ibm.disthub2.impl.jms{
 			}
 			// Keyed by the topic, so adding a second entry for the same topic replaces the earlier
 			// one rather than duplicating it.
-			multicastTopics.put((System.Object) mt.topic, (System.Object) mt);
+			multicastTopics.put(mt.topic, mt);
 		}
 		public virtual void  deleteMulticastTopic(com.ibm.disthub2.impl.multicast.MulticastTopic mt) {
 			if (multicastTopics != null) {
-				multicastTopics.remove((System.Object) mt.topic);
+				multicastTopics.remove(mt.topic);
 			}
 		}
 		/// <summary>
@@ -24,7 +24,7 @@ namespace com.ibm.disthub2.impl.jms{
 		/// </summary>
 		public virtual void  changeMulticastTopic(com.ibm.disthub2.impl.multicast.MulticastTopic mt) {
 			if (multicastTopics != null) {
-				multicastTopics.put((System.Object) mt.topic, (System.Object) mt);
+				multicastTopics.put(mt.topic, mt);
 			}
 		}
 		/// <summary>

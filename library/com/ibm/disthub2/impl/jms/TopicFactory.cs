@@ -28,34 +28,34 @@ namespace com.ibm.disthub2.impl.jms {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static com.ibm.disthub2.impl.jms.TopicImpl createTopicImpl(string topic) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, ((object)(@"createTopicImpl")), ((object)(topic)));
+                debug.debug(-165922073994779L, @"createTopicImpl", topic);
             }
             object result = null;
-            if (java.lang.String.instancehelper_startsWith(((string)(topic)), "\u0001TEMP/")) {
-                result = ((com.ibm.disthub2.impl.jms.TopicImpl)new com.ibm.disthub2.impl.jms.TemporaryTopicImpl(((string)(topic))));
+            if (java.lang.String.instancehelper_startsWith(topic, "\u0001TEMP/")) {
+                result = new com.ibm.disthub2.impl.jms.TemporaryTopicImpl(topic);
             } else {
                 // Both branches yield a TopicImpl, so callers get one type for temporary and
                 // ordinary topics.
-                result = ((com.ibm.disthub2.impl.jms.TopicImpl)new com.ibm.disthub2.impl.jms.TopicImpl(((string)(topic)), true));
+                result = new com.ibm.disthub2.impl.jms.TopicImpl(topic, true);
             }
             if (debug.debugIt(64)) {
-                debug.debug(-142394261359015L, ((object)(@"createTopicImpl")), ((object)(topic)));
+                debug.debug(-142394261359015L, @"createTopicImpl", topic);
             }
-            return ((com.ibm.disthub2.impl.jms.TopicImpl)(com.ibm.disthub2.impl.jms.TopicImpl)result);
+            return (com.ibm.disthub2.impl.jms.TopicImpl)result;
         }
         
         #line 13
-        [LineNumberTable((ushort)53)]
+        [LineNumberTable(53)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal TopicFactory() {
         }
         
         #line 6
-        [LineNumberTable((ushort)60)]
+        [LineNumberTable(60)]
         static TopicFactory() {
             
             #line 9
-            com.ibm.disthub2.impl.jms.TopicFactory.debug = ((com.ibm.disthub2.impl.client.DebugObject)new com.ibm.disthub2.impl.client.DebugObject(@"TopicFactory"));
+            com.ibm.disthub2.impl.jms.TopicFactory.debug = new com.ibm.disthub2.impl.client.DebugObject(@"TopicFactory");
         }
     }
 }

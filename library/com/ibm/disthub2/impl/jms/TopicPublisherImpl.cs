@@ -209,7 +209,7 @@ namespace com.ibm.disthub2.impl.jms
         if (!enumeration1.hasMoreElements())
           break;
         String s1 = (String)enumeration1.nextElement();
-        ((MessageImpl) messageimpl).setObjectProperty(s1, ((Message) message).getObjectProperty(s1));
+                messageimpl.setObjectProperty(s1, message.getObjectProperty(s1));
       } while (true);
       if (debug.debugIt(64))
         debug.debug(-142394261359015L, "createGryphonDomesticMessage", messageimpl);

@@ -77,7 +77,7 @@ namespace com.ibm.disthub2.impl.jms
 			bool flag2 = schemaType == 2;
 			if (flag2)
 			{
-				string arg_9F_0 = ((com.ibm.disthub2.impl.client.TopicImpl)topic).toString();
+				string arg_9F_0 = topic.toString();
 				throw new javax.jms.InvalidDestinationException(arg_9F_0);
 			}
 			ConnectionImpl connection;
@@ -94,7 +94,7 @@ namespace com.ibm.disthub2.impl.jms
 				throw new javax.jms.JMSException(arg_BC_0);
 			}
 			this.subInfo = new SubscriptionInfo();
-			this.subInfo.topic = ((com.ibm.disthub2.impl.client.TopicImpl)topic).toString();
+			this.subInfo.topic = topic.toString();
 			this.subInfo.rawtopic = topic;
 			this.subInfo.selector = selector;
 			this.subInfo.subMode = subMode;

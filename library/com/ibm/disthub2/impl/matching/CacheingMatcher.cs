@@ -21,7 +21,7 @@ namespace com.ibm.disthub2.impl.matching
 		private static com.ibm.disthub2.impl.client.DebugObject debug = new com.ibm.disthub2.impl.client.DebugObject("CacheingMatcher");
 
 		internal CacheingMatcher(Matcher matcher) {
-			if (debug.debugIt(32)) { debug.debug(-165922073994779L, "CacheingMatcher", (object) matcher); }
+			if (debug.debugIt(32)) { debug.debug(-165922073994779L, "CacheingMatcher", matcher); }
 			child = matcher;
 			if (debug.debugIt(64)) { debug.debug(-142394261359015L, "CacheingMatcher"); }
 		}

@@ -24,7 +24,7 @@ namespace com.ibm.disthub2.impl.matching
 			// accessor.
 			if (String.instancehelper_startsWith(str, "JMS"))
 			{
-				if (String.instancehelper_equals(str, (object)"JMSPriority"))
+				if (String.instancehelper_equals(str, "JMSPriority"))
 				{
 					if (i != 1 && i != 0)
 					{
@@ -32,7 +32,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					return JMSPriority;
 				}
-				if (String.instancehelper_equals(str, (object)"JMSTimestamp"))
+				if (String.instancehelper_equals(str, "JMSTimestamp"))
 				{
 					if (i != 1 && i != 0)
 					{
@@ -40,7 +40,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					return JMSTimestamp;
 				}
-				if (String.instancehelper_equals(str, (object)"JMSMessageID"))
+				if (String.instancehelper_equals(str, "JMSMessageID"))
 				{
 					if (i != -5 && i != 0)
 					{
@@ -48,7 +48,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					return JMSMessageID;
 				}
-				if (String.instancehelper_equals(str, (object)"JMSCorrelationID"))
+				if (String.instancehelper_equals(str, "JMSCorrelationID"))
 				{
 					if (i != -5 && i != 0)
 					{
@@ -56,7 +56,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					return JMSCorrelationID;
 				}
-				if (String.instancehelper_equals(str, (object)"JMSDeliveryMode"))
+				if (String.instancehelper_equals(str, "JMSDeliveryMode"))
 				{
 					if (i != -5 && i != 0)
 					{
@@ -64,7 +64,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					return JMSDeliveryMode;
 				}
-				if (String.instancehelper_equals(str, (object)"JMSType"))
+				if (String.instancehelper_equals(str, "JMSType"))
 				{
 					if (i != -5 && i != 0)
 					{
@@ -127,14 +127,14 @@ namespace com.ibm.disthub2.impl.matching
 		}
 
 		// This resolver keeps no nested context, so both context calls always throw.
-		[LineNumberTable((ushort)197)]
+		[LineNumberTable(197)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public object pushContext(object obj, Identifier i)
 		{
 			throw new IllegalStateException();
 		}
 
-		[LineNumberTable((ushort)200)]
+		[LineNumberTable(200)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void restoreContext(object obj)
 		{
@@ -166,13 +166,13 @@ namespace com.ibm.disthub2.impl.matching
 		[ModifiersAttribute(Modifiers.Super)]
 		sealed class MessageIdAction : java.lang.Object, DisthubValueAccessor.Action
 		{
-			[LineNumberTable((ushort)65)]
+			[LineNumberTable(65)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal MessageIdAction()
 			{
 			}
 
-			[LineNumberTable((ushort)66)]
+			[LineNumberTable(66)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public object convert(object obj)
 			{
@@ -188,13 +188,13 @@ namespace com.ibm.disthub2.impl.matching
 		[ModifiersAttribute(Modifiers.Super)]
 		sealed class TimestampAction : java.lang.Object, DisthubValueAccessor.Action
 		{
-			[LineNumberTable((ushort)72)]
+			[LineNumberTable(72)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal TimestampAction()
 			{
 			}
 
-			[LineNumberTable((ushort)73)]
+			[LineNumberTable(73)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public object convert(object obj)
 			{
@@ -209,13 +209,13 @@ namespace com.ibm.disthub2.impl.matching
 		[ModifiersAttribute(Modifiers.Super)]
 		sealed class DeliveryModeAction : java.lang.Object, DisthubValueAccessor.Action
 		{
-			[LineNumberTable((ushort)79)]
+			[LineNumberTable(79)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal DeliveryModeAction()
 			{
 			}
 
-			[LineNumberTable((ushort)80)]
+			[LineNumberTable(80)]
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public object convert(object obj)
 			{

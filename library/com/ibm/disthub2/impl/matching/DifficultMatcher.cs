@@ -76,7 +76,7 @@ namespace com.ibm.disthub2.impl.matching
 					// Interning lets equal residuals share one entry, so indexOf finds an existing
 					// slot. Each put interns once, and remove uninterns once to match.
 					residual = residual.intern(it);
-					DifficultMatcher.totalDifficultEntries = ((FastHashtable)it).size();
+					DifficultMatcher.totalDifficultEntries = it.size();
 					int idx = this.roots.indexOf(residual);
 					if (idx == - 1)
 					{
@@ -282,7 +282,7 @@ namespace com.ibm.disthub2.impl.matching
 				if (curSize <= i)
 				{
 					FastVector[] tmp = new FastVector[i + 1];
-					System.Array.Copy((System.Array) this.lists, 0, (System.Array) tmp, 0, curSize);
+					System.Array.Copy(lists, 0, tmp, 0, curSize);
 					this.lists = tmp;
 				}
 				if (com.ibm.disthub2.impl.matching.DifficultMatcher.debug.debugIt(64))
@@ -334,7 +334,7 @@ namespace com.ibm.disthub2.impl.matching
 						int i = mt.getIndex();
 						// The identity check rejects a target whose stored index does not point at
 						// itself in this list, so deleteTarget returns false for it.
-						if (i < list.m_count && (object) mt == list.m_data[i])
+						if (i < list.m_count && mt == list.m_data[i])
 						{
 							if (list.m_count == 1)
 							{
@@ -364,7 +364,7 @@ namespace com.ibm.disthub2.impl.matching
 									if (ii > 0)
 									{
 										FastVector[] tmplists = new FastVector[ii];
-										System.Array.Copy((System.Array) this.lists, 0, (System.Array) tmplists, 0, ii);
+										System.Array.Copy(lists, 0, tmplists, 0, ii);
 										this.lists = tmplists;
 									}
 									else

@@ -121,7 +121,7 @@ namespace com.ibm.disthub2.impl.matching
 			}
 		}
 
-		[LineNumberTable((ushort)61)]
+		[LineNumberTable(61)]
 		static EvalCache()
 		{
 			debug = new DebugObject("EvalCache");

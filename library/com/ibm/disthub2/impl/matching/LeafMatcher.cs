@@ -23,16 +23,16 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void get(string str, EvalContext ec, SearchResults sr)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, new object[] { (object)"get", (object)str, (object)ec, (object)sr });
+				debug.debug(-165922073994779L, new object[] { "get", str, ec, sr });
 			}
 			// A leaf matches unconditionally; every stored list goes to the results without
 			// looking at str or the context.
 			sr.addObjects(lists);
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"get");
+				debug.debug(-142394261359015L, "get");
 			}
 		}
 
@@ -40,16 +40,16 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal LeafMatcher()
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"LeafMatcher");
+				debug.debug(-165922073994779L, "LeafMatcher");
 			}
 			// One slot per target type; mt.type() is used directly as the index, so it must lie in
 			// 0..11.
 			lists = new FastVector[12];
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"LeafMatcher");
+				debug.debug(-142394261359015L, "LeafMatcher");
 			}
 		}
 
@@ -58,9 +58,9 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void put(string str, Conjunction c, MatchTarget mt, InternTable it, MatchTarget[] mtarr)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, new object[] { (object)"put", (object)str, (object)c, (object)mt, (object)it, (object)mtarr });
+				debug.debug(-165922073994779L, new object[] { "put", str, c, mt, it, mtarr });
 			}
 			int n = mt.type();
 			if (lists[n] == null)
@@ -71,9 +71,9 @@ namespace com.ibm.disthub2.impl.matching
 			// set before addElement grows the count.
 			mt.setIndex(lists[n].m_count);
 			lists[n].addElement(mt);
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"put");
+				debug.debug(-142394261359015L, "put");
 			}
 		}
 
@@ -83,9 +83,9 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void merge(LeafMatcher lm)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"merge", (object)lm);
+				debug.debug(-165922073994779L, "merge", lm);
 			}
 			for (int i = 0; i < lists.Length; i++)
 			{
@@ -101,9 +101,9 @@ namespace com.ibm.disthub2.impl.matching
 					}
 				}
 			}
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"merge");
+				debug.debug(-142394261359015L, "merge");
 			}
 		}
 
@@ -124,7 +124,7 @@ namespace com.ibm.disthub2.impl.matching
 					int index = mt.getIndex();
 					// Both checks guard against a stale or foreign index: nothing is removed
 					// unless the slot still holds this exact target.
-					if (index < fastVector.m_count && (object)mt == fastVector.m_data[index])
+					if (index < fastVector.m_count && mt == fastVector.m_data[index])
 					{
 						if (fastVector.m_count == 1)
 						{
@@ -137,7 +137,7 @@ namespace com.ibm.disthub2.impl.matching
 							// slot 1 and the count becomes 2.
 							MatchTarget matchTarget = (MatchTarget)fastVector.m_data[fastVector.m_count - 1];
 							matchTarget.setIndex(index);
-							fastVector.m_data[index] = (object)matchTarget;
+							fastVector.m_data[index] = matchTarget;
 							fastVector.m_count--;
 						}
 						// Clears the now-unused slot so the vector keeps no reference to a removed
@@ -157,14 +157,14 @@ namespace com.ibm.disthub2.impl.matching
 					}
 				}
 			}
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"remove", (object)lm);
+				debug.debug(-142394261359015L, "remove", lm);
 			}
 			return lm;
 		}
 
-		[LineNumberTable((ushort)55)]
+		[LineNumberTable(55)]
 		static LeafMatcher()
 		{
 			debug = new DebugObject("LeafMatcher");

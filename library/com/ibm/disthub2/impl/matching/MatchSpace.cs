@@ -47,13 +47,13 @@ namespace com.ibm.disthub2.impl.matching
                 else
                 {
                     int num1 = 0;
-                    while (num1 < ((Array)this.expr).Length)
+                    while (num1 < expr.Length)
                     {
-                        a = new java.lang.StringBuffer().append(a).append((object)this.expr[num1]).append(" ").toString();
+                        a = new java.lang.StringBuffer().append(a).append(this.expr[num1]).append(" ").toString();
                         num1++;
                     }
                 }
-                a = new java.lang.StringBuffer().append(a).append(") hasWilds = ").append(this.hasWilds).append(" target = ").append((object)this.origTarget).append("]").toString();
+                a = new java.lang.StringBuffer().append(a).append(") hasWilds = ").append(this.hasWilds).append(" target = ").append(origTarget).append("]").toString();
                 return a;
             }
         }
@@ -96,7 +96,7 @@ namespace com.ibm.disthub2.impl.matching
         public void put(string str1, string str2, string str3, MatchTarget mt, MatchTarget[] mtarr, Resolver r)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"put", (object)str1, (object)str2, (object)str3, (object)mt, (object)mtarr, (object)r);
+                MatchSpace.debug.debug(-165922073994779L, "put", str1, str2, str3, mt, mtarr, r);
             MatchSpace.SubscriptionPoint subscription;
             // A null or empty point name selects the default point. Any other name creates its
             // point on first use, so points are never removed by this class.
@@ -104,23 +104,23 @@ namespace com.ibm.disthub2.impl.matching
                 subscription = this.defaultSubPoint;
             else
             {
-                subscription = (MatchSpace.SubscriptionPoint)this.subPoints.get((object)str1);
+                subscription = (MatchSpace.SubscriptionPoint)this.subPoints.get(str1);
                 if (subscription == null)
                 {
                     subscription = new MatchSpace.SubscriptionPoint(this, this.admin);
-                    this.subPoints.put((object)str1, (object)subscription);
+                    this.subPoints.put(str1, subscription);
                 }
             }
             this.putInternal(subscription, str2, str3, mt, mtarr, r);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"put");
+                MatchSpace.debug.debug(-142394261359015L, "put");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void putInternal(MatchSpace.SubscriptionPoint sp, string str1, string str2, MatchTarget mt, MatchTarget[] mtarr, Resolver r)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"putInternal", (object)sp, (object)str1, (object)str2, (object)mt, (object)mtarr, (object)r);
+                MatchSpace.debug.debug(-165922073994779L, "putInternal", sp, str1, str2, mt, mtarr, r);
             // Topics are checked with '/' as the level separator, '+' and '#' as wildcards. The
             // result decides whether the matcher files the topic as wildcarded.
             bool hasWilds = TopicHandler.checkTopicSyntax(str1, '/', '+', '#');
@@ -129,7 +129,7 @@ namespace com.ibm.disthub2.impl.matching
             // An empty clone list is stored as null, so only subscriptions that produced clone
             // targets carry a vector. Removal passes the same value back.
             if (v.m_count == 0)
-                v = (FastVector)null;
+                v = null;
             // The matcher is updated before the bookkeeping table. If storing fails, for example
             // on a duplicate target, the matcher entry is rolled back so the two stay consistent.
             try
@@ -153,18 +153,18 @@ namespace com.ibm.disthub2.impl.matching
             }
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"putInternal");
+            MatchSpace.debug.debug(-142394261359015L, "putInternal");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public void put(string str1, string str2, MatchTarget mt, MatchTarget[] mtarr, Resolver r)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"put", (object)str1, (object)str2, (object)mt, (object)mtarr, (object)r);
+                MatchSpace.debug.debug(-165922073994779L, "put", str1, str2, mt, mtarr, r);
             this.putInternal(this.defaultSubPoint, str1, str2, mt, mtarr, r);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"put");
+            MatchSpace.debug.debug(-142394261359015L, "put");
         }
 
         /// <summary>
@@ -175,12 +175,12 @@ namespace com.ibm.disthub2.impl.matching
         private MatchSpace.SubscriptionPoint getSubPoint(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getSubPoint", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getSubPoint", str);
             MatchSpace.SubscriptionPoint subscriptionPoint = this.defaultSubPoint;
             if (str != null && str.Length > 0)
-                subscriptionPoint = (MatchSpace.SubscriptionPoint)this.subPoints.get((object)str);
+                subscriptionPoint = (MatchSpace.SubscriptionPoint)this.subPoints.get(str);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getSubPoint", (object)subscriptionPoint);
+                MatchSpace.debug.debug(-142394261359015L, "getSubPoint", subscriptionPoint);
             return subscriptionPoint;
         }
 
@@ -193,30 +193,30 @@ namespace com.ibm.disthub2.impl.matching
         private void storeSubscription(string str, Conjunction[] disj, bool hasWilds, MatchTarget mt, FastVector cloneTargets, FastHashtable ht)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"storeSubscription", (object)str, (object)disj, (object)new java.lang.Boolean(hasWilds), (object)mt, (object)ht);
+                MatchSpace.debug.debug(-165922073994779L, "storeSubscription", str, disj, new java.lang.Boolean(hasWilds), mt, ht);
             MatchSpace.Subscription subscription = new MatchSpace.Subscription(str, disj, hasWilds, mt, cloneTargets);
             // The same key rule must be used here and in removeSubscription, or an entry could not
             // be found again.
             string mtname = mt.getTargetName();
             if (mtname == null)
                 mtname = str;
-            FastHashtable fastHashtable = (FastHashtable)ht.get((object)mtname);
+            FastHashtable fastHashtable = (FastHashtable)ht.get(mtname);
             if (fastHashtable == null)
             {
                 fastHashtable = new FastHashtable();
-                ht.put((object)mtname, (object)fastHashtable);
+                ht.put(mtname, fastHashtable);
             }
-            if (fastHashtable.containsKey((object)mt))
+            if (fastHashtable.containsKey(mt))
             {
                 string s = ExceptionBuilder.buildReasonString(973908005, null);
                 throw new MatchingException(s);
             }
             else
             {
-                fastHashtable.put((object)mt, (object)subscription);
+                fastHashtable.put(mt, subscription);
                 if (!MatchSpace.debug.debugIt(64))
                     return;
-                MatchSpace.debug.debug(-142394261359015L, (object)"storeSubscription");
+                MatchSpace.debug.debug(-142394261359015L, "storeSubscription");
             }
         }
 
@@ -228,12 +228,12 @@ namespace com.ibm.disthub2.impl.matching
         private void removeInternal(MatchSpace.SubscriptionPoint sp, string str1, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"removeInternal", (object)sp, (object)str1, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "removeInternal", sp, str1, mt);
             MatchSpace.Subscription subscription = this.removeSubscription(sp.subscriptions, str1, mt);
             sp.subSpace.remove(subscription.topic, subscription.hasWilds, subscription.expr, subscription.origTarget, this.subExpr, subscription.cloneTargets);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"removeInternal");
+            MatchSpace.debug.debug(-142394261359015L, "removeInternal");
         }
 
         /// <summary>
@@ -245,14 +245,14 @@ namespace com.ibm.disthub2.impl.matching
         private MatchSpace.Subscription removeSubscription(FastHashtable ht, string str, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"removeSubscription", (object)ht, (object)str, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "removeSubscription", ht, str, mt);
             string mtname = mt.getTargetName();
             if (mtname == null)
                 mtname = str;
-            MatchSpace.Subscription subscription = (MatchSpace.Subscription)null;
-            FastHashtable fastHashtable = (FastHashtable)ht.get((object)mtname);
+            MatchSpace.Subscription subscription = null;
+            FastHashtable fastHashtable = (FastHashtable)ht.get(mtname);
             if (fastHashtable != null)
-                subscription = (MatchSpace.Subscription)fastHashtable.remove((object)mt);
+                subscription = (MatchSpace.Subscription)fastHashtable.remove(mt);
             if (subscription == null)
             {
                 string s = ExceptionBuilder.buildReasonString(61872650, new object[] { str, mt });
@@ -261,10 +261,10 @@ namespace com.ibm.disthub2.impl.matching
             else
             {
                 if (fastHashtable.size() == 0)
-                    ht.remove((object)mtname);
+                    ht.remove(mtname);
                 if (!MatchSpace.debug.debugIt(64))
                     return subscription;
-                MatchSpace.debug.debug(-142394261359015L, (object)"removeSubscription", (object)subscription);
+                MatchSpace.debug.debug(-142394261359015L, "removeSubscription", subscription);
                 return subscription;
             }
         }
@@ -277,7 +277,7 @@ namespace com.ibm.disthub2.impl.matching
         private void getAllMatchTargetsInternal(FastHashtable subs, FastVector fv)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargetsInternal", (object)subs, (object)fv);
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargetsInternal", subs, fv);
             java.util.Enumeration enumeration1 = subs.elements();
             while (enumeration1.hasMoreElements())
             {
@@ -286,12 +286,12 @@ namespace com.ibm.disthub2.impl.matching
                 while (enumeration2.hasMoreElements())
                 {
                     MatchTarget mt = (MatchTarget)enumeration2.nextElement();
-                    fv.addElement((object)mt);
+                    fv.addElement(mt);
                 }
             }
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargetsInternal");
+            MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargetsInternal");
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace com.ibm.disthub2.impl.matching
         private int getNumberOfMatchTargetsInternal(FastHashtable subs)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getNumberOfMatchTargetsInternal", (object)subs);
+                MatchSpace.debug.debug(-165922073994779L, "getNumberOfMatchTargetsInternal", subs);
             int i = 0;
             java.util.Enumeration enumeration = subs.elements();
             while (enumeration.hasMoreElements())
@@ -310,7 +310,7 @@ namespace com.ibm.disthub2.impl.matching
                 i += fastHashtable.size();
             }
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getNumberOfMatchTargetsInternal", (object)new java.lang.Integer(i));
+                MatchSpace.debug.debug(-142394261359015L, "getNumberOfMatchTargetsInternal", new java.lang.Integer(i));
             return i;
         }
 
@@ -322,20 +322,20 @@ namespace com.ibm.disthub2.impl.matching
         private void getAllMatchTargetsForTopicInternal(FastHashtable subs, string str, FastVector fv)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargetsForTopicInternal", (object)subs, (object)str, (object)fv);
-            FastHashtable fastHashtable = (FastHashtable)subs.get((object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargetsForTopicInternal", subs, str, fv);
+            FastHashtable fastHashtable = (FastHashtable)subs.get(str);
             if (fastHashtable != null)
             {
                 java.util.Enumeration enumeration = fastHashtable.keys();
                 while (enumeration.hasMoreElements())
                 {
                     MatchTarget mt = (MatchTarget)enumeration.nextElement();
-                    fv.addElement((object)mt);
+                    fv.addElement(mt);
                 }
             }
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargetsForTopicInternal");
+            MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargetsForTopicInternal");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -347,13 +347,13 @@ namespace com.ibm.disthub2.impl.matching
             this.subPoints = new FastHashtable();
             this.subExpr = new InternTable();
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)nameof(MatchSpace));
+                MatchSpace.debug.debug(-165922073994779L, nameof(MatchSpace));
             // The default point is also registered under the empty name. That way the whole-space
             // listings and topic lookups include it, and getAllSubscriptionPoints reports it.
-            this.subPoints.put((object)"", (object)this.defaultSubPoint);
+            this.subPoints.put("", defaultSubPoint);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)nameof(MatchSpace));
+            MatchSpace.debug.debug(-142394261359015L, nameof(MatchSpace));
         }
 
         /// <summary>
@@ -373,39 +373,39 @@ namespace com.ibm.disthub2.impl.matching
         public void put(string str1, string str2, string str3, MatchTarget mt, MatchTarget[] mtarr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"put", (object)str1, (object)str2, (object)str3, (object)mt, (object)mtarr);
-            this.put(str1, str2, str3, mt, mtarr, (Resolver)null);
+                MatchSpace.debug.debug(-165922073994779L, "put", str1, str2, str3, mt, mtarr);
+            this.put(str1, str2, str3, mt, mtarr, null);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"put");
+            MatchSpace.debug.debug(-142394261359015L, "put");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void put(string str1, string str2, MatchTarget mt, MatchTarget[] mtarr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"put", (object)str1, (object)str2, (object)mt, (object)mtarr);
-            this.put(str1, str2, mt, mtarr, (Resolver)null);
+                MatchSpace.debug.debug(-165922073994779L, "put", str1, str2, mt, mtarr);
+            this.put(str1, str2, mt, mtarr, null);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"put");
+            MatchSpace.debug.debug(-142394261359015L, "put");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public void putAdmin(string str, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"putAdmin", (object)str, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "putAdmin", str, mt);
             // Admin entries are kept in their own table and in the AdminSpace, separate from all
             // subscription points. They carry no selector expression and no clone targets.
             bool hasWilds = TopicHandler.checkTopicSyntax(str, '/', '+', '#');
             // The table is updated first. A duplicate throws here before the AdminSpace is
             // changed.
-            this.storeSubscription(str, (Conjunction[])null, hasWilds, mt, (FastVector)null, this.adminSubs);
+            this.storeSubscription(str, null, hasWilds, mt, null, this.adminSubs);
             this.admin.put(str, hasWilds, mt);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"putAdmin");
+            MatchSpace.debug.debug(-142394261359015L, "putAdmin");
         }
 
         /// <summary>
@@ -416,31 +416,31 @@ namespace com.ibm.disthub2.impl.matching
         public void get(string str1, string str2, EvalContext ec, SearchResults sr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"get", (object)str1, (object)str2, (object)ec, (object)sr);
+                MatchSpace.debug.debug(-165922073994779L, "get", str1, str2, ec, sr);
             MatchSpace.SubscriptionPoint subPoint = this.getSubPoint(str1);
             if (subPoint != null)
                 subPoint.subSpace.get(str2, ec, sr);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"get");
+            MatchSpace.debug.debug(-142394261359015L, "get");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void get(string str, EvalContext ec, SearchResults sr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"get", (object)str, (object)ec, (object)sr);
+                MatchSpace.debug.debug(-165922073994779L, "get", str, ec, sr);
             this.defaultSubPoint.subSpace.get(str, ec, sr);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"get");
+            MatchSpace.debug.debug(-142394261359015L, "get");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void getAdmin(string str, SearchResults sr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAdmin", (object)str, (object)sr);
+                MatchSpace.debug.debug(-165922073994779L, "getAdmin", str, sr);
             // Admin lookup. An entry with no cache goes straight to the locked path.
             AdminSpace.CacheEntry entry = this.admin.get(str);
             if (entry == null)
@@ -448,7 +448,7 @@ namespace com.ibm.disthub2.impl.matching
                 this.pessimisticGetAdmin(str, sr);
                 if (!MatchSpace.debug.debugIt(64))
                     return;
-                MatchSpace.debug.debug(-142394261359015L, (object)"getAdmin");
+                MatchSpace.debug.debug(-142394261359015L, "getAdmin");
             }
             else
             {
@@ -462,29 +462,29 @@ namespace com.ibm.disthub2.impl.matching
                     this.pessimisticGetAdmin(str, sr);
                     if (!MatchSpace.debug.debugIt(64))
                         return;
-                    MatchSpace.debug.debug(-142394261359015L, (object)"getAdmin");
+                    MatchSpace.debug.debug(-142394261359015L, "getAdmin");
                 }
                 else if (num1 != entry.wildGeneration || entry.consolidated == null)
                 {
                     this.pessimisticGetAdmin(str, sr);
                     if (!MatchSpace.debug.debugIt(64))
                         return;
-                    MatchSpace.debug.debug(-142394261359015L, (object)"getAdmin");
+                    MatchSpace.debug.debug(-142394261359015L, "getAdmin");
                 }
                 else
                 {
                     // Taking and at once releasing the lock on the results object waits for any
                     // thread still holding it, and on this runtime it also acts as a memory
                     // barrier before the lock-free read below.
-                    Monitor.Enter((object)sr);
-                    Monitor.Exit((object)sr);
+                    Monitor.Enter(sr);
+                    Monitor.Exit(sr);
                     // Only format errors and Java runtime exceptions or errors are caught and
                     // held. Any other exception propagates unchanged and skips the generation
                     // check.
                     Exception innerException = null;
                     try
                     {
-                        entry.consolidated.get(str, (EvalContext)null, sr);
+                        entry.consolidated.get(str, null, sr);
                     }
                     catch (BadMessageFormatMatchingException ex)
                     {
@@ -524,7 +524,7 @@ namespace com.ibm.disthub2.impl.matching
                     {
                         if (!MatchSpace.debug.debugIt(64))
                             return;
-                        MatchSpace.debug.debug(-142394261359015L, (object)"getAdmin");
+                        MatchSpace.debug.debug(-142394261359015L, "getAdmin");
                     }
                 }
             }
@@ -538,11 +538,11 @@ namespace com.ibm.disthub2.impl.matching
         private void pessimisticGetAdmin(string str, SearchResults sr)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"pessimisticGetAdmin", (object)str, (object)sr);
+                MatchSpace.debug.debug(-165922073994779L, "pessimisticGetAdmin", str, sr);
             try
             {
                 AdminSpace.CacheEntry locked = this.admin.getLocked(str);
-                locked.consolidated.get(str, (EvalContext)null, sr);
+                locked.consolidated.get(str, null, sr);
             }
             catch (BadMessageFormatMatchingException e)
             {
@@ -551,14 +551,14 @@ namespace com.ibm.disthub2.impl.matching
             }
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"pessimisticGetAdmin");
+            MatchSpace.debug.debug(-142394261359015L, "pessimisticGetAdmin");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public void remove(MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"remove", (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "remove", mt);
             // The target name is used as the lookup key. The removal still fails if the entry was
             // stored under its topic because the target had no name.
             string subPointId = mt.getTargetName();
@@ -574,7 +574,7 @@ namespace com.ibm.disthub2.impl.matching
                 this.removeInternal(this.defaultSubPoint, subPointId, mt);
                 if (!MatchSpace.debug.debugIt(64))
                     return;
-                MatchSpace.debug.debug(-142394261359015L, (object)"remove");
+                MatchSpace.debug.debug(-142394261359015L, "remove");
             }
         }
 
@@ -582,18 +582,18 @@ namespace com.ibm.disthub2.impl.matching
         public void remove(string str, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"remove", (object)str, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "remove", str, mt);
             this.removeInternal(this.defaultSubPoint, str, mt);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"remove");
+            MatchSpace.debug.debug(-142394261359015L, "remove");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public void remove(string str1, string str2, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"remove", (object)str1, (object)str2, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "remove", str1, str2, mt);
             MatchSpace.SubscriptionPoint subscriptionPoint = this.getSubPoint(str1);
             // An unknown point is reported with the same reason as a missing subscription.
             if (subscriptionPoint == null)
@@ -606,7 +606,7 @@ namespace com.ibm.disthub2.impl.matching
                 this.removeInternal(subscriptionPoint, str2, mt);
                 if (!MatchSpace.debug.debugIt(64))
                     return;
-                MatchSpace.debug.debug(-142394261359015L, (object)"remove");
+                MatchSpace.debug.debug(-142394261359015L, "remove");
             }
         }
 
@@ -614,7 +614,7 @@ namespace com.ibm.disthub2.impl.matching
         public void removeAdmin(MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"removeAdmin", (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "removeAdmin", mt);
             string subId = mt.getTargetName();
             if (subId == null)
             {
@@ -625,7 +625,7 @@ namespace com.ibm.disthub2.impl.matching
             {
                 this.removeAdmin(subId, mt);
                 if (MatchSpace.debug.debugIt(64))
-                    MatchSpace.debug.debug(-142394261359015L, (object)"removeAdmin");
+                    MatchSpace.debug.debug(-142394261359015L, "removeAdmin");
             }
         }
 
@@ -633,21 +633,21 @@ namespace com.ibm.disthub2.impl.matching
         public void removeAdmin(string str, MatchTarget mt)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"removeAdmin", (object)str, (object)mt);
+                MatchSpace.debug.debug(-165922073994779L, "removeAdmin", str, mt);
             // Removal from the table runs first, so a missing entry throws before the AdminSpace
             // is touched.
             MatchSpace.Subscription subscription = this.removeSubscription(this.adminSubs, str, mt);
             this.admin.remove(subscription.topic, subscription.hasWilds, subscription.origTarget);
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"removeAdmin");
+            MatchSpace.debug.debug(-142394261359015L, "removeAdmin");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
         public java.util.Enumeration getAllMatchTargets(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargets", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargets", str);
             FastVector fastVector = new FastVector();
             MatchSpace.SubscriptionPoint subPoint = this.getSubPoint(str);
             if (subPoint != null)
@@ -655,7 +655,7 @@ namespace com.ibm.disthub2.impl.matching
             java.util.Enumeration enumeration = fastVector.elements();
             if (!MatchSpace.debug.debugIt(64))
                 return enumeration;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargets", (object)enumeration);
+            MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargets", enumeration);
             return enumeration;
         }
 
@@ -663,7 +663,7 @@ namespace com.ibm.disthub2.impl.matching
         public java.util.Enumeration getAllMatchTargets()
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargets");
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargets");
             FastVector fastVector = new FastVector();
             java.util.Enumeration enumeration1 = this.subPoints.elements();
             while (enumeration1.hasMoreElements())
@@ -671,7 +671,7 @@ namespace com.ibm.disthub2.impl.matching
             java.util.Enumeration enumeration2 = fastVector.elements();
             if (!MatchSpace.debug.debugIt(64))
                 return enumeration2;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargets", (object)enumeration2);
+            MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargets", enumeration2);
             return enumeration2;
         }
 
@@ -683,11 +683,11 @@ namespace com.ibm.disthub2.impl.matching
         public java.util.Enumeration getAllSubscriptionPoints()
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllSubscriptionPoints");
+                MatchSpace.debug.debug(-165922073994779L, "getAllSubscriptionPoints");
             java.util.Enumeration enumeration = this.subPoints.keys();
             if (!MatchSpace.debug.debugIt(64))
                 return enumeration;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllSubscriptionPoints", (object)enumeration);
+            MatchSpace.debug.debug(-142394261359015L, "getAllSubscriptionPoints", enumeration);
             return enumeration;
         }
 
@@ -695,13 +695,13 @@ namespace com.ibm.disthub2.impl.matching
         public java.util.Enumeration getAllAdminMatchTargets()
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllAdminMatchTargets");
+                MatchSpace.debug.debug(-165922073994779L, "getAllAdminMatchTargets");
             FastVector fastVector = new FastVector();
             this.getAllMatchTargetsInternal(this.adminSubs, fastVector);
             java.util.Enumeration enumeration = fastVector.elements();
             if (!MatchSpace.debug.debugIt(64))
                 return enumeration;
-            MatchSpace.debug.debug(-142394261359015L, (object)"getAllAdminMatchTargets", (object)enumeration);
+            MatchSpace.debug.debug(-142394261359015L, "getAllAdminMatchTargets", enumeration);
             return enumeration;
         }
 
@@ -709,13 +709,13 @@ namespace com.ibm.disthub2.impl.matching
         public int getNumberOfMatchTargets(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getNumberOfMatchTargets", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getNumberOfMatchTargets", str);
             MatchSpace.SubscriptionPoint subPoint = this.getSubPoint(str);
             int num = 0;
             if (subPoint != null)
                 num = this.getNumberOfMatchTargetsInternal(subPoint.subscriptions);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getNumberOfMatchTargets", (object)new java.lang.Integer(num));
+                MatchSpace.debug.debug(-142394261359015L, "getNumberOfMatchTargets", new java.lang.Integer(num));
             return num;
         }
 
@@ -723,10 +723,10 @@ namespace com.ibm.disthub2.impl.matching
         public int getNumberOfAdminMatchTargets()
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getNumberOfAdminMatchTargets");
+                MatchSpace.debug.debug(-165922073994779L, "getNumberOfAdminMatchTargets");
             int i = this.getNumberOfMatchTargetsInternal(this.adminSubs);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getNumberOfAdminMatchTargets", (object)new java.lang.Integer(i));
+                MatchSpace.debug.debug(-142394261359015L, "getNumberOfAdminMatchTargets", new java.lang.Integer(i));
             return i;
         }
 
@@ -738,13 +738,13 @@ namespace com.ibm.disthub2.impl.matching
         public FastVector getAllMatchTargetsForTopic(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargetsForTopic", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargetsForTopic", str);
             FastVector fastVector = new FastVector();
             java.util.Enumeration enumeration = this.subPoints.elements();
             while (enumeration.hasMoreElements())
                 this.getAllMatchTargetsForTopicInternal(((MatchSpace.SubscriptionPoint)enumeration.nextElement()).subscriptions, str, fastVector);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargetsForTopic", (object)fastVector);
+                MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargetsForTopic", fastVector);
             return fastVector;
         }
 
@@ -752,13 +752,13 @@ namespace com.ibm.disthub2.impl.matching
         public FastVector getAllMatchTargetsForTopic(string str1, string str2)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllMatchTargetsForTopic", (object)str1, (object)str2);
+                MatchSpace.debug.debug(-165922073994779L, "getAllMatchTargetsForTopic", str1, str2);
             FastVector fastVector = new FastVector();
             MatchSpace.SubscriptionPoint subPoint = this.getSubPoint(str1);
             if (subPoint != null)
                 this.getAllMatchTargetsForTopicInternal(subPoint.subscriptions, str2, fastVector);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getAllMatchTargetsForTopic", (object)fastVector);
+                MatchSpace.debug.debug(-142394261359015L, "getAllMatchTargetsForTopic", fastVector);
             return fastVector;
         }
 
@@ -766,11 +766,11 @@ namespace com.ibm.disthub2.impl.matching
         public FastVector getAllAdminMatchTargetsForTopic(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"getAllAdminMatchTargetsForTopic", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "getAllAdminMatchTargetsForTopic", str);
             FastVector fastVector = new FastVector();
             this.getAllMatchTargetsForTopicInternal(this.adminSubs, str, fastVector);
             if (MatchSpace.debug.debugIt(64))
-                MatchSpace.debug.debug(-142394261359015L, (object)"getAllAdminMatchTargetsForTopic", (object)fastVector);
+                MatchSpace.debug.debug(-142394261359015L, "getAllAdminMatchTargetsForTopic", fastVector);
             return fastVector;
         }
 
@@ -782,7 +782,7 @@ namespace com.ibm.disthub2.impl.matching
         public void clear(string str)
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"clear", (object)str);
+                MatchSpace.debug.debug(-165922073994779L, "clear", str);
             MatchSpace.SubscriptionPoint subPoint = this.getSubPoint(str);
             if (subPoint != null)
             {
@@ -791,7 +791,7 @@ namespace com.ibm.disthub2.impl.matching
             }
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"clear");
+            MatchSpace.debug.debug(-142394261359015L, "clear");
         }
 
         /// <summary>
@@ -802,12 +802,12 @@ namespace com.ibm.disthub2.impl.matching
         public void clearAdmin()
         {
             if (MatchSpace.debug.debugIt(32))
-                MatchSpace.debug.debug(-165922073994779L, (object)"clearAdmin");
+                MatchSpace.debug.debug(-165922073994779L, "clearAdmin");
             this.admin.clear();
             this.adminSubs.clear();
             if (!MatchSpace.debug.debugIt(64))
                 return;
-            MatchSpace.debug.debug(-142394261359015L, (object)"clearAdmin");
+            MatchSpace.debug.debug(-142394261359015L, "clearAdmin");
         }
 
         /// <summary>

@@ -272,7 +272,7 @@ namespace com.ibm.disthub2.impl.matching
 		public void setMessage(MessageHandle mh)
 		{
 			// Clearing msg makes getIdentifierValue read only from the handle.
-			handle = (MessageDataHandle)mh;
+			handle = mh;
 			msg = null;
 		}
 
@@ -343,7 +343,7 @@ namespace com.ibm.disthub2.impl.matching
 			return fmtMsgAccess(identifier.name, j);
 		}
 
-		[LineNumberTable((ushort)46)]
+		[LineNumberTable(46)]
 		static MatchingContext()
 		{
 			debug = new DebugObject("MatchingContext");

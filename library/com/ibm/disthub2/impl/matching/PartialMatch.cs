@@ -28,9 +28,9 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal PartialMatch get(string str)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"get", (object)str);
+				debug.debug(-165922073994779L, "get", str);
 			}
 			// Length drives the ordered insert: a walk stops as soon as the next key is longer
 			// than this one.
@@ -38,11 +38,11 @@ namespace com.ibm.disthub2.impl.matching
 			PartialMatch next_pmatch = this;
 			while (true)
 			{
-				if (String.instancehelper_equals(next_pmatch.key, (object)str))
+				if (String.instancehelper_equals(next_pmatch.key, str))
 				{
-					if (debug.debugIt((int)64))
+					if (debug.debugIt(64))
 					{
-						debug.debug((long)-142394261359015L, (object)"get", (object)next_pmatch);
+						debug.debug(-142394261359015L, "get", next_pmatch);
 					}
 					return next_pmatch;
 				}
@@ -55,9 +55,9 @@ namespace com.ibm.disthub2.impl.matching
 				next_pmatch = next_pmatch.next;
 			}
 			next_pmatch.next = new PartialMatch(str, next_pmatch.next);
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"get", (object)next_pmatch.next);
+				debug.debug(-142394261359015L, "get", next_pmatch.next);
 			}
 			return next_pmatch.next;
 		}
@@ -68,14 +68,14 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool isEmpty()
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"isEmpty");
+				debug.debug(-165922073994779L, "isEmpty");
 			}
 			int empty = ((keylen <= 0 || hashChild != null || starChild != null) ? 0 : 1);
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"isEmpty", (object)new java.lang.Boolean(empty != 0 ? true : false));
+				debug.debug(-142394261359015L, "isEmpty", new java.lang.Boolean(empty != 0 ? true : false));
 			}
 			return empty != 0;
 		}
@@ -86,9 +86,9 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void @remove(PartialMatch pmatch)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"remove", (object)pmatch);
+				debug.debug(-165922073994779L, "remove", pmatch);
 			}
 			if (pmatch == this)
 			{
@@ -104,9 +104,9 @@ namespace com.ibm.disthub2.impl.matching
 				if (next_pmatch.next == pmatch)
 				{
 					next_pmatch.next = pmatch.next;
-					if (debug.debugIt((int)64))
+					if (debug.debugIt(64))
 					{
-						debug.debug((long)-142394261359015L, (object)"remove");
+						debug.debug(-142394261359015L, "remove");
 					}
 					return;
 				}
@@ -123,14 +123,14 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool isEmptyChain()
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"isEmptyChain");
+				debug.debug(-165922073994779L, "isEmptyChain");
 			}
 			int empty = ((next != null || hashChild != null || starChild != null) ? 0 : 1);
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"isEmptyChain", (object)new java.lang.Boolean(empty != 0 ? true : false));
+				debug.debug(-142394261359015L, "isEmptyChain", new java.lang.Boolean(empty != 0 ? true : false));
 			}
 			return empty != 0;
 		}
@@ -140,20 +140,20 @@ namespace com.ibm.disthub2.impl.matching
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private PartialMatch(string str, PartialMatch pmatch)
 		{
-			if (debug.debugIt((int)32))
+			if (debug.debugIt(32))
 			{
-				debug.debug((long)-165922073994779L, (object)"PartialMatch", (object)str, (object)pmatch);
+				debug.debug(-165922073994779L, "PartialMatch", str, pmatch);
 			}
 			key = str;
 			keylen = String.instancehelper_length(str);
 			next = pmatch;
-			if (debug.debugIt((int)64))
+			if (debug.debugIt(64))
 			{
-				debug.debug((long)-142394261359015L, (object)"PartialMatch");
+				debug.debug(-142394261359015L, "PartialMatch");
 			}
 		}
 
-		[LineNumberTable((ushort)15)]
+		[LineNumberTable(15)]
 		static PartialMatch()
 		{
 			debug = new DebugObject("PartialMatch");

@@ -72,17 +72,17 @@ namespace com.ibm.disthub2.impl.matching
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, "put", (object)new object[]
-				{
-					id, 
-					new java.lang.Boolean(wild), 
-					selector, 
-					target, 
-					joinTargets, 
-					resolver, 
-					interns, 
-					replicas
-				});
+				debug.debug(-165922073994779L, "put", new object[]
+                {
+                    id,
+                    new java.lang.Boolean(wild),
+                    selector,
+                    target,
+                    joinTargets,
+                    resolver,
+                    interns,
+                    replicas
+                });
 			}
 			Conjunction[] conjunctions = null;
 			if (selector != null && java.lang.String.instancehelper_length(java.lang.String.instancehelper_trim(selector)) != 0)
@@ -280,7 +280,7 @@ namespace com.ibm.disthub2.impl.matching
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, "put", (object)conjunctions);
+				debug.debug(-142394261359015L, "put", conjunctions);
 			}
 			return conjunctions;
 		}

@@ -71,10 +71,10 @@ namespace com.ibm.disthub2.impl.multicast
 				// on it being atomic with them.
 				while (keyStack.size() > 0)
 				{
-					long l2 = (long) ((System.Int64) keyStack.remove(0));
+					long l2 = (System.Int64)keyStack.remove(0);
 					if (l == l2)
-						return (byte[]) keys.remove((System.Int64) l2);
-					keys.remove((System.Int64) l2);
+						return (byte[]) keys.remove(l2);
+					keys.remove(l2);
 				}
 				return null;
 			}
@@ -88,8 +88,8 @@ namespace com.ibm.disthub2.impl.multicast
 			{
 				lock (enclosingInstance)
 				{
-					keys.put((System.Int64) l, barr);
-					keyStack.add((System.Int64) l);
+					keys.put(l, barr);
+					keyStack.add(l);
 					System.Threading.Monitor.PulseAll(enclosingInstance);
 				}
 			}
@@ -109,19 +109,19 @@ namespace com.ibm.disthub2.impl.multicast
 			{
 				lock (enclosingInstance)
 				{
-					if (keys.containsKey((System.Int64) l))
+					if (keys.containsKey(l))
 						return true;
 					try
 					{
 						// TimeSpan ticks are 100 ns, so 10000 * 15000 ticks is a 15 second wait.
-						System.Threading.Monitor.Wait(enclosingInstance, new System.TimeSpan((System.Int64) 10000 * (long) 15000));
+						System.Threading.Monitor.Wait(enclosingInstance, new System.TimeSpan(10000 * (long) 15000));
 					}
 					catch (System.Threading.ThreadInterruptedException e)
 					{
 					}
 					// Checks again after the wait, because the pulse may have come from adding a
 					// different key, and the wait may simply have timed out.
-					return keys.containsKey((System.Int64) l);
+					return keys.containsKey(l);
 				}
 			}
 		}
@@ -440,7 +440,7 @@ namespace com.ibm.disthub2.impl.multicast
 				debug.debug(-165922073994779L, "setNewKey");
 			}
 			bool b;
-			if (keyManager != null && keyManager.keys.containsKey((System.Int64) newKeyVersion))
+			if (keyManager != null && keyManager.keys.containsKey(newKeyVersion))
 			{
 				timeStamp = newKeyVersion;
 				// getKey drops any older pending keys and returns the key numbered newKeyVersion.

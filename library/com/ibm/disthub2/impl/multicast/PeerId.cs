@@ -58,7 +58,7 @@ namespace com.ibm.disthub2.impl.multicast
 		public override System.String ToString()
 		{
 			// Gives "address:port". It throws if srcip is null.
-			return (System.String) ((System.Text.StringBuilder) new System.Text.StringBuilder(srcip.ToString()).Append(":").Append(srcport)).ToString();
+			return new System.Text.StringBuilder(srcip.ToString()).Append(":").Append(srcport).ToString();
 		}
 		
 		public override int GetHashCode()

@@ -36,7 +36,7 @@ namespace com.ibm.disthub2.impl.multicast
 			// The throwable is only written when one was supplied and level 2 debugging is on.
 			if (global::com.ibm.disthub2.impl.multicast.RMMLogListener.debug.debugIt(2) && t != null)
 			{
-				global::com.ibm.disthub2.impl.multicast.RMMLogListener.debug.debug(2, (object) t);
+				global::com.ibm.disthub2.impl.multicast.RMMLogListener.debug.debug(2, t);
 			}
 		}
 		

@@ -88,7 +88,7 @@ namespace com.ibm.disthub2.impl.net {
                 "java.io.IOException"})]
         public static global::java.net.Socket createSocket(string str1, string str2, int i, BaseConfig bc) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, "createSocket", str1, str2, ((java.lang.Object)(new java.lang.Integer(i))));
+                debug.debug(-165922073994779L, "createSocket", str1, str2, new java.lang.Integer(i));
             }
             // str1 must be a family registered through register. An unknown name yields no entry,
             // and the field access below then throws.
@@ -131,7 +131,7 @@ namespace com.ibm.disthub2.impl.net {
                 "java.io.IOException"})]
         public static global::java.net.ServerSocket createServerSocket(string str, int i, SocketThreadPool stp) {
             if (debug.debugIt(32)) {
-                debug.debug(-165922073994779L, "createServerSocket", str, ((java.lang.Object)(new java.lang.Integer(i))));
+                debug.debug(-165922073994779L, "createServerSocket", str, new java.lang.Integer(i));
             }
             SocketFamilyManager.Entry entry = ((SocketFamilyManager.Entry)(nameTable.get(str)));
             // Only families registered with a server factory name can create server sockets. The

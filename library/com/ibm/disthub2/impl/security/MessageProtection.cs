@@ -223,7 +223,7 @@ namespace com.ibm.disthub2.impl.security
 				encryptCBC(encryptContext, null, barr, 0, blockSize(), barr, 0);
 				for (int i = 0; i < i2; i++)
 				{
-					barr3[i3++] = (byte) (sbyte) ((int) (sbyte) barr[i] ^ (int) (sbyte) barr2[i1++]);
+					barr3[i3++] = (byte) (sbyte) ((sbyte)barr[i] ^ (sbyte)barr2[i1++]);
 					barr[i] = (byte) (sbyte) barr3[i3 - 1];
 				}
 				return ;
@@ -296,8 +296,8 @@ namespace com.ibm.disthub2.impl.security
 				encryptCBC(decrptContext, null, barr, 0, blockSize(), barr, 0);
 				for (int i = 0; i < i2; i++)
 				{
-					barr3[i3++] = (byte) ((int) (sbyte) barr[i] ^ (int) (sbyte) barr2[i1]);
-					barr[i] = (byte) barr2[i1];
+					barr3[i3++] = (byte) ((sbyte)barr[i] ^ (sbyte)barr2[i1]);
+					barr[i] = barr2[i1];
 					i1++;
 				}
 				return ;
@@ -328,7 +328,7 @@ namespace com.ibm.disthub2.impl.security
 			// ciphertext block that encrypt overwrote.
 			for (int i = 0; i < i4; i++)
 			{
-				barr3[i3 + i5 + i] = (byte) ((int) (sbyte) barr3[i3 + i6 + i] ^ (int) (sbyte) barr2[i1 + i5 + i]);
+				barr3[i3 + i5 + i] = (byte) ((sbyte)barr3[i3 + i6 + i] ^ (sbyte)barr2[i1 + i5 + i]);
 				barr3[i3 + i6 + i] = (byte) (sbyte) barr2[i1 + i5 + i];
 			}
 			// The rebuilt block is decrypted in place with barr as the chaining block to give the
@@ -350,12 +350,12 @@ namespace com.ibm.disthub2.impl.security
 		
 		public void  encrypt(System.Object encryptContext, byte[] barr1, int i1, int i2, byte[] barr2, int i3)
 		{
-			encrypt(encryptContext, (byte[]) null, barr1, i1, i2, barr2, i3);
+			encrypt(encryptContext, null, barr1, i1, i2, barr2, i3);
 		}
 		
 		public void  decrypt(System.Object decrptContext, byte[] barr1, int i1, int i2, byte[] barr2, int i3)
 		{
-			decrypt(decrptContext, (byte[]) null, barr1, i1, i2, barr2, i3);
+			decrypt(decrptContext, null, barr1, i1, i2, barr2, i3);
 		}
 		
 		/// <summary> This method will compare two byte[].  It can be useful

@@ -40,12 +40,12 @@ namespace com.ibm.disthub2.impl.security {
 
 		public static short getShort(byte[] barr, int i)
 		{
-			return (short)((int)(sbyte)barr[i] << 8 | 255 & (int)(sbyte)barr[i + 1]);
+			return (short)((sbyte)barr[i] << 8 | 255 & (sbyte)barr[i + 1]);
 		}
 
 		public static void putShort(short s, byte[] barr, int i)
 		{
-			int num = (int)s;
+			int num = s;
 			barr[i] = (byte)(num >> 8);
 			barr[i + 1] = (byte)num;
 		}
@@ -68,8 +68,8 @@ namespace com.ibm.disthub2.impl.security {
 				{
 					break;
 				}
-				stringBuffer.append(MsgUtil.HEX[(int)(sbyte)barr[offset] >> 4 & 15]);
-				stringBuffer.append(MsgUtil.HEX[(int)(sbyte)barr[offset] & 15]);
+				stringBuffer.append(MsgUtil.HEX[(sbyte)barr[offset] >> 4 & 15]);
+				stringBuffer.append(MsgUtil.HEX[(sbyte)barr[offset] & 15]);
 				offset++;
 			}
 			return stringBuffer.toString();

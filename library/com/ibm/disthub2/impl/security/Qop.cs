@@ -144,7 +144,7 @@ namespace com.ibm.disthub2.impl.security {
 		}
 
 		public static bool isPrivate(byte b) {
-			int i = (int)b;
+			int i = b;
 			if (debug.debugIt(DEBUG_METHOD))
 				debug.debug(METHOD_DEBUG_ID, "isPrivate", new java.lang.Byte( (byte) i));
 			// Privacy is tested by all its bits, so a value that only carries integrity bits does
@@ -156,7 +156,7 @@ namespace com.ibm.disthub2.impl.security {
 		}
 
 		public static bool isMessageIntegrity(byte b) {
-			int i = (int)b;
+			int i = b;
 			if (debug.debugIt(DEBUG_METHOD))
 				debug.debug(METHOD_DEBUG_ID, "isMessageIntegrity", new java.lang.Byte( (byte) i));
 			bool b_ = ((i & QOP_MINTEGRITY)==QOP_MINTEGRITY);
@@ -166,7 +166,7 @@ namespace com.ibm.disthub2.impl.security {
 		}
 
 		public static bool isChannelIntegrity(byte b) {
-			int i = (int)b;
+			int i = b;
 			if (debug.debugIt(DEBUG_METHOD))
 				debug.debug(METHOD_DEBUG_ID, "isChannelIntegrity", new java.lang.Byte( (byte) i));
 			bool b_ = ((i & QOP_CINTEGRITY)==QOP_CINTEGRITY);
@@ -176,7 +176,7 @@ namespace com.ibm.disthub2.impl.security {
 		}
 
 		public static bool isNoProtection(byte b) {
-			int i = (int)b;
+			int i = b;
 			if (debug.debugIt(DEBUG_METHOD))
 				debug.debug(METHOD_DEBUG_ID, "isNoProtection", new java.lang.Byte( (byte) i));
 			// Exact match, unlike the other tests, since none is not a bit that other levels
@@ -273,7 +273,7 @@ namespace com.ibm.disthub2.impl.security {
 			if (debug.debugIt(DEBUG_METHOD))
 				debug.debug(METHOD_DEBUG_ID, "checkIntegrity", barr, sc, new java.lang.Boolean( i1 != 0));
 
-			int qop = (int)barr[MTIDX];
+			int qop = barr[MTIDX];
 			if ((qop!=QOP_NONE) && (qop!=QOP_CINTEGRITY) && (qop!=QOP_MINTEGRITY) && (qop!=QOP_PRIVACY)) {
 				String s1 = ExceptionBuilder.buildReasonString(-1470561016, new object[]{new java.lang.Byte( (byte) qop)});
 				throw new IntegrityCompromisedException(s1);
@@ -324,7 +324,7 @@ namespace com.ibm.disthub2.impl.security {
 					debug.debug(VERBOSE_DEBUG_ID, "checkIntegrity", "QOP = MINTEGRITY, computed hash: "+Hex.toString(barr_i, 16, hlen));
 			} else
 				for (int i3 = 0; i3 < hlen; i3++)
-					barr_i[i3+8+8] = (byte) 0;
+					barr_i[i3+8+8] = 0;
 
 			// Takes the next receive count, so a replayed or reordered frame produces a different
 			// code and fails the check.
@@ -405,7 +405,7 @@ namespace com.ibm.disthub2.impl.security {
 			int overhead      = Framing.overhead(QOP_PRIVACY, mp, true);
 			// Writes -1 into the 2-byte field just before the encrypted region; that field is
 			// encrypted with the payload.
-			ArrayUtil.writeShort(barr, (overhead - 2), (short) -1);
+			ArrayUtil.writeShort(barr, (overhead - 2), -1);
 
 			if (debug.debugIt(DEBUG_VERBOSE))
 				debug.debug(VERBOSE_DEBUG_ID, "framePropagationMessage", "Propagation frame contents: " + Hex.toString(barr, 0, i));

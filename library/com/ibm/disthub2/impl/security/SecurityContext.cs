@@ -148,7 +148,7 @@ namespace com.ibm.disthub2.impl.security
 			System.Text.StringBuilder sb = new System.Text.StringBuilder(rid.Length * 2);
 			foreach (char c in rid)
 			{
-				sb.Append(((int)c & 0xFF).ToString("x2"));
+				sb.Append((c & 0xFF).ToString("x2"));
 			}
 			return sb.ToString();
 		}

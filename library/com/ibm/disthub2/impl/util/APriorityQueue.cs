@@ -388,7 +388,7 @@ namespace com
 							java.lang.StringBuffer obj = new java.lang.StringBuffer(java.lang.Object.instancehelper_toString(elements[0]));
 							for (int i = 1; i < count; i++)
 							{
-								obj = obj.append(", ").append((object)elements[i]);
+								obj = obj.append(", ").append(elements[i]);
 							}
 							return obj.toString();
 						}
@@ -412,7 +412,7 @@ namespace com
 									break;
 								}
 								obj.put(iArr[i], new java.lang.Integer(iArr[i]));
-								java.lang.System.@out.println((object)obj);
+								java.lang.System.@out.println(obj);
 								i++;
 							}
 							i = 0;

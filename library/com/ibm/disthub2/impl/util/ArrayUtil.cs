@@ -73,7 +73,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 			unchecked
 			{
-				int l = (((int)barr[i++]) << 8);
+				int l = (barr[i++] << 8);
 				l |= barr[i];
 				return (short)l;
 			}
@@ -82,7 +82,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 			checked
 			{
-				int x = (((int)barr[i++]) << 24);
+				int x = (barr[i++] << 24);
 				x |= barr[i++] << 16;
 				x |= barr[i++] << 8;
 				x |= barr[i];

@@ -23,7 +23,7 @@ namespace com.ibm.disthub2.impl.util
 			while (startPos < length)
 			{
 				char ch = java.lang.String.instancehelper_charAt(text, startPos);
-				int code = (int)ch;
+				int code = ch;
 				if (ch != ' ' && code != 10 && code != 13 && code != 9)
 				{
 					break;
@@ -32,7 +32,7 @@ namespace com.ibm.disthub2.impl.util
 			}
 			return startPos;
 		}
-		[LineNumberTable((ushort)45)]
+		[LineNumberTable(45)]
 		public ConfigReader() : base()
 		{
 		}
@@ -75,7 +75,7 @@ namespace com.ibm.disthub2.impl.util
 				if (num2 < num)
 				{
 					char ch = java.lang.String.instancehelper_charAt(text, num2);
-					int code = (int)ch;
+					int code = ch;
 					// A line whose first non-blank character is '#' or ';' is a comment and is
 					// skipped.
 					if (ch != '#' && code != 59)

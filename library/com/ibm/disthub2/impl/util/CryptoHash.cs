@@ -16,7 +16,7 @@ namespace com.ibm.disthub2.impl.util
 			// The first two 32-bit words of the digest become one long, high word first. The mask
 			// stops the second word's sign bit from spreading into the high half.
 			int[] array = CryptoHash.calculate(barr);
-			return (long)array[0] << 32 | (long)array[1] & 4294967295L;
+			return (long)array[0] << 32 | array[1] & 4294967295L;
 		}
 		[LineNumberTable(new byte[]
 		{
@@ -106,7 +106,7 @@ namespace com.ibm.disthub2.impl.util
 				{
 					// Input bytes are read big-endian, four per word. Any final 1 to 3 bytes are
 					// handled by the padding below.
-					words[t++] = ((int)barr[pos + 3] | (int)barr[pos + 2] << 8 | (int)barr[pos + 1] << 16 | (int)barr[pos] << 24);
+					words[t++] = (barr[pos + 3] | barr[pos + 2] << 8 | barr[pos + 1] << 16 | barr[pos] << 24);
 					wordsLeft--;
 					pos += 4;
 				}
@@ -120,7 +120,7 @@ namespace com.ibm.disthub2.impl.util
 						int tail = 0;
 						for (int j = 0; j < tailCount; j++)
 						{
-							tail |= (int)barr[pos + j] << 24 - j * 8;
+							tail |= barr[pos + j] << 24 - j * 8;
 						}
 						// A one bit is set just after the tail bytes. For example, with 2 tail
 						// bytes the marker is bit 15.

@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.util
 			{
 				return ;
 			}
-			global::IKVM.Runtime.ByteCodeHelper.arraycopy((object) a, 0, (object) ivarr, i1, a.Length);
+			global::IKVM.Runtime.ByteCodeHelper.arraycopy(a, 0, ivarr, i1, a.Length);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 1, 98, 98, 194, 98, 131, 195, 106, 103, 110, 102, 102, 166, 172, 104, 106, 134, 102, 104, 107, 98, 102, 136, 102, 235, 70, 100, 99, 99, 201 })]

@@ -53,7 +53,7 @@ namespace com.ibm.disthub2.impl.util
 				{
 					object[] aobj = new object[i];
 					int i1 = pool.Length - i;
-					ByteCodeHelper.arraycopy((object)pool, i1, (object)aobj, 0, i);
+					ByteCodeHelper.arraycopy(pool, i1, aobj, 0, i);
 					for (int i2 = i1 - 1; i2 >= 0; i2--)
 					{
 						if (pool[i2] == null)
@@ -115,7 +115,7 @@ namespace com.ibm.disthub2.impl.util
 						i = pool.Length * 2;
 					}	
 					object[] aobj = new object[i];
-					ByteCodeHelper.arraycopy((object)pool, 0, (object)aobj, i - pool.Length, pool.Length);
+					ByteCodeHelper.arraycopy(pool, 0, aobj, i - pool.Length, pool.Length);
 					nextAvail = i - pool.Length;
 					pool = aobj;
 				}

@@ -34,7 +34,7 @@ namespace com.ibm.disthub2.impl.util
 		public virtual object put(long l, object obj)
 		{
 			OPriorityQueueNode opriorityqueuenode = new OPriorityQueueNode(this, l, obj);
-			put((PriorityQueueNode)opriorityqueuenode);
+			put(opriorityqueuenode);
 			return opriorityqueuenode;
 		}
 

@@ -69,7 +69,7 @@ namespace com.ibm.disthub2.impl.util
                 try
                 {
                     this.sock = new global::java.net.Socket(str, i);
-                    this.rdr = new BufferedReader((global::java.io.Reader)new InputStreamReader(this.sock.getInputStream()));
+                    this.rdr = new BufferedReader(new InputStreamReader(this.sock.getInputStream()));
                     // autoFlush is false, so every write in doCmdLine needs an explicit flush.
                     this.wtr = new PrintWriter(this.sock.getOutputStream(), false);
                     break;
@@ -82,7 +82,7 @@ namespace com.ibm.disthub2.impl.util
                 }
                 try
                 {
-                    global::java.lang.Thread.sleep((long)this.retry_interval);
+                    global::java.lang.Thread.sleep(retry_interval);
                 }
                 catch (global::System.Exception ex)
                 {
@@ -168,9 +168,9 @@ namespace com.ibm.disthub2.impl.util
             {
                 ByteCodeHelper.MapException<global::System.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
             }
-            this.sock = (global::java.net.Socket)null;
-            this.rdr = (global::java.io.BufferedReader)null;
-            this.wtr = (global::java.io.PrintWriter)null;
+            this.sock = null;
+            this.rdr = null;
+            this.wtr = null;
         }
         
         [LineNumberTable(new byte[]
@@ -209,11 +209,11 @@ namespace com.ibm.disthub2.impl.util
             java.lang.StringBuffer restartCmds = new java.lang.StringBuffer();
             java.lang.StringBuffer killCmds = new java.lang.StringBuffer();
             bool endOfFlags = false;
-            global::System.String className = (global::System.String)null;
-            global::System.String[] command = (global::System.String[])null;
-            global::System.String stdoutFile = (global::System.String)null;
-            global::System.String stderrFile = (global::System.String)null;
-            global::System.String result = (global::System.String)null;
+            global::System.String className = null;
+            global::System.String[] command = null;
+            global::System.String stdoutFile = null;
+            global::System.String stderrFile = null;
+            global::System.String result = null;
             try
             {
                 // Flags and plain words may be mixed. Every word that is not a flag, and every
@@ -288,7 +288,7 @@ namespace com.ibm.disthub2.impl.util
                                     className = strarr[++index];
                                 ++index;
                                 command = new global::System.String[strarr.Length - index];
-                                ByteCodeHelper.arraycopy_fast((global::System.Array)strarr, index, (global::System.Array)command, 0, command.Length);
+                                ByteCodeHelper.arraycopy_fast(strarr, index, command, 0, command.Length);
                                 index = strarr.Length;
                                 break;
                             default:
@@ -306,7 +306,7 @@ namespace com.ibm.disthub2.impl.util
             {
                 global::System.Exception cause = ByteCodeHelper.MapException<global::System.Exception>(ex, ByteCodeHelper.MapFlags.None);
                 global::System.String near = index < strarr.Length ? strarr[index] : "";
-                global::System.String message = new java.lang.StringBuffer().append("bad option: ").append((object)cause).append(" (near \"").append(near).append("\")").toString();
+                global::System.String message = new java.lang.StringBuffer().append("bad option: ").append(cause).append(" (near \"").append(near).append("\")").toString();
                 errStream.println(message);
                 errStream.println("usage: java SemaphoreClient [-h DaemonHost:port=localhost:1369] [-D debug=XXXX (hex digits)] [-r connection_retries] [-t retry_wait_interval] \n\t[--] initial Semaphore commands/conditions, eg \"x=1;y>0;z\"\n\t[-K semaphore kill Process condition]\n\t[-R semaphore restart Process condition]\n\t[-x javaclassname arguments (to run after Semaphore is satisfied)]\n\t[-X OS Process cmd and arguments (like -x but -Killable and -Restartable)]");
                 java.lang.Throwable.__n350b49d78442d68bfb57f494();
@@ -329,15 +329,15 @@ namespace com.ibm.disthub2.impl.util
                     java.lang.Class cls = java.lang.Class.forName(className, getCallerID());
                     // main is looked up by the runtime class of the argument array, which is
                     // String[].
-                    java.lang.Class[] paramTypes = new java.lang.Class[] { java.lang.Object.instancehelper_getClass((object)command) };
+                    java.lang.Class[] paramTypes = new java.lang.Class[] { java.lang.Object.instancehelper_getClass(command) };
                     java.lang.reflect.Method mainMethod = cls.getMethod("main", paramTypes, getCallerID());
                     object[] invokeArgs = new object[] { command };
-                    mainMethod.invoke((object)null, invokeArgs, getCallerID());
+                    mainMethod.invoke(null, invokeArgs, getCallerID());
                 }
                 catch (global::System.Exception ex)
                 {
                     global::System.Exception cause = ByteCodeHelper.MapException<global::System.Exception>(ex, ByteCodeHelper.MapFlags.None);
-                    java.lang.System.err.print(new java.lang.StringBuffer().append("!! ").append((object)cause).append(": whilst invoking ").append(className).append(".main({").toString());
+                    java.lang.System.err.print(new java.lang.StringBuffer().append("!! ").append(cause).append(": whilst invoking ").append(className).append(".main({").toString());
                     for (int argIndex = 0; argIndex < command.Length; ++argIndex)
                     {
                         if (argIndex != 0)
@@ -345,7 +345,7 @@ namespace com.ibm.disthub2.impl.util
                         java.lang.System.err.print(command[argIndex]);
                     }
                     java.lang.System.err.println("})");
-                    if ((object)cause is java.lang.reflect.InvocationTargetException)
+                    if (cause is java.lang.reflect.InvocationTargetException)
                         cause = ((java.lang.reflect.InvocationTargetException)(object)cause).getTargetException();
                     if (debug != 0)
                         java.lang.Throwable.instancehelper_printStackTrace(cause);
@@ -355,20 +355,20 @@ namespace com.ibm.disthub2.impl.util
             {
               java.lang.Runtime runtime = java.lang.Runtime.getRuntime();
               SemaphoreClient.SHook sh = new SemaphoreClient.SHook();
-              global::java.io.OutputStream stdout = (global::java.io.OutputStream) java.lang.System.@out;
-              global::java.io.OutputStream stderr = (global::java.io.OutputStream) java.lang.System.err;
+              global::java.io.OutputStream stdout = java.lang.System.@out;
+              global::java.io.OutputStream stderr = java.lang.System.err;
               // The files are opened in append mode, so output from every restart, and from
               // earlier runs, accumulates in them.
               if (stdoutFile != null)
-                stdout = (global::java.io.OutputStream) new FileOutputStream(stdoutFile, true);
+                stdout = new FileOutputStream(stdoutFile, true);
               if (stderrFile != null)
-                stderr = (global::java.io.OutputStream) new FileOutputStream(stderrFile, true);
+                stderr = new FileOutputStream(stderrFile, true);
 
               while (true)
               {
                   global::java.lang.Process p = runtime.exec(command);
                   sh.setp(p);
-                  runtime.addShutdownHook((java.lang.Thread) sh);
+                  runtime.addShutdownHook(sh);
                   SemaphoreClient.StreamCopy.initClass();
                   SemaphoreClient.StreamCopy outCopy = new SemaphoreClient.StreamCopy(p.getInputStream(), stdout);
                   SemaphoreClient.StreamCopy.initClass();
@@ -386,7 +386,7 @@ namespace com.ibm.disthub2.impl.util
                   // The hook is removed before the next pass adds it again, since the runtime
                   // rejects adding a hook thread that is already registered. While the hook is
                   // registered, a runtime shutdown destroys the running child.
-                  runtime.removeShutdownHook((java.lang.Thread) sh);
+                  runtime.removeShutdownHook(sh);
                   sh.setp(null);
                   // Both copiers are drained only after the child exits, so all of its output is
                   // written before a restart or before the files are closed.
@@ -423,7 +423,7 @@ namespace com.ibm.disthub2.impl.util
         {
             // Each command line uses its own connection. The flag makes the finally block close
             // only on failure, and the success path closes after it.
-            SemaphoreClient semaphoreClient = (SemaphoreClient)null;
+            SemaphoreClient semaphoreClient = null;
             bool flag = false;
             global::System.String str3;
             try
@@ -482,7 +482,7 @@ namespace com.ibm.disthub2.impl.util
             catch (global::System.Exception ex)
             {
                 global::System.Exception cause = ByteCodeHelper.MapException<global::System.Exception>(ex, ByteCodeHelper.MapFlags.None);
-                java.lang.System.err.println(new java.lang.StringBuffer().append("!!Error: ").append((object)cause).toString());
+                java.lang.System.err.println(new java.lang.StringBuffer().append("!!Error: ").append(cause).toString());
                 // Any failure prints "!!Error:" and exits with status -1.
                 java.lang.System.exit(-1);
             }
@@ -493,12 +493,12 @@ namespace com.ibm.disthub2.impl.util
         {
             // Created on first use and reused after that.
             if (SemaphoreClient.callerID == null)
-                SemaphoreClient.callerID = (ikvm.@internal.CallerID) new SemaphoreClient.CallerIDImpl();
+                SemaphoreClient.callerID = new SemaphoreClient.CallerIDImpl();
             return SemaphoreClient.callerID;
         }
         
         [SourceFile("SemaphoreClient.java")]
-        [InnerClass((string) null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         [Modifiers(Modifiers.Synchronized)]
         internal sealed class SHook : global::java.lang.Thread
         {
@@ -528,7 +528,7 @@ namespace com.ibm.disthub2.impl.util
               }
               catch (global::System.Exception ex)
               {
-                object obj = (object) ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
+                object obj = ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
                 if (obj == null)
                   throw;
               }
@@ -554,7 +554,7 @@ namespace com.ibm.disthub2.impl.util
 
         [SourceFile("SemaphoreClient.java")]
         [Modifiers(Modifiers.Synchronized)]
-        [InnerClass((string) null, Modifiers.Static)]
+        [InnerClass(null, Modifiers.Static)]
         internal sealed class StreamCopy : global::java.lang.Thread
         {
             internal global::java.io.InputStream @in;
@@ -616,11 +616,11 @@ namespace com.ibm.disthub2.impl.util
                 {
                     try
                     {
-                      java.lang.Object.instancehelper_wait((object) this);
+                      java.lang.Object.instancehelper_wait(this);
                     }
                     catch (global::System.Exception ex)
                     {
-                      object obj = (object) ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
+                      object obj = ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
                       if (obj == null)
                         throw;
                     }
@@ -629,21 +629,21 @@ namespace com.ibm.disthub2.impl.util
                 // mainer.
                 try
                 {
-                  ((java.io.OutputStream) this.@out).flush();
+                    @out.flush();
                 }
                 catch (global::System.Exception ex)
                 {
-                  object obj = (object) ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
+                  object obj = ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
                   if (obj == null)
                     throw;
                 }
                 try
                 {
-                  ((java.io.InputStream) this.@in).close();
+                    @in.close();
                 }
                 catch (global::System.Exception ex)
                 {
-                  object obj = (object) ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
+                  object obj = ByteCodeHelper.MapException<global::java.lang.Exception>(ex, ByteCodeHelper.MapFlags.Unused);
                   if (obj == null)
                     throw;
                 }

@@ -192,7 +192,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 			if (SimplestSegmentReader.debug.debugIt(64))
 			{
-				SimplestSegmentReader.debug.debug(-142394261359015L, "get", (System.Object) null);
+				SimplestSegmentReader.debug.debug(-142394261359015L, "get", null);
 			} // end if
 			return null;
 		}
@@ -203,11 +203,11 @@ namespace com.ibm.disthub2.impl.util
 			// The two leading header bytes are combined big-endian into a 16-bit value, so bytes
 			// 0x12 and 0x34 give 0x1234; the unchecked cast keeps the low 16 bits when the top bit
 			// is set.
-			short magicIn = unchecked((short) ((((int) segHdr[0]) << 8) + ((int) segHdr[1])));
+			short magicIn = unchecked((short) ((segHdr[0] << 8) + segHdr[1]));
 			
 			if (magicIn != magic)
 			{
-				System.String reason = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(817859573, new System.Object[]{java.lang.Integer.toHexString((int) magicIn), java.lang.Integer.toHexString((int) magic)});
+				System.String reason = com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(817859573, new System.Object[]{java.lang.Integer.toHexString(magicIn), java.lang.Integer.toHexString(magic) });
 				{
 					throw new java.io.IOException(reason);
 				}
@@ -216,7 +216,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		// Bytes 2 to 5 hold the data length, most significant byte first; for example 00 00 01 00
 		// gives 256.
-		int datalen = unchecked((((int) segHdr[2]) << 24) + (((int) segHdr[3]) << 16) + (((int) segHdr[4]) << 8) + ((int) segHdr[5]));
+		int datalen = unchecked((segHdr[2] << 24) + (segHdr[3] << 16) + (segHdr[4] << 8) + segHdr[5]);
 		
 		// A negative length is rejected along with one above segmax, so the buffer size below can
 		// never be negative or too large.

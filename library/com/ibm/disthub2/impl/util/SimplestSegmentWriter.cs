@@ -141,7 +141,7 @@ namespace com.ibm.disthub2.impl.util
 			ous.write(bs.frame, bs.offset, bs.framelen);
 			bs = bs.next;
 		}
-		while ((System.Object) bs != null);
+		while (bs != null);
 		if (SimplestSegmentWriter.debug.debugIt(64))
 		{
 			SimplestSegmentWriter.debug.debug(-142394261359015L, "put");

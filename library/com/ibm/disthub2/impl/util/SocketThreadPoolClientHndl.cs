@@ -53,13 +53,13 @@ namespace com.ibm.disthub2.impl.util
 			{
                 if (debug.debugIt(32))
                 {
-                    debug.debug(- 165922073994779L, (object) "deregisterClient");
+                    debug.debug(- 165922073994779L, "deregisterClient");
                 }
                 // A second call always throws, so the stop-and-wait below runs at most once per
                 // handle.
                 if (this.die)
                 {
-                    string str = ExceptionBuilder.buildReasonString(- 2112060087, (object[]) null);
+                    string str = ExceptionBuilder.buildReasonString(- 2112060087, null);
                     throw new SocketThreadPoolException(str);
                 }
                 // Set before any thread is stopped so that beginRead and beginWrite refuse new
@@ -79,7 +79,7 @@ namespace com.ibm.disthub2.impl.util
                     {
                         try
                         {
-                            this.readThread.stop(new IOException(ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null)));
+                            this.readThread.stop(new IOException(ExceptionBuilder.buildReasonString(- 2077573032, null)));
                         }
                         catch (java.lang.SecurityException)
                         {
@@ -98,7 +98,7 @@ namespace com.ibm.disthub2.impl.util
                     {
                         try
                         {
-                            this.writeThread.stop(new IOException(ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null)));
+                            this.writeThread.stop(new IOException(ExceptionBuilder.buildReasonString(- 2077573032, null)));
                         }
                         catch (java.lang.SecurityException)
                         {
@@ -109,7 +109,7 @@ namespace com.ibm.disthub2.impl.util
                 }
                 if (this.dbg.debugIt(8))
                 {
-                    this.dbg.debug(- 174425605715460L, (object) "readKiller=", (object) java.lang.String.valueOf(readKiller), (object) "writeKiller=", (object) java.lang.String.valueOf(writeKiller));
+                    this.dbg.debug(- 174425605715460L, "readKiller=", java.lang.String.valueOf(readKiller), "writeKiller=", java.lang.String.valueOf(writeKiller));
                 }
                 // When neither side had a registered thread, nothing is waited for and the method
                 // returns at once.
@@ -131,7 +131,7 @@ namespace com.ibm.disthub2.impl.util
                             SocketThreadPoolException obj2 = new SocketThreadPoolException(new StringBuilder().append((!readKiller) || (this.deadRead)?"":"doRead() did not die. ").append((!writeKiller) || (this.deadWrite)?"":"doWrite() did not die. ").toString());
                             if (this.dbg.debugIt(2))
                             {
-                                this.dbg.debug(- 175584356845707L, (object) obj2);
+                                this.dbg.debug(- 175584356845707L, obj2);
                             }
                             throw obj2;
                         }
@@ -148,7 +148,7 @@ namespace com.ibm.disthub2.impl.util
                 }
                 if (debug.debugIt(64))
                 {
-                    debug.debug(- 142394261359015L, (object) "deregisterClient");
+                    debug.debug(- 142394261359015L, "deregisterClient");
                 }
 				return ;
 			}
@@ -157,14 +157,14 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  enterCulledBlock()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "enterCulledBlock");
+				debug.debug(- 165922073994779L, "enterCulledBlock");
 				// The flag is published before activeStamp is reset, so a thread that sees -1 also
 				// sees the flag set.
 				this.inCulledBlock = true;
 				global::System.Threading.Thread.MemoryBarrier();
 				this.activeStamp = - 1L;
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "enterCulledBlock");
+				debug.debug(- 142394261359015L, "enterCulledBlock");
 				return ;
 			}
 		
@@ -172,11 +172,11 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  exitCulledBlock()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "exitCulledBlock");
+				debug.debug(- 165922073994779L, "exitCulledBlock");
 				this.inCulledBlock = false;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "exitCulledBlock");
+				debug.debug(- 142394261359015L, "exitCulledBlock");
 				return ;
 			}
 		
@@ -196,13 +196,13 @@ namespace com.ibm.disthub2.impl.util
 				this.writeThread = null;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "SocketThreadPoolClientHndl", s, stpc, @do);
+				debug.debug(- 165922073994779L, "SocketThreadPoolClientHndl", s, stpc, @do);
 				this.sock = s;
 				this.stpc = stpc;
 				global::System.Threading.Thread.MemoryBarrier();
 				this.dbg = @do;
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "SocketThreadPoolClientHndl");
+				debug.debug(- 142394261359015L, "SocketThreadPoolClientHndl");
 				return ;
 			}
 		
@@ -212,12 +212,12 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  beginRead()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "beingRead");
+				debug.debug(- 165922073994779L, "beingRead");
 				// After deregisterClient has begun, no new read may start, so the in-progress
 				// count cannot grow while it waits.
 				if (this.die)
 				{
-					string str = ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null);
+					string str = ExceptionBuilder.buildReasonString(- 2077573032, null);
 					throw new IOException(str);
 				}
 				// Unlike the thread-taking overload, this neither registers a reader thread nor
@@ -225,7 +225,7 @@ namespace com.ibm.disthub2.impl.util
 				this.inReadIO += 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "beginRead");
+				debug.debug(- 142394261359015L, "beginRead");
 				return ;
 			}
 		
@@ -234,13 +234,13 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  endRead()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "endRead");
+				debug.debug(- 165922073994779L, "endRead");
 				// This overload never sets deadRead or notifies, so deregisterClient waits only on
 				// reads that go through endRead(Thread).
 				this.inReadIO -= 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "endRead");
+				debug.debug(- 142394261359015L, "endRead");
 				return ;
 			}
 		
@@ -250,16 +250,16 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  beginWrite()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "endRead");
+				debug.debug(- 165922073994779L, "endRead");
 				if (this.die)
 				{
-					string str = ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null);
+					string str = ExceptionBuilder.buildReasonString(- 2077573032, null);
 					throw new IOException(str);
 				}
 				this.inWriteIO += 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "beginWrite");
+				debug.debug(- 142394261359015L, "beginWrite");
 				return ;
 			}
 		
@@ -268,11 +268,11 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  endWrite()
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "endWrite");
+				debug.debug(- 165922073994779L, "endWrite");
 				this.inWriteIO -= 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "endWrite");
+				debug.debug(- 142394261359015L, "endWrite");
 				return ;
 			}
 		
@@ -284,10 +284,10 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  beginRead(java.lang.Thread t)
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "beginRead", t);
+				debug.debug(- 165922073994779L, "beginRead", t);
 				if (this.die)
 				{
-					string str = ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null);
+					string str = ExceptionBuilder.buildReasonString(- 2077573032, null);
 					throw new IOException(str);
 				}
 				if (this.readThread != null)
@@ -308,7 +308,7 @@ namespace com.ibm.disthub2.impl.util
 				this.inReadIO += 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "beginRead");
+				debug.debug(- 142394261359015L, "beginRead");
 				return ;
 			}
 		
@@ -317,7 +317,7 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  endRead(java.lang.Thread t)
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "endRead", t);
+				debug.debug(- 165922073994779L, "endRead", t);
 				// Only the registered reader may end a read, and a call with no registered reader
 				// also fails here.
 				if (this.readThread != t)
@@ -342,7 +342,7 @@ namespace com.ibm.disthub2.impl.util
 					}
 				}
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "endRead");
+				debug.debug(- 142394261359015L, "endRead");
 				return ;
 			}
 		
@@ -353,10 +353,10 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  beginWrite(java.lang.Thread t)
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "beginWrite", t);
+				debug.debug(- 165922073994779L, "beginWrite", t);
 				if (this.die)
 				{
-					string str = ExceptionBuilder.buildReasonString(- 2077573032, (object[]) null);
+					string str = ExceptionBuilder.buildReasonString(- 2077573032, null);
 					throw new IOException(str);
 				}
 				if (this.writeThread != null)
@@ -375,7 +375,7 @@ namespace com.ibm.disthub2.impl.util
 				this.inWriteIO += 1;
 				global::System.Threading.Thread.MemoryBarrier();
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "beginWrite");
+				debug.debug(- 142394261359015L, "beginWrite");
 				return ;
 			}
 		
@@ -384,7 +384,7 @@ namespace com.ibm.disthub2.impl.util
 		public virtual void  endWrite(java.lang.Thread t)
 			{
 				if (debug.debugIt(32))
-				debug.debug(- 165922073994779L, (System.Object) "endWrite", t);
+				debug.debug(- 165922073994779L, "endWrite", t);
 				// Only the registered writer may end a write, and a call with no registered writer
 				// also fails here.
 				if (this.writeThread != t)
@@ -409,7 +409,7 @@ namespace com.ibm.disthub2.impl.util
 					}
 				}
 				if (debug.debugIt(64))
-				debug.debug(- 142394261359015L, (System.Object) "endWrite");
+				debug.debug(- 142394261359015L, "endWrite");
 				return ;
 			}
 		#endregion

@@ -31,7 +31,7 @@ namespace com.ibm.disthub2.impl.util
 				// The table is keyed by sp.pid, so inserting a pair with an existing pid replaces
 				// the earlier one.
 				java.lang.Long key = new java.lang.Long(sp.pid);
-				this.sv.put((object) key, (object) sp);
+				this.sv.put(key, sp);
 				return ;
 			}
 		#endregion

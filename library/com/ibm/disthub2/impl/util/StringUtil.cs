@@ -39,7 +39,7 @@ namespace com.ibm.disthub2.impl.util
 			java.lang.String.instancehelper_getBytes(new java.lang.StringBuffer().append(str).append("\x0000").toString(), 0, len, data, 0);
 			// The terminator is written explicitly because getBytes copies only the first len
 			// chars and skips the appended NUL.
-			data[len] = (byte) (sbyte) (Convert.ToSByte(0));
+			data[len] = (byte)Convert.ToSByte(0);
 			if (debug.debugIt(64))
 				debug.debug(- 142394261359015L, "JToCStr", data);
 			return data;
@@ -110,7 +110,7 @@ namespace com.ibm.disthub2.impl.util
 							{
 								throw new java.io.UTFDataFormatException(ExceptionBuilder.buildReasonString(MALFORMED_RECORD, null));
 							}
-							l = (int) ((System.SByte) barr[i++]);
+							l = (System.SByte)barr[i++];
 							if ((l & 192) != 128)
 							{
 								throw new java.io.UTFDataFormatException(ExceptionBuilder.buildReasonString(MALFORMED_RECORD, null));
@@ -125,8 +125,8 @@ namespace com.ibm.disthub2.impl.util
 							{
 								throw new java.io.UTFDataFormatException(ExceptionBuilder.buildReasonString(MALFORMED_RECORD, null));
 							}
-							l = (int) ((System.SByte) barr[i++]);
-							cnt = (int) ((System.SByte) barr[i++]);
+							l = (System.SByte)barr[i++];
+							cnt = (System.SByte)barr[i++];
 							if (((l & 192) != 128) || ((cnt & 192) != 128))
 							{
 								throw new java.io.UTFDataFormatException(ExceptionBuilder.buildReasonString(MALFORMED_RECORD, null));
@@ -161,7 +161,7 @@ namespace com.ibm.disthub2.impl.util
 			int linenumber = 0;
 			while (linenumber < strlen)
 			{
-				int c = (int) java.lang.String.instancehelper_charAt(str, linenumber);
+				int c = java.lang.String.instancehelper_charAt(str, linenumber);
 				// Char 0 is excluded from the one-byte form and falls to the two-byte branch,
 				// giving 0xC0 0x80. The output therefore never contains a zero byte.
 				if ((c >= 1) && (c <= 127))
@@ -192,10 +192,10 @@ namespace com.ibm.disthub2.impl.util
 			linenumber = 0;
 			while (linenumber < strlen)
 			{
-				int c = (int) java.lang.String.instancehelper_charAt(str, linenumber);
+				int c = java.lang.String.instancehelper_charAt(str, linenumber);
 				if ((c >= 1) && (c <= 127))
 				{
-					result[pos++] = (byte) (sbyte) ((int) c);
+					result[pos++] = (byte) (sbyte)c;
 				}
 				else if (c > 2047)
 				{
@@ -228,7 +228,7 @@ namespace com.ibm.disthub2.impl.util
 			int linenumber = 0;
 			while (linenumber < strlen)
 			{
-				int c = (int) java.lang.String.instancehelper_charAt(str, linenumber);
+				int c = java.lang.String.instancehelper_charAt(str, linenumber);
 				if ((c >= 1) && (c <= 127))
 				{
 					utflen++;

@@ -38,9 +38,9 @@ namespace com.ibm.disthub2.impl.util
 		[IKVM.Attributes.Throws(new string[] { "java.lang.IllegalArgumentException" })]
 		public static bool checkTopicSyntax(System.String str, char ch1, char ch2, char ch3)
 		{
-			int multi = (int) ch1;
-			int single = (int) ch2;
-			int wrap = (int) ch3;
+			int multi = ch1;
+			int single = ch2;
+			int wrap = ch3;
 			int ret = 0;
 			if (str == null)
 			{
@@ -72,8 +72,8 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		private static int findFirstMatchOneWildcard(System.String a, char b, char c)
 		{
-			int single = (int) b;
-			int multi = (int) c;
+			int single = b;
+			int multi = c;
 			int len = java.lang.String.instancehelper_length(a);
 			if ((a == null) || (len == 0))
 			{
@@ -124,8 +124,8 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		private static int findLastMatchManyWildcard(System.String a, char b, char c)
 		{
-			int single = (int) b;
-			int multi = (int) c;
+			int single = b;
+			int multi = c;
 			int len = java.lang.String.instancehelper_length(a);
 			if ((a == null) || (len == 0))
 			{
@@ -168,8 +168,8 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		private static int findFirstMatchManyWildcard(System.String a, char b, char c, int d)
 		{
-			int single = (int) b;
-			int multi = (int) c;
+			int single = b;
+			int multi = c;
 			int len = java.lang.String.instancehelper_length(a);
 			if ((a == null) || (len == 0) || (d >= len))
 			{
@@ -213,7 +213,7 @@ namespace com.ibm.disthub2.impl.util
 		private static System.String topicMatchForward(System.Object[] a, System.String b, 
 				char c)
 		{
-			int multi = (int) c;
+			int multi = c;
 			for (int i = 0; i < a.Length; i++)
 			{
 				if (a[i] == sd)
@@ -230,7 +230,7 @@ namespace com.ibm.disthub2.impl.util
 					System.String m = (System.String) a[i];
 					if (!java.lang.String.instancehelper_startsWith(b, m))
 						return null;
-					if (java.lang.String.instancehelper_length(b) > java.lang.String.instancehelper_length(m) && ((int) java.lang.String.instancehelper_charAt(b, java.lang.String.instancehelper_length(m))) != multi)
+					if (java.lang.String.instancehelper_length(b) > java.lang.String.instancehelper_length(m) && java.lang.String.instancehelper_charAt(b, java.lang.String.instancehelper_length(m)) != multi)
 						return null;
 					if (java.lang.String.instancehelper_length(b) > (java.lang.String.instancehelper_length(m) + 1))
 						b = java.lang.String.instancehelper_substring(b, (java.lang.String.instancehelper_length(m) + 1));
@@ -247,7 +247,7 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		private static bool topicMatchBackward(System.Object[] a, System.String b, char c)
 		{
-			int multi = (int) c;
+			int multi = c;
 			for (int i = a.Length - 1; i >= 0; i--)
 			{
 				if (a[i] == sd)
@@ -263,7 +263,7 @@ namespace com.ibm.disthub2.impl.util
 						return false;
 					// The char just before the matched suffix must be the separator, so "c" does
 					// not match the end of "bc".
-					if (java.lang.String.instancehelper_length(b) > java.lang.String.instancehelper_length(m) && ((int) java.lang.String.instancehelper_charAt(b, java.lang.String.instancehelper_length(b) - java.lang.String.instancehelper_length(m) - 1)) != multi)
+					if (java.lang.String.instancehelper_length(b) > java.lang.String.instancehelper_length(m) && java.lang.String.instancehelper_charAt(b, java.lang.String.instancehelper_length(b) - java.lang.String.instancehelper_length(m) - 1) != multi)
 						return false;
 					if (java.lang.String.instancehelper_length(b) > (java.lang.String.instancehelper_length(m) + 1))
 						b = java.lang.String.instancehelper_substring(b, 0, java.lang.String.instancehelper_length(b) - java.lang.String.instancehelper_length(m) - 1);
@@ -276,7 +276,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		private static System.String stripLeft(System.String a, char b)
 		{
-			int single = (int) b;
+			int single = b;
 			int c = java.lang.String.instancehelper_indexOf(a, single);
 			if (c == - 1)
 				return "";
@@ -285,7 +285,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		private static System.String stripRight(System.String a, char b)
 		{
-			int single = (int) b;
+			int single = b;
 			int c = java.lang.String.instancehelper_lastIndexOf(a, single);
 			if (c == - 1)
 				return "";
@@ -298,7 +298,7 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		private static void  makeRow(FastVector a, System.String b, char c, int d, int e)
 		{
-			int multi = (int) c;
+			int multi = c;
 			int s = d;
 			a.reset();
 			while (s < e)
@@ -306,7 +306,7 @@ namespace com.ibm.disthub2.impl.util
 				int i = findFirstMatchOneWildcard(b, (char) multi, '/', s, e);
 				if (i == - 1)
 				{
-					a.addElement((System.Object) java.lang.String.instancehelper_substring(b, s, e));
+					a.addElement(java.lang.String.instancehelper_substring(b, s, e));
 					s = e;
 				}
 				else
@@ -317,7 +317,7 @@ namespace com.ibm.disthub2.impl.util
 					{
 						// i - 1 leaves out the separator before the wildcard, and i + 2 below
 						// skips the wildcard and its following separator.
-						a.addElement((System.Object) java.lang.String.instancehelper_substring(b, s, i - 1));
+						a.addElement(java.lang.String.instancehelper_substring(b, s, i - 1));
 						a.addElement(sd);
 					}
 					s = i + 2;
@@ -327,8 +327,8 @@ namespace com.ibm.disthub2.impl.util
 		
 		private static int findFirstMatchOneWildcard(System.String a, char b, char c, int d, int e)
 		{
-			int single = (int) b;
-			int multi = (int) c;
+			int single = b;
+			int multi = c;
 			// Searching a substring keeps matches inside the range. Adding d converts the result
 			// back to an index in the full string.
 			int i = findFirstMatchOneWildcard(java.lang.String.instancehelper_substring(a, d, e), 
@@ -346,10 +346,10 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public static bool topicMatch(System.Object[][] objarr, System.String str, char ch)
 		{
-			int multi = (int) ch;
+			int multi = ch;
 			if ((objarr.Length < 1) || (objarr.Length > 2))
 				return false;
-			System.String tail1 = ((System.String) topicMatchForward(((System.Object[]) objarr[0]), str, (char) multi));
+			System.String tail1 = topicMatchForward(objarr[0], str, (char)multi);
 			if (tail1 == null)
 			{
 				return false;
@@ -359,7 +359,7 @@ namespace com.ibm.disthub2.impl.util
 				return java.lang.String.instancehelper_length(tail1) == 0;
 			}
 
-            return topicMatchBackward(((System.Object[])objarr[1]), tail1, (char) multi);
+            return topicMatchBackward(objarr[1], tail1, (char) multi);
 		}
 		
 		/// <summary>
@@ -368,8 +368,8 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public static object[][] parsePattern(System.String str, char ch1, char ch2)
 		{
-			int single = (int) ch1;
-			int wrap = (int) ch2;
+			int single = ch1;
+			int wrap = ch2;
 			int s = 0;
 			int len = java.lang.String.instancehelper_length(str);
 			FastVector rows = new FastVector();

@@ -23,7 +23,7 @@ namespace com.ibm.disthub2.impl.util
 				// Only a throwable that maps to java.lang.Exception, such as a missing class, goes
 				// to Assert.failure; anything else is rethrown unchanged.
 				java.lang.Exception exception2 = global::IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(exception, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-				if ((object)exception2 == null)
+				if (exception2 == null)
 				{
 					throw;
 				}
@@ -49,7 +49,7 @@ namespace com.ibm.disthub2.impl.util
 			catch (System.Exception exception)
 			{
 				java.lang.Exception exception2 = global::IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(exception, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-				if ((object)exception2 == null)
+				if (exception2 == null)
 				{
 					throw;
 				}
@@ -69,7 +69,7 @@ namespace com.ibm.disthub2.impl.util
 			catch (System.Exception exception)
 			{
 				java.lang.Exception exception2 = global::IKVM.Runtime.ByteCodeHelper.MapException<java.lang.Exception>(exception, global::IKVM.Runtime.ByteCodeHelper.MapFlags.NoRemapping);
-				if ((object)exception2 == null)
+				if (exception2 == null)
 				{
 					throw;
 				}

@@ -171,7 +171,7 @@ namespace com.ibm.disthub2.impl.util
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)55)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(55)]
 		private UTF()
 		{
 			
@@ -183,7 +183,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 		}
 		
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)51)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(51)]
 		static UTF()
 		{
 			com.ibm.disthub2.impl.util.UTF.debug = new com.ibm.disthub2.impl.client.DebugObject("UTF");

@@ -38,8 +38,8 @@ namespace com.ibm.disthub2.impl.util
 			this.max = i;
 			// A and B each land in about 1073741823..2147483646, so both are positive and never
 			// zero; the two random draws make every instance hash differently.
-			this.B = (int)((double)PRIME * java.lang.Math.random()) / 2 + 1073741823;
-			this.A = (int)((double)PRIME * java.lang.Math.random()) / 2 + 1073741823;
+			this.B = (int)(PRIME * java.lang.Math.random()) / 2 + 1073741823;
+			this.A = (int)(PRIME * java.lang.Math.random()) / 2 + 1073741823;
 			if(debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "UniversalHash");
@@ -57,7 +57,7 @@ namespace com.ibm.disthub2.impl.util
 			
 			// A is below 2^31 and i fits in an int, so the product fits in a long without
 			// overflow, negative i included.
-			long product = (long)this.A * (long)i + this.B;
+			long product = A * (long)i + this.B;
 			// Folds the high bits back onto the low ones, as in reduction modulo the Mersenne
 			// prime 2^31 - 1, then masks the sign bit so the value is never negative.
 			int reduced = (int)((product >> 31) + product) & int.MaxValue;
@@ -132,7 +132,7 @@ namespace com.ibm.disthub2.impl.util
 			}
 		}
 		
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)56)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(56)]
 		static UniversalHash()
 		{
 			com.ibm.disthub2.impl.util.UniversalHash.debug = new com.ibm.disthub2.impl.client.DebugObject("UniversalHash");

@@ -23,7 +23,7 @@ namespace com.ibm.disthub2.impl.util
 		public virtual StampPair insert(java.lang.Long l1, long l2)
 		{
 			StampPair stampPair = new StampPair(l1.longValue(), l2);
-			this.vc.put((object) l1, (object) stampPair);
+			this.vc.put(l1, stampPair);
 			return stampPair;
 		}
 		
@@ -34,11 +34,11 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public virtual long set(java.lang.Long l1, long l2)
 		{
-			StampPair stampPair = (StampPair) this.vc.get((object) l1);
+			StampPair stampPair = (StampPair) this.vc.get(l1);
 			if (stampPair == null)
 			{
 				stampPair = new StampPair(l1.longValue(), l2);
-				this.vc.put((object) l1, (object) stampPair);
+				this.vc.put(l1, stampPair);
 				return 0L;
 			}
 			long oldValue = stampPair.stamp;
@@ -51,7 +51,7 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public virtual StampPair ensureStampPair(java.lang.Long l)
 		{
-			StampPair result = (StampPair) this.vc.get((object) l);
+			StampPair result = (StampPair) this.vc.get(l);
 			if (result == null)
 			{
 				result = this.insert(l);
@@ -61,14 +61,14 @@ namespace com.ibm.disthub2.impl.util
 		
 		public virtual StampPair getStampPair(java.lang.Long l)
 		{
-			StampPair result = (StampPair) this.vc.get((object) l);
+			StampPair result = (StampPair) this.vc.get(l);
 			return result;
 		}
 		
 		public virtual StampPair insert(java.lang.Long l)
 		{
 			StampPair stampPair = new StampPair(l.longValue(), 0L);
-			this.vc.put((object) l, (object) stampPair);
+			this.vc.put(l, stampPair);
 			return stampPair;
 		}
 		
@@ -79,7 +79,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		public virtual long get(java.lang.Long l)
 		{
-			StampPair stampPair = (StampPair) this.vc.get((object) l);
+			StampPair stampPair = (StampPair) this.vc.get(l);
 			if (stampPair == null)
 			{
 				return 0L;
@@ -98,11 +98,11 @@ namespace com.ibm.disthub2.impl.util
 		/// </summary>
 		public virtual StampPair setAndReturnIfInserted(java.lang.Long l1, long l2)
 		{
-			StampPair stampPair = (StampPair) this.vc.get((object) l1);
+			StampPair stampPair = (StampPair) this.vc.get(l1);
 			if (stampPair == null)
 			{
 				stampPair = new StampPair(l1.longValue(), l2);
-				this.vc.put((object) l1, (object) stampPair);
+				this.vc.put(l1, stampPair);
 				return stampPair;
 			}
 			stampPair.stamp = l2;

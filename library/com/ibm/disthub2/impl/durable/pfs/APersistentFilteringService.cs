@@ -204,7 +204,7 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				// The deletions and recovery updates are committed together, and only then is the
 				// periodic index commit timer started.
 				this.psconn.commit();
-				this.tpool.setTimer((int) this.indexCommitInterval, new APersistentFilteringService.IndexCommitHandler(this));
+				this.tpool.setTimer(indexCommitInterval, new APersistentFilteringService.IndexCommitHandler(this));
 			}
 			catch (java.io.IOException)
 			{
@@ -476,7 +476,7 @@ namespace com.ibm.disthub2.impl.durable.pfs
 				}
 				// Re-armed on every path, including a skipped commit or a failure, so the handler
 				// keeps running every indexCommitInterval.
-				this.outer.tpool.setTimer((int) this.outer.indexCommitInterval, this);
+				this.outer.tpool.setTimer(outer.indexCommitInterval, this);
 			}
 		}
 		

@@ -27,7 +27,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 		{
 		}
 
-		[LineNumberTable((System.UInt16) 65)]
+		[LineNumberTable(65)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public PSConnection(System.String str1, System.String str2, int i)
@@ -44,7 +44,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
-		[LineNumberTable(new System.Byte[]{(System.Byte) 159, (System.Byte) 121, (System.Byte) 99, (System.Byte) 136, (System.Byte) 103, (System.Byte) 167, (System.Byte) 112, (System.Byte) 159, (System.Byte) 22, (System.Byte) 159, (System.Byte) 17, (System.Byte) 99, (System.Byte) 173, (System.Byte) 235, (System.Byte) 69, (System.Byte) 254, (System.Byte) 72, (System.Byte) 226, (System.Byte) 58, (System.Byte) 97, (System.Byte) 109, (System.Byte) 159, (System.Byte) 29, (System.Byte) 191, (System.Byte) 0})]
+		[LineNumberTable(new System.Byte[]{ 159, 121, 99, 136, 103, 167, 112, 159, 22, 159, 17, 99, 173, 235, 69, 254, 72, 226, 58, 97, 109, 159, 29, 191, 0 })]
 		public PSConnection(System.String str1, System.String str2, System.String str3, System.String str4, bool b, int i)
 		{
 			bool commitControl = b;
@@ -89,7 +89,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			}
 		}
 
-		[LineNumberTable((System.UInt16) 72)]
+		[LineNumberTable(72)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public PSConnection(System.String str1, System.String str2, System.String str3, System.String str4)
@@ -97,7 +97,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.server.Config");
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 28, (System.Byte) 144})]
+		[LineNumberTable(new System.Byte[]{ 28, 144 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public PSConnection(System.String str1, System.String str2, System.String str3, System.String str4, int i) : this(str1, str2, str3, str4, true, i)
@@ -109,7 +109,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			return protocol;
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 77, (System.Byte) 253, (System.Byte) 72, (System.Byte) 226, (System.Byte) 57, (System.Byte) 97, (System.Byte) 110, (System.Byte) 191, (System.Byte) 24, (System.Byte) 191, (System.Byte) 0})]
+		[LineNumberTable(new System.Byte[]{ 77, 253, 72, 226, 57, 97, 110, 191, 24, 191, 0 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual void  commit()
@@ -129,7 +129,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			}
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 90, (System.Byte) 253, (System.Byte) 72, (System.Byte) 226, (System.Byte) 57, (System.Byte) 97, (System.Byte) 110, (System.Byte) 191, (System.Byte) 24, (System.Byte) 191, (System.Byte) 0})]
+		[LineNumberTable(new System.Byte[]{ 90, 253, 72, 226, 57, 97, 110, 191, 24, 191, 0 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual void  rollback()
@@ -149,7 +149,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			}
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 103, (System.Byte) 127, (System.Byte) 2, (System.Byte) 97})]
+		[LineNumberTable(new System.Byte[]{ 103, 127, 2, 97 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual java.sql.DatabaseMetaData getDatabaseMetaData()
@@ -167,7 +167,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			}
 		}
 		 
-		[LineNumberTable(new System.Byte[]{(System.Byte) 121, (System.Byte) 237, (System.Byte) 70, (System.Byte) 107, (System.Byte) 223, (System.Byte) 16, (System.Byte) 99, (System.Byte) 114, (System.Byte) 179})]
+		[LineNumberTable(new System.Byte[]{ 121, 237, 70, 107, 223, 16, 99, 114, 179 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual PSVectorClock touchPSVectorClock(System.String str)
@@ -186,12 +186,12 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 				// The handler is given this connection, so its work joins the same transaction and
 				// is finished by commit() or rollback() here.
 				o = new PSVectorClock(str, conn);
-				this.psRcs.put(str, (System.Object) o);
+				this.psRcs.put(str, o);
 			}
 			return (com.ibm.disthub2.impl.durable.pstore.PSVectorClock) o;
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 160, (System.Byte) 87, (System.Byte) 141, (System.Byte) 107, (System.Byte) 191, (System.Byte) 16, (System.Byte) 99, (System.Byte) 114, (System.Byte) 179})]
+		[LineNumberTable(new System.Byte[]{ 160, 87, 141, 107, 191, 16, 99, 114, 179 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual PSVectorClockSet touchPSVectorClockSet(System.String str)
@@ -205,12 +205,12 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			{
 				com.ibm.disthub2.impl.durable.pstore.PSVectorClockSet.de();
 				o = new PSVectorClockSet(str, conn);
-				this.psRcs.put(str, (System.Object) o);
+				this.psRcs.put(str, o);
 			}
 			return (com.ibm.disthub2.impl.durable.pstore.PSVectorClockSet) o;
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 160, (System.Byte) 112, (System.Byte) 141, (System.Byte) 107, (System.Byte) 191, (System.Byte) 16, (System.Byte) 99, (System.Byte) 114, (System.Byte) 179})]
+		[LineNumberTable(new System.Byte[]{ 160, 112, 141, 107, 191, 16, 99, 114, 179 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual PSDirectory touchPSDirectory(System.String str)
@@ -224,12 +224,12 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			{
 				com.ibm.disthub2.impl.durable.pstore.PSDirectory.dk();
 				o = new PSDirectory(str, conn);
-				this.psRcs.put(str, (System.Object) o);
+				this.psRcs.put(str, o);
 			}
 			return (com.ibm.disthub2.impl.durable.pstore.PSDirectory) o;
 		}
 		
-		[LineNumberTable(new System.Byte[]{(System.Byte) 160, (System.Byte) 127, (System.Byte) 145, (System.Byte) 107, (System.Byte) 191, (System.Byte) 10, (System.Byte) 99, (System.Byte) 113, (System.Byte) 183})]
+		[LineNumberTable(new System.Byte[]{ 160, 127, 145, 107, 191, 10, 99, 113, 183 })]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Throws(new String[] {"java.io.IOException"})]
 		public virtual PSJMSSubInfo touchPSJMSSubInfo()
@@ -245,7 +245,7 @@ namespace com.ibm.disthub2.impl.durable.pstore{
 			{
 				com.ibm.disthub2.impl.durable.pstore.PSJMSSubInfo.dj();
 				o = new PSJMSSubInfo(conn);
-				this.psRcs.put("JMSSubInfo", (System.Object) o);
+				this.psRcs.put("JMSSubInfo", o);
 			}
 			return (com.ibm.disthub2.impl.durable.pstore.PSJMSSubInfo) o;
 		}

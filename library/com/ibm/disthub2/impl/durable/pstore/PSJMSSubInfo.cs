@@ -48,9 +48,9 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (global::com.ibm.disthub2.impl.client.Logger.logIt(36081044581347445L))
-						global::com.ibm.disthub2.impl.client.Logger.log(36081044581347445L, "PSJMSSubInfo.constructor", (global::System.Object) e);
+						global::com.ibm.disthub2.impl.client.Logger.log(36081044581347445L, "PSJMSSubInfo.constructor", e);
 					if (debug.debugIt(2))
-						debug.debug( -175584356845707L, "PSJMSSubInfo.constructor", (global::System.Object) ("creating prepared statements:" + debug.debugX(e)));
+						debug.debug( -175584356845707L, "PSJMSSubInfo.constructor", "creating prepared statements:" + debug.debugX(e));
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -92,7 +92,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -128,7 +128,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 				{
 					e.printStackTrace();
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -170,7 +170,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -200,7 +200,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -265,7 +265,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}
@@ -305,7 +305,7 @@ namespace com.ibm.disthub2.impl.durable.pstore
 			{
 				{
 					if (debug.debugIt(16))
-						debug.debug( -153415734321212L, "PSJMSSubInfo", (global::System.Object) ("sql error " + e.toString()));
+						debug.debug( -153415734321212L, "PSJMSSubInfo", "sql error " + e.toString());
 					
 					throw new global::java.io.IOException(global::com.ibm.disthub2.spi.ExceptionBuilder.buildReasonString(1233237508, new global::System.Object[]{e}));
 				}

@@ -17,13 +17,13 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "getJgram");
+				ControlMessageBody.debug.debug(-165922073994779L, "getJgram");
 			}
 			System.Object result = this.msg.getJgram();
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "getJgram", result);
+				ControlMessageBody.debug.debug(-142394261359015L, "getJgram", result);
 			}
 			return result;
 		}
@@ -34,12 +34,12 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "getSingleHopControl");
+				ControlMessageBody.debug.debug(-165922073994779L, "getSingleHopControl");
 			}
 			bool flag2 = ControlMessageBody.debug.debugIt(64);
 			if (flag2)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "getSingleHopControl", (System.Object) this.msg);
+				ControlMessageBody.debug.debug(-142394261359015L, "getSingleHopControl", msg);
 			}
 			return this.msg;
 		}
@@ -54,7 +54,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "construct", (System.Object) msg, (System.Object) mb);
+				ControlMessageBody.debug.debug(-165922073994779L, "construct", msg, mb);
 			}
 			ControlMessageBody cmb = null;
 			int num = mb.getType();
@@ -77,7 +77,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "construct", (System.Object) cmb);
+				ControlMessageBody.debug.debug(-142394261359015L, "construct", cmb);
 			}
 			return cmb;
 		}
@@ -92,7 +92,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "construct", (System.Object) new java.lang.Integer(type), (System.Object) mdh, (System.Object) msg);
+				ControlMessageBody.debug.debug(-165922073994779L, "construct", new java.lang.Integer(type), mdh, msg);
 			}
 			ControlMessageBody cmb;
 			// The nested switches act as one lookup; adding a new code needs only one more case
@@ -190,7 +190,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "construct", (System.Object) cmb);
+				ControlMessageBody.debug.debug(-142394261359015L, "construct", cmb);
 			}
 			return cmb;
 		}
@@ -212,7 +212,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "ControlMessageBody", (System.Object) new java.lang.Integer(type), (System.Object) cursor, (System.Object) msg);
+				ControlMessageBody.debug.debug(-165922073994779L, "ControlMessageBody", new java.lang.Integer(type), cursor, msg);
 			}
 			this.type = type;
 			this.cursor = cursor;
@@ -220,7 +220,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "ControlMessageBody");
+				ControlMessageBody.debug.debug(-142394261359015L, "ControlMessageBody");
 			}
 		}
 		
@@ -230,15 +230,15 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "create", (System.Object) new java.lang.Integer(type));
+				ControlMessageBody.debug.debug(-165922073994779L, "create", new java.lang.Integer(type));
 			}
 			// Makes a fresh cursor-backed wrapper and sets its body type in one step, returning
 			// the body rather than the wrapper.
-			ControlMessageBody result = SingleHopControl.create().setBody((int) type);
+			ControlMessageBody result = SingleHopControl.create().setBody(type);
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "create", (System.Object) result);
+				ControlMessageBody.debug.debug(-142394261359015L, "create", result);
 			}
 			return result;
 		}
@@ -249,7 +249,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "create", (System.Object) str);
+				ControlMessageBody.debug.debug(-165922073994779L, "create", str);
 			}
 			// The string form builds a NormalMessage-backed body, so track and mid are stored on
 			// that message.
@@ -258,7 +258,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-142394261359015L, (System.Object) "create", (System.Object) result);
+				ControlMessageBody.debug.debug(-142394261359015L, "create", result);
 			}
 			return result;
 		}
@@ -269,7 +269,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = ControlMessageBody.debug.debugIt(32);
 			if (flag)
 			{
-				ControlMessageBody.debug.debug(-165922073994779L, (System.Object) "getType");
+				ControlMessageBody.debug.debug(-165922073994779L, "getType");
 			}
 			flag = ControlMessageBody.debug.debugIt(64);
 			if (flag)
@@ -277,7 +277,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 				com.ibm.disthub2.impl.client.DebugObject debug = ControlMessageBody.debug;
 				long arg = -142394261359015L;
 				string arg2 = "getType";
-				debug.debug(arg, (System.Object) arg2, (System.Object) new java.lang.Integer(this.type));
+				debug.debug(arg, arg2, new java.lang.Integer(this.type));
 			}
 			return this.type;
 		}

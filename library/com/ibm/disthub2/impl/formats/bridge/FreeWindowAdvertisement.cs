@@ -63,7 +63,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public long getStart()  
 	{ 
-	    return (long) this.cursor.getLong(STARTOFCACHE);
+	    return this.cursor.getLong(STARTOFCACHE);
 	} 
 
 	/// 
@@ -72,7 +72,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public long getNumAvailable()  
 	{ 
-	    return (long) this.cursor.getLong(AVAILABLEINCACHE);
+	    return this.cursor.getLong(AVAILABLEINCACHE);
 	} 
 
 

@@ -75,7 +75,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			arr[i].setBoolean(3, multicastTopics[i].enabled);
 			arr[i].setBoolean(4, multicastTopics[i].reliable);
 			// qop is narrowed to a byte, so only its low eight bits go into column 5.
-			arr[i].setByte(5, (byte)multicastTopics[i].qop);
+			arr[i].setByte(5, multicastTopics[i].qop);
 			arr[i].setByteArray(6, multicastTopics[i].getKey());
 			arr[i].setLong(7, multicastTopics[i].timeStamp);
 			}

@@ -34,17 +34,17 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getBody");
+				debug.debug(-165922073994779L, "getBody");
 			}
 			// The body wrapper is built once from the stored body choice and cached; setBody
 			// replaces it.
-			if ((object)body == null)
+			if (body == null)
 			{
 				body = global::com.ibm.disthub2.impl.formats.bridge.MessageBody.construct(cursor.getChoice(152), cursor, this);
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getBody", (object)body);
+				debug.debug(-142394261359015L, "getBody", body);
 			}
 		    return body;
 		}
@@ -53,7 +53,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getTrack");
+				debug.debug(-165922073994779L, "getTrack");
 			}
 			int num1 = 0;
 			// The track value is read only when choice 151 is 1; otherwise 0 is returned, so 0 and
@@ -62,7 +62,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 				num1 = cursor.getInt(13);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getTrack", (object)new java.lang.Integer(num1));
+				debug.debug(-142394261359015L, "getTrack", new java.lang.Integer(num1));
 			}
 		    return num1;
 		}
@@ -71,7 +71,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setTrack", (object)new java.lang.Integer(i));
+				debug.debug(-165922073994779L, "setTrack", new java.lang.Integer(i));
 			}
 			// Zero clears choice 151 rather than storing 0, which keeps getTrack returning 0 for a
 			// cleared track.
@@ -85,7 +85,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setTrack");
+				debug.debug(-142394261359015L, "setTrack");
 			}
 		}
 		
@@ -93,13 +93,13 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getMid");
+				debug.debug(-165922073994779L, "getMid");
 			}
 			long a = cursor.getLong(11);
 			if (debug.debugIt(64))
 			{
 				global::java.lang.Long obj1 = global::java.lang.Long.valueOf(a);
-				debug.debug(-142394261359015L, (object)"getMid", (object)obj1);
+				debug.debug(-142394261359015L, "getMid", obj1);
 			}
 		    return a;
 		}
@@ -109,12 +109,12 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			if (debug.debugIt(32))
 			{
 				global::java.lang.Long obj1 = global::java.lang.Long.valueOf(l);
-				debug.debug(-165922073994779L, (object)"setMid", (object)obj1);
+				debug.debug(-165922073994779L, "setMid", obj1);
 			}
 			cursor.setLong(11, l);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setMid");
+				debug.debug(-142394261359015L, "setMid");
 			}
 		}
 		
@@ -122,7 +122,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"create", (object)str);
+				debug.debug(-165922073994779L, "create", str);
 			}
 			// Every call ends in NoClassDefFoundError, so no instance can be obtained here.
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.formats.bridge.Jgram");
@@ -132,7 +132,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setBody", (object)new java.lang.Integer(i));
+				debug.debug(-165922073994779L, "setBody", new java.lang.Integer(i));
 			}
 			// The choice is written before the wrapper is rebuilt so that the new body reads the
 			// cursor in its new shape.
@@ -140,7 +140,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			body = global::com.ibm.disthub2.impl.formats.bridge.MessageBody.construct(i, cursor, this);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setBody", (object)body);
+				debug.debug(-142394261359015L, "setBody", body);
 			}
 		    return body;
 		}
@@ -149,16 +149,16 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setDefaults");
+				debug.debug(-165922073994779L, "setDefaults");
 			}
 			// Order matters: reply and track share the choices isReply reads, and the cleared
 			// reply leaves choice 150 at 0.
-			setReply((string)null);
+			setReply(null);
 			setTrack(0);
 			setMid(0L);
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setDefaults");
+				debug.debug(-142394261359015L, "setDefaults");
 			}
 		}
 		
@@ -166,7 +166,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setReply", (object)str);
+				debug.debug(-165922073994779L, "setReply", str);
 			}
 			// Only null takes the normal path; any other value ends in NoClassDefFoundError.
 			if (str == null)
@@ -180,7 +180,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"setReply");
+				debug.debug(-142394261359015L, "setReply");
 			}
 		}
 		
@@ -188,7 +188,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getReply");
+				debug.debug(-165922073994779L, "getReply");
 			}
 			// With no reply choice set, null is returned; otherwise the call throws after reading
 			// the string.
@@ -200,7 +200,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"getReply", (object)null);
+				debug.debug(-142394261359015L, "getReply", null);
 			}
 			return null;
 		}
@@ -209,7 +209,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"getTopic");
+				debug.debug(-165922073994779L, "getTopic");
 			}
 			base.getJgram();
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.formats.bridge.Jgram");
@@ -219,7 +219,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"setTopic", (object)str);
+				debug.debug(-165922073994779L, "setTopic", str);
 			}
 			base.getJgram();
 			throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.formats.bridge.Jgram");
@@ -229,14 +229,14 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		{
 			if (debug.debugIt(32))
 			{
-				debug.debug(-165922073994779L, (object)"isReply");
+				debug.debug(-165922073994779L, "isReply");
 			}
 		    // True only when choice 151 is 1 and choice 150 is 0, i.e. a track is set but no reply
 		    // string is; after setDefaults it is false.
 		    bool flag = cursor.getChoice(151) == 1 && cursor.getChoice(150) == 0;
 			if (debug.debugIt(64))
 			{
-				debug.debug(-142394261359015L, (object)"isReply", (object)java.lang.Boolean.valueOf(flag));
+				debug.debug(-142394261359015L, "isReply", java.lang.Boolean.valueOf(flag));
 			}
 		    return flag;
 		}

@@ -44,7 +44,7 @@ throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.formats.bridge.J
 	{
 	// The widen and narrow back round-trip leaves the byte value unchanged; for example -1 becomes
 	// -1 again.
-	int i = (int) b;
+	int i = b;
 	cursor.setByte( 44, (byte)i);
 	}
     
@@ -58,7 +58,7 @@ throw new java.lang.NoClassDefFoundError("com.ibm.disthub2.impl.formats.bridge.J
 	
 	{
 		// The cast back to byte keeps only the low eight bits of whatever getByte returns.
-		return (byte)cursor.getByte( 44);
+		return cursor.getByte(44);
 	}
     
 	static QopUpdate() 

@@ -56,7 +56,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public String getReconnId()  
 	{ 
-            String s = ((String)this.cursor.getString(RECONNECTION_ID));
+            String s = this.cursor.getString(RECONNECTION_ID);
 	    return s;
 	} 
 
@@ -96,7 +96,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public String getQuery()  
 	{ 
-	    return (String) this.cursor.getString(QUERY_REACTIVATION);
+	    return this.cursor.getString(QUERY_REACTIVATION);
 	} 
 
 	/// 
@@ -118,11 +118,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	    // Each row becomes a Long-to-Long entry. If a key repeats across rows, only the last row's
 	    // value is kept. An empty table gives an empty Hashtable.
 	    java.util.Hashtable st = new java.util.Hashtable();
-	    MessageBodyHandle[] table = (MessageBodyHandle[]) this.cursor.getTable(RELSTOPTIMES);
+	    MessageBodyHandle[] table = this.cursor.getTable(RELSTOPTIMES);
             for (int i = 0; i < table.Length; i++)
             {
-	        long key = (long) table[i].getLong(TIMETBLKEY);
-	        long val = (long) table[i].getLong(TIMETBLVAL);
+	        long key = table[i].getLong(TIMETBLKEY);
+	        long val = table[i].getLong(TIMETBLVAL);
 	        st.put(new java.lang.Long(key),new java.lang.Long(val));
 	    }
 	    return st;

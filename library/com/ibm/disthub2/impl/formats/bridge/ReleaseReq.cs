@@ -45,7 +45,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public String getReconnId()  
 	{ 
-	    return (String) this.cursor.getString(RECONNECTION_ID_RELEASE);
+	    return this.cursor.getString(RECONNECTION_ID_RELEASE);
 	} 
 
 	/// 
@@ -71,7 +71,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public bool getReplyExpected()  
 	{ 
-	    return (bool) this.cursor.getBoolean(REPLY_EXPECTED_FLAG);
+	    return this.cursor.getBoolean(REPLY_EXPECTED_FLAG);
 	} 
 
 	/// 
@@ -96,11 +96,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	    java.util.Hashtable rt = new java.util.Hashtable();
 	    // Rows become Long-to-Long entries, and a repeated key keeps only the last row's value. An
 	    // empty table gives an empty Hashtable.
-	    MessageBodyHandle[] table = (MessageBodyHandle[]) this.cursor.getTable(RELSTOPTIMES_RELEASE);
+	    MessageBodyHandle[] table = this.cursor.getTable(RELSTOPTIMES_RELEASE);
             for (int i = 0; i < table.Length; i++)
             {
-	        long key = (long) table[i].getLong(TIMETBLKEY);
-	        long val = (long) table[i].getLong(TIMETBLVAL);
+	        long key = table[i].getLong(TIMETBLKEY);
+	        long val = table[i].getLong(TIMETBLVAL);
 	        rt.put(new java.lang.Long(key),new java.lang.Long(val));
 	    }
 	    return rt;
@@ -143,11 +143,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	    sb.Append(getReconnId() ?? "null").Append(",")
                 .Append(getReplyExpected() ? "true" : "false").Append("(");
 
-	    MessageBodyHandle[] table = (MessageBodyHandle[]) this.cursor.getTable(RELSTOPTIMES_RELEASE);
+	    MessageBodyHandle[] table = this.cursor.getTable(RELSTOPTIMES_RELEASE);
             for (int i = 0; i < table.Length; i++)
             {
-                long key = (long) table[i].getLong(TIMETBLKEY);
-	        long val = (long) table[i].getLong(TIMETBLVAL);
+                long key = table[i].getLong(TIMETBLKEY);
+	        long val = table[i].getLong(TIMETBLVAL);
 		sb.Append("[").Append(key).Append(",")
                     .Append(val).Append("]");
             }

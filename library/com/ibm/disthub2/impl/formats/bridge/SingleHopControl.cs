@@ -29,14 +29,14 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "SingleHopControl", (System.Object) cmb, (System.Object) msg);
+				SingleHopControl.debug.debug(-165922073994779L, "SingleHopControl", cmb, msg);
 			}
 			this.body = cmb;
 			this.topicCompatible = msg;
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "SingleHopControl");
+				SingleHopControl.debug.debug(-142394261359015L, "SingleHopControl");
 			}
 		}
 		
@@ -51,7 +51,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "SingleHopControl", (System.Object) msg);
+				SingleHopControl.debug.debug(-165922073994779L, "SingleHopControl", msg);
 			}
 			// The body is constructed with this wrapper as its owner, so getSingleHopControl on
 			// the body returns this object.
@@ -60,7 +60,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "SingleHopControl");
+				SingleHopControl.debug.debug(-142394261359015L, "SingleHopControl");
 			}
 		}
 		
@@ -70,7 +70,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getTrack");
+				SingleHopControl.debug.debug(-165922073994779L, "getTrack");
 			}
 			// Zero is returned when the cursor's track choice is not 1, meaning no track is
 			// encoded.
@@ -93,7 +93,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getTrack", (System.Object) new java.lang.Integer(track));
+				SingleHopControl.debug.debug(-142394261359015L, "getTrack", new java.lang.Integer(track));
 			}
 			return track;
 		}
@@ -104,7 +104,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setTrack", (System.Object) new java.lang.Integer(track));
+				SingleHopControl.debug.debug(-165922073994779L, "setTrack", new java.lang.Integer(track));
 			}
 			bool flag2 = this.topicCompatible != null;
 			if (flag2)
@@ -128,7 +128,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setTrack");
+				SingleHopControl.debug.debug(-142394261359015L, "setTrack");
 			}
 		}
 		
@@ -138,7 +138,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getBody");
+				SingleHopControl.debug.debug(-165922073994779L, "getBody");
 			}
 			// The body is built lazily on first access. Only the cursor-backed form can reach
 			// here, because the wrapping constructors always set the body.
@@ -146,12 +146,12 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			if (flag2)
 			{
 				com.ibm.disthub2.impl.util.Assert.condition(this.topicCompatible == null);
-				this.body = ControlMessageBody.construct((int) this.cursor.getChoice(162), this.cursor, this);
+				this.body = ControlMessageBody.construct(this.cursor.getChoice(162), this.cursor, this);
 			}
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getBody", (System.Object) this.body);
+				SingleHopControl.debug.debug(-142394261359015L, "getBody", body);
 			}
 			return this.body;
 		}
@@ -162,7 +162,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setBody", (System.Object) new java.lang.Integer(type));
+				SingleHopControl.debug.debug(-165922073994779L, "setBody", new java.lang.Integer(type));
 			}
 			// Changing the body type is allowed only on the cursor-backed form. The wrapped form's
 			// body comes from its NormalMessage.
@@ -170,11 +170,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			// The choice is written before construct so the new body reads the same type back from
 			// the cursor.
 			this.cursor.setChoice(162, type);
-			this.body = ControlMessageBody.construct((int) type, this.cursor, this);
+			this.body = ControlMessageBody.construct(type, this.cursor, this);
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setBody", (System.Object) this.body);
+				SingleHopControl.debug.debug(-142394261359015L, "setBody", body);
 			}
 			return this.body;
 		}
@@ -185,11 +185,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getMid");
+				SingleHopControl.debug.debug(-165922073994779L, "getMid");
 			}
 			// The cursor-backed form has no message id, so -1 is always returned unless a
 			// NormalMessage is wrapped.
-			long mid = (long) (- 1);
+			long mid = -1;
 			bool flag2 = this.topicCompatible != null;
 			if (flag2)
 			{
@@ -198,7 +198,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getMid", (System.Object) new java.lang.Long(mid));
+				SingleHopControl.debug.debug(-142394261359015L, "getMid", new java.lang.Long(mid));
 			}
 			return mid;
 		}
@@ -209,7 +209,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "setMid", (System.Object) new java.lang.Long(mid));
+				SingleHopControl.debug.debug(-165922073994779L, "setMid", new java.lang.Long(mid));
 			}
 			// Without a wrapped NormalMessage the mid is silently dropped, and getMid keeps
 			// returning -1.
@@ -221,7 +221,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "setMid");
+				SingleHopControl.debug.debug(-142394261359015L, "setMid");
 			}
 		}
 		
@@ -231,7 +231,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getType");
+				SingleHopControl.debug.debug(-165922073994779L, "getType");
 			}
 			int result;
 			bool flag2 = this.topicCompatible != null;
@@ -246,7 +246,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getType", (System.Object) new java.lang.Integer(result));
+				SingleHopControl.debug.debug(-142394261359015L, "getType", new java.lang.Integer(result));
 			}
 			return result;
 		}
@@ -257,7 +257,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			bool flag = SingleHopControl.debug.debugIt(32);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-165922073994779L, (System.Object) "getJgram");
+				SingleHopControl.debug.debug(-165922073994779L, "getJgram");
 			}
 			System.Object result;
 			bool flag2 = this.topicCompatible != null;
@@ -272,7 +272,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			flag = SingleHopControl.debug.debugIt(64);
 			if (flag)
 			{
-				SingleHopControl.debug.debug(-142394261359015L, (System.Object) "getJgram", result);
+				SingleHopControl.debug.debug(-142394261359015L, "getJgram", result);
 			}
 			return result;
 		}

@@ -213,7 +213,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 				}
 				table[j].setBoolean(3, multicastTopics[j].enabled);
 				table[j].setBoolean(4, multicastTopics[j].reliable);
-				table[j].setByte(5, (byte) multicastTopics[j].qop);
+				table[j].setByte(5, multicastTopics[j].qop);
 				table[j].setByteArray(6, multicastTopics[j].getKey());
 				table[j].setLong(7, multicastTopics[j].timeStamp);
 			}

@@ -153,8 +153,8 @@ namespace com.ibm.disthub2.impl.formats.bridge
 
             // Both multicast flags read as false unless the multicast choice is selected, so
             // getBoolean is never called on an unselected branch.
-            return ( ((this.cursor.getChoice(MULTICAS_CHOICE) == MULTICAS_SELECTED) ? 
-                    ((bool)this.cursor.getBoolean(MULTICAST_ENABLE)) : false) );
+            return ( ((this.cursor.getChoice(MULTICAS_CHOICE) == MULTICAS_SELECTED) ?
+                    this.cursor.getBoolean(MULTICAST_ENABLE) : false) );
 
 	} 
 
@@ -165,8 +165,8 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	public bool getMulticastReliable()  
 	{ 
 	    
-            return ( ((this.cursor.getChoice(MULTICAS_CHOICE) == MULTICAS_SELECTED) ? 
-                    ((bool)this.cursor.getBoolean(MULTICAST_RELIABLE)) : false) );
+            return ( ((this.cursor.getChoice(MULTICAS_CHOICE) == MULTICAS_SELECTED) ?
+                    this.cursor.getBoolean(MULTICAST_RELIABLE) : false) );
 	} 
 
         /// 
@@ -183,7 +183,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
             if (!this.cursor.isPresent(QOS)) {
                 return QOS_ALL_MESSAGES;
             } else {
-                return (int) this.cursor.getInt(QOS);
+                return this.cursor.getInt(QOS);
 	    }
         }
 
@@ -237,7 +237,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	    {
 	        return null;
 	    }
-	    return (String) this.cursor.getString(SUBSCRIPTION_NAME);
+	    return this.cursor.getString(SUBSCRIPTION_NAME);
  	}
 
 

@@ -38,7 +38,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	/// 
 	public String getTopicKey()  
 	{ 
-	    return (String) this.cursor.getString(TOPIC_KEY);
+	    return this.cursor.getString(TOPIC_KEY);
 	} 
 
 
@@ -50,11 +50,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 	{ 
 	    // Each row of the SUBJECTS table holds one subject in column TABLE_SUBJECTS. The result
 	    // has one entry per row in table order, so an empty table gives an empty array.
-	    MessageBodyHandle[] table = (MessageBodyHandle[]) this.cursor.getTable(SUBJECTS);
+	    MessageBodyHandle[] table = this.cursor.getTable(SUBJECTS);
 	    String[] arr = new String[table.Length];
             for (int i = 0; i < table.Length; i++)
             {
-                arr[i] = (String) table[i].getString(TABLE_SUBJECTS);
+                arr[i] = table[i].getString(TABLE_SUBJECTS);
 	    }
 	    return arr;
 	} 

@@ -68,7 +68,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
             {
                 return ((SubscribeId)topicCompatible).getId();
             }
-	    return (int) this.cursor.getInt(ID);
+	    return this.cursor.getInt(ID);
 	} 
 
 	/// 
@@ -101,7 +101,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
             {
                 return -1;
             }
-	    return (int) this.cursor.getInt(MODE);
+	    return this.cursor.getInt(MODE);
 	} 
 
 	/// 
@@ -120,7 +120,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
             {
                 return null;
             }
-	    return (String) this.cursor.getString(NAME);
+	    return this.cursor.getString(NAME);
 	} 
 
     }

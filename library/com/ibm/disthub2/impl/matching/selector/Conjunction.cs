@@ -75,13 +75,13 @@ namespace com.ibm.disthub2.impl.matching.selector
 			while (i < tmpResidual.m_count)
 			{
 				com.ibm.disthub2.impl.matching.selector.Operator x = substitute((com.ibm.disthub2.impl.matching.selector.Operator) tmpResidual.m_data[i], pv);
-				if (x.numIds > (short)0 && !com.ibm.disthub2.impl.matching.selector.SimpleTest.isSimple(x))
+				if (x.numIds > 0 && !com.ibm.disthub2.impl.matching.selector.SimpleTest.isSimple(x))
 				{
 					// The index only advances when an element is kept; dropElementAt shifts the
 					// next one into slot i.
 					tmpResidual.m_data[i++] = x;
 				}
-				else if (x.numIds == (short)1)
+				else if (x.numIds == 1)
 				{
 					com.ibm.disthub2.impl.matching.selector.Selector s = com.ibm.disthub2.impl.matching.selector.Transformer.DNF(x);
 					// Operator 47 from DNF cannot be turned into a single simple test, so the

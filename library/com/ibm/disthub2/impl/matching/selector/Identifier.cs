@@ -16,14 +16,14 @@ namespace com.ibm.disthub2.impl.matching.selector
 		[Throws(new String[] {"java.io.UTFDataFormatException"})]
 		internal Identifier(byte[] data, int offset):base()
 		{
-			int _utfLen = (int) com.ibm.disthub2.impl.util.ArrayUtil.readShort(data, offset + 1);
+			int _utfLen = com.ibm.disthub2.impl.util.ArrayUtil.readShort(data, offset + 1);
 			char[] _utfBuf = new char[_utfLen];
 			// The decoded char count can be lower than the byte count for multi-byte characters,
 			// so the string uses the returned length.
 			_utfLen = com.ibm.disthub2.impl.util.UTF.UTFToChars(data, offset + 3, _utfBuf, 0, _utfLen);
 			this.name = new String(_utfBuf, 0, _utfLen);
 			this.type = 0;
-			this.numIds = (short) 1;
+			this.numIds = 1;
 		}
 		
 		[LineNumberTable(new byte[] { 38, 104, 103, 103, 103 })]
@@ -32,7 +32,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 		{
             this.name = name;
 			this.type = 0;
-			this.numIds = (short) 1;
+			this.numIds = 1;
 		}
 		
 		/// <summary>
@@ -80,7 +80,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 		/// Hashes the name only, which stays consistent with equals since equal identifiers share a
 		/// name.
 		/// </summary>
-		[LineNumberTable((ushort) 144)]
+		[LineNumberTable(144)]
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override int hashCode()
 		{

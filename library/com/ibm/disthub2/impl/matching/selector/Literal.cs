@@ -163,7 +163,7 @@ public sealed class Literal : com.ibm.disthub2.impl.matching.selector.Selector
         return o is com.ibm.disthub2.impl.matching.selector.Literal && base.equals(o) && Object.instancehelper_equals(((com.ibm.disthub2.impl.matching.selector.Literal) o).value, value);
     }
 
-    [LineNumberTable((ushort) 176)]
+    [LineNumberTable(176)]
     public override int hashCode()
     {
         return Object.instancehelper_hashCode(value);
@@ -183,7 +183,7 @@ public sealed class Literal : com.ibm.disthub2.impl.matching.selector.Selector
             {
                 for (int index = 0; index < String.instancehelper_length(str); ++index)
                 {
-                    if ((int) String.instancehelper_charAt(str, index) == 39)
+                    if (String.instancehelper_charAt(str, index) == 39)
                     {
                         str = new StringBuffer().append(String.instancehelper_substring(str, 0, index + 1)).append('\'').append(String.instancehelper_substring(str, index + 1)).toString();
                         // Skips the quote just inserted so it is not doubled again.

@@ -218,7 +218,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 								break;
 							
 							case 3: 
-								if ((~ (0L | (1L << (int) ('\n')) | (1L << (int) ('\r')) | (1L << (int) ('"'))) & l) != 0L)
+								if ((~ (0L | (1L << '\n') | (1L << '\r') | (1L << '"')) & l) != 0L)
 									jjCheckNAddStates(10, 12);
 								break;
 							
@@ -317,7 +317,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 								break;
 							
 							case 24: 
-								if ((~ (0L | (1L << (int) ('\''))) & l) != 0L)
+								if ((~ (0L | (1L << '\'')) & l) != 0L)
 									jjCheckNAddStates(7, 9);
 								break;
 							
@@ -449,7 +449,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 								break;
 							
 							case 3: 
-								if ((~ (1L << (int) ('\\')) & l) != 0L)
+								if ((~ (1L << '\\') & l) != 0L)
 									jjCheckNAddStates(10, 12);
 								break;
 							
@@ -526,7 +526,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 					// For characters of 128 and above, the high byte picks a table and the low
 					// byte picks a word and a bit in it. For example, for 0x3041 the high byte is
 					// 48, i2 is 1, and bit 1 is tested in jjbitVec3[1].
-					int hiByte = (int) (curChar >> 8);
+					int hiByte = curChar >> 8;
 					int i1 = hiByte >> 6;
 					long l1 = 1L << (hiByte & 0x3f);
 					int i2 = (curChar & 0xff) >> 6;
@@ -1286,22 +1286,22 @@ namespace com.ibm.disthub2.impl.matching.selector
 			{
 				
 				case 0: 
-					return ((jjbitVec2[i2] & (long) l2) != 0L);
+					return ((jjbitVec2[i2] & l2) != 0L);
 				
 				case 48: 
-					return ((jjbitVec3[i2] & (long) l2) != 0L);
+					return ((jjbitVec3[i2] & l2) != 0L);
 				
 				case 49: 
-					return ((jjbitVec4[i2] & (long) l2) != 0L);
+					return ((jjbitVec4[i2] & l2) != 0L);
 				
 				case 51: 
-					return ((jjbitVec5[i2] & (long) l2) != 0L);
+					return ((jjbitVec5[i2] & l2) != 0L);
 				
 				case 61: 
-					return ((jjbitVec6[i2] & (long) l2) != 0L);
+					return ((jjbitVec6[i2] & l2) != 0L);
 				
 				default: 
-					if ((jjbitVec0[i1] & (long) l1) != 0L)
+					if ((jjbitVec0[i1] & l1) != 0L)
 						return true;
 					return false;
 				
@@ -1316,10 +1316,10 @@ namespace com.ibm.disthub2.impl.matching.selector
 			{
 				
 				case 0: 
-					return ((jjbitVec8[i2] & (long) l2) != 0L);
+					return ((jjbitVec8[i2] & l2) != 0L);
 				
 				default: 
-					if ((jjbitVec7[i1] & (long) l1) != 0L)
+					if ((jjbitVec7[i1] & l1) != 0L)
 						return true;
 					return false;
 				

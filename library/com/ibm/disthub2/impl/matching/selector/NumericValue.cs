@@ -81,7 +81,7 @@ namespace com
 							public NumericValue(short s) {
 								// A short is widened to int for operations, and realType remembers
 								// that the original was a short.
-								int i = (int) s;
+								int i = s;
 								realType = SHORT;
 								type = INT;
 								longVal = i;
@@ -116,7 +116,7 @@ namespace com
 							[MethodImpl(MethodImplOptions.NoInlining)]
 							public NumericValue(float f) {
 								type = realType = FLOAT;
-								doubleVal = (double) f;
+								doubleVal = f;
 							}
 
 							/// <summary>Constructs a NumericValue given a double value.</summary>
@@ -160,7 +160,7 @@ namespace com
 							public override float floatValue() {
 								// This relies on FLOAT and DOUBLE being the only type codes at or
 								// above FLOAT.
-								return (type < FLOAT) ? longVal : unchecked((float)((double)doubleVal));
+								return (type < FLOAT) ? longVal : unchecked((float)doubleVal);
 							}
 
 							/// <summary>Returns the value of the specified number as an double.</summary>

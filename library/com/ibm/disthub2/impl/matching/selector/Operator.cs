@@ -361,7 +361,7 @@ namespace com.ibm.disthub2.impl.matching.selector
 				if (this.op != o.op)
 					return false;
 				for (int i = 0; i < operands.Length; i++)
-					if (!(operands[i].equals((System.Object) o.operands[i])))
+					if (!(operands[i].equals(o.operands[i])))
 						return false;
 				return true;
 			}

@@ -314,7 +314,7 @@ namespace com.ibm.disthub2.impl.matching.selector {
 						op = simpleComparison(op);
 						identifier = (Identifier) op.operands[0];
 						System.Object y = Evaluator.eval(op.operands[1]);
-						if ((System.Object) y is System.String) {
+						if (y is System.String) {
 							if (op.op == Operator_Fields.EQ) {
 								kind = STRINGEQ;
 								stringVal = (System.String) y;
@@ -672,7 +672,7 @@ namespace com.ibm.disthub2.impl.matching.selector {
 					return new Operator(Operator_Fields.NOT, new Operator(Operator_Fields.IS, identifier));
 				
 				case STRINGEQ: 
-					return new Operator(Operator_Fields.EQ, identifier, new Literal((System.Object) stringVal));
+					return new Operator(Operator_Fields.EQ, identifier, new Literal(stringVal));
 				
 				case STRINGOTH: 
 				{

@@ -356,13 +356,13 @@ public sealed class Transformer : Object
         return true;
     }
 
-    [LineNumberTable((ushort) 32)]
+    [LineNumberTable(32)]
     private Transformer()
         : base()
     {
     }
 
-    [LineNumberTable((ushort) 51)]
+    [LineNumberTable(51)]
     public static com.ibm.disthub2.impl.matching.selector.Selector resolve(com.ibm.disthub2.impl.matching.selector.Selector s, Resolver r, PositionAssigner pa)
     {
         return resolve(s, r, pa, new object[1]);
@@ -378,7 +378,7 @@ public sealed class Transformer : Object
         if (organizeTests(tests, s))
             return null;
         com.ibm.disthub2.impl.matching.selector.Conjunction[] conjunctionArray = new com.ibm.disthub2.impl.matching.selector.Conjunction[tests.m_count];
-        java.lang.System.arraycopy((object) tests.m_data, 0, (object) conjunctionArray, 0, tests.m_count);
+        java.lang.System.arraycopy(tests.m_data, 0, conjunctionArray, 0, tests.m_count);
         return conjunctionArray;
     }
 }

@@ -47,7 +47,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 				global::java.util.Map.Entry entry = (global::java.util.Map.Entry)i.next();
 				// Matching is by reference, so only the entry that holds this exact bridge object
 				// is removed.
-				if ((object)entry.getValue() != (object)bridge)
+				if (entry.getValue() != bridge)
 					continue;
 				// Removing through the map rather than the iterator is only sound because the loop
 				// breaks at once. Calling next() again on this Hashtable iterator would throw
@@ -70,7 +70,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 			{
 				if (global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debugIt(32))
 				{
-					global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debug(-165922073994779L, (object)"ClientBridge.getInstance", (object)p);
+					global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debug(-165922073994779L, "ClientBridge.getInstance", p);
 				}
 				string bridgeClassName = global::java.lang.System.getProperty("DEFAULT_MULTICAST_BRIDGE");
 				if (bridgeClassName == null || global::java.lang.String.instancehelper_length(bridgeClassName) == 0)
@@ -81,7 +81,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 				// The registry is keyed by protocol type, not by class name. A caller asking for a
 				// protocol type that is already present gets the existing bridge, whatever
 				// DEFAULT_MULTICAST_BRIDGE names now.
-				global::com.ibm.disthub2.impl.multicast.client.ClientBridge bridge = (global::com.ibm.disthub2.impl.multicast.client.ClientBridge)global::com.ibm.disthub2.impl.multicast.client.ClientBridge.bridgeInstances.get((object)protocolType);
+				global::com.ibm.disthub2.impl.multicast.client.ClientBridge bridge = (global::com.ibm.disthub2.impl.multicast.client.ClientBridge)global::com.ibm.disthub2.impl.multicast.client.ClientBridge.bridgeInstances.get(protocolType);
 				if (bridge == null)
 				{
 					try
@@ -92,7 +92,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 						// The bridge is registered only after init succeeds, so a failed load or
 						// init leaves no entry and the next call for this protocol type tries
 						// again.
-						global::com.ibm.disthub2.impl.multicast.client.ClientBridge.bridgeInstances.put((object)protocolType, (object)bridge);
+						global::com.ibm.disthub2.impl.multicast.client.ClientBridge.bridgeInstances.put(protocolType, bridge);
 					}
 					catch (global::System.Exception ex)
 					{
@@ -112,7 +112,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 				}
 				if (global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debugIt(64))
 				{
-					global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debug(-142394261359015L, (object)"ClientBridge.getInstance");
+					global::com.ibm.disthub2.impl.multicast.client.ClientBridge.debug.debug(-142394261359015L, "ClientBridge.getInstance");
 				}
 				// Every successful call, including the one that created the bridge, adds one use.
 				// Each must be balanced by exactly one shutdown().
@@ -148,7 +148,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		[global::IKVM.Attributes.LineNumberTableAttribute((ushort)57)]
+		[global::IKVM.Attributes.LineNumberTableAttribute(57)]
 		public ClientBridge()
 		{
 		}

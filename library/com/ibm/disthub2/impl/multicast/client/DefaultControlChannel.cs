@@ -40,30 +40,30 @@ namespace com.ibm.disthub2.impl.multicast.client
         {
             // A listener with no address is ignored without notice, because the Hashtable cannot
             // take a null key.
-            if ((object)ccl.getAddress() == null)
+            if (ccl.getAddress() == null)
             {
                 return;
             }
             // The table is created lazily here. The remove, isOpen and sendReport methods treat a
             // null table as having no channels.
-            if ((global::java.lang.Object)this.controlChannels == null)
+            if (controlChannels == null)
             {
                 this.controlChannels = new global::java.util.Hashtable();
             }
             global::java.util.Vector v;
             // Several listeners may share one address. They are held in a Vector in the order they
             // were added, and that order decides which one sendReport picks.
-            if (this.controlChannels.containsKey((object)ccl.getAddress()))
+            if (this.controlChannels.containsKey(ccl.getAddress()))
             {
-                v = ((global::java.util.Vector)(object)this.controlChannels.@get((object)ccl.getAddress()));
-                v.@add((object)ccl);
+                v = ((global::java.util.Vector)this.controlChannels.@get(ccl.getAddress()));
+                v.@add(ccl);
             }
             else
             {
                 // Vector(3, 3) starts with room for three elements and grows by three at a time.
                 v = new global::java.util.Vector(3, 3);
-                v.@add((object)ccl);
-                this.controlChannels.put((object)ccl.getAddress(), (object)v);
+                v.@add(ccl);
+                this.controlChannels.put(ccl.getAddress(), v);
             }
         }
         
@@ -72,19 +72,19 @@ namespace com.ibm.disthub2.impl.multicast.client
                 15, 104, 129, 115, 119, 104, 104, 178})]
         public virtual void removeControlChannelListener(global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl)
         {
-            if ((global::java.lang.Object)this.controlChannels == null)
+            if (controlChannels == null)
             {
                 return;
             }
-            if (this.controlChannels.containsKey((object)ccl.getAddress()))
+            if (this.controlChannels.containsKey(ccl.getAddress()))
             {
-                global::java.util.Vector v = ((global::java.util.Vector)(object)this.controlChannels.@get((object)ccl.getAddress()));
-                v.@remove((object)ccl);
+                global::java.util.Vector v = ((global::java.util.Vector)this.controlChannels.@get(ccl.getAddress()));
+                v.@remove(ccl);
                 // The address entry is dropped once its last listener is gone, so get returns null
                 // for it again and isOpen reports false.
                 if (v.size() == 0)
                 {
-                    this.controlChannels.@remove((object)ccl.getAddress());
+                    this.controlChannels.@remove(ccl.getAddress());
                 }
             }
         }
@@ -96,11 +96,11 @@ namespace com.ibm.disthub2.impl.multicast.client
         {
             // The list is created lazily with Vector(5, 5). Adding the same listener twice
             // registers it twice, and it will then get each report twice.
-            if ((global::java.lang.Object)this.reportListeners == null)
+            if (reportListeners == null)
             {
                 this.reportListeners = new global::java.util.Vector(5, 5);
             }
-            this.reportListeners.@add((object)rli);
+            this.reportListeners.@add(rli);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -108,11 +108,11 @@ namespace com.ibm.disthub2.impl.multicast.client
                 35, 104, 129, 109})]
         public virtual void removeReportListener(global::com.ibm.rmm.ifc.channel.ReportListenerIf rli)
         {
-            if ((global::java.lang.Object)this.reportListeners == null)
+            if (reportListeners == null)
             {
                 return;
             }
-            ((global::java.util.AbstractCollection)this.reportListeners).@remove((object)rli);
+            reportListeners.@remove(rli);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,19 +122,19 @@ namespace com.ibm.disthub2.impl.multicast.client
         {
             // False when no listeners exist yet or none is registered for this address. Otherwise
             // true if any one of them is open.
-            if ((global::java.lang.Object)this.controlChannels == null)
+            if (controlChannels == null)
             {
                 return false;
             }
-            global::java.util.Vector v = ((global::java.util.Vector)(object)this.controlChannels.@get((object)rai));
-            if ((global::java.lang.Object)v == null)
+            global::java.util.Vector v = ((global::java.util.Vector)this.controlChannels.@get(rai));
+            if (v == null)
             {
                 return false;
             }
             int vsize = v.size();
             for (int i = 0; i < vsize; i++)
             {
-                if (((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)(object)v.elementAt(i)).isOpen())
+                if (((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)v.elementAt(i)).isOpen())
                 {
                     return true;
                 }
@@ -150,17 +150,17 @@ namespace com.ibm.disthub2.impl.multicast.client
         {
             // A report for an unknown address, or one where every listener is closed, is dropped
             // with no error.
-            if ((global::java.lang.Object)this.controlChannels == null)
+            if (controlChannels == null)
             {
                 return;
             }
-            global::java.util.Vector vl = ((global::java.util.Vector)(object)this.controlChannels.@get((object)rai));
-            if ((global::java.lang.Object)vl != null)
+            global::java.util.Vector vl = ((global::java.util.Vector)this.controlChannels.@get(rai));
+            if (vl != null)
             {
                 int vsize = vl.size();
                 for (int i = 0; i < vsize; i++)
                 {
-                    global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl = ((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)(object)vl.elementAt(i));
+                    global::com.ibm.disthub2.impl.multicast.ControlChannelListener ccl = ((global::com.ibm.disthub2.impl.multicast.ControlChannelListener)vl.elementAt(i));
                     // Only the first open listener in insertion order gets the report. The break
                     // stops any later listener from receiving a copy.
                     if (ccl.isOpen())
@@ -183,19 +183,19 @@ namespace com.ibm.disthub2.impl.multicast.client
             // disturb the walk.
             try
             {
-                if ((global::java.lang.Object)this.reportListeners != null)
+                if (reportListeners != null)
                 {
                     lock (this.reportListeners)
                     {
                         global::java.util.Iterator rleni = this.reportListeners.iterator();
                         while (rleni.hasNext())
                         {
-                            global::com.ibm.rmm.ifc.channel.ReportListenerIf rli = ((global::com.ibm.rmm.ifc.channel.ReportListenerIf)(object)rleni.next());
+                            global::com.ibm.rmm.ifc.channel.ReportListenerIf rli = ((global::com.ibm.rmm.ifc.channel.ReportListenerIf)rleni.next());
                             // The peer id is cast to an address type. A PeerId that does not
                             // implement RmmAddressIf throws InvalidCastException, and that
                             // exception is not mapped as a Java one.
                             rli.onReport(new global::com.ibm.disthub2.impl.multicast.RmmReport(
-                                    barr), (global::com.ibm.rmm.util.RmmAddressIf)pi);
+                                    barr), pi);
                         }
                     }
                 }

@@ -55,7 +55,7 @@ namespace com.ibm.disthub2.impl.multicast.client
             psh.partitionListeners = this.partitionListeners;
             // Registered under the key "partition@group@host", which replaces any earlier handler
             // stored under that key.
-            this.bridge.partitionStreamHandlers.put((object)(((global::java.lang.StringBuffer)new global::java.lang.StringBuffer().append(this.partitionLabel).append("@").append(this.groupAddress).append("@").append(this.sourceAddress.getHostAddress())).ToString()), (object)psh);
+            this.bridge.partitionStreamHandlers.put(new global::java.lang.StringBuffer().append(this.partitionLabel).append("@").append(this.groupAddress).append("@").append(this.sourceAddress.getHostAddress()).ToString(), psh);
             psh.start();
         }
         
@@ -78,19 +78,19 @@ namespace com.ibm.disthub2.impl.multicast.client
                         if (this.listenerBuffers.containsKey(global::java.lang.Object.instancehelper_toString(this.partitionListeners.
                                                                                                                   m_data[i])))
                         {
-                            v = ((global::com.ibm.disthub2.impl.util.FastVector)this.listenerBuffers.@get((object)global::java.lang.Object.instancehelper_toString(this.
+                            v = ((global::com.ibm.disthub2.impl.util.FastVector)this.listenerBuffers.@get(global::java.lang.Object.instancehelper_toString(this.
                                                                                                                                                                               partitionListeners.
                                                                                                                                                                               m_data[i])));
                         }
                         else
                         {
                             v = new global::com.ibm.disthub2.impl.util.FastVector();
-                            this.listenerBuffers.put((object)global::java.lang.Object.instancehelper_toString(this.partitionListeners.m_data[i]), (object)v);
+                            this.listenerBuffers.put(global::java.lang.Object.instancehelper_toString(this.partitionListeners.m_data[i]), v);
                         }
                         // Buffers keep growing until the listener registers through
                         // addMulticastMessageReceiver. One that never registers holds its messages
                         // for good.
-                        v.addElement((object)barr);
+                        v.addElement(barr);
                     }
                     // Read under the lock that addMulticastMessageReceiver registers under, so a
                     // listener gets this message either from its buffer or here.
@@ -115,9 +115,9 @@ namespace com.ibm.disthub2.impl.multicast.client
             {
                 // The contains check keeps the list free of duplicates, which the buffering loop
                 // relies on to store each message only once per listener.
-                if (!this.partitionListeners.contains((object)mmr))
+                if (!this.partitionListeners.contains(mmr))
                 {
-                    this.partitionListeners.addElement((object)mmr);
+                    this.partitionListeners.addElement(mmr);
                 }
             }
         }
@@ -130,9 +130,9 @@ namespace com.ibm.disthub2.impl.multicast.client
         {
             lock (this.partitionListeners)
             {
-                if (this.partitionListeners.contains((object)mmr))
+                if (this.partitionListeners.contains(mmr))
                 {
-                    this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
+                    this.partitionListeners.removeElementAt(this.partitionListeners.indexOf(mmr));
                 }
             }
         }
@@ -151,23 +151,23 @@ namespace com.ibm.disthub2.impl.multicast.client
                     // A pending listener first gets its buffered messages replayed in arrival
                     // order, then leaves the pending list and is registered with the base class
                     // under the same lock, so no message falls between the two.
-                    if (this.partitionListeners.contains((object)mmr))
+                    if (this.partitionListeners.contains(mmr))
                     {
-                        if (this.listenerBuffers.containsKey(global::java.lang.Object.instancehelper_toString((object)mmr)))
+                        if (this.listenerBuffers.containsKey(global::java.lang.Object.instancehelper_toString(mmr)))
                         {
-                            global::com.ibm.disthub2.impl.util.FastVector lbs = ((global::com.ibm.disthub2.impl.util.FastVector)this.listenerBuffers.@get((object)global::java.lang.Object.instancehelper_toString(
-                                                                                                                                                                                   (object)mmr)));
+                            global::com.ibm.disthub2.impl.util.FastVector lbs = ((global::com.ibm.disthub2.impl.util.FastVector)this.listenerBuffers.@get(global::java.lang.Object.instancehelper_toString(
+                                                                                                                                                                                   mmr)));
                             global::java.util.Enumeration offmsgs = lbs.elements();
                             while (offmsgs.hasMoreElements())
                             {
                                 byte[] offmsg = (byte[])offmsgs.nextElement();
                                 mmr.onMessage(this.topic, offmsg);
                             }
-                            this.listenerBuffers.@remove((object)global::java.lang.Object.instancehelper_toString((object)mmr));
+                            this.listenerBuffers.@remove(global::java.lang.Object.instancehelper_toString(mmr));
                         }
-                        this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
+                        this.partitionListeners.removeElementAt(this.partitionListeners.indexOf(mmr));
                     }
-                    base.addMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
+                    base.addMulticastMessageReceiver(mmr);
                     // This checks the shared list, so it may also be empty because another handler
                     // removed the entries.
                     if (this.partitionListeners.size() == 0)
@@ -177,7 +177,7 @@ namespace com.ibm.disthub2.impl.multicast.client
                     return;
                 }
             }
-            base.addMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
+            base.addMulticastMessageReceiver(mmr);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,9 +192,9 @@ namespace com.ibm.disthub2.impl.multicast.client
             {
                 lock (this.partitionListeners)
                 {
-                    if (this.partitionListeners.contains((object)mmr))
+                    if (this.partitionListeners.contains(mmr))
                     {
-                        this.partitionListeners.removeElementAt(this.partitionListeners.indexOf((object)mmr));
+                        this.partitionListeners.removeElementAt(this.partitionListeners.indexOf(mmr));
                     }
                     if (this.partitionListeners.size() == 0)
                     {
@@ -202,7 +202,7 @@ namespace com.ibm.disthub2.impl.multicast.client
                     }
                 }
             }
-            base.removeMulticastMessageReceiver((global::com.ibm.disthub2.impl.multicast.client.MulticastMessageReceiver)mmr);
+            base.removeMulticastMessageReceiver(mmr);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -217,7 +217,7 @@ namespace com.ibm.disthub2.impl.multicast.client
             if ((object)this.topic == null)
             {
                 int accept = 0;
-                if (this.sourceAddress.equals((object)ia))
+                if (this.sourceAddress.equals(ia))
                 {
                     // The bytes are decoded with the platform default charset from offset 0 up to
                     // length i1.
@@ -241,29 +241,29 @@ namespace com.ibm.disthub2.impl.multicast.client
                             // A topic that is already handled, or seen once before, is never
                             // claimed again from this source. This keeps repeats from restarting
                             // it.
-                            if (this.bridge.streamHandlers.containsKey(((global::java.lang.StringBuffer)new global::java.lang.StringBuffer().append(topicLabel).append("@").append(
+                            if (this.bridge.streamHandlers.containsKey(new global::java.lang.StringBuffer().append(topicLabel).append("@").append(
                                                                                                                                                          this.groupAddress).
-                                                                         append("@").append(this.sourceAddress.getHostAddress())).
-                                                           ToString()) || this.bridge.hasSeenTopic(((global::java.lang.StringBuffer)new global::java.lang.StringBuffer().append(
+                                                                         append("@").append(this.sourceAddress.getHostAddress()).
+                                                           ToString()) || this.bridge.hasSeenTopic(new global::java.lang.StringBuffer().append(
                                                                                                                                          topicLabel).
                                                                                                     append("@").append(this.groupAddress).append(
                                                                                                                                 "@").append(this.sourceAddress.
-                                                                                                                                                getHostAddress())).
+                                                                                                                                                getHostAddress()).
                                                                                       ToString()))
                             {
                                 accept = 0;
                             }
                             else
                             {
-                                if (global::java.lang.String.instancehelper_equals(this.partitionLabel, (object)otopic))
+                                if (global::java.lang.String.instancehelper_equals(this.partitionLabel, otopic))
                                 {
                                     this.topic = topicLabel;
-                                    this.bridge.streamHandlers.put((object)(((global::java.lang.StringBuffer)new global::java.lang.StringBuffer().append(topicLabel).append("@").append(
+                                    this.bridge.streamHandlers.put(new global::java.lang.StringBuffer().append(topicLabel).append("@").append(
                                                                                                                                                        this.groupAddress).
-                                                                             append("@").append(this.sourceAddress.getHostAddress())).
-                                                           ToString()), (object)this);
-                                    this.bridge.seenTopic(((global::java.lang.StringBuffer)new global::java.lang.StringBuffer().append(topicLabel).append("@").append(this.groupAddress).
-                                                             append("@").append(this.sourceAddress.getHostAddress())).ToString());
+                                                                             append("@").append(this.sourceAddress.getHostAddress()).
+                                                           ToString(), this);
+                                    this.bridge.seenTopic(new global::java.lang.StringBuffer().append(topicLabel).append("@").append(this.groupAddress).
+                                                             append("@").append(this.sourceAddress.getHostAddress()).ToString());
                                     accept = 1;
                                 }
                             }

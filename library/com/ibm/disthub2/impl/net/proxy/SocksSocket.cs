@@ -63,8 +63,8 @@ namespace com.ibm.disthub2.impl.net.proxy
 				// a terminating zero byte. That is 5 bytes plus the address and the name.
 				byte[] connectCmd = new byte[5 + addr.Length + sockUserNameBytes.Length];
 
-				connectCmd[0] = (System.Byte) (4);
-				connectCmd[1] = (System.Byte) (1);
+				connectCmd[0] = 4;
+				connectCmd[1] = 1;
 				// The port is written high byte first. For example, 1080 becomes 0x04, 0x38.
 				connectCmd[2] = (System.Byte) (i1 >> 8);
 				connectCmd[3] = (System.Byte) (i1);
@@ -72,7 +72,7 @@ namespace com.ibm.disthub2.impl.net.proxy
 				System.Array.Copy(addr,0, connectCmd,i, addr.Length);
 				i += addr.Length;
 				System.Array.Copy(sockUserNameBytes,0, connectCmd,i, sockUserNameBytes.Length);
-				connectCmd[i + sockUserNameBytes.Length] = (System.Byte) (0);
+				connectCmd[i + sockUserNameBytes.Length] = 0;
 				java.io.OutputStream output = getOutputStream();
 				java.io.InputStream input = getInputStream();
 				output.write(connectCmd);

@@ -74,7 +74,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 			int start;
 			for (int i = start = this.beg; i < start + this.len; i++)
 			{
-				crc = (int)((uint)crc >> 16) + crc * 61 + (int)this.data[i];
+				crc = (int)((uint)crc >> 16) + crc * 61 + this.data[i];
 			}
 			return crc;
 		}
@@ -104,7 +104,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 			byte[] array = new byte[java.lang.String.instancehelper_length(str) / 2];
 			for (int index = 0; index < array.Length; index++)
 			{
-				array[index] = (byte)(ASN1.hexDigit((int)java.lang.String.instancehelper_charAt(str, 2 * index)) << 4 | ASN1.hexDigit((int)java.lang.String.instancehelper_charAt(str, 2 * index + 1)));
+				array[index] = (byte)(ASN1.hexDigit(java.lang.String.instancehelper_charAt(str, 2 * index)) << 4 | ASN1.hexDigit(java.lang.String.instancehelper_charAt(str, 2 * index + 1)));
 			}
 			return array;
 		}
@@ -137,7 +137,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				{
 					// The first OID byte packs the first two arcs as 40*a+b. For example 0x2A
 					// gives "1.2".
-					long value = (long)barr[i2];
+					long value = barr[i2];
 					stringBuffer.append(value / 40L);
 					stringBuffer.append('.');
 					stringBuffer.append(value % 40L);
@@ -149,7 +149,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 						do
 						{
 							i2++;
-							current = (int)(sbyte)barr[i2];
+							current = (sbyte)barr[i2];
 							// Later arcs are base-128, and the high bit marks that another byte
 							// follows. For example 86 48 gives 840.
 							value = value << 7 | (long)(current & 127);
@@ -181,7 +181,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					{
 						// The 16-bit form uses big-endian UCS-2 pairs, so i3 is expected to be
 						// even.
-						stringBuffer.append((char)(((int)barr[i2] << 8) | (int)barr[i2 + 1]));
+						stringBuffer.append((char)((barr[i2] << 8) | barr[i2 + 1]));
 						i2 += 2;
 					}
 				}
@@ -194,17 +194,17 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				i3 += i2;
 				while (i2 < i3)
 				{
-					int current = (int)barr[i2];
+					int current = barr[i2];
 					if (current >= 224)
 					{
 						// This decodes a 3-byte UTF-8 sequence only. Bytes past the end of the
 						// range are read without a bounds check.
-						current = ((current & 15) << 12 | (((int)barr[i2 + 1] & 63) << 6) | ((int)barr[i2 + 2] & 63));
+						current = ((current & 15) << 12 | ((barr[i2 + 1] & 63) << 6) | (barr[i2 + 2] & 63));
 						i2 += 3;
 					}
 					else if (current >= 192 && current <= 240)
 					{
-						current = ((current & 31) << 6 | ((int)barr[i2 + 1] & 63));
+						current = ((current & 31) << 6 | (barr[i2 + 1] & 63));
 						i2 += 2;
 					}
 					else
@@ -224,7 +224,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				{
 					// Big-endian accumulation into an int. Only the low 32 bits of longer contents
 					// survive.
-					value = (value << 8 | (int)barr[i2++]);
+					value = (value << 8 | barr[i2++]);
 				}
 				result = new java.lang.Integer(value);
 				break;
@@ -269,7 +269,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				// growing factor until a '.' flushes it as base-128 bytes.
 				for (int i = java.lang.String.instancehelper_length(text) - 1; i >= 0; i--)
 				{
-					int ch = (int)java.lang.String.instancehelper_charAt(text, i);
+					int ch = java.lang.String.instancehelper_charAt(text, i);
 					if (ch == 46)
 					{
 						// factor still being 1 at a '.' means no digits followed it, as in "1..2"
@@ -317,7 +317,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				string text = (string)obj;
 				for (int i = java.lang.String.instancehelper_length(text) - 1; i >= 0; i--)
 				{
-					int ch = (int)java.lang.String.instancehelper_charAt(text, i);
+					int ch = java.lang.String.instancehelper_charAt(text, i);
 					if (i1 == 5)
 					{
 						if (--i2 >= 0)
@@ -337,7 +337,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				string text = (string)obj;
 				for (int i = java.lang.String.instancehelper_length(text) - 1; i >= 0; i--)
 				{
-					int ch = (int)java.lang.String.instancehelper_charAt(text, i);
+					int ch = java.lang.String.instancehelper_charAt(text, i);
 					if (ch <= 127)
 					{
 						if (--i2 >= 0)
@@ -450,7 +450,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 			{
 				throw new CL3Exception(-2147483627);
 			}
-			int length = (int)buffer[offset - 1];
+			int length = buffer[offset - 1];
 			if (length == 128)
 			{
 				// This value is chosen so that offset + length comes out as -1. That is the marker
@@ -472,7 +472,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					{
 						throw new CL3Exception(-2147483627);
 					}
-					length = (length << 8 | (int)buffer[pos++]);
+					length = (length << 8 | buffer[pos++]);
 				}
 			}
 			if (length > limit - offset)
@@ -501,7 +501,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				int mode = 0;
 				int tag = 0;
 				int flags = 0;
-				int ch = (int)java.lang.String.instancehelper_charAt(pattern, pos);
+				int ch = java.lang.String.instancehelper_charAt(pattern, pos);
 				int groupEnd;
 				if (ch == 41)
 				{
@@ -509,7 +509,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					int depth = 0;
 					do
 					{
-						ch = (int)java.lang.String.instancehelper_charAt(pattern, pos--);
+						ch = java.lang.String.instancehelper_charAt(pattern, pos--);
 						if (ch == 41)
 						{
 							depth++;
@@ -527,7 +527,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					// group points just past '(' so that the recursion covers only the group's
 					// inner text.
 					group = pos + 2;
-					ch = (int)java.lang.String.instancehelper_charAt(pattern, pos);
+					ch = java.lang.String.instancehelper_charAt(pattern, pos);
 				}
 				else
 				{
@@ -537,7 +537,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				{
 					while (pos >= start)
 					{
-						ch = (int)java.lang.String.instancehelper_charAt(pattern, pos - 1);
+						ch = java.lang.String.instancehelper_charAt(pattern, pos - 1);
 						if (ch == 43)
 						{
 							flags |= 1;
@@ -588,7 +588,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 						{
 							break;
 						}
-						ch = (int)java.lang.String.instancehelper_charAt(pattern, pos);
+						ch = java.lang.String.instancehelper_charAt(pattern, pos);
 						if (ch < 48 || ch > 57)
 						{
 							break;
@@ -609,7 +609,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 						throw new CL3Exception(-2147483643);
 					}
 					pos--;
-					ch = (int)java.lang.String.instancehelper_charAt(pattern, pos);
+					ch = java.lang.String.instancehelper_charAt(pattern, pos);
 				}
 				while (true)
 				{
@@ -630,7 +630,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					{
 						throw new CL3Exception(-2147483643);
 					}
-					ch = (int)java.lang.String.instancehelper_charAt(pattern, pos);
+					ch = java.lang.String.instancehelper_charAt(pattern, pos);
 				}
 				if (ch == 42)
 				{
@@ -656,7 +656,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					}
 					int low = ASN1.hexDigit(ch);
 					pos--;
-					if ((tag = low | ASN1.hexDigit((int)java.lang.String.instancehelper_charAt(pattern, pos)) << 4) < 0)
+					if ((tag = low | ASN1.hexDigit(java.lang.String.instancehelper_charAt(pattern, pos)) << 4) < 0)
 					{
 						throw new CL3Exception(-2147483643);
 					}
@@ -800,7 +800,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				{
 					throw new CL3Exception(-2147483627);
 				}
-				if (src[pos] == 0 && (int)src[pos + 1] == 0)
+				if (src[pos] == 0 && src[pos + 1] == 0)
 				{
 					depth--;
 					pos += 2;
@@ -830,7 +830,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 		/// </summary>
 		private static int scan0(char terminator, string pattern, int pos, byte[] buffer, int offset, int end, ASN1[] items, int[] contentStart)
 		{
-			int term = (int)terminator;
+			int term = terminator;
 			while (true)
 			{
 				int flags = 0;
@@ -838,7 +838,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				int ch;
 				do
 				{
-					ch = (int)ASN1.getChar(pattern, pos++);
+					ch = ASN1.getChar(pattern, pos++);
 				}
 				while (ch == ' ');
 				if (ch == 0 || ch == 41)
@@ -865,14 +865,14 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				else
 				{
 					int high = ASN1.hexDigit(ch) << 4;
-					if ((tag = high | ASN1.hexDigit((int)ASN1.getChar(pattern, pos++))) < 0)
+					if ((tag = high | ASN1.hexDigit(ASN1.getChar(pattern, pos++))) < 0)
 					{
 						throw new CL3Exception(-2147483643);
 					}
 				}
 				while (true)
 				{
-					ch = (int)ASN1.getChar(pattern, pos++);
+					ch = ASN1.getChar(pattern, pos++);
 					if (ch == 63)
 					{
 						flags |= 4;
@@ -895,7 +895,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					int index = 0;
 					while (true)
 					{
-						ch = (int)ASN1.getChar(pattern, pos++);
+						ch = ASN1.getChar(pattern, pos++);
 						if (ch < 48 || ch > 57)
 						{
 							break;
@@ -965,9 +965,9 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 								item.mode = 7;
 							}
 						}
-						ch = (int)ASN1.getChar(pattern, pos++);
+						ch = ASN1.getChar(pattern, pos++);
 					}
-					ch = (int)ASN1.getChar(pattern, pos++);
+					ch = ASN1.getChar(pattern, pos++);
 				}
 				if (tag == -2)
 				{
@@ -986,7 +986,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				{
 					pos--;
 				}
-				if ((end != 0 && offset + 1 > end) || (tag != -1 && tag != (int)buffer[offset]))
+				if ((end != 0 && offset + 1 > end) || (tag != -1 && tag != buffer[offset]))
 				{
 					// A missing optional element clears its capture and skips its group in the
 					// pattern.
@@ -1008,7 +1008,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 					int depth = 0;
 					while (depth >= 0)
 					{
-						ch = (int)ASN1.getChar(pattern, pos++);
+						ch = ASN1.getChar(pattern, pos++);
 						if (ch == 41)
 						{
 							depth--;
@@ -1026,7 +1026,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				}
 				if (tag == -1)
 				{
-					tag = (int)buffer[offset];
+					tag = buffer[offset];
 				}
 				// An uncaptured element without flags or a group only consumes its tag byte here.
 				if ((flags & 38) == 0 && item == null && ch != 40)

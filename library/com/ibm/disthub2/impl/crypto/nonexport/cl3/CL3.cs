@@ -688,7 +688,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
 				throw new CL3Exception(-2147483645);
 			}
 			result[0] = dhSP[index];
-			if ((object)result[0] == null)
+			if (result[0] == null)
 			{
 				byte[] bytes = new byte[length];
 				for (int n = length - 4; n >= 0; n--)
