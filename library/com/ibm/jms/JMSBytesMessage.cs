@@ -130,7 +130,7 @@ namespace com.ibm.jms
             if (!assertionsDisabled)
             {
                 string message = "Do not call a message's default constructor, use javax.jms.Session methods instead";
-                throw new java.lang.AssertionError((object)message);
+                throw new java.lang.AssertionError(message);
             }
             if (Trace.isOn)
             {
@@ -785,7 +785,7 @@ namespace com.ibm.jms
                 // defaulted is true when the serialized form carries no dataBuffer field. The
                 // restored body is then left empty.
                 if (!getFields.defaulted("dataBuffer"))
-                    writeBytes((byte[]) getFields.get("dataBuffer", (object) null));
+                    writeBytes((byte[]) getFields.get("dataBuffer", null));
             }
             catch (JMSException e)
             {
@@ -869,7 +869,7 @@ namespace com.ibm.jms
                 // case no dataBuffer value is put into the record.
                 int len = readBytes(rb);
                 if (len != -1)
-                    putFields.put("dataBuffer", (object) rb);
+                    putFields.put("dataBuffer", rb);
             }
             catch (JMSException e)
             {

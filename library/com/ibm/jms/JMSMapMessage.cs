@@ -58,7 +58,7 @@ namespace com.ibm.jms
 			JMSMessage.dn();
 			// This must be assigned here, before any instance exists, because the default
 			// constructor reads it.
-			JMSMapMessage.assertionsDisabled = !(bool)ClassLiteral<JMSMapMessage>.Value.desiredAssertionStatus();
+			JMSMapMessage.assertionsDisabled = !ClassLiteral<JMSMapMessage>.Value.desiredAssertionStatus();
 			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.jms.JMSMapMessage", "static", "SCCS id", JMSMapMessage.sccsid);
@@ -102,7 +102,7 @@ namespace com.ibm.jms
 			if (!JMSMapMessage.assertionsDisabled)
 			{
 				string text = "Do not call a message's default constructor, use javax.jms.Session methods instead";
-				throw new AssertionError((object)text);
+				throw new AssertionError(text);
 			}
 			
 			if (Trace.isOn)
@@ -284,7 +284,7 @@ namespace com.ibm.jms
 			int num;
 			// The round trip through sbyte and int keeps the bit pattern. For example, 200 becomes
 			// sbyte -56, then int -56, then byte 200 again.
-			num = (int)((sbyte)((MapMessage)base.delegateMsg).getByte(name));
+			num = (sbyte)((MapMessage)base.delegateMsg).getByte(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.jms.JMSMapMessage", "getByte(String)", java.lang.Byte.valueOf((byte)num));
@@ -348,7 +348,7 @@ namespace com.ibm.jms
 				});
 			}
 			int num;
-			num = (int)((MapMessage)base.delegateMsg).getChar(name);
+			num = ((MapMessage)base.delegateMsg).getChar(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.jms.JMSMapMessage", "getChar(String)", Character.valueOf((char)num));
@@ -446,7 +446,7 @@ namespace com.ibm.jms
 			int num;
 			// The sbyte/int round trip keeps the bits. For example, 255 becomes -1 and then 255
 			// again.
-			num = (int)((sbyte)value);
+			num = (sbyte)value;
 			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.jms.JMSMapMessage", "setByte(String,byte)", new object[]
@@ -546,7 +546,7 @@ namespace com.ibm.jms
 		public virtual void setChar(string name, char value)
 		{
 			int num;
-			num = (int)value;
+			num = value;
 			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.jms.JMSMapMessage", "setChar(String,char)", new object[]
@@ -810,7 +810,7 @@ namespace com.ibm.jms
 					Integer.valueOf(value)
 				});
 			}
-			((MapMessage)base.delegateMsg).setInt(name, (int)value);
+			((MapMessage)base.delegateMsg).setInt(name, value);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.jms.JMSMapMessage", "setInt(String,int)");
@@ -905,7 +905,7 @@ namespace com.ibm.jms
 				});
 			}
 			int num;
-			num = (int)((MapMessage)base.delegateMsg).getShort(name);
+			num = ((MapMessage)base.delegateMsg).getShort(name);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.jms.JMSMapMessage", "getShort(String)", java.lang.Short.valueOf((short)num));
@@ -932,7 +932,7 @@ namespace com.ibm.jms
 		public virtual void setShort(string name, short value)
 		{
 			int num;
-			num = (int)value;
+			num = value;
 			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.jms.JMSMapMessage", "setShort(String,short)", new object[]
@@ -1025,7 +1025,7 @@ namespace com.ibm.jms
 				// rethrown. The field block is still read below.
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "readObject(java.io.ObjectInputStream)", (System.Exception)ex, 1);
+					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "readObject(java.io.ObjectInputStream)", ex, 1);
 				}
 			}
 			// This is read on every path, including after a failure above, so that the stream
@@ -1037,7 +1037,7 @@ namespace com.ibm.jms
 				// stays as the new delegate left it.
 				if (!fields.defaulted("mapdata"))
 				{
-					Hashtable hashtable = (Hashtable)fields.get("mapdata", (object)null);
+					Hashtable hashtable = (Hashtable)fields.get("mapdata", null);
 					Iterator iterator = hashtable.entrySet().iterator();
 					while (true)
 					{
@@ -1062,7 +1062,7 @@ namespace com.ibm.jms
 			{
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "readObject(java.io.ObjectInputStream)", (System.Exception)ex, 2);
+					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "readObject(java.io.ObjectInputStream)", ex, 2);
 				}
 			}
 			if (Trace.isOn)
@@ -1140,7 +1140,7 @@ namespace com.ibm.jms
 				// The exception is traced and not rethrown.
 				if (Trace.isOn)
 				{
-					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "writeObject(java.io.ObjectOutputStream)", (System.Exception)ex);
+					Trace.catchBlock(this, "com.ibm.jms.JMSMapMessage", "writeObject(java.io.ObjectOutputStream)", ex);
 				}
 			}
 			// This is called on every path so that the stream always contains this class's field

@@ -627,7 +627,7 @@ namespace com.ibm.jms
 			// delegating call then fails until setDelegate is called.
 			if (!assertionsDisabled)
 			{
-				throw new AssertionError((object)"Do not call messages default constructor, use javax.jms.Session methods instead");
+				throw new AssertionError("Do not call messages default constructor, use javax.jms.Session methods instead");
 			}
 			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{

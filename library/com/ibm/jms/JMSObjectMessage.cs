@@ -68,7 +68,7 @@ namespace com.ibm.jms
 			{
 				string s0;
 				s0 = "Do not call a message's default constructor, use javax.jms.Session methods instead";
-				throw new java.lang.AssertionError((object)s0);
+				throw new java.lang.AssertionError(s0);
 			}
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -125,7 +125,7 @@ namespace com.ibm.jms
 				// array is also skipped. In both cases the message is restored with no object set.
 				if (!getfield.defaulted("messageBytes"))
 				{
-					objBytes = (byte[])getfield.get("messageBytes", (object)null);
+					objBytes = (byte[])getfield.get("messageBytes", null);
 					if (objBytes != null)
 					{
 						setObjectAsBytes(objBytes);

@@ -337,7 +337,7 @@ namespace com.ibm.jms
 			int index = 0;
 			while (index < text.Length)
 			{
-				int ch = (int)text[index];
+				int ch = text[index];
 				if (60 == ch)
 				{
 					buffer.append("&lt;");
@@ -361,7 +361,7 @@ namespace com.ibm.jms
 				else if (55296 <= ch && ch < 56320)
 				{
 					index++;
-					int low = (int)text[index];
+					int low = text[index];
 					// Combines a UTF-16 surrogate pair into one code point and writes it as a
 					// hexadecimal character reference. Example: U+1F600 arrives as 0xD83D 0xDE00;
 					// (0x3D << 10) + 0x200 + 0x10000 = 0x1F600, written as "&#x1f600;". The extra
