@@ -66,8 +66,7 @@ public int closeOptions;
 		}
 		static MQManagedObject()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.MQManagedObject", "static", "SCCS id", sccsid);
 			}
@@ -114,8 +113,7 @@ public int closeOptions;
 			this.connectionReference = null;
 			this.closeOptions = 0;
 			this.resolvedType = 0;
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "<init>()");
 			}
@@ -125,8 +123,7 @@ public int closeOptions;
 			// is connected and opened.
 			this.Hconn = com.ibm.mq.MQSESSION.getJmqiEnv().newPhconn();
 			this.Hobj = com.ibm.mq.MQSESSION.getJmqiEnv().newPhobj();
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "<init>()");
 			}
@@ -137,8 +134,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void inquire(int[] selectors, int[] intAttrs, byte[] charAttrs)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", new object[]
 				{
@@ -150,31 +146,26 @@ public int closeOptions;
 			// The session is taken lazily from the owning queue manager the first time it is
 			// needed. The memory barrier publishes the new reference to other threads along with
 			// the volatile field.
-			bool needsSession = this.cm == null && this.connectionReference != null;
-			if (needsSession)
+			if (this.cm == null && this.connectionReference != null)
 			{
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
 			// The session check comes after the lazy fetch. An object with a connection reference
 			// but no session yet is therefore not rejected.
-			bool notConnected = !this.connected || this.cm == null;
-			if (notConnected)
+			if (!this.connected || this.cm == null)
 			{
 				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
-				bool traceNotConnected = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotConnected)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", notConnectedEx, 1);
 				}
 				throw notConnectedEx;
 			}
-			bool notOpen = !this.resourceOpen;
-			if (notOpen)
+			if (!this.resourceOpen)
 			{
 				MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
-				bool traceNotOpen = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotOpen)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", notOpenEx, 2);
 				}
@@ -182,26 +173,22 @@ public int closeOptions;
 			}
 			// A null or empty selector list is rejected before any session call is made. A null
 			// intAttrs or charAttrs is passed as a count of zero.
-			bool noSelectors = selectors == null || selectors.Length == 0;
-			if (noSelectors)
+			if (selectors == null || selectors.Length == 0)
 			{
 				MQException noSelectorsEx = new MQException(2, 2067, this, "MQJI017");
-				bool traceNoSelectors = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNoSelectors)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", noSelectorsEx, 3);
 				}
 				throw noSelectorsEx;
 			}
 			int intAttrCount = 0;
-			bool hasIntAttrs = intAttrs != null;
-			if (hasIntAttrs)
+			if (intAttrs != null)
 			{
 				intAttrCount = intAttrs.Length;
 			}
 			int charAttrLength = 0;
-			bool hasCharAttrs = charAttrs != null;
-			if (hasCharAttrs)
+			if (charAttrs != null)
 			{
 				charAttrLength = charAttrs.Length;
 			}
@@ -209,20 +196,17 @@ public int closeOptions;
 			// Any nonzero completion code or reason counts as failure, so warnings throw as well.
 			// The queue manager is told about the error before it is thrown, which means
 			// parentQmgr must be set by the time an inquiry fails.
-			bool failed = this.completionCode.x != 0 || this.reason.x != 0;
-			if (failed)
+			if (this.completionCode.x != 0 || this.reason.x != 0)
 			{
 				MQException inquireEx = new MQException(this.completionCode.x, this.reason.x, this);
 				this.parentQmgr.errorOccurred(inquireEx);
-				bool traceFailed = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceFailed)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", inquireEx, 4);
 				}
 				throw inquireEx;
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])");
 			}
@@ -234,8 +218,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		private void close(bool quiet)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "close(boolean)", new object[]
 				{
@@ -245,36 +228,30 @@ public int closeOptions;
 			// closeAttempted is set before anything else, even when the object is not connected.
 			// After that, the finalizer will never try to close again.
 			this.closeAttempted = true;
-			bool needsSession = this.cm == null && this.connectionReference != null;
-			if (needsSession)
+			if (this.cm == null && this.connectionReference != null)
 			{
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
 			// Not being connected is a silent no-op, and in that case isOpenFlag and openStatus are left
 			// unchanged.
-			bool notConnected = !this.connected || this.cm == null;
-			if (notConnected)
+			if (!this.connected || this.cm == null)
 			{
-				bool traceNotConnected = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotConnected)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "close(boolean)", 1);
 				}
 			}
 			else
 			{
-				bool isResourceOpen = this.resourceOpen;
-				if (isResourceOpen)
+				if (this.resourceOpen)
 				{
 					this.cm.MQCLOSE(this.Hconn.getHconn(), this.Hobj, this.closeOptions, this.completionCode, this.reason);
-					bool failed = this.completionCode.x != 0 || this.reason.x != 0;
-					if (failed)
+					if (this.completionCode.x != 0 || this.reason.x != 0)
 					{
 						// In quiet mode a failed MQCLOSE is ignored and resourceOpen is still
 						// cleared. In non-quiet mode the throw leaves resourceOpen true.
-						bool reportFailure = !quiet;
-						if (reportFailure)
+						if (!quiet)
 						{
 							throw new MQException(this.completionCode.x, this.reason.x, this, this.cm.getLastJmqiException());
 						}
@@ -285,8 +262,7 @@ public int closeOptions;
 				// reports false after any connected close.
 				this.isOpenFlag = false;
 				this.openStatus = false;
-				bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceExit)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "close(boolean)", 2);
 				}
@@ -295,8 +271,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal string getString(int aSelector, int length)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", new object[]
 				{
@@ -305,18 +280,15 @@ public int closeOptions;
 				});
 			}
 			string text = null;
-			bool needsSession = this.cm == null && this.connectionReference != null;
-			if (needsSession)
+			if (this.cm == null && this.connectionReference != null)
 			{
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
-			bool notConnected = !this.connected || this.cm == null;
-			if (notConnected)
+			if (!this.connected || this.cm == null)
 			{
 				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
-				bool traceNotConnected = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotConnected)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", notConnectedEx, 1);
 				}
@@ -326,8 +298,7 @@ public int closeOptions;
 			// A char encoding of 1 reads raw bytes through inquire() and decodes them with the
 			// connection's codepage. Any other encoding lets the session return the string
 			// directly.
-			bool useCodepage = charEncoding == 1;
-			if (useCodepage)
+			if (charEncoding == 1)
 			{
 				int[] selectors = new int[1];
 				selectors[0] = aSelector;
@@ -341,16 +312,14 @@ public int closeOptions;
 					com.ibm.mq.jmqi.system.JmqiCodepage jmqiCodepage = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(this.env, ccsid);
 					// If no codepage is found for the CCSID, text stays null and null is returned
 					// with no exception.
-					bool hasCodepage = jmqiCodepage != null;
-					if (hasCodepage)
+					if (jmqiCodepage != null)
 					{
 						text = java.lang.String.newhelper(charAttrs, jmqiCodepage.charsetId);
 					}
 				}
 				catch (com.ibm.mq.jmqi.JmqiException jmqiEx)
 				{
-					bool traceJmqiCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceJmqiCatch)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", jmqiEx, 1);
 					}
@@ -358,14 +327,12 @@ public int closeOptions;
 				}
 				catch (UnsupportedEncodingException encodingEx)
 				{
-					bool traceEncodingCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceEncodingCatch)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", encodingEx, 2);
 					}
 					MQException unsupportedEx = new MQException(2, 2330, this);
-					bool traceUnsupported = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceUnsupported)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", unsupportedEx, 3);
 					}
@@ -376,33 +343,28 @@ public int closeOptions;
 			{
 				// The codepage branch gets its open check from inquire(). This branch calls the
 				// session directly, so it has to check here.
-				bool notOpen = !this.resourceOpen;
-				if (notOpen)
+				if (!this.resourceOpen)
 				{
 					MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
-					bool traceNotOpen = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceNotOpen)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", notOpenEx, 4);
 					}
 					throw notOpenEx;
 				}
 				text = this.cm.MQINQ(this.Hconn.getHconn(), this.Hobj.getHobj(), aSelector, length, this.completionCode, this.reason);
-				bool failed = this.completionCode.x != 0 || this.reason.x != 0;
-				if (failed)
+				if (this.completionCode.x != 0 || this.reason.x != 0)
 				{
 					MQException inquireEx = new MQException(this.completionCode.x, this.reason.x, this);
 					this.parentQmgr.errorOccurred(inquireEx);
-					bool traceFailed = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceFailed)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", inquireEx, 5);
 					}
 					throw inquireEx;
 				}
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", text);
 			}
@@ -411,8 +373,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void setString(int aSelector, string aValue, int length)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", new object[]
 				{
@@ -421,18 +382,15 @@ public int closeOptions;
 					Integer.valueOf(length)
 				});
 			}
-			bool needsSession = this.cm == null && this.connectionReference != null;
-			if (needsSession)
+			if (this.cm == null && this.connectionReference != null)
 			{
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
-			bool notConnected = !this.connected || this.cm == null;
-			if (notConnected)
+			if (!this.connected || this.cm == null)
 			{
 				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
-				bool traceNotConnected = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotConnected)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", notConnectedEx, 1);
 				}
@@ -449,8 +407,7 @@ public int closeOptions;
 				selectors[0] = aSelector;
 				int padFrom = -1;
 				byte[] charAttrs = new byte[length];
-				bool hasValue = aValue != null;
-				if (hasValue)
+				if (aValue != null)
 				{
 					try
 					{
@@ -466,8 +423,7 @@ public int closeOptions;
 						}
 						catch (System.Exception copyEx)
 						{
-							bool traceCopyCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (traceCopyCatch)
+							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", copyEx, 1);
 							}
@@ -475,8 +431,7 @@ public int closeOptions;
 					}
 					catch (com.ibm.mq.jmqi.JmqiException jmqiEx)
 					{
-						bool traceJmqiCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (traceJmqiCatch)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", jmqiEx, 2);
 						}
@@ -484,14 +439,12 @@ public int closeOptions;
 					}
 					catch (UnsupportedEncodingException encodingEx)
 					{
-						bool traceEncodingCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (traceEncodingCatch)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", encodingEx, 3);
 						}
 						MQException unsupportedEx = new MQException(2, 2330, this);
-						bool traceUnsupported = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (traceUnsupported)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", unsupportedEx, 3);
 						}
@@ -500,8 +453,7 @@ public int closeOptions;
 					// The padding start is set only when the value is shorter than the field. A
 					// value of equal or greater length leaves padFrom at -1, so no padding is
 					// written.
-					bool shorterThanField = aValue.Length < length;
-					if (shorterThanField)
+					if (aValue.Length < length)
 					{
 						padFrom = aValue.Length;
 					}
@@ -510,8 +462,7 @@ public int closeOptions;
 				{
 					padFrom = 0;
 				}
-				bool needsPadding = padFrom != -1;
-				if (needsPadding)
+				if (padFrom != -1)
 				{
 					// Pads the rest of the fixed-width field with byte 32. For example, with
 					// length 64 and a 10-character value, positions 10 to 63 are filled. A null
@@ -527,28 +478,24 @@ public int closeOptions;
 			{
 				// The codepage branch gets its open check from set(). This branch calls the
 				// session directly, so it has to check here.
-				bool notOpen = !this.resourceOpen;
-				if (notOpen)
+				if (!this.resourceOpen)
 				{
 					MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
-					bool traceNotOpen = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceNotOpen)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", notOpenEx, 4);
 					}
 					throw notOpenEx;
 				}
 				this.cm.MQSET(this.Hconn.getHconn(), this.Hobj.getHobj(), aSelector, aValue, length, this.completionCode, this.reason);
-				bool failed = this.completionCode.x != 0 || this.reason.x != 0;
-				if (failed)
+				if (this.completionCode.x != 0 || this.reason.x != 0)
 				{
 					// A failed set does not notify the queue manager. The session's last exception
 					// is attached as the cause.
 					throw new MQException(this.completionCode.x, this.reason.x, this, this.cm.getLastJmqiException());
 				}
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)");
 			}
@@ -556,8 +503,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getAttributeString(int aSelector, int length)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "getAttributeString(int,int)", new object[]
 				{
@@ -565,16 +511,14 @@ public int closeOptions;
 					Integer.valueOf(length)
 				});
 			}
-			bool traceData = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceData)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "getAttributeString(int,int)", "selector = ", Integer.toString(aSelector));
 			}
 			// Delegates to getString, so every connection, open and encoding rule applies here
 			// too.
 			string @string = this.getString(aSelector, length);
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "getAttributeString(int,int)", @string);
 			}
@@ -583,8 +527,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void setAttributeString(int aSelector, string aValue, int length)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "setAttributeString(int,String,int)", new object[]
 				{
@@ -596,8 +539,7 @@ public int closeOptions;
 			// Delegates to setString. A null value becomes a field padded entirely with spaces
 			// when a codepage is used.
 			this.setString(aSelector, aValue, length);
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "setAttributeString(int,String,int)");
 			}
@@ -605,8 +547,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal int getInt(int aSelector)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "getInt(int)", new object[]
 				{
@@ -619,8 +560,7 @@ public int closeOptions;
 			// A single-element array receives the value. Failures surface as exceptions from
 			// inquire(), so the element is only read after a successful call.
 			this.inquire(selectors, intAttrs, (byte[])null);
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "getInt(int)", Integer.valueOf(intAttrs[0]));
 			}
@@ -629,8 +569,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void setInt(int aSelector, int aValue)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "setInt(int,int)", new object[]
 				{
@@ -644,8 +583,7 @@ public int closeOptions;
 			// Passes no character buffer, so set() sends a character length of zero.
 			intAttrs[0] = aValue;
 			this.@set(selectors, intAttrs, null);
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "setInt(int,int)");
 			}
@@ -653,8 +591,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void inquire(int[] selectors, int[] intAttrs, char[] charAttrs)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", new object[]
 				{
@@ -663,8 +600,7 @@ public int closeOptions;
 					charAttrs
 				});
 			}
-			bool traceEntryData = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntryData)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire() Entry {char[]}", null);
 			}
@@ -674,19 +610,16 @@ public int closeOptions;
 			try
 			{
 				this.inquire(selectors, intAttrs, byteAttrs);
-				bool traceBytes = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceBytes)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire(): returned byteAttrs: ", java.lang.String.newhelper(byteAttrs));
 				}
 				int ccsid = this.Hconn.getHconn().getCcsid();
 				com.ibm.mq.jmqi.system.JmqiCodepage jmqiCodepage = com.ibm.mq.jmqi.system.JmqiCodepage.getJmqiCodepage(this.env, ccsid);
-				bool hasCodepage = jmqiCodepage != null;
-				if (hasCodepage)
+				if (jmqiCodepage != null)
 				{
 					string text = java.lang.String.newhelper(byteAttrs, jmqiCodepage.charsetId);
-					bool traceText = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceText)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire(): stringAttrs: ", text);
 					}
@@ -695,8 +628,7 @@ public int closeOptions;
 					// is filled to its length and then a completion-code-1 exception with reason
 					// 2008 is thrown. The caller's array is already partly written when that
 					// exception arrives.
-					bool fits = chars.Length <= charAttrs.Length;
-					if (fits)
+					if (chars.Length <= charAttrs.Length)
 					{
 						System.Array.Copy(chars, 0, charAttrs, 0, chars.Length);
 					}
@@ -704,20 +636,17 @@ public int closeOptions;
 					{
 						System.Array.Copy(chars, 0, charAttrs, 0, charAttrs.Length);
 						MQException truncatedEx = new MQException(1, 2008, this);
-						bool traceTruncated = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (traceTruncated)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire(): returned char array bigger than supplied char array: supplied length: " + charAttrs.Length + " returned length: " + chars.Length, "");
 						}
-						bool traceTruncatedThrow = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (traceTruncatedThrow)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", truncatedEx, 1);
 						}
 						throw truncatedEx;
 					}
-					bool traceChars = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceChars)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire(): charAttrs: ", new string(charAttrs));
 					}
@@ -727,8 +656,7 @@ public int closeOptions;
 					// A missing codepage is reported with the same reason, 2330, as an unsupported
 					// encoding.
 					MQException noCodepageEx = new MQException(2, 2330, this);
-					bool traceNoCodepage = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceNoCodepage)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", noCodepageEx, 2);
 					}
@@ -737,8 +665,7 @@ public int closeOptions;
 			}
 			catch (com.ibm.mq.jmqi.JmqiException jmqiEx)
 			{
-				bool traceJmqiCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceJmqiCatch)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", jmqiEx, 1);
 				}
@@ -746,26 +673,22 @@ public int closeOptions;
 			}
 			catch (UnsupportedEncodingException encodingEx)
 			{
-				bool traceEncodingCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceEncodingCatch)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", encodingEx, 2);
 				}
 				MQException unsupportedEx = new MQException(2, 2330, this);
-				bool traceUnsupported = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceUnsupported)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", unsupportedEx, 4);
 				}
 				throw unsupportedEx;
 			}
-			bool traceExitData = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExitData)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire() Exit {char[]}", null);
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])");
 			}
@@ -773,15 +696,13 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void close()
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "close()");
 			}
 			// A normal close reports failures as exceptions. Only the finalizer uses quiet mode.
 			this.close(false);
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "close()");
 			}
@@ -789,16 +710,14 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void finalize()
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "finalize()");
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "finalize()", "resourceOpen=" + java.lang.Boolean.toString(this.resourceOpen) + ", closeAttempted=" + java.lang.Boolean.toString(this.closeAttempted), "");
 			}
 			// Closes only a handle that is still open and that no one has tried to close yet. The
 			// quiet close keeps a failure from escaping the finalizer.
-			bool needsClose = this.resourceOpen && !this.closeAttempted;
-			if (needsClose)
+			if (this.resourceOpen && !this.closeAttempted)
 			{
 				try
 				{
@@ -806,15 +725,13 @@ public int closeOptions;
 				}
 				catch (MQException closeEx)
 				{
-					bool traceCatch = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (traceCatch)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "finalize()", closeEx);
 					}
 				}
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "finalize()");
 			}
@@ -826,8 +743,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual void @set(int[] selectors, int[] intAttrs, byte[] charAttrs)
 		{
-			bool traceEntry = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceEntry)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", new object[]
 				{
@@ -836,54 +752,45 @@ public int closeOptions;
 					charAttrs
 				});
 			}
-			bool needsSession = this.cm == null && this.connectionReference != null;
-			if (needsSession)
+			if (this.cm == null && this.connectionReference != null)
 			{
 				this.cm = this.connectionReference.getSession();
 				Thread.MemoryBarrier();
 			}
-			bool notConnected = !this.connected || this.cm == null;
-			if (notConnected)
+			if (!this.connected || this.cm == null)
 			{
 				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
-				bool traceNotConnected = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotConnected)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", notConnectedEx, 1);
 				}
 				throw notConnectedEx;
 			}
-			bool notOpen = !this.resourceOpen;
-			if (notOpen)
+			if (!this.resourceOpen)
 			{
 				MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
-				bool traceNotOpen = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNotOpen)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", notOpenEx, 2);
 				}
 				throw notOpenEx;
 			}
-			bool noSelectors = selectors == null || selectors.Length == 0;
-			if (noSelectors)
+			if (selectors == null || selectors.Length == 0)
 			{
 				MQException noSelectorsEx = new MQException(2, 2067, this, "MQJI017");
-				bool traceNoSelectors = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (traceNoSelectors)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", noSelectorsEx, 3);
 				}
 				throw noSelectorsEx;
 			}
 			int intAttrCount = 0;
-			bool hasIntAttrs = intAttrs != null;
-			if (hasIntAttrs)
+			if (intAttrs != null)
 			{
 				intAttrCount = intAttrs.Length;
 			}
 			int charAttrLength = 0;
-			bool hasCharAttrs = charAttrs != null;
-			if (hasCharAttrs)
+			if (charAttrs != null)
 			{
 				charAttrLength = charAttrs.Length;
 			}
@@ -895,8 +802,7 @@ public int closeOptions;
 			{
 				throw new MQException(this.completionCode.x, this.reason.x, this, this.cm.getLastJmqiException());
 			}
-			bool traceExit = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceExit)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])");
 			}
@@ -907,8 +813,7 @@ public int closeOptions;
 			// Reads a fixed 64-byte field, the same value as MQ_DESC_LENGTH, using whichever
 			// description selector this object was given.
 			string @string = this.getString(this.mqca_description, 64);
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getDescription()", "getter", @string);
 			}
@@ -917,8 +822,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getAlternateUserId()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getAlternateUserId()", "getter", this.alternateUserId);
 			}
@@ -927,8 +831,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual void setAlternateUserId(string alternateUserId)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setAlternateUserId(String)", "setter", alternateUserId);
 			}
@@ -938,8 +841,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getName()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getName()", "getter", this.name);
 			}
@@ -948,8 +850,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual void setName(string name)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setName(String)", "setter", name);
 			}
@@ -959,8 +860,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int getOpenOptions()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getOpenOptions()", "getter", Integer.valueOf(this.openOptions));
 			}
@@ -969,8 +869,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual void setOpenOptions(int openOptions)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setOpenOptions(int)", "setter", Integer.valueOf(openOptions));
 			}
@@ -979,8 +878,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual MQQueueManager getConnectionReference()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getConnectionReference()", "getter", this.connectionReference);
 			}
@@ -989,8 +887,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual bool isOpen()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "isOpen()", "getter", java.lang.Boolean.valueOf(this.openStatus));
 			}
@@ -999,8 +896,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual void setOpen(bool open)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setOpen(boolean)", "setter", java.lang.Boolean.valueOf(open));
 			}
@@ -1011,8 +907,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal virtual void setConnectionReference(MQQueueManager connectionReference)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setConnectionReference(MQQueueManager)", "setter", connectionReference);
 			}
@@ -1021,8 +916,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int getCloseOptions()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getCloseOptions()", "getter", Integer.valueOf(this.closeOptions));
 			}
@@ -1031,8 +925,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual void setCloseOptions(int closeOptions)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setCloseOptions(int)", "setter", Integer.valueOf(closeOptions));
 			}
@@ -1041,8 +934,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal virtual void setResolvedType(int i)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setResolvedType(int)", "setter", Integer.valueOf(i));
 			}
@@ -1051,8 +943,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int getResolvedType()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getResolvedType()", "getter", Integer.valueOf(this.resolvedType));
 			}
@@ -1061,8 +952,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal virtual void setResolvedQName(string str)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setResolvedQName(String)", "setter", str);
 			}
@@ -1071,8 +961,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getResolvedQName()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getResolvedQName()", "getter", this.resolvedQName);
 			}
@@ -1081,8 +970,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal virtual void setResolvedObjectString(string str)
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "setResolvedObjectString(String)", "setter", str);
 			}
@@ -1091,8 +979,7 @@ public int closeOptions;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getResolvedObjectString()
 		{
-			bool traceOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (traceOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.MQManagedObject", "getResolvedObjectString()", "getter", this.resolvedObjectString);
 			}

@@ -479,8 +479,7 @@ namespace com.ibm.mq
 			// The larger of the buffer limit and _totalMessageLength, so the result can exceed
 			// what getMessageLength reports for the same message.
 			int num = java.lang.Math.max(this.dataBuffer.limit(), this._totalMessageLength);
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.MQMessage", "getTotalMessageLength()", "getter", java.lang.Integer.valueOf(num));
 			}
@@ -503,8 +502,7 @@ namespace com.ibm.mq
 		{
 			// Length is the buffer limit, i.e. the bytes held now, not any recorded total.
 			int num = this.dataBuffer.limit();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.MQMessage", "getMessageLength()", "getter", java.lang.Integer.valueOf(num));
 			}

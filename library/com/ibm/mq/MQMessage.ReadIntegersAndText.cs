@@ -63,8 +63,7 @@ namespace com.ibm.mq
                 // endOfInput is false because the message usually holds more data after this
                 // string; true would make a trailing partial sequence an error.
                 java.nio.charset.CoderResult coderResult = charsetDecoder.decode(dataBuffer, charBuffer, false);
-                bool flag3 = coderResult.isError();
-                if (flag3)
+                if (coderResult.isError())
                 {
                     IOException ex3 = new IOException(MQException.getNLSMsg("MQDECODEERROR", "MQMessag2.readConvertedString():" + coderResult.toString()));
                     if (Trace.isOn)
@@ -82,8 +81,7 @@ namespace com.ibm.mq
             // Running out of data before numberOfChars characters is reported as end of file, not
             // as a short string. The bytes already decoded stay consumed here;
             // readStringOfCharLength restores the offset.
-            bool flag5 = num < numberOfChars;
-            if (flag5)
+            if (num < numberOfChars)
             {
                 java.io.EOFException ex4 = new java.io.EOFException(MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessag2.readConvertedString()"));
                 if (Trace.isOn)
@@ -130,8 +128,7 @@ namespace com.ibm.mq
             }
             // Checked before the encoding switch so a short buffer yields EOFException even when
             // the encoding is also invalid, and nothing is consumed.
-            bool flag = dataBuffer.remaining() < 4;
-            if (flag)
+            if (dataBuffer.remaining() < 4)
             {
                 java.io.EOFException ex = new java.io.EOFException(MQException.getNLSMsg("MQEOFEXCEPTION", "MQMessage.readInt()"));
                 if (Trace.isOn)
@@ -212,8 +209,7 @@ namespace com.ibm.mq
                             if (!flag)
                             {
                                 int num3 = readChar();
-                                bool flag2 = num3 != 10;
-                                if (flag2)
+                                if (num3 != 10)
                                 {
                                     // The character after the carriage return belongs to the next
                                     // line, so the two bytes just read are put back.

@@ -17,8 +17,7 @@ namespace com.ibm.mq.jmqi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string run()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiEnvironment", "run()");
 			}

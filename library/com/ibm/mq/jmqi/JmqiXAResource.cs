@@ -22,8 +22,7 @@ namespace com.ibm.mq.jmqi
 		// longer reachable.
 		protected internal static JmqiXAResource getInstance(JmqiEnvironment env, JmqiXA xa, Hconn hconn)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jmqi.JmqiXAResource", "getInstance(JmqiEnvironment,JmqiXA,Hconn)", new object[]
 				{
@@ -39,8 +38,7 @@ namespace com.ibm.mq.jmqi
 			lock (JmqiXAResource.XAResourceCache)
 			{
 				jmqiXAResource = (JmqiXAResource)JmqiXAResource.XAResourceCache.get(hconn);
-				bool notCached = jmqiXAResource == null;
-				if (notCached)
+				if (jmqiXAResource == null)
 				{
 					// The rmid is taken from the shared counter while the cache lock is held, so
 					// two threads asking for the same connection cannot each build an instance or
@@ -53,8 +51,7 @@ namespace com.ibm.mq.jmqi
 				// work and calls xa_close.
 				jmqiXAResource.refCount++;
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.mq.jmqi.JmqiXAResource", "getInstance(JmqiEnvironment,JmqiXA,Hconn)", jmqiXAResource);
 			}
@@ -63,8 +60,7 @@ namespace com.ibm.mq.jmqi
 
 		protected internal JmqiXAResource(JmqiEnvironment env, JmqiXA xa, Hconn hconn, int rmid) : base(env)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", new object[]
 				{
@@ -80,8 +76,7 @@ namespace com.ibm.mq.jmqi
 			string openString;
 			try
 			{
-				bool noConnection = xa == null || hconn == null;
-				if (noConnection)
+				if (xa == null || hconn == null)
 				{
 					HashMap hashMap = new HashMap();
 					hashMap.put("xa", xa);
@@ -89,15 +84,13 @@ namespace com.ibm.mq.jmqi
 					hashMap.put("Description", "No connection to queue manager (null Hconn or JmqiXA)");
 					Trace.ffst(this, "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", "01", hashMap, null);
 					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex, 1);
 					}
 					throw ex;
 				}
-				bool xaUnsupported = !hconn.isXASupported();
-				if (xaUnsupported)
+				if (!hconn.isXASupported())
 				{
 					HashMap hashMap2 = new HashMap();
 					hashMap2.put("xa", xa);
@@ -105,8 +98,7 @@ namespace com.ibm.mq.jmqi
 					hashMap2.put("Description", "XA verbs (with an object context) are not supported by the connection");
 					Trace.ffst(this, "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", "02", hashMap2, null);
 					JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
-					bool isOn3 = Trace.isOn;
-					if (isOn3)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex2, 2);
 					}
@@ -118,12 +110,10 @@ namespace com.ibm.mq.jmqi
 				// On platform 1 the open string uses the original queue manager name when one is
 				// set, and close_internal repeats this choice, so xa_open and xa_close name the
 				// same resource manager.
-				bool checkOriginalName = hconn.getPlatform() == 1;
-				if (checkOriginalName)
+				if (hconn.getPlatform() == 1)
 				{
 					string originalQueueManagerName = hconn.getOriginalQueueManagerName();
-					bool hasOriginalName = originalQueueManagerName != null && originalQueueManagerName.Trim().Length != 0;
-					if (hasOriginalName)
+					if (originalQueueManagerName != null && originalQueueManagerName.Trim().Length != 0)
 					{
 						openString = "qmname=" + originalQueueManagerName;
 					}
@@ -131,15 +121,13 @@ namespace com.ibm.mq.jmqi
 			}
 			catch (JmqiException ex3)
 			{
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex3);
 				}
 				string causeMessage = null;
 				System.Exception cause = Throwable.instancehelper_getCause(ex3);
-				bool hasCause = cause != null;
-				if (hasCause)
+				if (cause != null)
 				{
 					causeMessage = Throwable.instancehelper_getMessage(cause);
 				}
@@ -154,8 +142,7 @@ namespace com.ibm.mq.jmqi
 				};
 				string message = JmqiResource.getString("MQJE999", insert);
 				XAException ex4 = new XAException(message);
-				bool isOn5 = Trace.isOn;
-				if (isOn5)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex4, 3);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex4, 2);
@@ -180,8 +167,7 @@ namespace com.ibm.mq.jmqi
 					string message2 = JmqiResource.getString("MQJE114", insert2);
 					XAException ex5 = new XAException(message2);
 					ex5.errorCode = rc;
-					bool isOn6 = Trace.isOn;
-					if (isOn6)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex5, 4);
 						Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex5, 3);
@@ -189,8 +175,7 @@ namespace com.ibm.mq.jmqi
 					throw ex5;
 				}
 			}
-			bool isOn7 = Trace.isOn;
-			if (isOn7)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", 1);
 			}
@@ -200,8 +185,7 @@ namespace com.ibm.mq.jmqi
 		// the same Hconn is left in place.
 		private static void uncacheJmqiXAResource(JmqiXAResource jmqiXAResource, Hconn hconn)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jmqi.JmqiXAResource", "uncacheJmqiXAResource(JmqiXAResource,Hconn)", new object[]
 				{
@@ -212,14 +196,12 @@ namespace com.ibm.mq.jmqi
 			lock (JmqiXAResource.XAResourceCache)
 			{
 				JmqiXAResource jmqiXAResource2 = (JmqiXAResource)JmqiXAResource.XAResourceCache.get(hconn);
-				bool isSame = jmqiXAResource2 != null && jmqiXAResource2 == jmqiXAResource;
-				if (isSame)
+				if (jmqiXAResource2 != null && jmqiXAResource2 == jmqiXAResource)
 				{
 					JmqiXAResource.XAResourceCache.remove(hconn);
 				}
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.mq.jmqi.JmqiXAResource", "uncacheJmqiXAResource(JmqiXAResource,Hconn)");
 			}
@@ -229,21 +211,18 @@ namespace com.ibm.mq.jmqi
 		// decrement refCount twice.
 		private void close(bool ignoreErrors)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "close(boolean)", new object[]
 				{
 					Boolean.valueOf(ignoreErrors)
 				});
 			}
-			bool notClosed = !this.isClosed;
-			if (notClosed)
+			if (!this.isClosed)
 			{
 				this.close_internal(ignoreErrors);
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "close(boolean)");
 			}
@@ -251,8 +230,7 @@ namespace com.ibm.mq.jmqi
 
 		private void close_internal(bool ignoreErrors)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "close_internal(boolean)", new object[]
 				{
@@ -273,19 +251,16 @@ namespace com.ibm.mq.jmqi
 					// On the last reference a branch still marked active is ended with the TMFAIL
 					// flag (536870912) before closing, so work that was never ended is not left
 					// associated with the connection.
-					bool lastReference = this.refCount == 0;
-					if (lastReference)
+					if (this.refCount == 0)
 					{
 						JmqiXAResource.uncacheJmqiXAResource(this, this.hconn);
-						bool active = this.isActive;
-						if (active)
+						if (this.isActive)
 						{
 							rc = this.xa.xa_end(this.hconn, this.inProgressXid, this.rmid, 536870912);
 							// A non-negative xa_end result, rollback codes included, counts as
 							// ended. Only a negative code blocks the close below unless
 							// ignoreErrors is set.
-							bool ended = rc >= 0;
-							if (ended)
+							if (rc >= 0)
 							{
 								this.isActive = false;
 								this.inProgressXid = null;
@@ -299,24 +274,20 @@ namespace com.ibm.mq.jmqi
 				}
 				// With ignoreErrors set the instance is marked closed even if xa_end or xa_close
 				// failed. finalize relies on this so that it never throws.
-				bool proceed = !endFailed || ignoreErrors;
-				if (proceed)
+				if (!endFailed || ignoreErrors)
 				{
 					// While other references remain, xa_close is skipped and rc stays 0. The
 					// instance is then left open with its hconn, so other holders can keep
 					// using it.
-					bool canClose = !this.isActive && remainingRefs == 0;
-					if (canClose)
+					if (!this.isActive && remainingRefs == 0)
 					{
 						string text = this.qmgrName;
 						try
 						{
-							bool checkOriginalName = this.hconn.getPlatform() == 1;
-							if (checkOriginalName)
+							if (this.hconn.getPlatform() == 1)
 							{
 								string originalQueueManagerName = this.hconn.getOriginalQueueManagerName();
-								bool hasOriginalName = originalQueueManagerName != null && originalQueueManagerName.Trim().Length != 0;
-								if (hasOriginalName)
+								if (originalQueueManagerName != null && originalQueueManagerName.Trim().Length != 0)
 								{
 									text = originalQueueManagerName;
 								}
@@ -324,16 +295,14 @@ namespace com.ibm.mq.jmqi
 						}
 						catch (Exception ex)
 						{
-							bool isOn2 = Trace.isOn;
-							if (isOn2)
+							if (Trace.isOn)
 							{
 								Trace.catchBlock(this, "com.ibm.mq.jmqi.JmqiXAResource", "close_internal(boolean)", ex);
 							}
 						}
 						rc = this.xa.xa_close(this.hconn, text, this.rmid, 0);
 					}
-					bool closed = rc == 0 || ignoreErrors;
-					if (closed)
+					if (rc == 0 || ignoreErrors)
 					{
 						if (remainingRefs == 0)
 						{
@@ -351,8 +320,7 @@ namespace com.ibm.mq.jmqi
 						string message = JmqiResource.getString("MQJE114", insert);
 						XAException ex5 = new XAException(message);
 						ex5.errorCode = rc;
-						bool isOn3 = Trace.isOn;
-						if (isOn3)
+						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "close_internal(boolean)", ex5);
 							Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "close_internal(boolean)", ex5, 2);
@@ -361,8 +329,7 @@ namespace com.ibm.mq.jmqi
 					}
 				}
 			}
-			bool isOn4 = Trace.isOn;
-			if (isOn4)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "close_internal(boolean)", 1);
 			}
@@ -370,8 +337,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual bool getActiveState()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.JmqiXAResource", "getActiveState()", "getter", Boolean.valueOf(this.isActive));
 			}
@@ -380,14 +346,12 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void close()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "close()");
 			}
 			this.close(false);
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "close()");
 			}
@@ -397,14 +361,12 @@ namespace com.ibm.mq.jmqi
 		// from finalization.
 		public override void finalize()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "finalize()");
 			}
 			this.close(true);
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "finalize()");
 			}
@@ -412,8 +374,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void commit(Xid xid, bool onePhase)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "commit(Xid,boolean)", new object[]
 				{
@@ -427,8 +388,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					// A closed resource reports -7 (XAER_RMFAIL) without calling the native layer.
 					// The MQJE118 message set here is kept instead of the generic MQJE114.
@@ -445,14 +405,11 @@ namespace com.ibm.mq.jmqi
 					rc = this.xa.xa_commit(this.hconn, xid, this.rmid, xaFlags);
 				}
 			}
-			bool notOk = rc != 0;
-			if (notOk)
+			if (rc != 0)
 			{
-				bool notReadOnly = rc != 3;
-				if (notReadOnly)
+				if (rc != 3)
 				{
-					bool noMessage = text == null;
-					if (noMessage)
+					if (text == null)
 					{
 						string[] insert2 = new string[]
 						{
@@ -463,8 +420,7 @@ namespace com.ibm.mq.jmqi
 					}
 					XAException ex = new XAException(text);
 					ex.errorCode = rc;
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "commit(Xid,boolean)", ex);
 						Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "commit(Xid,boolean)", ex, 2);
@@ -472,8 +428,7 @@ namespace com.ibm.mq.jmqi
 					throw ex;
 				}
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "commit(Xid,boolean)", 1);
 			}
@@ -481,8 +436,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void end(Xid xid, int flags)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "end(Xid,int)", new object[]
 				{
@@ -494,8 +448,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					// After close, end reports 100 rather than -7. Because 100 is non-negative,
 					// the active state is still cleared below before the exception is thrown.
@@ -513,18 +466,15 @@ namespace com.ibm.mq.jmqi
 				}
 				// Any non-negative code, including rollback-only results, dissociates the branch;
 				// the exception below is raised for every non-zero code anyway.
-				bool ended = rc >= 0;
-				if (ended)
+				if (rc >= 0)
 				{
 					this.isActive = false;
 					this.inProgressXid = null;
 				}
 			}
-			bool failed = rc != 0;
-			if (failed)
+			if (rc != 0)
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -535,16 +485,14 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex = new XAException(text);
 				ex.errorCode = rc;
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "end(Xid,int)", ex);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "end(Xid,int)", ex, 2);
 				}
 				throw ex;
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "end(Xid,int)", 1);
 			}
@@ -552,8 +500,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void forget(Xid xid)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "forget(Xid)", new object[]
 				{
@@ -564,8 +511,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					rc = -7;
 					string[] insert = new string[]
@@ -580,11 +526,9 @@ namespace com.ibm.mq.jmqi
 					rc = this.xa.xa_forget(this.hconn, xid, this.rmid, 0);
 				}
 			}
-			bool failed = rc != 0;
-			if (failed)
+			if (rc != 0)
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -595,16 +539,14 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex = new XAException(text);
 				ex.errorCode = rc;
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "forget(Xid)", ex);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "forget(Xid)", ex, 2);
 				}
 				throw ex;
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "forget(Xid)", 1);
 			}
@@ -615,8 +557,7 @@ namespace com.ibm.mq.jmqi
 		public virtual int getTransactionTimeout()
 		{
 			int timeout = -1;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.JmqiXAResource", "getTransactionTimeout()", "getter", Integer.valueOf(timeout));
 			}
@@ -627,8 +568,7 @@ namespace com.ibm.mq.jmqi
 		// resource manager.
 		public virtual bool isSameRM(XAResource xares)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "isSameRM(XAResource)", new object[]
 				{
@@ -636,8 +576,7 @@ namespace com.ibm.mq.jmqi
 				});
 			}
 			bool sameRM = false;
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "isSameRM(XAResource)", Boolean.valueOf(sameRM));
 			}
@@ -646,8 +585,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual int prepare(Xid xid)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "prepare(Xid)", new object[]
 				{
@@ -658,8 +596,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					rc = -7;
 					string[] insert = new string[]
@@ -681,8 +618,7 @@ namespace com.ibm.mq.jmqi
 			case 0:
 			case 3:
 			{
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "prepare(Xid)", Integer.valueOf(rc), 1);
 				}
@@ -690,8 +626,7 @@ namespace com.ibm.mq.jmqi
 			}
 			default:
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -702,8 +637,7 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex = new XAException(text);
 				ex.errorCode = rc;
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "prepare(Xid)", ex);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "prepare(Xid)", ex, 2);
@@ -715,8 +649,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual Xid[] recover(int flags)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "recover(int)", new object[]
 				{
@@ -729,8 +662,7 @@ namespace com.ibm.mq.jmqi
 			ArrayList arrayList;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					rc = -7;
 					string[] insert = new string[]
@@ -745,31 +677,26 @@ namespace com.ibm.mq.jmqi
 					// 16777216 is TMSTARTRSCAN and 25165824 is TMSTARTRSCAN combined with
 					// TMENDRSCAN. Only these two flag values read from the queue manager;
 					// TMNOFLAGS and TMENDRSCAN return an empty array when a scan is in progress.
-					bool startScan = flags == 16777216;
-					if (startScan)
+					if (flags == 16777216)
 					{
 						doScan = true;
 						this.rScanInProgress = true;
 					}
 					else
 					{
-						bool startAndEndScan = flags == 25165824;
-						if (startAndEndScan)
+						if (flags == 25165824)
 						{
 							doScan = true;
 							this.rScanInProgress = false;
 						}
 						else
 						{
-							bool noFlags = flags == 0;
-							if (noFlags)
+							if (flags == 0)
 							{
 								doScan = false;
-								bool notScanning = !this.rScanInProgress;
-								if (notScanning)
+								if (!this.rScanInProgress)
 								{
-									bool isOn2 = Trace.isOn;
-									if (isOn2)
+									if (Trace.isOn)
 									{
 										Trace.data(this, "recover(int)", "TMNOFLAGS when no scan marked in-progress");
 									}
@@ -780,15 +707,12 @@ namespace com.ibm.mq.jmqi
 							}
 							else
 							{
-								bool endScan = flags == 8388608;
-								if (endScan)
+								if (flags == 8388608)
 								{
 									doScan = false;
-									bool notScanning2 = !this.rScanInProgress;
-									if (notScanning2)
+									if (!this.rScanInProgress)
 									{
-										bool isOn3 = Trace.isOn;
-										if (isOn3)
+										if (Trace.isOn)
 										{
 											Trace.data(this, "recover(int)", "TMENDRSCAN when no scan marked in-progress");
 										}
@@ -802,8 +726,7 @@ namespace com.ibm.mq.jmqi
 								else
 								{
 									doScan = false;
-									bool isOn4 = Trace.isOn;
-									if (isOn4)
+									if (Trace.isOn)
 									{
 										Trace.data(this, "recover(int)", "Flag set unsupported: 0x" + Integer.toHexString(flags));
 									}
@@ -833,8 +756,7 @@ namespace com.ibm.mq.jmqi
 						}
 						// A full batch may mean more remain, so the loop continues with TMNOFLAGS.
 						// A negative rc stops the loop and is reported as the failure below.
-						bool lastBatch = rc <= 0 || rc < batchSize;
-						if (lastBatch)
+						if (rc <= 0 || rc < batchSize)
 						{
 							break;
 						}
@@ -845,11 +767,9 @@ namespace com.ibm.mq.jmqi
 			}
 			// Only negative codes fail here; a positive rc is the size of the last batch, not an
 			// error.
-			bool failed = rc < 0;
-			if (failed)
+			if (rc < 0)
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -860,8 +780,7 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex2 = new XAException(text);
 				ex2.errorCode = rc;
-				bool isOn5 = Trace.isOn;
-				if (isOn5)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "recover(int)", ex2);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "recover(int)", ex2, 2);
@@ -874,8 +793,7 @@ namespace com.ibm.mq.jmqi
 			{
 				array2[i] = (Xid)arrayList.get(i);
 			}
-			bool isOn6 = Trace.isOn;
-			if (isOn6)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "recover(int)", array2, 1);
 			}
@@ -884,8 +802,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void rollback(Xid xid)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "rollback(Xid)", new object[]
 				{
@@ -897,8 +814,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					rc = -7;
 					string[] insert = new string[]
@@ -913,11 +829,9 @@ namespace com.ibm.mq.jmqi
 					rc = this.xa.xa_rollback(this.hconn, xid, this.rmid, xaFlags);
 				}
 			}
-			bool failed = rc != 0;
-			if (failed)
+			if (rc != 0)
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -928,16 +842,14 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex = new XAException(text);
 				ex.errorCode = rc;
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "rollback(Xid)", ex);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "rollback(Xid)", ex, 2);
 				}
 				throw ex;
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "rollback(Xid)", 1);
 			}
@@ -945,16 +857,14 @@ namespace com.ibm.mq.jmqi
 
 		public virtual bool setTransactionTimeout(int seconds)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "setTransactionTimeout(int)", new object[]
 				{
 					Integer.valueOf(seconds)
 				});
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "setTransactionTimeout(int)", Boolean.valueOf(false));
 			}
@@ -963,8 +873,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual void start(Xid xid, int flags)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.JmqiXAResource", "start(Xid,int)", new object[]
 				{
@@ -976,8 +885,7 @@ namespace com.ibm.mq.jmqi
 			int rc;
 			lock (this.syncLock)
 			{
-				bool closed = this.isClosed;
-				if (closed)
+				if (this.isClosed)
 				{
 					rc = -7;
 					string[] insert = new string[]
@@ -993,18 +901,15 @@ namespace com.ibm.mq.jmqi
 				}
 				// Only rc 0 marks the branch active and records its Xid; close_internal needs that
 				// Xid to end the branch on the last release.
-				bool started = rc == 0;
-				if (started)
+				if (rc == 0)
 				{
 					this.isActive = true;
 					this.inProgressXid = xid;
 				}
 			}
-			bool failed = rc != 0;
-			if (failed)
+			if (rc != 0)
 			{
-				bool noMessage = text == null;
-				if (noMessage)
+				if (text == null)
 				{
 					string[] insert2 = new string[]
 					{
@@ -1015,16 +920,14 @@ namespace com.ibm.mq.jmqi
 				}
 				XAException ex = new XAException(text);
 				ex.errorCode = rc;
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "start(Xid,int)", ex);
 					Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "start(Xid,int)", ex, 2);
 				}
 				throw ex;
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.JmqiXAResource", "start(Xid,int)", 1);
 			}
@@ -1032,8 +935,7 @@ namespace com.ibm.mq.jmqi
 
 		static JmqiXAResource()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jmqi.JmqiXAResource", "static", "SCCS id", sccsid);
 			}

@@ -18,8 +18,7 @@ namespace com.ibm.mq.jms
 		// if trace is on at that moment.
 		static MQQueueSession()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQQueueSession", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQQueueSession.java");
 			}
@@ -47,8 +46,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(37), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual global::javax.jms.QueueReceiver createReceiver(global::javax.jms.Queue queue)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createReceiver(Queue)", new object[] { queue });
 			}
@@ -64,8 +62,7 @@ namespace com.ibm.mq.jms
 			}
 			// The validated JmsQueue, not the caller's object, is what the common session sees.
 			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createReceiver(destination));
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createReceiver(Queue)", mqqueueReceiver);
 			}
@@ -75,8 +72,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(65), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual global::javax.jms.QueueReceiver createReceiver(global::javax.jms.Queue queue, string selector)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createReceiver(Queue,String)", new object[] { queue, selector });
 			}
@@ -87,8 +83,7 @@ namespace com.ibm.mq.jms
 				destination = (global::com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination();
 			}
 			mqqueueReceiver.setDelegate((global::com.ibm.msg.client.jms.JmsQueueReceiver)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createReceiver(destination, selector));
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createReceiver(Queue,String)", mqqueueReceiver);
 			}
@@ -98,8 +93,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(94), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public virtual global::javax.jms.QueueSender createSender(global::javax.jms.Queue queue)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createSender(Queue)", new object[] { queue });
 			}
@@ -112,8 +106,7 @@ namespace com.ibm.mq.jms
 				destination = (global::com.ibm.msg.client.jms.JmsQueue)((MQQueue)queue).validateDestination();
 			}
 			mqqueueSender.setDelegate((global::com.ibm.msg.client.jms.JmsQueueSender)((global::com.ibm.msg.client.jms.JmsQueueSession)this.commonSess).createSender(destination));
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createSender(Queue)", mqqueueSender);
 			}
@@ -123,8 +116,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(117), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public override global::javax.jms.MessageConsumer createConsumer(global::javax.jms.Destination destination)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination)", new object[] { destination });
 			}
@@ -132,8 +124,7 @@ namespace com.ibm.mq.jms
 			// the check rather than the cast.
 			this.checkConsumerDestinationIsQueue(destination);
 			global::javax.jms.QueueReceiver queueReceiver = this.createReceiver((global::javax.jms.Queue)destination);
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination)", queueReceiver);
 			}
@@ -143,8 +134,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(new byte[] { 160, 79, 103, 254, 69, 135, 110, 103, 177 }), Throws(new string[] { "javax.jms.JMSException" }), MethodImpl(MethodImplOptions.NoInlining)]
 		public override global::javax.jms.MessageConsumer createConsumer(global::javax.jms.Destination destination, string selector)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination,String)", new object[] { destination, selector });
 			}
@@ -152,8 +142,7 @@ namespace com.ibm.mq.jms
 			// through unchanged.
 			this.checkConsumerDestinationIsQueue(destination);
 			global::javax.jms.QueueReceiver queueReceiver = this.createReceiver((global::javax.jms.Queue)destination, selector);
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination,String)", queueReceiver);
 			}
@@ -164,16 +153,14 @@ namespace com.ibm.mq.jms
 		public override global::javax.jms.MessageConsumer createConsumer(global::javax.jms.Destination destination, string selector, bool noLocal)
 		{
 			int num = noLocal ? 1 : 0;
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination,String,boolean)", new object[] { destination, selector, global::java.lang.Boolean.valueOf(num != 0) });
 			}
 			// Only destination and selector reach createReceiver.
 			this.checkConsumerDestinationIsQueue(destination);
 			global::javax.jms.QueueReceiver queueReceiver = this.createReceiver((global::javax.jms.Queue)destination, selector);
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createConsumer(Destination,String,boolean)", queueReceiver);
 			}
@@ -183,8 +170,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(new byte[] { 160, 132, 103, 250, 69, 135, 109, 103, 145 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public override global::javax.jms.MessageProducer createProducer(global::javax.jms.Destination destination)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQQueueSession", "createProducer(Destination)", new object[] { destination });
 			}
@@ -192,8 +178,7 @@ namespace com.ibm.mq.jms
 			// Unlike createConsumer, this casts straight to MQQueue, so a Queue of another class
 			// fails the cast even if the check lets it through.
 			global::javax.jms.QueueSender queueSender = this.createSender((MQQueue)destination);
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQQueueSession", "createProducer(Destination)", queueSender);
 			}

@@ -15,8 +15,7 @@ namespace com.ibm.mq.jms
 	{
 		static MQRRSConnectionFactory()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQRRSConnectionFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQRRSConnectionFactory.java");
 			}
@@ -25,8 +24,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(18), MethodImpl(MethodImplOptions.NoInlining)]
 		public MQRRSConnectionFactory()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "<init>()");
 			}
@@ -39,14 +37,12 @@ namespace com.ibm.mq.jms
 			}
 			catch (global::javax.jms.JMSException ex)
 			{
-				bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "<init>()", ex);
 				}
 				global::javax.jms.JMSException e = ex;
-				bool isOn3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "c.i.mq.jms.MQRRSConnectionFactory", "<init>()", e);
 				}
@@ -54,8 +50,7 @@ namespace com.ibm.mq.jms
 				// always completes, possibly without mode 0.
 				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "MQRRSConnectionFactory()", "XF005001", null, null);
 			}
-			bool isOn4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "<init>()");
 			}
@@ -64,8 +59,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(80), MethodImpl(MethodImplOptions.NoInlining)]
 		private void initialiseMQRRSConnectionFactory()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "initialiseMQRRSConnectionFactory()");
 			}
@@ -79,15 +73,13 @@ namespace com.ibm.mq.jms
 			}
 			catch (global::javax.jms.JMSException ex)
 			{
-				bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "initialiseMQRRSConnectionFactory()", ex);
 				}
 				global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "initialiseMQRRSConnectionFactory()", "XF005002", null, null);
 			}
-			bool isOn3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn3)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "initialiseMQRRSConnectionFactory()");
 			}
@@ -96,8 +88,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(56), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public MQRRSConnectionFactory(global::com.ibm.mq.jms.MQConnectionFactory cf) : this()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "<init>(MQConnectionFactory)", new object[] { cf });
 			}
@@ -107,8 +98,7 @@ namespace com.ibm.mq.jms
 			// ORs 256 into whatever type was copied, so the flag survives the copy. For example,
 			// 20 becomes 276, and 276 stays 276.
 			this.setShortProperty("XMSC_ADMIN_OBJECT_TYPE", (short)(this.getShortProperty("XMSC_ADMIN_OBJECT_TYPE") | 256));
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "<init>(MQConnectionFactory)");
 			}
@@ -117,8 +107,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(120), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		private void readObject(global::java.io.ObjectInputStream stream)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "readObject(java.io.ObjectInputStream)", new object[] { stream });
 			}
@@ -126,8 +115,7 @@ namespace com.ibm.mq.jms
 			// Runs after the fields are read, so the admin object type is 276 whatever was stored.
 			// The connection mode is not set again here.
 			this.initialiseMQRRSConnectionFactory();
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "readObject(java.io.ObjectInputStream)");
 			}
@@ -136,8 +124,7 @@ namespace com.ibm.mq.jms
 		[LineNumberTable(new byte[] { 160, 81, 103, 208, 220, 103, 103, 104, 108, 103, 130, 103, 145 }), Throws(new string[] { "javax.naming.NamingException" }), MethodImpl(MethodImplOptions.NoInlining)]
 		public override global::javax.naming.Reference getReference()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "getReference()");
 			}
@@ -153,8 +140,7 @@ namespace com.ibm.mq.jms
 				global::javax.naming.RefAddr address = (global::javax.naming.RefAddr)all.nextElement();
 				reference.add(address);
 			}
-			bool isOn2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQRRSConnectionFactory", "getReference()", reference);
 			}

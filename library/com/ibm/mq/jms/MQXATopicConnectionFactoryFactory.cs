@@ -35,8 +35,7 @@ namespace com.ibm.mq.jms
 		protected internal virtual void populateXATCF(MQXATopicConnectionFactory xatcf, javax.naming.Reference @ref)
 		{
 			// Callers may override populateXATCF to adjust how the factory is filled in.
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXATopicConnectionFactoryFactory", "populateXATCF(MQXATopicConnectionFactory,Reference)", new object[]
 				{
@@ -49,8 +48,7 @@ namespace com.ibm.mq.jms
 			xatcf.setFromReference(@ref);
 			// The trace flag is read again rather than reused, so tracing switched on or off
 			// during the call is honoured for the exit record.
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactoryFactory", "populateXATCF(MQXATopicConnectionFactory,Reference)");
 			}
@@ -80,8 +78,7 @@ namespace com.ibm.mq.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual object getObjectInstance(object obj, javax.naming.Name name, javax.naming.Context nameCtx, java.util.Hashtable environment)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.MQXATopicConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", new object[]
 				{
@@ -109,8 +106,7 @@ namespace com.ibm.mq.jms
 					this.populateXATCF(mqxatopicConnectionFactory, reference);
 				}
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.MQXATopicConnectionFactoryFactory", "getObjectInstance(Object,Name,Context,Hashtable<? , ?>)", mqxatopicConnectionFactory);
 			}
@@ -127,8 +123,7 @@ namespace com.ibm.mq.jms
 		})]
 		static MQXATopicConnectionFactoryFactory()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.MQXATopicConnectionFactoryFactory", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms/src/com/ibm/mq/jms/MQXATopicConnectionFactoryFactory.java");
 			}

@@ -42,8 +42,7 @@ namespace com.ibm.mq.jmqi.@internal
 		[LineNumberTable(new byte[] { 160, 227, 103, 144, 127, 9, 159, 9, 103, 145 })]
 		public object run()
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.internal.Configuration", "run()");
 			}

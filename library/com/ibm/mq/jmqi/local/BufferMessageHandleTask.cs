@@ -75,8 +75,7 @@ namespace com.ibm.mq.jmqi.local
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 188, 212, 103, 208, 139, 121, 255, 82, 82, 103, 208, 253, 73, 226, 57, 98, 103, 147, 109, 114, 146, 239, 49, 103, 208, 255, 0, 73, 229, 57, 98, 103, 147, 109, 114, 146, 233, 33, 98, 103, 147, 109, 114, 249, 74, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 227, 49, 103, 208, 255, 0, 73, 229, 57, 98, 103, 147, 109, 114, 146, 233, 41, 98, 103, 147, 108, 183, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 227, 49, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 98, 103, 144 })]
 		public override void run()
 		{
-			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
@@ -117,8 +116,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			finally
 			{
-				bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
@@ -139,8 +137,7 @@ namespace com.ibm.mq.jmqi.local
 					this.ReasonCode.x = ex5.getReason();
 				}
 			}
-			bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn3)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}

@@ -15,16 +15,14 @@ namespace com.ibm.mq.jmqi.local
 		})]
 		public override global::com.ibm.mq.jmqi.system.JmqiComponentTls newTlsObject()
 		{
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "newTlsObject()");
 			}
 			// Each call returns a new LocalTls, so per-thread state is never shared between
 			// threads.
 			global::com.ibm.mq.jmqi.local.LocalTls localTls = new global::com.ibm.mq.jmqi.local.LocalTls();
-			bool is_on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "newTlsObject()", localTls);
 			}
@@ -69,8 +67,7 @@ namespace com.ibm.mq.jmqi.local
 		public virtual void loadLib(global::com.ibm.mq.jmqi.local.@internal.adapters.Adapter adapter)
 		{
 			global::com.ibm.mq.jmqi.JmqiException ex = null;
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)", new object[]{adapter});
 			}
@@ -86,8 +83,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			if (ex != null)
 			{
-				bool is_on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (is_on2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)", ex, 1);
 				}
@@ -96,8 +92,7 @@ namespace com.ibm.mq.jmqi.local
 				string alternateLibraryName = adapter.getAlternateLibraryName();
 				if (alternateLibraryName != null)
 				{
-					bool is_on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (is_on3)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "loadLib(Adater", "Loading Alternate JMQI library: " + alternateLibraryName);
 					}
@@ -119,15 +114,13 @@ namespace com.ibm.mq.jmqi.local
 					// receives the exception from the primary library.
 					if (alternateEx != null)
 					{
-						bool is_on4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (is_on4)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)", alternateEx, 2);
 						}
 					}
 				}
-				bool is_on5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (is_on5)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)", ex, 2);
 				}
@@ -135,8 +128,7 @@ namespace com.ibm.mq.jmqi.local
 				// so loadLib(Adapter) succeeds when either library loads.
 				throw ex;
 			}
-			bool is_on6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on6)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(Adapter)");
 			}
@@ -212,16 +204,14 @@ namespace com.ibm.mq.jmqi.local
 			// true.
 			this.useWorkerThreadForAsyncOnly = false;
 			this.isPrepared = false;
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "<init>(JmqiEnvironment,int)", new object[]{env, global::java.lang.Integer.valueOf(options)});
 			}
 			this.mqiOptions = options;
 			// sysenv is assigned only for a JmqiSystemEnvironment. For any other environment it
 			// stays unset before registerComponent is called on it.
-			bool flag = env is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment;
-			if (flag)
+			if (env is global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)
 			{
 				this.sysenv = (global::com.ibm.mq.jmqi.system.JmqiSystemEnvironment)env;
 			}
@@ -237,23 +227,19 @@ namespace com.ibm.mq.jmqi.local
 			// option bit 32 asks for one just for async work. With shared handles, option bit 1
 			// alone decides. Example: options = 5 (bits 1 and 4) with shared handles gives
 			// useSharedHconn = true and useWorkerThread = true.
-			bool flag2 = !adapter.isSharedHandlesSupported();
-			if (flag2)
+			if (!adapter.isSharedHandlesSupported())
 			{
 				this.useSharedHconn = false;
-				bool flag3 = !adapter.isWorkerThreadSupported();
-				if (flag3)
+				if (!adapter.isWorkerThreadSupported())
 				{
 					this.useWorkerThread = false;
 				}
 				else
 				{
-					bool flag4 = adapter.isRRS();
-					if (flag4)
+					if (adapter.isRRS())
 					{	
 						this.useWorkerThread = false;
-						bool flag5 = (this.mqiOptions & 32) != 0;
-						if (flag5)
+						if ((this.mqiOptions & 32) != 0)
 						{
 							this.useWorkerThreadForAsyncOnly = true;
 						}
@@ -267,8 +253,7 @@ namespace com.ibm.mq.jmqi.local
 			else
 			{
 				this.useSharedHconn = true;
-				bool flag6 = (this.mqiOptions & 1) != 0;
-				if (flag6)
+				if ((this.mqiOptions & 1) != 0)
 				{
 					this.useWorkerThread = true;
 				}
@@ -280,20 +265,17 @@ namespace com.ibm.mq.jmqi.local
 			// The FORCE options are applied after the adapter-based choice, so they override it.
 			// Bit 8 is tested after bit 4, so when both are set the worker thread is not used. Bit
 			// 16 can only turn shared handles off, never on.
-			bool flag7 = (this.mqiOptions & 4) != 0;
-			if (flag7)
+			if ((this.mqiOptions & 4) != 0)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", "The option FORCE_USE_WORKER_THREAD is set", null);
 				this.useWorkerThread = true;
 			}
-			bool flag8 = (this.mqiOptions & 8) != 0;
-			if (flag8)
+			if ((this.mqiOptions & 8) != 0)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", "The option FORCE_DONT_USE_WORKER_THREAD is set", null);
 				this.useWorkerThread = false;
 			}
-			bool flag9 = (this.mqiOptions & 16) != 0;
-			if (flag9)
+			if ((this.mqiOptions & 16) != 0)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", "The option FORCE_DONT_USE_SHARED_HCONN is set", null);
 				this.useSharedHconn = false;
@@ -311,8 +293,7 @@ namespace com.ibm.mq.jmqi.local
 			// INHERIT RRS CONTEXT (bit 64) only takes effect on the platform CSSystem reports as
 			// PLATFORM_ZSERIES; on any other platform the bit is ignored and inheritRRSContext keeps its prior
 			// value.
-			bool flag10 = (this.mqiOptions & 64) != 0 && global::com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == global::com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES;
-			if (flag10)
+			if ((this.mqiOptions & 64) != 0 && global::com.ibm.msg.client.commonservices.cssystem.CSSystem.currentPlatform() == global::com.ibm.msg.client.commonservices.cssystem.CSSystem.Platform.PLATFORM_ZSERIES)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("<init>(JmqiEnvironment,int)", "The option INHERIT RRS CONTEXT is set", null);
 				this.inheritRRSContext = true;
@@ -320,8 +301,7 @@ namespace com.ibm.mq.jmqi.local
 			// Recorded separately from the worker-thread choice, because the FORCE options may
 			// have changed useWorkerThread on an RRS adapter.
 			this.adapterIsRRS = adapter.isRRS();
-			bool is_on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.LocalMQ", "<init>(JmqiEnvironment,int)");
 			}
@@ -353,8 +333,7 @@ namespace com.ibm.mq.jmqi.local
 		})]
 		public static int getPtrSize()
 		{
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getPtrSize()", "getter", global::java.lang.Integer.valueOf(global::com.ibm.mq.jmqi.local.LocalMQ.ptrSize));
 			}
@@ -370,8 +349,7 @@ namespace com.ibm.mq.jmqi.local
 		})]
 		public static bool getSwap()
 		{
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getSwap()", "getter", global::java.lang.Boolean.valueOf(global::com.ibm.mq.jmqi.local.LocalMQ.swap));
 			}
@@ -387,8 +365,7 @@ namespace com.ibm.mq.jmqi.local
 		})]
 		public static global::com.ibm.mq.jmqi.system.JmqiCodepage getCp()
 		{
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.local.LocalMQ", "getCp()", "getter", global::com.ibm.mq.jmqi.local.LocalMQ.nativeCp);
 			}
@@ -405,8 +382,7 @@ namespace com.ibm.mq.jmqi.local
 		})]
 		public virtual int getJmqiCompId()
 		{
-			bool is_on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (is_on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.mq.jmqi.local.LocalMQ", "getJmqiCompId()", "getter", global::java.lang.Integer.valueOf(this.jmqiCompId));
 			}

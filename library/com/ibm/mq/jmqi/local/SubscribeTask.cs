@@ -68,8 +68,7 @@ namespace com.ibm.mq.jmqi.local
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 189, 210, 103, 240, 69, 139, 103, 118, 150, 121, 255, 70, 83, 103, 208, 253, 73, 226, 57, 98, 103, 147, 109, 114, 146, 239, 49, 103, 208, 255, 0, 73, 229, 57, 98, 103, 147, 109, 114, 146, 233, 32, 98, 103, 179, 109, 114, 249, 74, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 227, 49, 103, 208, 255, 0, 73, 229, 57, 98, 103, 147, 109, 114, 146, 233, 41, 98, 103, 147, 108, 183, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 227, 49, 103, 208, 255, 0, 73, 226, 57, 98, 103, 147, 109, 114, 146, 98, 103, 144 })]
 		public override void run()
 		{
-			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.local.LocalMQ", "run()");
 			}
@@ -79,8 +78,7 @@ namespace com.ibm.mq.jmqi.local
 				// enterCall sits inside the try so the finally always runs leaveCall, whether the
 				// subscribe succeeds, throws, or the library cannot be linked.
 				this.ConnectionHandle.enterCall();
-				bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					// Both descriptor buffers are traced before the call, so the trace shows their
 					// input state even if the native call fails.
@@ -119,8 +117,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			finally
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jmqi.local.null", "run()");
 				}
@@ -141,8 +138,7 @@ namespace com.ibm.mq.jmqi.local
 					this.ReasonCode.x = ex5.getReason();
 				}
 			}
-			bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.local.null", "run()");
 			}

@@ -33,8 +33,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public virtual int getReason()
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "getReason()", "getter", reason);
 			}
@@ -43,16 +42,14 @@ namespace com.ibm.mq.jmqi.system
 
 		public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "getRequiredBufferSize(int,JmqiCodepage)", ptrSize, cp);
 			}
 			// Sizes by the stored version rather than the current one, so an unsupported version
 			// set through setVersion fails here before any buffer is allocated.
 			int size = getSize(env, version, ptrSize);
-			bool traceOnExit = Trace.isOn;
-			if (traceOnExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "getRequiredBufferSize(int,JmqiCodepage)", size);
 			}
@@ -62,8 +59,7 @@ namespace com.ibm.mq.jmqi.system
 		public override int writeToBuffer(byte[] buffer, int offset, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls)
 		{
 			int swapFlag = (swap ? 1 : 0);
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", buffer, offset, ptrSize, swapFlag != 0, cp, tls);
 			}
@@ -81,8 +77,7 @@ namespace com.ibm.mq.jmqi.system
 			// bytes, or a null one set through setConnectionId, throws here.
 			Array.Copy(connectionId, 0, buffer, pos, 24);
 			pos += 24;
-			bool traceOnExit = Trace.isOn;
-			if (traceOnExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", pos);
 			}
@@ -93,8 +88,7 @@ namespace com.ibm.mq.jmqi.system
 		public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls)
 		{
 			int swapFlag = (swap ? 1 : 0);
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", buffer, offset, ptrSize, swapFlag != 0, cp, tls);
 			}
@@ -108,8 +102,7 @@ namespace com.ibm.mq.jmqi.system
 			// getConnectionId see the new bytes.
 			Array.Copy(buffer, pos, connectionId, 0, 24);
 			pos += 24;
-			bool traceOnExit = Trace.isOn;
-			if (traceOnExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", pos);
 			}
@@ -118,8 +111,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public virtual byte[] getConnectionId()
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "getConnectionId()", "getter", connectionId);
 			}
@@ -135,13 +127,11 @@ namespace com.ibm.mq.jmqi.system
 			// The default reason is 2033 until setReason or readFromBuffer replaces it.
 			reason = 2033;
 			connectionId = new byte[24];
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "<init>(JmqiEnvironment)", env);
 			}
-			bool traceOnExit = Trace.isOn;
-			if (traceOnExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "<init>(JmqiEnvironment)");
 			}
@@ -165,14 +155,12 @@ namespace com.ibm.mq.jmqi.system
 
 		public static int getCurrentSize(int ptrSize)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.entry("com.ibm.mq.jmqi.system.LpiNotifyDetails", "getCurrentSize(int)", ptrSize);
 			}
 			int size = getSizeV1(ptrSize);
-			bool traceOnExit = Trace.isOn;
-			if (traceOnExit)
+			if (Trace.isOn)
 			{
 				Trace.exit("com.ibm.mq.jmqi.system.LpiNotifyDetails", "getCurrentSize(JmqiTraceHandlerAdapter,int)", size);
 			}
@@ -181,8 +169,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public override int getVersion()
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "getVersion()", "getter", version);
 			}
@@ -191,8 +178,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public override void setVersion(int version)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "setVersion(int)", "setter", version);
 			}
@@ -201,8 +187,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public virtual void setReason(int reason)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "setReason(int)", "setter", reason);
 			}
@@ -211,8 +196,7 @@ namespace com.ibm.mq.jmqi.system
 
 		public virtual void setConnectionId(byte[] connectionId)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.system.LpiNotifyDetails", "setConnectionId(byte [ ])", "setter", connectionId);
 			}
@@ -230,8 +214,7 @@ namespace com.ibm.mq.jmqi.system
 
 		static LpiNotifyDetails()
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jmqi.system.LpiNotifyDetails", "static", "SCCS id", sccsid2);
 			}

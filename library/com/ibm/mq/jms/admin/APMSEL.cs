@@ -11,8 +11,7 @@ namespace com.ibm.mq.jms.admin
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int stringToVal(string s)
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jms.admin.APMSEL", "stringToVal(String)", new global::System.Object[]
 				{
@@ -38,16 +37,14 @@ namespace com.ibm.mq.jms.admin
 					// Any other text, including an empty string, fails with a BAOException that
 					// names the short key and carries the upper-cased text.
 					global::com.ibm.mq.jms.admin.BAOException ex = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", text);
-					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (on2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jms.admin.APMSEL", "stringToVal(String)", ex);
 					}
 					throw ex;
 				}
 			}
-			bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on3)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.admin.APMSEL", "stringToVal(String)", global::java.lang.Integer.valueOf(num));
 			}
@@ -57,8 +54,7 @@ namespace com.ibm.mq.jms.admin
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static int objToInt(global::System.Object value)
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jms.admin.APMSEL", "objToInt(Object)", new global::System.Object[]
 				{
@@ -87,16 +83,14 @@ namespace com.ibm.mq.jms.admin
 						string text2 = "JMSADM1016";
 						string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text2);
-						bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (on2)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jms.admin.APMSEL", "objToInt(Object)", ex);
 						}
 						throw ex;
 					}
 				}
-				bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.admin.APMSEL", "objToInt(Object)", global::java.lang.Integer.valueOf(num));
 				}
@@ -104,8 +98,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool on4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on4)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock("com.ibm.mq.jms.admin.APMSEL", "objToInt(Object)");
 				}
@@ -115,8 +108,7 @@ namespace com.ibm.mq.jms.admin
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static string valToString(int iVal)
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.mq.jms.admin.APMSEL", "valToString(int)", new global::System.Object[]
 				{
@@ -140,16 +132,14 @@ namespace com.ibm.mq.jms.admin
 					string text3 = "JMSADM1016";
 					string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text3, text2);
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text3);
-					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (on2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jms.admin.APMSEL", "valToString(int)", ex);
 					}
 					throw ex;
 				}
 			}
-			bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on3)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.jms.admin.APMSEL", "valToString(int)", text);
 			}
@@ -160,8 +150,7 @@ namespace com.ibm.mq.jms.admin
 		[global::IKVM.Attributes.Signature("(Ljava/lang/Object;Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;)V")]
 		public override void setObjectFromProperty(global::System.Object obj, global::java.util.Map props)
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", new global::System.Object[]
 				{
@@ -185,8 +174,7 @@ namespace com.ibm.mq.jms.admin
 						}
 						catch (global::javax.jms.JMSException ex)
 						{
-							bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (on2)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex, 1);
 							}
@@ -194,8 +182,7 @@ namespace com.ibm.mq.jms.admin
 							// carrying the short name and the number as text, for example "1", so
 							// callers see the same error kind as for bad input text.
 							global::com.ibm.mq.jms.admin.BAOException ex2 = new global::com.ibm.mq.jms.admin.BAOException(4, "MSEL", global::java.lang.Integer.toString(num));
-							bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (on3)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex2, 1);
 							}
@@ -210,8 +197,7 @@ namespace com.ibm.mq.jms.admin
 						string text2 = "JMSADM1016";
 						string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 						global::javax.jms.JMSException ex3 = new global::javax.jms.JMSException(errorMessage, text2);
-						bool on4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (on4)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex3, 2);
 						}
@@ -221,13 +207,11 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (global::com.ibm.mq.jms.admin.BAOException ex4)
 			{
-				bool on5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on5)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex4, 2);
 				}
-				bool on6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on6)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex4, 3);
 				}
@@ -235,13 +219,11 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (global::javax.jms.JMSException ex5)
 			{
-				bool on7 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on7)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex5, 3);
 				}
-				bool on8 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on8)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)", ex5, 4);
 				}
@@ -249,14 +231,12 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool on9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (on9)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)");
 				}
 			}
-			bool on10 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on10)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMSEL", "setObjectFromProperty(Object,Hashtable)");
 			}
@@ -266,8 +246,7 @@ namespace com.ibm.mq.jms.admin
 		[global::IKVM.Attributes.Signature("(Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;Ljava/lang/Object;)V")]
 		public override void setPropertyFromObject(global::java.util.Map props, global::System.Object obj)
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMSEL", "setPropertyFromObject(Hashtable,Object)", new global::System.Object[]
 				{
@@ -297,8 +276,7 @@ namespace com.ibm.mq.jms.admin
 					string text2 = "JMSADM1016";
 					string errorMessage = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(text2, text);
 					global::javax.jms.JMSException ex = new global::javax.jms.JMSException(errorMessage, text2);
-					bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (on2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jms.admin.APMSEL", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
@@ -310,20 +288,17 @@ namespace com.ibm.mq.jms.admin
 			{
 				if (!flag)
 				{
-					bool on3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (on3)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setPropertyFromObject(Hashtable,Object)");
 					}
 				}
 			}
-			bool on4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on4)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APMSEL", "setPropertyFromObject(Hashtable,Object)");
 			}
-			bool on5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on5)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMSEL", "setPropertyFromObject(Hashtable,Object)");
 			}
@@ -332,13 +307,11 @@ namespace com.ibm.mq.jms.admin
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string longName()
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMSEL", "longName()");
 			}
-			bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMSEL", "longName()", "MSGSELECTION");
 			}
@@ -349,13 +322,11 @@ namespace com.ibm.mq.jms.admin
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override string shortName()
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jms.admin.APMSEL", "shortName()");
 			}
-			bool on2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jms.admin.APMSEL", "shortName()", "MSEL");
 			}
@@ -366,8 +337,7 @@ namespace com.ibm.mq.jms.admin
 
 		static APMSEL()
 		{
-			bool on = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (on)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jms.admin.APMSEL", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jms.admin/src/com/ibm/mq/jms/admin/APMSEL.java");
 			}

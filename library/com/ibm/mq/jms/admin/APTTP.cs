@@ -15,8 +15,7 @@ namespace com.ibm.mq.jms.admin
 		static APTTP()
 		{
 			lo();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jms.admin.APTTP", "static", "SCCS id", sccsid);
 			}
@@ -32,8 +31,7 @@ namespace com.ibm.mq.jms.admin
 		[SignatureAttribute("(Ljava/lang/Object;Ljava/util/Map<Ljava/lang/String;Ljava/lang/Object;>;)V")]
 		public override void setObjectFromProperty(object obj, global::java.util.Map props)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APTTP", "setObjectFromProperty(Object,Hashtable)", new object[]
 				{
@@ -50,8 +48,7 @@ namespace com.ibm.mq.jms.admin
 			{
 				// Only connection factories carry this setting; a destination or any other type is
 				// rejected.
-				bool flag = obj is MQConnectionFactory;
-				if (flag)
+				if (obj is MQConnectionFactory)
 				{
 					((MQConnectionFactory)obj).setTempTopicPrefix(value);
 				}
@@ -61,8 +58,7 @@ namespace com.ibm.mq.jms.admin
 					string messageId = "JMSADM1016";
 					string text = ConfigEnvironment.getErrorMessage(messageId, reason);
 					JMSException ex2 = new JMSException(text, messageId);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jms.admin.APTTP", "setObjectFromProperty(Object,Hashtable)", ex2, 2);
 					}
@@ -71,23 +67,20 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (JMSException ex4)
 			{
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APTTP", "setObjectFromProperty(Object,Hashtable)", ex4);
 				}
 				// The JMSException is replaced rather than rethrown. The BAOException carries the
 				// short name and the offending value, not the original message.
 				BAOException ex5 = new BAOException(4, "TTP", value);
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jms.admin.APTTP", "setObjectFromProperty(Object,Hashtable)", ex5, 3);
 				}
 				throw ex5;
 			}
-			bool isOn5 = Trace.isOn;
-			if (isOn5)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APTTP", "setObjectFromProperty(Object,Hashtable)");
 			}
@@ -98,8 +91,7 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void setPropertyFromObject(global::java.util.Map props, object obj)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APTTP", "setPropertyFromObject(Hashtable,Object)", new object[]
 				{
@@ -120,8 +112,7 @@ namespace com.ibm.mq.jms.admin
 				string text2 = "JMSADM1016";
 				string text3 = ConfigEnvironment.getErrorMessage(text2, reason);
 				JMSException ex = new JMSException(text3, text2);
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jms.admin.APTTP", "setPropertyFromObject(Hashtable,Object)", ex);
 				}
@@ -129,15 +120,13 @@ namespace com.ibm.mq.jms.admin
 			}
 			// A null prefix leaves the map unchanged, so an existing TEMPTOPICPREFIX entry is not
 			// cleared.
-			bool flag = text != null;
-			if (flag)
+			if (text != null)
 			{
 				// The long name is the key written here, while setObjectFromProperty reads through
 				// the short name.
 				props.put("TEMPTOPICPREFIX", text);
 			}
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APTTP", "setPropertyFromObject(Hashtable,Object)");
 				return;
@@ -147,13 +136,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string longName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APTTP", "longName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APTTP", "longName()", "TEMPTOPICPREFIX");
 			}
@@ -163,13 +150,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string shortName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APTTP", "shortName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APTTP", "shortName()", "TTP");
 			}

@@ -15,8 +15,7 @@ namespace com.ibm.mq.jms.admin
 		static APUCP()
 		{
 			lo();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jms.admin.APUCP", "static", "SCCS id", sccsid);
 			}
@@ -35,8 +34,7 @@ namespace com.ibm.mq.jms.admin
 			// This default is never applied on its own: with no property the factory is left
 			// untouched, and every branch that reaches the setter assigns the value first.
 			bool value = false;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)", new object[]
 				{
@@ -53,8 +51,7 @@ namespace com.ibm.mq.jms.admin
 				// an unexpected object passes without error.
 				if (flag3)
 				{
-					bool flag4 = property is global::java.lang.Integer;
-					if (flag4)
+					if (property is global::java.lang.Integer)
 					{
 						// Only exactly 1 enables pooling; 0, 2 or -1 all turn it off without an
 						// error.
@@ -63,8 +60,7 @@ namespace com.ibm.mq.jms.admin
 					}
 					else
 					{
-						bool flag6 = property is global::java.lang.Boolean;
-						if (flag6)
+						if (property is global::java.lang.Boolean)
 						{
 							value = ((global::java.lang.Boolean)property).booleanValue();
 						}
@@ -74,8 +70,7 @@ namespace com.ibm.mq.jms.admin
 							// both equal YES. The upper-cased text, not the raw input, goes into
 							// the exception.
 							string text = global::java.lang.String.instancehelper_toUpperCase((string)property);
-							bool flag8 = global::java.lang.String.instancehelper_equals(text, NO);
-							if (flag8)
+							if (global::java.lang.String.instancehelper_equals(text, NO))
 							{
 								value = false;
 							}
@@ -88,8 +83,7 @@ namespace com.ibm.mq.jms.admin
 								if (!flag11)
 								{
 									BAOException ex = new BAOException(4, "UCP", text);
-									bool isOn2 = Trace.isOn;
-									if (isOn2)
+									if (Trace.isOn)
 									{
 										Trace.throwing(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)", ex, 1);
 									}
@@ -101,8 +95,7 @@ namespace com.ibm.mq.jms.admin
 					}
 					// Conversion happens before this type check, so a bad value is reported ahead
 					// of a wrong object type.
-					bool flag12 = obj is MQConnectionFactory;
-					if (flag12)
+					if (obj is MQConnectionFactory)
 					{
 						((MQConnectionFactory)obj).setUseConnectionPooling(value);
 					}
@@ -112,8 +105,7 @@ namespace com.ibm.mq.jms.admin
 						string messageId = "JMSADM1016";
 						string text2 = ConfigEnvironment.getErrorMessage(messageId, reason);
 						JMSException ex3 = new JMSException(text2, messageId);
-						bool isOn3 = Trace.isOn;
-						if (isOn3)
+						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)", ex3, 3);
 						}
@@ -123,13 +115,11 @@ namespace com.ibm.mq.jms.admin
 			}
 			catch (JMSException ex4)
 			{
-				bool isOn7 = Trace.isOn;
-				if (isOn7)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)", ex4);
 				}
-				bool isOn8 = Trace.isOn;
-				if (isOn8)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)", ex4, 4);
 				}
@@ -139,14 +129,12 @@ namespace com.ibm.mq.jms.admin
 			}
 			finally
 			{
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)");
 				}
 			}
-			bool isOn6 = Trace.isOn;
-			if (isOn6)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APUCP", "setObjectFromProperty(Object,Hashtable)");
 			}
@@ -157,8 +145,7 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void setPropertyFromObject(global::java.util.Map props, object obj)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APUCP", "setPropertyFromObject(Hashtable,Object)", new object[]
 				{
@@ -189,8 +176,7 @@ namespace com.ibm.mq.jms.admin
 					string messageId = "JMSADM1016";
 					string text = ConfigEnvironment.getErrorMessage(messageId, reason);
 					JMSException ex2 = new JMSException(text, messageId);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jms.admin.APUCP", "setPropertyFromObject(Hashtable,Object)", ex2);
 					}
@@ -198,22 +184,19 @@ namespace com.ibm.mq.jms.admin
 				}
 				// Only a null YES or NO constant could make this false; both branches above assign
 				// one of them.
-				bool flag5 = value != null;
-				if (flag5)
+				if (value != null)
 				{
 					props.put("USECONNPOOLING", value);
 				}
 			}
 			finally
 			{
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.finallyBlock(this, "com.ibm.mq.jms.admin.APUCP", "setPropertyFromObject(Hashtable,Object)");
 				}
 			}
-			bool isOn5 = Trace.isOn;
-			if (isOn5)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APUCP", "setPropertyFromObject(Hashtable,Object)");
 			}
@@ -222,13 +205,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string longName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APUCP", "longName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APUCP", "longName()", "USECONNPOOLING");
 			}
@@ -238,13 +219,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string shortName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APUCP", "shortName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APUCP", "shortName()", "UCP");
 			}

@@ -14,8 +14,7 @@ namespace com.ibm.mq.jms.admin
 		static APVER()
 		{
 			lo();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jms.admin.APVER", "static", "SCCS id", sccsid);
 			}
@@ -31,8 +30,7 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void setObjectFromProperty(object obj, global::java.util.Map props)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APVER", "setObjectFromProperty(Object,Hashtable)", new object[]
 				{
@@ -40,8 +38,7 @@ namespace com.ibm.mq.jms.admin
 					props
 				});
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APVER", "setObjectFromProperty(Object,Hashtable)");
 			}
@@ -52,8 +49,7 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void setPropertyFromObject(global::java.util.Map props, object obj)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APVER", "setPropertyFromObject(Hashtable,Object)", new object[]
 				{
@@ -70,8 +66,7 @@ namespace com.ibm.mq.jms.admin
 			}
 			else
 			{
-				bool flag = obj is MQConnectionFactory;
-				if (flag)
+				if (obj is MQConnectionFactory)
 				{
 					num = ((MQConnectionFactory)obj).getVersion();
 				}
@@ -81,8 +76,7 @@ namespace com.ibm.mq.jms.admin
 					string text = "JMSADM1016";
 					string text2 = ConfigEnvironment.getErrorMessage(text, reason);
 					JMSException ex = new JMSException(text2, text);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jms.admin.APVER", "setPropertyFromObject(Hashtable,Object)", ex);
 					}
@@ -93,8 +87,7 @@ namespace com.ibm.mq.jms.admin
 			// other helpers, this key is always written, because an int is never null.
 			string version = global::java.lang.String.valueOf(num);
 			props.put("VERSION", version);
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APVER", "setPropertyFromObject(Hashtable,Object)");
 			}
@@ -103,13 +96,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string longName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APVER", "longName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APVER", "longName()", "VERSION");
 			}
@@ -119,13 +110,11 @@ namespace com.ibm.mq.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string shortName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jms.admin.APVER", "shortName()");
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jms.admin.APVER", "shortName()", "VER");
 			}

@@ -33,14 +33,12 @@ namespace com.ibm.mq.jmqi.remote.api
 		})]
 		public java.lang.Long run()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
 			}
 			java.lang.Long @long = java.lang.Long.valueOf(this.Ccdt.getCCDTFile().lastModified());
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.null", "run()", @long);
 			}

@@ -43,16 +43,14 @@ namespace com.ibm.mq.jmqi.remote.api
 		})]
 		public object run()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "run()");
 			}
 			// Stores an absolute path, so the entry does not depend on a later change of the
 			// working directory.
 			this.ChannelEntry.setChannelFile(this.Ccdt.getCCDTFile().getAbsolutePath());
-			bool flag2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.api.null", "run()", null);
 			}

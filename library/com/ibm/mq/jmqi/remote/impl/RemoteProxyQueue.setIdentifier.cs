@@ -8,8 +8,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
 
         public virtual void setIdentifier(RemoteTls tls, RemoteHobj hobj)
         {
-            bool flag = Trace.isOn;
-            if (flag)
+            if (Trace.isOn)
             {
                 Trace.entry(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "setIdentifier(RemoteTls,RemoteHobj)", new object[]{
                 tls,
@@ -19,30 +18,25 @@ namespace com.ibm.mq.jmqi.remote.impl {
             // 1572864 is 524288 | 1048576, so num keeps only those two open-option bits. A result
             // of 0 means neither was requested.
             int num = hobj.getOpenOptions() & 1572864;
-            bool flag2 = hobj.getDefaultReadAhead() == 2;
-            if (flag2)
+            if (hobj.getDefaultReadAhead() == 2)
             {
                 // A default of 2 overrides whatever the open options asked for and forces 524288.
                 num = 524288;
-                bool isOn = Trace.isOn;
-                if (isOn)
+                if (Trace.isOn)
                 {
                     Trace.data(env, "setIdentifier(RemoteTls,RemoteHobj)", "Read-ahead disabled at server. DefReadAhead", Integer.valueOf(hobj.getDefaultReadAhead()));
                 }
             }
-            bool flag3 = num == 0;
-            if (flag3)
+            if (num == 0)
             {
                 // Only a default of 1 gives 1048576. Any other default falls back to 524288.
                 num = ((hobj.getDefaultReadAhead() != 1) ? 524288 : 1048576);
-                bool isOn2 = Trace.isOn;
-                if (isOn2)
+                if (Trace.isOn)
                 {
                     Trace.data(env, "setIdentifier(RemoteTls,RemoteHobj)", "Read-ahead taken from object def. DefReadAhead", Integer.valueOf(hobj.getDefaultReadAhead()));
                 }
             }
-            bool isOn3 = Trace.isOn;
-            if (isOn3)
+            if (Trace.isOn)
             {
                 Trace.data(env, "setIdentifier(RemoteTls,RemoteHobj)", "Requested read-ahead", Integer.valueOf(num));
             }
@@ -52,14 +46,12 @@ namespace com.ibm.mq.jmqi.remote.impl {
             {
                 // Status bit 16384 is set only when 1048576 is chosen and highwaterMark is
                 // nonzero. This method only adds it and never clears it.
-                bool flag4 = num == 1048576 && highwaterMark != 0;
-                if (flag4)
+                if (num == 1048576 && highwaterMark != 0)
                 {
                     status |= 16384;
                 }
             }
-            bool isOn4 = Trace.isOn;
-            if (isOn4)
+            if (Trace.isOn)
             {
                 Trace.exit(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "setIdentifier(RemoteTls,RemoteHobj)");
             }

@@ -7,8 +7,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setVersion(int version, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setVersion(int,boolean)", new object[]
 				{
@@ -17,8 +16,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(version, this.buffer, this.offset + 0, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setVersion(int,boolean)");
 			}
@@ -27,8 +25,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setHobj(int hobj, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setHobj(int,boolean)", new object[]
 				{
@@ -37,8 +34,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(hobj, this.buffer, this.offset + 4, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setHobj(int,boolean)");
 			}
@@ -47,8 +43,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setReceivedBytes(int receivedBytes, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setReceivedBytes(int,boolean)", new object[]
 				{
@@ -57,8 +52,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(receivedBytes, this.buffer, this.offset + 8, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setReceivedBytes(int,boolean)");
 			}
@@ -67,8 +61,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setRequestedBytes(int requestedBytes, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setRequestedBytes(int,boolean)", new object[]
 				{
@@ -77,8 +70,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(requestedBytes, this.buffer, this.offset + 12, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setRequestedBytes(int,boolean)");
 			}
@@ -87,8 +79,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setMaxMsgLength(int maxMsgLength, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMaxMsgLength(int,boolean)", new object[]
 				{
@@ -97,8 +88,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(maxMsgLength, this.buffer, this.offset + 16, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMaxMsgLength(int,boolean)");
 			}
@@ -107,8 +97,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setWaitInterval(int waitInterval, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setWaitInterval(int,boolean)", new object[]
 				{
@@ -117,8 +106,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(waitInterval, this.buffer, this.offset + 24, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setWaitInterval(int,boolean)");
 			}
@@ -127,8 +115,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setGetMsgOptions(int getMsgOptions, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGetMsgOptions(int,boolean)", new object[]
 				{
@@ -137,8 +124,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(getMsgOptions, this.buffer, this.offset + 20, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGetMsgOptions(int,boolean)");
 			}
@@ -147,8 +133,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setQueueStatus(int qStatus, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setQueueStatus(int,boolean)", new object[]
 				{
@@ -157,8 +142,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(qStatus, this.buffer, this.offset + 28, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setQueueStatus(int,boolean)");
 			}
@@ -167,8 +151,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setGlobalMessageIndex(int globalMessageIndex, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGlobalMessageIndex(int,boolean)", new object[]
 				{
@@ -177,8 +160,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(globalMessageIndex, this.buffer, this.offset + 36, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGlobalMessageIndex(int,boolean)");
 			}
@@ -187,8 +169,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getCodedCharSetId(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getCodedCharSetId(boolean)", new object[]
 				{
@@ -196,8 +177,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 44, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getCodedCharSetId(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -207,8 +187,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setCodedCharSetId(int ccsid, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setCodedCharSetId(int,boolean)", new object[]
 				{
@@ -217,8 +196,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(ccsid, this.buffer, this.offset + 44, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setCodedCharSetId(int,boolean)");
 			}
@@ -227,8 +205,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setEncoding(int encoding, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setEncoding(int,boolean)", new object[]
 				{
@@ -237,8 +214,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(encoding, this.buffer, this.offset + 48, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setEncoding(int,boolean)");
 			}
@@ -247,8 +223,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setRequestFlags(int requestFlags, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setRequestFlags(int,boolean)", new object[]
 				{
@@ -257,8 +232,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(requestFlags, this.buffer, this.offset + 32, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setRequestFlags(int,boolean)");
 			}
@@ -267,8 +241,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setSelectionIndex(int selectionIndex, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setSelectionIndex(int,boolean)", new object[]
 				{
@@ -277,8 +250,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeU16(selectionIndex, this.buffer, this.offset + 40, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setSelectionIndex(int,boolean)");
 			}
@@ -287,8 +259,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setMQMDVersion(int mqmdVersion, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMQMDVersion(int,boolean)", new object[]
 				{
@@ -297,8 +268,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeU16(mqmdVersion, this.buffer, this.offset + 42, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMQMDVersion(int,boolean)");
 			}
@@ -307,8 +277,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setOffset(int physicalMsgOffset, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setOffset(int,boolean)", new object[]
 				{
@@ -317,8 +286,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(physicalMsgOffset, this.buffer, this.offset + 56, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setOffset(int,boolean)");
 			}
@@ -327,8 +295,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setMsgSeqNumber(int msgSeqNumber, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgSeqNumber(int,boolean)", new object[]
 				{
@@ -337,8 +304,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(msgSeqNumber, this.buffer, this.offset + 52, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgSeqNumber(int,boolean)");
 			}
@@ -347,8 +313,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual void setMatchOptions(int matchOptions, bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMatchOptions(int,boolean)", new object[]
 				{
@@ -357,8 +322,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Int32Codec.writeI32(matchOptions, this.buffer, this.offset + 60, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMatchOptions(int,boolean)");
 			}
@@ -366,8 +330,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void setMsgId(byte[] msgId, int msgIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgId(byte [ ],int)", new object[]
 				{
@@ -376,8 +339,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(msgId, 0, this.buffer, this.offset + msgIdOffset, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgId(byte [ ],int)");
 			}
@@ -385,8 +347,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void setCorrelId(byte[] correlId, int correlIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setCorrelId(byte [ ],int)", new object[]
 				{
@@ -395,8 +356,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(correlId, 0, this.buffer, this.offset + correlIdOffset, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setCorrelId(byte [ ],int)");
 			}
@@ -404,8 +364,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void setGroupId(byte[] groupId, int groupIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGroupId(byte [ ],int)", new object[]
 				{
@@ -414,8 +373,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(groupId, 0, this.buffer, this.offset + groupIdOffset, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setGroupId(byte [ ],int)");
 			}
@@ -423,8 +381,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void setMsgToken(byte[] msgToken, int msgTokenOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgToken(byte [ ],int)", new object[]
 				{
@@ -433,8 +390,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(msgToken, 0, this.buffer, this.offset + msgTokenOffset, 16);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "setMsgToken(byte [ ],int)");
 			}
@@ -447,8 +403,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getVersion(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getVersion(boolean)", new object[]
 				{
@@ -456,8 +411,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 0, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getVersion(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -467,8 +421,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getHobj(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getHobj(boolean)", new object[]
 				{
@@ -476,8 +429,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 4, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getHobj(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -487,8 +439,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getReceivedBytes(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getReceivedBytes(boolean)", new object[]
 				{
@@ -496,8 +447,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 8, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getReceivedBytes(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -507,8 +457,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getRequestedBytes(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getRequestedBytes(boolean)", new object[]
 				{
@@ -516,8 +465,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 12, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getRequestedBytes(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -527,8 +475,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getMaxMsgLength(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMaxMsgLength(boolean)", new object[]
 				{
@@ -536,8 +483,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 16, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMaxMsgLength(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -547,8 +493,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getGetMsgOptions(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGetMsgOptions(boolean)", new object[]
 				{
@@ -556,8 +501,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 20, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGetMsgOptions(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -567,8 +511,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getWaitInterval(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getWaitInterval(boolean)", new object[]
 				{
@@ -576,8 +519,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 24, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getWaitInterval(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -587,8 +529,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getQueueStatus(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getQueueStatus(boolean)", new object[]
 				{
@@ -596,8 +537,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 28, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getQueueStatus(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -607,8 +547,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getRequestFlags(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getRequestFlags(boolean)", new object[]
 				{
@@ -616,8 +555,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 32, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getRequestFlags(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -627,8 +565,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getGlobalMessageIndex(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGlobalMessageIndex(boolean)", new object[]
 				{
@@ -636,8 +573,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 36, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGlobalMessageIndex(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -647,8 +583,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getSelectionIndex(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getSelectionIndex(boolean)", new object[]
 				{
@@ -656,8 +591,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readU16(this.buffer, this.offset + 40, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getSelectionIndex(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -667,8 +601,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getMQMDVersion(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMQMDVersion(boolean)", new object[]
 				{
@@ -676,8 +609,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readU16(this.buffer, this.offset + 42, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMQMDVersion(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -687,8 +619,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getEncoding(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getEncoding(boolean)", new object[]
 				{
@@ -696,8 +627,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 48, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getEncoding(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -707,8 +637,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getMsgSeqNumber(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgSeqNumber(boolean)", new object[]
 				{
@@ -716,8 +645,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 52, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgSeqNumber(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -727,8 +655,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getOffset(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getOffset(boolean)", new object[]
 				{
@@ -736,8 +663,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 56, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getOffset(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -747,8 +673,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		public virtual int getMatchOptions(bool swap)
 		{
 			int num = (swap ? 1 : 0);
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMatchOptions(boolean)", new object[]
 				{
@@ -756,8 +681,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			int num2 = Int32Codec.readI32(this.buffer, this.offset + 60, num != 0);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMatchOptions(boolean)", java.lang.Integer.valueOf(num2));
 			}
@@ -766,8 +690,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void getMsgId(byte[] msgId, int msgIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgId(byte [ ],int)", new object[]
 				{
@@ -776,8 +699,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(this.buffer, this.offset + msgIdOffset, msgId, 0, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgId(byte [ ],int)");
 			}
@@ -785,8 +707,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void getCorrelId(byte[] correlId, int correlIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getCorrelId(byte [ ],int)", new object[]
 				{
@@ -795,8 +716,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(this.buffer, this.offset + correlIdOffset, correlId, 0, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getCorrelId(byte [ ],int)");
 			}
@@ -804,8 +724,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void getGroupId(byte[] groupId, int groupIdOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGroupId(byte [ ],int)", new object[]
 				{
@@ -814,8 +733,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(this.buffer, this.offset + groupIdOffset, groupId, 0, 24);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getGroupId(byte [ ],int)");
 			}
@@ -823,8 +741,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 
 		public virtual void getMsgToken(byte[] msgToken, int msgTokenOffset)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgToken(byte [ ],int)", new object[]
 				{
@@ -833,8 +750,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				});
 			}
 			Array.Copy(this.buffer, this.offset + msgTokenOffset, msgToken, 0, 16);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "getMsgToken(byte [ ],int)");
 			}
@@ -843,8 +759,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		static RfpREQUEST_MSGS()
 		{
 			RfpStructure.EnsureStructureInitialized();
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.mq.jmqi.remote.rfp.RfpREQUEST_MSGS", "static", "SCCS id", RfpREQUEST_MSGS.sccsid);
 			}

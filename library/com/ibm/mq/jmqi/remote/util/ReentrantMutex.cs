@@ -13,8 +13,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual bool acquire(int timeout, int depth)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", new object[]
 				{
@@ -32,8 +31,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			// holds the lock.
 			if (depth == 0)
 			{
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", global::java.lang.Boolean.TRUE, 0);
 				}
@@ -42,23 +40,19 @@ namespace com.ibm.mq.jmqi.remote.util
 			global::java.lang.Thread thread = global::java.lang.Thread.currentThread();
 			// If the caller already owns the lock, its count rises by depth. For example, depth 2
 			// on a count of 1 gives 3, and three releases are then needed.
-			bool flag = thread == this.owner;
-			if (flag)
+			if (thread == this.owner)
 			{
 				this.lockAcquired(thread, depth);
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", global::java.lang.Boolean.TRUE, 1);
 				}
 				return true;
 			}
-			bool flag2 = this.owner == null;
-			if (flag2)
+			if (this.owner == null)
 			{
 				this.lockAcquired(thread, depth);
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", global::java.lang.Boolean.TRUE, 2);
 				}
@@ -66,11 +60,9 @@ namespace com.ibm.mq.jmqi.remote.util
 			}
 			// With NO_WAIT and another owner present, this returns false without changing any
 			// state.
-			bool flag3 = timeout == 0;
-			if (flag3)
+			if (timeout == 0)
 			{
-				bool isOn5 = Trace.isOn;
-				if (isOn5)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", global::java.lang.Boolean.FALSE, 3);
 				}
@@ -84,12 +76,10 @@ namespace com.ibm.mq.jmqi.remote.util
 				try
 				{
 					global::java.lang.Object.instancehelper_wait(this);
-					bool flag4 = this.owner == null;
-					if (flag4)
+					if (this.owner == null)
 					{
 						this.lockAcquired(thread, depth);
-						bool isOn6 = Trace.isOn;
-						if (isOn6)
+						if (Trace.isOn)
 						{
 							Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "acquire(int,int)", global::java.lang.Boolean.TRUE, 6);
 						}
@@ -109,8 +99,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void lockAcquired(global::java.lang.Thread id, int newLockCount)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "lockAcquired(Thread,int)", new object[]
 				{
@@ -120,8 +109,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			}
 			this.owner = id;
 			this.lockCount += newLockCount;
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "lockAcquired(Thread,int)", this.toString());
 			}
@@ -154,8 +142,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual void release()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "release()", new object[]
 				{
@@ -163,19 +150,16 @@ namespace com.ibm.mq.jmqi.remote.util
 				});
 			}
 			global::java.lang.Thread thread = global::java.lang.Thread.currentThread();
-			bool flag = thread == this.owner && this.lockCount > 0;
-			if (flag)
+			if (thread == this.owner && this.lockCount > 0)
 			{
 				this.lockCount--;
-				bool flag2 = this.lockCount == 0;
-				if (flag2)
+				if (this.lockCount == 0)
 				{
 					this.owner = null;
 					global::java.lang.Object.instancehelper_notifyAll(this);
 				}
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "release()", this.toString());
 			}
@@ -188,8 +172,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual int fullyRelease()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "fullyRelease()", new object[]
 				{
@@ -198,20 +181,17 @@ namespace com.ibm.mq.jmqi.remote.util
 			}
 			int result = 0;
 			global::java.lang.Thread thread = global::java.lang.Thread.currentThread();
-			bool flag = thread == this.owner;
-			if (flag)
+			if (thread == this.owner)
 			{
 				result = this.lockCount;
-				bool flag2 = this.lockCount > 0;
-				if (flag2)
+				if (this.lockCount > 0)
 				{
 					this.lockCount = 0;
 					this.owner = null;
 					global::java.lang.Object.instancehelper_notifyAll(this);
 				}
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.ReentrantMutex", "fullyRelease()", this.toString());
 			}
@@ -223,8 +203,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		{
 			global::java.lang.Thread thread = global::java.lang.Thread.currentThread();
 			bool condition = thread == this.owner;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "isHeldByCurrentThread()", global::java.lang.Boolean.valueOf(condition));
 			}
@@ -240,8 +219,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		{
 			this.lockCount = 0;
 			this.owner = null;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "after forceClear", this.toString());
 			}
@@ -254,8 +232,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		public virtual bool isLocked()
 		{
 			bool condition = this.lockCount != 0;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "isLocked()", "Value returned:", global::java.lang.Boolean.valueOf(condition));
 			}

@@ -24,8 +24,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ensureInUse()
 		{
-			bool flag = !this.inUse;
-			if (flag)
+			if (!this.inUse)
 			{
 				HashMap hashMap = new HashMap();
 				hashMap.put("buffer", global::java.lang.Object.instancehelper_toString(this));
@@ -43,8 +42,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			this.buffer = null;
 			this.nextBuffer = null;
 			this.prevBuffer = null;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "<init>(JmqiEnvironment,RemoteCommsBufferPool,int)", new object[]
 				{
@@ -56,8 +54,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			this.pool = pool;
 			// Capacity is fixed here. getCapacity reads the length of this array.
 			this.buffer = new byte[capacity];
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "<init>(JmqiEnvironment,RemoteCommsBufferPool,int)");
 			}
@@ -66,8 +63,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void addUseCount(int increment)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "addUseCount(int)", new object[]
 				{
@@ -87,8 +83,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			{
 				Monitor.Exit(remoteCommsBufferItem);
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "addUseCount(int)");
 			}
@@ -97,8 +92,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void free()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "free()");
 			}
@@ -106,8 +100,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			// time. The pool decides whether the buffer is really released.
 			this.ensureInUse();
 			this.pool.freeBuffer(this);
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "free()");
 			}
@@ -130,8 +123,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int getDataAvailable()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getDataAvailable()", "getter", global::java.lang.Integer.valueOf(this.dataAvailable));
 			}
@@ -141,8 +133,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int getDataUsed()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getDataUsed()", "getter", global::java.lang.Integer.valueOf(this.dataUsed));
 			}
@@ -152,8 +143,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int getDataPosition()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getDataPosition()", "getter", global::java.lang.Integer.valueOf(this.dataPosition));
 			}
@@ -163,8 +153,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setDataAvailable(int newDataAvailable)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setDataAvailable(int)", "setter", global::java.lang.Integer.valueOf(newDataAvailable));
 			}
@@ -174,8 +163,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setDataUsed(int newDataUsed)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setDataUsed(int)", "setter", global::java.lang.Integer.valueOf(newDataUsed));
 			}
@@ -185,8 +173,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setDataPosition(int newDataPosition)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setDataPosition(int)", "setter", global::java.lang.Integer.valueOf(newDataPosition));
 			}
@@ -196,8 +183,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal RemoteCommsBufferItem getNextBuffer()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getNextBuffer()", "getter", this.nextBuffer);
 			}
@@ -207,8 +193,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setNextBuffer(RemoteCommsBufferItem newNextBuffer)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setNextBuffer(RemoteCommsBufferItem)", "setter", newNextBuffer);
 			}
@@ -218,8 +203,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal RemoteCommsBufferItem getPrevBuffer()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getPrevBuffer()", "getter", this.prevBuffer);
 			}
@@ -229,8 +213,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setPrevBuffer(RemoteCommsBufferItem newPrevBuffer)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setPrevBuffer(RemoteCommsBufferItem)", "setter", newPrevBuffer);
 			}
@@ -240,8 +223,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool isInUse()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "isInUse()", "getter", global::java.lang.Boolean.valueOf(this.inUse));
 			}
@@ -251,8 +233,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal int getUseCount()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getUseCount()", "getter", global::java.lang.Integer.valueOf(this.useCount));
 			}
@@ -262,8 +243,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setUseCount(int newUseCount)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "setUseCount(int)", "setter", global::java.lang.Integer.valueOf(newUseCount));
 			}
@@ -279,16 +259,14 @@ namespace com.ibm.mq.jmqi.remote.util
 		internal void reset(bool firstUse)
 		{
 			int num = firstUse ? 1 : 0;
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "reset(boolean)", new object[]
 				{
 					global::java.lang.Boolean.valueOf(num != 0)
 				});
 			}
-			bool flag = num != 0;
-			if (flag)
+			if (num != 0)
 			{
 				this.useCount = 1;
 				this.inUse = true;
@@ -300,8 +278,7 @@ namespace com.ibm.mq.jmqi.remote.util
 			}
 			this.nextBuffer = null;
 			this.prevBuffer = null;
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "reset(boolean)");
 			}
@@ -310,8 +287,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal RemoteCommsBufferPool getPool()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "getPool()", "getter", this.pool);
 			}
@@ -325,8 +301,7 @@ namespace com.ibm.mq.jmqi.remote.util
 
 		static RemoteCommsBufferItem()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jmqi.remote.util.RemoteCommsBufferItem", "static", "SCCS id", sccsid);
 			}

@@ -32,8 +32,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[LineNumberTable(new byte[] { 99, 103, 223, 8, 122, 155, 102, 130, 133, 131, 134, 100, 108, 234, 60, 230, 72, 144, 113, 113, 113, 180, 103, 182 }), Throws(new string[] { "com.ibm.mq.jmqi.JmqiException" })]
 		public virtual int writeToBuffer(byte[] buffer, int startOffset, com.ibm.mq.jmqi.system.zrfp.Triplet[] triplets)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "writeToBuffer(byte [ ],int,Triplet [ ])", new object[]
 				{
@@ -63,8 +62,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 				com.ibm.mq.jmqi.system.zrfp.Triplet triplet = triplets[i];
 				// Null or empty groups are skipped: they write no bytes and do not count toward
 				// writeCompatibles.
-				bool flag = triplet != null && triplet.size() > 0;
-				if (flag)
+				if (triplet != null && triplet.size() > 0)
 				{
 					//将单个数组进行写入
 					num = this.writeTriplet(buffer, num, triplet);
@@ -79,8 +77,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// The fixed part goes back at startOffset, ahead of the groups written above, so this
 			// must run after the loop.
 			base.fixedPart.write(buffer, startOffset, this.writeSwap);
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "writeToBuffer(byte [ ],int,Triplet [ ])", Integer.valueOf(num));
 			}
@@ -90,16 +87,14 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[LineNumberTable(new byte[] { 160, 81, 103, 240, 69, 168, 103, 182 })]
 		public virtual int getStructLength()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "getStructLength()");
 			}
 			// Narrows the long total to int without an overflow check, so a total above
 			// int.MaxValue would wrap.
 			int num = unchecked((int)this.writeStrucLength);
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "getStructLength()", Integer.valueOf(num));
 			}
@@ -109,8 +104,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[LineNumberTable(new byte[] { 53, 106, 103, 255, 8, 69, 109, 191, 0, 108, 103, 130, 199, 103, 178 })]
 		public SendZRFP(com.ibm.mq.jmqi.JmqiEnvironment env, com.ibm.mq.jmqi.system.JmqiTls tls, int writeCcsid) : base(env, tls)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "<init>(JmqiEnvironment,JmqiTls,int)", new object[]
 				{
@@ -126,8 +120,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			}
 			// Byte swapping is switched on when the native order is little-endian, so values are
 			// written big-endian on those hosts.
-			bool flag = ByteOrder.nativeOrder() == ByteOrder.LITTLE_ENDIAN;
-			if (flag)
+			if (ByteOrder.nativeOrder() == ByteOrder.LITTLE_ENDIAN)
 			{
 				this.writeSwap = true;
 			}
@@ -135,8 +128,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			{
 				this.writeSwap = false;
 			}
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "<init>(JmqiEnvironment,JmqiTls,int)");
 			}
@@ -167,8 +159,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		}), Throws(new string[] { "com.ibm.mq.jmqi.JmqiException" })]
 		private int writeTriplet(byte[] buffer, int startOffset, com.ibm.mq.jmqi.system.zrfp.Triplet tripletElement)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "writeTriplet(byte [ ],int,Triplet)", new object[]
 				{
@@ -282,8 +273,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 						// Any type code not handled above fails the whole write with reason 2473.
 						// Properties already written stay in the buffer.
 						com.ibm.mq.jmqi.JmqiException exception = new com.ibm.mq.jmqi.JmqiException(this.env, com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
-						bool isOn2 = Trace.isOn;
-						if (isOn2)
+						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "writeTriplet(byte [ ],int,Triplet)", exception);
 						}
@@ -319,8 +309,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// This write fills the gap left at the group start. Its return value is not used; the
 			// end offset comes from the last property.
 			base.parentNode.write(buffer, num, this.writeSwap, this.writeCp, base.tls);
-			bool isOn3 = Trace.isOn;
-			if (isOn3)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.system.zrfp.SendZRFP", "writeTriplet(byte [ ],int,Triplet)", Integer.valueOf(num4));
 			}
@@ -334,8 +323,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// Asserts are only checked when the class loader enables them. Otherwise the null and
 			// range checks above do nothing.
 			AssertionsDisabled = !ClassLiteral<com.ibm.mq.jmqi.system.zrfp.SendZRFP>.Value.desiredAssertionStatus();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jmqi.system.zrfp.SendZRFP", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi/src/com/ibm/mq/jmqi/system/zrfp/SendZRFP.java");
 			}

@@ -98,15 +98,13 @@ namespace com.ibm.mq.jmqi.system.zrfp
 				{
 					int num3 = this.getType(i);
 					int num4 = other.getType(i);
-					bool flag = num3 != num4;
-					if (flag)
+					if (num3 != num4)
 					{
 						return false;
 					}
 					string x = this.getKey(i);
 					string y = other.getKey(i);
-					bool flag2 = !java.lang.String.instancehelper_equals(x, y);
-					if (flag2)
+					if (!java.lang.String.instancehelper_equals(x, y))
 					{
 						return false;
 					}
@@ -114,8 +112,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 					object obj2 = other.getValue(i);
 					// Values are compared with Object.equals. Byte arrays therefore match only
 					// when they are the same instance, not by content.
-					bool flag3 = !java.lang.Object.instancehelper_equals(obj, obj2);
-					if (flag3)
+					if (!java.lang.Object.instancehelper_equals(obj, obj2))
 					{
 						return false;
 					}
@@ -170,8 +167,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 					stringBuffer.append(this.type.get(i));
 					// Entries are separated by "], " and the last one ends with "]. ". An empty
 					// group gives an empty string.
-					bool flag = i != num - 1;
-					if (flag)
+					if (i != num - 1)
 					{
 						stringBuffer.append("], ");
 					}
@@ -212,8 +208,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 					com.ibm.mq.jmqi.system.zrfp.Triplet triplet = first[i];
 					com.ibm.mq.jmqi.system.zrfp.Triplet t = second[i];
 					bool flag = triplet.equals(t);
-					bool flag2 = !flag;
-					if (flag2)
+					if (!flag)
 					{
 						return false;
 					}
@@ -239,8 +234,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		static Triplet()
 		{
 			AssertionsDisabled = !ClassLiteral<com.ibm.mq.jmqi.system.zrfp.Triplet>.Value.desiredAssertionStatus();
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.mq.jmqi.system.zrfp.Triplet", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.mq.jmqi/src/com/ibm/mq/jmqi/system/zrfp/Triplet.java");
 			}
