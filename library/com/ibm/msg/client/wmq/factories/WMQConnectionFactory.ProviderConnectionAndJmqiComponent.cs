@@ -35,13 +35,11 @@ namespace com.ibm.msg.client.wmq.factories
 			string stringProperty2 = connectionProps.getStringProperty("XMSC_WMQ_BROKER_QMGR");
 			// intProperty is the mode as first read; later changes to the property do not update
 			// it, so the direct-connection test at line 95 uses the original value.
-			bool flag = intProperty == 1;
-			if (flag)
+			if (intProperty == 1)
 			{
 				this.setConnectionCredentials(connectionProps);
 			}
-			bool flag2 = stringProperty == null;
-			if (flag2)
+			if (stringProperty == null)
 			{
 				// A null provider version is treated the same as "unspecified", which makes the
 				// queue manager level auto-detected.
@@ -51,8 +49,7 @@ namespace com.ibm.msg.client.wmq.factories
 			// passes validation; a JMSException from validate is traced and swallowed, leaving the
 			// connection's own value in place.
 			string stringProperty3 = com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty("com.ibm.msg.client.wmq.overrideProviderVersion");
-			bool flag3 = stringProperty3 != null;
-			if (flag3)
+			if (stringProperty3 != null)
 			{
 				bool flag4 = false;
 				try
@@ -66,8 +63,7 @@ namespace com.ibm.msg.client.wmq.factories
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createProviderConnection(JmsPropertyContext)", ex2, 1);
 					}
 				}
-				bool flag5 = flag4;
-				if (flag5)
+				if (flag4)
 				{
 					stringProperty = stringProperty3;
 				}
@@ -75,14 +71,12 @@ namespace com.ibm.msg.client.wmq.factories
 			string stringProperty4 = connectionProps.getStringProperty("XMSC_WMQ_CCDTURL");
 			// A CCDT URL with mode 0 forces mode 1. This happens before the mode is read again at
 			// line 86, so a CCDT URL stops the mode 8 fallback from ever being enabled.
-			bool flag6 = stringProperty4 != null && intProperty == 0;
-			if (flag6)
+			if (stringProperty4 != null && intProperty == 0)
 			{
 				connectionProps.setIntProperty("XMSC_WMQ_CONNECTION_MODE", 1);
 				this.setConnectionCredentials(connectionProps);
 			}
-			bool flag7 = java.lang.String.instancehelper_equalsIgnoreCase(stringProperty, "unspecified") && intProperty2 == 1 && stringProperty2 != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(stringProperty2), "");
-			if (flag7)
+			if (java.lang.String.instancehelper_equalsIgnoreCase(stringProperty, "unspecified") && intProperty2 == 1 && stringProperty2 != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(stringProperty2), ""))
 			{
 				stringProperty = "6.0.0.0";
 			}
@@ -103,11 +97,9 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			// Modes 4 and 2 always get a direct connection with provider version "7", whatever the
 			// provider version or override says.
-			bool flag10 = intProperty == 4 || intProperty == 2;
-			if (flag10)
+			if (intProperty == 4 || intProperty == 2)
 			{
-				bool isOn = Trace.isOn;
-				if (isOn)
+				if (Trace.isOn)
 				{
 					Trace.traceData(this, "createProviderConnection(JmsPropertyContext)", "Direct IP connection required");
 				}
@@ -116,11 +108,9 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			else
 			{
-				bool flag11 = java.lang.String.instancehelper_equalsIgnoreCase(stringProperty, "unspecified");
-				if (flag11)
+				if (java.lang.String.instancehelper_equalsIgnoreCase(stringProperty, "unspecified"))
 				{
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.traceData(this, "createProviderConnection(JmsPropertyContext)", "ProviderVersion is unset or set to 'unspecified' - auto-detecting QM level.");
 					}
@@ -139,8 +129,7 @@ namespace com.ibm.msg.client.wmq.factories
 						}
 						// Without mode 8 there is no fallback, so any failure of the first attempt
 						// goes straight to the caller.
-						bool flag12 = !flag8;
-						if (flag12)
+						if (!flag8)
 						{
 							if (Trace.isOn)
 							{
@@ -150,15 +139,13 @@ namespace com.ibm.msg.client.wmq.factories
 						}
 						int num = 0;
 						java.lang.Exception exception = ex4.getLinkedException();
-						bool flag13 = exception is JmqiException;
-						if (flag13)
+						if (exception is JmqiException)
 						{
 							num = ((JmqiException)exception).getReason();
 						}
 						else
 						{
-							bool flag14 = exception is MQException;
-							if (flag14)
+							if (exception is MQException)
 							{
 								num = ((MQException)exception).getReason();
 							}
@@ -167,8 +154,7 @@ namespace com.ibm.msg.client.wmq.factories
 						// Only these three reason codes justify retrying with mode 1; any other
 						// reason, or a linked exception that is neither a JmqiException nor an
 						// MQException (reason stays 0), rethrows the first failure unchanged.
-						bool flag15 = num2 != 2058 && num2 != 2059 && num2 != 2495;
-						if (flag15)
+						if (num2 != 2058 && num2 != 2059 && num2 != 2495)
 						{
 							if (Trace.isOn)
 							{
@@ -180,8 +166,7 @@ namespace com.ibm.msg.client.wmq.factories
 						// matching the other places that call it only after mode 1 is set.
 						connectionProps.setIntProperty("XMSC_WMQ_CONNECTION_MODE", 1);
 						this.setConnectionCredentials(connectionProps);
-						bool flag16 = text != null;
-						if (flag16)
+						if (text != null)
 						{
 							connectionProps.setStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE", text);
 						}
@@ -190,19 +175,16 @@ namespace com.ibm.msg.client.wmq.factories
 					// Auto-detect keeps the V7 connection only if it is PV7 capable and the broker
 					// status check passes; otherwise it is closed before the V6 connection is
 					// opened.
-					bool flag18 = this.checkConnectionPV7Capable((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, stringProperty, false) && this.checkBrokerStatus((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, intProperty2);
-					if (flag18)
+					if (this.checkConnectionPV7Capable((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, stringProperty, false) && this.checkBrokerStatus((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, intProperty2))
 					{
-						bool isOn3 = Trace.isOn;
-						if (isOn3)
+						if (Trace.isOn)
 						{
 							Trace.traceData(this, "createProviderConnection(JmsPropertyContext)", "Retaining connection for V7 QM.");
 						}
 					}
 					else
 					{
-						bool isOn4 = Trace.isOn;
-						if (isOn4)
+						if (Trace.isOn)
 						{
 							Trace.traceData(this, "createProviderConnection(JmsPropertyContext)", "creating V6 QM.");
 						}
@@ -216,8 +198,7 @@ namespace com.ibm.msg.client.wmq.factories
 				else
 				{
 					string[] array = java.lang.String.instancehelper_split(stringProperty, "\\.");
-					bool flag19 = array.Length == 0;
-					if (flag19)
+					if (array.Length == 0)
 					{
 						Trace.ffst(this, "createProviderConnection", "XT001002", null, ClassLiteral<JMSException>.Value);
 					}
@@ -230,8 +211,7 @@ namespace com.ibm.msg.client.wmq.factories
 					}
 					catch (NumberFormatException ex6)
 					{
-						bool isOn5 = Trace.isOn;
-						if (isOn5)
+						if (Trace.isOn)
 						{
 							Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createProviderConnection(JmsPropertyContext)", ex6, 3);
 						}
@@ -239,8 +219,7 @@ namespace com.ibm.msg.client.wmq.factories
 						hashMap2.put("ProviderVersionFirstElement", array[0]);
 						Trace.ffst(this, "createProviderConnection", "XT001009", hashMap2, ClassLiteral<JMSException>.Value);
 					}
-					bool flag20 = num3 >= 7;
-					if (flag20)
+					if (num3 >= 7)
 					{
 						bool flag21 = false;
 						try
@@ -253,8 +232,7 @@ namespace com.ibm.msg.client.wmq.factories
 							{
 								Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createProviderConnection(JmsPropertyContext)", ex8, 4);
 							}
-							bool flag23 = !flag8;
-							if (flag23)
+							if (!flag8)
 							{
 								if (Trace.isOn)
 								{
@@ -263,15 +241,13 @@ namespace com.ibm.msg.client.wmq.factories
 								throw ex8;
 							}
 							java.lang.Exception exception2 = ex8.getLinkedException();
-							bool flag24 = exception2 is MQException;
-							if (flag24)
+							if (exception2 is MQException)
 							{
 								int reason = ((MQException)exception2).getReason();
 								// Unlike the auto-detect path, this path tests 2058 and 2059 only
 								// on an MQException and 2495 only on a JmqiException, so the same
 								// code inside the other exception type does not trigger the retry.
-								bool flag25 = reason == 2058 || reason == 2059;
-								if (flag25)
+								if (reason == 2058 || reason == 2059)
 								{
 									flag21 = true;
 								}
@@ -282,20 +258,17 @@ namespace com.ibm.msg.client.wmq.factories
 								if (!flag26)
 								{
 									int reason2 = ((JmqiException)exception2).getReason();
-									bool flag27 = reason2 == 2495;
-									if (flag27)
+									if (reason2 == 2495)
 									{
 										flag21 = true;
 									}
 								}
 							}
-							bool flag28 = flag21;
-							if (flag28)
+							if (flag21)
 							{
 								connectionProps.setIntProperty("XMSC_WMQ_CONNECTION_MODE", 1);
 								this.setConnectionCredentials(connectionProps);
-								bool flag29 = text != null;
-								if (flag29)
+								if (text != null)
 								{
 									connectionProps.setStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE", text);
 								}
@@ -312,11 +285,9 @@ namespace com.ibm.msg.client.wmq.factories
 						}
 						// The result of this check is used only for tracing; the V7 connection is
 						// returned either way.
-						bool flag31 = this.checkConnectionPV7Capable((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, stringProperty, true);
-						if (flag31)
+						if (this.checkConnectionPV7Capable((com.ibm.msg.client.wmq.@internal.WMQConnection)providerConnection, stringProperty, true))
 						{
-							bool isOn6 = Trace.isOn;
-							if (isOn6)
+							if (Trace.isOn)
 							{
 								Trace.traceData(this, "createProviderConnection(JmsPropertyContext)", "ProviderVersion set to request V7 CF; returning new V7 CF");
 							}
@@ -324,8 +295,7 @@ namespace com.ibm.msg.client.wmq.factories
 					}
 					else
 					{
-						bool isOn7 = Trace.isOn;
-						if (isOn7)
+						if (Trace.isOn)
 						{
 							Trace.traceData(this, "createProviderConnectionFactory(JmsPropertyContext)", "ProviderVersion set to request non-v7 CF; returning new V6 CF");
 						}
@@ -339,8 +309,7 @@ namespace com.ibm.msg.client.wmq.factories
 							{
 								Trace.catchBlock(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createProviderConnection(JmsPropertyContext)", ex11, 5);
 							}
-							bool flag33 = !flag8;
-							if (flag33)
+							if (!flag8)
 							{
 								if (Trace.isOn)
 								{
@@ -350,12 +319,10 @@ namespace com.ibm.msg.client.wmq.factories
 							}
 							int num4 = 0;
 							System.Exception linkedException = ex11.getLinkedException();
-							bool flag34 = linkedException is MQException;
-							if (flag34)
+							if (linkedException is MQException)
 							{
 								int reason3 = ((MQException)linkedException).getReason();
-								bool flag35 = reason3 == 2058 || reason3 == 2059;
-								if (flag35)
+								if (reason3 == 2058 || reason3 == 2059)
 								{
 									num4 = 1;
 								}
@@ -364,30 +331,25 @@ namespace com.ibm.msg.client.wmq.factories
 									// For reason 2298 the cause of the MQException is unwrapped,
 									// so a JmqiException with reason 2495 nested inside it still
 									// allows the retry.
-									bool flag36 = reason3 == 2298;
-									if (flag36)
+									if (reason3 == 2298)
 									{
 										linkedException = Throwable.instancehelper_getCause(linkedException);
 									}
 								}
 							}
-							bool flag37 = linkedException is JmqiException;
-							if (flag37)
+							if (linkedException is JmqiException)
 							{
 								int reason4 = ((JmqiException)linkedException).getReason();
-								bool flag38 = reason4 == 2495;
-								if (flag38)
+								if (reason4 == 2495)
 								{
 									num4 = 1;
 								}
 							}
-							bool flag39 = num4 != 0;
-							if (flag39)
+							if (num4 != 0)
 							{
 								connectionProps.setIntProperty("XMSC_WMQ_CONNECTION_MODE", 1);
 								this.setConnectionCredentials(connectionProps);
-								bool flag40 = text != null;
-								if (flag40)
+								if (text != null)
 								{
 									connectionProps.setStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE", text);
 								}
@@ -405,8 +367,7 @@ namespace com.ibm.msg.client.wmq.factories
 					}
 				}
 			}
-			bool isOn8 = Trace.isOn;
-			if (isOn8)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "createProviderConnection(JmsPropertyContext)", providerConnection);
 			}
@@ -416,8 +377,7 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual JmqiEnvironment getJmqiEnvironment()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getJmqiEnvironment()", "getter", this.jmqiEnvironment);
 			}
@@ -427,8 +387,7 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int getJmqiCompId()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getJmqiCompId()", "getter", Integer.valueOf(this.jmqiCompId));
 			}
@@ -439,8 +398,7 @@ namespace com.ibm.msg.client.wmq.factories
 		[Throws(new string[] { "java.io.IOException", "java.lang.ClassNotFoundException" })]
 		private void readObject(java.io.ObjectInputStream objectinputstream)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "readObject(java.io.ObjectInputStream)", new object[]
 				{
@@ -451,8 +409,7 @@ namespace com.ibm.msg.client.wmq.factories
 			// after the fields are read.
 			objectinputstream.defaultReadObject();
 			this.initialiseWMQConnectionFactory();
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "readObject(java.io.ObjectInputStream)");
 			}
@@ -461,14 +418,12 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual JmqiComponentTls newTlsObject()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "newTlsObject()");
 			}
 			WMQThreadLocalStorage wmqthreadLocalStorage = new WMQThreadLocalStorage();
-			bool isOn2 = Trace.isOn;
-			if (isOn2)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "newTlsObject()", wmqthreadLocalStorage);
 			}
@@ -478,8 +433,7 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string getJmqiComponentName()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getJmqiComponentName()", "getter", "com.ibm.msg.client.wmq");
 			}
@@ -489,8 +443,7 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override object mapFromCanonical(string keyIn, object valueIn)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "mapFromCanonical(String,Object)", new object[]
 				{
@@ -499,33 +452,28 @@ namespace com.ibm.msg.client.wmq.factories
 				});
 			}
 			// With no validators registered, every value passes through unchanged.
-			bool flag = WMQConnectionFactory.propertyValidators.size() > 0;
-			if (flag)
+			if (WMQConnectionFactory.propertyValidators.size() > 0)
 			{
 				// The lookup uses the key as given and then its upper-case form, so keys match in
 				// either case when the registry holds them in upper case.
 				WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (WMQStandardValidators.WMQPropertyValidator)WMQConnectionFactory.propertyValidators.get(keyIn);
-				bool flag2 = wmqpropertyValidator == null;
-				if (flag2)
+				if (wmqpropertyValidator == null)
 				{
 					wmqpropertyValidator = (WMQStandardValidators.WMQPropertyValidator)WMQConnectionFactory.propertyValidators.get(java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
-				bool flag3 = wmqpropertyValidator != null;
-				if (flag3)
+				if (wmqpropertyValidator != null)
 				{
 					// A registered validator converts the canonical value into this factory's
 					// form; keys with no validator return valueIn as it was passed.
 					WMQValidationInterface.WMQPropertyValidatorDatatype wmqpropertyValidatorDatatype = wmqpropertyValidator.fromCanonical(this, keyIn, valueIn);
 					object value = wmqpropertyValidatorDatatype.getValue();
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "mapFromCanonical(String,Object)", value, 1);
 					}
 					return value;
 				}
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "mapFromCanonical(String,Object)", valueIn, 2);
 				}
@@ -533,8 +481,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			else
 			{
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "mapFromCanonical(String,Object)", valueIn, 3);
 				}
@@ -545,38 +492,32 @@ namespace com.ibm.msg.client.wmq.factories
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override string getCanonicalKey(string keyIn)
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getCanonicalKey(String)", new object[]
 				{
 					keyIn
 				});
 			}
-			bool flag = WMQConnectionFactory.propertyValidators.size() > 0;
-			if (flag)
+			if (WMQConnectionFactory.propertyValidators.size() > 0)
 			{
 				WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (WMQStandardValidators.WMQPropertyValidator)WMQConnectionFactory.propertyValidators.get(keyIn);
-				bool flag2 = wmqpropertyValidator == null;
-				if (flag2)
+				if (wmqpropertyValidator == null)
 				{
 					wmqpropertyValidator = (WMQStandardValidators.WMQPropertyValidator)WMQConnectionFactory.propertyValidators.get(java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
-				bool flag3 = wmqpropertyValidator != null;
-				if (flag3)
+				if (wmqpropertyValidator != null)
 				{
 					// Domain 4 selects the canonical name from the validator; unknown keys are
 					// returned as given.
 					string domainName = wmqpropertyValidator.getDomainName(4);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getCanonicalKey(String)", domainName, 1);
 					}
 					return domainName;
 				}
-				bool isOn3 = Trace.isOn;
-				if (isOn3)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getCanonicalKey(String)", keyIn, 2);
 				}
@@ -584,8 +525,7 @@ namespace com.ibm.msg.client.wmq.factories
 			}
 			else
 			{
-				bool isOn4 = Trace.isOn;
-				if (isOn4)
+				if (Trace.isOn)
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.factories.WMQConnectionFactory", "getCanonicalKey(String)", keyIn, 3);
 				}

@@ -111,8 +111,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				HashMap hashMap2 = new HashMap();
 				hashMap2.put("XMSC_DESTINATION_NAME", dest.getName());
 				JMSException ex = Reason.createException(methodName, hashMap2, rc.x, cc.x, this.env);
-				bool isOn2 = Trace.isOn;
-				if (isOn2)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.internal.WMQMessageProducer", "checkJmqiCallSuccess(String,WMQDestination,String,Pint,Pint)", ex);
 				}
@@ -136,8 +135,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		})]
 		private void ensureNonNull(string methodName, string objName, object obj)
 		{
-			bool flag = obj == null;
-			if (flag)
+			if (obj == null)
 			{
 				HashMap hashMap = new HashMap();
 				hashMap.put("methodName", methodName);
@@ -210,8 +208,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		})]
 		protected internal virtual WMQSession getSession()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.internal.WMQMessageProducer", "getSession()", "getter", this.session);
 			}
@@ -273,8 +270,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			// stays open, yet the finally block still removes it from the FFST registry.
 			try
 			{
-				bool flag = this.isClosed;
-				if (flag)
+				if (this.isClosed)
 				{
 					isOn = Trace.isOn;
 					if (isOn)
@@ -339,8 +335,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		{
 			TableBuilder tableBuilder = new TableBuilder();
 			tableBuilder.append("Instance", base.toString());
-			bool flag = this.session == null;
-			if (flag)
+			if (this.session == null)
 			{
 				tableBuilder.append("Parent Session", "<null>");
 			}
@@ -438,8 +433,7 @@ namespace com.ibm.msg.client.wmq.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static WMQMessageProducer()
 		{
-			bool isOn = Trace.isOn;
-			if (isOn)
+			if (Trace.isOn)
 			{
 				Trace.data("com.ibm.msg.client.wmq.internal.WMQMessageProducer", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq/src/com/ibm/msg/client/wmq/internal/WMQMessageProducer.java");
 			}
@@ -558,8 +552,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						msg
 					});
 				}
-				bool flag2 = this.pmo == null;
-				if (flag2)
+				if (this.pmo == null)
 				{
 					this.pmo = this.outer.env.newMQPMO();
 				}
@@ -567,12 +560,10 @@ namespace com.ibm.msg.client.wmq.@internal
 				// reference from the one last used. An identified shadow builds them once. An
 				// unidentified shadow rebuilds them whenever consecutive sends target different
 				// destination objects.
-				bool flag3 = this.destination != this.lastUsedDestination;
-				if (flag3)
+				if (this.destination != this.lastUsedDestination)
 				{
 					int num = 0;
-					bool flag4 = this.outer.session.getTransacted();
-					if (flag4)
+					if (this.outer.session.getTransacted())
 					{
 						isOn = Trace.isOn;
 						if (isOn)
@@ -636,8 +627,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					// Only the value 1 enables fail-if-quiesce. Anything else leaves the bit
 					// cleared.
 					int intProperty2 = this.destination.getIntProperty("failIfQuiesce");
-					bool flag5 = intProperty2 == 1;
-					if (flag5)
+					if (intProperty2 == 1)
 					{
 						isOn = Trace.isOn;
 						if (isOn)
@@ -671,8 +661,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				int num3;
 				if (flag6)
 				{
-					bool flag7 = ((WMQMessageProps)msg).propertyExists("JMS_IBM_MQMD_MsgId");
-					if (flag7)
+					if (((WMQMessageProps)msg).propertyExists("JMS_IBM_MQMD_MsgId"))
 					{
 						num3 = 0;
 					}
@@ -690,8 +679,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				// mdWriteEnabled and the message carries JMS_IBM_MQMD_MsgId, and set in every
 				// other case.
 				int num4 = this.pmo.getOptions();
-				bool flag8 = num3 != 0;
-				if (flag8)
+				if (num3 != 0)
 				{
 					num4 |= 64;
 				}
@@ -700,12 +688,10 @@ namespace com.ibm.msg.client.wmq.@internal
 					num4 &= -65;
 				}
 				this.pmo.setOptions(num4);
-				bool flag9 = this.destination.isTopic() && ((WMQMessageProps)msg).propertyExists("JMS_IBM_Retain");
-				if (flag9)
+				if (this.destination.isTopic() && ((WMQMessageProps)msg).propertyExists("JMS_IBM_Retain"))
 				{
 					int intProperty3 = ((WMQMessageProps)msg).getIntProperty("JMS_IBM_Retain");
-					bool flag10 = intProperty3 == 1;
-					if (flag10)
+					if (intProperty3 == 1)
 					{
 						isOn = Trace.isOn;
 						if (isOn)
@@ -722,13 +708,11 @@ namespace com.ibm.msg.client.wmq.@internal
 						this.lastUsedDestination = null;
 					}
 				}
-				bool flag11 = this.sendMarshal is WMQSendMarshalMH;
-				if (flag11)
+				if (this.sendMarshal is WMQSendMarshalMH)
 				{
 					// Raised to at least version 3 when the marshal supplies triplets. A higher
 					// version is kept as it is.
-					bool flag12 = this.pmo.getVersion() < 3;
-					if (flag12)
+					if (this.pmo.getVersion() < 3)
 					{
 						this.pmo.setVersion(3);
 					}
@@ -764,15 +748,13 @@ namespace com.ibm.msg.client.wmq.@internal
 				// Bit 2 is the syncpoint bit that computePMO sets for transacted sessions.
 				int num = ((options & 2) == 2) ? 1 : 0;
 				WMQConsumerOwner.Operation operation = null;
-				bool flag = (options & 131072) == 131072;
-				if (flag)
+				if ((options & 131072) == 131072)
 				{
 					operation = WMQConsumerOwner.Operation.SYNCPUT;
 				}
 				else
 				{
-					bool flag2 = (options & 65536) == 65536;
-					if (flag2)
+					if ((options & 65536) == 65536)
 					{
 						operation = WMQConsumerOwner.Operation.ASYNCPUT;
 					}
@@ -781,11 +763,9 @@ namespace com.ibm.msg.client.wmq.@internal
 						// When neither the sync nor the async response bit was set, the open-time
 						// default decides. Only 1 counts as sync. An unidentified shadow keeps the
 						// constructor's -1, so such puts are reported as async.
-						bool flag3 = (options & 0) == 0;
-						if (flag3)
+						if ((options & 0) == 0)
 						{
-							bool flag4 = this.defaultPutResponseType == 1;
-							if (flag4)
+							if (this.defaultPutResponseType == 1)
 							{
 								operation = WMQConsumerOwner.Operation.SYNCPUT;
 							}
@@ -831,13 +811,11 @@ namespace com.ibm.msg.client.wmq.@internal
 				// The queue manager name is applied only when it is non-empty. For queues it is
 				// set again below from the same property.
 				string stringProperty = this.destination.getStringProperty("XMSC_WMQ_QUEUE_MANAGER");
-				bool flag = stringProperty != null && stringProperty.Length > 0;
-				if (flag)
+				if (stringProperty != null && stringProperty.Length > 0)
 				{
 					this.mqod.setObjectQMgrName(stringProperty);
 				}
-				bool flag2 = this.destination.isQueue();
-				if (flag2)
+				if (this.destination.isQueue())
 				{
 					isOn = Trace.isOn;
 					if (isOn)
@@ -850,8 +828,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 				else
 				{
-					bool flag3 = this.destination.isTopic();
-					if (flag3)
+					if (this.destination.isTopic())
 					{
 						isOn = Trace.isOn;
 						if (isOn)
@@ -867,8 +844,7 @@ namespace com.ibm.msg.client.wmq.@internal
 						string stringProperty2 = this.outer.getStringProperty("XMSC_WMQ_BROKER_PUBQ");
 						// The publish queue is used as the object name only when it is not the
 						// default stream name.
-						bool flag4 = !stringProperty2.Equals("SYSTEM.BROKER.DEFAULT.STREAM");
-						if (flag4)
+						if (!stringProperty2.Equals("SYSTEM.BROKER.DEFAULT.STREAM"))
 						{
 							this.mqod.setObjectName(stringProperty2);
 						}
@@ -941,14 +917,12 @@ namespace com.ibm.msg.client.wmq.@internal
 						msg
 					});
 				}
-				bool flag2 = this.identified;
-				if (flag2)
+				if (this.identified)
 				{
 					// An identified shadow is tied to its instantiation destination. A null
 					// destination at send uses that one. Any other object, compared by reference,
 					// is reported through ffst.
-					bool flag3 = dest != null && this.destination != dest;
-					if (flag3)
+					if (dest != null && this.destination != dest)
 					{
 						HashMap hashMap = new HashMap();
 						hashMap.put("destination at instantiation time", this.destination);
@@ -965,15 +939,13 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 				// The connection id property has to be set on topic messages before
 				// importProviderMessage, so that the marshal picks it up.
-				bool flag4 = this.destination.isTopic();
-				if (flag4)
+				if (this.destination.isTopic())
 				{
 					WMQConnection wmqconnection = (WMQConnection)this.outer.session.getConnection();
 					this.outer.ensureNonNull("send", "producer's connection", wmqconnection);
 					((WMQMessageProps)msg).setStringProperty("JMS_IBM_ConnectionID", wmqconnection.getHconn().getConnectionIdAsString());
 				}
-				bool flag5 = this.sendMarshal == null;
-				if (flag5)
+				if (this.sendMarshal == null)
 				{
 					// Created on the first send and reused for every later message from this
 					// shadow.
@@ -984,8 +956,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				this.outer.ensureNonNull("send", "MD for message to put", mqmd);
 				ByteBuffer[] messageBuffers = this.sendMarshal.exportMessageBuffers();
 				Triplet[] triplets = null;
-				bool flag6 = this.sendMarshal is WMQSendMarshalMH;
-				if (flag6)
+				if (this.sendMarshal is WMQSendMarshalMH)
 				{
 					WMQSendMarshalMH wmqsendMarshalMH = (WMQSendMarshalMH)this.sendMarshal;
 					triplets = wmqsendMarshalMH.getTriplets();
@@ -1142,8 +1113,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				// added, as in computePMO.
 				int num = 16;
 				int intProperty = this.destination.getIntProperty("failIfQuiesce");
-				bool flag = intProperty == 1;
-				if (flag)
+				if (intProperty == 1)
 				{
 					isOn = Trace.isOn;
 					if (isOn)
@@ -1171,15 +1141,13 @@ namespace com.ibm.msg.client.wmq.@internal
 				// A queue whose resolved object name differs from the requested name after a
 				// successful open is closed again and rejected. The returned name is trimmed
 				// before the exact, case-sensitive comparison.
-				bool flag2 = this.outer.rc.x == 0 && this.outer.cc.x == 0 && this.destination.isQueue() && this.destination.getName() != null && !this.destination.getName().Equals(this.mqod.getObjectName().Trim());
-				if (flag2)
+				if (this.outer.rc.x == 0 && this.outer.cc.x == 0 && this.destination.isQueue() && this.destination.getName() != null && !this.destination.getName().Equals(this.mqod.getObjectName().Trim()))
 				{
 					this.outer.mq.MQCLOSE(this.outer.hconn, phobj, 0, this.outer.cc, this.outer.rc);
 					HashMap hashMap = new HashMap();
 					hashMap.put("XMSC_DESTINATION_NAME", this.destination.getName());
 					JMSException ex = Reason.createException("JMSWMQ2022", hashMap, 2152, 2, this.outer.env);
-					bool isOn2 = Trace.isOn;
-					if (isOn2)
+					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.internal.SpiIdentifiedProducerShadow", "initialise()", ex);
 					}
@@ -1221,8 +1189,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 				// Without triplets the plain put is used. With triplets the put that carries them
 				// is used.
-				bool flag = triplets == null;
-				if (flag)
+				if (triplets == null)
 				{
 					this.outer.mqSPI.jmqiPut(this.outer.hconn, this.destinationHobj, md, this.pmo, messageBuffers, this.outer.cc, this.outer.rc);
 				}
@@ -1345,8 +1312,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				// sends.
 				this.mqod = this.outer.env.newMQOD();
 				this.updateMQOD();
-				bool flag = triplets == null;
-				if (flag)
+				if (triplets == null)
 				{
 					this.outer.mqSPI.jmqiPut1(this.outer.hconn, this.mqod, md, this.pmo, messageBuffers, this.outer.cc, this.outer.rc);
 				}

@@ -18,8 +18,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			167, 140, 103, 145 })]
 		public virtual string toURI()
 		{
-			bool flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "toURI()");
 			}
@@ -116,8 +115,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		{
 			// Every cache accessor initialises the defaults on first use, so a destination that
 			// has never been set still reports its default values.
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
@@ -147,8 +145,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			121, 103 })]
 		public override bool setCachedValue(string key, object value)
 		{
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
@@ -161,8 +158,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				cacheProperty.setValue(value);
 				// Base properties form the core of the address and only mark it for rebuild; other
 				// cached properties also go through checkForURIChange against their default.
-				bool baseProperty = cacheProperty.baseProperty;
-				if (baseProperty)
+				if (cacheProperty.baseProperty)
 				{
 					this.destBaseChanged = true;
 				}
@@ -178,15 +174,13 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			{
 				// These keys describe the object's type and are never written into the address
 				// properties.
-				bool flag3 = global::java.lang.String.instancehelper_equals(key, "XMSC_CONNECTION_TYPE_NAME") || global::java.lang.String.instancehelper_equals(key, "XMSC_CONNECTION_TYPE") || global::java.lang.String.instancehelper_equals(key, "XMSC_ADMIN_OBJECT_TYPE");
-				if (flag3)
+				if (global::java.lang.String.instancehelper_equals(key, "XMSC_CONNECTION_TYPE_NAME") || global::java.lang.String.instancehelper_equals(key, "XMSC_CONNECTION_TYPE") || global::java.lang.String.instancehelper_equals(key, "XMSC_ADMIN_OBJECT_TYPE"))
 				{
 					result = false;
 				}
 				else
 				{
-					bool flag4 = this.destProps == null;
-					if (flag4)
+					if (this.destProps == null)
 					{
 						this.destProps = new global::java.util.HashMap();
 					}
@@ -209,19 +203,16 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void clearCachedValue(string key)
 		{
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
 			}
 			WMQDestination.CacheProperty cacheProperty = this.findCacheProperty(key);
-			bool flag2 = cacheProperty != null;
-			if (flag2)
+			if (cacheProperty != null)
 			{
 				cacheProperty.clear();
-				bool baseProperty = cacheProperty.baseProperty;
-				if (baseProperty)
+				if (cacheProperty.baseProperty)
 				{
 					this.destBaseChanged = true;
 				}
@@ -247,139 +238,112 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			189, 109, 157 })]
 		public override void getCachedValueAll(global::java.util.Map props)
 		{
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
 			}
-			bool exists = this.cachedDestinationName.exists;
-			if (exists)
+			if (this.cachedDestinationName.exists)
 			{
 				props.put(this.cachedDestinationName.name, this.cachedDestinationName.value);
 			}
-			bool exists2 = this.cachedPriority.exists;
-			if (exists2)
+			if (this.cachedPriority.exists)
 			{
 				props.put(this.cachedPriority.name, this.cachedPriority.value);
 			}
-			bool exists3 = this.cachedDeliveryMode.exists;
-			if (exists3)
+			if (this.cachedDeliveryMode.exists)
 			{
 				props.put(this.cachedDeliveryMode.name, this.cachedDeliveryMode.value);
 			}
-			bool exists4 = this.cachedTimeToLive.exists;
-			if (exists4)
+			if (this.cachedTimeToLive.exists)
 			{
 				props.put(this.cachedTimeToLive.name, this.cachedTimeToLive.value);
 			}
-			bool exists5 = this.cachedCCSID.exists;
-			if (exists5)
+			if (this.cachedCCSID.exists)
 			{
 				props.put(this.cachedCCSID.name, this.cachedCCSID.value);
 			}
-			bool exists6 = this.cachedDestDescription.exists;
-			if (exists6)
+			if (this.cachedDestDescription.exists)
 			{
 				props.put(this.cachedDestDescription.name, this.cachedDestDescription.value);
 			}
-			bool exists7 = this.cachedEncoding.exists;
-			if (exists7)
+			if (this.cachedEncoding.exists)
 			{
 				props.put(this.cachedEncoding.name, this.cachedEncoding.value);
 			}
-			bool exists8 = this.cachedFailIfQuiesce.exists;
-			if (exists8)
+			if (this.cachedFailIfQuiesce.exists)
 			{
 				props.put(this.cachedFailIfQuiesce.name, this.cachedFailIfQuiesce.value);
 			}
-			bool exists9 = this.cachedMessageContext.exists;
-			if (exists9)
+			if (this.cachedMessageContext.exists)
 			{
 				props.put(this.cachedMessageContext.name, this.cachedMessageContext.value);
 			}
-			bool exists10 = this.cachedMdWriteEnabled.exists;
-			if (exists10)
+			if (this.cachedMdWriteEnabled.exists)
 			{
 				props.put(this.cachedMdWriteEnabled.name, this.cachedMdWriteEnabled.value);
 			}
-			bool exists11 = this.cachedMdReadEnabled.exists;
-			if (exists11)
+			if (this.cachedMdReadEnabled.exists)
 			{
 				props.put(this.cachedMdReadEnabled.name, this.cachedMdReadEnabled.value);
 			}
-			bool exists12 = this.cachedMessageBodyStyle.exists;
-			if (exists12)
+			if (this.cachedMessageBodyStyle.exists)
 			{
 				props.put(this.cachedMessageBodyStyle.name, this.cachedMessageBodyStyle.value);
 			}
-			bool exists13 = this.cachedPutAsyncAllowed.exists;
-			if (exists13)
+			if (this.cachedPutAsyncAllowed.exists)
 			{
 				props.put(this.cachedPutAsyncAllowed.name, this.cachedPutAsyncAllowed.value);
 			}
-			bool exists14 = this.cachedReadAheadAllowed.exists;
-			if (exists14)
+			if (this.cachedReadAheadAllowed.exists)
 			{
 				props.put(this.cachedReadAheadAllowed.name, this.cachedReadAheadAllowed.value);
 			}
-			bool exists15 = this.cachedReadAheadClosePolicy.exists;
-			if (exists15)
+			if (this.cachedReadAheadClosePolicy.exists)
 			{
 				props.put(this.cachedReadAheadClosePolicy.name, this.cachedReadAheadClosePolicy.value);
 			}
-			bool exists16 = this.cachedTargetClient.exists;
-			if (exists16)
+			if (this.cachedTargetClient.exists)
 			{
 				props.put(this.cachedTargetClient.name, this.cachedTargetClient.value);
 			}
-			bool exists17 = this.cachedWildcardFormat.exists;
-			if (exists17)
+			if (this.cachedWildcardFormat.exists)
 			{
 				props.put(this.cachedWildcardFormat.name, this.cachedWildcardFormat.value);
 			}
-			bool exists18 = this.cachedVersion.exists;
-			if (exists18)
+			if (this.cachedVersion.exists)
 			{
 				props.put(this.cachedVersion.name, this.cachedVersion.value);
 			}
-			bool exists19 = this.cachedRemoteQueueManager.exists;
-			if (exists19)
+			if (this.cachedRemoteQueueManager.exists)
 			{
 				props.put(this.cachedRemoteQueueManager.name, this.cachedRemoteQueueManager.value);
 			}
-			bool exists20 = this.cachedBrokerCCDurSubQ.exists;
-			if (exists20)
+			if (this.cachedBrokerCCDurSubQ.exists)
 			{
 				props.put(this.cachedBrokerCCDurSubQ.name, this.cachedBrokerCCDurSubQ.value);
 			}
-			bool exists21 = this.cachedBrokerDurSubQ.exists;
-			if (exists21)
+			if (this.cachedBrokerDurSubQ.exists)
 			{
 				props.put(this.cachedBrokerDurSubQ.name, this.cachedBrokerDurSubQ.value);
 			}
-			bool exists22 = this.cachedBrokerPubQ.exists;
-			if (exists22)
+			if (this.cachedBrokerPubQ.exists)
 			{
 				props.put(this.cachedBrokerPubQ.name, this.cachedBrokerPubQ.value);
 			}
-			bool exists23 = this.cachedBrokerPubQQMgr.exists;
-			if (exists23)
+			if (this.cachedBrokerPubQQMgr.exists)
 			{
 				props.put(this.cachedBrokerPubQQMgr.name, this.cachedBrokerPubQQMgr.value);
 			}
-			bool exists24 = this.cachedBrokerVersion.exists;
-			if (exists24)
+			if (this.cachedBrokerVersion.exists)
 			{
 				props.put(this.cachedBrokerVersion.name, this.cachedBrokerVersion.value);
 			}
-			bool exists25 = this.cachedMulticast.exists;
-			if (exists25)
+			if (this.cachedMulticast.exists)
 			{
 				props.put(this.cachedMulticast.name, this.cachedMulticast.value);
 			}
-			bool exists26 = this.cachedReplyToStyle.exists;
-			if (exists26)
+			if (this.cachedReplyToStyle.exists)
 			{
 				props.put(this.cachedReplyToStyle.name, this.cachedReplyToStyle.value);
 			}
@@ -398,8 +362,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			141 })]
 		public override void clearCachedValueAll()
 		{
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
@@ -440,16 +403,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			162 })]
 		public override bool containsCachedValue(string key)
 		{
-			bool flag = !this.cacheInitialised;
-			if (flag)
+			if (!this.cacheInitialised)
 			{
 				this.initialiseDefaultCacheProperties();
 				this.cacheInitialised = true;
 			}
 			int result = 0;
 			WMQDestination.CacheProperty cacheProperty = this.findCacheProperty(key);
-			bool flag2 = cacheProperty != null && cacheProperty.exists;
-			if (flag2)
+			if (cacheProperty != null && cacheProperty.exists)
 			{
 				result = 1;
 			}
@@ -480,8 +441,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (flag2)
 			{
 				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
-				bool flag3 = wmqpropertyValidator != null;
-				if (flag3)
+				if (wmqpropertyValidator != null)
 				{
 					global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype wmqpropertyValidatorDatatype = wmqpropertyValidator.fromCanonical(keyIn, valueIn);
 					object value = wmqpropertyValidatorDatatype.getValue();
@@ -534,13 +494,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (flag2)
 			{
 				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
-				bool flag3 = wmqpropertyValidator == null;
-				if (flag3)
+				if (wmqpropertyValidator == null)
 				{
 					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
-				bool flag4 = wmqpropertyValidator != null;
-				if (flag4)
+				if (wmqpropertyValidator != null)
 				{
 					string domainName = wmqpropertyValidator.getDomainName(4);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -594,13 +552,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			if (flag2)
 			{
 				global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(keyIn);
-				bool flag3 = wmqpropertyValidator == null;
-				if (flag3)
+				if (wmqpropertyValidator == null)
 				{
 					wmqpropertyValidator = (global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase(keyIn));
 				}
-				bool flag4 = wmqpropertyValidator != null;
-				if (flag4)
+				if (wmqpropertyValidator != null)
 				{
 					global::com.ibm.msg.client.wmq.common.@internal.WMQValidationInterface.WMQPropertyValidatorDatatype wmqpropertyValidatorDatatype = wmqpropertyValidator.toCanonical(keyIn, valueIn);
 					vector.@add(wmqpropertyValidatorDatatype.getName());
@@ -663,13 +619,11 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				object obj = propertyValidators.@get(name);
 				// The upper-case retry applies only to string names, since other key types cannot
 				// be case-folded.
-				bool flag3 = obj == null && name is string;
-				if (flag3)
+				if (obj == null && name is string)
 				{
 					obj = propertyValidators.@get(global::java.lang.String.instancehelper_toUpperCase((string)name));
 				}
-				bool flag4 = obj != null;
-				if (flag4)
+				if (obj != null)
 				{
 					bool flag5 = ((global::com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)obj).validate(value, this.jmsPropertyContext);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -724,16 +678,14 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			}
 			int num = 1;
 			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder();
-			bool flag2 = propertyValidators.size() > 0;
-			if (flag2)
+			if (propertyValidators.size() > 0)
 			{
 				global::java.util.Iterator iterator = propertyValidators.keySet().iterator();
 				while (iterator.hasNext())
 				{
 					object obj = iterator.next();
 					object obj2 = propertyValidators.@get(obj);
-					bool flag3 = obj2 != null;
-					if (flag3)
+					if (obj2 != null)
 					{
 						// A validator that throws is traced and treated as passing, so one failing
 						// check cannot hide the results of the others.
@@ -753,14 +705,12 @@ namespace com.ibm.msg.client.wmq.common.@internal
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceWarning(this, "com.ibm.msg.client.wmq.common.internal.WMQDestination", "crossPropertyValidate()", jmsExcp);
 							}
 						}
-						bool flag6 = num2 == 0;
-						if (flag6)
+						if (num2 == 0)
 						{
 							num = 0;
 							// A separator goes in only before the second and later names, so a
 							// single failure has no leading comma.
-							bool flag7 = stringBuilder.length() > 0;
-							if (flag7)
+							if (stringBuilder.length() > 0)
 							{
 								stringBuilder.append(", ");
 							}

@@ -52,8 +52,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Runs the base class's static setup before this class records its own identifier in
 			// the trace.
 			com.ibm.msg.client.wmq.v6.@base.@internal.MQConnectionRequestInfo.ahh();
-			bool flag = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.base.internal.ClientConnectionRequestInfo", "static", "SCCS id", sccsid);
 		}
 

@@ -623,8 +623,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.report = 0;
 			this.userId = "";
 			this.version = 2;
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "<init>()");
 			}
@@ -702,8 +701,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Only the version-1 length of 324 bytes is required up front; a version-2 header
 			// reads a further 40 bytes afterwards, and a short stream there surfaces from readInt
 			// rather than as MQJE043.
-			bool flag2 = dataBuffer.available() < 324;
-			if (flag2)
+			if (dataBuffer.available() < 324)
 			{
 				MQException ex = new MQException(2, 2195, "MQJE043");
 				if (Trace.isOn)
@@ -719,8 +717,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			string text = MQEnvironment.stringFromBytes(array);
 			// The 4-byte eye-catcher must be exactly "MD  " with two trailing blanks. Any other
 			// value is rejected with MQJE042 before any field is changed.
-			bool flag4 = !java.lang.String.instancehelper_equals(text, "MD  ");
-			if (flag4)
+			if (!java.lang.String.instancehelper_equals(text, "MD  "))
 			{
 				MQException ex2 = new MQException(2, 2195, "MQJE042", text);
 				if (Trace.isOn)
@@ -835,8 +832,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", new object[]{Integer.valueOf(version)});
 			}
 			// Only versions 1 and 2 exist.
-			bool flag2 = version > 2 || version < 1;
-			if (flag2)
+			if (version > 2 || version < 1)
 			{
 				MQException ex = new MQException(2, 2026, this, "MQJI013", "" + version);
 				if (Trace.isOn)
@@ -848,18 +844,15 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// The version is stored before the version-2 fields are checked. A failed MQJE055
 			// check still leaves the version as 1.
 			this.version = version;
-			bool flag4 = version == 1;
-			if (flag4)
+			if (version == 1)
 			{
 				int num = 0;
-				bool flag5 = this.groupId != null;
-				if (flag5)
+				if (this.groupId != null)
 				{
 					int num2 = 0;
 					while (num2 < groupId.Length)
 					{
-						bool flag6 = (sbyte)this.groupId[num2] != 0;
-						if (flag6)
+						if ((sbyte)this.groupId[num2] != 0)
 						{
 							num = 1;
 							break;
@@ -869,8 +862,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				// Downgrading to version 1 is refused when any version-2 field differs from its
 				// default. Otherwise, writeTo would silently drop group or segmentation data.
-				bool flag7 = num != 0 || this.messageSequenceNumber != 1 || this.offset != 0 || this.messageFlags != 0 || this.originalLength != -1;
-				if (flag7)
+				if (num != 0 || this.messageSequenceNumber != 1 || this.offset != 0 || this.messageFlags != 0 || this.originalLength != -1)
 				{
 					MQException ex = new MQException(2, 2026, this, "MQJE055");
 					if (Trace.isOn)
@@ -888,8 +880,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 
 		[MethodImpl(MethodImplOptions.NoInlining)]protected internal int sizeOfMQMD()
 		{
-			bool flag = Trace.isOn;
-			if (flag)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "sizeOfMQMD()");
 			}

@@ -485,8 +485,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.checkForThreadPooling(parentconnection.sessionConfig);
 			// With pooling on, the session borrows the shared queue and dispatcher and must not
 			// close them; close() tests s_dispatcher for that reason.
-			bool flag2 = global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.s_dispatchQueue != null;
-			if (flag2)
+			if (global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.s_dispatchQueue != null)
 			{
 				this.dispatchQueue = global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.s_dispatchQueue;
 				this.dispatcher = global::com.ibm.msg.client.wmq.v6.direct.@internal.SessionImpl.s_dispatcher;
@@ -898,8 +897,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				int num = array[i];
 				// Rejected bytes are dropped rather than replaced, so the prefix is usually
 				// shorter than the draw.
-				bool flag2 = num != 47 && num != 35 && num != 43 && num != 63 && num >= 48 && num <= 122;
-				if (flag2)
+				if (num != 47 && num != 35 && num != 43 && num != 63 && num >= 48 && num <= 122)
 				{
 					stringBuffer.append((char)num);
 				}
@@ -1273,8 +1271,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// Remembers whether the session was running, so that only a session that was
 				// running is restarted.
 				bool flag2 = this.stopped;
-				bool flag3 = !flag2;
-				if (flag3)
+				if (!flag2)
 				{
 					this.stop();
 				}
@@ -1657,8 +1654,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 				// A brokerVersion of 0 or -1 rejects any destination containing a wildcard; any
 				// other value lets it through.
 				int intProperty = wmqdestination.getIntProperty("brokerVersion");
-				bool flag2 = intProperty == 0 || intProperty == -1;
-				if (flag2)
+				if (intProperty == 0 || intProperty == -1)
 				{
 					flag = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
 					if (flag)

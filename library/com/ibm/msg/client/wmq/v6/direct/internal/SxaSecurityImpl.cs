@@ -85,8 +85,7 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
 			baseConfig = bc;
 			// SSL objects are built only when the configured protocols require SSL. Otherwise issl
 			// and isslCreds stay null and are passed on as null.
-			bool flag = AuthBase.SSLrequired(AuthBase.parseAuthProtocols(baseConfig.AUTH_PROTOCOLS));
-			if (flag)
+			if (AuthBase.SSLrequired(AuthBase.parseAuthProtocols(baseConfig.AUTH_PROTOCOLS)))
 			{
 				try
 				{

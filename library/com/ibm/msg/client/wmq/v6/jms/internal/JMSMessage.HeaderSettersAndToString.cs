@@ -48,8 +48,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setIntProperty(string name, int value)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setIntProperty(String,int)", new object[]
 				{
@@ -60,12 +59,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// The checks run in a fixed order: read-only first, then an empty name, then a name
 			// that may not be set. For a read-only message this means a bad name still gets the
 			// not-writeable exception. The map is changed only after every check has passed.
-			bool readOnly = propertiesReadOnly;
-			if (readOnly)
+			if (propertiesReadOnly)
 			{
 				JMSException e = newMessageNotWriteableException();
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setIntProperty(String,int)", e, 1);
 				}
@@ -74,13 +71,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// A name that is null or only whitespace fails with IllegalArgumentException, not a
 			// JMSException. The value 1020 selects the error text, and the name is passed in as
 			// its insert.
-			bool invalidName = name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0;
-			if (invalidName)
+			if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
 			{
 				string errorMessage = jmsStrings.getErrorMessage(1020, name);
 				IllegalArgumentException e2 = new IllegalArgumentException(errorMessage);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setIntProperty(String,int)", e2, 2);
 				}
@@ -88,12 +83,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// A name that is not empty but is rejected by isSettablePropertyName gets a format
 			// exception built with the same error number.
-			bool notSettable = !isSettablePropertyName(name);
-			if (notSettable)
+			if (!isSettablePropertyName(name))
 			{
 				JMSException e3 = newMessageFormatException(1020, name);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setIntProperty(String,int)", e3, 3);
 				}
@@ -101,8 +94,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// put replaces any earlier value under the same name, whatever its type was.
 			properties.put(name, Integer.valueOf(value));
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setIntProperty(String,int)");
 			}
@@ -129,16 +121,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSCorrelationIDAsBytes(byte[] correlID)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationIDAsBytes(byte [ ])", new object[]
 				{
 					correlID
 				});
 			}
-			bool noCorrelID = correlID == null;
-			if (noCorrelID)
+			if (correlID == null)
 			{
 				// A null argument clears both the byte form and the string form of the correlation
 				// ID.
@@ -154,8 +144,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				ByteCodeHelper.arraycopy_primitive_1(correlID, 0, nativeCorrelId, 0, correlID.Length);
 				correlationId = null;
 			}
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSCorrelationIDAsBytes(byte [ ])");
 			}
@@ -186,8 +175,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSDeliveryMode(int deliveryMode)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSDeliveryMode(int)", new object[]
 				{
@@ -197,16 +185,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// A delivery mode of -2 stores persistent (2) and sets hideDeliveryMode. A mode of -3
 			// stores -2 and sets hideDeliveryMode. Any other value, out of range or not, is stored
 			// as given and clears the hide flag.
-			bool hiddenPersistent = deliveryMode == -2;
-			if (hiddenPersistent)
+			if (deliveryMode == -2)
 			{
 				this.deliveryMode = 2;
 				hideDeliveryMode = true;
 			}
 			else
 			{
-				bool hiddenUnknown = deliveryMode == -3;
-				if (hiddenUnknown)
+				if (deliveryMode == -3)
 				{
 					this.deliveryMode = -2;
 					hideDeliveryMode = true;
@@ -217,8 +203,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					hideDeliveryMode = false;
 				}
 			}
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSDeliveryMode(int)");
 			}
@@ -238,8 +223,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSExpiration(long expiration)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSExpiration(long)", "setter", Long.valueOf(expiration));
 			}
@@ -260,8 +244,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSMessageID(string id)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSMessageID(String)", "setter", id);
 			}
@@ -283,8 +266,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSPriority(int priority)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSPriority(int)", "setter", Integer.valueOf(priority));
 			}
@@ -306,8 +288,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public virtual void setJMSRedelivered(bool redelivered)
 		{
 			int redeliveredValue = redelivered ? 1 : 0;
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSRedelivered(boolean)", "setter", Boolean.valueOf(redeliveredValue != 0));
 			}
@@ -326,8 +307,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setJMSTimestamp(long timestamp)
 		{
-			bool traceOn = Trace.isOn;
-			if (traceOn)
+			if (Trace.isOn)
 			{
 				Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setJMSTimestamp(long)", "setter", Long.valueOf(timestamp));
 			}
@@ -366,8 +346,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setLongProperty(string name, long value)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setLongProperty(String,long)", new object[]
 				{
@@ -376,43 +355,36 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				});
 			}
 			// These are the same three checks, in the same order, as in setIntProperty.
-			bool readOnly = propertiesReadOnly;
-			if (readOnly)
+			if (propertiesReadOnly)
 			{
 				JMSException e = newMessageNotWriteableException();
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setLongProperty(String,long)", e, 1);
 				}
 				throw e;
 			}
-			bool invalidName = name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0;
-			if (invalidName)
+			if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
 			{
 				string errorMessage = jmsStrings.getErrorMessage(1020, name);
 				IllegalArgumentException e2 = new IllegalArgumentException(errorMessage);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setLongProperty(String,long)", e2, 2);
 				}
 				throw e2;
 			}
-			bool notSettable = !isSettablePropertyName(name);
-			if (notSettable)
+			if (!isSettablePropertyName(name))
 			{
 				JMSException e3 = newMessageFormatException(1020, name);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setLongProperty(String,long)", e3, 3);
 				}
 				throw e3;
 			}
 			properties.put(name, Long.valueOf(value));
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setLongProperty(String,long)");
 			}
@@ -454,8 +426,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// The short is widened to int and cast back for tracing and storage. The value does
 			// not change, because every short fits in an int.
 			int intValue = value;
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setShortProperty(String,short)", new object[]
 				{
@@ -463,43 +434,36 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					Short.valueOf((short)intValue)
 				});
 			}
-			bool readOnly = propertiesReadOnly;
-			if (readOnly)
+			if (propertiesReadOnly)
 			{
 				JMSException e = newMessageNotWriteableException();
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setShortProperty(String,short)", e, 1);
 				}
 				throw e;
 			}
-			bool invalidName = name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0;
-			if (invalidName)
+			if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
 			{
 				string errorMessage = jmsStrings.getErrorMessage(1020, name);
 				IllegalArgumentException e2 = new IllegalArgumentException(errorMessage);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setShortProperty(String,short)", e2, 2);
 				}
 				throw e2;
 			}
-			bool notSettable = !isSettablePropertyName(name);
-			if (notSettable)
+			if (!isSettablePropertyName(name))
 			{
 				JMSException e3 = newMessageFormatException(1020, name);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setShortProperty(String,short)", e3, 3);
 				}
 				throw e3;
 			}
 			properties.put(name, Short.valueOf((short)intValue));
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setShortProperty(String,short)");
 			}
@@ -536,8 +500,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void setStringProperty(string name, string value)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setStringProperty(String,String)", new object[]
 				{
@@ -547,43 +510,36 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// The checks match the other typed setters. The value itself is not checked, so a null
 			// string is stored as given.
-			bool readOnly = propertiesReadOnly;
-			if (readOnly)
+			if (propertiesReadOnly)
 			{
 				JMSException e = newMessageNotWriteableException();
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setStringProperty(String,String)", e, 1);
 				}
 				throw e;
 			}
-			bool invalidName = name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0;
-			if (invalidName)
+			if (name == null || String.instancehelper_length(String.instancehelper_trim(name)) == 0)
 			{
 				string errorMessage = jmsStrings.getErrorMessage(1020, name);
 				IllegalArgumentException e2 = new IllegalArgumentException(errorMessage);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setStringProperty(String,String)", e2, 2);
 				}
 				throw e2;
 			}
-			bool notSettable = !isSettablePropertyName(name);
-			if (notSettable)
+			if (!isSettablePropertyName(name))
 			{
 				JMSException e3 = newMessageFormatException(1020, name);
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setStringProperty(String,String)", e3, 3);
 				}
 				throw e3;
 			}
 			properties.put(name, value);
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "setStringProperty(String,String)");
 			}
@@ -603,8 +559,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "javax.jms.JMSException" })]
 		public virtual void removeProperty(string name)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "removeProperty(String)", new object[]
 				{
@@ -614,8 +569,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// removeProperty skips the read-only and name checks the setters make. Removing a name
 			// that is absent leaves the map unchanged.
 			properties.remove(name);
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "removeProperty(String)");
 			}
@@ -634,15 +588,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		})]
 		public virtual bool _hasJMSReplyTo()
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_hasJMSReplyTo()");
 			}
 			// A reply-to counts as present when either the string form or the object form is set.
 			int hasReplyTo = (replyToString == null && replyTo == null) ? 0 : 1;
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "_hasJMSReplyTo()", Boolean.valueOf(hasReplyTo != 0));
 			}
@@ -761,8 +713,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[ThrowsAttribute(new string[] { "java.io.IOException" })]
 		private void writeObject(ObjectOutputStream objOutStream)
 		{
-			bool traceEntry = Trace.isOn;
-			if (traceEntry)
+			if (Trace.isOn)
 			{
 				Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "writeObject(java.io.ObjectOutputStream)", new object[]
 				{
@@ -771,8 +722,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// The class name of jmsStrings is stored alongside the message. When jmsStrings is
 			// null, jmsStringResourcesClassName keeps whatever value it already had.
-			bool hasStrings = jmsStrings != null;
-			if (hasStrings)
+			if (jmsStrings != null)
 			{
 				jmsStringResourcesClassName = Object.instancehelper_getClass(jmsStrings).getName();
 			}
@@ -805,8 +755,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					string text = internalPropertyNames[i];
 					// The test compares references with ==, so only the HELD_INTERNAL object
 					// itself is swapped out. An equal but separate object stays as it is.
-					bool heldInternally = properties.get(text) == HELD_INTERNAL;
-					if (heldInternally)
+					if (properties.get(text) == HELD_INTERNAL)
 					{
 						properties.put(text, getInternalPropForName(text));
 					}
@@ -815,8 +764,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			catch (JMSException ex)
 			{
 				JMSException ex2 = ByteCodeHelper.MapException<JMSException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
-				bool traceCatch = Trace.isOn;
-				if (traceCatch)
+				if (Trace.isOn)
 				{
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "writeObject(java.io.ObjectOutputStream)", ex2);
 				}
@@ -824,8 +772,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// becomes an IOException. Only its message text is kept, and nothing is written to
 				// the stream.
 				IOException e = new IOException(Throwable.instancehelper_getMessage(ex2));
-				bool traceThrow = Trace.isOn;
-				if (traceThrow)
+				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "writeObject(java.io.ObjectOutputStream)", e);
 				}
@@ -834,8 +781,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// Defaults are written only after the internal properties are in place. A change to
 			// this order would serialize the markers.
 			objOutStream.defaultWriteObject();
-			bool traceExit = Trace.isOn;
-			if (traceExit)
+			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.JMSMessage", "writeObject(java.io.ObjectOutputStream)");
 			}

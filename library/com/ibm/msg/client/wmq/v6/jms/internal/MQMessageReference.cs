@@ -80,8 +80,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[Throws(new string[] { "java.io.IOException", "javax.jms.JMSException" })]
 		private static int checkEyeCatcherAndVersion(DataInputStream stream)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "checkEyeCatcherAndVersion(DataInputStream)", new object[]
 				{
@@ -91,8 +90,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			byte[] array = new byte[4];
 			stream.readFully(array);
 			string text = java.lang.String.newhelper(array, "ASCII");
-			bool flag = !"MQMR".Equals(text);
-			if (flag)
+			if (!"MQMR".Equals(text))
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -106,8 +104,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				throw ex;
 			}
 			int num = stream.readInt();
-			bool flag2 = num != 3;
-			if (flag2)
+			if (num != 3)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -120,8 +117,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				throw ex2;
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "checkEyeCatcherAndVersion(DataInputStream)", java.lang.Integer.valueOf(num));
 			}
@@ -135,8 +131,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 161, 167, 103, 218, 100, 102, 103, 136, 177, 139, 177, 100, 102, 103, 136, 177, 139, 177, 135, 177, 101, 103, 183 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private int hash8bytes(byte[] b)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "hash8bytes(byte [ ])", new object[]
 				{
@@ -166,8 +161,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			num5 *= num6;
 			num5 = (long)((ulong)num5 >> 32) ^ (num5 & 4294967295L);
 			int result = (int)num5;
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "hash8bytes(byte [ ])", java.lang.Integer.valueOf(result));
 			}
@@ -189,8 +183,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[Throws(new string[] { "javax.jms.JMSException" }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal JMSMessage getJMSMessage()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()");
 			}
@@ -200,8 +193,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 				case 0:
 				{
-					bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn2)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is NO_DATA; returning null", null);
 					}
@@ -214,11 +206,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				case 1:
 					{
-						bool flag = this.jmsMessage != null;
-						if (flag)
+						if (this.jmsMessage != null)
 						{
-							bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (isOn3)
+							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is HEADER_DATA; returning existing message", null);
 							}
@@ -228,8 +218,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							return this.jmsMessage;
 						}
-						bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn4)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is HEADER_DATA; returning new message", null);
 						}
@@ -245,11 +234,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				case 2:
 					{
-						bool flag2 = this.jmsMessage != null;
-						if (flag2)
+						if (this.jmsMessage != null)
 						{
-							bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (isOn5)
+							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is FULL_DATA; returning existing message", null);
 							}
@@ -259,8 +246,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							return this.jmsMessage;
 						}
-						bool isOn6 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn6)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is FULL_DATA; returning new message", null);
 						}
@@ -274,14 +260,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 				default:
 					{
-						bool isOn7 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn7)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Bad dataQuantity " + this.dataQuantity, null);
 						}
 						java.lang.IllegalStateException ex = new java.lang.IllegalStateException(ConfigEnvironment.getErrorMessage("MQJMS0006"));
-						bool isOn8 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn8)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()", ex, 1);
 						}
@@ -291,15 +275,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (java.io.IOException ex4)
 			{
-				bool isOn9 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn9)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()", ex4);
 				}
 				JMSException ex5 = ConfigEnvironment.newException("MQJMS0006");
 				ex5.setLinkedException(ex4);
-				bool isOn10 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn10)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getJMSMessage()", ex5, 2);
 				}
@@ -328,13 +310,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.dataQuantity = 0;
 			this.session = null;
 			this.backoutCount = 0;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>()");
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>()");
 			}
@@ -345,8 +325,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 68, 103, 254, 69, 127, 4, 103, 176 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] intToByteArray(int data)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "intToByteArray(int)", new object[]
 				{
@@ -360,8 +339,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				(byte)(data >> 8),
 				(byte)data
 			};
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "intToByteArray(int)", array);
 			}
@@ -373,8 +351,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[Throws(new string[] { "java.io.IOException" }), LineNumberTable(new byte[] { 163, 202, 103, 221, 98, 100, 140, 103, 103, 177 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private static void flattenString(ByteArrayOutputStream stream, string text)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flattenString(ByteArrayOutputStream,String)", new object[]
 				{
@@ -383,14 +360,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				});
 			}
 			byte[] bytes = null;
-			bool flag = null != text;
-			if (flag)
+			if (null != text)
 			{
 				bytes = java.lang.String.instancehelper_getBytes(text, "ASCII");
 			}
 			MQMessageReference.flattenBytes(stream, bytes);
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flattenString(ByteArrayOutputStream,String)");
 			}
@@ -401,8 +376,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[Throws(new string[] { "java.io.IOException" }), LineNumberTable(new byte[] { 163, 228, 103, 221, 100, 108, 103, 178, 161, 109, 103, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private static void flattenBytes(ByteArrayOutputStream byteArrayOutputStream, byte[] array)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flattenBytes(ByteArrayOutputStream,byte [ ])", new object[]
 				{
@@ -410,12 +384,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					array
 				});
 			}
-			bool flag = null == array;
-			if (flag)
+			if (null == array)
 			{
                 byteArrayOutputStream.write(MQMessageReference.intToByteArray(0));
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flattenBytes(ByteArrayOutputStream,byte [ ])", 1);
 				}
@@ -424,8 +396,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
                 byteArrayOutputStream.write(MQMessageReference.intToByteArray(array.Length));
                 byteArrayOutputStream.write(array);
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flattenBytes(ByteArrayOutputStream,byte [ ])", 2);
 				}
@@ -437,8 +408,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 4, 103, 217, 103, 132, 102, 114, 186, 100, 103, 182, 162, 103, 103, 103, 177 }), Throws(new string[] { "java.io.IOException" }), MethodImpl(MethodImplOptions.NoInlining)]
 		private static byte[] reinflateBytes(DataInputStream @in)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "reinflateBytes(DataInputStream)", new object[]
 				{
@@ -446,8 +416,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				});
 			}
 			int num = @in.readInt();
-			bool flag = 0 > num;
-			if (flag)
+			if (0 > num)
 			{
 				HashMap hashMap = new HashMap();
 				hashMap.put("len", new java.lang.Integer(num));
@@ -457,8 +426,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			byte[] result;
 			if (flag2)
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "reinflateBytes(DataInputStream)", (object)null, 1);
 				}
@@ -468,8 +436,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				byte[] array = new byte[num];
 				@in.readFully(array);
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "reinflateBytes(DataInputStream)", array, 2);
 				}
@@ -481,8 +448,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[Throws(new string[] { "java.io.IOException" }), LineNumberTable(new byte[] { 164, 44, 103, 217, 103, 98, 100, 140, 103, 176 }), MethodImpl(MethodImplOptions.NoInlining)]
 		private static string reinflateString(DataInputStream @in)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "reinflateString(DataInputStream)", new object[]
 				{
@@ -491,13 +457,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			byte[] array = MQMessageReference.reinflateBytes(@in);
 			string text = null;
-			bool flag = null != array;
-			if (flag)
+			if (null != array)
 			{
 				text = java.lang.String.newhelper(array, "ASCII");
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "reinflateString(DataInputStream)", text);
 			}
@@ -523,8 +487,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.dataQuantity = 0;
 			this.session = null;
 			this.backoutCount = 0;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession)", new object[]
 				{
@@ -532,8 +495,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				});
 			}
 			this.session = session;
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession)");
 			}
@@ -561,8 +523,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.dataQuantity = 0;
 			this.session = null;
 			this.backoutCount = 0;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession,byte [ ],ProviderDestination)", new object[]
 				{
@@ -588,8 +549,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.optionalFields = (byte)(sbyte)@in.readByte();
 				// Bit 1 of the optional-field byte says that a 16-byte token follows. It must be
 				// tested before the ids are read, or the id reads would start 16 bytes too early.
-				bool flag = ((sbyte)this.optionalFields & 1) == 1;
-				if (flag)
+				if (((sbyte)this.optionalFields & 1) == 1)
 				{
 					// These reads go straight to the underlying byte stream. Nothing buffers
 					// between the two streams, so the next DataInputStream read continues right
@@ -610,22 +570,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (java.io.IOException ex3)
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession,byte [ ],ProviderDestination)", ex3);
 				}
 				JMSException ex4 = ConfigEnvironment.newException("MQJMS1096");
 				ex4.setLinkedException(ex3);
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession,byte [ ],ProviderDestination)", ex4);
 				}
 				throw ex4;
 			}
-			bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "<init>(MQSession,byte [ ],ProviderDestination)");
 			}
@@ -634,8 +591,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 161, 8, 103, 187 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal MQJMSMessage getMQJMSMessage()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMQJMSMessage()", "getter", this.mqjmsMessage);
 			}
@@ -645,8 +601,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 161, 27, 103, 223, 4, 103, 103, 135, 107, 144, 241, 70, 177, 103, 103, 110, 111, 20, 230, 72, 113, 162, 103, 103, 103, 135, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setMQJMSMessage(MQJMSMessage mqjmsMessage, int dataQuantity)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMQJMSMessage(MQJMSMessage,int)", new object[]
 				{
@@ -661,11 +616,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.dataQuantity = dataQuantity;
 			// When the message id is null, the earlier messageId, correlId and hashcode stay as
 			// they were. Only the backout count is refreshed in that case.
-			bool flag = null != this.mqjmsMessage;
-			if (flag)
+			if (null != this.mqjmsMessage)
 			{
-				bool flag2 = null != this.mqjmsMessage.getMessageId();
-				if (flag2)
+				if (null != this.mqjmsMessage.getMessageId())
 				{
 					this.messageId = this.mqjmsMessage.getMessageId();
 					this.correlId = this.mqjmsMessage.getCorrelationId();
@@ -693,8 +646,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.hashcode = -1;
 				this.backoutCount = 0;
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMQJMSMessage(MQJMSMessage,int)");
 			}
@@ -711,8 +663,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setMQJMSMessage(MQJMSMessage mqjmsMessage, int dataQuantity, int msgHeaderLength)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMQJMSMessage(MQJMSMessage,int,int)", new object[]
 				{
@@ -728,22 +679,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// non-null message. The else branch there can only be reached if the message was
 			// cleared in between.
 			this.msgDataLength = mqjmsMessage.getMessageDataLength();
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "message length: ", new java.lang.Integer(this.msgDataLength));
 			}
 			this.msgHeaderLength = msgHeaderLength;
-			bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn3)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "header length:  ", new java.lang.Integer(this.msgHeaderLength));
 			}
-			bool flag = null != this.mqjmsMessage;
-			if (flag)
+			if (null != this.mqjmsMessage)
 			{
-				bool flag2 = null != this.mqjmsMessage.getMessageId();
-				if (flag2)
+				if (null != this.mqjmsMessage.getMessageId())
 				{
 					this.messageId = this.mqjmsMessage.getMessageId();
 					this.correlId = this.mqjmsMessage.getCorrelationId();
@@ -766,8 +713,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.hashcode = -1;
 				this.backoutCount = 0;
 			}
-			bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMQJMSMessage(MQJMSMessage,int,int)");
 			}
@@ -778,8 +724,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 161, 145, 103, 223, 4, 108, 103, 103, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setJMSMessage(ProviderMessage msg, int dataQuantity)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setJMSMessage(ProviderMessage,int)", new object[]
 				{
@@ -790,8 +735,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.jmsMessage = (JMSMessage)msg;
 			this.mqjmsMessage = null;
 			this.dataQuantity = dataQuantity;
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setJMSMessage(ProviderMessage,int)");
 			}
@@ -803,14 +747,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal byte[] getMessageId()
 		{
 			byte[] array = null;
-			bool flag = this.messageId != null;
-			if (flag)
+			if (this.messageId != null)
 			{
 				array = new byte[this.messageId.Length];
 				ByteCodeHelper.arraycopy_primitive_1(this.messageId, 0, array, 0, this.messageId.Length);
 			}
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessageId()", "getter", array);
 			}
@@ -822,14 +764,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal byte[] getCorrelId()
 		{
 			byte[] array = null;
-			bool flag = this.correlId != null;
-			if (flag)
+			if (this.correlId != null)
 			{
 				array = new byte[this.correlId.Length];
 				ByteCodeHelper.arraycopy_primitive_1(this.correlId, 0, array, 0, this.correlId.Length);
 			}
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getCorrelId()", "getter", array);
 			}
@@ -850,12 +790,10 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public override bool equals(object obj)
 		{
 			int num = 0;
-			bool flag = obj is MQMessageReference;
-			if (flag)
+			if (obj is MQMessageReference)
 			{
 				MQMessageReference mqmessageReference = (MQMessageReference)obj;
-				bool flag2 = null != mqmessageReference.messageId && null != this.messageId && mqmessageReference.hashcode == this.hashcode && mqmessageReference.messageId.Length == this.messageId.Length;
-				if (flag2)
+				if (null != mqmessageReference.messageId && null != this.messageId && mqmessageReference.hashcode == this.hashcode && mqmessageReference.messageId.Length == this.messageId.Length)
 				{
 					num = (Arrays.equals(mqmessageReference.messageId, this.messageId) ? 1 : 0);
 				}
@@ -868,8 +806,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 162, 42, 103, 186, 130, 255, 6, 76, 226, 54, 97, 103, 177, 103, 177, 135, 103, 182 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		internal bool matches(MQMessageSelector sel)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "matches(MQMessageSelector)", new object[]
 				{
@@ -883,20 +820,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (JMSException ex3)
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "matches(MQMessageSelector)", ex3);
 				}
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "matches(MQMessageSelector)", ex3);
 				}
 				throw ex3;
 			}
-			bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "matches(MQMessageSelector)", java.lang.Boolean.valueOf(result));
 			}
@@ -923,8 +857,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 162, 107, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public int getDataQuantity()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDataQuantity()", "getter", java.lang.Integer.valueOf(this.dataQuantity));
 			}
@@ -943,8 +876,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		}), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		public ProviderMessage getMessage()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()");
 			}
@@ -952,13 +884,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 			case 0:
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is NO_DATA; returning null", null);
 				}
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", null, 1);
 				}
@@ -967,30 +897,25 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 			case 1:
 				{
-					bool flag = this.jmsMessage != null;
-					if (flag)
+					if (this.jmsMessage != null)
 					{
-						bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn4)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is HEADER_DATA; returning existing message", null);
 						}
-						bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn5)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", this.jmsMessage, 2);
 						}
 						return this.jmsMessage;
 					}
 					java.lang.IllegalStateException ex = new java.lang.IllegalStateException("MQMessageReference message not parsed yet");
-					bool isOn6 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn6)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is HEADER_DATA but message not parsed yet; ERROR", null);
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", ex, 1);
 					}
-					bool isOn7 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn7)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", ex, 1);
 					}
@@ -999,27 +924,23 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 			case 2:
 			{
-				bool isOn8 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn8)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "dataQuantity is FULL_DATA; returning existing message", null);
 				}
-				bool isOn9 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn9)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", this.jmsMessage, 3);
 				}
 				return this.jmsMessage;
 			}
 			}
-			bool isOn10 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn10)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Bad dataQuantity " + this.dataQuantity, null);
 			}
 			java.lang.IllegalStateException ex2 = new java.lang.IllegalStateException(ConfigEnvironment.getErrorMessage("MQJMS0006"));
-			bool isOn11 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn11)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMessage()", ex2, 2);
 			}
@@ -1032,8 +953,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 163, 38, 103, 176, 102, 108, 108, 108, 108, 108, 108, 108, 108, 140, 103, 103, 103, 108, 172, 140, 103, 177 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public override object clone()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "clone()");
 			}
@@ -1053,8 +973,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			mqmessageReference.wanted = this.wanted;
 			mqmessageReference.backoutCount = this.backoutCount;
 			mqmessageReference.browseTime = this.browseTime;
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "clone()", mqmessageReference);
 			}
@@ -1068,8 +987,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// optional-field byte, optional 16-byte token, message id, correl id, destination URI,
 			// data length, header length, reference queue. The three-argument constructor reads
 			// the same fields in the same order, so any change here must be made there as well.
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()");
 			}
@@ -1081,8 +999,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				try
 				{
 					byteArrayOutputStream = new ByteArrayOutputStream();
-					bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn2)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "about to flatten a version " + java.lang.Integer.toString(this.version) + " messageReference.", null);
 					}
@@ -1090,16 +1007,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.version));
 					// Only version 3 has a layout. Any other version stops with MQJMS1098 before
 					// anything but the header and version int have gone into the buffer.
-					bool flag = this.version == 3;
-					if (flag)
+					if (this.version == 3)
 					{
 						// The optional-field byte is written before the variable parts because the
 						// reader needs its bit 1 to know whether 16 token bytes come next.
 						byteArrayOutputStream.write((sbyte)this.optionalFields);
 						// The token is written only when bit 1 is set, and it must then be exactly
 						// 16 bytes, because the reader always takes a fixed 16.
-						bool flag2 = ((sbyte)this.optionalFields & 1) == 1;
-						if (flag2)
+						if (((sbyte)this.optionalFields & 1) == 1)
 						{
                             byteArrayOutputStream.write(this.msgToken);
 						}
@@ -1108,20 +1023,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// The destination must be set before flattening, since its URI is written
 						// here and parsed for the domain when the record is read back.
 						MQMessageReference.flattenString(byteArrayOutputStream, this.destination.toURI());
-						bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn3)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "writing msgDataLength= ", new java.lang.Integer(this.msgDataLength));
 						}
                         byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.msgDataLength));
-						bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn4)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "writing msgHeaderLength= ", new java.lang.Integer(this.msgHeaderLength));
 						}
                         byteArrayOutputStream.write(MQMessageReference.intToByteArray(this.msgHeaderLength));
-						bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn5)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "writing referenceQueue= ", this.referenceQueue);
 						}
@@ -1129,22 +1041,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					else
 					{
-						bool isOn6 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn6)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Error. Unrecognised messageReference version.", null);
 						}
 						JMSException ex = ConfigEnvironment.newException("MQJMS1098");
-						bool isOn7 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn7)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", ex, 1);
 						}
 						throw ex;
 					}
 					result = byteArrayOutputStream.toByteArray();
-					bool isOn8 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn8)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", result);
 					}
@@ -1157,31 +1066,26 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (JMSException ex8)
 			{
-				bool isOn12 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn12)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", ex8, 2);
 				}
-				bool isOn13 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn13)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", ex8, 3);
 				}
 				throw ex8;
 			}
-			bool isOn9 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn9)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", ex4, 1);
 			}
-			bool isOn10 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn10)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "exception thrown while attempting to write to byte[]", null);
 			}
 			JMSException ex5 = ConfigEnvironment.newException("MQJMS1098");
-			bool isOn11 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn11)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "flatten()", ex5, 2);
 			}
@@ -1194,8 +1098,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public bool checkIfOptionalFieldIsPresent(byte bitMask)
 		{
 			int mask = (sbyte)bitMask;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "checkIfOptionalFieldIsPresent(byte)", new object[]
 				{
@@ -1207,8 +1110,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			bool result;
 			if (flag)
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "checkIfOptionalFieldIsPresent(byte)", java.lang.Boolean.valueOf(true), 1);
 				}
@@ -1216,8 +1118,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			else
 			{
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "checkIfOptionalFieldIsPresent(byte)", java.lang.Boolean.valueOf(false), 2);
 				}
@@ -1233,8 +1134,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		{
 			int num = (sbyte)mask;
 			int num2 = isSet ? 1 : 0;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setOptionalFieldBit(byte,boolean)", new object[]
 				{
@@ -1250,8 +1150,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				this.optionalFields = (byte)((sbyte)this.optionalFields & (num ^ -1));
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setOptionalFieldBit(byte,boolean)");
 			}
@@ -1261,13 +1160,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 145, 103, 187, 100, 103, 172, 135 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public void setVersion(int version)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setVersion(int)", "setter", java.lang.Integer.valueOf(version));
 			}
-			bool flag = version != 1 && com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (flag)
+			if (version != 1 && com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Invalid MessageReference version being set! This is not fully implemented yet.", null);
 			}
@@ -1277,8 +1174,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 164, 103, 182, 135 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setReferenceQueue(string referenceQueue)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setReferenceQueue(String)", "setter", referenceQueue);
 			}
@@ -1288,8 +1184,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 178, 103, 187 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal string getReferenceQueue()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getReferenceQueue()", "getter", this.referenceQueue);
 			}
@@ -1299,8 +1194,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 187, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal bool isWanted()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "isWanted()", "getter", java.lang.Boolean.valueOf(this.wanted));
 			}
@@ -1311,8 +1205,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal void setIsWanted(bool isWanted)
 		{
 			int num = isWanted ? 1 : 0;
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setIsWanted(boolean)", "setter", java.lang.Boolean.valueOf(num != 0));
 			}
@@ -1322,8 +1215,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 205, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal int getDomain()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDomain()", "getter", java.lang.Integer.valueOf(this.domain));
 			}
@@ -1333,8 +1225,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 214, 103, 187, 135 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setDomain(int domain)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setDomain(int)", "setter", java.lang.Integer.valueOf(domain));
 			}
@@ -1344,8 +1235,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 223, 103, 187, 135 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal void setBrowseTime(long time)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setBrowseTime(long)", "setter", java.lang.Long.valueOf(time));
 			}
@@ -1355,8 +1245,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 232, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal long getBrowseTime()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getBrowseTime()", "getter", java.lang.Long.valueOf(this.browseTime));
 			}
@@ -1369,8 +1258,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 164, 250, 103, 255, 0, 69, 135, 104, 140, 104, 114, 255, 1, 77, 226, 54, 97, 103, 177, 103, 177, 135, 103, 176 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]
 		internal void setBackoutCount(int count)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setBackoutCount(int)", new object[]
 				{
@@ -1380,13 +1268,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			try
 			{
 				this.backoutCount = count;
-				bool flag = null != this.mqjmsMessage;
-				if (flag)
+				if (null != this.mqjmsMessage)
 				{
 					this.mqjmsMessage.setBackoutCount(count);
 				}
-				bool flag2 = null != this.jmsMessage;
-				if (flag2)
+				if (null != this.jmsMessage)
 				{
 					this.jmsMessage.setJMSRedelivered(count != 0);
 					this.jmsMessage._setJMSXDeliveryCountFromInt(count + 1);
@@ -1394,20 +1280,17 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (JMSException ex3)
 			{
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setBackoutCount(int)", ex3);
 				}
-				bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn3)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setBackoutCount(int)", ex3);
 				}
 				throw ex3;
 			}
-			bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn4)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setBackoutCount(int)");
 			}
@@ -1416,8 +1299,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 34, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal int getBackoutCount()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getBackoutCount()", "getter", java.lang.Integer.valueOf(this.backoutCount));
 			}
@@ -1430,8 +1312,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 48, 103, 218, 136, 104, 141, 103, 43, 198, 103, 178 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public void setMsgToken(byte[] token)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMsgToken(byte [ ])", new object[]
 				{
@@ -1439,8 +1320,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				});
 			}
 			this.setOptionalFieldBit(1, true);
-			bool flag = this.msgToken == null;
-			if (flag)
+			if (this.msgToken == null)
 			{
 				this.msgToken = new byte[16];
 			}
@@ -1448,8 +1328,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				this.msgToken[i] = token[i];
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setMsgToken(byte [ ])");
 			}
@@ -1458,8 +1337,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 76, 103, 187 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] getMsgToken()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMsgToken()", "getter", this.msgToken);
 			}
@@ -1469,8 +1347,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 90, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public int getVersion()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getVersion()", "getter", java.lang.Integer.valueOf(this.version));
 			}
@@ -1480,8 +1357,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 105, 103, 182 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public string getDestinationAsString()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDestinationAsString()", "getter", null);
 			}
@@ -1491,8 +1367,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 118, 103, 182, 103 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public void setDestination(ProviderDestination destination)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "setDestination(ProviderDestination)", "setter", destination);
 			}
@@ -1502,8 +1377,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 126, 103, 187 }), MethodImpl(MethodImplOptions.NoInlining)]
 		internal ProviderDestination getDestination()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getDestination()", "getter", this.destination);
 			}
@@ -1513,8 +1387,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 138, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public int getMsgDataLength()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getMsgDataLength()", "getter", java.lang.Integer.valueOf(this.msgDataLength));
 			}
@@ -1524,8 +1397,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(new byte[] { 165, 150, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining)]
 		public int getHeaderLength()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "getHeaderLength()", "getter", java.lang.Integer.valueOf(this.msgHeaderLength));
 			}
@@ -1541,8 +1413,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[LineNumberTable(52)]
 		static MQMessageReference()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQMessageReference", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.wmq.v6/src/com/ibm/msg/client/wmq/v6/jms/internal/MQMessageReference.java");
 			}

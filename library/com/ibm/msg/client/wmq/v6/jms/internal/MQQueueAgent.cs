@@ -23,8 +23,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.useSelectors = 0;
 			this.needData = 0;
 			this.quantityRequired = 0;
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)", new object[]
 				{
@@ -41,8 +40,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			this.useCorrelId = num != 0;
 			this.version = 1;
 			this.matchSpace = new global::com.ibm.disthub2.impl.matching.MatchSpace();
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "<init>(String,String,String,int,boolean)");
 			}
@@ -52,8 +50,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		protected internal void activate(MQConnection connection)
 		{
 			bool flag = true;
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)", new object[]
 				{
@@ -69,8 +66,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// is only traced, and the loop checks the status again.
 				while (this.threadStatus == 2)
 				{
-					bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Thread stopping...", null);
 					}
@@ -80,8 +76,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					catch (global::java.lang.InterruptedException i1_e)
 					{
-						bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl3)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)", i1_e);
 						}
@@ -92,14 +87,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				this.activeCount++;
 				// Only the first activation after a stop creates and starts a reader thread. Later
 				// callers share the running thread.
-				bool flag2 = this.threadStatus == 0;
-				if (flag2)
+				if (this.threadStatus == 0)
 				{
-					bool flag3 = null == connection;
-					if (flag3)
+					if (null == connection)
 					{
-						bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl4)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "connection is null!", null);
 						}
@@ -107,8 +99,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// If the connection supports the second thread implementation, version 2 is
 					// chosen. A null connection keeps version 1, unless the property below
 					// overrides it.
-					bool flag4 = connection != null && connection.getSupportsQAT2() == flag;
-					if (flag4)
+					if (connection != null && connection.getSupportsQAT2() == flag)
 					{
 						this.version = 2;
 					}
@@ -118,17 +109,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					string name = "com.ibm.mq.jms.tuning.QATVersion";
 					global::com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(name, "");
 					string stringProperty = global::com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty(name);
-					bool flag5 = stringProperty != null;
-					if (flag5)
+					if (stringProperty != null)
 					{
-						bool flag6 = global::java.lang.String.instancehelper_equals(stringProperty, "1") || global::java.lang.String.instancehelper_equals(stringProperty, "2");
-						if (flag6)
+						if (global::java.lang.String.instancehelper_equals(stringProperty, "1") || global::java.lang.String.instancehelper_equals(stringProperty, "2"))
 						{
 							this.version = global::java.lang.Integer.valueOf(stringProperty).intValue();
 						}
 					}
-					bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl5)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Creating MQQueueAgentThread, version " + this.version, null);
 					}
@@ -140,8 +128,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (num != 2)
 						{
 							global::javax.jms.JMSException jmsException = ConfigEnvironment.newException("MQJMS1099");
-							bool bl8 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl8)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)", jmsException);
 							}
@@ -159,8 +146,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					this.threadStatus = 1;
 					// A browser added earlier may have asked for messages to be retained. That
 					// request is passed to the thread whether it is new or already running.
-					bool flag7 = this.retainAllMessages;
-					if (flag7)
+					if (this.retainAllMessages)
 					{
 						this.thread.retainAllMessages();
 					}
@@ -168,8 +154,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				else
 				{
-					bool flag8 = this.retainAllMessages;
-					if (flag8)
+					if (this.retainAllMessages)
 					{
 						this.thread.retainAllMessages();
 					}
@@ -179,8 +164,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj2);
 			}
-			bool bl9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl9)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "activate(MQConnection)");
 			}
@@ -195,8 +179,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		protected internal void removeBrowser(MQConnectionBrowser browser)
 		{
 			bool flag = true;
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "removeBrowser(MQConnectionBrowser)", new object[]
 				{
@@ -209,8 +192,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				// A stopping thread is waited for here and reset to stopped. Waiting activate
 				// callers are then woken, so they can start a new thread.
-				bool flag2 = this.threadStatus == 2;
-				if (flag2)
+				if (this.threadStatus == 2)
 				{
 					this.thread.waitForEnd();
 					this.threadStatus = 0;
@@ -229,18 +211,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// removeElement returns false if the browser was not registered. The counters
 				// below are then left alone, so a duplicate remove cannot decrement them twice.
 				bool flag3 = this.browsers.removeElement(browser);
-				bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl2)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "browser " + ((!flag3) ? "not found in " : "removed from ") + " Vector.", null);
 				}
 				// Pub/sub browsers are keyed either by their correlation id as hex, or by the
 				// single exclusive key. This must use the same key addBrowser used.
-				bool flag4 = browser.isPubSub();
-				if (flag4)
+				if (browser.isPubSub())
 				{
-					bool flag5 = this.useCorrelId;
-					if (flag5)
+					if (this.useCorrelId)
 					{
 						this.pubSubBrowserLookup.@remove(global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.bytesToHex(browser.getCorrelId()));
 					}
@@ -261,14 +240,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					catch (global::System.Exception ex)
 					{
 						global::java.lang.Exception ex2 = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(ex, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
-						bool flag6 = ex2 == null;
-						if (flag6)
+						if (ex2 == null)
 						{
 							throw;
 						}
 						global::java.lang.Exception e_ = ex2;
-						bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl3)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "removeBrowser(MQConnectionBrowser)", e_);
 						}
@@ -276,20 +253,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// Only a browser that performConfigChange marked as receiving was counted in
 				// needData and useSelectors. Only such a browser is uncounted here.
-				bool bl4 = browser.receiveFlag.receiving == flag;
-				if (bl4)
+				if (browser.receiveFlag.receiving == flag)
 				{
-					bool flag7 = flag3;
-					if (flag7)
+					if (flag3)
 					{
 						// The counters are guarded with > 0 so they never go negative.
-						bool flag8 = browser.getQuantityHint() != 0 && this.needData > 0;
-						if (flag8)
+						if (browser.getQuantityHint() != 0 && this.needData > 0)
 						{
 							this.needData--;
 						}
-						bool flag9 = browser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(browser.getSelectorString(), "") && this.useSelectors > 0;
-						if (flag9)
+						if (browser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(browser.getSelectorString(), "") && this.useSelectors > 0)
 						{
 							this.useSelectors--;
 						}
@@ -298,8 +271,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						bool flag10 = this.needData != 0 || this.useSelectors != 0;
 						if (!flag10)
 						{
-							bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl5)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "needData and useSelectors are zero. Using MR.NO_DATA", null);
 							}
@@ -312,8 +284,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj3);
 			}
-			bool bl6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl6)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "removeBrowser(MQConnectionBrowser)");
 			}
@@ -327,8 +298,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void deactivate()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deactivate()");
 			}
@@ -337,8 +307,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			try
 			{
 				this.activeCount--;
-				bool flag = this.activeCount == 0;
-				if (flag)
+				if (this.activeCount == 0)
 				{
 					this.thread.quit();
 					this.threadStatus = 2;
@@ -349,8 +318,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj2);
 			}
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deactivate()");
 			}
@@ -364,8 +332,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		internal static MQQueueAgent getQueueAgent(MQConnection connection, global::com.ibm.msg.client.wmq.common.@internal.WMQDestination dest, string queueName, bool useCorrelId)
 		{
 			int num = (useCorrelId ? 1 : 0);
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getQueueAgent(MQConnection,WMQDestination,String,boolean)", new object[]
 				{
@@ -378,23 +345,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			try
 			{
 				int num2;
-				bool flag = dest.isQueue();
-				if (flag)
+				if (dest.isQueue())
 				{
 					num2 = 0;
 				}
 				else
 				{
-					bool flag2 = dest.isTopic();
-					if (flag2)
+					if (dest.isTopic())
 					{
 						num2 = 1;
 					}
 					else
 					{
 						global::javax.jms.JMSException jmsException = ConfigEnvironment.newException("MQJMS1088");
-						bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl2)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getQueueAgent(MQConnection,WMQDestination,String,boolean)", jmsException, 1);
 						}
@@ -432,8 +396,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				string text3 = global::java.lang.Integer.toHexString(global::java.lang.System.identityHashCode(connection));
 				string text4 = text2 + "/" + qName + "/" + text3;
 				mqsession.close(false);
-				bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "QueueAgent ID is " + text4, null);
 				}
@@ -441,8 +404,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// used only in the id.
 				MQQueueAgent mqqueueAgent = new MQQueueAgent(text, queueName, text4, num2, num != 0);
 				mqqueueAgent.setProviderDestination(dest);
-				bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl4)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getQueueAgent(MQConnection,WMQDestination,String,boolean)", mqqueueAgent);
 				}
@@ -450,13 +412,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (global::javax.jms.JMSException e)
 			{
-				bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl5)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getQueueAgent(MQConnection,WMQDestination,String,boolean)", e);
 				}
-				bool bl6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl6)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getQueueAgent(MQConnection,WMQDestination,String,boolean)", e, 2);
 				}
@@ -473,8 +433,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		protected internal void addBrowser(MQConnectionBrowser browser, bool retainMessage)
 		{
 			int num = (retainMessage ? 1 : 0);
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", new object[]
 				{
@@ -486,20 +445,16 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			global::System.Threading.Monitor.Enter(obj2 = this.browsers);
 			try
 			{
-				bool flag = !this.browsers.contains(browser);
-				if (flag)
+				if (!this.browsers.contains(browser))
 				{
-					bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Adding browser to Vector", null);
 					}
 					this.browsers.addElement(browser);
-					bool flag2 = this.domainFlag == 0;
-					if (flag2)
+					if (this.domainFlag == 0)
 					{
-						bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl3)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "This is a Point-to-Point agent", null);
 						}
@@ -508,18 +463,15 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							// Only point-to-point browsers with a non-null selector go into the
 							// MatchSpace, all under the PTPTOPIC topic. An empty selector string
 							// is still put there.
-							bool flag3 = null != browser.getSelectorString();
-							if (flag3)
+							if (null != browser.getSelectorString())
 							{
-								bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl4)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Passing the browser to the MatchSpace", null);
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Browser = \n" + browser, null);
 								}
 								this.matchSpace.put(PTPTOPIC, browser.getSelectorString(), browser, null, null);
-								bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl5)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "A copy of the browser has been successfully added to the MatchSpace", null);
 								}
@@ -527,13 +479,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						catch (global::com.ibm.disthub2.impl.matching.MatchingException e_)
 						{
-							bool bl11 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl11)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", e_, 1);
 							}
-							bool bl12 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl12)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", 1);
 							}
@@ -541,13 +491,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						catch (global::com.ibm.disthub2.impl.matching.InvalidTopicSyntaxException e_2)
 						{
-							bool bl13 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl13)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", e_2, 2);
 							}
-							bool bl14 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl14)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", 2);
 							}
@@ -555,36 +503,30 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						catch (global::com.ibm.disthub2.impl.matching.QuerySyntaxException e_3)
 						{
-							bool bl15 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl15)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", e_3, 3);
 							}
-							bool bl16 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl16)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", 3);
 							}
 							return;
 						}
-						bool bl17 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl17)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Browser added to MatchSpace.", null);
 						}
 					}
 					else
 					{
-						bool bl6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl6)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "This is a PubSub QueueAgent", null);
 						}
-						bool flag4 = this.useCorrelId;
-						if (flag4)
+						if (this.useCorrelId)
 						{
-							bool bl7 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl7)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Browser is Pub/Sub, and uses correlIdAsIdentity, so storing its correlId in lookup table", null);
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "correlId = '" + global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.bytesToHex(browser.getCorrelId()) + "'", null);
@@ -596,15 +538,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else
 						{
-							bool bl8 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl8)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Browser is Pub/Sub, but does NOT use correlIdAsIdentity. correlId storage not required", null);
 							}
 							this.pubSubBrowserLookup.put(EXCLUSIVE_SUB_KEY, browser);
 						}
-						bool bl9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl9)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Adding browser with selector: " + browser.getSelectorString(), null);
 						}
@@ -613,8 +553,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					this.allBrowsersReceiving = false;
 					// Retention is sticky. Once any browser asks for it, it stays on until
 					// deactivate reaches zero.
-					bool flag5 = num != 0;
-					if (flag5)
+					if (num != 0)
 					{
 						this.retainAllMessages = true;
 					}
@@ -624,8 +563,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj2);
 			}
-			bool bl10 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl10)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "addBrowser(MQConnectionBrowser,boolean)", 4);
 			}
@@ -634,8 +572,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string resolveQmgrName(MQSession connection)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrName(MQSession)", new object[]
 				{
@@ -648,24 +585,20 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// If the queue manager name cannot be found, MQJMS1072 is thrown. There is no
 				// fallback here.
 				string text = global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.inquireString(mqqm, 2015);
-				bool flag = text == null;
-				if (flag)
+				if (text == null)
 				{
 					global::javax.jms.JMSException jmsException = ConfigEnvironment.newException("MQJMS1072");
-					bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrName(MQSession)", jmsException, 1);
 					}
 					throw jmsException;
 				}
-				bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Fully resolved Qmgr Name is " + text, null);
 				}
-				bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl4)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrName(MQSession)", text);
 				}
@@ -673,13 +606,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (global::javax.jms.JMSException e)
 			{
-				bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl5)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrName(MQSession)", e);
 				}
-				bool bl6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl6)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrName(MQSession)", e, 2);
 				}
@@ -690,8 +621,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string resolveQmgrID(MQSession connection, string qmgrName)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrID(MQSession,String)", new object[]
 				{
@@ -699,8 +629,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					qmgrName
 				});
 			}
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("MQQueueAgent", "resolveQmgrID");
 			}
@@ -708,23 +637,19 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			// If the queue manager id inquiry returns null, the resolved name is used instead, so
 			// the agent id always has a first part.
 			string text = global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.inquireString(mqqm, 2032);
-			bool flag = text == null;
-			if (flag)
+			if (text == null)
 			{
-				bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl3)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Inquire failed - falling back to qmgr name", null);
 				}
 				text = qmgrName;
 			}
-			bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl4)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Qmgr ID " + text, null);
 			}
-			bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl5)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQmgrID(MQSession,String)", text);
 			}
@@ -734,8 +659,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private static string resolveQueue(MQSession connection, string qName)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", new object[]
 				{
@@ -749,31 +673,27 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				global::com.ibm.msg.client.wmq.v6.@base.@internal.MQQueueManager mqqm = connection.getQM();
 				try
 				{
-					bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "resolveQueue is opening queue", null);
 					}
 					// The queue is opened only to find out its type, and then closed. The name
 					// passed in is returned unchanged.
 					mqqueue = mqqm.accessQueue(qName, 8232);
-					bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl3)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "resolveQueue opened queue OK", null);
 					}
 				}
 				catch (global::com.ibm.mq.MQException qex)
 				{
-					bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl4)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", qex, 1);
 					}
 					global::javax.jms.JMSException jmsException = ConfigEnvironment.newException("MQJMS2008", qName);
 					jmsException.setLinkedException(qex);
-					bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl5)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", jmsException, 1);
 					}
@@ -789,8 +709,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// In that case the queue is closed with close option 1 and MQJMS1073 is
 						// thrown. If the names match, the queue is accepted.
 						int problem = global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.inquireInt(mqqueue, 7);
-						bool flag = problem != 1;
-						if (flag)
+						if (problem != 1)
 						{
 							string resQName = global::com.ibm.msg.client.wmq.v6.jms.@internal.Utils.inquireString(mqqueue, 2016);
 							bool flag2 = global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_trim(qName), global::java.lang.String.instancehelper_trim(resQName));
@@ -806,25 +725,21 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								}
 								catch (global::com.ibm.mq.MQException qex2)
 								{
-									bool bl8 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-									if (bl8)
+									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 									{
 										global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", qex2, 2);
 									}
-									bool bl9 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-									if (bl9)
+									if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 									{
 										global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Warning: could not close queue on implicit close", null);
 									}
 								}
-								bool bl10 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl10)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Queue is a QMODEL", null);
 								}
 								global::javax.jms.JMSException jmsException2 = ConfigEnvironment.newException("MQJMS1073");
-								bool bl11 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl11)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", jmsException2, 2);
 								}
@@ -833,8 +748,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						else
 						{
-							bool bl16 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl16)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Queue is a QLOCAL", null);
 							}
@@ -843,8 +757,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					case 3:
 					{
-						bool bl12 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl12)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Queue " + qName + " is a QALIAS", null);
 						}
@@ -853,14 +766,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// Any type other than the two handled above is rejected with MQJMS1073.
 					default:
 					{
-						bool bl17 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl17)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Unexpected response when determining Queue type: " + qType, null);
 						}
 						global::javax.jms.JMSException jmsException3 = ConfigEnvironment.newException("MQJMS1073");
-						bool bl18 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (bl18)
+						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", jmsException3, 3);
 						}
@@ -869,8 +780,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				try
 				{
-					bool bl24 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl24)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "resolveQueue is closing queue", null);
 					}
@@ -878,34 +788,29 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// so the finally block tries once more and only traces that second failure.
 					mqqueue.close();
 					mqqueue = null;
-					bool bl25 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl25)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "resolveQueue closed queue okay", null);
 					}
 				}
 				catch (global::com.ibm.mq.MQException qex3)
 				{
-					bool bl26 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl26)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", qex3, 3);
 					}
 					global::javax.jms.JMSException jmsException4 = ConfigEnvironment.newException("MQJMS2000");
-					bool bl27 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl27)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", jmsException4, 4);
 					}
 					throw jmsException4;
 				}
-				bool bl28 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl28)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Fully resolved Queue name is " + qName, null);
 				}
-				bool bl29 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl29)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", qName);
 				}
@@ -914,13 +819,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			catch (global::javax.jms.JMSException e4)
 			{
-				bool bl19 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl19)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", e4, 4);
 				}
-				bool bl20 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl20)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", e4, 5);
 				}
@@ -928,8 +831,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			finally
 			{
-				bool bl21 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (bl21)
+				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.finallyBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)");
 				}
@@ -937,21 +839,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// here are only traced, so they do not hide the exception being thrown.
 				try
 				{
-					bool flag4 = mqqueue != null;
-					if (flag4)
+					if (mqqueue != null)
 					{
 						mqqueue.close();
 					}
 				}
 				catch (global::com.ibm.mq.MQException e5)
 				{
-					bool bl22 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl22)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", e5, 5);
 					}
-					bool bl23 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl23)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData("MQQueueAgent", "Warning: could not close queue on implicit close", null);
 					}
@@ -962,8 +861,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void setProviderDestination(global::com.ibm.msg.client.wmq.common.@internal.WMQDestination dest)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "setProviderDestination(WMQDestination)", "setter", dest);
 			}
@@ -973,8 +871,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public global::com.ibm.msg.client.wmq.common.@internal.WMQDestination getProviderDestination()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getProviderDestination()", "getter", providerDestination);
 			}
@@ -984,16 +881,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal bool configChangePending()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()");
 			}
 			// Pending means at least one browser was added since the last performConfigChange and
 			// is not yet receiving.
 			int num = (this.allBrowsersReceiving ? 0 : 1);
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "configChangePending()", global::java.lang.Boolean.valueOf(num != 0));
 			}
@@ -1008,8 +903,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void performConfigChange()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "performConfigChange()");
 			}
@@ -1017,11 +911,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			global::System.Threading.Monitor.Enter(obj2 = this.browsers);
 			try
 			{
-				bool flag = !this.allBrowsersReceiving;
-				if (flag)
+				if (!this.allBrowsersReceiving)
 				{
-					bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (bl2)
+					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Setting all ConnectionBrowsers to receive messages", null);
 					}
@@ -1029,22 +921,18 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					while (enumeration.hasMoreElements())
 					{
 						MQConnectionBrowser mqConnectionBrowser = (MQConnectionBrowser)enumeration.nextElement();
-						bool flag2 = !mqConnectionBrowser.receiveFlag.receiving;
-						if (flag2)
+						if (!mqConnectionBrowser.receiveFlag.receiving)
 						{
 							mqConnectionBrowser.receiveFlag.receiving = true;
-							bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-							if (bl3)
+							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
 								global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ConnectionBrowser dataQuantityHint: ", new global::java.lang.Integer(mqConnectionBrowser.getQuantityHint()));
 							}
-							bool flag3 = mqConnectionBrowser.getQuantityHint() != 0;
-							if (flag3)
+							if (mqConnectionBrowser.getQuantityHint() != 0)
 							{
 								this.needData++;
 							}
-							bool flag4 = mqConnectionBrowser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(mqConnectionBrowser.getSelectorString(), "");
-							if (flag4)
+							if (mqConnectionBrowser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(mqConnectionBrowser.getSelectorString(), ""))
 							{
 								this.useSelectors++;
 							}
@@ -1052,11 +940,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							// 2. Otherwise the browser's own hint is copied. So quantityRequired
 							// reflects the last browser processed, not the largest value. For
 							// example, hints 2 then 0 with no selector end at 0.
-							bool flag5 = mqConnectionBrowser.getQuantityHint() == 0 && mqConnectionBrowser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(mqConnectionBrowser.getSelectorString(), "");
-							if (flag5)
+							if (mqConnectionBrowser.getQuantityHint() == 0 && mqConnectionBrowser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(mqConnectionBrowser.getSelectorString(), ""))
 							{
-								bool bl4 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl4)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "DataQuantityHint and selector mismatch. Forcing use of FULL_DATA", null);
 								}
@@ -1064,8 +950,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							else
 							{
-								bool bl5 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-								if (bl5)
+								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Using dataQuantityHint as specified. dq: " + mqConnectionBrowser.getQuantityHint(), null);
 								}
@@ -1080,8 +965,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj2);
 			}
-			bool bl6 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl6)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "performConfigChange()");
 			}
@@ -1094,8 +978,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void deliverException(global::javax.jms.JMSException e)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deliverException(JMSException)", new object[]
 				{
@@ -1122,15 +1005,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// browsers on two connections give num = 2.
 					while (i < num && !found)
 					{
-						bool flag2 = array[i] == connection;
-						if (flag2)
+						if (array[i] == connection)
 						{
 							found = true;
 						}
 						i++;
 					}
-					bool flag3 = !found;
-					if (flag3)
+					if (!found)
 					{
 						array[num] = connection;
 						num++;
@@ -1141,8 +1022,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				global::System.Threading.Monitor.Exit(obj2);
 			}
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, num + " unique Connections using QueueAgent", null);
 			}
@@ -1152,8 +1032,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				array[j].deliverException(e);
 				j++;
 			}
-			bool bl3 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl3)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "deliverException(JMSException)");
 			}
@@ -1162,8 +1041,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal int getDomain()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getDomain()", "getter", global::java.lang.Integer.valueOf(this.domainFlag));
 			}
@@ -1177,8 +1055,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void startBrowsers()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "startBrowsers()");
 			}
@@ -1186,14 +1063,12 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			while (enumeration.hasMoreElements())
 			{
 				MQConnectionBrowser mqConnectionBrowser = (MQConnectionBrowser)enumeration.nextElement();
-				bool flag = mqConnectionBrowser.getException() == null;
-				if (flag)
+				if (mqConnectionBrowser.getException() == null)
 				{
 					mqConnectionBrowser.endDeliver();
 				}
 			}
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "startBrowsers()");
 			}
@@ -1207,8 +1082,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal void getMatches(string consumerPropertyString, MQMessageReference mqmRef, SearchResults results)
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getMatches(String,MQMessageReference,SearchResults)", new object[]
 				{
@@ -1223,8 +1097,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			global::com.ibm.disthub2.impl.matching.MatchingContext matchingContext = new global::com.ibm.disthub2.impl.matching.MatchingContext();
 			matchingContext.setMessage(selectorDataAccessor);
 			this.matchSpace.@get(consumerPropertyString, matchingContext, results);
-			bool bl2 = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl2)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getMatches(String,MQMessageReference,SearchResults)");
 			}
@@ -1237,8 +1110,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal global::java.util.Vector getBrowsers()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getBrowsers()", "getter", browsers);
 			}
@@ -1248,8 +1120,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal global::java.util.Hashtable getPubSubBrowserLookup()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getPubSubBrowserLookup()", "getter", pubSubBrowserLookup);
 			}
@@ -1259,8 +1130,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal bool getUseCorrelId()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getUseCorrelId()", "getter", global::java.lang.Boolean.valueOf(this.useCorrelId));
 			}
@@ -1270,8 +1140,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal int getRequiredDataQuantity()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "getRequiredDataQuantity()", "getter", global::java.lang.Integer.valueOf(this.quantityRequired));
 			}
@@ -1280,8 +1149,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 
 		static MQQueueAgent()
 		{
-			bool bl = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (bl)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "static", "SCCS id", sccsid);
 			}
