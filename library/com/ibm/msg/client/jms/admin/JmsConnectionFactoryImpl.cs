@@ -33,8 +33,7 @@ namespace com.ibm.msg.client.jms.admin
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void setProviderConnectionFactory(global::com.ibm.msg.client.provider.ProviderConnectionFactory pcf)
 		{
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.admin.JmsConnectionFactoryImpl", "setProviderConnectionFactory(ProviderConnectionFactory)", "setter", pcf);
 			}
@@ -460,8 +459,7 @@ namespace com.ibm.msg.client.jms.admin
 		static JmsConnectionFactoryImpl()
 		{
 			global::com.ibm.msg.client.jms.@internal.JmsPropertyContextImpl.tr();
-			bool isOn = global::com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				global::com.ibm.msg.client.commonservices.trace.Trace.data("com.ibm.msg.client.jms.admin.JmsConnectionFactoryImpl", "static", "SCCS id", "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/admin/JmsConnectionFactoryImpl.java");
 			}

@@ -309,8 +309,7 @@ namespace com.ibm.msg.client.jms.@internal
 									byte[] result = byteStream.toByteArray();
 									// Reversed IEEE is produced by writing big-endian and then
 									// flipping the 4 or 8 bytes.
-									bool doReverse = thisFloatEncoding == ENC_FLOAT_IEEE_REVERSED;
-									if (doReverse)
+									if (thisFloatEncoding == ENC_FLOAT_IEEE_REVERSED)
 										reverse(result, 0, 4);
 									java.lang.System.arraycopy(result, 0, dataBuffer, offset, 4);
 								}
@@ -335,8 +334,7 @@ namespace com.ibm.msg.client.jms.@internal
 											throw e;
 									}
 									byte[] result = byteStream.toByteArray();
-									bool doReverse = thisFloatEncoding == ENC_FLOAT_IEEE_REVERSED;
-									if (doReverse)
+									if (thisFloatEncoding == ENC_FLOAT_IEEE_REVERSED)
 										reverse(result, 0, 8);
 									java.lang.System.arraycopy(result, 0, dataBuffer, offset, 8);
 								}

@@ -24,8 +24,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual long getJMSExpiration()
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSExpiration()");
       Long jmsExpiration = this.providerMessage.getJMSExpiration();
       long expiration;
@@ -55,8 +54,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual int getJMSPriority()
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSPriority()");
       Integer jmsPriority = this.providerMessage.getJMSPriority();
       int priority;
@@ -91,8 +89,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual long getJMSTimestamp()
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSTimestamp()");
       Long jmsTimestamp = this.providerMessage.getJMSTimestamp();
       long timestamp;
@@ -198,8 +195,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual bool getJMSRedelivered()
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSRedelivered()");
       Boolean redelivered = this.providerMessage.getJMSRedelivered();
       int isRedelivered;
@@ -218,8 +214,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public virtual void clearProperties()
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "clearProperties()");
       this.providerMessage.clearProperties();
       this.propertiesReadOnly = false;
@@ -239,8 +234,7 @@ namespace com.ibm.msg.client.jms.@internal
 
     public override bool propertyExists(string name)
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "propertyExists(String)", new object[1]
         {
            name
@@ -283,8 +277,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public override byte getByteProperty(string name)
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getByteProperty(String)", new object[1]
         {
            name
@@ -319,8 +312,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     public override short getShortProperty(string name)
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getShortProperty(String)", new object[1]
         {
            name
@@ -356,8 +348,7 @@ namespace com.ibm.msg.client.jms.@internal
     /// </summary>
     internal JmsMessageImpl(ProviderMessage msg, JmsSessionImpl sess, string connectionTypeName)
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(ProviderMessage,JmsSessionImpl,String)", new object[3]
         {
            msg,
@@ -387,8 +378,7 @@ namespace com.ibm.msg.client.jms.@internal
     internal JmsMessageImpl(JmsSessionImpl sessIn, Message msgIn)
       : this(sessIn)
     {
-      bool on = Trace.isOn;
-      if (on)
+      if (Trace.isOn)
         Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "<init>(JmsSessionImpl,Message)", new object[2]
         {
            sessIn,

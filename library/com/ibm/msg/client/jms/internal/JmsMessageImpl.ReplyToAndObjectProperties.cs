@@ -13,8 +13,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		private com.ibm.msg.client.jms.admin.JmsDestinationImpl createDestination(string connectionTypeName, com.ibm.msg.client.jms.admin.JmsDestinationImpl sourceDest)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createDestination(String,JmsDestinationImpl)", new object[]
 				{
@@ -53,15 +52,13 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				catch (javax.jms.JMSException ex)
 				{
-					bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn2)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createDestination(String,JmsDestinationImpl)", ex);
 					}
 				}
 			}
-			bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn3)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "createDestination(String,JmsDestinationImpl)", jmsDestinationImpl);
 			}
@@ -75,8 +72,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		public virtual void setJMSReplyTo(javax.jms.Destination destination)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSReplyTo(Destination)", new object[]
 				{
@@ -105,8 +101,7 @@ namespace com.ibm.msg.client.jms.@internal
 						hashMap.put("XMSC_INSERT_VALUE", jmsDestinationImpl.getStringProperty("XMSC_CONNECTION_TYPE_NAME"));
 						hashMap.put("XMSC_INSERT_NAME", "JMSReplyTo");
 						javax.jms.JMSException ex = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0003", hashMap);
-						bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn2)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSReplyTo(Destination)", ex);
 						}
@@ -115,8 +110,7 @@ namespace com.ibm.msg.client.jms.@internal
 					// The provider message stores only the URI string of the destination; the
 					// object itself is kept in jmsReplyTo.
 					com.ibm.msg.client.provider.ProviderDestination providerDestination = JmsDestinationImplProxy.getProviderDestination(jmsDestinationImpl);
-					bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn3)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.data(this, "Setting ProviderDestination in providerMessage", providerDestination);
 					}
@@ -124,8 +118,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				else
 				{
-					bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn4)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.data(this, "object is a foreign Destination. Attempting to create a ProviderDestination", ikvm.runtime.Util.getClassFromObject(destination).getName());
 					}
@@ -159,8 +152,7 @@ namespace com.ibm.msg.client.jms.@internal
 						{
 							throw;
 						}
-						bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn5)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.data(this, "Failed to create JMSReplyTo ProviderDestination from foreign Destination object.  The message will not contian a JMSReplyTo field", ex);
 						}
@@ -171,8 +163,7 @@ namespace com.ibm.msg.client.jms.@internal
 					}
 				}
 			}
-			bool isOn6 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn6)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setJMSReplyTo(Destination)");
 			}
@@ -185,8 +176,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		public override void setObjectProperty(string name, object obj)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", new object[]
 				{
@@ -217,8 +207,7 @@ namespace com.ibm.msg.client.jms.@internal
 					// is rejected outright.
 					if (@class2 == ikvm.runtime.Util.getClassFromTypeHandle(typeof(byte[]).TypeHandle))
 					{
-						bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn2)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", ex, 1);
 						}
@@ -235,8 +224,7 @@ namespace com.ibm.msg.client.jms.@internal
 						hashMap.put("XMSC_INSERT_TYPE", @class2);
 						hashMap.put("XMSC_INSERT_OTHER_TYPE", @class);
 						javax.jms.JMSException ex4 = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0070", hashMap);
-						bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn3)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", ex4, 2);
 						}
@@ -250,8 +238,7 @@ namespace com.ibm.msg.client.jms.@internal
 						hashMap2.put("XMSC_INSERT_TYPE", @class2);
 						hashMap2.put("XMSC_INSERT_OTHER_TYPE", @class);
 						javax.jms.JMSException ex5 = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0068", hashMap2);
-						bool isOn4 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn4)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", ex5, 3);
 						}
@@ -264,8 +251,7 @@ namespace com.ibm.msg.client.jms.@internal
 				}
 				else
 				{
-					bool isOn5 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-					if (isOn5)
+					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", ex, 4);
 					}
@@ -301,8 +287,7 @@ namespace com.ibm.msg.client.jms.@internal
 						hashMap3.put("XMSC_INSERT_PROPERTY", name);
 						hashMap3.put("XMSC_INSERT_TYPE", @class);
 						javax.jms.JMSException ex6 = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0039", hashMap3);
-						bool isOn6 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-						if (isOn6)
+						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)", ex6, 5);
 						}
@@ -310,8 +295,7 @@ namespace com.ibm.msg.client.jms.@internal
 					}
 				}
 			}
-			bool isOn7 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn7)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setObjectProperty(String,Object)");
 			}
@@ -335,8 +319,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		private com.ibm.msg.client.jms.admin.JmsDestinationImpl providerDestToJmsDest(string destUri)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "providerDestToJmsDest(String)", new object[]
 				{
@@ -349,8 +332,7 @@ namespace com.ibm.msg.client.jms.@internal
 			{
 				jmsDestinationImpl = (com.ibm.msg.client.jms.admin.JmsDestinationImpl)this.providerJmsFactory.createDestination(destUri);
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "providerDestToJmsDest(String)", jmsDestinationImpl);
 			}
@@ -364,8 +346,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		public override object getObjectProperty(string name)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getObjectProperty(String)", new object[]
 				{
@@ -379,16 +360,14 @@ namespace com.ibm.msg.client.jms.@internal
 				java.util.HashMap hashMap = new java.util.HashMap();
 				hashMap.put("XMSC_INSERT_PROPERTY", name);
 				javax.jms.JMSException ex = (javax.jms.JMSException)JmsErrorUtils.createException("JMSCC0049", hashMap);
-				bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-				if (isOn2)
+				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getObjectProperty(String)", ex);
 				}
 				throw ex;
 			}
 			object objectProperty = providerMessage.getObjectProperty(name);
-			bool isOn3 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn3)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getObjectProperty(String)", objectProperty);
 			}
@@ -533,8 +512,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		public override void setStringProperty(string name, string val)
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setStringProperty(String,String)", new object[]
 				{
@@ -556,8 +534,7 @@ namespace com.ibm.msg.client.jms.@internal
                 providerMessage.setObjectProperty(name, val);
 			}
 			this.invalidateToStringCache();
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "setStringProperty(String,String)");
 			}
@@ -573,8 +550,7 @@ namespace com.ibm.msg.client.jms.@internal
 			// The value is passed through from the provider message, so null means no type was
 			// set.
 			string jMSType = this.providerMessage.getJMSType();
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.data(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSType()", "getter", jMSType);
 			}
@@ -588,8 +564,7 @@ namespace com.ibm.msg.client.jms.@internal
 		})]
 		public virtual int getJMSDeliveryMode()
 		{
-			bool isOn = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSDeliveryMode()");
 			}
@@ -605,8 +580,7 @@ namespace com.ibm.msg.client.jms.@internal
 				// persistent delivery in the JMS API.
 				intValue = 2;
 			}
-			bool isOn2 = com.ibm.msg.client.commonservices.trace.Trace.isOn;
-			if (isOn2)
+			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsMessageImpl", "getJMSDeliveryMode()", java.lang.Integer.valueOf(intValue));
 			}
