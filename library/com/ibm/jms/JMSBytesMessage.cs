@@ -805,8 +805,7 @@ namespace com.ibm.jms
             // Without it, a restored message stays in write-only mode, because its body was just
             // written back.
             PropertyStore.register(FORCEDESERIALIZEDMESSAGETOREADONLYMODE, false);
-            bool doForce = PropertyStore.getBooleanPropertyObject(FORCEDESERIALIZEDMESSAGETOREADONLYMODE).booleanValue();
-            if (doForce)
+            if (PropertyStore.getBooleanPropertyObject(FORCEDESERIALIZEDMESSAGETOREADONLYMODE).booleanValue())
             {
               if (Trace.isOn)
                 Trace.traceData(this, "read-only mode requested - calling reset() on the message", null);

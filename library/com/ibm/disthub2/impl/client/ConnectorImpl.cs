@@ -273,15 +273,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			// getSecurity runs before createPrincipal and authorize because both use the loaded
 			// implementation, and it needs baseConfig to be set already.
 			getSecurity(user, password);
-			bool flag2 = principal == null;
-			if (flag2)
+			if (principal == null)
 			{
 				principal = security.createPrincipal(user, password);
 			}
 			// hear is cast to the listener type the connection kind requires, and a mismatch
 			// throws here.
-			bool flag3 = durable_connection;
-			if (flag3)
+			if (durable_connection)
 			{
 				sublistener = (SubscriptionListener)hear;
 				allocateMatchSupport();
@@ -291,8 +289,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				listener = (Listener)hear;
 			}
 			socket = global::com.ibm.disthub2.impl.net.SocketFamilyManager.createSocket(family, host, port, baseConfig);
-			bool flag4 = baseConfig.ENABLE_TCP_NODELAY;
-			if (flag4)
+			if (baseConfig.ENABLE_TCP_NODELAY)
 			{
 				try
 				{
@@ -308,8 +305,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			pre1_2 = (releaseVersion < 65538);
 			for (int num2 = 0; num2 < ReleaseTable.ij.Length; num2++)
 			{
-				bool flag6 = ReleaseTable.ij[num2].release == releaseVersion;
-				if (flag6)
+				if (ReleaseTable.ij[num2].release == releaseVersion)
 				{
 					interpId = ReleaseTable.ij[num2].interp;
 					break;
@@ -336,11 +332,9 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 		// The dispatcher and reader threads start only after the handshake lock is released. Until
 		// then the caller's thread is the only reader of the socket.
-		bool flag5 = num != 0;
-		if (flag5)
+		if (num != 0)
 		{
-			bool flag7 = durable_connection;
-			if (flag7)
+			if (durable_connection)
 			{
 				dispatcher = new Dispatcher(sublistener, this);
 			}
@@ -353,14 +347,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		// The connection monitor runs only when CLIENT_PING_INTERVAL is positive.
 		long clientPingInterval = baseConfig.CLIENT_PING_INTERVAL;
-		bool flag8 = clientPingInterval > 0L;
-		if (flag8)
+		if (clientPingInterval > 0L)
 		{
 			Volatile.Write(ref pingClock, java.lang.System.currentTimeMillis());
 			connMon = DoPrivileged.createAndStartThread(new ConnectionMonitor(this), true);
 		}
-		bool flag9 = debug.debugIt(64);
-		if (flag9)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "ConnectorImpl");
 		}
@@ -401,18 +393,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	private Security getSecurity(string user, string password)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "getSecurity");
 		}
-		bool flag2 = security == null;
-		if (flag2)
+		if (security == null)
 		{
 			try
 			{
-				bool flag3 = debug.debugIt(16);
-				if (flag3)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "getSecurity", new StringBuffer().append("Loading impl: ").append(BaseConfig.CLIENT_SECURITY_IMPL).toString());
 				}
@@ -441,8 +430,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "getSecurity", security);
 		}
@@ -474,8 +462,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal static MessageHandle newMessage(int i1, string str, int i2)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "newMessage", new Integer(i1), str, new Integer(i2));
 		}
@@ -496,8 +483,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageHandle.setBoolean(10, false);
 		messageHandle.setChoice(147, 1);
 		messageHandle.setChoice(149, i1);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "newMessage", messageHandle);
 		}
@@ -509,15 +495,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual byte[] receive()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "receive");
 		}
 		// A null segment means the stream has ended, which is reported as EOFException.
 		byte[] array = rdr.get();
-		bool flag2 = array == null;
-		if (flag2)
+		if (array == null)
 		{
 			string message = ExceptionBuilder.buildReasonString(-359372290, null);
 			throw new EOFException(message);
@@ -527,8 +511,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		rdr.prepGet(null);
 		Volatile.Write(ref lastMRTime, Volatile.Read(ref pingClock));
 		pingCnt = 0;
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "receive", array);
 		}
@@ -540,8 +523,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleMessage(byte[] barr)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "handleMessage", barr);
 		}
@@ -550,8 +532,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// When QoP security is enabled, a message whose required QoP is higher than the QoP it was
 		// framed with is rejected. The rejection raises an IOException, which ends the reader
 		// loop. Both values are compared as signed bytes.
-		bool flag2 = baseConfig.ENABLE_QOP_SECURITY && (sbyte)security.getQop(messageHandleExplicitEncryption) > (sbyte)Framing.qop(barr);
-		if (flag2)
+		if (baseConfig.ENABLE_QOP_SECURITY && (sbyte)security.getQop(messageHandleExplicitEncryption) > (sbyte)Framing.qop(barr))
 		{
 			string message = ExceptionBuilder.buildReasonString(1481488182, new object[]
 			{
@@ -561,8 +542,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			});
 			throw new IOException(message);
 		}
-		bool num = messageHandleExplicitEncryption != null;
-		if (num)
+		if (messageHandleExplicitEncryption != null)
 		{
 			switch (messageHandleExplicitEncryption.getChoice(149))
 			{
@@ -607,8 +587,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			// Every other handled message advances rwfm, which advanceRecvWindow compares with
 			// rwr.
 			int i = messageHandleExplicitEncryption.getByte(2);
-			bool flag3 = i != 40;
-			if (flag3)
+			if (i != 40)
 			{
 				lock (this)
 				{
@@ -616,8 +595,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "handleMessage");
 		}
@@ -628,25 +606,21 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void checkException()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "checkException");
 		}
-		bool flag2 = lastException != null;
-		if (flag2)
+		if (lastException != null)
 		{
 			// Clearing rdr stops the run loop and makes a later close return at once.
 			rdr = null;
-			bool flag3 = dispatcher != null;
-			if (flag3)
+			if (dispatcher != null)
 			{
 				dispatcher.shutdown();
 			}
 			shutdown();
 		}
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "checkException");
 		}
@@ -662,14 +636,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		try
 		{
 			global::java.lang.reflect.Method method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownInput", null);
-			bool flag = method != null;
-			if (flag)
+			if (method != null)
 			{
 				method.invoke(socket, null);
 			}
 			method = java.lang.Object.instancehelper_getClass(socket).getMethod("shutdownOutput", null);
-			bool flag2 = method != null;
-			if (flag2)
+			if (method != null)
 			{
 				method.invoke(socket, null);
 			}
@@ -694,13 +666,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		bool flag3 = ex == null;
 		if (!flag3)
 		{
-			bool flag4 = ex is IOException;
-			if (flag4)
+			if (ex is IOException)
 			{
 				throw (IOException)ex;
 			}
-			bool flag5 = ex is RuntimeException;
-			if (flag5)
+			if (ex is RuntimeException)
 			{
 				throw (RuntimeException)ex;
 			}
@@ -719,8 +689,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	internal virtual TopicImpl createTopicInternal(string name, bool temporary)
 	{
 		int num = (temporary ? 1 : 0);
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "createTopicInternal", name, new Boolean(num != 0));
 		}
@@ -744,20 +713,17 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		else
 		{
 			topicImpl = (TopicImpl)topicCache.get(name);
-			bool flag3 = topicImpl == null;
-			if (flag3)
+			if (topicImpl == null)
 			{
 				topicImpl = new TopicImpl(name);
 				topicCache.put(name, topicImpl);
 			}
-			bool flag4 = !topicImpl.propertiesSet;
-			if (flag4)
+			if (!topicImpl.propertiesSet)
 			{
 				requestProperties(name);
 			}
 		}
-		bool flag5 = debug.debugIt(64);
-		if (flag5)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "createTopicInternal", topicImpl);
 		}
@@ -772,8 +738,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	{
 		// Connections flagged pre1_2 get default properties locally with no round trip. In that
 		// case the topic must already be in topicCache.
-		bool flag = pre1_2;
-		if (flag)
+		if (pre1_2)
 		{
 			TopicImpl topicImpl = (TopicImpl)topicCache.get(str);
 			topicImpl.setDefaultProperties();
@@ -798,8 +763,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	protected internal virtual int getTrackingNumber()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "getTrackingNumber");
 		}
@@ -809,8 +773,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// else is the status posted by postTrack.
 		for (i = 1; i < outReqs.Length; i++)
 		{
-			bool flag2 = outReqs[i] == 0;
-			if (flag2)
+			if (outReqs[i] == 0)
 			{
 				break;
 			}
@@ -818,8 +781,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// Every slot from 1 up is busy, so both arrays double together and the first new slot is
 		// used. For example, with 8 slots and 1..7 all taken, both grow to 16 and tracking number
 		// 8 is returned.
-		bool flag3 = i == outReqs.Length;
-		if (flag3)
+		if (i == outReqs.Length)
 		{
 			int[] array = new int[outReqs.Length * 2];
 			java.lang.System.arraycopy(outReqs, 0, array, 0, outReqs.Length);
@@ -832,8 +794,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// number before the request is sent.
 		outReqs[i] = -1;
 		int result = i;
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "getTrackingNumber", new Integer(result));
 		}
@@ -842,16 +803,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal static MessageHandle newControlMessage(int i1, int i2)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "newControlMessage", new Integer(i1), new Integer(i2));
 		}
 		MessageHandle messageHandle = ConnectorImpl.newMessage(10, "", 4);
 		// A tracking number of 0 means no reply is expected, so the tracking field is left absent.
 		// Control messages are sent at priority 4.
-		bool flag2 = i2 == 0;
-		if (flag2)
+		if (i2 == 0)
 		{
 			messageHandle.setChoice(161, 0);
 		}
@@ -860,8 +819,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageHandle.setInt(47, i2);
 		}
 		messageHandle.setChoice(162, i1);
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "newControlMessage", messageHandle);
 		}
@@ -874,13 +832,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public virtual void send(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "send", mh);
 		}
-		bool flag2 = mh == null;
-		if (flag2)
+		if (mh == null)
 		{
 			string message = ExceptionBuilder.buildReasonString(-1124040193, null);
 			throw new IllegalArgumentException(message);
@@ -892,8 +848,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// Only normal messages (kind 1) take a sequence number. The upper 32 bits come from the
 		// connection grant, so the first id after a grant value of 5 is (5 << 32) + 1 =
 		// 21474836481.
-		bool flag3 = mh.getChoice(149) == 1;
-		if (flag3)
+		if (mh.getChoice(149) == 1)
 		{
 			messageId = messageId + 1L;
 			mh.setLong(11, messageId);
@@ -924,8 +879,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			setException(e);
 		}
 		checkException();
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "send");
 		}
@@ -937,8 +891,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	protected internal virtual int waitFor(int i)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "waitFor", new Integer(i));
 		}
@@ -963,8 +916,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// The slot is freed only after the status is read, so a slot is never reused while its
 		// caller still needs it.
 		outReqs[i] = 0;
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "waitFor", new Integer(num));
 		}
@@ -973,14 +925,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual string createTemporaryTopicString(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "createTemporaryTopicString");
 		}
 		string result = new StringBuffer().append(this.tempTopicPrefix).append("/").append(str).toString();
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "createTemporaryTopicString", result);
 		}
@@ -1030,15 +980,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		int subMode = si.subMode;
 		// Durable subscriptions (mode 4) need client-side matching. Without it this throws
 		// ERROR_NO_MATCHSPACE before anything is sent.
-		bool flag = subMode == 4 && !have_matchspace;
-		if (flag)
+		if (subMode == 4 && !have_matchspace)
 		{
 			int num2 = ERROR_NO_MATCHSPACE;
 			string message = ExceptionBuilder.buildReasonString(713132917, null);
 			throw new MinimalIOException(num2, message);
 		}
-		bool flag2 = have_matchspace;
-		if (flag2)
+		if (have_matchspace)
 		{
 			// The match target is registered before the request is sent, so messages that arrive
 			// right after the reply can already be matched. It is removed again if the request
@@ -1066,8 +1014,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		catch (IOException)
 		{
-			bool flag3 = have_matchspace;
-			if (flag3)
+			if (have_matchspace)
 			{
 				match.removeSubscription(si);
 			}
@@ -1090,8 +1037,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			// A temporary topic may only be subscribed to by the connection whose prefix it
 			// carries.
-			bool flag = java.lang.String.instancehelper_startsWith(str, "\u0001TEMP/") && !java.lang.String.instancehelper_startsWith(str, this.tempTopicPrefix);
-			if (flag)
+			if (java.lang.String.instancehelper_startsWith(str, "\u0001TEMP/") && !java.lang.String.instancehelper_startsWith(str, this.tempTopicPrefix))
 			{
 				string message = ExceptionBuilder.buildReasonString(32172136, new object[]
 				{
@@ -1129,8 +1075,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				messageHandle = ConnectorImpl.newControlMessage(1, trackingNumber);
 				messageHandle.setString(48, str);
 				messageHandle.setString(49, java.lang.String.instancehelper_trim(str2));
-				bool flag2 = subMode != 3 && subMode != 2 && subMode != 1 && subMode != 4;
-				if (flag2)
+				if (subMode != 3 && subMode != 2 && subMode != 1 && subMode != 4)
 				{
 					string message2 = ExceptionBuilder.buildReasonString(2004894880, new object[]
 					{
@@ -1140,8 +1085,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 				// enableMulticast returns false here, so this branch runs only when a subclass
 				// overrides it.
-				bool flag3 = this.enableMulticast() && si.multicastEnabled;
-				if (flag3)
+				if (this.enableMulticast() && si.multicastEnabled)
 				{
 					messageHandle.setInt(50, 2);
 					messageHandle.setChoice(164, 1);
@@ -1153,8 +1097,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 					messageHandle.setChoice(164, 0);
 					messageHandle.setInt(50, subMode);
 				}
-				bool flag4 = si.appName == null;
-				if (flag4)
+				if (si.appName == null)
 				{
 					messageHandle.setString(51, null);
 				}
@@ -1238,8 +1181,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 					break;
 			}
 		}
-		bool flag5 = debug.debugIt(64);
-		if (flag5)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "subscribe", new Integer(num3));
 		}
@@ -1258,14 +1200,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	{
 		// Durable entries are removed by reconnection id as well as subid. Marking the
 		// subscription inactive under its own lock keeps this in step with code that locks si.
-		bool flag = si.subMode == 4;
-		if (flag)
+		if (si.subMode == 4)
 		{
 			allDurableSubs.remove(si.reconnId);
 		}
 		allSubs.remove(new Integer(si.subid));
-		bool flag2 = have_matchspace;
-		if (flag2)
+		if (have_matchspace)
 		{
 			match.removeSubscription(si);
 		}
@@ -1275,8 +1215,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		// Queued messages for the subscription are purged, except for subscriptions marked
 		// JMS-durable.
-		bool flag3 = !si.isJMSdurable && dispatcher != null;
-		if (flag3)
+		if (!si.isJMSdurable && dispatcher != null)
 		{
 			dispatcher.purgeQ(si);
 		}
@@ -1284,8 +1223,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void setException(global::java.lang.Exception e)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "setException", e);
 		}
@@ -1295,21 +1233,18 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// exception.
 		lock (this)
 		{
-			bool flag2 = lastException == null;
-			if (flag2)
+			if (lastException == null)
 			{
 				lastException = e;
 				num = 1;
 				java.lang.Object.instancehelper_notifyAll(this);
 			}
 		}
-		bool flag3 = num != 0;
-		if (flag3)
+		if (num != 0)
 		{
 			connectionDropped();
 		}
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "setException");
 		}
@@ -1317,8 +1252,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void connectionDropped()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "connectionDropped");
 		}
@@ -1338,8 +1272,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			dispatcher.enqueue(null);
 		}
 		active = false;
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "connectionDropped");
 		}
@@ -1350,8 +1283,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleNormal(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "handleNormal", mh);
 		}
@@ -1376,8 +1308,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "handleNormal");
 		}
@@ -1385,8 +1316,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void handleConnGrant(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "handleConnGrant", mh);
 		}
@@ -1396,39 +1326,33 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// supplies the lower half by incrementing.
 		messageId = (long)mh.getInt(37) << 32;
 		tempTopicPrefix = "\u0001TEMP/" + prefix1 + "/" + prefix2;
-		bool flag2 = mh.isPresent(38);
-		if (flag2)
+		if (mh.isPresent(38))
 		{
 			clientId = mh.getString(38);
 		}
 		else
 		{
-			bool flag3 = debug.debugIt(16);
-			if (flag3)
+			if (debug.debugIt(16))
 			{
 				debug.debug(-153415734321212L, "congrant", " no clientid supplied ");
 			}
 		}
-		bool flag4 = mh.isPresent(39);
-		if (flag4)
+		if (mh.isPresent(39))
 		{
 			publisherId = mh.getString(39);
 		}
 		else
 		{
-			bool flag5 = debug.debugIt(16);
-			if (flag5)
+			if (debug.debugIt(16))
 			{
 				debug.debug(-153415734321212L, "congrant", " no publisherid supplied ");
 			}
 		}
-		bool flag6 = debug.debugIt(16);
-		if (flag6)
+		if (debug.debugIt(16))
 		{
 			debug.debug(-153415734321212L, "congrant", new StringBuffer().append(" clientid=").append(clientId).append(" publisherId=").append(publisherId).toString());
 		}
-		bool flag7 = debug.debugIt(64);
-		if (flag7)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "handleConnGrant");
 		}
@@ -1455,8 +1379,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleControl(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "handleControl", mh);
 		}
@@ -1466,8 +1389,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int subid = mh.getInt(54);
 				int track = mh.getInt(47);
-				bool flag2 = debug.debugIt(16);
-				if (flag2)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "subscribeReply", "just in, for id=" + subid + " and track=" + track);
 				}
@@ -1492,8 +1414,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				{
 					status = 1;
 				}
-				bool flag3 = debug.debugIt(16);
-				if (flag3)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "unsubscribeReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1505,8 +1426,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 10:
 			{
 				int track = mh.getInt(47);
-				bool flag4 = debug.debugIt(16);
-				if (flag4)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "start/stopDel/disc reply", "just in, track=" + track);
 				}
@@ -1517,8 +1437,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int status = mh.getInt(64);
 				int track = mh.getInt(47);
-				bool flag5 = debug.debugIt(16);
-				if (flag5)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "publishReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1528,8 +1447,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 15:
 			{
 				int track = mh.getInt(47);
-				bool flag6 = debug.debugIt(16);
-				if (flag6)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "topicQueryReply", "just in, track=" + track);
 				}
@@ -1541,8 +1459,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(70);
-				bool flag7 = debug.debugIt(16);
-				if (flag7)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "setClientIdReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1553,8 +1470,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(72);
-				bool flag8 = debug.debugIt(16);
-				if (flag8)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "setPublisherIdReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1565,8 +1481,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int track = mh.getInt(47);
 				int status = mh.getInt(74);
-				bool flag9 = debug.debugIt(16);
-				if (flag9)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "deactivateReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1577,8 +1492,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int subid = mh.getInt(80);
 				int track = mh.getInt(47);
-				bool flag10 = debug.debugIt(16);
-				if (flag10)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "reactivateReply", "just in, for id=" + subid + " and track=" + track);
 				}
@@ -1589,8 +1503,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 25:
 			{
 				int track = mh.getInt(47);
-				bool flag11 = debug.debugIt(16);
-				if (flag11)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "querySubscriptionseply", "just in, track=" + track);
 				}
@@ -1604,8 +1517,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				int status = mh.getInt(88);
 				int track = mh.getInt(47);
-				bool flag12 = debug.debugIt(16);
-				if (flag12)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "releaseReply", "just in, status=" + status + " and track=" + track);
 				}
@@ -1621,8 +1533,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 29:
 			{
 				int subid = mh.getInt(91);
-				bool flag13 = debug.debugIt(16);
-				if (flag13)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "gap control", "just in, id=" + subid);
 				}
@@ -1632,13 +1543,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			case 30:
 			{
 				int subid = -1;
-				bool flag14 = mh.isPresent(95);
-				if (flag14)
+				if (mh.isPresent(95))
 				{
 					subid = mh.getInt(95);
 				}
-				bool flag15 = debug.debugIt(16);
-				if (flag15)
+				if (debug.debugIt(16))
 				{
 					debug.debug(-153415734321212L, "silence control", "just in, id=" + subid);
 				}
@@ -1651,8 +1560,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				throw new IOException(message);
 			}
 		}
-		bool flag16 = debug.debugIt(64);
-		if (flag16)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "handleControl");
 		}
@@ -1663,16 +1571,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void handleFeatureExchange(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "handleFeatureExchange", mh);
 		}
 		// When field 42 is true the broker is asking for our features, and the reply is an empty
 		// table with field 42 false. When it is false the table holds the broker's features, and
 		// storing them ends the exchange.
-		bool flag2 = !mh.getBoolean(42);
-		if (flag2)
+		if (!mh.getBoolean(42))
 		{
 			MessageBodyHandle[] table = mh.getTable(43);
 			for (int i = 0; i < table.Length; i++)
@@ -1691,8 +1597,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageHandle.setTable(43, null);
 			this.send(messageHandle);
 		}
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "handleFeatureExchange");
 		}
@@ -1701,16 +1606,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	private void postTrack(MessageBodyHandle mh, int status)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "postTrack", mh, new Integer(status));
 		}
 		int track = mh.getInt(47);
 		outReqs[track] = status;
 		java.lang.Object.instancehelper_notifyAll(this);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "postTrack");
 		}
@@ -1721,8 +1624,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void newJMSMessage(MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "newJMSMessage", mh);
 		}
@@ -1735,18 +1637,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		if (flag2)
 		{
 			num = (mh.getBoolean(10) ? 1 : 0);
-			bool flag3 = num != 0;
-			if (flag3)
+			if (num != 0)
 			{
 				value = mh.getLong(5);
 				value2 = mh.getLong(6);
 			}
 		}
-		bool flag4 = have_matchspace;
-		if (flag4)
+		if (have_matchspace)
 		{
-			bool flag5 = mh.isPresent(32);
-			if (flag5)
+			if (mh.isPresent(32))
 			{
 				int subid = mh.getInt(32);
 				Integer key = new Integer(subid);
@@ -1760,8 +1659,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				{
 					// A targeted message from a publisher that getCatchup reports true for is
 					// treated as a protocol failure, not delivered.
-					bool catchup = subscriptionInfo.getCatchup(value);
-					if (catchup)
+					if (subscriptionInfo.getCatchup(value))
 					{
 						string message = ExceptionBuilder.buildReasonString(-2055181549, new object[]
 						{
@@ -1788,8 +1686,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageImpl2.targetted = false;
 			this.newMessageForClient(null, messageImpl2);
 		}
-		bool flag7 = debug.debugIt(64);
-		if (flag7)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "newJMSMessage");
 		}
@@ -1802,15 +1699,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual void newMessageForClient(SubscriptionInfo si, MessageImpl mi)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "newMessageForClient1", si, mi);
 		}
 		mi.subInfo = si;
 		dispatcher.enqueue(mi);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "newMessageForClient");
 		}
@@ -1836,11 +1731,9 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	{
 		// A subscribe reply for a non-mode-1 subscription must carry the start-stamp table, or the
 		// subscription cannot be tracked.
-		bool flag = !mdh.isPresent(56);
-		if (flag)
+		if (!mdh.isPresent(56))
 		{
-			bool flag2 = debug.debugIt(2);
-			if (flag2)
+			if (debug.debugIt(2))
 			{
 				debug.debug(2L, "extractTmins", " no data present, return with nothing");
 			}
@@ -1857,8 +1750,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			long stamp = table[num].getLong(1);
 			si.Tmin.set(new Long(pid), stamp);
 		}
-		bool flag3 = si.subMode == 4;
-		if (flag3)
+		if (si.subMode == 4)
 		{
 			si.reconnId = mdh.getString(55);
 		}
@@ -1879,8 +1771,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageImpl.gsPub = l1;
 		messageImpl.gsTic = l2;
 		this.newMessageForClient(si, messageImpl);
-		bool flag = debug.debugIt(64);
-		if (flag)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "signalSilence");
 		}
@@ -1895,8 +1786,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		int num = (b ? 1 : 0);
 		// A negative id is an error code. Nothing is recorded, and postTrack still hands the code
 		// to the waiting caller.
-		bool flag = i1 < 0;
-		if (flag)
+		if (i1 < 0)
 		{
 			return;
 		}
@@ -1904,8 +1794,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		subscriptionInfo.subid = i1;
 		// Mode 1 subscriptions carry no per-publisher start stamps, so Tmin is only filled for the
 		// other modes.
-		bool flag2 = subscriptionInfo.subMode != 1;
-		if (flag2)
+		if (subscriptionInfo.subMode != 1)
 		{
 			if (num != 0)
 			{
@@ -1916,18 +1805,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				initTminFromSubReply(subscriptionInfo, mdh);
 			}
 		}
-		bool flag3 = debug.debugIt(16);
-		if (flag3)
+		if (debug.debugIt(16))
 		{
 			debug.debug(-153415734321212L, new StringBuffer().append("completeSubscribe: id=").append(i1).append(",,reconnId=").append(subscriptionInfo.reconnId).toString());
 		}
-		bool flag4 = subscriptionInfo.subMode == 4;
-		if (flag4)
+		if (subscriptionInfo.subMode == 4)
 		{
 			// A fresh durable subscription takes its delivered clock from the reply. A reactivated
 			// one keeps the clock copied from its checkpoint.
-			bool flag5 = num == 0;
-			if (flag5)
+			if (num == 0)
 			{
 				MessageBodyHandle[] table = mdh.getTable(57);
 				for (int num2 = 0; num2 < table.Length; num2++)
@@ -1972,18 +1858,15 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void signalCatchupComplete(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "signalCatchupComplete", new Integer(i));
 		}
 		Integer key = new Integer(i);
 		SubscriptionInfo subscriptionInfo = (SubscriptionInfo)allSubs.get(key);
-		bool flag2 = subscriptionInfo == null;
-		if (flag2)
+		if (subscriptionInfo == null)
 		{
-			bool flag3 = debug.debugIt(2);
-			if (flag3)
+			if (debug.debugIt(2))
 			{
 				debug.debug(2L, "signalCatchupComplete", "attempted catchup on UNKNOWN subscriber subid=" + i);
 			}
@@ -1995,14 +1878,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				long pid = table[num].getLong(0);
 				subscriptionInfo.changeCatchup(new Long(pid), true);
-				bool flag4 = debug.debugIt(16);
-				if (flag4)
+				if (debug.debugIt(16))
 				{
 					debug.debug(16L, "signalCatchupComplete", "catchup state now complete for pub=" + pid);
 				}
 			}
-			bool flag5 = debug.debugIt(64);
-			if (flag5)
+			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "signalCatchupComplete");
 			}
@@ -2014,8 +1895,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void signalGap(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt(2);
-		if (flag)
+		if (debug.debugIt(2))
 		{
 			debug.debug(2L, "signalGap", new Integer(i));
 		}
@@ -2028,8 +1908,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			long tic = mh.getLong(94);
 			// A gap for an unknown subid is ignored. A gap reported while getCatchup is true for
 			// that publisher raises an IOException.
-			bool catchup = subscriptionInfo.getCatchup(pub);
-			if (catchup)
+			if (subscriptionInfo.getCatchup(pub))
 			{
 				string message = ExceptionBuilder.buildReasonString(1329450079, new object[]
 				{
@@ -2045,8 +1924,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageImpl.gsPub = pub;
 			messageImpl.gsTic = tic;
 			this.newMessageForClient(subscriptionInfo, messageImpl);
-			bool flag3 = debug.debugIt(2);
-			if (flag3)
+			if (debug.debugIt(2))
 			{
 				debug.debug(2L, "signalGap");
 			}
@@ -2058,23 +1936,20 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void signalSilence(MessageHandle mh, int i)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "signalSilence", new Integer(i));
 		}
 		long pub = mh.getLong(96);
 		// A negative id (field 95 absent) applies the silence to every durable subscription that
 		// getCatchup reports true for this publisher, as untargeted dummies.
-		bool flag2 = i < 0;
-		if (flag2)
+		if (i < 0)
 		{
 			Enumeration enumeration = allDurableSubs.elements();
 			while (enumeration.hasMoreElements())
 			{
 				SubscriptionInfo subscriptionInfo = (SubscriptionInfo)enumeration.nextElement();
-				bool catchup = subscriptionInfo.getCatchup(pub);
-				if (catchup)
+				if (subscriptionInfo.getCatchup(pub))
 				{
 					long tic = mh.getLong(98);
 					this.signalSilence(subscriptionInfo, pub, tic, false);
@@ -2090,8 +1965,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			{
 				// A targeted silence is refused with an IOException when getCatchup is true for
 				// this publisher, and that ends the reader loop.
-				bool catchup2 = si.getCatchup(pub);
-				if (catchup2)
+				if (si.getCatchup(pub))
 				{
 					string message = ExceptionBuilder.buildReasonString(-1572478949, new object[]
 					{
@@ -2111,8 +1985,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	private void extractQueryResults(MessageDataHandle mdh, int track)
 	{
 		string[] array;
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "extractQueryResults");
 		}
@@ -2129,8 +2002,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			num++;
 		}
 		responseHolders[track] = array;
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "extractQueryResults");
 		}
@@ -2138,8 +2010,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual void featureExchangeComplete()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(32L, "featureExchangeComplete");
 		}
@@ -2150,8 +2021,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			setInFeatureExchange(false);
 			java.lang.Object.instancehelper_notifyAll(features);
 		}
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(64L, "featureExchangeComplete");
 		}
@@ -2162,8 +2032,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	private ByteSequence getPropagationMessages(Schema[] schemata)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "getPropagationMessages", schemata);
 		}
@@ -2174,8 +2043,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		while (byteSequence != null)
 		{
 			byte[] frame = this.security.framePropagationMessage(byteSequence.frame);
-			bool flag2 = byteSequence2 == null;
-			if (flag2)
+			if (byteSequence2 == null)
 			{
 				byteSequence2 = new ByteSequence(frame, 0, frame.Length);
 			}
@@ -2185,8 +2053,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			byteSequence = byteSequence.next;
 		}
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "getPropagationMessages", byteSequence2);
 		}
@@ -2206,8 +2073,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(string str1, string str2, int i)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "unsubscribe-DMS", new StringBuffer().append(str1).append(" ").append(i).toString());
 		}
@@ -2243,24 +2109,20 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageHandle.setString(62, str1);
 		send(messageHandle);
 		int num2 = waitFor(trackingNumber);
-		bool flag3 = num2 == -1;
-		if (flag3)
+		if (num2 == -1)
 		{
 			int num3 = -20;
 			string message2 = ExceptionBuilder.buildReasonString(-468882815, null);
 			throw new MinimalIOException(num3, message2);
 		}
-		bool flag4 = str2 != null;
-		if (flag4)
+		if (str2 != null)
 		{
 			SubscriptionInfo subscriptionInfo = (SubscriptionInfo)allDurableSubs.get(str2);
-			bool flag5 = subscriptionInfo != null;
-			if (flag5)
+			if (subscriptionInfo != null)
 			{
 				this.removeSubscription(subscriptionInfo);
 			}
-			bool flag6 = debug.debugIt(64);
-			if (flag6)
+			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "unsubscribe-DMS");
 			}
@@ -2273,8 +2135,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	public virtual void release(string str, VectorClock vc, bool b)
 	{
 		int num = (b ? 1 : 0);
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "release-I", str, vc.toString());
 		}
@@ -2303,8 +2164,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// For an unacknowledged release no tracking slot is taken and -1 is passed as the tracking
 		// value. The call returns without waiting.
 		int num3 = -1;
-		bool flag3 = num != 0;
-		if (flag3)
+		if (num != 0)
 		{
 			num3 = this.getTrackingNumber();
 		}
@@ -2324,19 +2184,16 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		messageHandle.setTable(87, array);
 		this.send(messageHandle);
-		bool flag4 = num != 0;
-		if (flag4)
+		if (num != 0)
 		{
 			int num5 = this.waitFor(num3);
-			bool flag5 = num5 == -1;
-			if (flag5)
+			if (num5 == -1)
 			{
 				string message2 = ExceptionBuilder.buildReasonString(1616081624, null);
 				throw new IOException(message2);
 			}
 		}
-		bool flag6 = debug.debugIt(64);
-		if (flag6)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "release-I");
 		}
@@ -2382,15 +2239,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	internal static MessageHandle newNormalMessage(string str, int i1, string str2, int i2)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "normalMessage", str, new Integer(i1), str2, new Integer(i2));
 		}
 		MessageHandle messageHandle = ConnectorImpl.newMessage(1, str, 4);
 		// A null name or a zero value selects the absent variant of the corresponding field.
-		bool flag2 = str2 == null;
-		if (flag2)
+		if (str2 == null)
 		{
 			messageHandle.setChoice(150, 0);
 		}
@@ -2398,8 +2253,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			messageHandle.setString(12, str2);
 		}
-		bool flag3 = i2 == 0;
-		if (flag3)
+		if (i2 == 0)
 		{
 			messageHandle.setChoice(151, 0);
 		}
@@ -2409,8 +2263,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		messageHandle.setChoice(152, i1);
 		messageHandle.setLong(11, 0L);
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "normalMessage", messageHandle);
 		}
@@ -2419,13 +2272,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual global::java.lang.Exception getException()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "getException");
 		}
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "getException", lastException);
 		}
@@ -2437,14 +2288,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual Topic createTemporaryTopic(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "createTemporaryTopic");
 		}
 		TopicImpl topicImpl = new TopicImpl(createTemporaryTopicString(str), true);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "createTemporaryTopic", topicImpl);
 		}
@@ -2463,19 +2312,16 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			// Non-temporary topics share one cached instance. If a different instance is cached,
 			// its properties are copied into ti.
 			TopicImpl topicImpl = (TopicImpl)topicCache.get(ti.fullName);
-			bool flag2 = topicImpl == null;
-			if (flag2)
+			if (topicImpl == null)
 			{
 				topicCache.put(ti.fullName, ti);
 				topicImpl = ti;
 			}
-			bool flag3 = !topicImpl.propertiesSet;
-			if (flag3)
+			if (!topicImpl.propertiesSet)
 			{
 				requestProperties(topicImpl.fullName);
 			}
-			bool flag4 = topicImpl != ti;
-			if (flag4)
+			if (topicImpl != ti)
 			{
 				ti.setProperties(topicImpl);
 			}
@@ -2487,16 +2333,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void startDelivery()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "startDelivery");
 		}
 		int trackingNumber = getTrackingNumber();
 		send(newControlMessage(5, trackingNumber));
 		waitFor(trackingNumber);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "startDelivery");
 		}
@@ -2507,16 +2351,14 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void stopDelivery()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "stopDelivery");
 		}
 		int trackingNumber = getTrackingNumber();
 		send(newControlMessage(7, trackingNumber));
 		waitFor(trackingNumber);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "stopDelivery");
 		}
@@ -2546,8 +2388,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(int i)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "unsubscribe", new Integer(i));
 		}
@@ -2559,13 +2400,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		waitFor(trackingNumber);
 		// Local state is cleaned up only after the broker has answered the unsubscribe.
 		SubscriptionInfo subscriptionInfo = this.allSubs.containsKey(new Integer(i)) ? ((SubscriptionInfo)this.allSubs.get(new Integer(i))) : null;
-		bool flag2 = subscriptionInfo != null;
-		if (flag2)
+		if (subscriptionInfo != null)
 		{
 			removeSubscription(subscriptionInfo);
 		}
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "unsubscribe");
 		}
@@ -2575,15 +2414,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	public virtual void close(bool b)
 	{
 		int num = (b ? 1 : 0);
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "close", new Boolean(num != 0));
 		}
 		// A null reader means the connection is already closed or has failed, so a second close
 		// does nothing.
-		bool flag2 = rdr == null;
-		if (flag2)
+		if (rdr == null)
 		{
 			return;
 		}
@@ -2591,22 +2428,19 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		{
 			// With b false an orderly disconnect request is sent and acknowledged first. With b
 			// true the socket is torn down at once.
-			bool flag3 = num == 0;
-			if (flag3)
+			if (num == 0)
 			{
 				int trackingNumber = getTrackingNumber();
 				send(newControlMessage(9, trackingNumber));
 				waitFor(trackingNumber);
 			}
 			rdr = null;
-			bool flag4 = dispatcher != null;
-			if (flag4)
+			if (dispatcher != null)
 			{
 				dispatcher.shutdown();
 			}
 			shutdown();
-			bool flag5 = lThread != null;
-			if (flag5)
+			if (lThread != null)
 			{
 				lThread.stop();
 			}
@@ -2619,8 +2453,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		active = false;
 		java.lang.Object.instancehelper_notifyAll(this);
-		bool flag6 = debug.debugIt(64);
-		if (flag6)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "close");
 		}
@@ -2628,8 +2461,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual void run()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "run");
 		}
@@ -2654,8 +2486,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			setException(e);
 		}
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "run");
 		}
@@ -2663,13 +2494,11 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	protected internal virtual bool isActive()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "isActive");
 		}
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "isActive", new Boolean(active));
 		}
@@ -2681,28 +2510,24 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void deliverUntargeted(SubscriptionInfo si, MessageHandle mh)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "deliverUntargeted", si.topic, mh);
 		}
 		MessageImpl messageImpl = constructMessageImpl(mh);
 		bool flag2 = si != null;
 		Assert.condition(flag2);
-		bool flag3 = debug.debugIt(16);
-		if (flag3)
+		if (debug.debugIt(16))
 		{
 			debug.debug(-153415734321212L, "deliverUntargeted:subInfo!=null");
 		}
 		// A message is withheld only when field 10 is true and getCatchup reports false for its
 		// publisher. Every other message is delivered untargeted.
 		int deliver = 1;
-		bool flag4 = mh.isPresent(10);
-		if (flag4)
+		if (mh.isPresent(10))
 		{
 			int num = mh.getBoolean(10) ? 1 : 0;
-			bool flag5 = num != 0;
-			if (flag5)
+			if (num != 0)
 			{
 				long pub = mh.getLong(5);
 				bool catchup = si.getCatchup(pub);
@@ -2714,22 +2539,19 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		if (deliver != 0)
 		{
-			bool flag6 = debug.debugIt(16);
-			if (flag6)
+			if (debug.debugIt(16))
 			{
 				debug.debug(-153415734321212L, "deliverUntargeted: in if (deliver)");
 			}
 			messageImpl.subInfo = si;
 			messageImpl.targetted = false;
-			bool flag7 = debug.debugIt(16);
-			if (flag7)
+			if (debug.debugIt(16))
 			{
 				debug.debug(-153415734321212L, "deliverUntargeted: before newMessageForClient");
 			}
 			newMessageForClient(si, messageImpl);
 		}
-		bool flag8 = debug.debugIt(64);
-		if (flag8)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "deliverUntargeted");
 		}
@@ -2740,23 +2562,20 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void send(Message m)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "sendMessage", m);
 		}
 		MessageImpl messageImpl = (MessageImpl)m;
 		messageImpl.prepareToSend(this);
 		messageImpl.setPersistent(false);
-		bool flag2 = !messageImpl.getPersistent();
-		if (flag2)
+		if (!messageImpl.getPersistent())
 		{
 			send(messageImpl.cursor);
 		}
 		else
 		{
-			bool flag3 = pre1_2;
-			if (flag3)
+			if (pre1_2)
 			{
 				string message = ExceptionBuilder.buildReasonString(-535566704, new object[]
 				{
@@ -2768,14 +2587,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			messageImpl.cursor.setInt(13, trackingNumber);
 			send(messageImpl.cursor);
 			int num = waitFor(trackingNumber);
-			bool flag4 = num == 101;
-			if (flag4)
+			if (num == 101)
 			{
 				string message2 = ExceptionBuilder.buildReasonString(877951616, null);
 				throw new IOException(message2);
 			}
-			bool flag5 = num == 102;
-			if (flag5)
+			if (num == 102)
 			{
 				string message3 = ExceptionBuilder.buildReasonString(-535566704, new object[]
 				{
@@ -2783,15 +2600,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				});
 				throw new IOException(message3);
 			}
-			bool flag6 = num != 100;
-			if (flag6)
+			if (num != 100)
 			{
 				string message4 = ExceptionBuilder.buildReasonString(-175032159, null);
 				throw new IOException(message4);
 			}
 		}
-		bool flag7 = debug.debugIt(64);
-		if (flag7)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "sendMessage");
 		}
@@ -2799,20 +2614,17 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 
 	public virtual string hostandportString()
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "hostandportString");
 		}
 		// Built once and cached, as remote address, remote port and local port separated by
 		// colons.
-		bool flag2 = happy == null;
-		if (flag2)
+		if (happy == null)
 		{
 			happy = new StringBuffer().append(socket.getInetAddress().toString()).append(':').append(socket.getPort()).append(':').append(socket.getLocalPort()).toString();
 		}
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "hostandportString", happy);
 		}
@@ -2829,8 +2641,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void setClientId(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "setClientId", str);
 		}
@@ -2862,8 +2673,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		send(messageHandle);
 		int num2 = waitFor(trackingNumber);
 		// A status of 0 means success. Only then is the local id updated.
-		bool flag3 = num2 == 0;
-		if (flag3)
+		if (num2 == 0)
 		{
 			clientId = str;
 		}
@@ -2901,8 +2711,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag4 = debug.debugIt(64);
-		if (flag4)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "setClientId");
 		}
@@ -2918,8 +2727,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void setPublisherId(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "setPublisherId", str);
 		}
@@ -2952,8 +2760,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageHandle.setString(71, str);
 		send(messageHandle);
 		int num2 = waitFor(trackingNumber);
-		bool flag3 = num2 == 0;
-		if (flag3)
+		if (num2 == 0)
 		{
 			publisherId = str;
 		}
@@ -2969,8 +2776,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 				case -23:
 				{
-					bool flag4 = debug.debugIt(2);
-					if (flag4)
+					if (debug.debugIt(2))
 					{
 						debug.debug(-175584356845707L, "Attempting to set a duplicate publisher id");
 					}
@@ -2996,8 +2802,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				}
 			}
 		}
-		bool flag5 = debug.debugIt(64);
-		if (flag5)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "setPublisherId");
 		}
@@ -3008,8 +2813,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual string newSubscription(Topic t, string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "newSubscription-1", "pre-id");
 		}
@@ -3070,8 +2874,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void reactivate(string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "reactivate", str);
 		}
@@ -3107,8 +2910,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void deactivate(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "deactivate", str);
 		}
@@ -3139,21 +2941,18 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		messageHandle.setString(73, str);
 		send(messageHandle);
 		int num2 = waitFor(trackingNumber);
-		bool flag3 = num2 == -1;
-		if (flag3)
+		if (num2 == -1)
 		{
 			int num3 = -20;
 			string message2 = ExceptionBuilder.buildReasonString(-468882815, null);
 			throw new MinimalIOException(num3, message2);
 		}
 		SubscriptionInfo subscriptionInfo = (SubscriptionInfo)allDurableSubs.get(str);
-		bool flag4 = subscriptionInfo != null;
-		if (flag4)
+		if (subscriptionInfo != null)
 		{
 			removeSubscription(subscriptionInfo);
 		}
-		bool flag5 = debug.debugIt(64);
-		if (flag5)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "deactivate");
 		}
@@ -3164,14 +2963,12 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void unsubscribe(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "unsubscribe", str);
 		}
 		this.unsubscribe(str, str, 0);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "unsubscribe");
 		}
@@ -3182,8 +2979,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual string[] querySubscriptions(Topic t, string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "querySubscriptions", t, str);
 		}
@@ -3225,15 +3021,13 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual void release(string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "release", str);
 		}
 		CheckpointImpl checkpointImpl = (CheckpointImpl)c;
 		this.release(str, checkpointImpl.vc, false);
-		bool flag2 = debug.debugIt(64);
-		if (flag2)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "release");
 		}
@@ -3244,8 +3038,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual Checkpoint checkpoint(com.ibm.disthub2.client.Event e, string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "checkpoint-full", str);
 		}
@@ -3272,8 +3065,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			throw new MinimalIOException(num, message);
 		}
 		SubscriptionInfo subscriptionInfo = (SubscriptionInfo)allDurableSubs.get(str);
-		bool flag3 = subscriptionInfo == null;
-		if (flag3)
+		if (subscriptionInfo == null)
 		{
 			string message2 = ExceptionBuilder.buildReasonString(-468882815, null);
 			throw new IOException(message2);
@@ -3284,12 +3076,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		// snapshot.
 		lock (subscriptionInfo)
 		{
-			bool flag4 = e != null;
-			if (flag4)
+			if (e != null)
 			{
 				MessageImpl messageImpl = (MessageImpl)e;
-				bool flag5 = messageImpl != subscriptionInfo.latest;
-				if (flag5)
+				if (messageImpl != subscriptionInfo.latest)
 				{
 					string message3 = ExceptionBuilder.buildReasonString(317394304, null);
 					throw new IOException(message3);
@@ -3297,8 +3087,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 			result = new CheckpointImpl(subscriptionInfo.topic, subscriptionInfo.selector, subscriptionInfo.Delivered.clonep());
 		}
-		bool flag6 = debug.debugIt(64);
-		if (flag6)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "checkpoint-full");
 		}
@@ -3310,8 +3099,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	public virtual global::com.ibm.disthub2.client.Checkpoint.Increment checkpoint(com.ibm.disthub2.client.Event e, string str, Checkpoint c)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(-165922073994779L, "checkpoint-incr", str);
 		}
@@ -3338,8 +3126,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			throw new MinimalIOException(num, message);
 		}
 		SubscriptionInfo subscriptionInfo = (SubscriptionInfo)allDurableSubs.get(str);
-		bool flag3 = subscriptionInfo == null;
-		if (flag3)
+		if (subscriptionInfo == null)
 		{
 			string message2 = ExceptionBuilder.buildReasonString(-468882815, null);
 			throw new IOException(message2);
@@ -3348,12 +3135,10 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		VectorClock increment;
 		lock (subscriptionInfo)
 		{
-			bool flag4 = e != null;
-			if (flag4)
+			if (e != null)
 			{
 				MessageImpl messageImpl = (MessageImpl)e;
-				bool flag5 = messageImpl != subscriptionInfo.latest;
-				if (flag5)
+				if (messageImpl != subscriptionInfo.latest)
 				{
 					string message3 = ExceptionBuilder.buildReasonString(317394304, null);
 					throw new IOException(message3);
@@ -3364,8 +3149,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			increment = subscriptionInfo.Delivered.getIncrementFromOld(checkpointImpl.vc);
 		}
 		CheckpointImpl.IncrementImpl result = new CheckpointImpl.IncrementImpl(increment);
-		bool flag6 = debug.debugIt(64);
-		if (flag6)
+		if (debug.debugIt(64))
 		{
 			debug.debug(-142394261359015L, "checkpoint-incr");
 		}
@@ -3396,8 +3180,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				// maxWindowSize. For example, with rwr=100, rwfm=90, i=30 and maxWindowSize=40,
 				// num=20, 20*2>=40 holds, so a grant of 20 starting at 101 is sent and rwr becomes
 				// 120.
-				bool flag2 = this.rwfm + i < this.rwr;
-				if (flag2)
+				if (this.rwfm + i < this.rwr)
 				{
 					Assert.failure(new StringBuffer().append("regression on receive window from ").append(this.rwr).append(" to ").append(this.rwfm + i).toString());
 				}
@@ -3406,8 +3189,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 				{
 					long num = this.rwfm + i - this.rwr;
 					// With maxWindowSize at 0 or below, no window update is ever sent.
-					bool flag4 = maxWindowSize > 0L && num * 2L >= maxWindowSize;
-					if (flag4)
+					if (maxWindowSize > 0L && num * 2L >= maxWindowSize)
 					{
 						MessageHandle messageHandle = ConnectorImpl.newControlMessage(31, 0);
 						messageHandle.setLong(99, this.rwr + 1L);
@@ -3438,8 +3220,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 	})]
 	protected internal virtual void waitForFeatureExchange(string str)
 	{
-		bool flag = debug.debugIt(32);
-		if (flag)
+		if (debug.debugIt(32))
 		{
 			debug.debug(32L, "waitForFeatureExchange");
 		}
@@ -3459,8 +3240,7 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 			}
 		}
 		checkException();
-		bool flag3 = debug.debugIt(64);
-		if (flag3)
+		if (debug.debugIt(64))
 		{
 			debug.debug(64L, "waitForFeatureExchange");
 		}

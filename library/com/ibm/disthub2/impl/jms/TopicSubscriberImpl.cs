@@ -63,8 +63,7 @@ namespace com.ibm.disthub2.impl.jms
 			int num = noLocal ? 1 : 0;
 			this.subId = -1;
 			this.appName = null;
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "TopicSubscriberImpl", topic, selector, new java.lang.Boolean(((num != 0) ? 1 : 0) != 0), jmsSession);
 			}
@@ -74,8 +73,7 @@ namespace com.ibm.disthub2.impl.jms
 			int schemaType = topic.schemaType;
 			// Schema type 2 is refused outright as an invalid destination before any connection
 			// work is done.
-			bool flag2 = schemaType == 2;
-			if (flag2)
+			if (schemaType == 2)
 			{
 				string arg_9F_0 = topic.toString();
 				throw new javax.jms.InvalidDestinationException(arg_9F_0);
@@ -83,8 +81,7 @@ namespace com.ibm.disthub2.impl.jms
 			ConnectionImpl connection;
 			// A subscriber cannot exist without a session, because the connection that registers
 			// the subscription comes from it.
-			bool flag3 = jmsSession != null;
-			if (flag3)
+			if (jmsSession != null)
 			{
 				connection = jmsSession.getConnection();
 			}
@@ -106,8 +103,7 @@ namespace com.ibm.disthub2.impl.jms
 			this.subInfo.appName = appName;
 			// Multicast is only enabled for mode 2, even when the topic allows it; other modes
 			// keep the defaults.
-			bool flag6 = topic.getMulticastEnabled() && subMode == 2;
-			if (flag6)
+			if (topic.getMulticastEnabled() && subMode == 2)
 			{
 				this.subInfo.multicastEnabled = true;
 				this.subInfo.multicastReliable = topic.getReliableMulticast();
@@ -123,27 +119,23 @@ namespace com.ibm.disthub2.impl.jms
 				// Known broker error codes map to specific JMS exceptions; any other failure,
 				// including a plain IOException, becomes a generic JMSException with the original
 				// message.
-				bool flag7 = ex5 is MinimalIOException;
-				if (flag7)
+				if (ex5 is MinimalIOException)
 				{
 					int errorCode = ((MinimalIOException)ex5).getErrorCode();
 					// Error -15 means the topic was rejected.
-					bool flag8 = errorCode == -15;
-					if (flag8)
+					if (errorCode == -15)
 					{
 						string arg_3ED_0 = ex5.toString();
 						throw new javax.jms.InvalidDestinationException(arg_3ED_0);
 					}
 					// Error -16 means the selector was rejected.
-					bool flag9 = errorCode == -16;
-					if (flag9)
+					if (errorCode == -16)
 					{
 						string arg_420_0 = ex5.toString();
 						throw new javax.jms.InvalidSelectorException(arg_420_0);
 					}
 					// Errors -7 and -18 both surface as a security failure.
-					bool flag10 = errorCode == -7 || errorCode == -18;
-					if (flag10)
+					if (errorCode == -7 || errorCode == -18)
 					{
 						string arg_453_0 = ex5.toString();
 						throw new javax.jms.JMSSecurityException(arg_453_0);
@@ -152,8 +144,7 @@ namespace com.ibm.disthub2.impl.jms
 				string arg_457_0 = ex5.getMessage();
 				throw new javax.jms.JMSException(arg_457_0);
 			}
-			bool flag11 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag11)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "TopicSubscriberImpl");
 			}
@@ -169,17 +160,14 @@ namespace com.ibm.disthub2.impl.jms
 		public override void close(Exception e, bool b)
 		{
 			int num = b ? 1 : 0;
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "close", e, new java.lang.Boolean(((num != 0) ? 1 : 0) != 0));
 			}
 			// Closing twice is a no-op apart from the trace call.
-			bool flag2 = this.isClosed();
-			if (flag2)
+			if (this.isClosed())
 			{
-				bool flag3 = TopicSubscriberImpl.debug.debugIt(64);
-				if (flag3)
+				if (TopicSubscriberImpl.debug.debugIt(64))
 				{
 					TopicSubscriberImpl.debug.debug(-142394261359015L, "close");
 				}
@@ -188,8 +176,7 @@ namespace com.ibm.disthub2.impl.jms
 			{
 				// Each subscriber on a temporary topic holds one use, so it is given back here
 				// before anything else.
-				bool flag4 = this.topic != null && this.topic is TemporaryTopicImpl;
-				if (flag4)
+				if (this.topic != null && this.topic is TemporaryTopicImpl)
 				{
 					((TemporaryTopicImpl)this.topic).decUse();
 				}
@@ -199,15 +186,13 @@ namespace com.ibm.disthub2.impl.jms
 				{
 					topicSessionImpl.closed(this);
 					ConnectionImpl connection = topicSessionImpl.getConnection();
-					bool flag6 = connection.isActive();
-					if (flag6)
+					if (connection.isActive())
 					{
 						try
 						{
 							// A durable subscription is acknowledged and then only deactivated so
 							// it can be reconnected later; a non-durable one is removed entirely.
-							bool isJMSdurable = this.subInfo.isJMSdurable;
-							if (isJMSdurable)
+							if (this.subInfo.isJMSdurable)
 							{
 								this.ackLatest(true);
 								connection.deactivate(this.subInfo.reconnId);
@@ -220,8 +205,7 @@ namespace com.ibm.disthub2.impl.jms
 						catch (System.Exception ex)
 						{
 							Exception ex2 = ByteCodeHelper.MapException<Exception>(ex, ByteCodeHelper.MapFlags.Unused);
-							bool flag7 = ex2 == null;
-							if (flag7)
+							if (ex2 == null)
 							{
 								throw;
 							}
@@ -229,8 +213,7 @@ namespace com.ibm.disthub2.impl.jms
 					}
 					// Runs only when a session exists; without one the base close is skipped.
 					base.close(e, ((num != 0) ? 1 : 0) != 0);
-					bool flag8 = TopicSubscriberImpl.debug.debugIt(64);
-					if (flag8)
+					if (TopicSubscriberImpl.debug.debugIt(64))
 					{
 						TopicSubscriberImpl.debug.debug(-142394261359015L, "close");
 					}
@@ -250,22 +233,18 @@ namespace com.ibm.disthub2.impl.jms
 		protected internal virtual void ackLatest(bool commit)
 		{
 			int num = commit ? 1 : 0;
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "ackLatest", new java.lang.Boolean(((num != 0) ? 1 : 0) != 0));
 			}
 			try
 			{
-				bool isJMSdurable = this.subInfo.isJMSdurable;
-				if (isJMSdurable)
+				if (this.subInfo.isJMSdurable)
 				{
 					MessageImpl messageImpl = (MessageImpl)this.subInfo.latest;
-					bool flag2 = base.parentSession.getAcknowledgeMode() == 1;
-					if (flag2)
+					if (base.parentSession.getAcknowledgeMode() == 1)
 					{
-						bool flag3 = messageImpl != null;
-						if (flag3)
+						if (messageImpl != null)
 						{
 							// The message's vector clock tells the connection how far delivery has
 							// progressed.
@@ -275,8 +254,7 @@ namespace com.ibm.disthub2.impl.jms
 					}
 					else
 					{
-						bool flag4 = base.parentSession.getAcknowledgeMode() == 3 && messageImpl != null;
-						if (flag4)
+						if (base.parentSession.getAcknowledgeMode() == 3 && messageImpl != null)
 						{
 							base.parentSession.getConnection().release(this.subInfo.reconnId, messageImpl.vc, ((num != 0) ? 1 : 0) != 0);
 						}
@@ -292,8 +270,7 @@ namespace com.ibm.disthub2.impl.jms
 				java.io.IOException ex4 = ByteCodeHelper.MapException<java.io.IOException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
 				throw new JMSWrappedException(ex4);
 			}
-			bool flag5 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag5)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "ackLatest");
 			}
@@ -308,8 +285,7 @@ namespace com.ibm.disthub2.impl.jms
 			try
 			{
 				ExceptionListener exceptionListener = base.getSession().getConnection().getExceptionListener();
-				bool flag = exceptionListener != null;
-				if (flag)
+				if (exceptionListener != null)
 				{
 					ExceptionDispatchThread.xThread.enqueue(exceptionListener, new JMSException(ExceptionBuilder.buildReasonString(-1954489557, new object[]
 					{
@@ -318,8 +294,7 @@ namespace com.ibm.disthub2.impl.jms
 				}
 				else
 				{
-					bool flag2 = TopicSubscriberImpl.debug.debugIt(2);
-					if (flag2)
+					if (TopicSubscriberImpl.debug.debugIt(2))
 					{
 						TopicSubscriberImpl.debug.debug(2L, "receive", "unable to deliver Gap notification, no JMS exception listener");
 					}
@@ -344,8 +319,7 @@ namespace com.ibm.disthub2.impl.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool newMessage(MessageImpl mi)
 		{
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "newMessage", mi);
 			}
@@ -370,21 +344,18 @@ namespace com.ibm.disthub2.impl.jms
 				{
 					num = (mi.getPersistent() ? 1 : 0);
 				}
-				bool flag3 = subscriptionInfo.subMode == 1;
-				if (flag3)
+				if (subscriptionInfo.subMode == 1)
 				{
 					result = base.newMessage(mi, true);
 				}
 				else
 				{
-					bool flag4 = subscriptionInfo.subMode == 4;
-					if (flag4)
+					if (subscriptionInfo.subMode == 4)
 					{
 						// Defaults to deliver, so non-persistent messages on a durable
 						// subscription skip ordering entirely.
 						int num2 = 1;
-						bool flag5 = num != 0;
-						if (flag5)
+						if (num != 0)
 						{
 							SubscriptionInfo obj = subscriptionInfo;
 							// The ordering check and clock advance must happen together under the
@@ -393,23 +364,18 @@ namespace com.ibm.disthub2.impl.jms
 							{
 								// Targetted messages bypass the minimum check but still advance
 								// the clocks.
-								bool flag7 = !mi.targetted;
-								if (flag7)
+								if (!mi.targetted)
 								{
 									num2 = (subscriptionInfo.greaterThanTmin(mi) ? 1 : 0);
 								}
-								bool flag8 = num2 != 0;
-								if (flag8)
+								if (num2 != 0)
 								{
 									bool flag9 = subscriptionInfo.advanceDelivered(mi);
-									bool flag10 = !flag9 && !mi.gapMsg;
-									if (flag10)
+									if (!flag9 && !mi.gapMsg)
 									{
-										bool flag11 = !mi.silenceMsg;
-										if (flag11)
+										if (!mi.silenceMsg)
 										{
-											bool flag12 = TopicSubscriberImpl.debug.debugIt(2);
-											if (flag12)
+											if (TopicSubscriberImpl.debug.debugIt(2))
 											{
 												TopicSubscriberImpl.debug.debug(2L, "delivered V msg did not advance Delivered");
 											}
@@ -422,8 +388,7 @@ namespace com.ibm.disthub2.impl.jms
 								}
 							}
 						}
-						bool flag13 = num2 != 0;
-						if (flag13)
+						if (num2 != 0)
 						{
 							result = base.newMessage(mi, false);
 						}
@@ -437,12 +402,10 @@ namespace com.ibm.disthub2.impl.jms
 						int num2;
 						lock (subscriptionInfo)
 						{
-							bool flag15 = num != 0;
-							if (flag15)
+							if (num != 0)
 							{
 								num2 = (subscriptionInfo.greaterThanTmin(mi) ? 1 : 0);
-								bool flag16 = num2 != 0;
-								if (flag16)
+								if (num2 != 0)
 								{
 									subscriptionInfo.advanceTmin(mi);
 								}
@@ -454,8 +417,7 @@ namespace com.ibm.disthub2.impl.jms
 								num2 = ((subscriptionInfo.subMode == 2) ? 1 : 0);
 							}
 						}
-						bool flag17 = num2 != 0;
-						if (flag17)
+						if (num2 != 0)
 						{
 							result = base.newMessage(mi, ((num == 0) ? 1 : 0) != 0);
 						}
@@ -466,8 +428,7 @@ namespace com.ibm.disthub2.impl.jms
 					}
 				}
 			}
-			bool flag18 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag18)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "newMessage");
 			}
@@ -480,13 +441,11 @@ namespace com.ibm.disthub2.impl.jms
 		})]
 		public virtual Topic getTopic()
 		{
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "getTopic");
 			}
-			bool flag2 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag2)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "getTopic", this.topic);
 			}
@@ -499,13 +458,11 @@ namespace com.ibm.disthub2.impl.jms
 		})]
 		public virtual bool getNoLocal()
 		{
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "getNoLocal");
 			}
-			bool flag2 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag2)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "getNoLocal", new java.lang.Boolean(this.noLocalMessages));
 			}
@@ -522,8 +479,7 @@ namespace com.ibm.disthub2.impl.jms
 			"com.ibm.disthub2.impl.jms.JMSWrappedException"})]
 		public override Message receive()
 		{
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "receive");
 			}
@@ -536,27 +492,23 @@ namespace com.ibm.disthub2.impl.jms
 			while (true)
 			{
 				messageImpl = (MessageImpl)base.receive();
-				bool flag2 = messageImpl != null;
-				if (flag2)
+				if (messageImpl != null)
 				{
 					subInfo.latest = messageImpl;
 					subInfo.acked = false;
-					bool gapMsg = messageImpl.gapMsg;
-					if (gapMsg)
+					if (messageImpl.gapMsg)
 					{
 						this.deliverGapToExceptionListener(messageImpl);
 						continue;
 					}
-					bool silenceMsg = messageImpl.silenceMsg;
-					if (silenceMsg)
+					if (messageImpl.silenceMsg)
 					{
 						continue;
 					}
 				}
 				break;
 			}
-			bool flag3 = TopicSubscriberImpl.debug.debugIt(64);
-			if (flag3)
+			if (TopicSubscriberImpl.debug.debugIt(64))
 			{
 				TopicSubscriberImpl.debug.debug(-142394261359015L, "receive");
 			}
@@ -582,14 +534,12 @@ namespace com.ibm.disthub2.impl.jms
 				{
 					subInfo.latest = messageImpl;
 					subInfo.acked = false;
-					bool gapMsg = messageImpl.gapMsg;
-					if (gapMsg)
+					if (messageImpl.gapMsg)
 					{
 						this.deliverGapToExceptionListener(messageImpl);
 						continue;
 					}
-					bool silenceMsg = messageImpl.silenceMsg;
-					if (silenceMsg)
+					if (messageImpl.silenceMsg)
 					{
 						continue;
 					}
@@ -617,14 +567,12 @@ namespace com.ibm.disthub2.impl.jms
 				{
 					subInfo.latest = messageImpl;
 					subInfo.acked = false;
-					bool gapMsg = messageImpl.gapMsg;
-					if (gapMsg)
+					if (messageImpl.gapMsg)
 					{
 						this.deliverGapToExceptionListener(messageImpl);
 						continue;
 					}
-					bool silenceMsg = messageImpl.silenceMsg;
-					if (silenceMsg)
+					if (messageImpl.silenceMsg)
 					{
 						continue;
 					}
@@ -642,8 +590,7 @@ namespace com.ibm.disthub2.impl.jms
 		}), MethodImpl(MethodImplOptions.NoInlining)]
 		internal override void dispatch(MessageImpl mi)
 		{
-			bool flag = TopicSubscriberImpl.debug.debugIt(32);
-			if (flag)
+			if (TopicSubscriberImpl.debug.debugIt(32))
 			{
 				TopicSubscriberImpl.debug.debug(-165922073994779L, "dispatch", mi);
 			}
@@ -653,8 +600,7 @@ namespace com.ibm.disthub2.impl.jms
 			bool flag2 = false;
 			try
 			{
-				bool gapMsg = mi.gapMsg;
-				if (gapMsg)
+				if (mi.gapMsg)
 				{
 					this.deliverGapToExceptionListener(mi);
 				}
@@ -685,19 +631,16 @@ namespace com.ibm.disthub2.impl.jms
 			catch (System.Exception ex2)
 			{
 				Exception ex3 = ByteCodeHelper.MapException<Exception>(ex2, ByteCodeHelper.MapFlags.None);
-				bool flag3 = ex3 == null;
-				if (flag3)
+				if (ex3 == null)
 				{
 					throw;
 				}
 				Exception exception = ex3;
 				SessionImpl session = this.getSession();
-				bool flag4 = session != null;
-				if (flag4)
+				if (session != null)
 				{
 					ConnectionImpl connection = session.getConnection();
-					bool flag5 = connection != null;
-					if (flag5)
+					if (connection != null)
 					{
 						connection.connectionDropped(exception, false);
 					}

@@ -93,8 +93,7 @@ namespace com.ibm.disthub2.impl.matching
 			// NOT NULL paths in SimpleMatcher can still match it.
 			if (!(a is com.ibm.disthub2.impl.matching.selector.BooleanValue))
 				return ;
-			bool tr = ((com.ibm.disthub2.impl.matching.selector.BooleanValue) a).booleanValue();
-			if (tr)
+			if (((com.ibm.disthub2.impl.matching.selector.BooleanValue) a).booleanValue())
 			{
 				if (trueChild != null)
 					trueChild.get(b, c, d);

@@ -26,8 +26,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 			// The unsynchronized check only skips the call; loadMaps is synchronized and checks
 			// the flag again, so tables are built only once.
-			bool flag = !this.loaded;
-			if (flag)
+			if (!this.loaded)
 			{
 				this.loadMaps();
 			}
@@ -76,8 +75,7 @@ namespace com.ibm.disthub2.impl.util
 					global::System.String text2 = (global::System.String)contents[i][1];
 					// A repeated number or a repeated text key rejects the whole bundle, so each
 					// number maps to exactly one text key and back.
-					bool flag2 = this.numMap.get(@long) != null || this.keyMap.get(text) != null;
-					if (flag2)
+					if (this.numMap.get(@long) != null || this.keyMap.get(text) != null)
 					{
 						global::System.String text3 = new global::java.lang.StringBuffer().append("!! Duplicate keys in DisthubBundle: [").append(text).append(",").append(text2).append(",").append(@long).append("]").toString();
 						throw new global::java.lang.RuntimeException(text3);
@@ -143,8 +141,7 @@ namespace com.ibm.disthub2.impl.util
 		})]
 		public override global::java.util.Enumeration getKeys()
 		{
-			bool flag = !this.loaded;
-			if (flag)
+			if (!this.loaded)
 			{
 				this.loadMaps();
 			}
@@ -160,8 +157,7 @@ namespace com.ibm.disthub2.impl.util
 		})]
 		protected override global::System.Object handleGetObject(global::System.String str)
 		{
-			bool flag = !this.loaded;
-			if (flag)
+			if (!this.loaded)
 			{
 				this.loadMaps();
 			}

@@ -28,8 +28,7 @@ namespace com.ibm.disthub2.impl.util
 				this.index++;
 				ListItem listItem = this.@enum.HTab[this.index];
 				ListItem result = listItem;
-				bool flag = listItem != null;
-				if (flag)
+				if (listItem != null)
 				{
 					return result;
 				}
@@ -63,8 +62,7 @@ namespace com.ibm.disthub2.impl.util
 			ListItem listItem = this.@enum.HTab[this.index];
 			ListItem listItem2 = listItem;
 			this.ptr = listItem;
-			bool flag = listItem2 == null;
-			if (flag)
+			if (listItem2 == null)
 			{
 				this.ptr = this.advance(this.ptr);
 			}

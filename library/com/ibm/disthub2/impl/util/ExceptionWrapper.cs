@@ -37,8 +37,7 @@ namespace com.ibm.disthub2.impl.util
 		{
 			global::java.io.StringWriter stringWriter = new global::java.io.StringWriter();
 			global::java.io.PrintWriter printWriter = new global::java.io.PrintWriter(stringWriter);
-			bool flag = this.x != null;
-			if (flag)
+			if (this.x != null)
 			{
 				// The full stack trace is printed, not just the message; a null exception prints
 				// the word null.
@@ -48,8 +47,7 @@ namespace com.ibm.disthub2.impl.util
 			{
 				printWriter.print("null");
 			}
-			bool flag2 = this.sup != null;
-			if (flag2)
+			if (this.sup != null)
 			{
 				// Extra detail goes on its own line after the trace, and only when present.
 				printWriter.println();

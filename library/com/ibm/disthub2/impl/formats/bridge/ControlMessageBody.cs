@@ -31,13 +31,11 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual SingleHopControl getSingleHopControl()
 		{
-			bool flag = ControlMessageBody.debug.debugIt(32);
-			if (flag)
+			if (ControlMessageBody.debug.debugIt(32))
 			{
 				ControlMessageBody.debug.debug(-165922073994779L, "getSingleHopControl");
 			}
-			bool flag2 = ControlMessageBody.debug.debugIt(64);
-			if (flag2)
+			if (ControlMessageBody.debug.debugIt(64))
 			{
 				ControlMessageBody.debug.debug(-142394261359015L, "getSingleHopControl", msg);
 			}

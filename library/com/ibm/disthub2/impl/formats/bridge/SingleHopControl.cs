@@ -75,8 +75,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			// Zero is returned when the cursor's track choice is not 1, meaning no track is
 			// encoded.
 			int track = 0;
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				track = this.topicCompatible.getTrack();
 			}
@@ -84,8 +83,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			{
 				// Choice 161 selects whether a track value is present, and field 47 is read only
 				// in that case.
-				bool flag3 = this.cursor.getChoice(161) == 1;
-				if (flag3)
+				if (this.cursor.getChoice(161) == 1)
 				{
 					track = this.cursor.getInt(47);
 				}
@@ -106,8 +104,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			{
 				SingleHopControl.debug.debug(-165922073994779L, "setTrack", new java.lang.Integer(track));
 			}
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				this.topicCompatible.setTrack(track);
 			}
@@ -115,8 +112,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			{
 				// A track of zero is stored by clearing choice 161 rather than writing 0, so
 				// getTrack then yields 0 through its default.
-				bool flag3 = track == 0;
-				if (flag3)
+				if (track == 0)
 				{
 					this.cursor.setChoice(161, 0);
 				}
@@ -142,8 +138,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 			// The body is built lazily on first access. Only the cursor-backed form can reach
 			// here, because the wrapping constructors always set the body.
-			bool flag2 = this.body == null;
-			if (flag2)
+			if (this.body == null)
 			{
 				com.ibm.disthub2.impl.util.Assert.condition(this.topicCompatible == null);
 				this.body = ControlMessageBody.construct(this.cursor.getChoice(162), this.cursor, this);
@@ -190,8 +185,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			// The cursor-backed form has no message id, so -1 is always returned unless a
 			// NormalMessage is wrapped.
 			long mid = -1;
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				mid = this.topicCompatible.getMid();
 			}
@@ -213,8 +207,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 			}
 			// Without a wrapped NormalMessage the mid is silently dropped, and getMid keeps
 			// returning -1.
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				this.topicCompatible.setMid(mid);
 			}
@@ -234,8 +227,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 				SingleHopControl.debug.debug(-165922073994779L, "getType");
 			}
 			int result;
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				result = this.topicCompatible.getType();
 			}
@@ -260,8 +252,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 				SingleHopControl.debug.debug(-165922073994779L, "getJgram");
 			}
 			System.Object result;
-			bool flag2 = this.topicCompatible != null;
-			if (flag2)
+			if (this.topicCompatible != null)
 			{
 				result = this.topicCompatible.getJgram();
 			}
