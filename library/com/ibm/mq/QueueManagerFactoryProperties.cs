@@ -221,8 +221,7 @@ namespace com.ibm.mq
 			buffer.append("properties: " + java.lang.String.valueOf(properties) + "\n");
 			// The mgr reference is not included in this output.
 			buffer.append("conMgr    : " + java.lang.String.valueOf(conMgr));
-			string result = buffer.toString();
-			return result;
+			return buffer.toString();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -229,8 +229,7 @@ namespace com.ibm.mq
 				string info = "hashCode not yet designed";
 				throw new java.lang.AssertionError(info);
 			}
-			int num = -1;
-			return num;
+			return -1;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,8 +25,7 @@ namespace com.ibm.mq
 		{
 			try
 			{
-				java.lang.Integer integer = java.lang.Integer.getInteger("com.ibm.mq.jdbc.XATransactionTimeoutPeriod");
-				return integer;
+				return java.lang.Integer.getInteger("com.ibm.mq.jdbc.XATransactionTimeoutPeriod");
 			}
 			catch (AccessControlException)
 			{

@@ -103,8 +103,7 @@ public class MQCXP : AbstractMqiStructure
     [MethodImpl(MethodImplOptions.NoInlining)]
     private static int getFieldSizeV4(JmqiEnvironment env, int ptrSize) {
         // Version 4 adds no fields, so its size equals version 3's 156 bytes.
-        int num = getFieldSizeV3(env, ptrSize);
-        return num;
+        return getFieldSizeV3(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -244,8 +243,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int getSizeV3(JmqiEnvironment env, int ptrSize) {
-        int fieldSizeV = getFieldSizeV3(env, ptrSize);
-        return fieldSizeV;
+        return getFieldSizeV3(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -255,8 +253,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int getSizeV4(JmqiEnvironment env, int ptrSize) {
-        int fieldSizeV = getFieldSizeV4(env, ptrSize);
-        return fieldSizeV;
+        return getFieldSizeV4(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -266,8 +263,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int getSizeV5(JmqiEnvironment env, int ptrSize) {
-        int fieldSizeV = getFieldSizeV5(env, ptrSize);
-        return fieldSizeV;
+        return getFieldSizeV5(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -292,8 +288,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int getSizeV7(JmqiEnvironment env, int ptrSize) {
-        int fieldSizeV = getFieldSizeV7(env, ptrSize);
-        return fieldSizeV;
+        return getFieldSizeV7(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -303,8 +298,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static int getSizeV8(JmqiEnvironment env, int ptrSize) {
-        int fieldSizeV = getFieldSizeV8(env, ptrSize);
-        return fieldSizeV;
+        return getFieldSizeV8(env, ptrSize);
     }
 
     [LineNumberTable(new byte[] {
@@ -1193,8 +1187,7 @@ public class MQCXP : AbstractMqiStructure
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp) {
-        int size = getSize(env, version, ptrSize);
-        return size;
+        return getSize(env, version, ptrSize);
     }
 
     [LineNumberTable(new byte[] {

@@ -79,8 +79,7 @@ namespace com.ibm.mq.jmqi
 		  {
 		    case MQConstants.MQBMHO_VERSION_1:
 		    {
-		      int g = getSizeV1(sizeofNativePointer);
-		      return g;
+		      return getSizeV1(sizeofNativePointer);
 		    }
 		    default:
 		    {
@@ -161,8 +160,7 @@ namespace com.ibm.mq.jmqi
 		{
 		  // This throws when the version has been set to anything other than version 1, so callers
 		  // sizing a buffer find out before writing.
-		  int size = getSize(env, this.Bmho_version, ptrSize);
-		  return size;
+		  return getSize(env, this.Bmho_version, ptrSize);
 		}
 		/// <summary>
 		/// Write the structure into the given buffer

@@ -78,8 +78,7 @@ namespace com.ibm.mq.jmqi
 		  {
 		    case MQConstants.MQBO_VERSION_1:
 		    {
-		      int g = getSizeV1(sizeofNativePointer);
-		      return g;
+		      return getSizeV1(sizeofNativePointer);
 		    }
 		    default:
 		    {
@@ -157,8 +156,7 @@ namespace com.ibm.mq.jmqi
 		public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)
 		{
 		  // This fails for any version other than version 1, before a buffer is filled.
-		  int size = getSize(env, this.Bo_version, ptrSize);
-		  return size;
+		  return getSize(env, this.Bo_version, ptrSize);
 		}
 		/// <summary>
 		/// Write the structure into the given buffer

@@ -44,8 +44,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// 16 bytes are the four 4-byte fields (StrucId, Version, Options, WaitInterval),
 			// followed by one pointer-sized field; e.g. with 8-byte pointers the size is 24.
-			int size = 16 + ptrSize;
-			return size;
+			return 16 + ptrSize;
 		}
 		public static int getSize(JmqiEnvironment env, int version, int ptrSize)
 		{
@@ -97,8 +96,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// Size follows the current version field, so an unsupported version set earlier
 			// surfaces here as an exception before any write.
-			int size = getSize(env, version, ptrSize);
-			return size;
+			return getSize(env, version, ptrSize);
 		}
 		public override int  writeToBuffer(byte[] buffer, int posP, int ptrSize, bool swap, JmqiCodepage cp, JmqiTls tls)
 		{

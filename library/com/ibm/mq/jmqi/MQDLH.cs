@@ -111,8 +111,7 @@ namespace com
                     /// </summary>
                     public static int getSizeV1(int ptrSize)
                     {
-                        int value = (((SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_REASON + SIZEOF_DESTQNAME + SIZEOF_DESTQMGRNAME + SIZEOF_ENCODING + SIZEOF_CCSID + SIZEOF_FORMAT + SIZEOF_PUTAPPLTYPE + SIZEOF_PUTAPPLNAME + SIZEOF_PUTDATE + SIZEOF_PUTTIME)));
-                        return value;
+                        return (((SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_REASON + SIZEOF_DESTQNAME + SIZEOF_DESTQMGRNAME + SIZEOF_ENCODING + SIZEOF_CCSID + SIZEOF_FORMAT + SIZEOF_PUTAPPLTYPE + SIZEOF_PUTAPPLNAME + SIZEOF_PUTDATE + SIZEOF_PUTTIME)));
                     }
 					/// <summary>
 					/// The defaults give a version 1 header with an encoding of 273, a coded

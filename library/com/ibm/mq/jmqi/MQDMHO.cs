@@ -114,8 +114,7 @@ namespace com.ibm.mq.jmqi
         {
             // Throws for any version other than 1, so a caller sizing a buffer learns about a bad
             // version before anything is written.
-            int sizeOfVersion = getSize(this.env, this.version, ptrSize);
-            return sizeOfVersion;
+            return getSize(this.env, this.version, ptrSize);
         }
         
         /// <summary>
@@ -316,8 +315,7 @@ namespace com.ibm.mq.jmqi
         {
             // Throws for any version other than 1, so a caller sizing a buffer learns about a bad
             // version before anything is written.
-            int sizeOfVersion = getSize(this.env, this.version, ptrSize);
-            return sizeOfVersion;
+            return getSize(this.env, this.version, ptrSize);
         }
         
         /// <summary>

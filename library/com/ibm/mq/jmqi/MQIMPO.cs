@@ -96,8 +96,7 @@ namespace com.ibm.mq.jmqi
 			// Fixed part of version 1: eight 4 byte fields make 32, then the name descriptor, then
 			// the 8 byte type string. The descriptor size depends on pointer size, so the result
 			// differs between 32 and 64 bit layouts.
-			int result = 32 + global::com.ibm.mq.jmqi.MQCHARV.getSize(ptrSize) + 8;
-			return result;
+			return 32 + global::com.ibm.mq.jmqi.MQCHARV.getSize(ptrSize) + 8;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -493,16 +493,14 @@ namespace com.ibm.mq.jmqi
             // (4), putApplName (28), putDate and putTime (16), applOriginData (4). That gives 324.
             // sizeofNativePointer does not change the result, because the layout holds no pointer
             // fields.
-            int size = SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_REPORT + SIZEOF_MSG_TYPE + SIZEOF_EXPIRY + SIZEOF_FEEDBACK + SIZEOF_ENCODING + SIZEOF_CCSID + SIZEOF_FORMAT + SIZEOF_PRIORITY + SIZEOF_PERSISTENCE + SIZEOF_MSGID + SIZEOF_CORRELID + SIZEOF_BACKOUT_COUNT + SIZEOF_REPLY_TO_Q + SIZEOF_REPLY_TO_Q_MGR + SIZEOF_USER_IDENTIFIER + SIZEOF_ACCOUNTING_TOKEN + SIZEOF_APPL_IDENTITY_DATA + SIZEOF_PUT_APPL_TYPE + SIZEOF_PUT_APPL_NAME + SIZEOF_PUT_DATE + SIZEOF_PUT_TIME + SIZEOF_APPL_ORIGIN_DATA;
-            return size;
+            return SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_REPORT + SIZEOF_MSG_TYPE + SIZEOF_EXPIRY + SIZEOF_FEEDBACK + SIZEOF_ENCODING + SIZEOF_CCSID + SIZEOF_FORMAT + SIZEOF_PRIORITY + SIZEOF_PERSISTENCE + SIZEOF_MSGID + SIZEOF_CORRELID + SIZEOF_BACKOUT_COUNT + SIZEOF_REPLY_TO_Q + SIZEOF_REPLY_TO_Q_MGR + SIZEOF_USER_IDENTIFIER + SIZEOF_ACCOUNTING_TOKEN + SIZEOF_APPL_IDENTITY_DATA + SIZEOF_PUT_APPL_TYPE + SIZEOF_PUT_APPL_NAME + SIZEOF_PUT_DATE + SIZEOF_PUT_TIME + SIZEOF_APPL_ORIGIN_DATA;
         }
 
         public static int getSizeV2(int sizeofNativePointer)
         {
             // Adds groupId (24) and four 4-byte fields (16) to the version 1 size, so 324 + 40 =
             // 364.
-            int size = getSizeV1(sizeofNativePointer) + SIZEOF_GROUP_ID + SIZEOF_MSG_SEQ_NUMBER + SIZEOF_OFFSET + SIZEOF_MSG_FLAGS + SIZEOF_ORIGINAL_LENGTH;
-            return size;
+            return getSizeV1(sizeofNativePointer) + SIZEOF_GROUP_ID + SIZEOF_MSG_SEQ_NUMBER + SIZEOF_OFFSET + SIZEOF_MSG_FLAGS + SIZEOF_ORIGINAL_LENGTH;
         }
 
         /// <summary>

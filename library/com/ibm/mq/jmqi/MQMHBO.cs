@@ -48,8 +48,7 @@ namespace com.ibm.mq.jmqi
 		public static int getSizeV1(int sizeofNativePointer) {
 			// The layout holds no pointers, so version 1 is 4 + 4 + 4 = 12 bytes whatever
 			// sizeofNativePointer is.
-			int size = SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_OPTIONS;
-			return size;
+			return SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_OPTIONS;
 		} 
 		public static int getSize(JmqiEnvironment env, int version, int sizeofNativePointer) {
 			int size;

@@ -91,8 +91,7 @@ namespace com.ibm.mq.jmqi
         {
             // The version 1 block has no pointers, so its size does not depend on
             // sizeofNativePointer. It is 4 + 4 + 4 + 48 × 3 + 12 = 168.
-            int size = 168;
-            return size;
+            return 168;
         }
         
         [LineNumberTable(new byte[] {104, 151})]
@@ -101,8 +100,7 @@ namespace com.ibm.mq.jmqi
         {
             // Version 2 adds six 4-byte integers and two native pointers to the 168-byte version 1
             // block. With 8-byte pointers that is 168 + 24 + 16 = 208.
-            int size = MQOD.getSizeV1(sizeofNativePointer) + 4 + 4 + 4 + 4 + 4 + 4 + sizeofNativePointer + sizeofNativePointer;
-            return size;
+            return MQOD.getSizeV1(sizeofNativePointer) + 4 + 4 + 4 + 4 + 4 + 4 + sizeofNativePointer + sizeofNativePointer;
         }
         
         [LineNumberTable(new byte[] {118, 176, 106, 132})]

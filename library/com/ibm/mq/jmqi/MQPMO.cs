@@ -123,8 +123,7 @@ namespace com.ibm.mq.jmqi
 		public static int getSizeV1(int ptrSize)
 		{
 			// 128 = eight 4-byte fields (32) plus the two 48-byte resolved names (96).
-			int size = 128;
-			return size;
+			return 128;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,8 +132,7 @@ namespace com.ibm.mq.jmqi
 			// Version 2 adds recsPresent, putMsgRecFields, two record offsets and two
 			// pointer-sized slots. With ptrSize 4 this gives 128 + 16 + 8 = 152. With ptrSize 8 it
 			// gives 160.
-			int size = getSizeV1(ptrSize) + 4 + 4 + 4 + 4 + ptrSize + ptrSize;
-			return size;
+			return getSizeV1(ptrSize) + 4 + 4 + 4 + 4 + ptrSize + ptrSize;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

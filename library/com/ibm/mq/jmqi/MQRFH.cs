@@ -243,8 +243,7 @@ namespace com.ibm.mq.jmqi
 		/// </summary>
 		public static int getSizeV1(JmqiEnvironment env, int ptrSize)
 		{
-			int length = MQHeader.getSize(env, ptrSize);
-			return length;
+			return MQHeader.getSize(env, ptrSize);
 		}
 
 		/// <summary>
@@ -253,8 +252,7 @@ namespace com.ibm.mq.jmqi
 		public static int getSizeV2(JmqiEnvironment env, int ptrSize)
 		{
 			// The 4 extra bytes are the NameValueCCSID field that only version 2 carries.
-			int length = MQRFH.getSizeV1(env, ptrSize) + 4;
-			return length;
+			return MQRFH.getSizeV1(env, ptrSize) + 4;
 		}
 
 		/*

@@ -43,8 +43,7 @@ namespace com.ibm.mq.jmqi
             // Fixed at 8 bytes: compCode and reason as two 4-byte integers. Neither the
             // environment nor the native pointer size changes it, so 32-bit and 64-bit layouts
             // match.
-            int size = 8;
-            return size;
+            return 8;
         }
 
         // Write the fields into a byte[]

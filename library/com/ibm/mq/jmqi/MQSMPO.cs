@@ -31,8 +31,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// Five 4-byte fields give 4 + 4 + 4 + 4 + 4 = 20 bytes. The pointer size is accepted
 			// but not used, because the structure holds no pointers.
-			int size = SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_OPTIONS + SIZEOF_VALUE_ENCODING + SIZEOF_VALUE_CCSID;
-			return size;
+			return SIZEOF_STRUCID + SIZEOF_VERSION + SIZEOF_OPTIONS + SIZEOF_VALUE_ENCODING + SIZEOF_VALUE_CCSID;
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -158,8 +157,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// The required size depends only on the current version; the codepage plays no part,
 			// since the identifier is a fixed-length field.
-			int reqdSize = getSize(env, version, ptrSize);
-			return reqdSize;
+			return getSize(env, version, ptrSize);
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

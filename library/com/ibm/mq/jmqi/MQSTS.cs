@@ -122,8 +122,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// This is 8 bytes of header, six 4-byte ints and four 48-byte names: 8 + 24 + 192 =
 			// 224. The pointer size does not affect the version 1 length.
-			int num = 224;
-			return num;
+			return 224;
 		}
 
 		[LineNumberTable(new byte[]
@@ -545,8 +544,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// The size follows the current version field, so set the version before sizing a
 			// buffer. An unsupported version throws.
-			int size = MQSTS.getSize(env, this.version, ptrSize);
-			return size;
+			return MQSTS.getSize(env, this.version, ptrSize);
 		}
 
 		[LineNumberTable(new byte[]

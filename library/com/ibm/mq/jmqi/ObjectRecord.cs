@@ -66,8 +66,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// 96 is the two 48-byte name fields. It ignores pointer size and code page, so it must
 			// change if either field size changes.
-			int size = 96;
-			return size;
+			return 96;
 		}
 
 		/// <summary>

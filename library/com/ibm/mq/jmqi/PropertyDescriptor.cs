@@ -89,8 +89,7 @@ namespace com.ibm.mq.jmqi
 		public static int getSizeV1(int sizeofNativePointer)
 		{
 			// 24 = 4-byte eyecatcher + 5 × 4-byte integers. Pointer size does not affect it.
-			int size = 24;
-			return size;
+			return 24;
 		}
 
         /// <summary>
@@ -235,8 +234,7 @@ namespace com.ibm.mq.jmqi
 		{
 			// Sizing follows the current version field, so setVersion affects whether this
 			// succeeds.
-			int size = getSize(env, version, ptrSize);
-			return size;
+			return getSize(env, version, ptrSize);
 		}
 
         /// <summary>

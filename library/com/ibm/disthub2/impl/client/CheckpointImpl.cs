@@ -82,8 +82,7 @@ namespace com.ibm.disthub2.impl.client
 				vc.write(dos);
 				// An IOException makes this method return null rather than throw, so callers must
 				// check for null.
-				byte[] result = baos.toByteArray();
-				return result;
+				return baos.toByteArray();
 			}
 			catch (java.io.IOException)
 			{
@@ -167,8 +166,7 @@ namespace com.ibm.disthub2.impl.client
 					java.io.DataOutputStream dos = new java.io.DataOutputStream(baos);
 					dos.writeUTF("incCT");
 					incVC.write(dos);
-					byte[] result = baos.toByteArray();
-					return result;
+					return baos.toByteArray();
 				}
 				catch (java.io.IOException)
 				{

@@ -548,8 +548,7 @@ namespace com.ibm.disthub2.impl.durable
 			{
 				if (nextAvail < pool.Length)
 				{
-					FastHashtable t = pool[nextAvail++];
-					return t;
+					return pool[nextAvail++];
 				}
 			}
 			return new FastHashtable();

@@ -51,8 +51,7 @@ namespace com.ibm.disthub2.impl.gd
 			} else if ((sbyte)type == 4) {
 				s = "L";
 			} 
-			string s0 = new java.lang.StringBuffer().append("[").append(s).append(" ").append(startstamp).append(", ").append(endstamp).append("] ").toString();
-			return s0;
+			return new java.lang.StringBuffer().append("[").append(s).append(" ").append(startstamp).append(", ").append(endstamp).append("] ").toString();
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

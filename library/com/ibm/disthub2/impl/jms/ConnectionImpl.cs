@@ -557,8 +557,7 @@ namespace com.ibm.disthub2.impl.jms
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public override com.ibm.disthub2.impl.client.MessageImpl constructMessageImpl(com.ibm.disthub2.impl.formats.MessageHandle mh)
 		{
-			MessageImpl mi = MessageImpl.construct(mh, this);
-			return mi;
+			return MessageImpl.construct(mh, this);
 		}
 
 		/// <summary> Hands a message to the consumer of the subscription. If the delivery fails, further delivery is

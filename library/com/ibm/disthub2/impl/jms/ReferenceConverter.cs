@@ -48,8 +48,7 @@ namespace com.ibm.disthub2.impl.jms{
                     {
                         java.io.InputStream inputstream = new java.io.ByteArrayInputStream(content);
                         java.io.ObjectInputStream objectinputstream = new java.io.ObjectInputStream(inputstream);
-                        object obj1 = objectinputstream.readObject();
-                        return obj1;
+                        return objectinputstream.readObject();
                     }
                     catch (Exception e)
                     {

@@ -182,8 +182,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					else if (obj is Number)
 					{
-						NumericValue numericvalue = new NumericValue((Number)obj);
-						return numericvalue;
+						return new NumericValue((Number)obj);
 					}
 					else
 					{
@@ -237,8 +236,7 @@ namespace com.ibm.disthub2.impl.matching
 					}
 					else if (obj is Number)
 					{
-						NumericValue numericvalue = new NumericValue((Number)obj);
-						return numericvalue;
+						return new NumericValue((Number)obj);
 					}
 					else
 					{

@@ -12,14 +12,12 @@ namespace com.ibm.disthub2.impl.multicast
 		
 		public virtual int getPort()
 		{
-			int i = this.srcport;
-			return i;
+			return this.srcport;
 		}
 		
 		public virtual global::java.net.InetAddress getInetAddress()
 		{
-			global::java.net.InetAddress ia = this.srcip;
-			return ia;
+			return this.srcip;
 		}
 		
 		public RmmAddress()

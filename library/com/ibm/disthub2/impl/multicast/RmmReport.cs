@@ -22,8 +22,7 @@ namespace com.ibm.disthub2.impl.multicast
 		
 		public virtual byte[] getData()
 		{
-			byte[] result = this.data;
-			return result;
+			return this.data;
 		}
 	}
 }

@@ -15,8 +15,7 @@ namespace com.ibm.disthub2.impl.security
 		public static MulticastSecurityContext createMulticastSecurityContext(Principal p, byte[] barr, bool sender, MulticastTopic mt) {
 			int isSender = sender?1:0;
 			MulticastMessageProtection mmp = new MulticastMessageProtection(mt);
-			MulticastSecurityContext multicastSecurityContext = new MulticastSecurityContext(p, barr, isSender!=0, mmp);
-			return multicastSecurityContext;
+			return new MulticastSecurityContext(p, barr, isSender!=0, mmp);
 		}
 
 		public override long getNextSendCount() {

@@ -61,8 +61,7 @@ namespace com.ibm.disthub2.impl.util
 		
 		public virtual StampPair getStampPair(java.lang.Long l)
 		{
-			StampPair result = (StampPair) this.vc.get(l);
-			return result;
+			return (StampPair) this.vc.get(l);
 		}
 		
 		public virtual StampPair insert(java.lang.Long l)

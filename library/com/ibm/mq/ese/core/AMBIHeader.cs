@@ -234,8 +234,7 @@ namespace com.ibm.mq.ese.core
 		[System.Obsolete]
 		private string getStringFromByteFormat()
 		{
-			System.String orig = "NONE";
-			return orig;
+			return "NONE";
 		}
 		
 		[System.Obsolete]

@@ -133,8 +133,7 @@ namespace com.ibm.mq.ese.intercept
 			JmqiSystemEnvironment systemEnv = (JmqiSystemEnvironment) env;
 			int tlsComponentId = jmqi.getTlsComponentId();
 			JmqiComponentTls componentTls = systemEnv.getComponentTls(tlsComponentId);
-			JmqiTls tls = systemEnv.getJmqiTls(componentTls);
-			return tls;
+			return systemEnv.getJmqiTls(componentTls);
 		}
 
 		/// <summary>

@@ -64,8 +64,7 @@ namespace com.ibm.mq.ese.intercept
 					SmqiObject modelQinfo = temporaryQueueInfo.getModelQinfo();
 					if (String.instancehelper_equals(temporaryQueueInfo.getQmgrName(), qmgrName) && temporaryQueueInfo.getChildHobjs().contains(childHobj))
 					{
-						SmqiObject result = modelQinfo;
-						return result;
+						return modelQinfo;
 					}
 				}
 			}

@@ -80,8 +80,7 @@ namespace com.ibm.mq.ese.intercept
                 TemporaryQueueInfo temporaryQueueInfo = contextContainer.getTemporaryQueueInfo(objDesc.getObjectName(), context.getQmgrName());
                 if (temporaryQueueInfo != null && temporaryQueueInfo.getModelQinfo() != null)
                 {
-                    SmqiObject modelQinfo = temporaryQueueInfo.getModelQinfo();
-                    return modelQinfo;
+                    return temporaryQueueInfo.getModelQinfo();
                 }
             }
             catch (EseMQException ex)

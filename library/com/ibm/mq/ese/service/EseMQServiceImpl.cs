@@ -463,8 +463,7 @@ namespace com.ibm.mq.ese.service
 		{
 			Configuration env_config = this.env.getConfiguration();
 			Configuration.IntCfgProperty defaultMaxMsgSizeProperty = Configuration.defaultMaxMsgSizeProperty;
-			int u1 = env_config.getIntValue(defaultMaxMsgSizeProperty);
-			return u1;
+			return env_config.getIntValue(defaultMaxMsgSizeProperty);
 		}
 
 
@@ -473,8 +472,7 @@ namespace com.ibm.mq.ese.service
 		{
 			Configuration env_config = this.env.getConfiguration();
 			Configuration.IntCfgProperty smallMsgsBufferReductionThresholdProperty = Configuration.smallMsgsBufferReductionThresholdProperty;
-			int u1 = env_config.getIntValue(smallMsgsBufferReductionThresholdProperty);
-			return u1;
+			return env_config.getIntValue(smallMsgsBufferReductionThresholdProperty);
 		}
 
 

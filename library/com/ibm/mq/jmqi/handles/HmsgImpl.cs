@@ -62,8 +62,7 @@ namespace com.ibm.mq.jmqi.handles {
                 return "MQHM_UNUSABLE_HMSG";
             }
             else {
-                string s = "0x" + java.lang.Long.toHexString(this.value);
-                return s;
+                return "0x" + java.lang.Long.toHexString(this.value);
             }
         }
         

@@ -1381,8 +1381,7 @@ namespace com.ibm.mq.jmqi.@internal
 			// The mask rounds to a power of two. With boundary 8, a length of 5 gives 8 and a
 			// length of 9 gives 16. A null string or a boundary of 0 or less returns 0.
 			int mask = (boundary - 1);
-			int length = ((@string.Length + mask) & (~mask));
-			return length;
+			return ((@string.Length + mask) & (~mask));
 		}
 
 		public virtual byte[] getTemporaryArray(byte[] array, String @string)

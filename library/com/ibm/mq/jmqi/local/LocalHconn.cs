@@ -1161,8 +1161,7 @@ namespace com.ibm.mq.jmqi.local
 					info = parent.getInfo();
 				}
 			}
-			string qsgName = info.getQsgName();
-			return qsgName;
+			return info.getQsgName();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -178,8 +178,7 @@ namespace com.ibm.mq.jmqi.samples
 				transportType = 2;
 			}
 			int jmqiMajorVersion = 0;
-			global::com.ibm.mq.jmqi.JmqiMQ mqo = env.getMQI(transportType, jmqiMajorVersion);
-			return mqo;
+			return env.getMQI(transportType, jmqiMajorVersion);
 		}
 		
 		

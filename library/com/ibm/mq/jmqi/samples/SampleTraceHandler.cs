@@ -52,8 +52,7 @@ namespace com.ibm.mq.jmqi.samples
 			*
 			* "(2.3)"
 			*/
-			System.String methodName = "(" + compID + "." + funcID + ")";
-			return methodName;
+			return "(" + compID + "." + funcID + ")";
 		}// getMethodName
 		
 		private  string getClassName(int cf, int compID)
@@ -64,8 +63,7 @@ namespace com.ibm.mq.jmqi.samples
 			*
 			* "(1.2)"
 			*/
-			System.String className = "(" + cf + "." + compID + ")";
-			return className;
+			return "(" + cf + "." + compID + ")";
 		}// getClassName
 		
 		

@@ -184,8 +184,7 @@ namespace com.ibm.mq.jmqi.system
 
         public static int getSizeV1(JmqiEnvironment env, int ptrSize)
         {
-            int size = getFieldSizeV1(env, ptrSize);
-            return size;
+            return getFieldSizeV1(env, ptrSize);
         }
 
         public override int getSize(int ptrSize)

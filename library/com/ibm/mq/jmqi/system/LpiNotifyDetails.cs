@@ -27,8 +27,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			// 4 + 4 + 24 = 32. ptrSize is ignored because the layout holds no pointers, so the
 			// size is the same on 32-bit and 64-bit.
-			int size = 32;
-			return size;
+			return 32;
 		}
 
 		public virtual int getReason()

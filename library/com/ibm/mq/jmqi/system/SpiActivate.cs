@@ -51,8 +51,7 @@ namespace com.ibm.mq.jmqi.system
 			// Fixed V1 layout: 4 (struct id) + 4 (version) + 4 (options) + 48 (queue name) + 48
 			// (queue manager name) + 24 (message id) = 132. The record holds no pointers, so
 			// ptrSize does not change the size.
-			int size = 132;
-			return size;
+			return 132;
 		}
 
 		public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)

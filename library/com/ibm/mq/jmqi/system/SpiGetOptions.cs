@@ -90,8 +90,7 @@ namespace com.ibm.mq.jmqi.system
 		public static int getSizeV3(int ptrSize, bool isZOS)
 		{
 			int num = isZOS ? 1 : 0;
-			int num2 = getFieldSizeV3(ptrSize, num != 0);
-			return num2;
+			return getFieldSizeV3(ptrSize, num != 0);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

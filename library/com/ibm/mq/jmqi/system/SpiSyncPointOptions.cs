@@ -54,8 +54,7 @@ namespace com.ibm.mq.jmqi.system
 		/// </summary>
 		public static int getSizeV1(int ptrSize)
 		{
-			int a = 16;
-			return a;
+			return 16;
 		}
 		public override int getRequiredBufferSize(int ptrSize, JmqiCodepage cp)
 		{

@@ -14,8 +14,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		
 		public byte[] getMessage()
 		{
-			byte[] bytes = this.cursor.getByteArray(102);
-			return bytes;
+			return this.cursor.getByteArray(102);
 		}
 		
 		public void setMessage(byte[] b)

@@ -15,8 +15,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		public byte[] getMessage()
 		{
 			// Returns whatever the cursor holds in field 101, unchanged.
-			byte[] bytes = this.cursor.getByteArray(101);
-			return bytes;
+			return this.cursor.getByteArray(101);
 		}
 		
 		public void setMessage(byte[] b)

@@ -14,8 +14,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
 		
 		public string getTopic()
 		{
-			string msg = this.cursor.getString(104);
-			return msg;
+			return this.cursor.getString(104);
 		}
 		
 		/// <summary>

@@ -252,8 +252,7 @@ namespace com.ibm.disthub2.impl.multicast.client
 		{
 			// Counts distinct receivers, not registrations: a receiver added three times counts as
 			// 1.
-			int result = (this.listeners == null) ? 0 : this.listeners.size();
-			return result;
+			return (this.listeners == null) ? 0 : this.listeners.size();
 		}
 		
 		/// <summary>

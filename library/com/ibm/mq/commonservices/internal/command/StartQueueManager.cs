@@ -51,21 +51,18 @@ namespace com.ibm.mq.commonservices.@internal.command
 			{
 				case 0:
 					{
-						string result = " -si ";
-						return result;
+						return " -si ";
 					}
 				default:
 					switch (startMethod)
 					{
 						case 2:
 							{
-								string result = " -ss ";
-								return result;
+								return " -ss ";
 							}
 						default:
 							{
-								string result = "";
-								return result;
+								return "";
 							}
 					}
 			}

@@ -258,8 +258,7 @@ namespace com.ibm.mq.commonservices.@internal.trace
 					{
 						// Unknown component: currentCompId stays unchanged, so the next lookup for
 						// the same component tries again.
-						string result = "***Unknown class/method name (" + componentID + "/" + methodID + ") ***";
-						return result;
+						return "***Unknown class/method name (" + componentID + "/" + methodID + ") ***";
 					}
 				}
 				this.currentCompId = componentID;

@@ -1026,8 +1026,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		    buffer.append("[connectionId=");
 		    buffer.append(JmqiTools.arrayToHexString(connectionId));
 		    buffer.append("]");
-		    String toStringText = buffer.toString();
-		    return toStringText;
+		    return buffer.toString();
 		}
 		public virtual byte[] getConnectionId()
 		{

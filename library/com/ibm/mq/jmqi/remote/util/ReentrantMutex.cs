@@ -131,8 +131,7 @@ namespace com.ibm.mq.jmqi.remote.util
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 		public virtual bool acquire(int timeout)
 		{
-			bool result = this.acquire(timeout, 1);
-			return result;
+			return this.acquire(timeout, 1);
 		}
 
 		/// <summary>

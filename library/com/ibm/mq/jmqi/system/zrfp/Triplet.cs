@@ -59,8 +59,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[LineNumberTable(new byte[] { 67, 114 })]
 		public virtual string getKey(int index)
 		{
-			string result = (string)this.key.get(index);
-			return result;
+			return (string)this.key.get(index);
 		}
 
 		[LineNumberTable(new byte[] { 94, 114 })]
@@ -73,8 +72,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 		[LineNumberTable(new byte[] { 79, 109 })]
 		public virtual object getValue(int index)
 		{
-			object result = this.value.get(index);
-			return result;
+			return this.value.get(index);
 		}
 
 		/// <summary>

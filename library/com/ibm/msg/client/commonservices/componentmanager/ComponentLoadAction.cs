@@ -43,8 +43,7 @@ namespace com.ibm.msg.client.commonservices.componentmanager
                 // The two nulls are passed straight to ComponentManager.createComponents. The caller gets
                 // either a Component[] or an exception as a plain object and has to test the type
                 // to tell them apart.
-                global::com.ibm.msg.client.commonservices.componentmanager.Component[] loaded = global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.createComponents(this.Manager, this.Components, null, null);
-                return loaded;
+                return global::com.ibm.msg.client.commonservices.componentmanager.ComponentManager.createComponents(this.Manager, this.Components, null, null);
             }
             catch (sl.Exception caught)
             {
@@ -53,8 +52,7 @@ namespace com.ibm.msg.client.commonservices.componentmanager
                 global::java.lang.Exception mapped = global::IKVM.Runtime.ByteCodeHelper.MapException<global::java.lang.Exception>(caught, global::IKVM.Runtime.ByteCodeHelper.MapFlags.None);
                 if (mapped != null)
                 {
-                    global::java.lang.Exception failure = mapped;
-                    return failure;
+                    return mapped;
                 }
                 else
                 {

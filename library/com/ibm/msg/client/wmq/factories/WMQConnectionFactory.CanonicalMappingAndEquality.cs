@@ -192,8 +192,7 @@ namespace com.ibm.msg.client.wmq.factories
                 return false;
             }
             // check in the parent object now property check
-            bool returnValue = base.equals(o);
-            return returnValue;// only the property sets are compared now
+            return base.equals(o);// only the property sets are compared now
         }
 
 

@@ -94,8 +94,7 @@ namespace com.ibm.msg.client.wmq.factories
 
                 if (validator != null)
                 {
-                    bool val = ((com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)validator).validate(value, jmsPropertyContext);
-                    return val;
+                    return ((com.ibm.msg.client.wmq.common.@internal.WMQStandardValidators.WMQPropertyValidator)validator).validate(value, jmsPropertyContext);
                 }
                 else
                 {

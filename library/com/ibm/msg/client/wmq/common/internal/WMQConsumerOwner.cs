@@ -126,8 +126,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool isAnyPut()
 			{
-				bool result = equals(WMQConsumerOwner.Operation.syncPutOperation) || equals(WMQConsumerOwner.Operation.asyncPutOperation);
-				return result;
+				return equals(WMQConsumerOwner.Operation.syncPutOperation) || equals(WMQConsumerOwner.Operation.asyncPutOperation);
 			}
 
 			[LineNumberTable(new byte[] { 160, 89, 109, 134, 109, 134, 109, 134 })]

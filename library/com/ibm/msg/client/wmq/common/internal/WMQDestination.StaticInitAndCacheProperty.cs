@@ -25,8 +25,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		})]
 		public override bool @equals(object o)
 		{
-			bool result = base.equals(o);
-			return result;
+			return base.equals(o);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(4337)]
 		public override int hashCode()

@@ -36,8 +36,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
             // is known to the shared property store, and null is passed as the default so no
             // fallback value is supplied here.
             com.ibm.msg.client.commonservices.propertystore.PropertyStore.register(name, null);
-            string value = com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty(name);
-            return value;
+            return com.ibm.msg.client.commonservices.propertystore.PropertyStore.getStringProperty(name);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -294,8 +294,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						opCode = mapping.get(inVal);
 					}
 				}
-				WMQValidationInterface.WMQPropertyValidatorDatatype outData = new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, opCode);
-				return outData;
+				return new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, opCode);
 			}
 
 			public virtual string getDomainName(int domain)
@@ -335,8 +334,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						canVal = mapping.get((valueIn is string) ? ((string) valueIn).Trim() : valueIn);
 					}
 				}
-				WMQValidationInterface.WMQPropertyValidatorDatatype outData = new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, canVal);
-				return outData;
+				return new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, canVal);
 			}
 
 			/// <exception cref="javax.jms.JMSException"></exception>
@@ -440,8 +438,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 						canVal = mapping.get(valueIn);
 					}
 				}
-				WMQValidationInterface.WMQPropertyValidatorDatatype outData = new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, canVal);
-				return outData;
+				return new WMQValidationInterface.WMQPropertyValidatorDatatype(domainName, canVal);
 			}
 
 			public virtual string convertToString(object value)

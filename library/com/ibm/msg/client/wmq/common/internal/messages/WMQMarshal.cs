@@ -76,8 +76,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static WMQSendMarshal newSendMarshal()
         {
-            WMQSendMarshal sendMarshaller = new WMQSendMarshal();
-            return sendMarshaller;
+            return new WMQSendMarshal();
         }
 
         /// <summary>
@@ -96,8 +95,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
             // The owner is consulted only when RFH2 is not forced. A true forceRFH2 always yields
             // the plain marshal, whatever the owner would choose.
             int useInternal = (forced == 0 ? WMQMarshalUtils.useInternalFormat(owner) : false) ? 1 : 0;
-            WMQSendMarshal sendMarshaller = useInternal == 0 ? new WMQSendMarshal() : new WMQSendMarshalMH();
-            return sendMarshaller;
+            return useInternal == 0 ? new WMQSendMarshal() : new WMQSendMarshalMH();
         }
 
         /// <summary>
@@ -107,8 +105,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static WMQReceiveMarshal newReceiveMarshal()
         {
-            WMQReceiveMarshal receiveMarshaller = new WMQReceiveMarshal();
-            return receiveMarshaller;
+            return new WMQReceiveMarshal();
         }
 
         /// <summary>

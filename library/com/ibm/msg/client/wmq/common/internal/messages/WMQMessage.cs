@@ -146,8 +146,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages
 			}
 			// Converts the buffer once, after both the header and property sections, so an early
 			// exit still yields a string.
-			string s = buf.toString();
-			return s;
+			return buf.toString();
 		}
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 

@@ -487,8 +487,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
 
           // An empty string is returned as "" without building a buffer.
           if (global::java.lang.String.instancehelper_length(str) == 0) {
-            global::System.String result = "";
-            return result;
+            return "";
           }
           
           // Text with no '&' holds nothing to expand, so the same instance is returned unchanged.
@@ -539,8 +538,7 @@ namespace com.ibm.msg.client.wmq.common.@internal.messages{
             }
           }
           
-          global::System.String result2 = ret.toString();
-          return result2;
+          return ret.toString();
         }
 
 

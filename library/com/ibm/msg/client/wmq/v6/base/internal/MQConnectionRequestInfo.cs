@@ -59,8 +59,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override int hashCode()
 			{
-				int num = this.owner.fixedHashCode();
-				return num;
+				return this.owner.fixedHashCode();
 			}
 
 			internal MQConnectionRequestInfo owner;
@@ -162,8 +161,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			else
 			{
-				bool result = false;
-				return result;
+				return false;
 			}
 		}
 
@@ -251,8 +249,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQConnectionRequestInfo", "isSuitable(MQManagedConnectionJ11)", Boolean.valueOf(false), 3);
 				}
-				bool result = false;
-				return result;
+				return false;
 			}
 		}
 

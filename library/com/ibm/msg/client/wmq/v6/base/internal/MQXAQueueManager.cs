@@ -124,8 +124,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 }
                 if (Trace.isOn)
                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQXAQueueManager", "getXAResource()", rm);
-                com.ibm.mq.jmqi.JmqiXAResource jmqiXAResource = rm;
-                return jmqiXAResource;
+                return rm;
             }
             catch (javax.transaction.xa.XAException caught)
             {

@@ -450,8 +450,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
 					sb.append( "...\n" );
 				} // end if
 			} // end if
-			string __retval = sb.toString();
-			return __retval;
+			return sb.toString();
 
 		}
 		

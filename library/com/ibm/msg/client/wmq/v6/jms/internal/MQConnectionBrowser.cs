@@ -930,8 +930,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				stringBuffer.append("Selector    = '");
 				stringBuffer.append(new StringBuilder().append(this.messageSelector.getSelector()).append("'\n").toString());
 				stringBuffer.append(new StringBuilder().append("Quantity    =  ").append(this.quantityHint).toString());
-				string text = stringBuffer.toString();
-				return text;
+				return stringBuffer.toString();
 			}
 			catch (System.Exception ex)
 			{
@@ -940,8 +939,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					throw;
 				}
 			}
-			string text2 = stringBuffer.toString();
-			return text2;
+			return stringBuffer.toString();
 		}
 
 		internal const string copyright_notice = "Licensed Materials - Property of IBM 5724-H72, 5655-R36, 5724-L26, 5655-L82                (c) Copyright IBM Corp. 2008, 2011 All Rights Reserved. US Government Users Restricted Rights - Use, duplication or disclosure restricted by GSA ADP Schedule Contract with IBM Corp.";

@@ -850,8 +850,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			stringBuffer.append("\nmsgDataLength=" + this.msgDataLength);
 			stringBuffer.append("\nmsgHeaderLength=" + this.msgHeaderLength);
 			stringBuffer.append("\nreferenceQueue= " + ((null != this.referenceQueue) ? this.referenceQueue : "unset"));
-			string result = stringBuffer.toString();
-			return result;
+			return stringBuffer.toString();
 		}
 
 		[LineNumberTable(new byte[] { 162, 107, 103, 191, 1 }), MethodImpl(MethodImplOptions.NoInlining), Throws(new string[] { "javax.jms.JMSException" })]

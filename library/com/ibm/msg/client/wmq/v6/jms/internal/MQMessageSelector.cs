@@ -230,8 +230,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageSelector", "setSelector(String,MQMsg2,MQGetMessageOptions)", global::java.lang.Boolean.valueOf(result != 0), 1);
                 }
-                bool result2 = result != 0;
-                return result2;
+                return result != 0;
             }
             // Direct-lookup handling needs a descriptor to write the identifier into. Without
             // md2_in, even a JMSMessageID or JMSCorrelationID selector falls through to ordinary
@@ -428,8 +427,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageSelector", "setSelector(String,MQMsg2,MQGetMessageOptions)", global::java.lang.Boolean.valueOf(result != 0), 2);
             }
-            bool result3 = result != 0;
-            return result3;
+            return result != 0;
         }
 
 
@@ -456,8 +454,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             {
                 Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageSelector", "setSelector(String,MQMsg2)", global::java.lang.Boolean.valueOf(result != 0));
             }
-            bool result2 = result != 0;
-            return result2;
+            return result != 0;
         }
 
 

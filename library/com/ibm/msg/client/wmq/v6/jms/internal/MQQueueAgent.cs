@@ -814,8 +814,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent", "resolveQueue(MQSession,String)", qName);
 				}
-				string text = qName;
-				return text;
+				return qName;
 			}
 			catch (global::javax.jms.JMSException e4)
 			{

@@ -140,8 +140,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread2Impl", "browseMsg(int,boolean,int)", null, 1);
 					}
-					com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference result = null;
-					return result;
+					return null;
 				}
 				if (reason != 0)
 				{

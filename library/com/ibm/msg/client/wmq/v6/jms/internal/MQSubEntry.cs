@@ -405,8 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 		public override String toString()
 		{
 			// State and status manager id are left out of this text.
-			String str = "\nName         : " + java.lang.String.valueOf(name) + "\nTopic        : " + java.lang.String.valueOf(topic) + "\nQueue Name   : " + java.lang.String.valueOf(qName) + "\nSelector     : " + java.lang.String.valueOf(selector) + "\nnoLocal?     : " + ((noLocal) ? 'Y' : 'N') + "\nsubscriberId : " + java.lang.String.valueOf(Utils.bytesToHex(subscriberId)) + "\nsharedQ?     : " + ((shared_queue) ? 'Y' : 'N');
-			return str;
+			return "\nName         : " + java.lang.String.valueOf(name) + "\nTopic        : " + java.lang.String.valueOf(topic) + "\nQueue Name   : " + java.lang.String.valueOf(qName) + "\nSelector     : " + java.lang.String.valueOf(selector) + "\nnoLocal?     : " + ((noLocal) ? 'Y' : 'N') + "\nsubscriberId : " + java.lang.String.valueOf(Utils.bytesToHex(subscriberId)) + "\nsharedQ?     : " + ((shared_queue) ? 'Y' : 'N');
 		}
 
 		/// <summary>

@@ -113,8 +113,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 sb.append(new java.lang.StringBuilder().append("  Parameter ").append(i + 1).append("\n").toString());
                 sb.append(new java.lang.StringBuilder().append("    ").append(java.lang.Object.instancehelper_toString(pCF.paramValues[i])).append("\n").toString());
             }
-            global::System.String result = sb.toString();
-            return result;
+            return sb.toString();
         }
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -671,8 +670,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			[IKVM.Attributes.LineNumberTable(new byte[] { 162, 82, 127, 53 })]
 			public override global::System.String toString()
 			{
-				global::System.String result = new java.lang.StringBuilder().append("MQCFIN [StrucLength=").append(strucLength).append(",ParamId=").append(paramId).append(",Value=").append(value).append("]").toString();
-				return result;
+				return new java.lang.StringBuilder().append("MQCFIN [StrucLength=").append(strucLength).append(",ParamId=").append(paramId).append(",Value=").append(value).append("]").toString();
 			}
 		}
 
@@ -773,8 +771,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						stringBuffer.append("}]");
 					}
 				}
-				global::System.String result = stringBuffer.toString();
-				return result;
+				return stringBuffer.toString();
 			}
 		}
 
@@ -918,8 +915,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			[IKVM.Attributes.LineNumberTable(new byte[] { 162, 4, 127, 95 })]
 			public override global::System.String toString()
 			{
-				global::System.String result = new java.lang.StringBuilder().append("MQCFST [StrucLength=").append(strucLength).append(",ParamId=").append(paramId).append(",CCSID=").append(CCSID).append(",StrLength=").append(strLength).append(",Value=").append(value).append("]").toString();
-				return result;
+				return new java.lang.StringBuilder().append("MQCFST [StrucLength=").append(strucLength).append(",ParamId=").append(paramId).append(",CCSID=").append(CCSID).append(",StrLength=").append(strLength).append(",Value=").append(value).append("]").toString();
 			}
 		}
 	}

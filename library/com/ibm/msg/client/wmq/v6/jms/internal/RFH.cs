@@ -256,8 +256,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				buf.append(new global::java.lang.StringBuilder().append("NameValueString='").append(nameValueString).append("'").toString());
 			}
-			string returnString = buf.toString();
-			return returnString;
+			return buf.toString();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

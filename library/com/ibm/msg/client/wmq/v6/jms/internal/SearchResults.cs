@@ -140,8 +140,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
         index++;
       }
       buffer.Append(" >");
-      String result = buffer.ToString();
-      return result;
+      return buffer.ToString();
     }
   }
 
