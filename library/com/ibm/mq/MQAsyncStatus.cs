@@ -46,8 +46,8 @@ namespace com.ibm.mq
 			putSuccessCount = 0;
 			putWarningCount = 0;
 			putFailureCount = 0;
-			completionCode = 0;
-			reasonCode = 0;
+			completionCode = MQException.MQCC_OK;
+			reasonCode = MQException.MQRC_NONE;
 			objectType = 0;
 			objectName = "";
 			objectQueueManagerName = "";
@@ -82,7 +82,7 @@ namespace com.ibm.mq
 			// cannot be used, so this reports completion code 2 and reason 2018 itself.
 			if (!qmgr.isConnected())
 			{
-				MQException ex = new MQException(2, 2018, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQAsyncStatus", "updateAsyncStatus()", ex, 1);
@@ -94,7 +94,7 @@ namespace com.ibm.mq
 			// Any nonzero completion code throws before the public fields are touched. On failure
 			// they keep the values from the last successful call, or their initial zeros and empty
 			// strings.
-			if (pCompCode.x != 0)
+			if (pCompCode.x != MQException.MQCC_OK)
 			{
 				string text = null;
 				int num = pCompCode.x;

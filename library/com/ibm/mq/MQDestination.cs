@@ -438,8 +438,8 @@ namespace com.ibm.mq
 
 			                    // Fix up the return parameters.
 			                    msgLength.x = newMessage.limit();
-			                    reason.x = 0;
-			                    completionCode.x = 0;
+			                    reason.x = MQException.MQRC_NONE;
+			                    completionCode.x = MQException.MQCC_OK;
 			                    newConvertEncoding = 1;
 			                    codedCharSetId = message.characterSet;
 			                }

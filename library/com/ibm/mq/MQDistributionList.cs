@@ -69,7 +69,7 @@ namespace com.ibm.mq
 			}
 			if (qMgr == null)
 			{
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2018, this, "MQJI001");
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI001");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQDistributionList", "<init>(MQQueueManager,MQDistributionListItem [ ],int,String)", mQException, 1);
@@ -81,7 +81,7 @@ namespace com.ibm.mq
 			osession = qMgr.getSession();
 			if (!qMgr.connected)
 			{
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2018, this, "MQJI002");
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQDistributionList", "<init>(MQQueueManager,MQDistributionListItem [ ],int,String)", mQException, 2);
@@ -90,7 +90,7 @@ namespace com.ibm.mq
 			}
 			if (!qMgr.getDistributionListCapable())
 			{
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2044, this, "MQJI030");
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2044, this, "MQJI030");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQDistributionList", "<init>(MQQueueManager,MQDistributionListItem [ ],int,String)", mQException, 3);
@@ -99,7 +99,7 @@ namespace com.ibm.mq
 			}
 			if (litems == null)
 			{
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2155, this, "MQJI003");
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2155, this, "MQJI003");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQDistributionList", "<init>(MQQueueManager,MQDistributionListItem [ ],int,String)", mQException, 4);
@@ -116,7 +116,7 @@ namespace com.ibm.mq
 					// been linked.
 					if (litems[num] == null)
 					{
-						com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2154, this, "MQJI006");
+						com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2154, this, "MQJI006");
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQDistributionList", "<init>(MQQueueManager,MQDistributionListItem [ ],int,String)", mQException, 5);
@@ -202,7 +202,7 @@ namespace com.ibm.mq
 			}
 			// Completion code 2 is a failure: the object is marked not open, the queue manager is
 			// told of the error, and nothing is registered.
-			if (completionCode.x == 2)
+			if (completionCode.x == com.ibm.mq.MQException.MQCC_FAILED)
 			{
 				resourceOpen = false;
 				isOpenFlag = false;

@@ -39,8 +39,8 @@ namespace com.ibm.mq
 			// Names start empty rather than null and the codes start at zero.
 			queueManagerName = "";
 			queueName = "";
-			completionCode = 0;
-			reasonCode = 0;
+			completionCode = com.ibm.mq.MQException.MQCC_OK;
+			reasonCode = com.ibm.mq.MQException.MQRC_NONE;
 			next = null;
 			prev = null;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

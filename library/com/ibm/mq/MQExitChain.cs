@@ -20,7 +20,7 @@ namespace com.ibm.mq
 		{
 			collection = null;
 			internals = null;
-			reasonCode = 0;
+			reasonCode = com.ibm.mq.MQException.MQRC_NONE;
 		}
 
 		[SpecialName]

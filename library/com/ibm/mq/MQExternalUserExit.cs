@@ -40,7 +40,7 @@ namespace com.ibm.mq
 			exitLibraries = new string[0];
 			exitEntries = new string[0];
 			dataStrings = new string[0];
-			reasonCode = 0;
+			reasonCode = com.ibm.mq.MQException.MQRC_NONE;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

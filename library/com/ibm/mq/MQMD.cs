@@ -487,7 +487,7 @@ namespace com.ibm.mq
 			}
 			if (version > 2 || version < 1)
 			{
-				MQException invalidVersion = new MQException(2, 2026, this, "MQJI013", new java.lang.StringBuilder().append("").append(version).toString());
+				MQException invalidVersion = new MQException(MQException.MQCC_FAILED, MQException.MQRC_MD_ERROR, this, "MQJI013", new java.lang.StringBuilder().append("").append(version).toString());
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMD", "setVersion(int)", invalidVersion, 1);
@@ -517,7 +517,7 @@ namespace com.ibm.mq
 				}
 				if (num != 0 || this.messageSequenceNumber != 1 || this.offset != 0 || this.messageFlags != 0 || this.originalLength != -1)
 				{
-					MQException v2FieldsSet = new MQException(2, 2026, this, "MQJE055");
+					MQException v2FieldsSet = new MQException(MQException.MQCC_FAILED, MQException.MQRC_MD_ERROR, this, "MQJE055");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMD", "setVersion(int)", v2FieldsSet, 2);
@@ -682,7 +682,7 @@ namespace com.ibm.mq
 				{
 					Trace.catchBlock(this, "com.ibm.mq.MQMD", "setArrayToLength(byte [ ],int)", e);
 				}
-				MQInternalException ex2 = new MQInternalException(2, 2195, "MQJE044", null);
+				MQInternalException ex2 = new MQInternalException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, "MQJE044", null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMD", "setArrayToLength(byte [ ],int)", ex2);

@@ -227,14 +227,14 @@ namespace com.ibm.mq
 				// pCompCode stays 0 and the method returns true.
 				string userName = this.getStringProperty("userID", "");
 				string password = this.getStringProperty("password", "");
-				pCompCode.x = 0;
+				pCompCode.x = MQException.MQCC_OK;
 				if (userName != null && !java.lang.String.instancehelper_equals(java.lang.String.instancehelper_trim(userName), ""))
 				{
 					session.authenticate(this.Hconn.getHconn(), userName, password, pCompCode, pReason);
 				}
 				// A completion code of 2 from authenticate counts as failure. Other non-zero codes
 				// fall through and the method still returns true.
-				if (pCompCode.x == 2)
+				if (pCompCode.x == MQException.MQCC_FAILED)
 				{
 					if (Trace.isOn)
 					{
@@ -296,7 +296,7 @@ namespace com.ibm.mq
 					}
 					throw ex5;
 				}
-				MQException ex6 = new MQException(2, 2102, this);
+				MQException ex6 = new MQException(MQException.MQCC_FAILED, 2102, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQManagedConnectionJ11", "authenticate(Pint,Pint)", ex6, 5);
@@ -499,7 +499,7 @@ namespace com.ibm.mq
 				// with reason 2409 before any SSL options are built.
 				if (integerProperty < 0 || integerProperty > 999999999)
 				{
-					MQException ex = new MQException(2, 2409, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2409, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQManagedConnectionJ11", "constructCNO(String,URL)", ex);
@@ -704,7 +704,7 @@ namespace com.ibm.mq
 				bool fipsRequired = fipsProperty != null && fipsProperty.booleanValue();
 				if (JmqiUtils.toCipherSpec(cipherSuite, fipsRequired) == null)
 				{
-					MQException ex = new MQException(2, 2400, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2400, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQManagedConnectionJ11", "constructMQCD()", ex);

@@ -125,7 +125,7 @@ namespace com.ibm.mq
                     // raised as MQException before any inquiry, so no handle is left to close on
                     // that path.
                     session.MQOPEN(hconn.getHconn(), od, 32, hobj, compCode, reason);
-                    if ((compCode.x != 0))
+                    if ((compCode.x != com.ibm.mq.MQException.MQCC_OK))
                     {
                         throw new com.ibm.mq.MQException(compCode.x, reason.x, this, session.getLastJmqiException());
                     }
@@ -136,7 +136,7 @@ namespace com.ibm.mq
                     // attributes are requested, so the character length is 0 and the buffer is
                     // null.
                     session.MQINQ(hconn.getHconn(), hobj.getHobj(), 1, selectors, 1, intAttrs, 0, null, compCode, reason);
-                    if ((compCode.x != 0))
+                    if ((compCode.x != com.ibm.mq.MQException.MQCC_OK))
                     {
                         // If the inquiry fails, the exception leaves without calling MQCLOSE, so
                         // the handle opened above is not closed on this path. The finally block
@@ -147,7 +147,7 @@ namespace com.ibm.mq
                     // and commandLevel is not cached, so the next call repeats the whole sequence.
                     level = intAttrs[0];
                     session.MQCLOSE(hconn.getHconn(), hobj, 0, compCode, reason);
-                    if ((compCode.x != 0))
+                    if ((compCode.x != com.ibm.mq.MQException.MQCC_OK))
                     {
                         throw new com.ibm.mq.MQException(compCode.x, reason.x, this, session.getLastJmqiException());
                     }

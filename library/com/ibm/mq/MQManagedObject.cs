@@ -155,7 +155,7 @@ public int closeOptions;
 			// but no session yet is therefore not rejected.
 			if (!this.connected || this.cm == null)
 			{
-				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
+				MQException notConnectedEx = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", notConnectedEx, 1);
@@ -164,7 +164,7 @@ public int closeOptions;
 			}
 			if (!this.resourceOpen)
 			{
-				MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
+				MQException notOpenEx = new MQException(MQException.MQCC_FAILED, MQException.MQRC_HOBJ_ERROR, this, "MQJI016");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", notOpenEx, 2);
@@ -175,7 +175,7 @@ public int closeOptions;
 			// intAttrs or charAttrs is passed as a count of zero.
 			if (selectors == null || selectors.Length == 0)
 			{
-				MQException noSelectorsEx = new MQException(2, 2067, this, "MQJI017");
+				MQException noSelectorsEx = new MQException(MQException.MQCC_FAILED, 2067, this, "MQJI017");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", noSelectorsEx, 3);
@@ -196,7 +196,7 @@ public int closeOptions;
 			// Any nonzero completion code or reason counts as failure, so warnings throw as well.
 			// The queue manager is told about the error before it is thrown, which means
 			// parentQmgr must be set by the time an inquiry fails.
-			if (this.completionCode.x != 0 || this.reason.x != 0)
+			if (this.completionCode.x != MQException.MQCC_OK || this.reason.x != MQException.MQRC_NONE)
 			{
 				MQException inquireEx = new MQException(this.completionCode.x, this.reason.x, this);
 				this.parentQmgr.errorOccurred(inquireEx);
@@ -247,7 +247,7 @@ public int closeOptions;
 				if (this.resourceOpen)
 				{
 					this.cm.MQCLOSE(this.Hconn.getHconn(), this.Hobj, this.closeOptions, this.completionCode, this.reason);
-					if (this.completionCode.x != 0 || this.reason.x != 0)
+					if (this.completionCode.x != MQException.MQCC_OK || this.reason.x != MQException.MQRC_NONE)
 					{
 						// In quiet mode a failed MQCLOSE is ignored and resourceOpen is still
 						// cleared. In non-quiet mode the throw leaves resourceOpen true.
@@ -287,7 +287,7 @@ public int closeOptions;
 			}
 			if (!this.connected || this.cm == null)
 			{
-				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
+				MQException notConnectedEx = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", notConnectedEx, 1);
@@ -323,7 +323,7 @@ public int closeOptions;
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", jmqiEx, 1);
 					}
-					throw new MQException(2, 2326, this, jmqiEx);
+					throw new MQException(MQException.MQCC_FAILED, 2326, this, jmqiEx);
 				}
 				catch (UnsupportedEncodingException encodingEx)
 				{
@@ -331,7 +331,7 @@ public int closeOptions;
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", encodingEx, 2);
 					}
-					MQException unsupportedEx = new MQException(2, 2330, this);
+					MQException unsupportedEx = new MQException(MQException.MQCC_FAILED, 2330, this);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", unsupportedEx, 3);
@@ -345,7 +345,7 @@ public int closeOptions;
 				// session directly, so it has to check here.
 				if (!this.resourceOpen)
 				{
-					MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
+					MQException notOpenEx = new MQException(MQException.MQCC_FAILED, MQException.MQRC_HOBJ_ERROR, this, "MQJI016");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "getString(int,int)", notOpenEx, 4);
@@ -353,7 +353,7 @@ public int closeOptions;
 					throw notOpenEx;
 				}
 				text = this.cm.MQINQ(this.Hconn.getHconn(), this.Hobj.getHobj(), aSelector, length, this.completionCode, this.reason);
-				if (this.completionCode.x != 0 || this.reason.x != 0)
+				if (this.completionCode.x != MQException.MQCC_OK || this.reason.x != MQException.MQRC_NONE)
 				{
 					MQException inquireEx = new MQException(this.completionCode.x, this.reason.x, this);
 					this.parentQmgr.errorOccurred(inquireEx);
@@ -389,7 +389,7 @@ public int closeOptions;
 			}
 			if (!this.connected || this.cm == null)
 			{
-				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
+				MQException notConnectedEx = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", notConnectedEx, 1);
@@ -435,7 +435,7 @@ public int closeOptions;
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", jmqiEx, 2);
 						}
-						throw new MQException(2, 2326, this, jmqiEx);
+						throw new MQException(MQException.MQCC_FAILED, 2326, this, jmqiEx);
 					}
 					catch (UnsupportedEncodingException encodingEx)
 					{
@@ -443,7 +443,7 @@ public int closeOptions;
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", encodingEx, 3);
 						}
-						MQException unsupportedEx = new MQException(2, 2330, this);
+						MQException unsupportedEx = new MQException(MQException.MQCC_FAILED, 2330, this);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", unsupportedEx, 3);
@@ -480,7 +480,7 @@ public int closeOptions;
 				// session directly, so it has to check here.
 				if (!this.resourceOpen)
 				{
-					MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
+					MQException notOpenEx = new MQException(MQException.MQCC_FAILED, MQException.MQRC_HOBJ_ERROR, this, "MQJI016");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "setString(int,String,int)", notOpenEx, 4);
@@ -488,7 +488,7 @@ public int closeOptions;
 					throw notOpenEx;
 				}
 				this.cm.MQSET(this.Hconn.getHconn(), this.Hobj.getHobj(), aSelector, aValue, length, this.completionCode, this.reason);
-				if (this.completionCode.x != 0 || this.reason.x != 0)
+				if (this.completionCode.x != MQException.MQCC_OK || this.reason.x != MQException.MQRC_NONE)
 				{
 					// A failed set does not notify the queue manager. The session's last exception
 					// is attached as the cause.
@@ -635,7 +635,7 @@ public int closeOptions;
 					else
 					{
 						System.Array.Copy(chars, 0, charAttrs, 0, charAttrs.Length);
-						MQException truncatedEx = new MQException(1, 2008, this);
+						MQException truncatedEx = new MQException(com.ibm.mq.constants.CMQC.MQCC_WARNING, 2008, this);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.data(this, "inquire(int [ ],int [ ],char [ ]", "inquire(): returned char array bigger than supplied char array: supplied length: " + charAttrs.Length + " returned length: " + chars.Length, "");
@@ -655,7 +655,7 @@ public int closeOptions;
 				{
 					// A missing codepage is reported with the same reason, 2330, as an unsupported
 					// encoding.
-					MQException noCodepageEx = new MQException(2, 2330, this);
+					MQException noCodepageEx = new MQException(MQException.MQCC_FAILED, 2330, this);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", noCodepageEx, 2);
@@ -669,7 +669,7 @@ public int closeOptions;
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", jmqiEx, 1);
 				}
-				throw new MQException(2, 2326, this, jmqiEx);
+				throw new MQException(MQException.MQCC_FAILED, 2326, this, jmqiEx);
 			}
 			catch (UnsupportedEncodingException encodingEx)
 			{
@@ -677,7 +677,7 @@ public int closeOptions;
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", encodingEx, 2);
 				}
-				MQException unsupportedEx = new MQException(2, 2330, this);
+				MQException unsupportedEx = new MQException(MQException.MQCC_FAILED, 2330, this);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "inquire(int [ ],int [ ],char [ ])", unsupportedEx, 4);
@@ -759,7 +759,7 @@ public int closeOptions;
 			}
 			if (!this.connected || this.cm == null)
 			{
-				MQException notConnectedEx = new MQException(2, 2018, this, "MQJI002");
+				MQException notConnectedEx = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", notConnectedEx, 1);
@@ -768,7 +768,7 @@ public int closeOptions;
 			}
 			if (!this.resourceOpen)
 			{
-				MQException notOpenEx = new MQException(2, 2019, this, "MQJI016");
+				MQException notOpenEx = new MQException(MQException.MQCC_FAILED, MQException.MQRC_HOBJ_ERROR, this, "MQJI016");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", notOpenEx, 2);
@@ -777,7 +777,7 @@ public int closeOptions;
 			}
 			if (selectors == null || selectors.Length == 0)
 			{
-				MQException noSelectorsEx = new MQException(2, 2067, this, "MQJI017");
+				MQException noSelectorsEx = new MQException(MQException.MQCC_FAILED, 2067, this, "MQJI017");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQManagedObject", "set(int [ ],int [ ],byte [ ])", noSelectorsEx, 3);
@@ -795,7 +795,7 @@ public int closeOptions;
 				charAttrLength = charAttrs.Length;
 			}
 			this.cm.MQSET(this.Hconn.getHconn(), this.Hobj.getHobj(), selectors.Length, selectors, intAttrCount, intAttrs, charAttrLength, charAttrs, this.completionCode, this.reason);
-			bool failed = this.completionCode.x != 0 || this.reason.x != 0;
+			bool failed = this.completionCode.x != MQException.MQCC_OK || this.reason.x != MQException.MQRC_NONE;
 			// Unlike inquire(), a failed set does not notify the queue manager. The last exception
 			// from the session is attached as the cause instead.
 			if (failed)

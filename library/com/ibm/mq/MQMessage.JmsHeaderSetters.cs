@@ -121,7 +121,7 @@ namespace com.ibm.mq
                             {
                                 Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSCorrelationID(Object)", encodingError, 1);
                             }
-                            MQException encodingFailure = new MQException(2, 6106, this);
+                            MQException encodingFailure = new MQException(MQException.MQCC_FAILED, 6106, this);
                             if (Trace.isOn)
                             {
                                 Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSCorrelationID(Object)", encodingFailure, 1);
@@ -137,7 +137,7 @@ namespace com.ibm.mq
                 }
                 else
                 {
-                    MQException badType = new MQException(2, 2207, this);
+                    MQException badType = new MQException(MQException.MQCC_FAILED, 2207, this);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSCorrelationID(Object)", badType, 2);
@@ -158,7 +158,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSCorrelationID(Object)", cause, 2);
                 }
-                MQException failure = new MQException(2, 2473, this);
+                MQException failure = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSCorrelationID(Object)", failure, 3);
@@ -192,7 +192,7 @@ namespace com.ibm.mq
                 }
                 else
                 {
-                    MQException badMode = new MQException(2, 2047, this);
+                    MQException badMode = new MQException(MQException.MQCC_FAILED, 2047, this);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSDeliveryMode(Object)", badMode, 1);
@@ -205,7 +205,7 @@ namespace com.ibm.mq
             }
             else
             {
-                MQException badType = new MQException(2, 2473, this);
+                MQException badType = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSDeliveryMode(Object)", badType, 2);
@@ -246,7 +246,7 @@ namespace com.ibm.mq
                 }
                 else
                 {
-                    MQException badType = new MQException(2, 2473, this);
+                    MQException badType = new MQException(MQException.MQCC_FAILED, 2473, this);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSExpiration(Object)", badType, 1);
@@ -294,7 +294,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSExpiration(Object)", cause);
                 }
-                MQException failure = new MQException(2, 2473, this);
+                MQException failure = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSExpiration(Object)", failure, 2);
@@ -332,7 +332,7 @@ namespace com.ibm.mq
                 }
                 else
                 {
-                    MQException badType = new MQException(2, 2473, this);
+                    MQException badType = new MQException(MQException.MQCC_FAILED, 2473, this);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSMessageID(Object)", badType, 1);
@@ -351,7 +351,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSMessageID(Object)", cause);
                 }
-                MQException failure = new MQException(2, 2206, this);
+                MQException failure = new MQException(MQException.MQCC_FAILED, 2206, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSMessageID(Object)", failure, 2);
@@ -384,7 +384,7 @@ namespace com.ibm.mq
             }
             else
             {
-                MQException badType = new MQException(2, 2473, this);
+                MQException badType = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSPriority(Object)", badType);
@@ -437,7 +437,7 @@ namespace com.ibm.mq
                 {
                     Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSReplyTo(Object)", cause);
                 }
-                MQException failure = new MQException(2, 2473, this);
+                MQException failure = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSReplyTo(Object)", failure);
@@ -523,7 +523,7 @@ namespace com.ibm.mq
                     {
                         Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSType(Object)", cause);
                     }
-                    MQException failure = new MQException(2, 2473, this);
+                    MQException failure = new MQException(MQException.MQCC_FAILED, 2473, this);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSType(Object)", failure);
@@ -553,7 +553,7 @@ namespace com.ibm.mq
             }
             else
             {
-                MQException badType = new MQException(2, 2473, this);
+                MQException badType = new MQException(MQException.MQCC_FAILED, 2473, this);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSTimeStamp(Object)", badType);

@@ -76,7 +76,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSXDeliveryCount(Object)", ex);
@@ -164,7 +164,7 @@ namespace com.ibm.mq
 					{
 						Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSXGroupID(Object)", e, 1);
 					}
-					MQException ex = new MQException(2, 2330, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2330, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSXGroupID(Object)", ex, 1);
@@ -177,7 +177,7 @@ namespace com.ibm.mq
 					{
 						Trace.catchBlock(this, "com.ibm.mq.MQMessage", "setJMSXGroupID(Object)", e, 2);
 					}
-					MQException ex = new MQException(2, 2330, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2330, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSXGroupID(Object)", ex, 2);
@@ -187,7 +187,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSXGroupID(Object)", ex, 3);
@@ -245,7 +245,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "setJMSXGroupSeq(Object)", ex);
@@ -466,7 +466,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2471, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2471, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "getJMSDestination()", ex);
@@ -641,7 +641,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2471, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2471, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "getJMSReplyTo()", ex);
@@ -779,7 +779,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2471, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2471, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "getJMSType()", ex);
@@ -893,7 +893,7 @@ namespace com.ibm.mq
 						{
 							Trace.catchBlock(this, "com.ibm.mq.MQMessage", "getJMSXGroupID()", e);
 						}
-						MQException ex = new MQException(2, 2330, this);
+						MQException ex = new MQException(MQException.MQCC_FAILED, 2330, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "getJMSXGroupID()", ex);

@@ -35,7 +35,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			// before validation or storing, so nothing is recorded.
 			if (TYPE_MCD_ELEMENTS.contains(propertyName))
 			{
-				MQException ex = new MQException(2, 2471, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2471, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"setProperty(String,MQPropertyDescriptor,Object)", ex);
@@ -367,7 +367,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, this);
+			MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getBooleanProperty(String,MQPropertyDescriptor)", ex);
@@ -398,7 +398,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		object result = null;
 		if (propertyName == null)
 		{
-			MQException ex = new MQException(2, 2471, this);
+			MQException ex = new MQException(MQException.MQCC_FAILED, 2471, this);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", ex, 1);
@@ -422,7 +422,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 			propertyName = makeUsrFolderExplicit(propertyName);
 			if (!properties.containsKey(propertyName))
 			{
-				MQException ex2 = new MQException(2, 2471, this);
+				MQException ex2 = new MQException(MQException.MQCC_FAILED, 2471, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getProperty(String,MQPropertyDescriptor)", ex2, 2);
@@ -497,7 +497,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		{
 			if (!(result is byte[]))
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getBytesProperty(String,MQPropertyDescriptor)", ex);
@@ -531,7 +531,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, this);
+			MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getByteProperty(String,MQPropertyDescriptor)", ex);
@@ -563,7 +563,7 @@ public partial class MQMessage : MQMD, DataInput, DataOutput
 		}
 		else
 		{
-			MQException ex = new MQException(2, 2473, this);
+			MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.MQMessage", (object)"getShortProperty(String,MQPropertyDescriptor)", ex);

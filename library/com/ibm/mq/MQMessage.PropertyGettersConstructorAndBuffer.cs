@@ -51,7 +51,7 @@ namespace com.ibm.mq
 			{
 				// Reason code 2473 is used by every typed getter here when the property's stored
 				// type does not match.
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				isOn = Trace.isOn;
 				if (isOn)
 				{
@@ -144,7 +144,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				isOn = Trace.isOn;
 				if (isOn)
 				{
@@ -236,7 +236,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				isOn = Trace.isOn;
 				if (isOn)
 				{
@@ -293,7 +293,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException ex = new MQException(2, 2473, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 				isOn = Trace.isOn;
 				if (isOn)
 				{
@@ -358,7 +358,7 @@ namespace com.ibm.mq
 				// text.
 				if (!(property is string))
 				{
-					MQException ex = new MQException(2, 2473, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2473, this);
 					isOn = Trace.isOn;
 					if (isOn)
 					{

@@ -137,7 +137,7 @@ namespace com.ibm.mq
 				// same exception as the other naming checks.
 				if (!global::java.lang.String.instancehelper_equalsIgnoreCase(propertyName, "BackoutCount"))
 				{
-					MQException exception = new MQException(2, 2442, this);
+					MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "getMQMDProperty(String)", exception);
@@ -170,7 +170,7 @@ namespace com.ibm.mq
 			// caught here, while "JMSFoo" fails unless it is a known name.
 			if (global::java.lang.String.instancehelper_startsWith(strippedName, "JMS") && !ALL_JMS_PROPERTY_NAMES.contains(strippedName))
 			{
-				MQException exception = new MQException(2, 2442, this);
+				MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameReservedJmsNames(String)", exception);
@@ -196,7 +196,7 @@ namespace com.ibm.mq
 			// synonym map.
 			if (global::java.lang.String.instancehelper_startsWith(strippedName, "jms.") && !JMSPropertySynonyms.containsKey(strippedName))
 			{
-				MQException exception = new MQException(2, 2442, this);
+				MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameReservedJmsInternalNames(String)", exception);
@@ -230,7 +230,7 @@ namespace com.ibm.mq
 				// in any case and at any depth, for example "x.Select".
 				if (RESERVED_SQL_PROPERTY_NAMES.contains(global::java.lang.String.instancehelper_toUpperCase(token)))
 				{
-					MQException exception = new MQException(2, 2442, this);
+					MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameReservedSqlNames(String)", exception);
@@ -265,7 +265,7 @@ namespace com.ibm.mq
 					// checked first.
 					if (global::java.lang.String.instancehelper_startsWith(propertyName, reservedPrefix) && !global::java.lang.String.instancehelper_startsWith(propertyName, "Root.MQMD."))
 					{
-						MQException exception = new MQException(2, 2442, this);
+						MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameReservedHierarchyNames(String)", exception);
@@ -297,7 +297,7 @@ namespace com.ibm.mq
 				// fails on its second segment.
 				if (!global::java.lang.Character.isJavaIdentifierStart(global::java.lang.String.instancehelper_charAt(token, 0)))
 				{
-					MQException exception = new MQException(2, 2442, this);
+					MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						// The extra trace argument, 1 here and 2 below, shows whether the first
@@ -310,7 +310,7 @@ namespace com.ibm.mq
 				{
 					if (!global::java.lang.Character.isJavaIdentifierPart(global::java.lang.String.instancehelper_charAt(token, i)))
 					{
-						MQException exception2 = new MQException(2, 2442, this);
+						MQException exception2 = new MQException(MQException.MQCC_FAILED, 2442, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameJavaIdentifiers(String)", exception2, 2);
@@ -351,7 +351,7 @@ namespace com.ibm.mq
 					int numberOfNestedGroups = stringTokenizer.countTokens() - 1;
 					if (numberOfNestedGroups > 1)
 					{
-						MQException exception = new MQException(2, 2442, this);
+						MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameForNestedGroupsInReservedFolders(String)", exception);
@@ -378,7 +378,7 @@ namespace com.ibm.mq
 			// tokenizer-based checks cannot see these, so they must be rejected here.
 			if (global::java.lang.String.instancehelper_indexOf(propertyName, "..") >= 0 || global::java.lang.String.instancehelper_startsWith(propertyName, ".") || global::java.lang.String.instancehelper_endsWith(propertyName, "."))
 			{
-				MQException exception = new MQException(2, 2442, this);
+				MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameSeperators(String)", exception);
@@ -418,7 +418,7 @@ namespace com.ibm.mq
 					{
 						// This clash raises a different reason code from the other naming checks,
 						// so callers can tell the two failures apart.
-						MQException exception = new MQException(2, 2498, this);
+						MQException exception = new MQException(MQException.MQCC_FAILED, 2498, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyNameMixedContent(String)", exception);
@@ -445,7 +445,7 @@ namespace com.ibm.mq
 			// therefore also rejects them before any prefix test.
 			if (propertyName == null || global::java.lang.String.instancehelper_length(propertyName) <= 0)
 			{
-				MQException exception = new MQException(2, 2442, this);
+				MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "removeExplicitUsrFolder(String)", exception);
@@ -544,7 +544,7 @@ namespace com.ibm.mq
 			}
 			else
 			{
-				MQException exception = new MQException(2, 2442, this);
+				MQException exception = new MQException(MQException.MQCC_FAILED, 2442, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MQMessage", "getJmsProperty(String)", exception);

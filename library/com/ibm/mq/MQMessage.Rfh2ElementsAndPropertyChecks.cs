@@ -73,7 +73,7 @@ namespace com.ibm.mq
 						throw new java.lang.NoClassDefFoundError("com.ibm.mq.headers.MQRFH2$Element");
 					}
 					// Reason 2482 is raised for a descriptor context this method does not handle.
-					MQException exception = new MQException(2, 2482, this);
+					MQException exception = new MQException(MQException.MQCC_FAILED, 2482, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "appendMQPDToRfhElement(Element,String,String,MQPropertyDescriptor)", exception);
@@ -256,7 +256,7 @@ namespace com.ibm.mq
 				// reason 2207.
 				if (length < 0 || length % 2 != 0)
 				{
-					MQException exception = new MQException(2, 2207, this);
+					MQException exception = new MQException(MQException.MQCC_FAILED, 2207, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "hexToBin(String,int)", exception, 1);
@@ -278,7 +278,7 @@ namespace com.ibm.mq
 					// 2207 before anything is returned.
 					if (high < 0 || low < 0)
 					{
-						MQException invalidDigit = new MQException(2, 2207, this);
+						MQException invalidDigit = new MQException(MQException.MQCC_FAILED, 2207, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "hexToBin(String,int)", invalidDigit, 2);
@@ -320,7 +320,7 @@ namespace com.ibm.mq
 				// A null or empty name raises reason 2442 before any prefix is added.
 				if (name == null || String.instancehelper_length(name) <= 0)
 				{
-					ex = new MQException(2, 2442, this);
+					ex = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "makeMqFolderExplicit(String)", ex);
@@ -379,7 +379,7 @@ namespace com.ibm.mq
 				// The empty-name rule is the same as for the mq folder, with reason 2442.
 				if (name == null || String.instancehelper_length(name) <= 0)
 				{
-					ex = new MQException(2, 2442, this);
+					ex = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "makeUsrFolderExplicit(String)", ex);
@@ -479,7 +479,7 @@ namespace com.ibm.mq
 				// of it.
 				if (invalid == 1)
 				{
-					MQException ex = new MQException(2, 2482, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2482, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "validatePropertyDescriptor(MQPropertyDescriptor)", ex);
@@ -642,7 +642,7 @@ namespace com.ibm.mq
 				}
 				else
 				{
-					MQException ex = new MQException(2, 2442, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2442, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MQMessage", "setMQMDProperty(String,Object)", ex);
@@ -746,7 +746,7 @@ namespace com.ibm.mq
 					}
 					else
 					{
-						MQException ex = new MQException(2, 2442, this);
+						MQException ex = new MQException(MQException.MQCC_FAILED, 2442, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.MQMessage", "setJmsProperty(String,Object)", ex, 1);

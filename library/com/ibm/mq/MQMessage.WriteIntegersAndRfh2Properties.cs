@@ -466,7 +466,7 @@ namespace com.ibm.mq
         hashMap.put("Exception", Throwable.instancehelper_toString(data));
         hashMap.put("Description", "An unexpected error occurred while creating the message properties RFH2 header");
         global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "writePropertiesRfh2(int)", "1", hashMap, null);
-        MQException mqException = new MQException(2, 2195, this);
+        MQException mqException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
           global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "writePropertiesRfh2(int)", mqException, 3);
         throw mqException;
@@ -618,7 +618,7 @@ namespace com.ibm.mq
       }
       else
       {
-        MQException mqException = new MQException(2, 2195, this);
+        MQException mqException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
           global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMessage", "getPropertyFolder(String)", mqException);
         throw mqException;

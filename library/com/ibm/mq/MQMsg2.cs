@@ -805,7 +805,7 @@ namespace com.ibm.mq
 			// Version 2 adds 40 more: 24 group id plus four ints.
 			if (available < com.ibm.mq.jmqi.MQMD.getSizeV1(4))
 			{
-				MQInternalException e = new MQInternalException(2, 2195, "MQJE043", null);
+				MQInternalException e = new MQInternalException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE043", null);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMsg2", "readFrom(DataInputStream,int,boolean)", e, 1);
 				throw e;
@@ -817,7 +817,7 @@ namespace com.ibm.mq
 			// descriptor field is read.
 			if (temp[0] != 77 || temp[1] != 68 || temp[2] != 32 || temp[3] != 32)
 			{
-				MQInternalException e = new MQInternalException(2, 2195, "MQJE042", MQEnvironment.stringFromBytes(temp), null);
+				MQInternalException e = new MQInternalException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE042", MQEnvironment.stringFromBytes(temp), null);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQMsg2", "readFrom(DataInputStream,int,boolean)", e, 2);
 				throw e;

@@ -112,7 +112,7 @@ namespace com.ibm.mq
 			// or session is touched.
 			if (qMgr == null)
 			{
-				MQException mQException = new MQException(2, 2018, this, "MQJI001");
+				MQException mQException = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI001");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQProcess", "<init>(MQQueueManager,String,int,String,String)", mQException, 1);
@@ -129,7 +129,7 @@ namespace com.ibm.mq
 			}
 			if (!qMgr.connected || osession == null)
 			{
-				MQException mQException2 = new MQException(2, 2018, this, "MQJI002");
+				MQException mQException2 = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQProcess", "<init>(MQQueueManager,String,int,String,String)", mQException2, 2);
@@ -160,7 +160,7 @@ namespace com.ibm.mq
 			osession.MQOPEN(Hconn.getHconn(), mQOD, openOptions, Hobj, completionCode, reason);
 			// Any non-zero completion or reason code counts as failure; resourceOpen is cleared
 			// and nothing is registered with the queue manager.
-			if (completionCode.x != 0 || reason.x != 0)
+			if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
 			{
 				this.resourceOpen = false;
 				System.GC.KeepAlive(this);

@@ -113,7 +113,7 @@ namespace com.ibm.mq
             {
                 com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.MQQueueManager", "errorOccurred(MQException)", new object[1] { b });
             }
-            if (allowErrorEvents && b.completionCode == 2)
+            if (allowErrorEvents && b.completionCode == MQException.MQCC_FAILED)
             {
                 switch (ReasonCodeInfo.getReasonCodeCategory(b.reasonCode))
                 {
@@ -307,7 +307,7 @@ namespace com.ibm.mq
                     MQOD mQOD = new MQOD();
                     mQOD.ObjectType = 5;
                     cm.MQOPEN(Hconn.getHconn(), mQOD, 32, Hobj, completionCode, reason);
-                    if (completionCode.x != 0 || reason.x != 0)
+                    if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
                     {
                         cm.getLastJmqiException();
                         GC.KeepAlive(this);
@@ -686,7 +686,7 @@ namespace com.ibm.mq
             {
                 if (!connectStatus)
                 {
-                    MQException ex = new MQException(2, 2018, this, "MQJI002");
+                    MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "getJDBCConnection(final javax.sql.XADataSource,String,String)", ex, 1);
@@ -695,7 +695,7 @@ namespace com.ibm.mq
                 }
                 if (mqManCon.getIntegerProperty("connectOptions", 0) == 1)
                 {
-                    MQException ex2 = new MQException(2, 2012, this);
+                    MQException ex2 = new MQException(MQException.MQCC_FAILED, 2012, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "getJDBCConnection(final javax.sql.XADataSource,String,String)", ex2, 2);
@@ -705,7 +705,7 @@ namespace com.ibm.mq
                 string stringProperty = mqManCon.getStringProperty("transport");
                 if (stringProperty.Equals("MQSeries Client"))
                 {
-                    MQException ex3 = new MQException(2, 2012, this);
+                    MQException ex3 = new MQException(MQException.MQCC_FAILED, 2012, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "getJDBCConnection(final javax.sql.XADataSource,String,String)", ex3, 3);
@@ -836,7 +836,7 @@ namespace com.ibm.mq
             {
                 if (!connected)
                 {
-                    MQException ex = new MQException(2, 2018, this, "MQJI002");
+                    MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "backout()", ex, 1);
@@ -844,7 +844,7 @@ namespace com.ibm.mq
                     throw ex;
                 }
                 cm.MQBACK(Hconn.getHconn(), completionCode, reason);
-                if (completionCode.x != 0 || reason.x != 0)
+                if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
                 {
                     cm.getLastJmqiException();
                     throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
@@ -1120,7 +1120,7 @@ namespace com.ibm.mq
             {
                 if (!connected)
                 {
-                    MQException ex = new MQException(2, 2018, this);
+                    MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "putMsg2(String,String,MQMsg2,MQPutMessageOptions,String)", ex, 1);
@@ -1149,7 +1149,7 @@ namespace com.ibm.mq
                 {
                     cm.MQPUT1(Hconn.getHconn(), mQOD, (MQMsg2)null, pmo, 0, null, completionCode, reason);
                 }
-                if (completionCode.x != 0 || reason.x != 0)
+                if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
                 {
                     cm.getLastJmqiException();
                     throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
@@ -1208,7 +1208,7 @@ namespace com.ibm.mq
             int num = openOptionsArg;
             if (!connected)
             {
-                MQException ex = new MQException(2, 2018, this, "MQJI002");
+                MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "accessProcess(String,int,String,String)", ex, 1);
@@ -1240,7 +1240,7 @@ namespace com.ibm.mq
             cm.MQOPEN(mQProcess.Hconn.getHconn(), mQOD, num, mQProcess.Hobj, completionCode, reason);
             // On failure the process is not registered, so cleanup never sees a half-opened
             // process.
-            if (completionCode.x != 0 || reason.x != 0)
+            if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
             {
                 mQProcess.resourceOpen = false;
                 cm.getLastJmqiException();
@@ -2019,7 +2019,7 @@ namespace com.ibm.mq
             {
                 if (!connected)
                 {
-                    MQException ex = new MQException(2, 2018, this, "MQJI002");
+                    MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "commit()", ex, 1);
@@ -2029,12 +2029,12 @@ namespace com.ibm.mq
                 cm.MQCMIT(Hconn.getHconn(), completionCode, reason);
                 // A commit that ends with completion code 1 and reason 2408 is treated as success.
                 // Both codes are zeroed so the general failure check below does not fire.
-                if (completionCode.x == 1 && reason.x == 2408)
+                if (completionCode.x == com.ibm.mq.constants.CMQC.MQCC_WARNING && reason.x == 2408)
                 {
-                    completionCode.x = 0;
-                    reason.x = 0;
+                    completionCode.x = MQException.MQCC_OK;
+                    reason.x = MQException.MQRC_NONE;
                 }
-                if (completionCode.x != 0 || reason.x != 0)
+                if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
                 {
                     cm.getLastJmqiException();
                     throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
@@ -2075,7 +2075,7 @@ namespace com.ibm.mq
             {
                 if (!connected)
                 {
-                    MQException ex = new MQException(2, 2018, this, "MQJI002");
+                    MQException ex = new MQException(MQException.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, this, "MQJI002");
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "begin()", ex, 1);
@@ -2102,7 +2102,7 @@ namespace com.ibm.mq
                     }
                     // Any Java exception raised while getting the bridge instance becomes an
                     // MQException with reason 2195. Non-Java exceptions are rethrown unchanged.
-                    MQException ex5 = new MQException(2, 2195, this);
+                    MQException ex5 = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQQueueManager", "begin()", ex5, 2);
@@ -2118,21 +2118,21 @@ namespace com.ibm.mq
                     // MQBEGIN reported reason 2018, the bridge code replaces it, because it says
                     // more about why the begin failed.
                     int num = instance._getRC();
-                    if (num != 0 && reason.x == 2018)
+                    if (num != 0 && reason.x == com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.data(this, "begin()", "overriding reason code from " + reason.x + " to " + num);
-                        completionCode.x = 2;
+                        completionCode.x = MQException.MQCC_FAILED;
                         reason.x = num;
                     }
                 }
-                if (completionCode.x != 0 || reason.x != 0)
+                if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
                 {
                     // Reason 2122 is reported to the caller as 2195 with completion code 2, the
                     // same code used above when the bridge instance cannot be obtained.
                     if (reason.x == 2122)
                     {
-                        reason.x = 2195;
-                        completionCode.x = 2;
+                        reason.x = MQException.MQRC_UNEXPECTED_ERROR;
+                        completionCode.x = MQException.MQCC_FAILED;
                     }
                     cm.getLastJmqiException();
                     throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());
@@ -2538,7 +2538,7 @@ namespace com.ibm.mq
             }
             mqManCon.setNotReusable();
             cm.honourRRS(Hconn.getHconn(), completionCode, reason);
-            if (completionCode.x != 0 || reason.x != 0)
+            if (completionCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
             {
                 cm.getLastJmqiException();
                 throw new MQException(completionCode.x, reason.x, this, cm.getLastJmqiException());

@@ -60,7 +60,7 @@ namespace com.ibm.mq
             }
             if (properties == null || !properties.isValid())
             {
-                MQException mqException = new MQException(2, 2046, this);
+                MQException mqException = new MQException(MQException.MQCC_FAILED, 2046, this);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)",
                         mqException, 1);
@@ -86,7 +86,7 @@ namespace com.ibm.mq
                         result = constructQueueManager(properties, ccdtUrl);
                         break;
                     }
-                    MQException noQueueManagerException = new MQException(1, 2046, "no available queue manager");
+                    MQException noQueueManagerException = new MQException(com.ibm.mq.constants.CMQC.MQCC_WARNING, 2046, "no available queue manager");
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)",
                             noQueueManagerException, 2);
@@ -144,7 +144,7 @@ namespace com.ibm.mq
                             }
                             else
                             {
-                                MQException unresolvedException = new MQException(2, 2195, "could not resolve default queue manager");
+                                MQException unresolvedException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, "could not resolve default queue manager");
                                 if (Trace.isOn)
                                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", unresolvedException, 3);
                                 throw unresolvedException;
@@ -232,7 +232,7 @@ namespace com.ibm.mq
                             {
                                 if (Trace.isOn)
                                     Trace.catchBlock(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", qmTreeException, 2);
-                                MQException updateException = new MQException(2, 2195, "failed to update qmTree");
+                                MQException updateException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, "failed to update qmTree");
                                 Throwable.instancehelper_initCause(updateException, qmTreeException);
                                 if (Trace.isOn)
                                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", updateException, 4);
@@ -246,7 +246,7 @@ namespace com.ibm.mq
                             // rather than opening a connection.
                             if (existingOnly)
                             {
-                                MQException notAvailableException = new MQException(1, 2046, "no available queue manager");
+                                MQException notAvailableException = new MQException(com.ibm.mq.constants.CMQC.MQCC_WARNING, 2046, "no available queue manager");
                                 if (Trace.isOn)
                                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", notAvailableException, 5);
                                 throw notAvailableException;
@@ -280,7 +280,7 @@ namespace com.ibm.mq
                             {
                                 if (Trace.isOn)
                                     Trace.catchBlock(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", qmTreeException, 3);
-                                MQException updateException = new MQException(2, 2195, "failed to update qmTree");
+                                MQException updateException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, "failed to update qmTree");
                                 Throwable.instancehelper_initCause(updateException, qmTreeException);
                                 if (Trace.isOn)
                                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "createQueueManager(int,QueueManagerFactoryProperties,URL)", updateException, 6);
@@ -293,7 +293,7 @@ namespace com.ibm.mq
                 // Any context other than 0, 8 or 32 (after undoing a complement) is rejected with
                 // reason 2046.
                 default:
-                    MQException badContextException = new MQException(2, 2046, this);
+                    MQException badContextException = new MQException(MQException.MQCC_FAILED, 2046, this);
                     if (Trace.isOn)
                     {
                         Trace.data(this, "createQueueManager(int,QueueManagerFactoryProperties,URL)", "bad context value: ", Integer.toString(options));
@@ -364,7 +364,7 @@ namespace com.ibm.mq
                             {
                                 if (qm.association == 8 && MQQueueManagerFactory.qmTree.leafContains(qm))
                                 {
-                                    MQException inUseException = new MQException(2, 2042, this);
+                                    MQException inUseException = new MQException(MQException.MQCC_FAILED, 2042, this);
                                     if (Trace.isOn)
                                         Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "remove(MQQueueManager)", inUseException, 2);
                                     throw inUseException;
@@ -395,7 +395,7 @@ namespace com.ibm.mq
                             {
                                 if (Trace.isOn)
                                     Trace.catchBlock(this, "com.ibm.mq.MQQueueManagerFactory", "remove(MQQueueManager)", qmTreeException);
-                                MQException mqException = new MQException(2, 2195, "failed to remove qm: " + qm);
+                                MQException mqException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, "failed to remove qm: " + qm);
                                 Throwable.instancehelper_initCause(mqException, qmTreeException);
                                 if (Trace.isOn)
                                     Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "remove(MQQueueManager)", mqException, 1);
@@ -403,7 +403,7 @@ namespace com.ibm.mq
                             }
                             break;
                         default:
-                            MQException badAssociationException = new MQException(2, 2046, this);
+                            MQException badAssociationException = new MQException(MQException.MQCC_FAILED, 2046, this);
                             if (Trace.isOn)
                             {
                                 Trace.data(this, "remove(MQQueueManager)", "bad association value: ", Integer.toString(qm.association));
@@ -743,7 +743,7 @@ namespace com.ibm.mq
                 string str = MQEnvironment.getStringProperty("SSL Cipher Suite", properties);
                 if (str != null && !String.instancehelper_trim(str).Equals(""))
                 {
-                    MQException mqException = new MQException(2, 2396, null);
+                    MQException mqException = new MQException(MQException.MQCC_FAILED, 2396, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.MQQueueManagerFactory", "determineTransport(Hashtable)", mqException);
                     throw mqException;
@@ -769,7 +769,7 @@ namespace com.ibm.mq
             // and becomes reason 2025. This is a plain substring test on the message text.
             if (String.instancehelper_indexOf(Throwable.instancehelper_getMessage(resourceException), "allocateConnection") != -1)
             {
-                MQException mqException = new MQException(2, 2025, "no more connections available");
+                MQException mqException = new MQException(MQException.MQCC_FAILED, 2025, "no more connections available");
                 if (Trace.isOn)
                     Trace.exit(this, "com.ibm.mq.MQQueueManagerFactory", "processException(ResourceException)", mqException, 1);
                 return mqException;
@@ -786,7 +786,7 @@ namespace com.ibm.mq
             }
             else
             {
-                MQException mqException = new MQException(2, 2195, this);
+                MQException mqException = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
                 if (Trace.isOn)
                     Trace.exit(this, "com.ibm.mq.MQQueueManagerFactory", "processException(ResourceException)", mqException, 3);
                 return mqException;

@@ -33,7 +33,7 @@ namespace com.ibm.mq
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", jmqiException);
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, this, jmqiException);
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2298, this, jmqiException);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "<init>(int,boolean,String)", mqException);
                 throw mqException;

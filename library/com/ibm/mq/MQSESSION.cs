@@ -242,7 +242,7 @@ namespace com.ibm.mq
             if (od == null)
             {
                 Reason.x = 2044;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQOPEN(Hconn,MQOD,int,Phobj,Pint,Pint)", 1);
             }
@@ -280,14 +280,14 @@ namespace com.ibm.mq
             if (buffer == null)
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (pmo == null)
             {
-                Reason.x = 2173;
-                CompCode.x = 2;
+                Reason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
@@ -306,8 +306,8 @@ namespace com.ibm.mq
                 }
                 if (md == null)
                 {
-                    Reason.x = 2026;
-                    CompCode.x = 2;
+                    Reason.x = com.ibm.mq.MQException.MQRC_MD_ERROR;
+                    CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
@@ -382,7 +382,7 @@ namespace com.ibm.mq
             }
             if (mqsession == null)
             {
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2298, "static method in MQSESSION");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2298, "static method in MQSESSION");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getSession(MQManagedConnectionJ11)", mqException);
                 throw mqException;
@@ -413,7 +413,7 @@ namespace com.ibm.mq
             // before anything reaches the queue manager.
             if (mqcno == null)
             {
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 Reason.x = 2139;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQCONNX_j(String,JmqiConnectOptions,MQConnectionOptions,Phconn,Pint,Pint)", 1);
@@ -424,7 +424,7 @@ namespace com.ibm.mq
                 // checkCmdLevel are only available through that type.
                 com.ibm.mq.jmqi.system.JmqiSP jmqi = (com.ibm.mq.jmqi.system.JmqiSP)this.jMQI;
                 jmqi.jmqiConnect(qmName, cnnxo, mqcno.getJMQIStructure(), null, hConn, CompCode, Reason);
-                if (CompCode.x == 1 || CompCode.x == 0)
+                if (CompCode.x == com.ibm.mq.constants.CMQC.MQCC_WARNING || CompCode.x == com.ibm.mq.MQException.MQCC_OK)
                 {
                     // cnnxo is dereferenced here without a null check, so it must be non-null
                     // whenever the connect does not fail.
@@ -442,7 +442,7 @@ namespace com.ibm.mq
                             // If authentication fails, the new connection is dropped. The
                             // disconnect writes to scratch Pints so that CompCode and Reason keep
                             // the authentication failure.
-                            if (CompCode.x != 0)
+                            if (CompCode.x != com.ibm.mq.MQException.MQCC_OK)
                             {
                                 com.ibm.mq.jmqi.handles.Pint pint1 = this.env.newPint();
                                 com.ibm.mq.jmqi.handles.Pint pint2 = this.env.newPint();
@@ -451,7 +451,7 @@ namespace com.ibm.mq
                         }
                     }
                 }
-                if (CompCode.x == 1 || CompCode.x == 0)
+                if (CompCode.x == com.ibm.mq.constants.CMQC.MQCC_WARNING || CompCode.x == com.ibm.mq.MQException.MQCC_OK)
                 {
                     try
                     {
@@ -644,8 +644,8 @@ namespace com.ibm.mq
                      CompCode,
                      Reason
                 });
-            CompCode.x = 0;
-            Reason.x = 0;
+            CompCode.x = com.ibm.mq.MQException.MQCC_OK;
+            Reason.x = com.ibm.mq.MQException.MQRC_NONE;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", java.lang.Boolean.valueOf(true));
             return true;
@@ -709,14 +709,14 @@ namespace com.ibm.mq
             if (buffer == null)
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (pmo == null)
             {
-                Reason.x = 2173;
-                CompCode.x = 2;
+                Reason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
@@ -813,14 +813,14 @@ namespace com.ibm.mq
             if (buffer == null)
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (od == null)
             {
                 Reason.x = 2044;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
@@ -829,8 +829,8 @@ namespace com.ibm.mq
                 com.ibm.mq.jmqi.MQOD jmqiStructure1 = od.getJMQIStructure();
                 if (pmo == null)
                 {
-                    Reason.x = 2173;
-                    CompCode.x = 2;
+                    Reason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
+                    CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
@@ -922,7 +922,7 @@ namespace com.ibm.mq
             }
             else
             {
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2012, "static method in MQSESSION");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable,boolean)", mqException);
                 throw mqException;
@@ -957,7 +957,7 @@ namespace com.ibm.mq
                     com.ibm.msg.client.commonservices.trace.Trace.exit("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", connectionRequestInfo, 2);
                 return connectionRequestInfo;
             }
-            com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
+            com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2012, "static method in MQSESSION");
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.MQSESSION", "getConnectionRequestInfo(String,Hashtable,URL)", mqException);
             throw mqException;
@@ -1061,8 +1061,8 @@ namespace com.ibm.mq
                     }
                     else
                     {
-                        Reason.x = 2026;
-                        CompCode.x = 2;
+                        Reason.x = com.ibm.mq.MQException.MQRC_MD_ERROR;
+                        CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
                     }
@@ -1070,7 +1070,7 @@ namespace com.ibm.mq
                 else
                 {
                     Reason.x = 2186;
-                    CompCode.x = 2;
+                    CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
                 }
@@ -1078,7 +1078,7 @@ namespace com.ibm.mq
             else
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
             }
@@ -1126,7 +1126,7 @@ namespace com.ibm.mq
                 else
                 {
                     Reason.x = 2186;
-                    CompCode.x = 2;
+                    CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 2);
                 }
@@ -1134,7 +1134,7 @@ namespace com.ibm.mq
             else
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQGET(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 1);
             }
@@ -1162,14 +1162,14 @@ namespace com.ibm.mq
             if (buffer == null)
             {
                 Reason.x = 2004;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 1);
             }
             else if (od == null)
             {
                 Reason.x = 2044;
-                CompCode.x = 2;
+                CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
             }
@@ -1178,8 +1178,8 @@ namespace com.ibm.mq
                 com.ibm.mq.jmqi.MQOD jmqiStructure1 = od.getJMQIStructure();
                 if (pmo == null)
                 {
-                    Reason.x = 2173;
-                    CompCode.x = 2;
+                    Reason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
+                    CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
                 }
@@ -1195,8 +1195,8 @@ namespace com.ibm.mq
                     }
                     if (md == null)
                     {
-                        Reason.x = 2026;
-                        CompCode.x = 2;
+                        Reason.x = com.ibm.mq.MQException.MQRC_MD_ERROR;
+                        CompCode.x = com.ibm.mq.MQException.MQCC_FAILED;
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.mq.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
                     }
@@ -1260,7 +1260,7 @@ namespace com.ibm.mq
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.data(this, "setThreadAccess(String,Boolean)", "Single thread access mode not supported.", "");
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, this);
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2012, this);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", mqException, 1);
                 throw mqException;
@@ -1269,7 +1269,7 @@ namespace com.ibm.mq
             {
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.data(this, "setThreadAccess(String,Boolean)", "Unknown thread access mode specified", "");
-                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(2, 2012, this);
+                com.ibm.mq.MQException mqException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2012, this);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.MQSESSION", "setThreadAccess(String,Boolean)", mqException, 2);
                 throw mqException;

@@ -47,7 +47,7 @@ namespace com.ibm.mq
 			// Any nonzero completion code or reason, a warning included, counts as failure.
 			// resourceOpen is cleared before the throw, so a failed subscribe never leaves this
 			// object marked open.
-			if (compCode.x != 0 || reason.x != 0)
+			if (compCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
 			{
 				resourceOpen = false;
 				throw new MQException(compCode.x, reason.x, null, cm.getLastJmqiException());
@@ -115,7 +115,7 @@ namespace com.ibm.mq
 			// The literal 1 is passed as the request action together with the caller's options in
 			// sro.
 			jmqi.MQSUBRQ(Hconn.getHconn(), Hobj.getHobj(), 1, sro, compCode, reason);
-			if (compCode.x != 0 || reason.x != 0)
+			if (compCode.x != MQException.MQCC_OK || reason.x != MQException.MQRC_NONE)
 			{
 				throw new MQException(compCode.x, reason.x, null, cm.getLastJmqiException());
 			}

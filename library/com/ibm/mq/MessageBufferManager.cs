@@ -136,7 +136,7 @@ namespace com.ibm.mq
 					java.util.HashMap information = new java.util.HashMap();
 					information.put("Description", "inconsistent buffering");
 					Trace.ffst(this, "bufferMessage(byte[],BatchMatchingCriteria)", "1", information, null);
-					MQException ex = new MQException(2, 2195, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.MessageBufferManager", "bufferMessage(byte [ ],BatchMatchingCriteria)", ex);
@@ -179,7 +179,7 @@ namespace com.ibm.mq
 				information.put("bufferExists(hConn, hObj, msg2Desc, gmo)", this.bufferExists(p1, p2, p3, p4));
 				information.put("Description", "Batched buffer underflow");
 				Trace.ffst(this, "getBufferedMessage(int,int,MQMsg2,MQGetMessageOptions)", "1", information, null);
-				MQException ex = new MQException(2, 2195, this);
+				MQException ex = new MQException(MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.MessageBufferManager", "getBufferedMessage(int,int,MQMsg2,MQGetMessageOptions)", ex);
