@@ -73,7 +73,7 @@ namespace com.ibm.mq.ese.intercept
                     global::com.ibm.msg.client.commonservices.trace.Trace.entry(this, "com.ibm.mq.ese.intercept.ConsumerProxy", "consumer(Hconn, MQMD, MQGMO, ByteBuffer, MQCBC)", new object[] {hconn, md, gmo, buffer, cbc});
                 // Callbacks that carry no message, or that already failed with completion code 2,
                 // skip protection processing and go straight to the wrapped consumer.
-                if (!isCallbackTypeValid(cbc) || cbc.getCompCode() == 2)
+                if (!isCallbackTypeValid(cbc) || cbc.getCompCode() == global::com.ibm.mq.constants.CMQC.MQCC_FAILED)
                 {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         global::com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.intercept.ConsumerProxy", "consumer(Hconn, MQMD, MQGMO, ByteBuffer, MQCBC)", "callback not valid for MQAMS", "");
@@ -112,9 +112,9 @@ namespace com.ibm.mq.ese.intercept
                 cbc.setReason(reason.x);
                 // Success, or a warning with reason 2079, 2080 or 2120, lets the processed message
                 // through to the consumer.
-                if (cbc.getCompCode() == 0 || (cbc.getCompCode() == 1 && (cbc.getReason() == 2079 || cbc.getReason() == 2080 || cbc.getReason() == 2120)))
+                if (cbc.getCompCode() == global::com.ibm.mq.constants.CMQC.MQCC_OK || (cbc.getCompCode() == global::com.ibm.mq.constants.CMQC.MQCC_WARNING && (cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED || cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED || cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_CONVERTED_MSG_TOO_BIG)))
                 {
-                    if (cbc.getReason() == 2079 || cbc.getReason() == 0 || cbc.getReason() == 2120)
+                    if (cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED || cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_NONE || cbc.getReason() == global::com.ibm.mq.constants.CMQC.MQRC_CONVERTED_MSG_TOO_BIG)
                     {
                         // Unless one of options 16, 32 or 2048 is set in gmo, the call type is
                         // forced to 6, so the consumer sees the message as an ordinary delivery.

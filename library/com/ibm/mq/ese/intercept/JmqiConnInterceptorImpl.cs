@@ -93,21 +93,21 @@ namespace com.ibm.mq.ese.intercept
 		{
 			if (pCc == null)
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], 2, 2195, new global::java.lang.NullPointerException());
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], CMQC.MQCC_FAILED, CMQC.MQRC_UNEXPECTED_ERROR, new global::java.lang.NullPointerException());
 			}
 			if (pRc == null)
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], 2, 2195, new global::java.lang.NullPointerException());
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], CMQC.MQCC_FAILED, CMQC.MQRC_UNEXPECTED_ERROR, new global::java.lang.NullPointerException());
 			}
 			if (parentHconn == null)
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], 2, 2018, new global::java.lang.NullPointerException());
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], CMQC.MQCC_FAILED, CMQC.MQRC_HCONN_ERROR, new global::java.lang.NullPointerException());
 			}
 			// A name is needed from only one source, either the handle or the caller. A name that
 			// is blank but not null passes here and is rejected later in pickQmgrName.
 			if ((parentHconn != null && parentHconn.getName() == null) && mgrName == null)
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], 2, 2058, new global::java.lang.NullPointerException());
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], CMQC.MQCC_FAILED, 2058, new global::java.lang.NullPointerException());
 			}
 		}
 		
@@ -124,7 +124,7 @@ namespace com.ibm.mq.ese.intercept
 			// Throw imposed 2058 exception for no mgrname supplied
 			if (name == null || global::java.lang.String.instancehelper_trim(name).Length == 0)
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], 2, 2058, new global::java.lang.IllegalArgumentException("No queue manager name must not be empty"));
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, new string[0], CMQC.MQCC_FAILED, 2058, new global::java.lang.IllegalArgumentException("No queue manager name must not be empty"));
 			}
 
 			// The name is trimmed, so surrounding spaces never reach the context.

@@ -219,7 +219,7 @@ namespace com.ibm.mq.ese.intercept
                 throw new java.lang.IllegalArgumentException();
             }
             // A failed MQOPEN is only traced here; validateInput then stops the processing.
-            if (cc.x == 2 && Trace.isOn)
+            if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED && Trace.isOn)
             {
                 Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "afterOpen(SmqiObject, Hconn, MQOD, int, Phobj, Pint, Pint)", "Error detected in MQOPEN: reason ", rc);
             }
@@ -293,13 +293,13 @@ namespace com.ibm.mq.ese.intercept
             {
                 EseMQException ex2 = ByteCodeHelper.MapException<EseMQException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 EseMQException ex3 = ex2;
-                processExceptionAfterOpen(hconn, phobj, text, ex3, 2063, cc, rc);
+                processExceptionAfterOpen(hconn, phobj, text, ex3, com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR, cc, rc);
             }
             catch (MissingCertificateException ex4)
             {
                 MissingCertificateException ex5 = ByteCodeHelper.MapException<MissingCertificateException>(ex4, ByteCodeHelper.MapFlags.NoRemapping);
                 MissingCertificateException ex6 = ex5;
-                processExceptionAfterOpen(hconn, phobj, text, ex6, 2063, cc, rc);
+                processExceptionAfterOpen(hconn, phobj, text, ex6, com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR, cc, rc);
             }
             catch (AMBIException ex7)
             {
@@ -309,11 +309,11 @@ namespace com.ibm.mq.ese.intercept
                 // certificate and policy failures. Any other cause gets a different reason.
                 if (java.lang.Throwable.instancehelper_getCause(ex9) is GeneralSecurityException)
                 {
-                    processExceptionAfterOpen(hconn, phobj, text, ex9, 2063, cc, rc);
+                    processExceptionAfterOpen(hconn, phobj, text, ex9, com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR, cc, rc);
                 }
                 else
                 {
-                    processExceptionAfterOpen(hconn, phobj, text, ex9, 2035, cc, rc);
+                    processExceptionAfterOpen(hconn, phobj, text, ex9, com.ibm.mq.constants.CMQC.MQRC_NOT_AUTHORIZED, cc, rc);
                 }
             }
             catch (global::System.Exception ex10)
@@ -324,7 +324,7 @@ namespace com.ibm.mq.ese.intercept
                     throw;
                 }
                 java.lang.Exception ex12 = ex11;
-                processExceptionAfterOpen(hconn, phobj, text, ex12, 2195, cc, rc);
+                processExceptionAfterOpen(hconn, phobj, text, ex12, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, cc, rc);
             }
             if (Trace.isOn)
             {
@@ -341,7 +341,7 @@ namespace com.ibm.mq.ese.intercept
             // Only the after-open call skips work when MQOPEN failed (MQCC_FAILED). In that case
             // cc and rc are left as MQOPEN set them.
             int num = after ? 1 : 0;
-            if (num != 0 && cc.x == 2)
+            if (num != 0 && cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
             {
                 if (Trace.isOn)
                 {
@@ -355,7 +355,7 @@ namespace com.ibm.mq.ese.intercept
             // Callers then return without doing anything more.
             if (hconn == null)
             {
-                setErrorReasonCode(cc, rc, 2018);
+                setErrorReasonCode(cc, rc, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR);
                 if (Trace.isOn)
                 {
                     Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Hconn must not be null", "");
@@ -377,7 +377,7 @@ namespace com.ibm.mq.ese.intercept
             }
             if (phobj == null)
             {
-                setErrorReasonCode(cc, rc, 2019);
+                setErrorReasonCode(cc, rc, com.ibm.mq.constants.CMQC.MQRC_HOBJ_ERROR);
                 if (Trace.isOn)
                 {
                     Trace.traceInfo(this, "com.ibm.mq.ese.intercept.JmqiOpenInterceptorImpl", "validateInput(final Hconn, final MQOD, final int, Phobj, Pint, Pint)", "Phobj must not be null", "");
@@ -518,7 +518,7 @@ namespace com.ibm.mq.ese.intercept
             HashMap hashMap = new HashMap();
             hashMap.put("AMS_INSERT_SIGNATURE_ALGORITHM", signatureAlgorithm);
             EseMQException ex3 = new EseMQException(AmsErrorMessages.qq, hashMap, @internal);
-            ex3.setReason(2063);
+            ex3.setReason(com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR);
             throw ex3;
         }
 

@@ -80,7 +80,7 @@ namespace com.ibm.mq.ese.intercept
 			}
 
 			// A failed subscribe (MQCC_FAILED) leaves no valid handles to register
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				if (Trace.isOn)
 				{

@@ -27,7 +27,7 @@ namespace com.ibm.mq.ese.intercept
         /// </summary>
         public virtual int getReasonCode()
         {
-            return ambiException is com.ibm.mq.ese.service.EseMQException ? ((com.ibm.mq.ese.service.EseMQException)(object)ambiException).getReason() : 2063;
+            return ambiException is com.ibm.mq.ese.service.EseMQException ? ((com.ibm.mq.ese.service.EseMQException)(object)ambiException).getReason() : com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR;
         }
 
         public virtual AMBIException getAmbiException()

@@ -33,7 +33,7 @@ namespace com.ibm.mq.ese.service
 		[Signature("(Ljava/lang/String;Ljava/util/HashMap<Ljava/lang/String;+Ljava/lang/Object;>;)V")]
 		public EseMQException(string messageid, HashMap inserts) : base(messageid, inserts)
 		{
-			this.reason = 0;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 		}
 
 		public virtual void setReason(int reason)
@@ -74,7 +74,7 @@ namespace com.ibm.mq.ese.service
 		[Signature("(Ljava/lang/String;Ljava/util/HashMap<Ljava/lang/String;+Ljava/lang/Object;>;Ljava/lang/Throwable;)V")]
 		public EseMQException(string messageid, HashMap inserts, System.Exception cause) : base(messageid, inserts, cause)
 		{
-			this.reason = 0;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 		}
 
 		[LineNumberTable(new byte[]
@@ -86,7 +86,7 @@ namespace com.ibm.mq.ese.service
 		public EseMQException(java.lang.Exception e, int reason) : base(e)
 		{
 			// The reset to 0 is overwritten; the stored reason is the argument given.
-			this.reason = 0;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			this.reason = reason;
 		}
 
@@ -98,7 +98,7 @@ namespace com.ibm.mq.ese.service
 		[Signature("(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/util/HashMap<Ljava/lang/String;+Ljava/lang/Object;>;)V")]
 		public EseMQException(string msg, string messageid, string explanation, string useraction, HashMap inserts) : base(msg, messageid, explanation, useraction, inserts)
 		{
-			this.reason = 0;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 		}
 
 		[LineNumberTable(new byte[]
@@ -109,7 +109,7 @@ namespace com.ibm.mq.ese.service
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EseMQException(global::com.ibm.mq.jmqi.JmqiException root) : base(root)
 		{
-			this.reason = 0;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			// root must not be null, since getReason is called on it; the reason code is copied
 			// from it.
 			this.reason = root.getReason();

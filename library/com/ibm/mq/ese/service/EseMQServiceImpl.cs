@@ -90,7 +90,7 @@ namespace com.ibm.mq.ese.service
 				Trace.traceInfo(this, "com.ibm.mq.ese.service.EseMQServiceImpl", "inqLongQmgr(final Hconn, final int[], final int[])", "About to call MQOPEN ", new object[] {hconn, od});
 			}
 			jmqi.MQOPEN(hconn, od, openOptions, objHandle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
@@ -100,14 +100,14 @@ namespace com.ibm.mq.ese.service
 			}
 			// Integer attributes only: one selector, and one slot in intAttrs receives the value.
 			jmqi.MQINQ(hconn, objHandle.getHobj(), 1, selectors, 1, intAttrs, 0, null, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQINQ(cc, rc);
 			}
 			// Failure to close is logged instead of thrown, so the attribute already read is still
 			// returned.
 			jmqi.MQCLOSE(hconn, objHandle, 0, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				logMQCLOSEfailure(cc, rc, "inqLongQmgr(final Hconn, final int[], final int[])");
 			}
@@ -175,7 +175,7 @@ namespace com.ibm.mq.ese.service
 				Trace.traceInfo(this, "com.ibm.mq.ese.service.EseMQServiceImpl", "inqStringQmgr(final Hconn, final int[], final int, final byte[])", "About to call MQOPEN ", new object[] {hconn, od});
 			}
 			jmqi.MQOPEN(hconn, od, openOptions, objHandle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
@@ -185,12 +185,12 @@ namespace com.ibm.mq.ese.service
 			}
 			// Character attributes only: charAttrs must hold at least charAttrLength bytes.
 			jmqi.MQINQ(hconn, objHandle.getHobj(), 1, selectors, 0, null, charAttrLength, charAttrs, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQINQ(cc, rc);
 			}
 			jmqi.MQCLOSE(hconn, objHandle, 0, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				logMQCLOSEfailure(cc, rc, "inqStringQmgr(final Hconn, final int[], final int, final byte[])");
 			}
@@ -268,21 +268,21 @@ namespace com.ibm.mq.ese.service
 			od.setObjectName(originalQueueName);
 			// open the queue
 			jmqi.MQOPEN(hconn, od, openOptions, obj_handle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
 			// Remote queue manager name of the definition (MQCA_REMOTE_Q_MGR_NAME)
 			byte[] remoteQMgr_byte_array = new byte[48];
 			jmqi.MQINQ(hconn, obj_handle.getHobj(), 1, new int[]{2017}, 0, null, 48, remoteQMgr_byte_array, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQINQ(cc, rc);
 			}
 			// Remote queue name of the definition (MQCA_REMOTE_Q_NAME)
 			byte[] remoteQ_byte_array = new byte[48];
 			jmqi.MQINQ(hconn, obj_handle.getHobj(), 1, new int[]{2018}, 0, null, 48, remoteQ_byte_array, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQINQ(cc, rc);
 			}
@@ -319,7 +319,7 @@ namespace com.ibm.mq.ese.service
 				// The handle is closed on both the success and the exception paths. A close
 				// failure here throws, and that replaces any exception already in flight.
 				jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-				if (cc.x == 2)
+				if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					throw exceptionOnMQCLOSE(cc, rc);
 				}
@@ -355,7 +355,7 @@ namespace com.ibm.mq.ese.service
 				openOptions += 16; // MQOO_OUTPUT
 			}
 			jmqi.MQOPEN(hconn, od, openOptions, obj_handle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
@@ -381,7 +381,7 @@ namespace com.ibm.mq.ese.service
 			finally
 			{
 				jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-				if (cc.x == 2)
+				if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					throw exceptionOnMQCLOSE(cc, rc);
 				}
@@ -404,7 +404,7 @@ namespace com.ibm.mq.ese.service
 			od.setObjectName(objQ);
 			// open the queue
 			jmqi.MQOPEN(hconn, od, openOptions, obj_handle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
@@ -416,7 +416,7 @@ namespace com.ibm.mq.ese.service
 			{
 				// Remote queue manager name of the definition (MQCA_REMOTE_Q_MGR_NAME)
 				jmqi.MQINQ(hconn, obj_handle.getHobj(), 1, new int[]{2017}, 0, null, 48, buf, cc, rc);
-				if (cc.x == 2)
+				if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					throw exceptionOnMQINQ(cc, rc);
 				}
@@ -427,7 +427,7 @@ namespace com.ibm.mq.ese.service
 				if (!CLOSE_ONLY)
 				{
 					jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-					if (cc.x == 2)
+					if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 					{
 						throw exceptionOnMQCLOSE(cc, rc);
 					}
@@ -438,7 +438,7 @@ namespace com.ibm.mq.ese.service
 				}
 			}
 			jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQCLOSE(cc, rc);
 			}
@@ -653,14 +653,14 @@ namespace com.ibm.mq.ese.service
 			{
 				// the queue does not exist, nothing to close
 			}
-			else if (cc.x != 0 && rc.x != 2085)
+			else if (cc.x != com.ibm.mq.constants.CMQC.MQCC_OK && rc.x != 2085)
 			{
 				logMQOPENfailure(cc, rc, "checkQueueExists(final Hconn, final String, Pint, Pint)");
 			}
-			else if (cc.x == 0)
+			else if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-				if (cc.x != 0)
+				if (cc.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 				{
 					logMQCLOSEfailure(cc, rc, "checkQueueExists(final Hconn, final String, Pint, Pint)");
 				}
@@ -694,7 +694,7 @@ namespace com.ibm.mq.ese.service
 				Trace.traceInfo(this, "com.ibm.mq.ese.service.EseMQServiceImpl", "inqQueueType(final Hconn, String)", "About to call MQOPEN ", new object[] {hconn, od});
 			}
 			jmqi.MQOPEN(hconn, od, openOptions, obj_handle, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				throw exceptionOnMQOPEN(cc, rc);
 			}
@@ -707,7 +707,7 @@ namespace com.ibm.mq.ese.service
 					Trace.traceInfo(this, "com.ibm.mq.ese.service.EseMQServiceImpl", "inqQueueType(final Hconn, String)", "About to call MQINQ ", new object[] {hconn, obj_handle, queueNameAttribute});
 				}
 				jmqi.MQINQ(hconn, obj_handle.getHobj(), queueNameAttribute.Length, queueNameAttribute, queueTypeAttribute.Length, queueTypeAttribute, 0, null, cc, rc);
-				if (cc.x == 2)
+				if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					throw exceptionOnMQINQ(cc, rc);
 				}
@@ -735,7 +735,7 @@ namespace com.ibm.mq.ese.service
 			finally
 			{
 				jmqi.MQCLOSE(hconn, obj_handle, 0, cc, rc);
-				if (cc.x == 2)
+				if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					throw exceptionOnMQCLOSE(cc, rc);
 				}
@@ -810,7 +810,7 @@ namespace com.ibm.mq.ese.service
 				inserts.put("AMS_INSERT_MQ_ERROR_CODE", (new Integer(2035)).ToString());
 
 				EseMQException ex = new EseMQException(AmsErrorMessages.AMS_E_INT_RESOLVED_SELF, inserts);
-				ex.setReason(2035);
+				ex.setReason(com.ibm.mq.constants.CMQC.MQRC_NOT_AUTHORIZED);
 				throw ex;
 			}
 			if (Trace.isOn)
@@ -1026,7 +1026,7 @@ namespace com.ibm.mq.ese.service
 
 					switch (pRC.x)
 					{
-						case 0: // MQRC_NONE
+						case com.ibm.mq.constants.CMQC.MQRC_NONE: // MQRC_NONE
 						{
 							retryFSM = QUIT;
 							break;
@@ -1050,7 +1050,7 @@ namespace com.ibm.mq.ese.service
 						// The message did not fit and was left on the queue, so the buffer is
 						// grown and the get retried; once the reported length reaches maxMsgLength
 						// the loop stops and the caller sees this reason code.
-						case 2080: // MQRC_TRUNCATED_MSG_FAILED
+						case com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED: // MQRC_TRUNCATED_MSG_FAILED
 						{
 							incomingDataLength.x = 0;
 							if (pDataLength.x < maxMsgLength)
@@ -1085,7 +1085,7 @@ namespace com.ibm.mq.ese.service
 						// The message data came back but could not be converted in place, so
 						// conversion is retried in a larger buffer rather than issuing another
 						// get.
-						case 2120: // MQRC_CONVERTED_MSG_TOO_BIG
+						case com.ibm.mq.constants.CMQC.MQRC_CONVERTED_MSG_TOO_BIG: // MQRC_CONVERTED_MSG_TOO_BIG
 						case 2190: // MQRC_CONVERTED_STRING_TOO_BIG
 						{
 							incomingDataLength.x = 0;
@@ -1141,12 +1141,12 @@ namespace com.ibm.mq.ese.service
 						// RC
 						switch (pRC.x)
 						{
-							case 0: // MQRC_NONE
+							case com.ibm.mq.constants.CMQC.MQRC_NONE: // MQRC_NONE
 							{
 								retryFSM = QUIT;
 								break;
 							}
-							case 2120: // MQRC_CONVERTED_MSG_TOO_BIG
+							case com.ibm.mq.constants.CMQC.MQRC_CONVERTED_MSG_TOO_BIG: // MQRC_CONVERTED_MSG_TOO_BIG
 							case 2190: // MQRC_CONVERTED_STRING_TOO_BIG
 							{
 								// Each failed conversion doubles the target size, capped at
@@ -1178,7 +1178,7 @@ namespace com.ibm.mq.ese.service
 			ByteBuffer dataBuffer = buf.getBuffer();
 			// Buffer tuning and the limit reset happen only when a message was returned with
 			// MQCC_OK or MQCC_WARNING; on failure the buffer is returned as it stands.
-			if ((pCC.x == 0) || (pCC.x == 1)) // MQCC_OK or MQCC_WARNING
+			if ((pCC.x == com.ibm.mq.constants.CMQC.MQCC_OK) || (pCC.x == com.ibm.mq.constants.CMQC.MQCC_WARNING)) // MQCC_OK or MQCC_WARNING
 			{
 				// We've got the message, so now reduce the size of the read buffer if appropriate
 
@@ -1288,7 +1288,7 @@ namespace com.ibm.mq.ese.service
 			}
 			catch (java.lang.Exception e)
 			{
-				throw new EseMQException(e, 2195); // MQRC_UNEXPECTED_ERROR
+				throw new EseMQException(e, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR); // MQRC_UNEXPECTED_ERROR
 			}
 
 			// set the put buffer to be big enough to handle both the bad message and
@@ -1312,7 +1312,7 @@ namespace com.ibm.mq.ese.service
 			}
 			jmqi.MQPUT1(hconn, od, newmd, pmo, dlhSize, bb, pCC, pRC);
 
-			if (pCC.x == 2) // MQCC_FAILED
+			if (pCC.x == com.ibm.mq.constants.CMQC.MQCC_FAILED) // MQCC_FAILED
 			{
 				// Put failed - log the reason and try the queue manager error queue
 				// if we've got one

@@ -139,7 +139,7 @@ namespace com.ibm.mq.ese.service
 			}
 			catch (FormatException)
 			{
-				cc.x = 2;
+				cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 				rc.x = 3008;
 				return index;
 			}
@@ -187,7 +187,7 @@ namespace com.ibm.mq.ese.service
 			}
 			catch (FormatException)
 			{
-				cc.x = 2;
+				cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 				rc.x = 3008;
 				return policy;
 			}

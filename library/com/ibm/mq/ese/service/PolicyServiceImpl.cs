@@ -43,7 +43,7 @@ namespace com.ibm.mq.ese.service
 			}
 			if (hconn == null)
 			{
-				throw failedToObtainPolicyException(2018, null);
+				throw failedToObtainPolicyException(com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, null);
 			}
 			if (qmgrName == null)
 			{
@@ -135,7 +135,7 @@ namespace com.ibm.mq.ese.service
 			// No wait interval value is passed beyond -1, and the buffer limit is int.MaxValue, so
 			// a message of any size can be read.
 			java.nio.ByteBuffer data = this.mqService.getMessage(hconn, hPoliciesQueue, md, gmo, -1, int.MaxValue, null, datalen, cc, rc);
-			if (cc.x == 0)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				// Only a successful get is parsed; on failure cc and rc stay as the get set them
 				// and null is returned for the caller to inspect.
@@ -268,7 +268,7 @@ namespace com.ibm.mq.ese.service
 			java.nio.ByteBuffer data = this.mqService.getMessage(hconn, hPoliciesQueue, md, gmo, -1, int.MaxValue, null, datalen, cc, rc);
 			// On failure null is returned; the caller decides from cc and rc whether to retry or
 			// raise.
-			if (cc.x == 0)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				com.ibm.mq.ese.core.SecurityPolicy policy = policyFromPcf(data, cc, rc, hconn);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -409,7 +409,7 @@ namespace com.ibm.mq.ese.service
 			// code and a reason code.
 			if (policy.getVersion() != com.ibm.mq.ese.service.PolicyServiceImpl.MQESE_POLICY_INDEX_VERSION_1)
 			{
-				cc.x = 2;
+				cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 				rc.x = 3014;
 				return ;
 			}
@@ -423,13 +423,13 @@ namespace com.ibm.mq.ese.service
 			// or its name or correlation id is null; each case sets cc and rc and returns false.
 			if (index.version != com.ibm.mq.ese.service.PolicyServiceImpl.MQESE_POLICY_INDEX_VERSION_1)
 			{
-				cc.x = 2;
+				cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 				rc.x = 3014;
 				return false;
 			}
 			if (index.mapping == null)
 			{
-				cc.x = 2;
+				cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 				rc.x = 3008;
 				return false;
 			}
@@ -438,7 +438,7 @@ namespace com.ibm.mq.ese.service
 				com.ibm.mq.ese.service.PolicyServiceImpl.PolicyMapping map = (com.ibm.mq.ese.service.PolicyServiceImpl.PolicyMapping) it.next();
 				if (map == null || (map != null && (map.policyName == null || map.correlId == null)))
 				{
-					cc.x = 2;
+					cc.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 					rc.x = 3008;
 					return false;
 				}
@@ -491,7 +491,7 @@ namespace com.ibm.mq.ese.service
 					return createNonePolicy(name);
 				}
 				// Any other failed open is raised with the open's own reason code.
-				if (cc.x != 0)
+				if (cc.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 				{
 					throw failedToObtainPolicyException(rc.x, null);
 				}
@@ -502,12 +502,12 @@ namespace com.ibm.mq.ese.service
 					com.ibm.mq.ese.service.PolicyServiceImpl.IndexMessage _index = loadIndexMessage(20, hconn, phandlePoliciesQueue.getHobj(), cc, rc);
 					// When the index message is not found, a plain browse tells apart a queue that
 					// is really empty from one holding other messages.
-					if (rc.x == 2033)
+					if (rc.x == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 					{
 						browseFirstMessage(hconn, phandlePoliciesQueue.getHobj(), cc, rc);
 						// The browse also found nothing, so the queue is empty and the result is
 						// the "none" policy.
-						if (rc.x == 2033)
+						if (rc.x == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
@@ -517,7 +517,7 @@ namespace com.ibm.mq.ese.service
 						}
 						// Only this reason from the browse leads to a sleep and another attempt;
 						// any other reason ends the lookup with an exception.
-						if (rc.x == 2080)
+						if (rc.x == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED)
 						{
 							java.lang.Thread.sleep(com.ibm.mq.ese.service.PolicyServiceImpl.SMQOP_GETPOLICY_SLEEP_TIME);
 						}
@@ -534,7 +534,7 @@ namespace com.ibm.mq.ese.service
 					{
 						// Checked only after the not-found case, since that case has its own
 						// handling above.
-						if (cc.x != 0)
+						if (cc.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
@@ -555,14 +555,14 @@ namespace com.ibm.mq.ese.service
 						mPolicy = loadPolicyMessage(20, correlId, hconn, phandlePoliciesQueue.getHobj(), cc, rc);
 						// The error queue name comes from the index, not from the policy message,
 						// and is trimmed; a null name becomes an empty string.
-						if (cc.x == 0)
+						if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 						{
 							mPolicy.setErrorQName(trimmedOrEmpty(_index.errorQName));
 							return mPolicy;
 						}
 						// The index pointed at a policy message that is not there yet; the lookup
 						// waits and starts again from the index.
-						if (rc.x == 2033)
+						if (rc.x == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							java.lang.Thread.sleep(com.ibm.mq.ese.service.PolicyServiceImpl.SMQOP_GETPOLICY_SLEEP_TIME);
 						}
@@ -577,7 +577,7 @@ namespace com.ibm.mq.ese.service
 					com.ibm.msg.client.commonservices.trace.Trace.traceInfo(this, "com.ibm.mq.ese.service.PolicyServiceImpl", "getPolicy(String, String, Hconn)", "Could not read policy message ", "");
 				}
 				// Only reached when every attempt slept without result.
-				throw failedToObtainPolicyException(2063, null);
+				throw failedToObtainPolicyException(com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR, null);
 			}
 			catch (com.ibm.mq.ese.service.EseMQException mq)
 			{
@@ -593,7 +593,7 @@ namespace com.ibm.mq.ese.service
 			{
 				// Any other failure, including an interrupted sleep, is reported under one fixed
 				// reason code.
-				throw new com.ibm.mq.ese.service.EseMQException(e, 2195);
+				throw new com.ibm.mq.ese.service.EseMQException(e, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR);
 			}
 			finally
 			{
