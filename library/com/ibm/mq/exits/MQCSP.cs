@@ -158,7 +158,7 @@ namespace com.ibm.mq.exits
 			string strucId = dc.readMQField(buffer, pos, 4, cp, tls);
 			if (!"CSP ".Equals(strucId))
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.exits.MQCSP", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

@@ -231,7 +231,7 @@ public class MQCXP : AbstractMqiStructure
             return getSizeV8(env, ptrSize);
         }
         default: {
-            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6128, null);
+            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 6128, null);
             throw ex;
         }
         }
@@ -1411,7 +1411,7 @@ public class MQCXP : AbstractMqiStructure
         // A buffer that does not start with the structure id is rejected with reason 6107 before
         // any field is changed, so a failed read leaves the object as it was.
         if (!"CXP ".Equals(strucId)) {
-            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+            JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 6107, null);
             if (Trace.isOn) {
                 Trace.throwing(this, "com.ibm.mq.exits.MQCXP", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
             }
