@@ -126,7 +126,7 @@ namespace com.ibm.mq.jmqi
 							mqi = new com.ibm.mq.jmqi.remote.api.RemoteFAP(this, options);
 							break;
 						default:
-							JmqiException ex = new JmqiException(this, JmqiException.NO_AMQ_MESSAGE, null, 2, 2012, null);
+							JmqiException ex = new JmqiException(this, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2012, null);
 							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.mq.jmqi.JmqiEnvironment", "getMQI(int,int)", ex);

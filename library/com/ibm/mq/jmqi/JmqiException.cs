@@ -128,7 +128,7 @@ namespace com.ibm.mq.jmqi
 
 		public virtual int getWmqMsgSeverity()
 		{
-			return compCode == 2 ? 30 : (compCode == 1 ? 10 : 0);
+			return compCode == com.ibm.mq.constants.CMQC.MQCC_FAILED ? 30 : (compCode == com.ibm.mq.constants.CMQC.MQCC_WARNING ? 10 : 0);
 		}
 
 		public virtual string getWmqLogMessage()

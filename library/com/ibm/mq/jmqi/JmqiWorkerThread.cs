@@ -101,7 +101,7 @@ namespace com.ibm.mq.jmqi
 						if (quit)
 						{
 							
-							var jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2018, null);
+							var jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, null);
 							
 							if (Trace.isOn)
 								Trace.throwing(this, "com.ibm.mq.jmqi.JmqiWorkerThread", "syncExec(final JmqiRunnable)", jmqiException, 1);
@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi
 							
 							// Reason 2102 when the worker never started in time. hasAborted makes
 							// a late-starting run() return at once instead of waiting for a job.
-							var jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2102, null);
+							var jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2102, null);
 							
 							hasAborted = true;
 							

@@ -83,7 +83,7 @@ namespace com.ibm.mq.jmqi
 					hashMap.put("hconn", hconn);
 					hashMap.put("Description", "No connection to queue manager (null Hconn or JmqiXA)");
 					Trace.ffst(this, "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", "01", hashMap, null);
-					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex, 1);
@@ -97,7 +97,7 @@ namespace com.ibm.mq.jmqi
 					hashMap2.put("hconn", hconn);
 					hashMap2.put("Description", "XA verbs (with an object context) are not supported by the connection");
 					Trace.ffst(this, "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", "02", hashMap2, null);
-					JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.JmqiXAResource", "<init>(JmqiEnvironment,JmqiXA,Hconn,int)", ex2, 2);

@@ -148,7 +148,7 @@ namespace com.ibm.mq.jmqi {
     	    default:
     		//not an MQAIR structure
     		JmqiException e = new JmqiException(env,
-    		    JmqiException.NO_AMQ_MESSAGE, null, 2,
+    		    JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED,
     		    2385, null);
     		throw e;
     	    }
@@ -779,7 +779,7 @@ namespace com.ibm.mq.jmqi {
     	    {
     		//not a MQAIR structure
     		JmqiException e = new JmqiException(env,
-    		    JmqiException.NO_AMQ_MESSAGE, null, 2,
+    		    JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED,
     		    2385, null);
     		if (Trace.isOn)
     		{

@@ -86,7 +86,7 @@ namespace com.ibm.mq.jmqi
 		    {
 		      // The reason code here matches the one thrown by readFromBuffer when the structure
 		      // id does not match.
-		      JmqiException jmo = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,2,2489,null);
+		      JmqiException jmo = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,com.ibm.mq.constants.CMQC.MQCC_FAILED,2489,null);
 		      throw jmo;
 		    }
 		  }
@@ -228,7 +228,7 @@ namespace com.ibm.mq.jmqi
 		    // before anything is skipped.
 		    if (!struc_id.Equals(MQConstants.MQBMHO_STRUC_ID))
 		    {
-		      JmqiException jmqi_ex = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,2,2489,null);
+		      JmqiException jmqi_ex = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,com.ibm.mq.constants.CMQC.MQCC_FAILED,2489,null);
 		      if (Trace.isOn)
 		        Trace.throwing(this,"com.ibm.mq.jmqi.MQBMHO", METHOD_NAME, jmqi_ex);
 		      throw jmqi_ex;

@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi
 		    {
 		      // This reason code differs from the one readFromBuffer throws on a bad structure id,
 		      // so the two failures can be told apart.
-		      JmqiException jmo = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,2,2385,null);
+		      JmqiException jmo = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE,null,com.ibm.mq.constants.CMQC.MQCC_FAILED,2385,null);
 		      throw jmo;
 		    }
 		  }
@@ -221,7 +221,7 @@ namespace com.ibm.mq.jmqi
 		    // skipped over.
 		    if (!struc_id.Equals(MQConstants.MQBO_STRUC_ID))
 		    {
-		      JmqiException jmqi_ex = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,2,2134,null);
+		      JmqiException jmqi_ex = new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,com.ibm.mq.constants.CMQC.MQCC_FAILED,2134,null);
 		      if (Trace.isOn)
 		        Trace.throwing(this,"com.ibm.mq.jmqi.MQBO", METHOD_NAME, jmqi_ex);
 		      throw jmqi_ex;

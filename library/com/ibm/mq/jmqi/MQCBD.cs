@@ -165,7 +165,7 @@ namespace com.ibm.mq.jmqi
 			string strucId = dc.readMQField(buffer, pos, 4, cp, tls);
 			if (!"CBD ".Equals(strucId))
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2444, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2444, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQCBD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi
           Trace.catchBlock(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", e);
         // Any failure while encoding is wrapped as AMQ9546, with the original exception kept as
         // its cause.
-        JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, 2, 2195, e);
+        JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, e);
         if (Trace.isOn)
           Trace.throwing(this, "com.ibm.mq.jmqi.MQCHARV", "getRequiredBufferSize(int,JmqiCodepage)", jmqiException);
         throw jmqiException;
@@ -145,7 +145,7 @@ namespace com.ibm.mq.jmqi
         if (exception == null)
           throw;
         Exception e = exception;
-        JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, 2, 2195, e);
+        JmqiException jmqiException = new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ JmqiTools.getExSumm(e), null, JmqiTools.getFailingCall(e) }, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, e);
         throw jmqiException;
       }
     }
@@ -280,7 +280,7 @@ namespace com.ibm.mq.jmqi
     {
       // Carries no inserts, because the failure comes from malformed field data rather than from a
       // caught exception.
-      return new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ null, null, null }, 2, 2195, null);
+      return new JmqiException(this.env, JmqiException.AMQ9546, new string[3]{ null, null, null }, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -107,8 +107,8 @@ namespace com.ibm.mq.jmqi
 			: base(env)
 		{
 			returnCode = 0;
-			compCode = 0;
-			reason = 0;
+			compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
+			reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			uowControl = 0x111;
 			getWaitInterval = -2;
 			linkType = 1;
@@ -355,8 +355,8 @@ namespace com.ibm.mq.jmqi
 			: base(env, mqHeader)
 		{
 			returnCode = 0;
-			compCode = 0;
-			reason = 0;
+			compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
+			reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			uowControl = 0x111;
 			getWaitInterval = -2;
 			linkType = 1;

@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi
 			default:
 				// Versions outside 1 to 5 are rejected with reason 2139. readFromBuffer uses the
 				// same code for a wrong StrucId.
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2139, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2139, null);
 				throw je;
 			}
 
@@ -299,7 +299,7 @@ namespace com.ibm.mq.jmqi
 			// trimmed or lower-case id fails.
 			if (!checkStrucId.Equals("CNO "))
 			{
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2139, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2139, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQCNO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", je);

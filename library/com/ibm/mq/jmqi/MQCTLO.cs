@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi
 					size = getSizeV1(ptrSize);
 					break;
 				default: 
-					throw new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,2,2445,null);
+					throw new JmqiException(env,JmqiException.NO_AMQ_MESSAGE,null,com.ibm.mq.constants.CMQC.MQCC_FAILED,2445,null);
 				
 			}
 			return size;
@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi
 			// stops with reason 2445 instead of skipping unrelated bytes.
 			if (!c.Equals(MQConstants.MQCTLO_STRUC_ID))
 			{
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2445, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2445, null);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQCTLO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", je);
 				throw je;

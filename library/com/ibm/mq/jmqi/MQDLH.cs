@@ -122,7 +122,7 @@ namespace com
 					public MQDLH(com.ibm.mq.jmqi.JmqiEnvironment env):base(env)
 					{
 						version = 1;
-						reason = 0;
+						reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 						destQName = "";
 						destQMgrName = "";
 						encoding = 273;

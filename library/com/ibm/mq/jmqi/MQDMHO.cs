@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi
             
             // Only version 1 has a layout; any other value, including 0 or a negative number,
             // throws with reason 2462 instead of returning a size.
-            throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2462, null);
+            throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2462, null);
         }
         
         
@@ -170,7 +170,7 @@ namespace com.ibm.mq.jmqi
             if (!java.lang.String.instancehelper_equals(struc, "DMHO"))
             {
                 
-                Exception ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2462, null);
+                Exception ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2462, null);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQDMHO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
                 }
@@ -262,7 +262,7 @@ namespace com.ibm.mq.jmqi
             
             // Only version 1 has a layout; any other value, including 0 or a negative number,
             // throws with reason 2481 instead of returning a size.
-            throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2481, null);
+            throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2481, null);
         }
         
         public override int getVersion()
@@ -374,7 +374,7 @@ namespace com.ibm.mq.jmqi
             if (!java.lang.String.instancehelper_equals(struc, "DMPO"))
             {
                 
-                Exception ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2481, null);
+                Exception ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2481, null);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQDMPO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

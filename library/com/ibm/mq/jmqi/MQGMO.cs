@@ -362,7 +362,7 @@ namespace com.ibm.mq.jmqi
             // eye-catcher fails with reason 2186, the same reason getSize uses for an unknown
             // version.
             if (!global::java.lang.String.instancehelper_equals(text, value)) {
-                JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2186, null);
+                JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2186, null);
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQGMO", "readFromBuffer(byte [ ],int,boolean,int,boolean,JmqiCodepage,JmqiTls)", ex);
                 }

@@ -127,7 +127,7 @@ namespace com.ibm.mq.jmqi
 			// reason 2142 rather than returning a size.
 			if (version != 1)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2142, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2142, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jmqi.MQIIH", "getSize(JmqiEnvironment,int,int)", ex);
@@ -194,7 +194,7 @@ namespace com.ibm.mq.jmqi
 			// length.
 			if (num - offset + MQHeader.getSize(this.env, ptrSize) != mqHeader.getStrucLength())
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2142, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2142, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQIIH", "readBodyFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
@@ -501,7 +501,7 @@ namespace com.ibm.mq.jmqi
 			// JmqiException with reason 2148 before the body is parsed.
 			if (!strucId.Equals("IIH "))
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2148, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2148, null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQIIH", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

@@ -527,7 +527,7 @@ namespace com.ibm.mq.jmqi
                     // The reason code is the same one readFromBuffer uses when the structure id
                     // does not match, so an unknown version and a bad header surface alike to
                     // callers.
-                    JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2026, null);
+                    JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_MD_ERROR, null);
                     throw ex;
                 }
             }
@@ -733,7 +733,7 @@ namespace com.ibm.mq.jmqi
                 string id = dc.readMQField(buffer, pos, SIZEOF_STRUCID, cp, tls);
                 if (!id.Equals("MD  "))
                 {
-                    JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2026, null);
+                    JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_MD_ERROR, null);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.MQMD", "readFromBuffer(byte [ ],int,boolean,boolean,boolean,int,boolean,JmqiCodepage,JmqiTls)", ex);

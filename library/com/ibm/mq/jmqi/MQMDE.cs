@@ -82,7 +82,7 @@ namespace com.ibm.mq.jmqi
 			// Only version 2 has a known layout; every other version raises error 2248.
 			if (version != 2)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2248, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2248, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing("com.ibm.mq.jmqi.MQMDE", "getSize(JmqiEnvironment,int,int)", ex);
@@ -160,7 +160,7 @@ namespace com.ibm.mq.jmqi
 			// after the fields have already been overwritten from the buffer.
 			if (num - offset + MQHeader.getSize(this.env, ptrSize) != mqHeader.getStrucLength())
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2142, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2142, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQMDE", "readBodyFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
@@ -389,7 +389,7 @@ namespace com.ibm.mq.jmqi
 			// fails before the body is touched.
 			if (!strucId.Equals("MDE "))
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2248, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2248, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQMDE", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

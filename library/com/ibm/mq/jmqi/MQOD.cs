@@ -168,7 +168,7 @@ namespace com.ibm.mq.jmqi
             }
             else
             {
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2044, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2044, null);
                 throw jmqiException;
             }
             return size;
@@ -675,7 +675,7 @@ namespace com.ibm.mq.jmqi
                 // matching reason code.
                 if (this.objectRecords == null && this.responseRecords == null)
                 {
-                    JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2154, null);
+                    JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2154, null);
                     if (Trace.isOn)
                     {
                         Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 1);
@@ -686,7 +686,7 @@ namespace com.ibm.mq.jmqi
                 {
                     if (this.objectRecords.Length < this.recsPresent)
                     {
-                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2155, null);
+                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2155, null);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 2);
@@ -707,7 +707,7 @@ namespace com.ibm.mq.jmqi
                 {
                     if (this.responseRecords.Length < this.recsPresent)
                     {
-                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2156, null);
+                        JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2156, null);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException, 3);
@@ -764,7 +764,7 @@ namespace com.ibm.mq.jmqi
             string structId = dc.readMQField(buffer, pos, 4, cp, tls);
             if (!structId.Equals("OD  "))
             {
-                JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2044, null);
+                JmqiException jmqiException = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2044, null);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.MQOD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiException);

@@ -199,7 +199,7 @@ namespace com.ibm.mq.jmqi
 				break;
 			default:
 				// Any version other than 1, 2 or 3 has no known size and throws.
-				JmqiException exception = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
+				JmqiException exception = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2173, null);
 				throw exception;
 			}
 			return size;
@@ -627,7 +627,7 @@ namespace com.ibm.mq.jmqi
 					// array fails here before anything else is written.
 					if (putMsgRecords == null || putMsgRecords.Length == 0)
 					{
-						JmqiException noRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2158, null);
+						JmqiException noRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2158, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", noRecordsException, 1);
@@ -638,7 +638,7 @@ namespace com.ibm.mq.jmqi
 					// are written. Fewer is rejected.
 					if (putMsgRecords.Length < recsPresent)
 					{
-						JmqiException tooFewRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2159, null);
+						JmqiException tooFewRecordsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2159, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", tooFewRecordsException, 2);
@@ -662,7 +662,7 @@ namespace com.ibm.mq.jmqi
 				{
 					if (responseRecords.Length < recsPresent)
 					{
-						JmqiException tooFewResponsesException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2156, null);
+						JmqiException tooFewResponsesException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2156, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "writeToBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", tooFewResponsesException, 3);
@@ -710,7 +710,7 @@ namespace com.ibm.mq.jmqi
 			string strucId = dc.readMQField(buffer, pos, 4, cp, tls);
 			if (!"PMO ".Equals(strucId))
 			{
-				JmqiException badStrucIdException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
+				JmqiException badStrucIdException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2173, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badStrucIdException);
@@ -750,7 +750,7 @@ namespace com.ibm.mq.jmqi
 					// from it.
 					if (!recordsFit(buffer, start, putMsgRecOffset, recsPresent))
 					{
-						JmqiException badPutMsgRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
+						JmqiException badPutMsgRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2173, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badPutMsgRecsException);
@@ -804,7 +804,7 @@ namespace com.ibm.mq.jmqi
 				{
 					if (!recordsFit(buffer, start, responseRecOffset, recsPresent))
 					{
-						JmqiException badResponseRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2173, null);
+						JmqiException badResponseRecsException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2173, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.MQPMO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", badResponseRecsException);

@@ -73,7 +73,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2334,
 						null);
 
@@ -324,8 +324,8 @@ namespace com.ibm.mq.jmqi
 				JmqiException ex = new JmqiException(env, JmqiException.AMQ9546,
 						new string[] { JmqiTools.getExSumm(e),
                 null, JmqiTools.getFailingCall(e) },
-						2,
-						2195,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
+						com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR,
 						e);
 
 				if (Trace.isOn)
@@ -443,7 +443,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2142,
 						null);
 
@@ -462,7 +462,7 @@ namespace com.ibm.mq.jmqi
 							env,
 							JmqiException.NO_AMQ_MESSAGE,
 							null /* no inserts */,
-							2,
+							com.ibm.mq.constants.CMQC.MQCC_FAILED,
 							2142,
 							null);
 
@@ -479,7 +479,7 @@ namespace com.ibm.mq.jmqi
 							env,
 							JmqiException.NO_AMQ_MESSAGE,
 							null /* no inserts */,
-							2,
+							com.ibm.mq.constants.CMQC.MQCC_FAILED,
 							2142,
 							null);
 
@@ -512,7 +512,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2142,
 						null);
 
@@ -586,8 +586,8 @@ namespace com.ibm.mq.jmqi
 								env,
 								JmqiException.NO_AMQ_MESSAGE,
 								null /* no inserts */,
-								2,
-								2195,
+								com.ibm.mq.constants.CMQC.MQCC_FAILED,
+								com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR,
 								null);
 
 				if (Trace.isOn)

@@ -14,8 +14,8 @@ namespace com.ibm.mq.jmqi
 		protected internal MQRR(JmqiEnvironment env)
 			: base(env)
 		{
-            compCode = 0;
-            reason = 0;
+            compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
+            reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 
             if (Trace.isOn)
             {

@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi
 			string strucId = dc.readMQField(buffer, pos, 4, cp, tls);
 			if (!"SCO ".Equals(strucId))
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQSCO", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

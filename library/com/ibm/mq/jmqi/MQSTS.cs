@@ -96,8 +96,8 @@ namespace com.ibm.mq.jmqi
 			// New structures start at version 1. Callers must raise the version before writing or
 			// reading the version 2 fields.
 			this.version = 1;
-			this.compCode = 0;
-			this.reason = 0;
+			this.compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
+			this.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			this.putSuccessCount = 0;
 			this.putWarningCount = 0;
 			this.putFailureCount = 0;
@@ -161,7 +161,7 @@ namespace com.ibm.mq.jmqi
 			{
 				if (version != 2)
 				{
-					JmqiException ex = new JmqiException(env, 3501, null, 2, 2426, null);
+					JmqiException ex = new JmqiException(env, 3501, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2426, null);
 					throw ex;
 				}
 				result = MQSTS.getSizeV2(ptrSize);
@@ -671,7 +671,7 @@ namespace com.ibm.mq.jmqi
 			// unsupported version.
 			if (!"STAT".Equals(text))
 			{
-				JmqiException ex = new JmqiException(this.env, 3501, null, 2, 2426, null);
+				JmqiException ex = new JmqiException(this.env, 3501, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2426, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQSTS", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);

@@ -113,7 +113,7 @@ namespace com.ibm.mq.jmqi
 				break;
 			default:
 				// The exception is thrown without a Trace.throwing call, unlike readFromBuffer.
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2482, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2482, null);
 				throw ex;
 			}
 			return size;
@@ -305,7 +305,7 @@ namespace com.ibm.mq.jmqi
 			// throws reason 2482 before any field is changed.
 			if (!"PD  ".Equals(eyecatcher))
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2482, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2482, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.MQPD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
