@@ -106,7 +106,7 @@ namespace com.ibm.mq.jmqi.local
           global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
         // A missing native library is reported as a fixed completion code and reason pair instead
         // of an exception, and Tls.lastException is left untouched on this path.
-        this.CompCode.x = 2;
+        this.CompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
         this.Reason.x = 2298;
       }
       finally

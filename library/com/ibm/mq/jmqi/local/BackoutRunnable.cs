@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library is mapped to fixed codes and, unlike other failures,
 				// leaves Tls.lastException unchanged.
-				CompCode.x = 2;
+				CompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				Reason.x = 2298;
 			}
 			finally

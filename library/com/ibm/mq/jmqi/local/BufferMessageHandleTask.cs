@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing or unloadable native library is reported as completion code 2 with
 				// reason 2298, not thrown. lastException is left as it was here.
-				this.CompletionCode.x = 2;
+				this.CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonCode.x = 2298;
 			}
 			finally

@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library becomes a failure result with completion code 2 and
 				// reason 2298. No exception is stored in thread storage for this case.
-				completionCode.x = 2;
+				completionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				reasonCode.x = 2298;
 			}
 			finally

@@ -85,7 +85,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library is reported as completion code 2 with reason 2298, the
 				// unsupported-function result.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				Reason.x = 2298;
 			}
 			finally

@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Completion code 2 with reason 2298 reports the connect as unsupported when the
 				// native library cannot be loaded.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				Reason.x = 2298;
 			}
 			finally

@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// These fixed codes replace any values the native call may have written before the
 				// error.
-				this.CompCodeOut.x = 2;
+				this.CompCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

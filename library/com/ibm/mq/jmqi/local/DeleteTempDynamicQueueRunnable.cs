@@ -64,7 +64,7 @@ internal sealed class DeleteTempDynamicQueueRunnable : com.ibm.mq.jmqi.system.Jm
 			}
 			// A native library that cannot be linked gives fixed codes. Tls.lastException is left
 			// as it was, since there is no JmqiException to keep.
-			CompletionCode.x = 2;
+			CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			ReasonCode.x = 2298;
 		} finally {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {

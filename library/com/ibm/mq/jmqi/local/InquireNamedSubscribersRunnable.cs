@@ -119,7 +119,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// The completion and reason codes here are fixed values, since the native call
 				// never ran far enough to set its own.
-				CompCodeOutput.x = 2;
+				CompCodeOutput.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonOutput.x = 2298;
 			}
 			finally

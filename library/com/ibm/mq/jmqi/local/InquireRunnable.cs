@@ -97,7 +97,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Completion code 2 and reason 2298 for a missing native library, matching
 				// DeleteRunnable.
-				this.CompCodeOut.x = 2;
+				this.CompCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

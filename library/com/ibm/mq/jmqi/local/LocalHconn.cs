@@ -336,7 +336,7 @@ namespace com.ibm.mq.jmqi.local
 					data.put("callsInProgress", java.lang.Integer.valueOf(callsInProgress));
 					data.put("Description", "Call lock failure. Calls already in progress");
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "enterCall()", "01", data, null);
-					JmqiException ex3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2219, null);
+					JmqiException ex3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2219, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalHconn", "enterCall()", ex3, 2);
@@ -385,7 +385,7 @@ namespace com.ibm.mq.jmqi.local
 					data.put("callsInProgress", java.lang.Integer.valueOf(callsInProgress));
 					data.put("Description", "Call lock failure. Too many calls in progress");
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "leaveCall()", "01", data, null);
-					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2219, null);
+					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2219, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalHconn", "leaveCall()", ex);

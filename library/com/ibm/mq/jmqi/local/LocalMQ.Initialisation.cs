@@ -313,7 +313,7 @@ namespace com.ibm.mq.jmqi.local
                 global::com.ibm.mq.jmqi.local.@internal.@base.Native.getMetaData(traceEntry, buffer, pCompCode, pReason);
                 // Results are read back only for completion codes 0 and 1. For any other code,
                 // metadata keeps the values it had before the call.
-                if ((pCompCode.x == 0 || pCompCode.x == 1) && metadata != null)
+                if ((pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_OK || pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_WARNING) && metadata != null)
                 {
                     metadata.readFromBuffer(buffer, 0, LocalMQ.ptrSize, LocalMQ.swap, LocalMQ.nativeCp, jmqiTls);
                 }
@@ -342,7 +342,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "getMetaData(JmqiMetaData,Pint,Pint)", linkError, 2);
                 }
-                pCompCode.x = 2;
+                pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
                 pReason.x = 2298;
             }
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)

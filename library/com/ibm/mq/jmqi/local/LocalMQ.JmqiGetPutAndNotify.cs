@@ -133,7 +133,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			// Sending with triplets is always refused here: completion code 2 and reason 2298 are
 			// set and nothing from the buffers or triplets is sent.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -159,7 +159,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			// As with jmqiPutWithTriplets, this always fails with completion code 2 and reason
 			// 2298, and the object descriptor, message and triplets are not used.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
@@ -197,14 +197,14 @@ namespace com.ibm.mq.jmqi.local
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.data(this, "jmqiNotify", "invalid reason code " + notifyDetails.getReason());
 				}
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2298;
 				callNotify = false;
 			}
 			else if (getterHconn is LocalHconn && ((LocalHconn)getterHconn).getMQGETinProgressCount() == 0)
 			{
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				callNotify = false;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{

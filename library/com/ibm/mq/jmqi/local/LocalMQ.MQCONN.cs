@@ -51,8 +51,8 @@ namespace com.ibm.mq.jmqi.local
 				// reaches the adapter.
 				if (phconn == null)
 				{
-					pCompCode.x = 2;
-					pReason.x = 2018;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+					pReason.x = com.ibm.mq.constants.MQConstants.MQRC_HCONN_ERROR;
 				}
 				else
 				{
@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.local
 					}
 					// Completion code 0 or 1 counts as connected, so a warning still fills in the
 					// name.
-					if (pCompCode.x == 0 || pCompCode.x == 1)
+					if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_OK || pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_WARNING)
 					{
 						// A null or all-blank name means the default server was used; its real
 						// name is read from the handle and the 48-byte field is rewritten so later
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCONN(String,Phconn,final Pint,final Pint)", encodingException, 3);
 				}
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2340;
 			}
 			catch (System.Exception caught)
@@ -169,7 +169,7 @@ namespace com.ibm.mq.jmqi.local
 					{
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQCONN(String,Phconn,final Pint,final Pint)", linkError, 2);
 					}
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2298;
 				}
 				else

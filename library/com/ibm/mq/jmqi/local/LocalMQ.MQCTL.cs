@@ -108,7 +108,7 @@ namespace com.ibm.mq.jmqi.local {
 				}
 				// A missing native library does not throw. It is reported through the output codes
 				// with completion code 2 and a fixed reason.
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2298;
 			}
 			catch (Exception e)

@@ -43,8 +43,8 @@ namespace com.ibm.mq.jmqi.local
 				// nothing else is attempted.
 				if (phconn == null)
 				{
-					pCompCode.x = 2;
-					pReason.x = 2018;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+					pReason.x = com.ibm.mq.constants.MQConstants.MQRC_HCONN_ERROR;
 				}
 				else
 				{
@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "MQDISC(Phconn,final Pint,final Pint)", ex2, 2);
 				}
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2298;
 			}
 			catch (System.Exception ex4)

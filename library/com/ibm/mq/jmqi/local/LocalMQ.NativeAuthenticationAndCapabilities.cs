@@ -169,7 +169,7 @@ namespace com.ibm.mq.jmqi.local {
             getMetaData(jmqiMetaData, compCode, reason);
             // Any non-zero reason from getMetaData is recorded as an FFST and the last exception
             // is rethrown. The command level comparison is then never reached.
-            if(reason.x != 0) {
+            if(reason.x != com.ibm.mq.constants.MQConstants.MQRC_NONE) {
                 JmqiException lastException = env.getLastException();
                 HashMap hashMap = new HashMap();
                 hashMap.put("exception", lastException);
@@ -199,7 +199,7 @@ namespace com.ibm.mq.jmqi.local {
                 string[] inserts = new string[]{null, null, adapterLevelText, qmgrLevelText};
                 // The exception uses completion code 2 and reason 2012, and it is also stored as
                 // the thread's last exception before being thrown.
-                JmqiException lastException = new JmqiException(env, JmqiException.AMQ8562, inserts, 2, 2012, null);
+                JmqiException lastException = new JmqiException(env, JmqiException.AMQ8562, inserts, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2012, null);
                 jmqiTls.lastException = lastException;
                 if(Trace.isOn) {
                     Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "checkCmdLevel(Hconn)", lastException, 2);

@@ -233,7 +233,7 @@ namespace com.ibm.mq.jmqi.local
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "lpiSPISubscriptionRequest(Hconn,Hobj,final int,LpiSRD,MQSRO,final Pint,final Pint)", e, 2);
                 // A missing native library is reported as completion code 2 with reason 2298, not
                 // as an exception to the caller.
-                pCompCode.x = 2;
+                pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
                 pReason.x = 2298;
             }
             catch (Exception e)

@@ -302,7 +302,7 @@ namespace com.ibm.mq.jmqi.local
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", fid, ex, 2);
 				}
 				// The native library is missing or lacks this call.
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2298;
 			}
 			catch (System.Exception ex)
@@ -354,7 +354,7 @@ namespace com.ibm.mq.jmqi.local
 					() => Native.MQOPEN(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, options, lhobj, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				// The handle reaches the caller only when the open did not fail.
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					lhobj.setHobj(pHobj);
 				}
@@ -371,7 +371,7 @@ namespace com.ibm.mq.jmqi.local
 					() => Native.MQCLOSE(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, lhobj, options, pCompCode, pReason));
 				// The native call sets the handle's value (-1 once closed), which setHobj maps back to the
 				// caller's unusable or none handle.
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					lhobj.setHobj(pHobj);
 				}
@@ -513,7 +513,7 @@ namespace com.ibm.mq.jmqi.local
 				call.run(() => new MqsubRunnable(this, this.env, lhconn, qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason, jmqiTls),
 					() => Native.MQSUB(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, sdBuf, lhobj, lhsub, pCompCode, pReason));
 				this.readStructure(pSubDesc, sdBuf, jmqiTls);
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					lhobj.setHobj(pHobj);
 					lhsub.setHobj(pHsub);
@@ -544,7 +544,7 @@ namespace com.ibm.mq.jmqi.local
 				HmsgImpl hmsg = new HmsgImpl(this.env, 0L);
 				call.run(() => new CreateMessageHandleTask(this, this.env, lhconn, qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason, jmqiTls),
 					() => Native.MQCRTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, cmhoBuf, hmsg, pCompCode, pReason));
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					pHmsg.setHmsg(hmsg);
 				}
@@ -560,7 +560,7 @@ namespace com.ibm.mq.jmqi.local
 				byte[] dmhoBuf = this.writeStructure(pDltMsgHOpts, jmqiTls);
 				call.run(() => new DeleteMessageHandleTask(this, this.env, lhconn, qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason, jmqiTls),
 					() => Native.MQDLTMH(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, hmsg, dmhoBuf, pCompCode, pReason));
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					pHmsg.setHmsg(hmsg);
 				}
@@ -736,7 +736,7 @@ namespace com.ibm.mq.jmqi.local
 					() => Native.spiOpen(LocalMQ.traceNative(this), lhconn.getValue(), qmName, rxpb, odBuf, spiOpenBuf, lhobj, pCompCode, pReason));
 				this.readStructure(pObjDesc, odBuf, jmqiTls);
 				this.readStructure(pSpiOpenOpts, spiOpenBuf, jmqiTls);
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					lhobj.setHobj(pHobj);
 				}
@@ -782,7 +782,7 @@ namespace com.ibm.mq.jmqi.local
 					() => Native.lpiSpiSubscribe(LocalMQ.traceNative(this), lhconn.getValue(), lpiSdBuf, sdBuf, rxpb, qmName, lhobj, lhsub, pCompCode, pReason));
 				this.readStructure(pLpiSD, lpiSdBuf, jmqiTls);
 				this.readStructure(pSubDesc, sdBuf, jmqiTls);
-				if (pCompCode.x != 2)
+				if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					lhobj.setHobj(pHobj);
 					lhsub.setHobj(pHsub);

@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.local
 						null,
 						null,
 						null
-					}, 2, 2012, null);
+					}, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2012, null);
 					if (Trace.isOn)
 					{
 						Trace.data(this, "get390Adapter64()", "In 64-bit mode, but did not detect WebSphere");
@@ -135,7 +135,7 @@ namespace com.ibm.mq.jmqi.local
 						null,
 						null,
 						null
-					}, 2, 2012, null);
+					}, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2012, null);
 					if (Trace.isOn)
 					{
 						Trace.data(this, "get390Adapter64()", "Not permitted to use non-RRS adapter in 64-bit mode");

@@ -395,7 +395,7 @@ namespace com.ibm.mq.jmqi.local
                             inserts[4] = extra;
                             // Completion code 2 with reason 2495 is passed, and the original link
                             // error is kept as the cause.
-                            LibraryLoadException target = new LibraryLoadException(this, env, global::com.ibm.mq.jmqi.JmqiException.AMQ8598, inserts, 2, 2495, except);
+                            LibraryLoadException target = new LibraryLoadException(this, env, global::com.ibm.mq.jmqi.JmqiException.AMQ8598, inserts, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2495, except);
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.local.LocalMQ", "loadLib(String)", target, 4);
                             throw target;

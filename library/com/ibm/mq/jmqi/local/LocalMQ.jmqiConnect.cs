@@ -62,7 +62,7 @@ namespace com.ibm.mq.jmqi.local
 			int shareOption = 0;
 			if (pConnectOpts == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2139;
 			}
 			com.ibm.mq.jmqi.system.JmqiConnectOptions jmqiConnectOptions = pJmqiConnectOptions;
@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			else if (parentHconn != null && !(parentHconn is LocalHconn))
 			{
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2294;
 			}
 			if (pConnectOpts != null && (useWorkerThread || adapterIsRRS))
@@ -87,7 +87,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				if (shareOption != 32 && shareOption != 64 && shareOption != 128)
 				{
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2046;
 				}
 			}
@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.local
 			// resets pReason, so the caller must pass it in as 0, or the connect is skipped
 			// silently. Later failures overwrite earlier ones: a bad share option replaces the
 			// code for a foreign parent handle.
-			if (pReason.x == 0)
+			if (pReason.x == com.ibm.mq.constants.MQConstants.MQRC_NONE)
 			{
 				JmqiDC dc = ((com.ibm.mq.jmqi.system.JmqiSystemEnvironment)env).getDC();
 				try
@@ -149,7 +149,7 @@ namespace com.ibm.mq.jmqi.local
 					}
 					if (pConnectOpts == null)
 					{
-						pCompCode.x = 2;
+						pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 						pReason.x = 2321;
 						if (Trace.isOn)
 						{
@@ -203,7 +203,7 @@ namespace com.ibm.mq.jmqi.local
 							// caller-visible value is unchanged.
 							rxpb.setFlags(rxpbFlags);
 						}
-						if (pCompCode.x == 0 || pCompCode.x == 1)
+						if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_OK || pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_WARNING)
 						{
 							// A null or blank name means "connect to the default". After a
 							// successful or warning completion, the actual name is read back from
@@ -219,7 +219,7 @@ namespace com.ibm.mq.jmqi.local
 						localHconn.setConnectionId(pConnectOpts.getConnectionId());
 						// Diagnostic data is captured only for a full failure (code 2), not for
 						// warnings.
-						if (ffstOnError && pCompCode.x == 2)
+						if (ffstOnError && pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 						{
 							Map ffstData = new HashMap();
 							ffstData.put("JmqiTools.FFST_KEY_INSERT3", jmqiConnectOptions);
@@ -252,7 +252,7 @@ namespace com.ibm.mq.jmqi.local
 					{
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiConnect(String,JmqiConnectOptions,MQCNO,Hconn,Phconn,final Pint,final Pint)", encodingException, 2);
 					}
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2340;
 				}
 				catch (UnsatisfiedLinkError exception)
@@ -262,7 +262,7 @@ namespace com.ibm.mq.jmqi.local
 					{
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "jmqiConnect(String,JmqiConnectOptions,MQCNO,Hconn,Phconn,final Pint,final Pint)", linkError, 3);
 					}
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2298;
 				}
 				catch (System.Exception exception)

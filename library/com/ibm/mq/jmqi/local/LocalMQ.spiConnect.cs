@@ -36,7 +36,7 @@ namespace com.ibm.mq.jmqi.local
 			// The checks below see the nonzero reason and skip the native call.
 			if (pConnectOpts == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2139;
 			}
 			if (useWorkerThread && pConnectOpts != null)
@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi.local
 				case 128:
 					break;
 				default:
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2046;
 					break;
 				}
@@ -76,7 +76,7 @@ namespace com.ibm.mq.jmqi.local
 			}
 			// Every later step depends on a zero reason. A reason set by a null MQCNO or a bad
 			// share option skips the whole native call.
-			if (pReason.x == 0)
+			if (pReason.x == com.ibm.mq.constants.MQConstants.MQRC_NONE)
 			{
 				LocalTls localTls = (LocalTls)sysenv.getComponentTls(jmqiCompId);
 				com.ibm.mq.jmqi.system.JmqiTls jmqiTls = sysenv.getJmqiTls(localTls);
@@ -207,7 +207,7 @@ namespace com.ibm.mq.jmqi.local
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiConnect(String,LpiPrivConnStruct,MQCNO,Phconn,final Pint,final Pint)", encodingException, 2);
 					}
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2340;
 				}
 				catch (global::System.Exception caught)
@@ -222,7 +222,7 @@ namespace com.ibm.mq.jmqi.local
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiConnect(String,LpiPrivConnStruct,MQCNO,Phconn,final Pint,final Pint)", linkError, 3);
 						}
-						pCompCode.x = 2;
+						pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 						pReason.x = 2298;
 					}
 					else

@@ -211,7 +211,7 @@ namespace com.ibm.mq.jmqi.local
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, @"com.ibm.mq.jmqi.local.LocalMQ", @"spiDefine(Hconn,final boolean,LexObjectSelector,String,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final int,int [ ],final Pint,final Pint)", ex3, 2);
                     }
-                    pCompCode.x = 2;
+                    pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
                     pReason.x = 2298;
                 }
                 else

@@ -168,7 +168,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiDelete(Hconn,LexObjectSelector,final boolean,final Pint,final Pint)", u, 2);
                 }
-                pCompCode.x = 2;
+                pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
                 pReason.x = 2298;
             }
             catch (System.Exception e)

@@ -184,7 +184,7 @@ namespace com.ibm.mq.jmqi.local
           Trace.catchBlock(this, "com.ibm.mq.jmqi.local.LocalMQ", "spiInquire(Hconn,LexObjectSelector,final int,int [ ],final int,int [ ],final int,final byte [ ],LexFilterElement,final Pint,final Pint)", ex, 2);
         // A missing native library gives a failed completion with a fixed reason code, so no
         // exception is thrown.
-        pCompCode.x = 2;
+        pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
         pReason.x = 2298;
         flag = true;
       }

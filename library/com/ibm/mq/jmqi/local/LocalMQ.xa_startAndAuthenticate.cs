@@ -279,18 +279,18 @@ namespace com.ibm.mq.jmqi.local
 			// completion code 2, reason 2035.
 			if (username == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2035;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NOT_AUTHORIZED;
 			}
 			else if (java.lang.String.instancehelper_equalsIgnoreCase(username, userId))
 			{
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 			}
 			else
 			{
-				pCompCode.x = 2;
-				pReason.x = 2035;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NOT_AUTHORIZED;
 			}
 			if (Trace.isOn)
 			{

@@ -75,7 +75,7 @@ internal sealed class MessageHandleBufferRunnable : com.ibm.mq.jmqi.system.JmqiR
 			}
 			// A link failure writes fixed codes only. DataLength and Tls.lastException are not
 			// touched on this path.
-			CompletionCode.x = 2;
+			CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			ReasonCode.x = 2298;
 		} finally {
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {

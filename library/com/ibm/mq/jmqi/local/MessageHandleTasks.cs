@@ -88,7 +88,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Hard-coded completion and reason codes for the missing library case; no
 				// JmqiException exists here, so lastException is left as it was.
-				CompletionCodeRef.x = 2;
+				CompletionCodeRef.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCodeRef.x = 2298;
 			}
 			finally
@@ -198,7 +198,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
 				}
-				CompletionCodeRef.x = 2;
+				CompletionCodeRef.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCodeRef.x = 2298;
 			}
 			finally

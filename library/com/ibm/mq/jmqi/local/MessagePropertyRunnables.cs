@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// These fixed codes stand in for the missing library. Unlike the JmqiException
 				// path, ThreadState.lastException is left unchanged here.
-				CompletionCodeOut.x = 2;
+				CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonOut.x = 2298;
 			}
 			finally
@@ -264,7 +264,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing library leaves ActualLengthOut and ValueCountOut untouched and does
 				// not record lastException.
-				CompletionCodeOut.x = 2;
+				CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonOut.x = 2298;
 			}
 			finally

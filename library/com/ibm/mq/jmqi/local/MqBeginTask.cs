@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// With no native library there is no exception to copy codes from, so fixed values
 				// are set here and Tls.lastException is not updated.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				Reason.x = 2298;
 			}
 			finally

@@ -96,7 +96,7 @@ namespace com.ibm.mq.jmqi.local
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", linkError, 2);
                 }
-                CompletionCode.x = 2;
+                CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
                 ReasonCode.x = 2298;
             }
             finally

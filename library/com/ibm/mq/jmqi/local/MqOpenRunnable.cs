@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.local
 
 				// Completion code 2 with reason 2298 is reported when the native entry point
 				// cannot be linked.
-				this.CompletionCodeOut.x = 2;
+				this.CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

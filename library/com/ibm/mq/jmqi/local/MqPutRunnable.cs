@@ -134,7 +134,7 @@ namespace com.ibm.mq.jmqi.local
 
 				// A native library that cannot be linked is reported as completion code 2, reason
 				// 2298, not as an exception.
-				this.CompletionCodeOut.x = 2;
+				this.CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

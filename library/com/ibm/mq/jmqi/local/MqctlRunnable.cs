@@ -74,7 +74,7 @@ namespace com.ibm.mq.jmqi.local
 				// A missing or unloadable native library is not stored in ThreadTls.lastException;
 				// only the fixed codes 2 and 2298 are written, overwriting whatever the native
 				// call had set.
-				this.CompCode.x = 2;
+				this.CompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.Reason.x = 2298;
 			}
 			finally

@@ -64,7 +64,7 @@ namespace com.ibm.mq.jmqi.local
 					global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex, 2);
 				// As in the control call, a missing native library yields codes 2 and 2298 without
 				// setting lastException.
-				this.CompCode.x = 2;
+				this.CompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.Reason.x = 2298;
 			}
 			finally

@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.local
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ule, 2);
 					// A missing or unloadable native library does not propagate. It is reported
 					// through the same output holders, with completion code 2 and reason 2298.
-					CompletionCode.x = 2;
+					CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					Reason.x = 2298;
 				}
 				else

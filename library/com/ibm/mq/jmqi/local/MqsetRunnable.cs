@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ule, 2);
 					// A link failure in the native library is turned into completion code 2 and
 					// reason 2298 instead of being thrown.
-					CompletionCode.x = 2;
+					CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					Reason.x = 2298;
 				}
 				else

@@ -63,7 +63,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// These fixed codes replace whatever the native call left behind. No exception is
 				// stored in this case.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCode.x = 2298;
 			}
 			finally

@@ -64,7 +64,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// This is the fixed failure pair for a missing native library. The handle objects
 				// keep whatever values they held before.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCode.x = 2298;
 			}
 			finally

@@ -225,7 +225,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library is reported through this fixed completion and reason
 				// pair.
-				this.CompletionCodeOut.x = 2;
+				this.CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

@@ -227,7 +227,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A missing native library is reported as this fixed completion and reason pair
 				// instead of an exception.
-				this.CompletionCodeOut.x = 2;
+				this.CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonOut.x = 2298;
 			}
 			finally

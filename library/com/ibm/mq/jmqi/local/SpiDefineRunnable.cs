@@ -101,7 +101,7 @@ namespace com.ibm.mq.jmqi.local
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.local.null", "run()", ex3, 2);
 				}
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCode.x = 2298;
 			}
 			finally

@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Completion code 2 with reason 2298 marks the case where the native library could
 				// not be linked.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCode.x = 2298;
 			}
 			finally

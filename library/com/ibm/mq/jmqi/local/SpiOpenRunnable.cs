@@ -128,7 +128,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// Completion code 2 with reason 2298 reports that the native call could not be
 				// reached at all.
-				CompletionCode.x = 2;
+				CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonCode.x = 2298;
 			}
 			finally

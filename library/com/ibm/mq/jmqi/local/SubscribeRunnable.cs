@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.local
 				// A missing native library cannot report its own completion and reason codes, so
 				// the fixed pair 2 and 2298 is written instead; callers read only
 				// CompletionCodeOut and ReasonOut, never an exception.
-				CompletionCodeOut.x = 2;
+				CompletionCodeOut.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonOut.x = 2298;
 			}
 			finally

@@ -112,7 +112,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// A library that cannot be linked is reported as completion code 2 and reason
 				// 2298, not thrown. lastException is not set on this path.
-				this.CompletionCode.x = 2;
+				this.CompletionCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				this.ReasonCode.x = 2298;
 			}
 			finally

@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local
 				}
 				// The completion and reason codes are fixed values, because no native call
 				// produced any of its own.
-				CompCodeOutput.x = 2;
+				CompCodeOutput.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				ReasonOutput.x = 2298;
 			}
 			finally

@@ -111,7 +111,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 			default:
 				// Any other type fails without calling native code: completion code 2 with reason
 				// 2298.
-				pCompCode.x = 2;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 				pReason.x = 2298;
 				break;
 			}
@@ -130,8 +130,8 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 			}
 			// Default login always reports completion code 0 and reason 0 without checking the
 			// credentials.
-			pCompCode.x = 0;
-			pReason.x = 0;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+			pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.local.internal.adapters.Adapter", "authenticate(Hconn,String,String,final Pint,final Pint)");
@@ -145,7 +145,7 @@ namespace com.ibm.mq.jmqi.local.@internal.adapters
 				Trace.entry(this, "com.ibm.mq.jmqi.local.internal.adapters.Adapter", "honourRRS(Hconn,Pint,Pint)", hconn, pCompCode, pReason);
 			}
 			// Base adapters always refuse, with completion code 2 and reason 2012.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2012;
 			if (Trace.isOn)
 			{
