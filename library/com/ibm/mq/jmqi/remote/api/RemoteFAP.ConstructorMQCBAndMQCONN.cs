@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// a lower level the call fails with reason 2298.
 				if (remoteSession.getParentConnection().getFapLevel() < 9)
 				{
-					JmqiException jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2298, null);
+					JmqiException jmqiException2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2298, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException2, 1);
 					throw jmqiException2;
@@ -114,7 +114,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// fails with reason 2012.
 				if (!remoteSession.getParentConnection().isMultiplexingEnabled())
 				{
-					JmqiException jmqiException4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2012, null);
+					JmqiException jmqiException4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2012, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCB(Hconn,int,MQCBD,Hobj,MQMD,MQGMO,final Pint,final Pint)", jmqiException4, 2);
 					throw jmqiException4;
@@ -124,8 +124,8 @@ namespace com.ibm.mq.jmqi.remote.api
 					remoteSession.checkIfDisconnected();
 					// Success is assumed here; each early return or caught exception overwrites
 					// these values.
-					pCompCode.x = 0;
-					pReason.x = 0;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+					pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 					// Only these operation values are accepted; any other value, including an
 					// unknown combination of flags, is answered with completion code 2 and reason
 					// 2488 before any consumer or handler is touched.
@@ -144,7 +144,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						operation &= ~65536;
 						break;
 					default:
-						pCompCode.x = 2;
+						pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 						pReason.x = 2488;
 						if (flightRecorder.bcf)
 							flightRecorder.exit("RemoteFAP.MQCB 1");
@@ -162,7 +162,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					// quiescing, the call is refused with reason 2202.
 					if ((remoteMqcb.getOptions() & 8192) != 0 && remoteHconn.isQuiescing())
 					{
-						pCompCode.x = 2;
+						pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 						pReason.x = 2202;
 						if (flightRecorder.bcf)
 							flightRecorder.exit("RemoteFAP.MQCB 2");
@@ -193,8 +193,8 @@ namespace com.ibm.mq.jmqi.remote.api
 						// returns with reason 2019.
 						if (remoteProxyQueue == null)
 						{
-							pCompCode.x = 2;
-							pReason.x = 2019;
+							pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+							pReason.x = com.ibm.mq.constants.MQConstants.MQRC_HOBJ_ERROR;
 							if (flightRecorder.bcf)
 								flightRecorder.exit("RemoteFAP.MQCB 3");
 							if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -250,12 +250,12 @@ namespace com.ibm.mq.jmqi.remote.api
 			// On a reconnectable connection, a reconnectable reason code is cleared to success as
 			// long as reconnection has not failed. Once the connection has failed, the stored
 			// reconnection failure code, reason and exception replace the result of this call.
-			if (0 != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
+			if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
 			{
 				if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !remoteHconn.hasFailed())
 				{
-					pCompCode.x = 0;
-					pReason.x = 0;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+					pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				}
 				if (remoteHconn.hasFailed())
 				{

@@ -54,7 +54,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			  RemoteHconn hConn = (RemoteHconn)hconn;
 
 			  // If the operation failed, try to re-connect and retry
-			  if (0 != pReason.x)
+			  if (CMQC.MQRC_NONE != pReason.x)
 			  {
 			      // Recovery is skipped on the reconnect thread itself, so the reconnect logic
 			      // never recurses into another reconnect from inside its own work.
@@ -283,7 +283,7 @@ namespace com.ibm.mq.jmqi.remote.api
            RemoteHconn hConn = (RemoteHconn)hconn;
 
            // If the operation failed, try to re-connect and retry
-           if (0 != pReason.x)
+           if (CMQC.MQRC_NONE != pReason.x)
            {
                 if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
                 {
@@ -378,7 +378,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		  RemoteHconn hConn = (RemoteHconn)hconn;
 
 		  // If the operation failed, try to re-connect and retry
-		  if (0 != pReason.x)
+		  if (CMQC.MQRC_NONE != pReason.x)
 		  {
 		      // Reconnect and retry follow the same pattern as the get path; exceptions from the
 		      // reconnect or the recursive retry are ignored here and show only through the
@@ -434,7 +434,7 @@ namespace com.ibm.mq.jmqi.remote.api
                RemoteHconn hConn = (RemoteHconn)hconn;
 
                // If the operation failed, try to re-connect and retry
-               if (0 != pReason.x)
+               if (CMQC.MQRC_NONE != pReason.x)
                {
                     if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
                     {
@@ -489,7 +489,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		       RemoteHconn hConn = (RemoteHconn)hconn;
 
 		       // If the operation failed, try to re-connect and retry
-		       if (0 != pReason.x)
+		       if (CMQC.MQRC_NONE != pReason.x)
 		       {
 		      	  if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
 		      	  {
@@ -549,7 +549,7 @@ namespace com.ibm.mq.jmqi.remote.api
           RemoteHconn hConn = (RemoteHconn)hconn;
 
           // If the operation failed, try to re-connect and retry
-          if (0 != pReason.x)
+          if (CMQC.MQRC_NONE != pReason.x)
           {
               if (hConn != null && hConn.isReconnectable() && !threadIsReconnectThread())
               {

@@ -45,7 +45,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// 2298 before any lock is taken.
 				if (remoteHconn.getParentConnection().getFapLevel() < 9)
 				{
-					JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2298, null);
+					JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2298, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCTL(Hconn,int,MQCTLO,Pint,Pint)", ex, 1);
@@ -56,7 +56,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// fails with 2012.
 				if (!remoteHconn.getParentConnection().isMultiplexingEnabled())
 				{
-					JmqiException ex2 = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2012, null);
+					JmqiException ex2 = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2012, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQCTL(Hconn,int,MQCTLO,Pint,Pint)", ex2, 2);
@@ -75,15 +75,15 @@ namespace com.ibm.mq.jmqi.remote.api
 				remoteHconn.enterCall(remoteTls.isDispatchThread, true);
 				inCall = 1;
 				session.checkIfDisconnected();
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				this.validateMQCTLO(pControlOpts);
 				// Option bit 8192 makes the call fail when the connection is quiescing; this path
 				// calls leaveCall itself and returns, and clears inCall so the finally block does
 				// not leave again.
 				if ((((pControlOpts.getOptions() & 8192) != 0) && remoteHconn.isQuiescing()))
 				{
-					pCompCode.x = 2;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 					pReason.x = 2202;
 					remoteHconn.leaveCall(pReason.x);
 					inCall = 0;
@@ -108,19 +108,19 @@ namespace com.ibm.mq.jmqi.remote.api
 							// reports 2534 even if it is also started.
 							if (remoteHconn.isSuspended())
 							{
-								pCompCode.x = 2;
+								pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 								pReason.x = 2534;
 								break;
 							}
 							if (remoteHconn.isStarted())
 							{
-								pCompCode.x = 2;
+								pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 								pReason.x = 2500;
 								break;
 							}
 							if (remoteHconn.isXaConnected())
 							{
-								pCompCode.x = 2;
+								pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 								pReason.x = 2530;
 								break;
 							}
@@ -135,9 +135,9 @@ namespace com.ibm.mq.jmqi.remote.api
 							else
 							{
 								remoteHconn.startInit(false);
-								if (!remoteHconn.isStarted() && pCompCode.x == 0)
+								if (!remoteHconn.isStarted() && pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_OK)
 								{
-									pCompCode.x = 2;
+									pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 									pReason.x = 2528;
 								}
 							}
@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						// suspend on an unstarted connection.
 						case 2:
 						{
-							pCompCode.x = 2;
+							pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 							pReason.x = 2534;
 							break;
 						}
@@ -198,7 +198,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						{
 							if (!remoteHconn.isStarted())
 							{
-								pCompCode.x = 2;
+								pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 								pReason.x = 2534;
 								break;
 							}
@@ -242,7 +242,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						{
 							if (!remoteHconn.isStarted())
 							{
-								pCompCode.x = 2;
+								pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 								pReason.x = 2534;
 								break;
 							}
@@ -266,7 +266,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						}
 						default:
 						{
-							pCompCode.x = 2;
+							pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 							pReason.x = 2488;
 							break;
 						}
@@ -274,7 +274,7 @@ namespace com.ibm.mq.jmqi.remote.api
 					// Only successful operations are recorded for replay after a reconnect.
 					if (remoteHconn.isReconnectable())
 					{
-						if (pReason.x == 0)
+						if (pReason.x == com.ibm.mq.constants.MQConstants.MQRC_NONE)
 						{
 							remoteHconn.setupCallback(operation);
 						}
@@ -322,12 +322,12 @@ namespace com.ibm.mq.jmqi.remote.api
 			// the reconnect is still in progress; once reconnection has failed, its recorded
 			// failure replaces the reason. This runs after the finally block, so leaveCall has
 			// already seen the original reason.
-			if (0 != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
+			if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && remoteHconn != null && remoteHconn.isReconnectable())
 			{
 				if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !remoteHconn.hasFailed())
 				{
-					pCompCode.x = 0;
-					pReason.x = 0;
+					pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+					pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				}
 				if (remoteHconn.hasFailed())
 				{
@@ -400,7 +400,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			}
 			// Message handles are not available on this path: the call always fails with 2298 and
 			// touches no argument.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (flightRecorder.bcf)
 			{
@@ -431,7 +431,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				flightRecorder.entry("RemoteFAP.MQDLTMH");
 			}
 			// Always fails with 2298; the handle passed in is left as it is.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (flightRecorder.bcf)
 			{
@@ -467,7 +467,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				flightRecorder.entry("RemoteFAP.MQSETMP");
 			}
 			// Always fails with 2298; no property is set.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (flightRecorder.bcf)
 			{
@@ -504,7 +504,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				flightRecorder.entry("RemoteFAP.MQINQMP");
 			}
 			// Always fails with 2298; pType and pDataLength are left as they are.
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 			if (flightRecorder.bcf)
 			{

@@ -32,7 +32,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 flightRecorder.entry("RemoteFAP.MQDLTMP");
             // Property deletion through a message handle is not supported on this path. It always
             // fails with completion code 2 and reason 2298, and no arguments are read.
-            pCompCode.x = 2;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
             pReason.x = 2298;
             if (flightRecorder.bcf)
                 flightRecorder.exit("RemoteFAP.MQDLTMP");
@@ -48,7 +48,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 flightRecorder.entry("RemoteFAP.MQMHBUF");
             // Always fails with completion code 2 and reason 2298, without reading the handle, the
             // buffer or the lengths, and pDataLength is left untouched.
-            pCompCode.x = 2;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
             pReason.x = 2298;
             if (flightRecorder.bcf)
                 flightRecorder.exit("RemoteFAP.MQMHBUF");
@@ -64,7 +64,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 flightRecorder.entry("RemoteFAP.MQBUFMH");
             // Always fails with completion code 2 and reason 2298. The buffer and the descriptor
             // are not touched.
-            pCompCode.x = 2;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
             pReason.x = 2298;
             if (flightRecorder.bcf)
                 flightRecorder.exit("RemoteFAP.MQBUFMH");
@@ -141,7 +141,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "MQBEGIN(Hconn,MQBO,Pint,Pint)", new object[] { hconn, beginOptions, pCompCode, pReason });
             if (flightRecorder.bcf)
                 flightRecorder.entry("RemoteFAP.MQBEGIN");
-            pCompCode.x = 2;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
             pReason.x = 2012;
             if (hconn is RemoteHconn)
             {
@@ -152,8 +152,8 @@ namespace com.ibm.mq.jmqi.remote.api
                 // reports success.
                 if (remoteHconn.getShareOption() != 32)
                 {
-                    pCompCode.x = 2;
-                    pReason.x = 2018;
+                    pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
+                    pReason.x = com.ibm.mq.constants.MQConstants.MQRC_HCONN_ERROR;
                 }
             }
             if (flightRecorder.bcf)
@@ -217,8 +217,8 @@ namespace com.ibm.mq.jmqi.remote.api
             if (flightRecorder.bcf && flightRecorder.bcf)
                 flightRecorder.data("RemoteFAP.authenticate");
             // No check is made here. The call reports success for any user ID and password.
-            pCompCode.x = 0;
-            pReason.x = 0;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+            pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "authenticate(Hconn,String,String,final Pint,final Pint)");
         }
@@ -250,8 +250,8 @@ namespace com.ibm.mq.jmqi.remote.api
             flags |= 128;
             flags |= 256;
             metadata.setFlags(flags);
-            pCompCode.x = 0;
-            pReason.x = 0;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+            pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "getMetaData(JmqiMetaData,Pint,Pint)");
         }
@@ -295,7 +295,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 Trace.entry(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "honourRRS(Hconn,Pint,Pint)", new object[] { hconn, pCompCode, pReason });
             // RRS is never honoured on this path. The call always fails with completion code 2 and
             // reason 2012.
-            pCompCode.x = 2;
+            pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
             pReason.x = 2012;
             if (Trace.isOn)
                 Trace.exit(this, "com.ibm.mq.jmqi.remote.api.RemoteFAP", "honourRRS(Hconn,Pint,Pint)");

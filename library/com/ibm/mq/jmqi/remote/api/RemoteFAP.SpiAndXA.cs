@@ -22,7 +22,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			{
 				Trace.data(this, fid, "not supported by the client transport", "");
 			}
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_FAILED;
 			pReason.x = 2298;
 		}
 
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						request.setControlFlags1(48);
 						mqiExchange(tls, session, request, 156, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
 						{
-							if (pCompCode.x == 0)
+							if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_OK)
 							{
 								queryOut.setRfpBuffer(reply.getRfpBuffer());
 								queryOut.setRfpOffset(reply.getRfpOffset() + inOffset);

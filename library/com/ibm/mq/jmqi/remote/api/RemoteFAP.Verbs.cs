@@ -130,7 +130,7 @@ namespace com.ibm.mq.jmqi.remote.api
 		/// <summary>The exception of a call that fails with MQCC_FAILED and reason, traced as thrown from fid (with its index when one is given).</summary>
 		private JmqiException failure(string fid, int reason, int index = -1)
 		{
-			JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
+			JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, reason, null);
 			if (Trace.isOn)
 			{
 				if (index < 0)
@@ -197,8 +197,8 @@ namespace com.ibm.mq.jmqi.remote.api
 			{
 				sysenv.getJmqiTls(tls).lastException = null;
 			}
-			pCompCode.x = 0;
-			pReason.x = 0;
+			pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+			pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 			RemoteSession session = null;
 			try
 			{
@@ -255,8 +255,8 @@ namespace com.ibm.mq.jmqi.remote.api
 				RemoteTls tls = getTls();
 				JmqiTls jmqiTls = sysenv.getJmqiTls(tls);
 				jmqiTls.lastException = null;
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				RemoteSession session = null;
 				try
 				{
@@ -306,7 +306,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							RfpMQCONN replyConn = (RfpMQCONN)session.getRfp(4, reply, replyOffset);
 							connectedName = replyConn.getQMgrName(cp, jmqiTls);
 						}
-						if (pCompCode.x != 2 && replyEnd >= replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT)
+						if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED && replyEnd >= replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO + RfpFAPMQCNO.SIZE_CURRENT)
 						{
 							RfpFAPMQCNO replyCno = (RfpFAPMQCNO)session.getRfp(8, reply, replyOffset + RfpMQCONN.SIZE_TO_FAPMQCNO);
 							byte[] connectionId = new byte[24];
@@ -314,7 +314,7 @@ namespace com.ibm.mq.jmqi.remote.api
 							session.setConnectionId(connectionId);
 						}
 					});
-					if (pCompCode.x == 2)
+					if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 					{
 						session.disconnect(tls);
 						session = null;
@@ -355,7 +355,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						}
 					}
 				}
-				if (pCompCode.x == 2)
+				if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					pHconn.setHconn(com.ibm.mq.constants.CMQC.jmqi_MQHC_UNUSABLE_HCONN);
 				}
@@ -372,8 +372,8 @@ namespace com.ibm.mq.jmqi.remote.api
 			traced(fid, "RemoteFAP.MQDISC", new object[] { pHconn, pCompCode, pReason }, () =>
 			{
 				RemoteTls tls = getTls();
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = com.ibm.mq.constants.MQConstants.MQCC_OK;
+				pReason.x = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 				RemoteHconn hconn = null;
 				try
 				{
@@ -481,7 +481,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				mqiExchange(tls, session, request, 147, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
 				{
 					handle = reply.getHandle(swap);
-					if (pCompCode.x != 2 && replyEnd >= replyOffset + (optionsOffset - odStart) + 4)
+					if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED && replyEnd >= replyOffset + (optionsOffset - odStart) + 4)
 					{
 						int afterOd = od.readFromBuffer(reply.getRfpBuffer(), replyOffset, 4, swap, cp, jmqiTls);
 						int replyPriv = afterOd + 4;
@@ -495,7 +495,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						}
 					}
 				});
-				if (pCompCode.x == 2)
+				if (pCompCode.x == com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 				{
 					pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
 				}
@@ -555,7 +555,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				}, (tls, remoteHconn, session) =>
 				{
 					// A quiescing close that leaves messages to consume (2458) keeps the handle open.
-					if (pCompCode.x != 2 && pReason.x != 2458)
+					if (pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED && pReason.x != 2458)
 					{
 						remoteHconn.removeHobj(hobj);
 						pHobj.setHobj(com.ibm.mq.constants.CMQC.jmqi_MQHO_UNUSABLE_HOBJ);
@@ -797,7 +797,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				}
 				mqiExchange(tls, session, request, inquire ? 153 : 152, fid, pCompCode, pReason, (reply, replyOffset, replyEnd) =>
 				{
-					if (inquire && pCompCode.x != 2)
+					if (inquire && pCompCode.x != com.ibm.mq.constants.MQConstants.MQCC_FAILED)
 					{
 						byte[] replyBuffer = reply.getRfpBuffer();
 						replyOffset += RfpMQINQ.SIZE + 4 * selectorCount;

@@ -50,7 +50,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // A nonzero reason triggers the reconnect path only when the connection allows
             // reconnection and this thread is not the reconnect thread itself. The reconnect
             // thread has to see the raw failure rather than start a nested reconnect.
-            if (0 != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
+            if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
             {
                 // The reconnect is attempted only for reason codes that RemoteHconn classes as
                 // reconnectable, and only while no earlier reconnection failure is recorded on the
@@ -151,7 +151,7 @@ namespace com.ibm.mq.jmqi.remote.api
             RemoteHconn c = (RemoteHconn)hconn;
             // Same reconnect rules as MQSUB: the call must have a nonzero reason, the connection
             // must be reconnectable, and this must not be the reconnect thread.
-            if (0 != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
+            if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
             {
                 if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !c.hasFailed())
                 {
@@ -232,7 +232,7 @@ namespace com.ibm.mq.jmqi.remote.api
             // We want to continue to support explicit reconnect within MQSUB until Xa Connection reconnection
             // is working 
             RemoteHconn c = (RemoteHconn)hconn;
-            if (0 != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
+            if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
             {
                 if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !c.hasFailed())
                 {
@@ -332,7 +332,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 RemoteHconn c = (RemoteHconn)getterHconn;
                 // The reconnect rules here are the same as for subscribe, applied to the getter
                 // connection rather than the notify connection.
-                if (0 != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
+                if (com.ibm.mq.constants.MQConstants.MQRC_NONE != pReason.x && c != null && c.isReconnectable() && !threadIsReconnectThread())
                 {
                     if (RemoteHconn.isReconnectableReasonCode(pReason.x) && !c.hasFailed())
                     {

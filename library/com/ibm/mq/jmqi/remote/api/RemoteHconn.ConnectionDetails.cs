@@ -392,7 +392,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// throws reason 2195, and the finally block still releases dispatchQMutex.
 				if (!dispatchQueueList.remove(pq))
 				{
-					JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 					HashMap data = new HashMap();
 					data.put("Description", "Proxy queue is not associated with this conversation");
 					Trace.ffst(this, "removeFromDispatchList(RemoteProxyQueue)", "01", data, null);

@@ -172,7 +172,7 @@ namespace com.ibm.mq.jmqi.remote.api
 						{
 							Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "startInit(boolean)", e);
 						}
-						JmqiException e2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 0, 2195, null);
+						JmqiException e2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_OK, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 						HashMap inserts = new HashMap();
 						inserts.put("Description", "Error iterating through dispatch queue list");
 						Trace.ffst(this, "removeFromDispatchList(RemoteProxyQueue)", "01", inserts, null);

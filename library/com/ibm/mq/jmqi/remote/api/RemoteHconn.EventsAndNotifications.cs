@@ -375,7 +375,7 @@ namespace com.ibm.mq.jmqi.remote.api
 				// raiseEvent before the mutex is released.
 				switch (rc)
 				{
-					case 0:
+					case com.ibm.mq.constants.MQConstants.MQRC_NONE:
 					break;
 					case 2544:
 					break;

@@ -41,10 +41,10 @@ namespace com.ibm.mq.jmqi.remote.api
             // instead of timing out. It throws only if the acquire still reports failure.
             if (!callLock.acquire(-1, depth))
             {
-                int reason = 2018;
+                int reason = com.ibm.mq.constants.MQConstants.MQRC_HCONN_ERROR;
                 if (shareOption == 128)
                     reason = 2219;
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, reason, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "reacquireCallLock(int)", jmqiException);
                 throw jmqiException;
@@ -90,10 +90,10 @@ namespace com.ibm.mq.jmqi.remote.api
                 // Reason 2018 is used by default and reason 2219 only when shareOption is 128.
                 // reacquireCallLock applies the same mapping, so both paths report the same reason
                 // for the same share option.
-                int reason = 2018;
+                int reason = com.ibm.mq.constants.MQConstants.MQRC_HCONN_ERROR;
                 if (shareOption == 128)
                     reason = 2219;
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, reason, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, reason, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", jmqiException, 1);
                 throw jmqiException;
@@ -107,7 +107,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 if (flag1 == 0 && (acFlags & 64) != 0 && ((acFlags & 128) == 0 && flag2 == 0))
                 {
                     mutex.release();
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2500, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2500, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "enterCall(ReentrantMutex,boolean,boolean)", jmqiException, 2);
                     throw jmqiException;
@@ -151,7 +151,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 ClassNotFoundException classNotFoundException = ByteCodeHelper.MapException<ClassNotFoundException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", classNotFoundException, 1);
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, classNotFoundException);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2486, classNotFoundException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 1);
                 throw jmqiException;
@@ -171,7 +171,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 NoSuchMethodException noSuchMethodException = ByteCodeHelper.MapException<NoSuchMethodException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", noSuchMethodException, 2);
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, noSuchMethodException);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2486, noSuchMethodException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 2);
                 throw jmqiException;
@@ -181,7 +181,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 IllegalAccessException illegalAccessException = ByteCodeHelper.MapException<IllegalAccessException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", illegalAccessException, 3);
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, illegalAccessException);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2486, illegalAccessException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 3);
                 throw jmqiException;
@@ -191,7 +191,7 @@ namespace com.ibm.mq.jmqi.remote.api
                 InstantiationException instantiationException = ByteCodeHelper.MapException<InstantiationException>(ex, ByteCodeHelper.MapFlags.NoRemapping);
                 if (Trace.isOn)
                     Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", instantiationException, 4);
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, instantiationException);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2486, instantiationException);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 4);
                 throw jmqiException;
@@ -208,7 +208,7 @@ namespace com.ibm.mq.jmqi.remote.api
                     java.lang.Exception exception2 = exception1;
                     if (Trace.isOn)
                         Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", exception2, 5);
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2486, exception2);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2486, exception2);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "loadAndInstantiateClass(String)", jmqiException, 5);
                     throw jmqiException;

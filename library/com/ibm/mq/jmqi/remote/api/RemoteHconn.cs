@@ -205,7 +205,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			case 2059:
 			case 2161:
 			case 2162:
-			case 2195:
+			case com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR:
 			case 2202:
 			case 2537:
 			case 2538:
@@ -300,8 +300,8 @@ namespace com.ibm.mq.jmqi.remote.api
 			this.eventDesc = null;
 			this.eventRegistered = false;
 			this.eventSuspended = false;
-			this.reconnectionFailureCompCode = 0;
-			this.reconnectionFailureReason = 0;
+			this.reconnectionFailureCompCode = com.ibm.mq.constants.MQConstants.MQCC_OK;
+			this.reconnectionFailureReason = com.ibm.mq.constants.MQConstants.MQRC_NONE;
 			this.reconnectionFailureException = null;
 			this.callLock = new RemoteHconn.CallLock(this);
 			this.notifyLock = new RemoteHconn.NotifyLock(this);
@@ -486,7 +486,7 @@ namespace com.ibm.mq.jmqi.remote.api
 			// nothing.
 			if (this.ehObject == null)
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 1, 2448, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_WARNING, 2448, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.api.RemoteHconn", "mqcbDeregisterEH()", ex);

@@ -98,7 +98,7 @@ namespace com.ibm.mq.jmqi.remote.exit
 				}
 				else
 				{
-					JmqiException ex = new JmqiException(env, JmqiException.AMQ9535, new string[] { java.lang.Object.instancehelper_getClass(exit).getName() }, 2, 2406, null);
+					JmqiException ex = new JmqiException(env, JmqiException.AMQ9535, new string[] { java.lang.Object.instancehelper_getClass(exit).getName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2406, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.exit.RemoteExitChain", "loadExits(MQCD,Object,RemoteConnection,String,String)", ex);
@@ -120,7 +120,7 @@ namespace com.ibm.mq.jmqi.remote.exit
 			}
 			catch (Exception e)
 			{
-				throw new JmqiException(env, JmqiException.AMQ9535, new string[] { className }, 2, 2406, e);
+				throw new JmqiException(env, JmqiException.AMQ9535, new string[] { className }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2406, e);
 			}
 		}
 
@@ -151,7 +151,7 @@ namespace com.ibm.mq.jmqi.remote.exit
 				exitDefinition.unLoadMqcxpUserArea(cxp);
 				if (cxp.getExitResponse() == MQXCC_CLOSE_CHANNEL)
 				{
-					throw new JmqiException(env, JmqiException.AMQ9535, new string[] { exitDefinition.getExitName() }, 2, 2009, null);
+					throw new JmqiException(env, JmqiException.AMQ9535, new string[] { exitDefinition.getExitName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 				}
 				if (reason == MQXR_INIT && cxp.getFapLevel() != 0)
 				{

@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi.remote.exit
                 JmqiException jmqiException = new JmqiException(env, JmqiException.AMQ9535, new string[]
 				{
 					getExitName()
-				}, 2, 2407, e);
+				}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2407, e);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.exit.V7ExitDefinition", "invoke(JmqiTls,RfpTSH,MQCD,MQCXP,byte [ ],boolean)", jmqiException);

@@ -239,7 +239,7 @@ public abstract partial class RemoteConnection : JmqiObject
 			traceData.put("localCcsid", java.lang.Integer.valueOf(this.localCcsid));
 			traceData.put("Description", "Unable to find character set supported by JRE for CCSID");
 			com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "<init>(JmqiEnvironment)", "01", traceData, null);
-			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "<init>(JmqiEnvironment)", jmqie);
@@ -358,7 +358,7 @@ public abstract partial class RemoteConnection : JmqiObject
 			traceData.put("Session.toString", rs.toString());
 			traceData.put("Description", "Sessoion is not associated with this connection");
 			com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "removeSession(RemoteTls,RemoteSession,boolean)", "01", traceData, null);
-			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+			JmqiException jmqie = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "removeSession(RemoteTls,RemoteSession,boolean)", jmqie, 1);

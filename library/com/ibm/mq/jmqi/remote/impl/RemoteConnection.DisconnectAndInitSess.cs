@@ -301,7 +301,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 										}
 										else
 										{
-											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 											if (Trace.isOn)
 												Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()", e, 1);
 											throw e;
@@ -322,7 +322,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 										// succeed.
 										if ((flags2 & 4) != 0)
 										{
-											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 											if (Trace.isOn)
 												Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()", e, 2);
 											throw e;
@@ -404,7 +404,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 											// Server cannot support anything below FAP 2
 											if (fapLevel < 2)
 											{
-												JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+												JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 												if (Trace.isOn)
 													Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 														e, 3);
@@ -438,7 +438,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 										if ((resp.getErrFlags() & 64) != 0)
 										{
-											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2059, null);
+											JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2059, null);
 											if (Trace.isOn)
 												Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 													e, 4);
@@ -513,7 +513,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 											if ((resp.getErrFlags2() & 4) != 0)
 											{
-												JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+												JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 												if (Trace.isOn)
 													Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 														e, 5);
@@ -588,7 +588,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 						case 5:
 							{
-								JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, 2, 2539, null);
+								JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.AMQ9503, new string[] { null, null, getChannelName() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 								if (Trace.isOn)
 									Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 										e, 8);
@@ -614,7 +614,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 								Trace.ffst(this, "initSess()", "02", m, null);
 
-								JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+								JmqiException e = new JmqiException(env, com.ibm.mq.jmqi.JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 								if (Trace.isOn)
 									Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 										e, 6);
@@ -642,7 +642,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					null,
 					null,
 					getChannelName()
-				}, 2, 2539, null);
+				}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2539, null);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "initSess()",
 						e, 7);

@@ -88,7 +88,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							hashMap.put("ControlFlags1", java.lang.Integer.valueOf(rfpTSH2.getControlFlags1()));
 							hashMap.put("Description", "Unexpected flow received during negotiation");
 							Trace.ffst(this, "sendUidFlow(RemoteTls)", "02", hashMap, null);
-							JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+							JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "sendUidFlow(RemoteTls)", ex);
@@ -277,7 +277,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				// this path leaves the send lock unheld and keyReset still set.
 				if (!this.keyResetComplete)
 				{
-					JmqiException ex4 = new JmqiException(this.env, JmqiException.AMQ9213, null, 2, 2538, null);
+					JmqiException ex4 = new JmqiException(this.env, JmqiException.AMQ9213, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2538, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "performSecureKeyResetMpx(RemoteTls)", ex4);
@@ -495,7 +495,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					}
 					// For these reasons the session is disconnected before the exception is
 					// rethrown, so it is not left half-used.
-					if (ex3.getReason() == 2538 || ex3.getReason() == 2059 || ex3.getReason() == 2063)
+					if (ex3.getReason() == 2538 || ex3.getReason() == 2059 || ex3.getReason() == com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR)
 					{
 						remoteSession.disconnect(remoteSession.getParentConnection().getRemoteFap().getTls());
 					}

@@ -115,7 +115,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			}
 
 			// Create a JmqiException that represents this error.
-			JmqiException jmqiExc = new JmqiException(env, jmqiEx, new string[] {null, null, getChannelName()}, 2, reason, null);
+			JmqiException jmqiExc = new JmqiException(env, jmqiEx, new string[] {null, null, getChannelName()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, reason, null);
 
 			if (Trace.isOn)
 			{
@@ -374,7 +374,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 						Ffstdata.put("tshPosition", Convert.ToInt32(position));
 						Ffstdata.put("Description", "Unexpected buffer state");
 						Trace.ffst(this, "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", "01", Ffstdata, null);
-						JmqiException jmqiExc1 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException jmqiExc1 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", jmqiExc1, 1);
@@ -419,7 +419,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							bytesRead = receive(b, position + bytesInBuffer, b.Length - (position + bytesInBuffer));
 							if (bytesRead < 0)
 							{
-								JmqiException jmqiExc2 = new JmqiException(env, JmqiException.AMQ9208, new string[] {Convert.ToString(bytesRead), bytesRead.ToString("x"), getRemoteHostDescr(), getTrpType()}, 2, 2009, null);
+								JmqiException jmqiExc2 = new JmqiException(env, JmqiException.AMQ9208, new string[] {Convert.ToString(bytesRead), bytesRead.ToString("x"), getRemoteHostDescr(), getTrpType()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 								if (Trace.isOn)
 								{
 									Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", jmqiExc2, 2);
@@ -469,7 +469,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					ffstdata.put("tshPosition", Convert.ToInt32(position));
 					ffstdata.put("Description", "Unexpected buffer state");
 					Trace.ffst(this, "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", "02", ffstdata, null);
-					JmqiException jmqiExc3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException jmqiExc3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", jmqiExc3, 4);
@@ -591,7 +591,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					ffstdata.put("remoteEncoding", Convert.ToInt32(remoteEncoding));
 					ffstdata.put("Description", "Unknown encoding received from queue manager");
 					Trace.ffst(this, "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", "03", ffstdata, null);
-					JmqiException jmqiExc4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException jmqiExc4 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "receiveTSH(RemoteSession,RemoteTls,RfpTSH)", jmqiExc4, 5);

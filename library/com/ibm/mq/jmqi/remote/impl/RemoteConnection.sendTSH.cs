@@ -29,7 +29,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					java.util.HashMap m = new java.util.HashMap();
 					m.put("Description", "Attempt to send TSH flow over multiplexed channel");
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "01", m, null);
-					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "sendTSH(RemoteTls,RfpTSH,RemoteSession)", exc, 1);
 					throw exc;
@@ -43,7 +43,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					java.util.HashMap m = new java.util.HashMap();
 					m.put("Description", "Attempt to send TSHC/TSHM flow over non-multiplexed channel");
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "01", m, null);
-					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "sendTSH(RemoteTls,RfpTSH,RemoteSession)", exc, 2);
 					throw exc;
@@ -55,7 +55,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					m.put("TSH type", Integer.valueOf(tsh.getTshType()));
 					m.put("Description", "Invalid TSH type");
 					com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "01", m, null);
-					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException exc = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnection", "sendTSH(RemoteTls,RfpTSH,RemoteSession)", exc, 3);
 					throw exc;

@@ -382,7 +382,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					java.util.HashMap info = new java.util.HashMap();
 					info.put("Description", "No MQCD was passed into newInstance");
 					Trace.ffst(this, "getSessionFromNewConnection(RemoteTls,MQCSP,RemoteFAP,String,int,int,Object,String,Object,String,Object,String,String)", "01", info, null);
-					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnectionSpecification", "getSessionFromNewConnection(RemoteTls,MQCSP,RemoteFAP,String,int,int,Object,String,Object,String,Object,String,String)", ex, 1);
@@ -398,7 +398,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				}
 				else
 				{
-					JmqiException ex = new JmqiException(this.env, JmqiException.AMQ9915, new string[]{ null, null, Convert.ToString(mqcd.getTransportType()) }, 2, 2538, null);
+					JmqiException ex = new JmqiException(this.env, JmqiException.AMQ9915, new string[]{ null, null, Convert.ToString(mqcd.getTransportType()) }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2538, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnectionSpecification", "getSessionFromNewConnection(RemoteTls,MQCSP,RemoteFAP,String,int,int,Object,String,Object,String,Object,String,String)", ex, 2);
@@ -431,7 +431,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         {
                             Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnectionSpecification", "getSessionFromNewConnection(RemoteTls,MQCSP,RemoteFAP,String,int,int,Object,String,Object,String,Object,String,String)", cnse, 1);
                         }
-                        JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2277, null);
+                        JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2277, null);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteConnectionSpecification", "getSessionFromNewConnection(RemoteTls,MQCSP,RemoteFAP,String,int,int,Object,String,Object,String,Object,String,String)", ex, 3);

@@ -874,7 +874,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				if (fatalInternalError is JmqiException)
 				{
 					JmqiException me = (JmqiException) fatalInternalError;
-					if (me.getReason() == 2195)
+					if (me.getReason() == com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR)
 					{
 						java.util.HashMap probeInserts = new java.util.HashMap();
 						probeInserts.put("Exception Summary", JmqiTools.getExSumm(fatalInternalError));

@@ -433,10 +433,10 @@ namespace com.ibm.mq.jmqi.remote.impl
 					break;
 
 				case 2031:
-				case 2033:
-				case 2079:
+				case MQConstants_Binding.MQRC_NO_MSG_AVAILABLE:
+				case MQConstants_Binding.MQRC_TRUNCATED_MSG_ACCEPTED:
 				case 2109:
-				case 2110:
+				case MQConstants_Binding.MQRC_FORMAT_ERROR:
 				case 2111:
 				case 2112:
 				case 2113:
@@ -446,7 +446,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				case 2117:
 				case 2118:
 				case 2119:
-				case 2120:
+				case MQConstants_Binding.MQRC_CONVERTED_MSG_TOO_BIG:
 				case 2143:
 				case 2144:
 				case 2145:
@@ -471,7 +471,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				case 2024:
 				case 2034:
 				case 2062:
-				case 2080:
+				case MQConstants_Binding.MQRC_TRUNCATED_MSG_FAILED:
 				case 2246:
 				case 2255:
 				case 2274:
@@ -529,7 +529,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 				case 2009:
 				case 2162:
-				case 2195:
+				case MQConstants_Binding.MQRC_UNEXPECTED_ERROR:
 				case 2203:
 				case 2204:
 					lock(statusSync)

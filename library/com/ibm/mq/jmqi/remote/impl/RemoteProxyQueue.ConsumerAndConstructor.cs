@@ -173,9 +173,9 @@ namespace com.ibm.mq.jmqi.remote.impl
                         else
                         {
                             this.callbackCBC.setCallType(6);
-                            if(msg.getReason() != 0)
+                            if(msg.getReason() != com.ibm.mq.constants.CMQC.MQRC_NONE)
                             {
-                                if(msg.getReason() == 2080)
+                                if(msg.getReason() == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED)
                                 {
                                     this.callbackCBC.setCallType(7);
                                 }
@@ -421,7 +421,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             // and reason 2257.
             if(md.getVersion() < 1 || md.getVersion() > 2)
             {
-                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2257, null);
+                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2257, null);
                 if(Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQMD(MQMD)", e);
@@ -444,7 +444,7 @@ namespace com.ibm.mq.jmqi.remote.impl
             // and reason 2256.
             if(gmo.getVersion() < 1 || gmo.getVersion() > 4)
             {
-                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2256, null);
+                JmqiException e = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2256, null);
                 if(Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "validateMQGMO(MQGMO)", e);

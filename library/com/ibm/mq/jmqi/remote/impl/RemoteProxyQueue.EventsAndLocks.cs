@@ -42,7 +42,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				this.eventsRaised |= reason;
 				RemoteProxyMessage remoteProxyMessage = this.allocMessage(tls, 24);
 				remoteProxyMessage.setType(0);
-				remoteProxyMessage.setCompCode(2);
+				remoteProxyMessage.setCompCode(com.ibm.mq.constants.CMQC.MQCC_FAILED);
 				remoteProxyMessage.setReason(reason);
 				this.addPhysicalMessage(tls, remoteProxyMessage);
 			}

@@ -29,7 +29,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
             ////////////////////////////////////////////////////////////////////////////// 
             if ((options & -536346488) != 0)
             {
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 1);
                 throw jmqiException;
@@ -40,7 +40,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
             ////////////////////////////////////////////////////////////////////////////// 
             if (version > 1 && (matchOptions & -64) != 0)
             {
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 2);
                 throw jmqiException;
@@ -48,7 +48,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
             // Match option 32 requires a version 3 structure and is rejected with 2256 below that.
             if (version > 1 && (matchOptions & 32) != 0 && version < 3)
             {
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2256, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2256, null);
                 if (Trace.isOn)
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 3);
                 throw jmqiException;
@@ -62,7 +62,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // 4100 is bits 4 and 4096, and either one conflicts with bit 2.
                 if ((options & 2) != 0 && (options & 4100) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 4);
                     throw jmqiException;
@@ -70,7 +70,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
 
                 if ((options & 4) != 0 && (options & 4096) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 5);
                     throw jmqiException;
@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
 
                 if ((options & 4096) != 0 && (options & 65536) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 6);
                     throw jmqiException;
@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                     {
                         if ((options & 48) != 0)
                         {
-                            JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                            JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                             if (Trace.isOn)
                                 Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 7);
                             throw jmqiException;
@@ -113,7 +113,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                     }
                     else if ((options & 48) == 48 && (options & 3145728) != 0)
                     {
-                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                         if (Trace.isOn)
                             Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 8);
                         throw jmqiException;
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 }
                 else if (browseOptions > 1)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 9);
                     throw jmqiException;
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
 
                 if ((options & 256) > 0 && browseOptions > 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 10);
                     throw jmqiException;
@@ -138,7 +138,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // 4098 is bits 2 and 4096, and neither may accompany a browse option.
                 if ((options & 4098) != 0 && browseOptions > 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 11);
                     throw jmqiException;
@@ -147,7 +147,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // Bit 512 is only valid together with a browse option.
                 if ((options & 512) > 0 && browseOptions == 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 12);
                     throw jmqiException;
@@ -157,7 +157,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // else.
                 if ((options & 1024) > 0 && (options & -1029) > 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 13);
                     throw jmqiException;
@@ -166,7 +166,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // Any bit from the first mask with any bit from the second is rejected.
                 if ((options & 32505856) != 0 && (options & 492032) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 14);
                     throw jmqiException;
@@ -175,7 +175,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // Bits in 15728640 are valid only together with a browse option.
                 if ((options & 15728640) != 0 && browseOptions == 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 15);
                     throw jmqiException;
@@ -184,7 +184,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // 17825792 is bits 16777216 and 1048576, and either one conflicts with 8388608.
                 if ((options & 8388608) != 0 && (options & 17825792) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 16);
                     throw jmqiException;
@@ -193,7 +193,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // 18874368 is bits 16777216 and 2097152, and either one conflicts with 4194304.
                 if ((options & 4194304) != 0 && (options & 18874368) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2046, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2046, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 17);
                     throw jmqiException;
@@ -205,14 +205,14 @@ namespace com.ibm.mq.jmqi.remote.impl {
                     // (2257). Both must be 2 or more for option 32768.
                     if (version < 2)
                     {
-                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2256, null);
+                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2256, null);
                         if (Trace.isOn)
                             Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 18);
                         throw jmqiException;
                     }
                     if (arg_serverVersion < 2)
                     {
-                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2257, null);
+                        JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2257, null);
                         if (Trace.isOn)
                             Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 19);
                         throw jmqiException;
@@ -223,7 +223,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // option 32 on a version 2 or later structure.
                 if (version > 1 && (options & 1033) != 0 && (matchOptions & 32) != 0)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2331, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2331, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 20);
                     throw jmqiException;
@@ -241,7 +241,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 // gives 2090. Positive values are not range-checked.
                 if (waitInterval != -1)
                 {
-                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2090, null);
+                    JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2090, null);
                     if (Trace.isOn)
                         Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "checkGmoOptions(RemoteTls,MQGMO,boolean,int)", jmqiException, 21);
                     throw jmqiException;
@@ -365,11 +365,11 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 {
                     if ((arg_userGMO.getOptions() & 64) != 0)
                     {
-                        arg_itemReason.x = 2079;
+                        arg_itemReason.x = com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED;
                     }
                     else
                     {
-                        arg_itemReason.x = 2080;
+                        arg_itemReason.x = com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED;
                     }
                 }
                 else
@@ -379,13 +379,13 @@ namespace com.ibm.mq.jmqi.remote.impl {
 
                 // Any nonzero reason, including the truncation reasons, turns the completion code
                 // into 1.
-                if (arg_itemReason.x != 0)
+                if (arg_itemReason.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
                 {
-                    arg_itemCompCode.x = 1;
+                    arg_itemCompCode.x = com.ibm.mq.constants.CMQC.MQCC_WARNING;
                 }
                 else
                 {
-                    arg_itemCompCode.x = 0;
+                    arg_itemCompCode.x = com.ibm.mq.constants.CMQC.MQCC_OK;
                 }
                 // This is the actual message length, not the bytes copied, so on truncation the
                 // caller sees the size it needs.
@@ -517,7 +517,7 @@ namespace com.ibm.mq.jmqi.remote.impl {
                     // A stored entry with reason 2080 is dropped when the caller accepts any
                     // length (-1) or strictly more than its stored length. Example: stored 100
                     // with maxMsgLen 200 is dropped, but with maxMsgLen 100 it is kept.
-                    if (candidate.getReason() == 2080)
+                    if (candidate.getReason() == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_FAILED)
                     {
                         if (maxMsgLen == -1 || maxMsgLen > candidate.getMsgLength())
                         {

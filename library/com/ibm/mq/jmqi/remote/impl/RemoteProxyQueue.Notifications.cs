@@ -80,7 +80,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         {
                             status |= 0x2000;
                         }
-                        lastCompCode = 2;
+                        lastCompCode = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         lastReason = N.getValue(b);
                         var reconnecting = false;
                         if (hconn.isReconnectable())
@@ -145,7 +145,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 {
                     var M = allocMessage(ctx, 24);
                     M.setType(0);
-                    M.setCompCode(2);
+                    M.setCompCode(com.ibm.mq.constants.CMQC.MQCC_FAILED);
                     M.setReason(N.getValue(b));
                     addPhysicalMessage(hconn.getParentConnection().getRemoteFap().getTls(), M);
                 }

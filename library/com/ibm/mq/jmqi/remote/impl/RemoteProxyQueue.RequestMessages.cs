@@ -160,11 +160,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 					{
 						Trace.data(this, "requestMessagesReconnectable(RemoteTls,boolean,int,boolean,boolean,RemoteSession)", "Session disconnected, indicated CONN_BROKEN", null);
 					}
-					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2009, null);
+					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 				}
 				else
 				{
-					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2018, null);
+					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR, null);
 				}
 				if (Trace.isOn)
 				{
@@ -368,7 +368,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					ffstData.put("Reply Buffer", dump);
 					ffstData.put("Description", "Unexpected reply received");
 					Trace.ffst(this, "sendTSH(RemoteTls,RfpTSH,RemoteSession)", "01", ffstData, null);
-					JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "requestMessagesReconnectable(RemoteTls,boolean,int,boolean,boolean,RemoteSession)", ex2, 2);

@@ -58,7 +58,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				// aborts with reason 2195 before state is touched.
 				if (index != progressMsgIndex)
 				{
-					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e, 1);
@@ -125,11 +125,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 						if (@async.getReasonCode(swap != 0) != 0)
 						{
-							appCompCode.x = 1;
+							appCompCode.x = com.ibm.mq.constants.CMQC.MQCC_WARNING;
 						}
 						else
 						{
-							appCompCode.x = 0;
+							appCompCode.x = com.ibm.mq.constants.CMQC.MQCC_OK;
 						}
 
 						appReason.x = @async.getReasonCode(swap != 0);
@@ -197,7 +197,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					}
 					if (!segmentFits(rfpBuffer.Length, sourceOffset, appBuffer.Length, appBufferUsed, count))
 					{
-						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e, 4);
@@ -247,7 +247,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 						java.util.HashMap hashMap = new java.util.HashMap();
 						hashMap.put("Description", "Segment index nonzero");
 						global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", "01", hashMap, null);
-						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e, 2);
@@ -260,7 +260,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					RemoteProxyMessage newMessage = allocMessage(tls, @async.getTotalMsgLength(swap != 0));
 					if (!segmentFits(rfpBuffer.Length, sourceOffset, newMessage.getMsgData().Length, 0, segLen))
 					{
-						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e, 5);
@@ -291,13 +291,13 @@ namespace com.ibm.mq.jmqi.remote.impl
 						newMessage.setAddedTime(0L);
 					}
 
-					if (newMessage.getReason() != 0)
+					if (newMessage.getReason() != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
-						newMessage.setCompCode(1);
+						newMessage.setCompCode(com.ibm.mq.constants.CMQC.MQCC_WARNING);
 					}
 					else
 					{
-						newMessage.setCompCode(0);
+						newMessage.setCompCode(com.ibm.mq.constants.CMQC.MQCC_OK);
 					}
 
 					newMessage.setType(1);
@@ -341,7 +341,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							status |= 0x2000;
 						}
 
-						if (newMessage.getReason() != 0 && newMessage.getReason() != 2079)
+						if (newMessage.getReason() != com.ibm.mq.constants.CMQC.MQRC_NONE && newMessage.getReason() != com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 						{
 							lock (statusSync)
 							{
@@ -366,7 +366,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 						java.util.HashMap hashMap2 = new java.util.HashMap();
 						hashMap2.put("Description", "No message in progress");
 						global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", "01", hashMap2, null);
-						JmqiException e2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException e2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e2, 3);
@@ -377,7 +377,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					sourceOffset = @async.getRfpOffset() + 24;
 					if (!segmentFits(rfpBuffer.Length, sourceOffset, progressMsg.getMsgData().Length, progressMsgOffset, segLen))
 					{
-						JmqiException e3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+						JmqiException e3 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 						if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "addMessage(RemoteTls,RfpTSH,RfpASYNC_MESSAGE)", e3, 6);

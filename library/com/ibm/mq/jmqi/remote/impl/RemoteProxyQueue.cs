@@ -244,7 +244,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// Can't resume a suspended consumer if the callback function is not registered
 			if (mqcbCBD.getCallbackFunction() == null)
 			{
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2448, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2448, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbResumeMC()", je);
@@ -305,7 +305,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// Can't suspend if the callback function is not registered
 			if (getMqcbCBD().getCallbackFunction() == null)
 			{
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2448, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2448, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbSuspendMC()", je);
@@ -377,7 +377,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// Can't deregister if the callback is not registered
 			if (getMqcbCBD().getCallbackFunction() == null)
 			{
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 1, 2448, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_WARNING, 2448, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueue", "mqcbDeRegisterMC(boolean)", je);

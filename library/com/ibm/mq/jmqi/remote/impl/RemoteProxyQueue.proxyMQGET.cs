@@ -117,8 +117,8 @@ namespace com.ibm.mq.jmqi.remote.impl
             int waitInterval = getMsgOpts.getWaitInterval();
             // Both codes start at 0. The exits at 403 and 526 set neither, so they report
             // completion 0 and reason 0.
-            pCompCode.x = 0;
-            pReason.x = 0;
+            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_OK;
+            pReason.x = com.ibm.mq.constants.CMQC.MQRC_NONE;
 
             try
             {
@@ -128,7 +128,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     // 2298.
                     if ((getData.getOptions() & ~128) != 0)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2298;
                         if (Trace.isOn)
                         {
@@ -172,7 +172,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     // fails with 2090.
                     if (waitInterval < -1)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2090;
                         if (Trace.isOn)
                         {
@@ -191,7 +191,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 // nothing to release.
                 if (bufferLength < 0)
                 {
-                    pCompCode.x = 2;
+                    pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                     pReason.x = 2005;
                     if (Trace.isOn)
                     {
@@ -202,7 +202,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                 if (bufferLength > hconn.getMaximumMessageLength())
                 {
-                    pCompCode.x = 2;
+                    pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                     pReason.x = 2010;
                     // Reports the connection's maximum length so the caller can see the limit it
                     // went over.
@@ -227,7 +227,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 checkGetMsgOptions(tls, false, msgDesc, getMsgOpts);
                 if ((status & 1) != 0)
                 {
-                    pCompCode.x = 2;
+                    pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                     pReason.x = 2101;
                     if (Trace.isOn)
                     {
@@ -240,7 +240,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 {
                     if ((status & 256) != 0)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2161;
                         if (Trace.isOn)
                         {
@@ -251,7 +251,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                     if (hconn.isQuiescing())
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2202;
                         if (Trace.isOn)
                         {
@@ -287,7 +287,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                 {
                     if (lastBrowsed == null)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2034;
                         if (Trace.isOn)
                         {
@@ -335,7 +335,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     // not.
                     if ((status & 128) != 0)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         if (isEmpty())
                         {
                             pReason.x = 2518;
@@ -386,17 +386,17 @@ namespace com.ibm.mq.jmqi.remote.impl
                             messagesRequested = true;
                             // Cleared so that an error recorded before this request is not
                             // reported as its result.
-                            lastCompCode = 0;
+                            lastCompCode = com.ibm.mq.constants.CMQC.MQCC_OK;
                         }
                     }
 
                     // An error stored for this queue is handed to the caller once and then
                     // cleared.
-                    if ((status & 8192) != 0 && lastCompCode != 0)
+                    if ((status & 8192) != 0 && lastCompCode != com.ibm.mq.constants.CMQC.MQCC_OK)
                     {
                         pCompCode.x = lastCompCode;
                         pReason.x = lastReason;
-                        lastCompCode = 0;
+                        lastCompCode = com.ibm.mq.constants.CMQC.MQCC_OK;
                         if (Trace.isOn)
                         {
                             Trace.exit(this, className, methodSignature, 12);
@@ -410,7 +410,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     {
                         if ((status & 256) != 0)
                         {
-                            pCompCode.x = 2;
+                            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                             pReason.x = 2161;
                             if (Trace.isOn)
                             {
@@ -421,7 +421,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                         if (hconn.isQuiescing())
                         {
-                            pCompCode.x = 2;
+                            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                             pReason.x = 2202;
                             if (Trace.isOn)
                             {
@@ -433,8 +433,8 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                     if (noMessageAvailable)
                     {
-                        pCompCode.x = 2;
-                        pReason.x = 2033;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
+                        pReason.x = com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE;
                         if (Trace.isOn)
                         {
                             Trace.exit(this, className, methodSignature, 15);
@@ -501,8 +501,8 @@ namespace com.ibm.mq.jmqi.remote.impl
                             HashMap hashMap = new HashMap();
                             hashMap.put("Description", "Thread interrupted while waiting for lock");
                             Trace.ffst(this, methodSignature, "01", hashMap, null);
-                            pCompCode.x = 2;
-                            pReason.x = 2195;
+                            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
+                            pReason.x = com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR;
                             if (Trace.isOn)
                             {
                                 Trace.exit(this, className, methodSignature, 17);
@@ -514,7 +514,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                         {
                             // The failure is raised with completion 2 and reason 2009 and cleared
                             // so it is not raised again.
-                            JmqiException exception = new JmqiException(env, JmqiException.AMQ9213, null, 2, 2009, connectionFailure);
+                            JmqiException exception = new JmqiException(env, JmqiException.AMQ9213, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, connectionFailure);
                             connectionFailure = null;
                             if (Trace.isOn)
                             {
@@ -549,7 +549,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     {
                         if ((status & 256) != 0)
                         {
-                            pCompCode.x = 2;
+                            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                             pReason.x = 2161;
                             if (Trace.isOn)
                             {
@@ -560,7 +560,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
                         if (hconn.isQuiescing())
                         {
-                            pCompCode.x = 2;
+                            pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                             pReason.x = 2202;
                             if (Trace.isOn)
                             {
@@ -579,7 +579,7 @@ namespace com.ibm.mq.jmqi.remote.impl
                     // Leaves the loop with 2016. Exit trace 20 follows the finally block.
                     if ((status & 8) != 0)
                     {
-                        pCompCode.x = 2;
+                        pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
                         pReason.x = 2016;
                         break;
                     }

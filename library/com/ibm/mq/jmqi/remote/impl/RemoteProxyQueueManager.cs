@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 					Trace.ffst(this, "deleteProxyQueue(RemoteTls,RemoteProxyQueue)", "01", inserts, null);
 
-					JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueueManager", "deleteProxyQueue(RemoteTls,RemoteProxyQueue)", je);
@@ -344,7 +344,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 
 				Trace.ffst(this, "findProxyQueue(RemoteTls,int)", "01", inserts, null);
 
-				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException je = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteProxyQueueManager", "findProxyQueue(RemoteTls,int)", je);

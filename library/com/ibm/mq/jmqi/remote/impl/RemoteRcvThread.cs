@@ -221,7 +221,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			// carries the count in both decimal and hex.
 			if (!disconnecting && bytesRecvd < 0)
 			{
-				JmqiException e = new JmqiException(env, JmqiException.AMQ9208, new System.String[]{System.Convert.ToString(bytesRecvd), System.Convert.ToString(bytesRecvd, 16), remoteConnection.getRemoteHostDescr(), remoteConnection.getTrpType()}, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+				JmqiException e = new JmqiException(env, JmqiException.AMQ9208, new System.String[]{System.Convert.ToString(bytesRecvd), System.Convert.ToString(bytesRecvd, 16), remoteConnection.getRemoteHostDescr(), remoteConnection.getTrpType()}, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 				if (flightRecorder.isOn)
 					flightRecorder.exit("RemoteRcvThread.receiveBuffer throwing (1) " + e);
 				if (Trace.isOn)
@@ -324,7 +324,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							debug.put("Description", "UnknownEncoding");
 							Trace.ffst(this, "run()", "01", debug, null);
 		
-							JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_UNEXPECTED_ERROR, null);
+							JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, null);
 							if (flightRecorder.isOn)
 								flightRecorder.data(e);
 							if (Trace.isOn)
@@ -422,7 +422,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 											debug.put("Description", "Flow received for non-multiplexed connection");
 											Trace.ffst(this, "run()", "02", debug, null);
 		
-											JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+											JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 											if (flightRecorder.isOn)
 												flightRecorder.data(e);
 											if (Trace.isOn)
@@ -451,7 +451,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 										debug.put("Description", "Unexpected flow received from server");
 										Trace.ffst(this, "run()", "03", debug, null);
 		
-										JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+										JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 										if (flightRecorder.isOn)
 											flightRecorder.data(e);
 		        
@@ -529,12 +529,12 @@ namespace com.ibm.mq.jmqi.remote.impl
 										if (remSess != null)
 										{ // finish conversation
 											remoteConnection.removeSession(tls, remSess, conversationFailed != 0);
-											JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+											JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 											remSess.asyncFailureNotify(ex);
 										}
 										else if (hconn == 1)
 										{ // connection termination
-											JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+											JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 											remoteConnection.asyncFailureNotify(tls, ex, false);
 										}
 										else
@@ -607,7 +607,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		
 									case 3:
 									{
-										JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_QUIESCING, null);
+										JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_QUIESCING, null);
 										// qmgrQuiescing is 1 only after an action 7 has been seen
 										// earlier on this connection.
 										remoteConnection.asyncFailureNotify(tls, ex, qmgrQuiescing != 0);
@@ -692,7 +692,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 							java.util.HashMap debug = new java.util.HashMap();
 							debug.put("Description", "Invalid TSH received on multiplexed connection");
 							Trace.ffst(this, "run()", "03", debug, null);
-							JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_CONNECTION_BROKEN, null);
+							JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_CONNECTION_BROKEN, null);
 							if (Trace.isOn) 
 								Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteRcvThread", "run()", e, 4);
 							throw e;
@@ -748,7 +748,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 					debug.put("Exception cause", exCause);
 					debug.put("Description", "Unexpected Exception");
 					Trace.ffst(this, "run()", "04", debug, null);
-					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, MQException.MQRC_UNEXPECTED_ERROR, e);
+					ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, MQException.MQCC_FAILED, MQException.MQRC_UNEXPECTED_ERROR, e);
 				}
 				
 				// A failure while sending out failure notices is traced or recorded and then

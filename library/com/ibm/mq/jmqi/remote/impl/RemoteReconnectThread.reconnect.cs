@@ -25,7 +25,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			Pint pReason = env.newPint();
 			Phconn pHconn = env.newPhconn();
 			fap.jmqiConnect(hconn.getOriginalQueueManagerName(), hconn.getJmqiConnectionOptions(), hconn.getConnectionOptions(), null, pHconn, pCompCode, pReason);
-			if (pCompCode.x != 2 && pHconn.getHconn() is RemoteHconn)
+			if (pCompCode.x != com.ibm.mq.constants.CMQC.MQCC_FAILED && pHconn.getHconn() is RemoteHconn)
 			{
 				RemoteSession session = ((RemoteHconn)pHconn.getHconn()).getSession();
 				hconn.setSession(session);

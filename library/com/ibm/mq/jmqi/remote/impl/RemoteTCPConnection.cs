@@ -90,7 +90,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			}
 			if (socket == null || lastFailure != null)
 			{
-				JmqiException ex = lastFailure ?? new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "connect", connectionName, null }, 2, 2538, null);
+				JmqiException ex = lastFailure ?? new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "connect", connectionName, null }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2538, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "protocolConnect()", ex);
@@ -117,7 +117,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			int portNumber = java.lang.Integer.parseInt(port);
 			if (address == null)
 			{
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "gethostbyname", hostName, null }, 2, 2538, null);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "gethostbyname", hostName, null }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2538, null);
 			}
 			java.net.Socket newSocket = new java.net.Socket();
 			socket = newSocket;
@@ -149,7 +149,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				catch (java.io.IOException)
 				{
 				}
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "connect", hostName + "(" + port + ")", e.getMessage() }, 2, 2538, e);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "connect", hostName + "(" + port + ")", e.getMessage() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2538, e);
 			}
 		}
 
@@ -192,7 +192,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			java.io.OutputStream os = outputStream;
 			if (os == null)
 			{
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "send", getRemoteHostDescr(), null }, 2, 2009, null);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "send", getRemoteHostDescr(), null }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 			}
 			try
 			{
@@ -205,7 +205,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "send(byte [ ],int,int,int,int)", e);
 				}
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "send", getRemoteHostDescr(), e.getMessage() }, 2, 2009, e);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "send", getRemoteHostDescr(), e.getMessage() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, e);
 			}
 		}
 
@@ -215,7 +215,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 			java.io.InputStream input = inputStream;
 			if (input == null)
 			{
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "recv", getRemoteHostDescr(), null }, 2, 2009, null);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "recv", getRemoteHostDescr(), null }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 			}
 			try
 			{
@@ -227,7 +227,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 				{
 					Trace.catchBlock(this, "com.ibm.mq.jmqi.remote.impl.RemoteTCPConnection", "receive(byte [ ],int,int)", e);
 				}
-				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "recv", getRemoteHostDescr(), e.getMessage() }, 2, 2009, e);
+				throw new JmqiException(env, JmqiException.AMQ9213, new string[] { "TCP", "recv", getRemoteHostDescr(), e.getMessage() }, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, e);
 			}
 		}
 

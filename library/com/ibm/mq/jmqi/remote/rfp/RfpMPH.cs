@@ -209,7 +209,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				// This throws before anything is written, so a null triplet array leaves the
 				// buffer unchanged. An empty array is not rejected here.
-				JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,                 2,                 6108, null);
+				JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,                 com.ibm.mq.constants.CMQC.MQCC_FAILED,                 6108, null);
 			  if (Trace.isOn)
 			  {
 				Trace.throwing(this, "com.ibm.mq.jmqi.remote.rfp.RfpMPH", "writeToBuffer(int,boolean,JmqiCodepage,JmqiTls)", jmqie);
@@ -295,7 +295,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		  // back as exactly "MPH ", including the trailing space.
 		  if (s != RfpMPH.rfpMPH_ID)
 		  {
-			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               2,               6107, null);
+			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               com.ibm.mq.constants.CMQC.MQCC_FAILED,               6107, null);
 			throw jmqie;
 		  }
 		  localOffset = localOffset + SIZEOF_STRUCID;
@@ -346,7 +346,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		  // not hold an MPH fails with 6107 without changing version or length.
 		  if (s != rfpMPH_ID)
 		  {
-			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               2,               6107, null);
+			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               com.ibm.mq.constants.CMQC.MQCC_FAILED,               6107, null);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.jmqi.remote.rfp.RfpMPH", "readFromBuffer(int,boolean,JmqiCodepage,JmqiTls)", jmqie, 1);
@@ -367,7 +367,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 		  int nvLength = length - 12; // minus the length of the header structure
 		  if (nvLength < 0)
 		  {
-			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               2,               2005, null);
+			JmqiException jmqie = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,               com.ibm.mq.constants.CMQC.MQCC_FAILED,               2005, null);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.jmqi.remote.rfp.RfpMPH", "readFromBuffer(int,boolean,JmqiCodepage,JmqiTls)", jmqie, 2);

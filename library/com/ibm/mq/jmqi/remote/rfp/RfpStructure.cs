@@ -124,7 +124,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 				dictionary.put("Description", "Unexpected flow received from server");
 				com.ibm.msg.client.commonservices.trace.Trace.ffst("com.ibm.mq.jmqi.remote.rfp.RfpStructure", "newRfp(JmqiEnvironment,int,byte [ ],int)", "01", dictionary, null);
 				// Completion code 2 with reason 2195 is passed to the exception.
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.mq.jmqi.remote.rfp.RfpStructure", "newRfp(JmqiEnvironment,int,byte [ ],int)", ex);

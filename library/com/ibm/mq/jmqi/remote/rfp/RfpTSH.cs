@@ -115,7 +115,7 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			java.util.HashMap info = new java.util.HashMap();
 			info.put("Description", "Invalid TSH eyecatcher");
 			Trace.ffst(this, "checkEyecatcher()", "01", info, null);
-			JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2009, null);
+			JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2009, null);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.jmqi.remote.rfp.RfpTSH", "checkEyecatcher()", ex);

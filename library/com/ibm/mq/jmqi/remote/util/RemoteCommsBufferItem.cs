@@ -30,7 +30,7 @@ namespace com.ibm.mq.jmqi.remote.util
 				hashMap.put("buffer", global::java.lang.Object.instancehelper_toString(this));
 				hashMap.put("Description", "This buffer has already been freed");
 				Trace.ffst(this, "ensureInUse()", "01", hashMap, null);
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 				throw ex;
 			}
 		}

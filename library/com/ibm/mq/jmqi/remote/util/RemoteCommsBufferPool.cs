@@ -121,7 +121,7 @@ namespace com.ibm.mq.jmqi.remote.util
                 hashMap.put("Pool", this);
                 hashMap.put("Description", "Buffer was not allocated from this pool.");
                 global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "freeBuffer(RemoteCommsBuffer)", "01", hashMap, null);
-                JmqiException localJmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+                JmqiException localJmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, typeof(RemoteCommsBufferPool).FullName, "freeBuffer(RemoteCommsBuffer)", localJmqiException, 1);
@@ -144,7 +144,7 @@ namespace com.ibm.mq.jmqi.remote.util
                     hashMap_1.put("buffer.useCount", Integer.valueOf(localBuffer.getUseCount()));
                     hashMap_1.put("Description", "Buffer in invalid state.");
                     global::com.ibm.msg.client.commonservices.trace.Trace.ffst(this, "freeBuffer(RemoteCommsBuffer)", "01", hashMap_1, null);
-                    JmqiException localJmqiException_1 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+                    JmqiException localJmqiException_1 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, typeof(RemoteCommsBufferPool).FullName, "freeBuffer(RemoteCommsBuffer)", localJmqiException_1, 2);

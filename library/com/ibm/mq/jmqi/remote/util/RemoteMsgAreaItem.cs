@@ -53,7 +53,7 @@ namespace com.ibm.mq.jmqi.remote.util
                 hashMap.put("Buffer", this);
                 hashMap.put("Description", "This buffer has already been freed");
                 Trace.ffst(this, "ensureInUse()", "01", hashMap, null);
-                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+                JmqiException jmqiException = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
                 if (Trace.isOn)
                 {
                     Trace.throwing(this, "com.ibm.mq.jmqi.remote.util.RemoteMsgAreaItem", "ensureInUse()", jmqiException);
