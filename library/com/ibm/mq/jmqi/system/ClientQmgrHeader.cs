@@ -116,7 +116,7 @@ namespace com.ibm.mq.jmqi.system
             // field is read. No fields of this object change in that case.
             if (!java.lang.String.instancehelper_equals(structId, ClientQmgrHeader_STRUC_ID))
             {
-                JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+                JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
                 if (Trace.isOn) Trace.throwing(this, "com.ibm.mq.jmqi.system.ClientQmgrHeader", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", jmqiEx);
                 throw jmqiEx;
             }
@@ -176,7 +176,7 @@ namespace com.ibm.mq.jmqi.system
                 // buffer-size method throw as well.
                 default:
                     JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, 
-                    null, 2, 6128, null);
+                    null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6128, null);
                     throw jmqiEx;
             }
             return retVal;

@@ -267,7 +267,7 @@ namespace com.ibm.mq.jmqi.system
 			// leaves the earlier values in place.
 			if (!ClientQmgrItem_STRUC_ID.Equals(structid))
 			{
-				JmqiException exception = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException exception = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.ClientQmgrItem", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", exception);
 				throw exception;

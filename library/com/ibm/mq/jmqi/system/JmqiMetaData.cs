@@ -136,7 +136,7 @@ namespace com.ibm.mq.jmqi.system
 				JmqiException ex = new JmqiException(env, 
 				                                     JmqiException.NO_AMQ_MESSAGE,
 				                                     null,
-				                                     2,
+				                                     com.ibm.mq.constants.MQConstants.MQCC_FAILED,
 				                                     6107,
 				                                     null);
 				if (Trace.isOn)

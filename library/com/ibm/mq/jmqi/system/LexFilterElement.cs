@@ -230,7 +230,7 @@ namespace com.ibm.mq.jmqi.system
 				default:
 					// Only version 1 has a known size; any other version raises reason 2 with code
 					// 2195 rather than returning a guessed size.
-					JmqiException eEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException eEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
                     if (Trace.isOn)
                     {
                         Trace.throwing(CLASS_NAME, METHOD_NAME, eEx);
@@ -378,7 +378,7 @@ namespace com.ibm.mq.jmqi.system
 			// raising reason 2 with code 6107.
 			if (!structId.Equals(lexFLT_STRUC_ID))
 			{
-				JmqiException eEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException eEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, CLASS_NAME, METHOD_NAME, eEx);

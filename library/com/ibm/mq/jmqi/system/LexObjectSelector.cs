@@ -258,8 +258,8 @@ namespace com.ibm.mq.jmqi.system
                     JmqiException ex = new JmqiException(env,
                                                          JmqiException.NO_AMQ_MESSAGE,
                                                          null,
-                                                         2,
-                                                         2195,
+                                                         com.ibm.mq.constants.MQConstants.MQCC_FAILED,
+                                                         com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR,
                                                          null);
                     if (Trace.isOn)
                         Trace.throwing("com.ibm.mq.jmqi.system.LexObjectSelector", "getSize(JmqiEnvironment,int,int)", ex);
@@ -385,7 +385,7 @@ namespace com.ibm.mq.jmqi.system
                 JmqiException ex = new JmqiException(env,
                                                      JmqiException.NO_AMQ_MESSAGE,
                                                      null,
-                                                     2,
+                                                     com.ibm.mq.constants.MQConstants.MQCC_FAILED,
                                                      6107,
                                                      null);
                 if (Trace.isOn)

@@ -125,7 +125,7 @@ namespace com.ibm.mq.jmqi.system
 		{
 			version = 1;
 			// The default reason is 2033 until setReason or readFromBuffer replaces it.
-			reason = 2033;
+			reason = com.ibm.mq.constants.MQConstants.MQRC_NO_MSG_AVAILABLE;
 			connectionId = new byte[24];
 			if (Trace.isOn)
 			{
@@ -148,7 +148,7 @@ namespace com.ibm.mq.jmqi.system
 			{
 				// Every version other than 1 is rejected, so the version field must be 1 for any
 				// size query through this path.
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 			}
 			return result;
 		}

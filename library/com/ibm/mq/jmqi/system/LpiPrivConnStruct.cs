@@ -548,7 +548,7 @@ public static int getSize(JmqiEnvironment env, int version, int ptrSize)
     break;
 
   default:
-    JmqiException x = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6128, null);
+    JmqiException x = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6128, null);
     throw x;
 
   }
@@ -729,7 +729,7 @@ public override int readFromBuffer(byte[] buffer, int offset, int ptrSize, bool 
   // its previous values.
   if (!(inStrucId.Equals(lpiPrivConnSTRUCID)))
   {
-    JmqiException x = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+    JmqiException x = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
       com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.mq.jmqi.system.LpiPrivConnStruct", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", x);
     throw x;

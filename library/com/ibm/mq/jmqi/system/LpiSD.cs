@@ -230,7 +230,7 @@ public class LpiSD : AbstractMqiStructure
         // read.
         if (!str.Equals(lpiSD_STRUCID))
         {
-            var ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+            var ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
             if (Trace.isOn)
             {
                 Trace.throwing(this, "com.ibm.mq.jmqi.system.LpiSD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
@@ -442,7 +442,7 @@ public class LpiSD : AbstractMqiStructure
             }
             default:
             {
-                var ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+                var ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
                 throw ex;
             }
         }

@@ -177,7 +177,7 @@ namespace com.ibm.mq.jmqi.system
 			// 6107 before any field is changed.
 			if (!String.Equals(text, LpiSRD.lpiSRD_STRUCID))
 			{
-				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException ex = new JmqiException(this.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.LpiSRD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
@@ -282,7 +282,7 @@ namespace com.ibm.mq.jmqi.system
 			// Only version 1 is laid out. Any other version fails with reason 6128.
 			if (version != 1)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6128, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6128, null);
 				throw ex;
 			}
 			result = getSizeV1(env, ptrSize);

@@ -241,7 +241,7 @@ namespace com.ibm.mq.jmqi.system
 			// stops before any field is changed.
 			if (!text.Equals("LUSD"))
 			{
-				JmqiException ex = new JmqiException(base.env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException ex = new JmqiException(base.env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.LpiUSD", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", ex);
@@ -337,7 +337,7 @@ namespace com.ibm.mq.jmqi.system
 			{
 				return LpiUSD.getSizeV1(ptrSize);
 			}
-			JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+			JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 			throw ex;
 		}
 

@@ -653,7 +653,7 @@ namespace com.ibm.mq.jmqi.system
 			// reading stops before any field of this object is changed.
 			if (hexid != RXPB_HEXID)
 			{
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
     
 				if (Trace.isOn)
 				{
@@ -672,7 +672,7 @@ namespace com.ibm.mq.jmqi.system
 
 			if (!eye.Equals(RXPB_EYE))
 			{
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
     
 				if (Trace.isOn)
 				{
@@ -771,7 +771,7 @@ namespace com.ibm.mq.jmqi.system
 			}
 			else
 			{
-				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+				throw new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 			}
 
 			return size;

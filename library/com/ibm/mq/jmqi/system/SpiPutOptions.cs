@@ -204,7 +204,7 @@ namespace com.ibm.mq.jmqi.system
 			// 6107 is thrown and no field of this object changes.
 			if (!java.lang.String.instancehelper_equals(strucId, lpiPUTOPTS_STRUC_ID))
 			{
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.SpiPutOptions", "readFromBuffer(byte [ ],int,int,boolean,JmqiCodepage,JmqiTls)", e);
@@ -307,7 +307,7 @@ namespace com.ibm.mq.jmqi.system
 				default: 
 					// Reason code 2195 is raised for any version outside 1 to 3, including 0 and
 					// negative values.
-					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2195, null);
+					JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, com.ibm.mq.constants.MQConstants.MQRC_UNEXPECTED_ERROR, null);
 					if (Trace.isOn)
 					{
 						Trace.throwing("com.ibm.mq.jmqi.system.SpiPutOptions", "getSize(JmqiEnvironment,int,int)", e);

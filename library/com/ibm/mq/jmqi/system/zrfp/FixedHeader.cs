@@ -193,7 +193,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
 			if (strucId != STRUC_ID)
 			{
-				JmqiException notprop = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException notprop = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpFixed", "read(byte [ ],int)", notprop, 1);
@@ -205,7 +205,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			int version = x[0];
 			if (version != 1)
 			{
-				JmqiException notver = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6107, null);
+				JmqiException notver = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6107, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpFixed", "read(byte [ ],int)", notver, 2);

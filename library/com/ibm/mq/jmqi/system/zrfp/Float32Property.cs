@@ -94,7 +94,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			int propType = toGetType[0];
 			if (propType != TYPE)
 			{
-				JmqiException notp = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException notp = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 
 				if (Trace.isOn)
 				{

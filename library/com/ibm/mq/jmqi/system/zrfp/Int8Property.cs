@@ -78,7 +78,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
 		// Check that this is the right type of PCF
 		if (temp_type != TYPE) {							//rfp type
-			JmqiException jmqiex = new JmqiException(this.env,JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);	//MQRC_PCF_ERROR
+			JmqiException jmqiex = new JmqiException(this.env,JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);	//MQRC_PCF_ERROR
 	      if (Trace.isOn)
 	  			Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpInt8", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiex);
 		    throw jmqiex;

@@ -187,13 +187,13 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
         private void throwStrucLengthException(global::System.Exception ex)
 		{
-			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6123, ex);
+			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6123, ex);
 			throw ex2;
 		}
 
         private void throwInsufficientBufferException(global::System.Exception ex)
 		{
-			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 6113, ex);
+			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 6113, ex);
 			throw ex2;
 		}
 
@@ -206,7 +206,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			int num2 = flag ? 1 : 0;
 			if (num2 != 0 || num < 0 || num >= 12)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException ex = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 				throw ex;
 			}
 		}
@@ -391,7 +391,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
         private void throwBufferException(global::System.Exception ex)
 		{
-			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2004, ex);
+			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2004, ex);
 			throw ex2;
 		}
 
@@ -504,13 +504,13 @@ namespace com.ibm.mq.jmqi.system.zrfp
 
         private void throwPropConvNotSupportedException(global::System.Exception ex)
 		{
-			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2470, ex);
+			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2470, ex);
 			throw ex2;
 		}
 
         private void throwPropNumberFormatException(global::System.Exception ex)
 		{
-			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2472, ex);
+			JmqiException ex2 = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2472, ex);
 			throw ex2;
 		}
 

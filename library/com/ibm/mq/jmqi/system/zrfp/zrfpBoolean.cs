@@ -45,7 +45,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			if (type[0] != TYPE)
 			{
 				
-				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpBoolean", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", e);

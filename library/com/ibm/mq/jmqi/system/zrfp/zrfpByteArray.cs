@@ -96,7 +96,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			int propType = toGetType[0];
 			if (propType != TYPE)
 			{
-				JmqiException notp = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException notp = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 
 				if (Trace.isOn)
 				{
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// the buffer. For example, 10 bytes left and a length of 12 means rejection.
 			if (valueLength < 0 || valueLength > bytes.Length - offset)
 			{
-				JmqiException badlen = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException badlen = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 
 				if (Trace.isOn)
 				{

@@ -114,7 +114,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
             // A tag for another property type stops the parse here, before any field is assigned.
             if (tp != TYPE)
             {
-                JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+                JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 
                 if (Trace.isOn)
                 {

@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// structure, and reading further would misplace every later field.
 			if (type != 11)
 			{
-				JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpUnknown", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiEx);
@@ -84,7 +84,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			// end, is reported as an error instead of moving the offset outside the array.
 			if (valueLength < 0 || (long)offset + nameLength + valueLength > bytes.Length)
 			{
-				JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2473, null);
+				JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2473, null);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpUnknown", "read(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiEx);
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jmqi.system.zrfp
 			/*
 			 * Nothing should ever try to write to an unknown property so throw an exception if it does.
 			 */
-			JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, 2, 2298, null);
+			JmqiException jmqiEx = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, com.ibm.mq.constants.MQConstants.MQCC_FAILED, 2298, null);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, "com.ibm.mq.jmqi.system.zrfp.zrfpUnknown", "write(byte [ ],int,boolean,JmqiCodepage,JmqiTls)", jmqiEx);
