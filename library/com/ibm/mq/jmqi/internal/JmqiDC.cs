@@ -72,7 +72,7 @@ namespace com.ibm.mq.jmqi.@internal
 				    }
                     if (Trace.isOn)
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 1);
-					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, 2, 2330, x);
+					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_0, 1);
 					throw ex_0;
@@ -99,7 +99,7 @@ namespace com.ibm.mq.jmqi.@internal
 				    }
                     if (Trace.isOn)
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", x, 2);
-					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, 2, 2330, x);
+					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cpSrc.ToString(), cpDst.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBuffer(ByteBuffer,JmqiCodepage,JmqiCodepage)", ex_1, 2);
 					throw ex_1;
@@ -242,7 +242,7 @@ namespace com.ibm.mq.jmqi.@internal
 			// result, and either one becomes an exception here.
 			if (scp < 1)
 			{
-				JmqiException ex1 = new JmqiException(env, JmqiException.AMQ6052, new String[] {"1200 (UCS2)", cp.ToString()}, 2, 2195, null);
+				JmqiException ex1 = new JmqiException(env, JmqiException.AMQ6052, new String[] {"1200 (UCS2)", cp.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR, null);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "writeString(String,byte[],int,int,JmqiCodepage,JmqiTls", ex1);
 				throw ex1;
@@ -508,7 +508,7 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			catch (java.io.UnsupportedEncodingException x)
 			{
-			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
+			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readMQField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 1);
 				throw ex;
@@ -604,7 +604,7 @@ namespace com.ibm.mq.jmqi.@internal
 						}
 						catch (java.io.UnsupportedEncodingException x)
 						{
-							JmqiException exa = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
+							JmqiException exa = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 							if (Trace.isOn)
 								Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", exa, 1);
 							throw exa;
@@ -621,7 +621,7 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			catch (java.io.UnsupportedEncodingException x)
 			{
-				JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, 2, 2330, x);
+				JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{cp.ToString(), "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "readField(byte[],int,int,JmqiCodepage,JmqiTls)", ex, 2);
 				throw ex;
@@ -714,7 +714,7 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			catch (java.io.UnsupportedEncodingException x)
 			{
-			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{"UCS2 (Unicode)", cp.ccsid + "(" + cp.charsetId + ")"}, 2, 2330, x);
+			    JmqiException ex = new JmqiException(env, JmqiException.AMQ6047, new String[]{"UCS2 (Unicode)", cp.ccsid + "(" + cp.charsetId + ")"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 				if (Trace.isOn)
 					Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "getStrBytes(String,JmqiCodepage)", ex);
 				throw ex;
@@ -936,7 +936,7 @@ namespace com.ibm.mq.jmqi.@internal
 				    }
                     if (Trace.isOn)
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 1);
-					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, 2, 2330, x);
+					JmqiException ex_0 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_0, 1);
 					throw ex_0;
@@ -962,7 +962,7 @@ namespace com.ibm.mq.jmqi.@internal
 				    }
                     if (Trace.isOn)
 						Trace.catchBlock(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", x, 2);
-					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, 2, 2330, x);
+					JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{cp1.ToString(), cp2.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, x);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convertBytes(byte [ ],int,JmqiCodepage,byte [ ],int,JmqiCodepage,int,JmqiTls)", ex_1, 2);
 					throw ex_1;
@@ -1162,7 +1162,7 @@ namespace com.ibm.mq.jmqi.@internal
 			{
 				// The original exception is not passed on, so only the codepage names reach the
 				// error.
-				throw new JmqiException(env, JmqiException.AMQ6047, new String[]{"1200 (UCS2)", cp.ToString()}, 2, 2330, null);
+				throw new JmqiException(env, JmqiException.AMQ6047, new String[]{"1200 (UCS2)", cp.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, null);
 			}
 			while (i < end)
 			{
@@ -1285,7 +1285,7 @@ namespace com.ibm.mq.jmqi.@internal
 			}
 			catch (java.io.UnsupportedEncodingException)
 			{
-				throw new JmqiException(env, JmqiException.AMQ6047, new String[]{"1200 (UCS2)", cp.ToString()}, 2, 2330, null);
+				throw new JmqiException(env, JmqiException.AMQ6047, new String[]{"1200 (UCS2)", cp.ToString()}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2330, null);
 			}
 		}
 		
@@ -1324,7 +1324,7 @@ namespace com.ibm.mq.jmqi.@internal
 					if (si >= lend)
 					{
 						ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 1, src, srcOffset, si, targOffset, fsize);
-						JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
+						JmqiException ex_1 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2341, null);
 						if (Trace.isOn)
 							Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_1, 1);
 						throw ex_1;
@@ -1342,7 +1342,7 @@ namespace com.ibm.mq.jmqi.@internal
 					if (si >= (lend - 1))
 					{
 						ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 2, src, srcOffset, si, targOffset, fsize);
-						JmqiException ex_2 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
+						JmqiException ex_2 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2341, null);
 						if (Trace.isOn)
 							Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_2, 2);
 						throw ex_2;
@@ -1357,7 +1357,7 @@ namespace com.ibm.mq.jmqi.@internal
 					// Every other lead byte takes this path, including four-byte leads and a
 					// continuation byte seen where a lead byte is expected.
 					ucs2ConversionErrorFFST("convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", 3, src, srcOffset, si, targOffset, fsize);
-					JmqiException ex_3 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, 2, 2341, null);
+					JmqiException ex_3 = new JmqiException(env, JmqiException.AMQ6051, new String[]{"1208 (UTF8)", "1200 (UCS2)"}, com.ibm.mq.constants.CMQC.MQCC_FAILED, 2341, null);
 					if (Trace.isOn)
 						Trace.throwing(this, "com.ibm.mq.jmqi.internal.JmqiDC", "convUtf8Utf16(byte [ ],int,char [ ],int,int,JmqiTls)", ex_3, 3);
 					throw ex_3;

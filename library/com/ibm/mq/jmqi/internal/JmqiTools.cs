@@ -271,7 +271,7 @@ namespace com.ibm.mq.jmqi.@internal
 			od.setObjectType(MQOT_Q_MGR);
 			Phobj phobj = env.newPhobj();
 			mq.MQOPEN(hconn, od, MQOO_INQUIRE, phobj, cc, rc);
-			if (cc.x == 2)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				JmqiException openFailure = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null, cc.x, rc.x, null);
 				if (Trace.isOn)
@@ -362,7 +362,7 @@ namespace com.ibm.mq.jmqi.@internal
 				}
 				break;
 			}
-			if (pCompCode.x != 2)
+			if (pCompCode.x != com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				buffer.limit(Math.Min(pDataLength.x, buffer.capacity()));
 			}
@@ -384,7 +384,7 @@ namespace com.ibm.mq.jmqi.@internal
 		/// </summary>
 		public static java.util.List jmqiInquireNamedSubscribers(JmqiEnvironment env, JmqiSP sp, JmqiTls tls, Hconn hconn, LpiCALLOPT callOptions, string subName, Pint pCompCode, Pint pReason)
 		{
-			pCompCode.x = 2;
+			pCompCode.x = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 			pReason.x = 2298;
 			return new java.util.ArrayList();
 		}

@@ -60,7 +60,7 @@ namespace com.ibm.mq.jmqi.samples
 			mqo.MQCONNX(mgrName, connOpts, phConn, compCode, reasonCode);
 			// Only the reason code is checked; any non-zero reason ends the run before a
 			// connection handle is used.
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text = new java.lang.StringBuilder().append("MQCONN ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text);
@@ -76,7 +76,7 @@ namespace com.ibm.mq.jmqi.samples
 				int options = getOpenOptions();
 				com.ibm.mq.jmqi.handles.Phobj phObj = jmqiEnv.newPhobj();
 				mqo.MQOPEN(hconn, objDesc, options, phObj, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text2 = new java.lang.StringBuilder().append("MQOPEN ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text2);
@@ -109,7 +109,7 @@ namespace com.ibm.mq.jmqi.samples
 							string text3 = new java.lang.StringBuilder().append("MQGET ended with reason code ").append(reasonCode.x).toString();
 							throw new java.lang.Exception(text3);
 						}
-					case 0:
+					case com.ibm.mq.constants.CMQC.MQRC_NONE:
 						{
 							java.lang.System.@out.println("");
 							java.io.PrintStream @out = java.lang.System.@out;
@@ -130,7 +130,7 @@ namespace com.ibm.mq.jmqi.samples
 						}
 					// Reason 2033 ends the loop normally, after which the queue is closed and the
 					// connection dropped.
-					case 2033:
+					case com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE:
 						{
 							java.lang.System.@out.println("no more messages");
 							more_messages = 0;
@@ -140,7 +140,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 				options = getCloseOptions();
 				mqo.MQCLOSE(hconn, phObj, options, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text4 = new java.lang.StringBuilder().append("MQCLOSE ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text4);
@@ -154,7 +154,7 @@ namespace com.ibm.mq.jmqi.samples
 				if (!completed)
 				{
 					mqo.MQDISC(phConn, compCode, reasonCode);
-					if (reasonCode.x != 0)
+					if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
 						string text5 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 						throw new java.lang.Exception(text5);
@@ -162,7 +162,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 			}
 			mqo.MQDISC(phConn, compCode, reasonCode);
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text6 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text6);

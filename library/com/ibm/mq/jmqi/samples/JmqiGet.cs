@@ -51,7 +51,7 @@ namespace com.ibm.mq.jmqi.samples
 			string mgrName = getQueueManagerName();
 			com.ibm.mq.jmqi.MQCNO connOpts = getConnectOptions(jmqiEnv);
 			mqo.MQCONNX(mgrName, connOpts, phConn, compCode, reasonCode);
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text = new java.lang.StringBuilder().append("MQCONN ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text);
@@ -65,7 +65,7 @@ namespace com.ibm.mq.jmqi.samples
 				int options = getOpenOptions();
 				com.ibm.mq.jmqi.handles.Phobj phObj = jmqiEnv.newPhobj();
 				mqo.MQOPEN(hconn, objDesc, options, phObj, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text2 = new java.lang.StringBuilder().append("MQOPEN ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text2);
@@ -95,7 +95,7 @@ namespace com.ibm.mq.jmqi.samples
 							string text3 = new java.lang.StringBuilder().append("MQGET ended with reason code ").append(reasonCode.x).toString();
 							throw new java.lang.Exception(text3);
 						}
-					case 0:
+					case com.ibm.mq.constants.CMQC.MQRC_NONE:
 						{
 							byte[] array = recv_buf.array();
 							// Decodes only the returned length with the platform default charset;
@@ -105,7 +105,7 @@ namespace com.ibm.mq.jmqi.samples
 							break;
 						}
 					// Reason 2033 after the wait interval is the normal end of the loop.
-					case 2033:
+					case com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE:
 						{
 							java.lang.System.@out.println("no more messages");
 							more_messages = 0;
@@ -115,7 +115,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 				options = getCloseOptions();
 				mqo.MQCLOSE(hconn, phObj, options, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text4 = new java.lang.StringBuilder().append("MQCLOSE ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text4);
@@ -129,7 +129,7 @@ namespace com.ibm.mq.jmqi.samples
 				if (!completed)
 				{
 					mqo.MQDISC(phConn, compCode, reasonCode);
-					if (reasonCode.x != 0)
+					if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
 						string text5 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 						throw new java.lang.Exception(text5);
@@ -137,7 +137,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 			}
 			mqo.MQDISC(phConn, compCode, reasonCode);
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text6 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text6);

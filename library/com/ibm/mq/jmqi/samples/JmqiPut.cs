@@ -48,7 +48,7 @@ namespace com.ibm.mq.jmqi.samples
 			string mgrName = getQueueManagerName();
 			com.ibm.mq.jmqi.MQCNO connOpts = getConnectOptions(jmqiEnv);
 			mqo.MQCONNX(mgrName, connOpts, phConn, compCode, reasonCode);
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text = new java.lang.StringBuilder().append("MQCONN ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text);
@@ -66,7 +66,7 @@ namespace com.ibm.mq.jmqi.samples
 				int options = getOpenOptions();
 				com.ibm.mq.jmqi.handles.Phobj phObj = jmqiEnv.newPhobj();
 				mqo.MQOPEN(hconn, objDesc, options, phObj, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text2 = new java.lang.StringBuilder().append("MQOPEN ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text2);
@@ -91,7 +91,7 @@ namespace com.ibm.mq.jmqi.samples
 					// md and pmo are reused for every put.
 					mqo.MQPUT(hconn, hObj, md, pmo, buffLen, sendBuff, compCode, reasonCode);
 					// The reason code is not included in this message.
-					if (reasonCode.x != 0)
+					if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
 						string text3 = "Could not put the message to the Queue";
 						throw new java.lang.Exception(text3);
@@ -99,7 +99,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 				options = getCloseOptions();
 				mqo.MQCLOSE(hconn, phObj, options, compCode, reasonCode);
-				if (reasonCode.x != 0)
+				if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					string text4 = new java.lang.StringBuilder().append("MQCLOSE ended with reason code ").append(reasonCode.x).toString();
 					throw new java.lang.Exception(text4);
@@ -113,7 +113,7 @@ namespace com.ibm.mq.jmqi.samples
 				if (!completed)
 				{
 					mqo.MQDISC(phConn, compCode, reasonCode);
-					if (reasonCode.x != 0)
+					if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
 						string text5 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 						throw new java.lang.Exception(text5);
@@ -121,7 +121,7 @@ namespace com.ibm.mq.jmqi.samples
 				}
 			}
 			mqo.MQDISC(phConn, compCode, reasonCode);
-			if (reasonCode.x != 0)
+			if (reasonCode.x != com.ibm.mq.constants.CMQC.MQRC_NONE)
 			{
 				string text6 = new java.lang.StringBuilder().append("MQDISC ended with reason code ").append(reasonCode.x).toString();
 				throw new java.lang.Exception(text6);
