@@ -73,7 +73,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2334,
 						null);
 
@@ -322,8 +322,8 @@ namespace com.ibm.mq.jmqi
 				JmqiException ex = new JmqiException(env, JmqiException.AMQ9546,
 						new string[] { JmqiTools.getExSumm(e),
                 null, JmqiTools.getFailingCall(e) },
-						2,
-						2195,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
+						com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR,
 						e);
 
 				if (Trace.isOn)
@@ -441,7 +441,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2142,
 						null);
 
@@ -460,7 +460,7 @@ namespace com.ibm.mq.jmqi
 							env,
 							JmqiException.NO_AMQ_MESSAGE,
 							null /* no inserts */,
-							2,
+							com.ibm.mq.constants.CMQC.MQCC_FAILED,
 							2142,
 							null);
 
@@ -477,7 +477,7 @@ namespace com.ibm.mq.jmqi
 							env,
 							JmqiException.NO_AMQ_MESSAGE,
 							null /* no inserts */,
-							2,
+							com.ibm.mq.constants.CMQC.MQCC_FAILED,
 							2142,
 							null);
 
@@ -510,7 +510,7 @@ namespace com.ibm.mq.jmqi
 						env,
 						JmqiException.NO_AMQ_MESSAGE,
 						null /* no inserts */,
-						2,
+						com.ibm.mq.constants.CMQC.MQCC_FAILED,
 						2142,
 						null);
 
@@ -584,8 +584,8 @@ namespace com.ibm.mq.jmqi
 								env,
 								JmqiException.NO_AMQ_MESSAGE,
 								null /* no inserts */,
-								2,
-								2195,
+								com.ibm.mq.constants.CMQC.MQCC_FAILED,
+								com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR,
 								null);
 
 				if (Trace.isOn)
