@@ -302,7 +302,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// happens first, the exception carries a null insert rather than the failing
 					// charset name.
 					this.cachedCcsidStr = null;
-					MQException ex2 = new MQException(2, 2195, "MQJE046", this.cachedCcsidStr);
+					MQException ex2 = new MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE046", this.cachedCcsidStr);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeStringFromBytes(byte [ ],int,boolean,boolean)", ex2);
@@ -365,7 +365,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", ex4);
 				}
-				MQException ex5 = new MQException(2, 2195, "MQJE044");
+				MQException ex5 = new MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE044");
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setArrayToLength(byte [ ],int)", ex5);
@@ -506,7 +506,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", ex);
 					}
 					this.cachedCcsidStr = null;
-					MQException ex2 = new MQException(2, 2195, "MQJE046", this.cachedCcsidStr);
+					MQException ex2 = new MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE046", this.cachedCcsidStr);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "makeBytesFromString(String,int,boolean,boolean)", ex2);
@@ -703,7 +703,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// rather than as MQJE043.
 			if (dataBuffer.available() < 324)
 			{
-				MQException ex = new MQException(2, 2195, "MQJE043");
+				MQException ex = new MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE043");
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", ex, 1);
@@ -719,7 +719,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// value is rejected with MQJE042 before any field is changed.
 			if (!java.lang.String.instancehelper_equals(text, "MD  "))
 			{
-				MQException ex2 = new MQException(2, 2195, "MQJE042", text);
+				MQException ex2 = new MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, "MQJE042", text);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "readFrom(java.io.DataInputStream,int,boolean)", ex2, 2);
@@ -834,7 +834,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// Only versions 1 and 2 exist.
 			if (version > 2 || version < 1)
 			{
-				MQException ex = new MQException(2, 2026, this, "MQJI013", "" + version);
+				MQException ex = new MQException(MQC.MQCC_FAILED, MQC.MQRC_MD_ERROR, this, "MQJI013", "" + version);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", ex, 1);
@@ -864,7 +864,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// default. Otherwise, writeTo would silently drop group or segmentation data.
 				if (num != 0 || this.messageSequenceNumber != 1 || this.offset != 0 || this.messageFlags != 0 || this.originalLength != -1)
 				{
-					MQException ex = new MQException(2, 2026, this, "MQJE055");
+					MQException ex = new MQException(MQC.MQCC_FAILED, MQC.MQRC_MD_ERROR, this, "MQJE055");
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMD", "setVersion(int)", ex, 2);

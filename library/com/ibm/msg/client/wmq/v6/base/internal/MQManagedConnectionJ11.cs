@@ -175,13 +175,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 // completion code 0.
                 string str = this.getStringProperty("userID", "");
                 string str1 = this.getStringProperty("password", "");
-                pCompCode.x = 0;
+                pCompCode.x = MQC.MQCC_OK;
                 if (null != str && !global::java.lang.String.instancehelper_equals(global::java.lang.String.instancehelper_trim(str), "")) {
                     session.authenticate(this.phconn.getHconn(), str, str1, pCompCode, pReason);
                 }
                 // Completion code 2 is the failing case and is thrown with the reason code that
                 // session.authenticate set.
-                if (pCompCode.x == 2) {
+                if (pCompCode.x == MQC.MQCC_FAILED) {
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, global::System.String.Concat("Failed to authenticate userId and Password: rc=", pReason.x), null);
                     }
@@ -223,7 +223,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                             throw mQException1;
                         }
                         else {
-                            mQException1 = new global::com.ibm.mq.MQException(2, 2102, this);
+                            mQException1 = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2102, this);
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "authenticate(Pint,Pint)", mQException1, 4);
                             }
@@ -267,7 +267,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
             // which throws, while 512 & -928 = 0, which passes.
             num = num & -928;
             if (num != 0) {
-                global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(2, 2046, this);
+                global::com.ibm.mq.MQException mQException = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2046, this);
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                     global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException, 1);
                 }
@@ -293,7 +293,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                     }
                 }
                 if ((integerProperty & 8) != 0 || (integerProperty & 16) != 0) {
-                    global::com.ibm.mq.MQException mQException1 = new global::com.ibm.mq.MQException(2, 2046, this);
+                    global::com.ibm.mq.MQException mQException1 = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2046, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException1, 2);
                     }
@@ -318,7 +318,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 // outside the range throw reason 2409.
                 int num2 = this.getIntegerProperty("KeyResetCount", 0);
                 if (num2 < 0 || num2 > 999999999) {
-                    global::com.ibm.mq.MQException mQException2 = new global::com.ibm.mq.MQException(2, 2409, this);
+                    global::com.ibm.mq.MQException mQException2 = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2409, this);
                     if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedConnectionJ11", "constructCNO(String,Hashtable)", mQException2, 3);
                     }
@@ -391,7 +391,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal{
                 if (stringProperty != null) {
                     string cipherSpec = global::com.ibm.mq.jmqi.JmqiUtils.toCipherSpec(stringProperty, num1 != 0);
                     if (cipherSpec == null) {
-                        throw new global::com.ibm.mq.MQException(2, 2400, this);
+                        throw new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2400, this);
                     }
                     mQChannelDefinition.sslCipherSpec = cipherSpec;
                 }

@@ -57,7 +57,7 @@ public class MQManagedObject: global::java.lang.Object
         }
         global::com.ibm.mq.MQException a;
         if (!connected || osession == null) {
-            a = new global::com.ibm.mq.MQException(2, 2018, this, "MQJI002");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HCONN_ERROR, this, "MQJI002");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "getString(int,int)", a, 1);
             }
@@ -68,7 +68,7 @@ public class MQManagedObject: global::java.lang.Object
         string b = osession.MQINQ(hconn, phobj.getHobj(), aSelector, length, completionCode, reason);
         // Any nonzero completion code or reason counts as failure, so a warning with a completion
         // code of 1 is raised just as an error would be.
-        if (completionCode.x != 0 || reason.x != 0) {
+        if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE) {
             a = new global::com.ibm.mq.MQException(completionCode.x, reason.x, this);
             // parentQmgr is never set in this class and the constructor leaves it null, so a
             // subclass or owner has to assign it before a call can fail, or this line throws in
@@ -108,7 +108,7 @@ public class MQManagedObject: global::java.lang.Object
         }
         global::com.ibm.mq.MQException a;
         if (!connected || osession == null) {
-            a = new global::com.ibm.mq.MQException(2, 2018, this, "MQJI002");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HCONN_ERROR, this, "MQJI002");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", a, 1);
             }
@@ -117,7 +117,7 @@ public class MQManagedObject: global::java.lang.Object
         // Inquiry needs both a live connection and an open handle: a missing connection reports
         // 2018, a closed handle 2019, and an empty selector list 2067.
         if (!resourceOpen) {
-            a = new global::com.ibm.mq.MQException(2, 2019, this, "MQJI016");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HOBJ_ERROR, this, "MQJI016");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", a, 2);
             }
@@ -126,7 +126,7 @@ public class MQManagedObject: global::java.lang.Object
         // A null or zero-length selector array is refused before the call, so MQINQ always gets at
         // least one selector.
         if (selectors == null || selectors.Length == 0) {
-            a = new global::com.ibm.mq.MQException(2, 2067, this, "MQJI017");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2067, this, "MQJI017");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "inquire(int [ ],int [ ],byte [ ])", a, 3);
             }
@@ -147,7 +147,7 @@ public class MQManagedObject: global::java.lang.Object
         // charAttrs may be null.
         osession.MQINQ(hconn, phobj.getHobj(), selectors.Length, selectors, b, 
                        intAttrs, c, charAttrs, completionCode, reason);
-        if (completionCode.x != 0 || reason.x != 0) {
+        if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE) {
             global::com.ibm.mq.MQException d = new global::com.ibm.mq.MQException(completionCode.x, 
                                                                           reason.x, 
                                                                           this);
@@ -183,14 +183,14 @@ public class MQManagedObject: global::java.lang.Object
         }
         global::com.ibm.mq.MQException a;
         if (!connected || osession == null) {
-            a = new global::com.ibm.mq.MQException(2, 2018, this, "MQJI002");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HCONN_ERROR, this, "MQJI002");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "setString(int,String,int)", a, 1);
             }
             throw a;
         }
         if (!resourceOpen) {
-            a = new global::com.ibm.mq.MQException(2, 2019, this, "MQJI016");
+            a = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HOBJ_ERROR, this, "MQJI016");
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                 global::com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQManagedObject", "setString(int,String,int)", a, 2);
             }
@@ -200,7 +200,7 @@ public class MQManagedObject: global::java.lang.Object
         // is left to the session call.
         osession.MQSET(hconn, phobj.getHobj(), aSelector, aValue, length, 
                        completionCode, reason);
-        if (completionCode.x != 0 || reason.x != 0) {
+        if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE) {
             a = new global::com.ibm.mq.MQException(completionCode.x, reason.x, this);
             parentQmgr.errorOccurred(a);
             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -239,7 +239,7 @@ public class MQManagedObject: global::java.lang.Object
                 global::System.Threading.Thread.MemoryBarrier();
             }
             if (!connected || osession == null) {
-                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(2, 2018, 
+                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HCONN_ERROR, 
                                                                               this, 
                                                                               "MQJI002");
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -249,7 +249,7 @@ public class MQManagedObject: global::java.lang.Object
                 throw b;
             }
             if (!resourceOpen) {
-                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(2, 2019, 
+                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_HOBJ_ERROR, 
                                                                               this, 
                                                                               "MQJI016");
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -259,7 +259,7 @@ public class MQManagedObject: global::java.lang.Object
                 throw b;
             }
             if (selectors == null || selectors.Length == 0) {
-                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(2, 2067, 
+                global::com.ibm.mq.MQException b = new global::com.ibm.mq.MQException(MQC.MQCC_FAILED, 2067, 
                                                                               this, 
                                                                               "MQJI017");
                 if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn) {
@@ -281,7 +281,7 @@ public class MQManagedObject: global::java.lang.Object
             // The error is only recorded inside the lock; reporting it to the queue manager and
             // throwing happen after the lock is released, so errorOccurred never runs while this
             // object is locked.
-            if (completionCode.x != 0 || reason.x != 0) {
+            if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE) {
                 a = new global::com.ibm.mq.MQException(completionCode.x, 
                                                 reason.x, this);
             }
@@ -378,7 +378,7 @@ public class MQManagedObject: global::java.lang.Object
             if (resourceOpen) {
                 osession.MQCLOSE(hconn, phobj, closeOptions, completionCode, 
                                  reason);
-                if (completionCode.x == 0 && reason.x == 0) {
+                if (completionCode.x == MQC.MQCC_OK && reason.x == MQC.MQRC_NONE) {
                     // resourceOpen is cleared only on success; after a failed close it stays set,
                     // so a later close tries again.
                     resourceOpen = false;

@@ -1297,7 +1297,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// structure is touched.
 			if (newVersion > 2 || newVersion < 1)
 			{
-				MQException ex = new MQException(2, 2026, this, "MQJE064", "" + newVersion);
+				MQException ex = new MQException(MQC.MQCC_FAILED, MQC.MQRC_MD_ERROR, this, "MQJE064", "" + newVersion);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMsg2", "setVersion(int)", ex, 1);
@@ -1308,7 +1308,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// are never silently dropped from the written header.
 			if (newVersion == 1 && !this.isVersion1Safe())
 			{
-				MQException ex2 = new MQException(2, 2026, this, "MQJE055");
+				MQException ex2 = new MQException(MQC.MQCC_FAILED, MQC.MQRC_MD_ERROR, this, "MQJE055");
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.base.internal.MQMsg2", "setVersion(int)", ex2, 2);

@@ -24,8 +24,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
             // are checked in that order.
             if (message == null)
             {
-                completionCode.x = 2;
-                reasonCode.x = 2026;
+                completionCode.x = MQC.MQCC_FAILED;
+                reasonCode.x = MQC.MQRC_MD_ERROR;
                 if (Trace.isOn)
                     Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                 if (Trace.isOn)
@@ -36,8 +36,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 // A size of zero passes this check and yields an empty buffer.
                 if (bufferSize < 0)
                 {
-                    completionCode.x = 2;
-                    reasonCode.x = 2005;
+                    completionCode.x = MQC.MQCC_FAILED;
+                    reasonCode.x = com.ibm.mq.MQException.MQRC_BUFFER_LENGTH_ERROR;
                     if (Trace.isOn)
                         Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                     if (Trace.isOn)
@@ -47,7 +47,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                 {
                     if (getOptions == null)
                     {
-                        completionCode.x = 2;
+                        completionCode.x = MQC.MQCC_FAILED;
                         reasonCode.x = 2186;
                         if (Trace.isOn)
                             Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
@@ -96,8 +96,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         // because they are restored only after the get.
                         if (!this.connected || this.osession == null)
                         {
-                            completionCode.x = 2;
-                            reasonCode.x = 2018;
+                            completionCode.x = MQC.MQCC_FAILED;
+                            reasonCode.x = MQC.MQRC_HCONN_ERROR;
                             if (Trace.isOn)
                                 Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                             if (Trace.isOn)
@@ -107,8 +107,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                         {
                             if (!this.resourceOpen)
                             {
-                                completionCode.x = 2;
-                                reasonCode.x = 2019;
+                                completionCode.x = MQC.MQCC_FAILED;
+                                reasonCode.x = MQC.MQRC_HOBJ_ERROR;
                                 if (Trace.isOn)
                                     Trace.traceData(this, "getMsg2Int (cc=" + completionCode + ", rc=" + reasonCode.x + ")", null);
                                 if (Trace.isOn)
@@ -123,7 +123,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                                     Trace.traceData(this, "correlation id: ", message.getCorrelationId());
                                 }
                                 this.osession.MQGET(this.hconn, this.phobj.getHobj(), message, getOptions, buffer.limit(), buffer, dataLength, completionCode, reasonCode);
-                                if (completionCode.x != 0 && reasonCode.x == 2010)
+                                if (completionCode.x != MQC.MQCC_OK && reasonCode.x == 2010)
                                 {
                                     if (Trace.isOn)
                                         Trace.traceData(this, "Retrying MQGET with buffer size reduced to " + dataLength.x, null);
@@ -139,7 +139,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
                                 // Saved identifiers are restored only when the completion code is
                                 // 2. On any other result the message keeps the identifiers it
                                 // holds after the get.
-                                if (completionCode.x == 2)
+                                if (completionCode.x == MQC.MQCC_FAILED)
                                 {
                                     if (savedMessageId != null)
                                         message.setMessageId(savedMessageId);

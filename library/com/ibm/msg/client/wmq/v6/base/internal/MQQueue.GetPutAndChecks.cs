@@ -69,11 +69,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (message == null)
 			{
-				fail(2026, "put(MQMessage,MQPutMessageOptions)");
+				fail(MQC.MQRC_MD_ERROR, "put(MQMessage,MQPutMessageOptions)");
 			}
 			if (putMessageOptions == null)
 			{
-				fail(2173, "put(MQMessage,MQPutMessageOptions)");
+				fail(com.ibm.mq.MQException.MQRC_PMO_ERROR, "put(MQMessage,MQPutMessageOptions)");
 			}
 			checkOpen("put(MQMessage,MQPutMessageOptions)");
 			byte[] data = message.toByteArray();
@@ -116,13 +116,13 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			com.ibm.mq.jmqi.handles.Pint dataLength = MQQueue.jmqiEnv.newPint();
 			java.nio.ByteBuffer buffer = java.nio.ByteBuffer.wrap(new byte[DefaultMsgLength]);
 			osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
-			if (completionCode.x != 0 && reason.x == 2080)
+			if (completionCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
 			{
 				// Too small: again with a buffer of the length reported.
 				buffer = java.nio.ByteBuffer.wrap(new byte[dataLength.x]);
 				osession.spiGet(hconn, phobj.getHobj(), message, getMessageOptions, spiOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			}
-			if (completionCode.x != 2)
+			if (completionCode.x != MQC.MQCC_FAILED)
 			{
 				message.setMessageData(buffer, java.lang.Math.min(buffer.limit(), dataLength.x));
 			}
@@ -135,8 +135,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			if (message == null || getMessageOptions == null)
 			{
-				completionCode.x = 2;
-				reason.x = message == null ? 2026 : 2186;
+				completionCode.x = MQC.MQCC_FAILED;
+				reason.x = message == null ? MQC.MQRC_MD_ERROR : 2186;
 				return reason.x;
 			}
 			if (osession == null && mgr != null)
@@ -146,25 +146,25 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (!connected || osession == null)
 			{
-				completionCode.x = 2;
-				reason.x = 2018;
+				completionCode.x = MQC.MQCC_FAILED;
+				reason.x = MQC.MQRC_HCONN_ERROR;
 				return reason.x;
 			}
 			if (!resourceOpen)
 			{
-				completionCode.x = 2;
-				reason.x = 2019;
+				completionCode.x = MQC.MQCC_FAILED;
+				reason.x = MQC.MQRC_HOBJ_ERROR;
 				return reason.x;
 			}
 			com.ibm.mq.jmqi.handles.Pint dataLength = MQQueue.jmqiEnv.newPint();
 			java.nio.ByteBuffer buffer = java.nio.ByteBuffer.wrap(new byte[bufferSize > 0 ? bufferSize : DefaultMsgLength]);
 			osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
-			if (completionCode.x != 0 && reason.x == 2080 && bufferSize <= 0)
+			if (completionCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED && bufferSize <= 0)
 			{
 				buffer = java.nio.ByteBuffer.wrap(new byte[dataLength.x]);
 				osession.spiBatchedGet(hconn, phobj.getHobj(), message, getMessageOptions, buffer.limit(), buffer, dataLength, completionCode, reason);
 			}
-			if (completionCode.x != 2)
+			if (completionCode.x != MQC.MQCC_FAILED)
 			{
 				message.setMessageData(buffer, java.lang.Math.min(buffer.limit(), dataLength.x));
 			}
@@ -191,11 +191,11 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			if (message == null)
 			{
-				fail(2026, method);
+				fail(MQC.MQRC_MD_ERROR, method);
 			}
 			if (putMessageOptions == null)
 			{
-				fail(2173, method);
+				fail(com.ibm.mq.MQException.MQRC_PMO_ERROR, method);
 			}
 			checkOpen(method);
 		}
@@ -204,7 +204,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		{
 			if (message == null)
 			{
-				fail(2026, method);
+				fail(MQC.MQRC_MD_ERROR, method);
 			}
 			if (getMessageOptions == null)
 			{
@@ -222,17 +222,17 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (!connected || osession == null)
 			{
-				fail(2018, method);
+				fail(MQC.MQRC_HCONN_ERROR, method);
 			}
 			if (!resourceOpen)
 			{
-				fail(2019, method);
+				fail(MQC.MQRC_HOBJ_ERROR, method);
 			}
 		}
 
 		private void fail(int reasonCode, string method)
 		{
-			com.ibm.mq.MQException e = new com.ibm.mq.MQException(2, reasonCode, this);
+			com.ibm.mq.MQException e = new com.ibm.mq.MQException(MQC.MQCC_FAILED, reasonCode, this);
 			if (Trace.isOn)
 			{
 				Trace.throwing(this, CLASS, method, e);
@@ -243,7 +243,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 		// As get: a completion or reason other than none goes to the queue manager and is thrown.
 		private void checkResult(string method)
 		{
-			if (completionCode.x != 0 || reason.x != 0)
+			if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE)
 			{
 				com.ibm.mq.MQException e = new com.ibm.mq.MQException(completionCode.x, reason.x, this);
 				if (parentQmgr != null)

@@ -212,7 +212,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				osession.MQGET(hconn, phobj.getHobj(), mqMessage, getMessageOptions, baseJavaGetBuffer.limit(), baseJavaGetBuffer, dataLength, completionCode, reason);
 				// With reason 2010 the buffer is rebuilt at the length the call reported, and the
 				// get is tried once more.
-				if (completionCode.x != 0 && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
+				if (completionCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
 				{
 					if (Trace.isOn)
 					{
@@ -230,7 +230,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// the first call, so a get that failed and overwrote these fields still matches
 				// and converts as the caller asked. The loop ends only when the reason is no
 				// longer 2080, with the buffer resized each time to the length the call reported.
-				while (completionCode.x != 0 && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
+				while (completionCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
 				{
 					if (Trace.isOn)
 					{
@@ -258,7 +258,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				// Only on a failed get are the blanked ids restored. On success the ids hold those
 				// of the message received.
-				if (completionCode.x == 2)
+				if (completionCode.x == MQC.MQCC_FAILED)
 				{
 					if (savedMessageId != null)
 					{
@@ -272,7 +272,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				// The data length can exceed the buffer, so only the bytes the buffer holds are
 				// copied. The full length is passed as well.
 				message.setMessageData(baseJavaGetBuffer, Math.Min(baseJavaGetBuffer.limit(), dataLength.x), dataLength.x);
-				if (completionCode.x != 0 || reason.x != 0)
+				if (completionCode.x != MQC.MQCC_OK || reason.x != MQC.MQRC_NONE)
 				{
 					pendingException = new MQException(completionCode.x, reason.x, this);
 				}
@@ -312,7 +312,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (message == null)
 			{
-				compCode.x = 2;
+				compCode.x = MQC.MQCC_FAILED;
 				reason.x = MQC.MQRC_MD_ERROR;
 				if (Trace.isOn)
 				{
@@ -325,7 +325,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			else if (getMessageOptions == null)
 			{
-				compCode.x = 2;
+				compCode.x = MQC.MQCC_FAILED;
 				reason.x = MQC.MQRC_GMO_ERROR;
 				if (Trace.isOn)
 				{
@@ -371,7 +371,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				if (!connected || osession == null)
 				{
-					compCode.x = 2;
+					compCode.x = MQC.MQCC_FAILED;
 					reason.x = MQC.MQRC_HCONN_ERROR;
 					if (Trace.isOn)
 					{
@@ -384,7 +384,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				else if (!resourceOpen)
 				{
-					compCode.x = 2;
+					compCode.x = MQC.MQCC_FAILED;
 					reason.x = MQC.MQRC_HOBJ_ERROR;
 					if (Trace.isOn)
 					{
@@ -404,7 +404,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 						Trace.traceData(this, "correlation id: ", message.getCorrelationId());
 					}
 					osession.MQGET(hconn, phobj.getHobj(), message, getMessageOptions, byteBuffer.limit(), byteBuffer, dataLength, compCode, reason);
-					if (compCode.x != 0 && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
+					if (compCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_DATA_LENGTH_ERROR)
 					{
 						if (Trace.isOn)
 						{
@@ -421,7 +421,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					// Same regrow loop as in get, but it also stores the new size in
 					// DefaultMsgLength, so later calls start with a buffer at least as large as
 					// the largest recent message.
-					while (compCode.x != 0 && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
+					while (compCode.x != MQC.MQCC_OK && reason.x == MQC.MQRC_TRUNCATED_MSG_FAILED)
 					{
 						Trace.traceData(this, "Retrying MQGET with increased buffer size.", null);
 						DefaultMsgLength = dataLength.x;
@@ -440,7 +440,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 					{
 						getMessageOptions.matchOptions = matchOptions;
 					}
-					if (compCode.x == 2)
+					if (compCode.x == MQC.MQCC_FAILED)
 					{
 						if (savedMessageId != null)
 						{

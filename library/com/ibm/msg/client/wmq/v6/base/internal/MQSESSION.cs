@@ -82,7 +82,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// fail later with a less clear error.
 			if (MQSESSION.staticInitialiserException != null)
 			{
-				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, 2195, this);
+				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(MQC.MQCC_FAILED, MQC.MQRC_UNEXPECTED_ERROR, this);
 				java.lang.Throwable.instancehelper_initCause(ex, MQSESSION.staticInitialiserException);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -113,7 +113,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "<init>(int,boolean,String)", ex2);
 				}
-				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, 2298, this);
+				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(MQC.MQCC_FAILED, 2298, this);
 				java.lang.Throwable.instancehelper_initCause(ex, ex2);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -252,7 +252,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (mqsession == null)
 			{
-				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, 2298, "static method in MQSESSION");
+				com.ibm.mq.MQException ex = new com.ibm.mq.MQException(MQC.MQCC_FAILED, 2298, "static method in MQSESSION");
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "getSession(MQManagedConnectionJ11)", ex);
@@ -278,7 +278,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// calling JMQI. The connect is never attempted.
 			if (mqcno == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2139;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -298,7 +298,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// check throws, the new connection is disconnected first. Then the exception's codes
 			// overwrite the connect result, so the caller sees the check failure, not the connect
 			// warning.
-			if (pCompCode.x == 1 || pCompCode.x == 0)
+			if (pCompCode.x == MQC.MQCC_WARNING || pCompCode.x == MQC.MQCC_OK)
 			{
 				try
 				{
@@ -343,7 +343,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.jMQI.authenticate(hconn, userId, password, pCompCode, pReason);
 			// The return value reflects only completion code 0. A warning (1) counts as failure
 			// even though a reason is set.
-			int num = ((pCompCode.x == 0) ? 1 : 0);
+			int num = ((pCompCode.x == MQC.MQCC_OK) ? 1 : 0);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "authenticate(Hconn,String,String,Pint,Pint)", java.lang.Boolean.valueOf(num != 0));
@@ -612,7 +612,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				return mqclientManagedConnectionFactoryJ;
 			}
-			com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
+			com.ibm.mq.MQException ex = new com.ibm.mq.MQException(MQC.MQCC_FAILED, 2012, "static method in MQSESSION");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "getMQManagedConnectionFactory(String,String,Hashtable)", ex);
@@ -663,7 +663,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				}
 				return clientConnectionRequestInfo;
 			}
-			com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, 2012, "static method in MQSESSION");
+			com.ibm.mq.MQException ex = new com.ibm.mq.MQException(MQC.MQCC_FAILED, 2012, "static method in MQSESSION");
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 			{
 				com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "getConnectionRequestInfo(String,Hashtable,boolean)", ex);
@@ -758,7 +758,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// JMQI.
 			if (pObjDesc == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2044;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -831,7 +831,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// descriptor (2026). The first null found decides the reported reason.
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -844,7 +844,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// updated.
 			if (pGetMsgOpts == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2186;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -863,8 +863,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pMsgDesc == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2026;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = MQC.MQRC_MD_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQGET(Hconn,Hobj,MQMD,MQGetMessageOptions,int,ByteBuffer,Pint,Pint,Pint)", 3);
@@ -906,7 +906,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -916,7 +916,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pGetMsgOpts == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2186;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -962,7 +962,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -972,8 +972,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
@@ -990,8 +990,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pMsgDesc == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2026;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = MQC.MQRC_MD_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT(Hconn,Hobj,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
@@ -1034,7 +1034,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1044,8 +1044,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
@@ -1130,7 +1130,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1140,8 +1140,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "spiDefPut(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 2);
@@ -1191,7 +1191,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1201,7 +1201,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pGetMsgOpts == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2186;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1230,8 +1230,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "spiGet(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,int,ByteBuffer,Pint,Pint,Pint)", ex);
 				}
-				pCompCode.x = 2;
-				pReason.x = 2195;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = MQC.MQRC_UNEXPECTED_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "spiGet(Hconn,Hobj,MQMsg2,MQGetMessageOptions,int,int,ByteBuffer,Pint,Pint,Pint)", 3);
@@ -1269,7 +1269,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1279,8 +1279,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "spiPut(Hconn,Hobj,MQMsg2,MQPutMessageOptions,int,int,ByteBuffer,Pint,Pint)", 2);
@@ -1384,10 +1384,10 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			this.jMQI.MQCMIT(hconn, pCompCode, pReason);
 			// A commit that ends with completion 1 and reason 2408 is reported as full success (0,
 			// 0). Callers and errorOccured never see that warning.
-			if (pCompCode.x == 1 && pReason.x == 2408)
+			if (pCompCode.x == MQC.MQCC_WARNING && pReason.x == 2408)
 			{
-				pCompCode.x = 0;
-				pReason.x = 0;
+				pCompCode.x = MQC.MQCC_OK;
+				pReason.x = MQC.MQRC_NONE;
 			}
 			this.errorOccured(hconn, pCompCode.x, pReason.x);
 			if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -1433,7 +1433,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1443,7 +1443,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pObjDesc == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2044;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1456,8 +1456,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			com.ibm.mq.jmqi.MQOD jmqistructure = pObjDesc.getJMQIStructure();
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT1(Hconn,MQOD,MQMsg2,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
@@ -1904,7 +1904,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pBuffer == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2004;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1914,7 +1914,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			}
 			if (pObjDesc == null)
 			{
-				pCompCode.x = 2;
+				pCompCode.x = MQC.MQCC_FAILED;
 				pReason.x = 2044;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -1925,8 +1925,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			com.ibm.mq.jmqi.MQOD jmqistructure = pObjDesc.getJMQIStructure();
 			if (pPutMsgOpts == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2173;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = com.ibm.mq.MQException.MQRC_PMO_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 3);
@@ -1943,8 +1943,8 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 			// descriptor returns 2026 with the default bit left in the JMQI structure.
 			if (pMsgDesc == null)
 			{
-				pCompCode.x = 2;
-				pReason.x = 2026;
+				pCompCode.x = MQC.MQCC_FAILED;
+				pReason.x = MQC.MQRC_MD_ERROR;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.base.internal.MQSESSION", "MQPUT1(Hconn,MQOD,MQMD,MQPutMessageOptions,int,ByteBuffer,Pint,Pint)", 4);
@@ -2044,7 +2044,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				com.ibm.mq.jmqi.system.JmqiMetaData jmqiMetaData = MQSESSION.jmqiSysEnv.newJmqiMetaData();
 				jmqiMetaData.setVersion(1);
 				this.jSPI.getMetaData(jmqiMetaData, compCode, reason);
-				if (compCode.x == 0 && reason.x == 0)
+				if (compCode.x == MQC.MQCC_OK && reason.x == MQC.MQRC_NONE)
 				{
 					int flags = jmqiMetaData.getFlags();
 					num = 1;
@@ -2089,7 +2089,7 @@ namespace com.ibm.msg.client.wmq.v6.@base.@internal
 				com.ibm.mq.jmqi.system.JmqiMetaData jmqiMetaData = MQSESSION.jmqiSysEnv.newJmqiMetaData();
 				jmqiMetaData.setVersion(1);
 				this.jSPI.getMetaData(jmqiMetaData, compCode, reason);
-				if (compCode.x == 0 && reason.x == 0)
+				if (compCode.x == MQC.MQCC_OK && reason.x == MQC.MQRC_NONE)
 				{
 					int flags = jmqiMetaData.getFlags();
 					num = 1;
