@@ -221,7 +221,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						// Reason 2033 is the normal end of the browse. It stops the loop instead
 						// of failing the cleanup.
-						if (getException.reasonCode == 2033)
+						if (getException.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							done = 1;
 							continue;
@@ -521,7 +521,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							// Reason 2079 is tolerated, and the loop carries on browsing. Any
 							// other failure to remove the message aborts the whole cleanup.
-							if (removeException.reasonCode != 2079)
+							if (removeException.reasonCode != com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 							{
 								JMSException removeFailure = ConfigEnvironment.newException("MQJMS1016");
 								removeFailure.setLinkedException(removeException);

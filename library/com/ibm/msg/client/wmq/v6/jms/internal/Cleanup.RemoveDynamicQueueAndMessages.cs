@@ -234,7 +234,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						// 2079 means the message was truncated but was still taken off the queue,
 						// so it counts as removed.
-						if (mQException2.reasonCode == 2079)
+						if (mQException2.reasonCode == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 						{
 							if (Trace.isOn)
 							{
@@ -242,7 +242,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							}
 							num++;
 						}
-						else if (mQException2.reasonCode == 2033)
+						else if (mQException2.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							if (Trace.isOn)
 							{
@@ -320,11 +320,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.Cleanup", "removeMessages(com.ibm.msg.client.wmq.v6.base.internal.MQQueue)", mQException2, 1);
 						}
-						if (mQException2.reasonCode == 2079)
+						if (mQException2.reasonCode == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 						{
 							num++;
 						}
-						else if (mQException2.reasonCode == 2033)
+						else if (mQException2.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							if (Trace.isOn)
 							{

@@ -141,7 +141,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				int compCode = java.lang.Integer.parseInt(brokerResponse.@get("MQPSCompCode"));
 				// A failed deregister stops processing before any subscriber messages or queues
 				// are touched, and the reply is left on the report queue.
-				if (compCode != 0)
+				if (compCode != com.ibm.mq.constants.CMQC.MQCC_OK)
 				{
 					if (Trace.isOn)
 						Trace.traceData(this, "The broker deregister command failed. Abort cleanup and throw exception", null);
@@ -198,7 +198,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQBrokerSubscriptionEngine", "cleanupUnconsumedMessages(MQSession,boolean,String,byte [ ],MQMsg2)", ex, 5);
 					// Reason code 2079 is tolerated here, so the method still returns the broker
 					// reply. Every other failure is raised as MQJMS1016.
-					if (ex.reasonCode != 2079)
+					if (ex.reasonCode != com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 					{
 						JMSException removeException = ConfigEnvironment.newException("MQJMS1016", "Couldn't get locked message from queue (" + ex + ")");
 						removeException.setLinkedException(ex);

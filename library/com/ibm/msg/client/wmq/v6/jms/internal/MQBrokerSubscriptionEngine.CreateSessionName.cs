@@ -58,7 +58,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					// Reason 2033 on the get is ignored, so that case does not fail the call. Any
 					// other get failure goes on to the outer handler.
-					if (getex.reasonCode != 2033)
+					if (getex.reasonCode != com.ibm.mq.MQException.MQRC_NO_MSG_AVAILABLE)
 					{
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{

@@ -215,9 +215,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					int compCode = Integer.parseInt(response.@get("MQPSCompCode"));
 					// With ignoreWarnings set, a warning completion code is treated as success.
 					// The warning case below then only runs when warnings are not ignored.
-					if (ignoreWarnings && compCode == 1)
+					if (ignoreWarnings && compCode == com.ibm.mq.constants.CMQC.MQCC_WARNING)
 					{
-						compCode = 0;
+						compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
 					}
 					switch (compCode)
 					{

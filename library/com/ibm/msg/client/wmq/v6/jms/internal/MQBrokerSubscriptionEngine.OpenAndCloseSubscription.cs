@@ -151,7 +151,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						com.ibm.mq.jms.BrokerCommandFailedException.loadLinkageError();
 						com.ibm.mq.jms.BrokerCommandFailedException failedException = new com.ibm.mq.jms.BrokerCommandFailedException(new StringBuilder().append("Broker command failed: ").append(reasonText).append(" Reason code ").append(reason).toString(), new StringBuilder().append("MQRCCF").append(Integer.toString(reason)).toString());
 						failedException.setReason(reason);
-						if (reason == 2035)
+						if (reason == com.ibm.mq.constants.CMQC.MQRC_NOT_AUTHORIZED)
 						{
 							failedException.setUserId(brokerResponse.@get("MQPSUserId"));
 						}

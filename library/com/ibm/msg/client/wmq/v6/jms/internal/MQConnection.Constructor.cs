@@ -146,7 +146,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// channel. Anything else is refused before a connection is attempted.
 				if (ccdtUrl != null && channel != null && channel.Length > 0 && !channel.Equals("SYSTEM.DEF.SVRCONN"))
 				{
-					MQException channelException = new MQException(2, 2423, this);
+					MQException channelException = new MQException(CMQC.MQCC_FAILED, 2423, this);
 					JMSException configException = ConfigEnvironment.newException("MQJMS2005", this.getStringProperty("XMSC_WMQ_QUEUE_MANAGER"));
 					configException.setLinkedException(channelException);
 					if (Trace.isOn)

@@ -159,7 +159,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							throw xaException;
 						}
 					}
-					else if (reasonCode == 2035) {
+					else if (reasonCode == com.ibm.mq.constants.CMQC.MQRC_NOT_AUTHORIZED) {
 						string messageId = "MQJMS2013";
 						string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 						global::javax.jms.JMSSecurityException securityException = new global::javax.jms.JMSSecurityException(message, messageId);
@@ -172,7 +172,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						throw securityException;
 					}
-					else if (reasonCode == 2063) {
+					else if (reasonCode == com.ibm.mq.constants.CMQC.MQRC_SECURITY_ERROR) {
 						string messageId = "MQJMS2013";
 						string message = global::com.ibm.msg.client.wmq.v6.jms.@internal.ConfigEnvironment.getErrorMessage(messageId);
 						global::javax.jms.JMSSecurityException securityException = new global::javax.jms.JMSSecurityException(message, messageId);

@@ -121,7 +121,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQMessageConsumer", "backoutRequeue(MQJMSMessage)", mqexception2, 2);
                     // Reason 2033 is only traced differently; it still falls through and is
                     // reported as MQJMS1081 like any other put failure.
-                    if (mqexception2.reasonCode == 2033)
+                    if (mqexception2.reasonCode == CMQC.MQRC_NO_MSG_AVAILABLE)
                     {
                         if (Trace.isOn)
                             Trace.traceData(this, "ProviderMessage to requeue has disappeared! Continue as normal", null);

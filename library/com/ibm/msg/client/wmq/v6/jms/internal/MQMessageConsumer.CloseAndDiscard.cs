@@ -177,7 +177,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                         "discard(MQJMSMessage,int)", mqException, 2);
                 // For this reason code the message is treated as already gone. No error is raised
                 // and the method carries on to the commit.
-                if (mqException.reasonCode == 2033)
+                if (mqException.reasonCode == com.ibm.mq.MQException.MQRC_NO_MSG_AVAILABLE)
                 {
                     if (Trace.isOn)
                         Trace.traceData(this, "ProviderMessage to discard has disappeared! Continue as normal",

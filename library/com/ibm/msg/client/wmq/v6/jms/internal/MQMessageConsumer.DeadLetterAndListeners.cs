@@ -116,7 +116,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal {
                 // Reason code 2033 ends the failure handling with no backout and no exception, so
                 // control falls through to the close and commit below as if the dead-lettering had
                 // succeeded.
-                if (mqFailure.reasonCode == 2033) {
+                if (mqFailure.reasonCode == com.ibm.mq.MQException.MQRC_NO_MSG_AVAILABLE) {
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn) {
                         com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "ProviderMessage to dead-letter has disappeared! Continue as normal", null);
                     }

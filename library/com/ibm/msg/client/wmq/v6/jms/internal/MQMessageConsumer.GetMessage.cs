@@ -387,7 +387,7 @@ public partial class MQMessageConsumer : WMQPropertyContext, ProviderMessageCons
 
           // 2033 means no message was available; any other reason code becomes a JMSException
           // wrapping the MQException.
-          if (mqException.reasonCode == 2033)
+          if (mqException.reasonCode == com.ibm.mq.MQException.MQRC_NO_MSG_AVAILABLE)
           {
             hadNoMessage = true;
 

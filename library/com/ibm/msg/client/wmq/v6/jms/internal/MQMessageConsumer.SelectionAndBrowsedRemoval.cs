@@ -170,7 +170,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					// Reason 2079 means the message arrived truncated; the accept options expect
 					// this, so it still counts as removed.
-					if (reason == 2079)
+					if (reason == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 					{
 						if (Trace.isOn)
 							Trace.traceData(this, "Accepted truncated message. Expected result", null);
@@ -182,13 +182,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						if (Trace.isOn)
 							Trace.traceData(this, "couldn't dequeue message - message expired or competing consumers?", null);
 					}
-					else if (reason == 2033)
+					else if (reason == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 					{
 						removed = false;
 						if (Trace.isOn)
 							Trace.traceData(this, "couldn't dequeue message - message expired or competing consumers?", null);
 					}
-					else if (reason != 0)
+					else if (reason != com.ibm.mq.constants.CMQC.MQRC_NONE)
 					{
 						if (Trace.isOn)
 							Trace.traceData(this, "Unexpected reason code from getMsg2()", null);

@@ -393,22 +393,22 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// below and also triggers the broker store shutdown.
 				if (response.get("MQPSTopic") == null || response.get("MQPSTopic") == "")
 				{
-					if (compCode != 2)
+					if (compCode != com.ibm.mq.constants.CMQC.MQCC_FAILED)
 					{
 						if (Trace.isOn)
 						{
 							Trace.traceData(this, "No full Response. This should be a failure", null);
 						}
-						compCode = 2;
+						compCode = com.ibm.mq.constants.CMQC.MQCC_FAILED;
 						reason = 2337;
 					}
 				}
-				if (compCode != 0)
+				if (compCode != com.ibm.mq.constants.CMQC.MQCC_OK)
 				{
 					// For these completion and reason codes the broker subscription store is
 					// switched off and closed. A close failure is only traced, and the store is
 					// dropped either way before the JMSException is thrown.
-					if ((compCode == 1 || compCode == 2) && (reason == 3083 || reason == 2337))
+					if ((compCode == com.ibm.mq.constants.CMQC.MQCC_WARNING || compCode == com.ibm.mq.constants.CMQC.MQCC_FAILED) && (reason == 3083 || reason == 2337))
 					{
 						useBrokerSubStore = 0;
 						try

@@ -231,7 +231,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// Reason 2033 here only means there are no more matching records.
 								// The catch then continues into the durable subscriber pass, so
 								// both passes run for every dead reference message.
-								if (mqe.reasonCode == 2033)
+								if (mqe.reasonCode == MQC.MQRC_NO_MSG_AVAILABLE)
 								{
 									if (Debug.isOn)
 									{
@@ -378,7 +378,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					
 					if (Debug.isOn)
 					{
-						if (mqe.reasonCode == 2033)
+						if (mqe.reasonCode == MQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							Debug.traceData(this, "cleanup: Finished retrieving all JVM reference messages (caught 2033). Found " + j + " msgs", null);
 						}
@@ -1288,7 +1288,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							// Reason 2033 means the wait ran for the full refresh interval with no
 							// termination message. That is the normal path, and each such timeout
 							// refreshes the reference message.
-							if (mqe.reasonCode == 2033)
+							if (mqe.reasonCode == MQC.MQRC_NO_MSG_AVAILABLE)
 							{
 								if (Debug.isOn)
 								{

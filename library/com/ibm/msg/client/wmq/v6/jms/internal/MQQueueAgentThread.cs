@@ -252,7 +252,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// If the message disappeared before the get, the requeue is treated as done.
 					// Any other failure backs out the unit of work and is raised with the cause
 					// linked.
-					if (e.reasonCode == 2033) {
+					if (e.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE) {
 						if (Trace.isOn) {
 							Trace.traceData(this, "ProviderMessage to requeue has disappeared! Continue as normal", null);
 						}
@@ -405,7 +405,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (Trace.isOn) {
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "discard(MQMessageReference,int)", mqe, 2);
 				}
-				if (mqe.reasonCode == 2033) {
+				if (mqe.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE) {
 					if (Trace.isOn) {
 						Trace.traceData(this, "ProviderMessage to discard has disappeared! Continue as normal", null);
 					}
@@ -563,7 +563,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				if (Trace.isOn) {
 					Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread", "deadLetter(MQMessageReference,int)", e, 2);
 				}
-				if (e.reasonCode == 2033) {
+				if (e.reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE) {
 					if (Trace.isOn) {
 						Trace.traceData(this, "ProviderMessage to dead-letter has disappeared! Continue as normal", null);
 					}
@@ -1307,7 +1307,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 												// is already gone, or a failed get of this kind,
 												// does not stop the agent. Any other reason is
 												// raised.
-												if (getException.reasonCode != 2033 && getException.reasonCode != 2079) {
+												if (getException.reasonCode != com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE && getException.reasonCode != com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED) {
 													javax.jms.JMSException discardError = ConfigEnvironment.newException("MQJMS1031");
 													discardError.setLinkedException(getException);
 													if (Trace.isOn) {

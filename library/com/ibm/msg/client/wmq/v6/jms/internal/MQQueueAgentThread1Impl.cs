@@ -146,7 +146,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					Trace.traceData(this, batching == 0 ? "- using non-batched get" : "- using batched-get", null);
 				}
 
-				int reason = 0;
+				int reason = MQRC_NONE;
 
 				switch (a)
 				{

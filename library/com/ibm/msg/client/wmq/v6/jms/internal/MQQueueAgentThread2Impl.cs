@@ -103,7 +103,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, ((base.mqGMO.options & 1) != 0) ? new java.lang.StringBuilder().append("- browsing with wait for ").append(base.mqGMO.waitInterval).toString() : "- browsing without waiting", null);
 					com.ibm.msg.client.commonservices.trace.Trace.traceData(this, (sBatchedGetType != 0) ? "- using batched-get" : "- using non-batched get", null);
 				}
-				int reason = 0;
+				int reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 				switch (a)
 				{
 					case 0:
@@ -112,9 +112,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "- browsing with truncation", null);
 						reason = base.mqQueue.spiBatchedGetNoExc(mQJMSMessage, base.mqGMO, 0);
 						// In NO_DATA mode a truncated read is expected and counts as success.
-						if (reason == 2079)
+						if (reason == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 						{
-							reason = 0;
+							reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
 						}
 						break;
 					case 1:
@@ -130,7 +130,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// 2033 is traced as MQRC_NO_MSG_AVAILABLE. It gives null, not an exception, and
 				// browse treats null as the end of a sweep.
-				if (reason == 2033)
+				if (reason == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
@@ -143,13 +143,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageReference result = null;
 					return result;
 				}
-				if (reason != 0)
+				if (reason != com.ibm.mq.constants.CMQC.MQRC_NONE)
 				{
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.traceData(this, new java.lang.StringBuilder().append("Unexpected reason code ").append(reason).toString(), null);
 					}
-					com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, reason, this);
+					com.ibm.mq.MQException ex = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, reason, this);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread2Impl", "browseMsg(int,boolean,int)", ex, 1);
@@ -230,7 +230,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Using default minimum header browse size of ", java.lang.Integer.valueOf(num));
 			}
 			int num2 = base.mqQueue.getMsg2NoExc(a, base.mqGMO, num);
-			if (num2 == 2033)
+			if (num2 == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 			{
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -245,9 +245,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 			// The code treats 2079 the same as 0, because a truncated header-only read is the
 			// expected result here.
-			if (num2 == 2079)
+			if (num2 == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 			{
-				num2 = 0;
+				num2 = com.ibm.mq.constants.CMQC.MQRC_NONE;
 			}
 			long formatAsLong;
 			int encoding;
@@ -309,7 +309,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// later browses that change mqGMO.msgToken don't change this match.
 					IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(base.mqGMO.msgToken, 0, mQGetMessageOptions.msgToken, 0, 16);
 					num2 = base.mqQueue.getMsg2NoExc(a, mQGetMessageOptions, num3);
-					if (num2 == 2033)
+					if (num2 == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread2Impl", "getMessageHeaderOnly(MQJMSMessage)", java.lang.Integer.valueOf(num2));
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -318,9 +318,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						return num2;
 					}
-					if (num2 == 2079)
+					if (num2 == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 					{
-						num2 = 0;
+						num2 = com.ibm.mq.constants.CMQC.MQRC_NONE;
 					}
 				}
 				else
@@ -345,7 +345,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				// Any failure while reading or browsing again is reported as no message available.
 				// The caller then returns null and a sweep restart begins, instead of an
 				// exception.
-				num2 = 2033;
+				num2 = com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE;
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread2Impl", "getMessageHeaderOnly(MQJMSMessage)", ex2);
@@ -547,7 +547,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			storedMsgReference = null;
 			// 2033 or 2200 means another consumer has already marked or removed the message. It is
 			// dropped quietly and nothing is delivered.
-			if (num != 2033 && num != 2200)
+			if (num != com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE && num != 2200)
 			{
 				switch (num)
 				{
@@ -564,7 +564,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							unmarkBrowseMessage(mQMessageReference);
 						}
-						com.ibm.mq.MQException ex = new com.ibm.mq.MQException(2, num, this);
+						com.ibm.mq.MQException ex = new com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, num, this);
 						javax.jms.JMSException ex2 = ConfigEnvironment.newException("MQJMS1025");
 						ex2.setLinkedException(ex);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -572,8 +572,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgentThread2Impl", "deliverMsgRef(MQConnectionBrowser,MQMessageReference)", ex2);
 						}
 						throw ex2;
-					case 0:
-					case 2079:
+					case com.ibm.mq.constants.CMQC.MQRC_NONE:
+					case com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED:
 						break;
 				}
 			}

@@ -152,7 +152,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					break;
 				}
 
-				case 2035:
+				case MQC.MQRC_NOT_AUTHORIZED:
 				{
 					linkedJMSException = new javax.jms.JMSSecurityException(errorMessage, errorId);
 					break;
@@ -453,7 +453,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// Only a failed completion code gives up with a null result; any other
 					// MQException leaves the existing cached handle, if any, in use, and the null
 					// check below then decides whether a get is attempted.
-					if (mqe.completionCode == 2)
+					if (mqe.completionCode == MQC.MQCC_FAILED)
 					{
 						if (Trace.isOn)
 						{
@@ -486,11 +486,11 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// Reason 2079 is accepted as success here, because in this branch the
 						// message body is not needed; any other nonzero code drops the carried
 						// message.
-						if (mqrc == 2079)
+						if (mqrc == MQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 						{
-							mqrc = 0;
+							mqrc = MQC.MQRC_NONE;
 						}
-						if (mqrc != 0)
+						if (mqrc != MQC.MQRC_NONE)
 						{
 							jmsMessage = null;
 						}
@@ -508,14 +508,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						// branch that builds the message from the retrieved data.
 						gmo.options &= ~64;
 						mqrc = cbInputQueue.getMsg2NoExc(mqMessage, gmo);
-						if (mqrc == 0)
+						if (mqrc == MQC.MQRC_NONE)
 						{
 							jmsMessage = mqMessage.createJMSMessage(session, internalRef.getDestination());
 						}
 					}
 					// 2033 means the referenced message is no longer on the queue, for example
 					// taken by another consumer, so null is returned instead of an error.
-					if (mqrc == 2033)
+					if (mqrc == MQC.MQRC_NO_MSG_AVAILABLE)
 					{
 						if (Trace.isOn)
 						{
@@ -527,7 +527,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						return null;
 					}
-					if (mqrc != 0)
+					if (mqrc != MQC.MQRC_NONE)
 					{
 						if (Trace.isOn)
 						{
@@ -535,7 +535,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						}
 						// Any other failing reason is rethrown as an MQException so the outer
 						// handler wraps it uniformly as MQJMS2002 with the original linked.
-						com.ibm.mq.MQException me = new com.ibm.mq.MQException(2, mqrc, this);
+						com.ibm.mq.MQException me = new com.ibm.mq.MQException(MQC.MQCC_FAILED, mqrc, this);
 						if (Trace.isOn)
 						{
 							Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueServices", "consume(ProviderMessageReference,MQSession)", me, 2);

@@ -520,7 +520,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                             global::com.ibm.mq.MQException mqex = (global::com.ibm.mq.MQException)linked;
                             // This one completion and reason pair is not treated as a failure: the
                             // put is taken as done and the reply is still awaited.
-                            if (mqex.completionCode == 1 && mqex.reasonCode == 2104)
+                            if (mqex.completionCode == com.ibm.msg.client.wmq.v6.@base.@internal.MQC.MQCC_WARNING && mqex.reasonCode == 2104)
                             {
                                 isCheckedEx = true;
                             }
@@ -1503,7 +1503,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                     {
                         if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             global::com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQQueueSubscriptionEngine", "checkInactive(MQQueueSubscription)", err, 1);
-                        if (err.reasonCode == 2033)
+                        if (err.reasonCode == com.ibm.msg.client.wmq.v6.@base.@internal.MQC.MQRC_NO_MSG_AVAILABLE)
                         {
                             if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
                                 global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "shared subscriber assumed active.", null);

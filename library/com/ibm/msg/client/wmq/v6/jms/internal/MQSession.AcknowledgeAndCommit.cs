@@ -228,7 +228,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// Completion code 1 with reason 2003 is reported as a rolled-back transaction.
 					// Any other MQException becomes MQJMS2009. In both cases the MQException is
 					// linked for diagnosis.
-					if (completionCode == 1 && reasonCode == 2003)
+					if (completionCode == com.ibm.mq.constants.CMQC.MQCC_WARNING && reasonCode == 2003)
 					{
 						string text2 = "MQJMS0011";
 						string message2 = ConfigEnvironment.getErrorMessage(text2);
@@ -366,7 +366,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// TransactionRolledBackException, so callers can tell a rollback from other
 					// commit failures. Every other code becomes the generic MQJMS2009 error. Both
 					// keep the MQException as the linked exception.
-					if (completionCode == 1 && reasonCode == 2003)
+					if (completionCode == com.ibm.mq.constants.CMQC.MQCC_WARNING && reasonCode == 2003)
 					{
 						// Unlike commitQ, this builds the exception from the message text alone,
 						// without passing the message key as an error code.

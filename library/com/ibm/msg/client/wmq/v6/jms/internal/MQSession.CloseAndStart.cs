@@ -123,8 +123,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 							{
 								case 2009: 
 								case 2012: 
-								case 2018: 
-								case 2019: 
+								case com.ibm.mq.constants.CMQC.MQRC_HCONN_ERROR: 
+								case com.ibm.mq.constants.CMQC.MQRC_HOBJ_ERROR: 
 								case 2101: 
 								case 2123: 
 								case 2130: 
@@ -137,7 +137,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								case 2071: 
 								case 2102: 
 								case 2124: 
-								case 2195: 
+								case com.ibm.mq.constants.CMQC.MQRC_UNEXPECTED_ERROR: 
 								case 2219: 
 									javax.jms.JMSException e2 = ConfigEnvironment.newException("MQJMS1032", e.getMessage());
 									e2.setLinkedException(e);

@@ -99,7 +99,7 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                     // Only completion code 2 aborts here. For any other code the exception is
                     // swallowed and the get goes ahead with whatever cbInputQueue holds. If that
                     // is null, the method returns null below.
-                    if (openException.completionCode == 2) {
+                    if (openException.completionCode == com.ibm.mq.constants.CMQC.MQCC_FAILED) {
                         if (Trace.isOn) {
                             Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "consume(ProviderMessageReference)", openException, 2);
                         }
@@ -127,10 +127,10 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                         reasonCode = this.cbInputQueue.getMsg2NoExc(mqMessage, gmo, messageReference.getMsgDataLength());
                         // Reason 2079 is treated as success in this branch only, so the message
                         // already held by the reference is still returned.
-                        if (reasonCode == 2079) {
-                            reasonCode = 0;
+                        if (reasonCode == com.ibm.mq.constants.CMQC.MQRC_TRUNCATED_MSG_ACCEPTED) {
+                            reasonCode = com.ibm.mq.constants.CMQC.MQRC_NONE;
                         }
-                        if (reasonCode != 0) {
+                        if (reasonCode != com.ibm.mq.constants.CMQC.MQRC_NONE) {
                             message = null;
                         }
                     } else {
@@ -144,7 +144,7 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                         // For example, 8258 & -65 = 8194 and 12352 & -65 = 12288.
                         gmo.options = gmo.options & -65;
                         reasonCode = this.cbInputQueue.getMsg2NoExc(mqMessage, gmo);
-                        if (reasonCode == 0) {
+                        if (reasonCode == com.ibm.mq.constants.CMQC.MQRC_NONE) {
                             // In this branch the JMS message is built only from a successful get,
                             // for the destination the reference was created with.
                             message = mqMessage.createJMSMessage(this, messageReference.getDestination());
@@ -152,7 +152,7 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                     }
                     // The referenced message was already removed, for example by another consumer.
                     // Callers get null, not an exception.
-                    if (reasonCode == 2033) {
+                    if (reasonCode == com.ibm.mq.constants.CMQC.MQRC_NO_MSG_AVAILABLE) {
                         if (Trace.isOn) {
                             Trace.traceData(this, "NO_MSG_AVAILABLE - message removed from queue", null);
                         }
@@ -161,14 +161,14 @@ namespace com.ibm.msg.client.wmq.v6.@jms.@internal {
                         }
                         return null;
                     }
-                    if (reasonCode != 0) {
+                    if (reasonCode != com.ibm.mq.constants.CMQC.MQRC_NONE) {
                         if (Trace.isOn) {
                             Trace.traceData(this, new java.lang.StringBuilder().append("Got MQRC ").append(reasonCode).toString(), null);
                         }
                         // Any other nonzero reason becomes an MQException with completion code 2,
                         // so it flows to the MQException handler below and is reported to the
                         // connection.
-                        global::com.ibm.mq.MQException getException = new global::com.ibm.mq.MQException(2, reasonCode, this);
+                        global::com.ibm.mq.MQException getException = new global::com.ibm.mq.MQException(com.ibm.mq.constants.CMQC.MQCC_FAILED, reasonCode, this);
                         if (Trace.isOn) {
                             Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.MQSession", "consume(ProviderMessageReference)", getException, 3);
                         }

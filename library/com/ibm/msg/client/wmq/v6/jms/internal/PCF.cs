@@ -140,8 +140,8 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
             // Control 1 is the value of MQCFC_LAST, marking this as the only message of the
             // command.
             pCF.control = 1;
-            pCF.compCode = 0;
-            pCF.reason = 0;
+            pCF.compCode = com.ibm.mq.constants.CMQC.MQCC_OK;
+            pCF.reason = com.ibm.mq.constants.CMQC.MQRC_NONE;
             pCF.parameterCount = 0;
             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
             {

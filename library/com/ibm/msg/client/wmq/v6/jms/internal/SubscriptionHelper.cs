@@ -119,7 +119,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// A completion code of 2 always fails the command. A completion code of 1 fails it
 				// only for reason 3081; any other warning is accepted as success.
-				if (compCode == 2)
+				if (compCode == MQC.MQCC_FAILED)
 				{
 					com.ibm.mq.jms.BrokerCommandFailedException commandFailed = new com.ibm.mq.jms.BrokerCommandFailedException(new StringBuilder().append("Broker command failed: ").append(reasonText).append(" Reason code ").append(reason).toString(), Integer.toString(reason));
 					commandFailed.setReason(reason);
@@ -136,7 +136,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					}
 					throw commandFailed;
 				}
-				if (compCode == 1 && reason == 3081)
+				if (compCode == MQC.MQCC_WARNING && reason == 3081)
 				{
 					com.ibm.mq.jms.BrokerCommandFailedException commandFailed = new com.ibm.mq.jms.BrokerCommandFailedException(new StringBuilder().append("Broker command failed: ").append(reasonText).append(" Reason code ").append(reason).toString(), Integer.toString(reason));
 					commandFailed.setReason(reason);
@@ -504,7 +504,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								// ACCEPT_TRUNCATED_MSG still removes, so it counts and the loop
 								// continues. Reason 2033, or any other error, ends the loop
 								// without raising it.
-								if (getFailure.reasonCode == 2079)
+								if (getFailure.reasonCode == MQC.MQRC_TRUNCATED_MSG_ACCEPTED)
 								{
 									removed++;
 								}
@@ -513,7 +513,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									done = true;
 									if (Trace.isOn)
 									{
-										if (getFailure.reasonCode == 2033)
+										if (getFailure.reasonCode == MQC.MQRC_NO_MSG_AVAILABLE)
 										{
 											Trace.traceData(SubscriptionHelper.CLASSNAME, new StringBuilder().append("deleteSubscriberMessages cleanup complete: 2033 reached. Removed ").append(removed).append(" messages.").toString(), null);
 										}
@@ -689,7 +689,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				}
 				// Only the pairing of completion code 1 with reason 2104 is ignored, and the
 				// request still counts as sent. Any other put failure stops before the reply wait.
-				if (putFailure.completionCode != 1 || putFailure.reasonCode != 2104)
+				if (putFailure.completionCode != MQC.MQCC_WARNING || putFailure.reasonCode != 2104)
 				{
 					javax.jms.JMSException putException = ConfigEnvironment.newException("MQJMS2007");
 					putException.setLinkedException(putFailure);

@@ -125,7 +125,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				gmo.waitInterval = MQSubscriptionEngine.DEFAULT_BROKER_TIMEOUT;
 				replyQueue.get(reply, gmo);
 				PCF response = new PCF(reply);
-				if (response.getCompCode() == 0)
+				if (response.getCompCode() == MQC.MQCC_OK)
 				{
 					for (int i = 0; i < response.getParameterCount(); i++)
 					{
