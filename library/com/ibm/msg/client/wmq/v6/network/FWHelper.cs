@@ -110,7 +110,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, ex.toString(), null);
                 }
                 
-                com.ibm.mq.MQException m = new com.ibm.mq.MQException(2, 2059, "FWHelper encodeToObject", "MQJE071");
+                com.ibm.mq.MQException m = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper encodeToObject", "MQJE071");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "encodeToObject(String)", m, 2);
@@ -192,7 +192,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     {
                         com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "IO Error determining local InetAddress", null);
                     }
-                    com.ibm.mq.MQException m = new com.ibm.mq.MQException(2, 2059, "FWHelper getLocalIP", "MQJE071");
+                    com.ibm.mq.MQException m = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getLocalIP", "MQJE071");
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getLocalIP(String)", m, 1);
@@ -212,7 +212,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     {
                         com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Error determining local InetAddress", null);
                     }
-                    com.ibm.mq.MQException m = new com.ibm.mq.MQException(2, 2059, "FWHelper getLocalIP", "MQJE071");
+                    com.ibm.mq.MQException m = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getLocalIP", "MQJE071");
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                     {
                         com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getLocalIP(String)", m, 2);
@@ -246,7 +246,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                     com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Exception occurred", null);
                 }
                 
-                com.ibm.mq.MQException m = new com.ibm.mq.MQException(2, 2059, "FWHelper getLocalIP", "MQJE071");
+                com.ibm.mq.MQException m = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getLocalIP", "MQJE071");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getLocalIP(String)", m, 4);
@@ -292,7 +292,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Malformed setting string. No comma or closing bracket found - return " + num, null);
                             }
-                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getStartPort", "MQJE071");
+                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getStartPort", "MQJE071");
                             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getStartPort(String)", mqex, 1);
@@ -322,7 +322,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Negative port number: " + value, null);
                             }
-                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getStartPort", "MQJE071");
+                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getStartPort", "MQJE071");
                             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getStartPort(String)", mqex, 2);
@@ -368,7 +368,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, ex.toString(), null);
                         }
-                        com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getStartPort", "MQJE071");
+                        com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getStartPort", "MQJE071");
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getStartPort(String)", mqex, 4);
@@ -415,7 +415,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, ex.toString(), null);
                 }
-                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getStartPort", "MQJE071");
+                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getStartPort", "MQJE071");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getStartPort(String)", mqex, 6);
@@ -459,7 +459,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Malformed setting string. No closing bracket found - return " + num, null);
                         }
-                        com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getEndPort", "MQJE071");
+                        com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getEndPort", "MQJE071");
                         if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                         {
                             com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getEndPort(String)", mqex, 1);
@@ -490,7 +490,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                                 {
                                     com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, "Negative port number: " + value, null);
                                 }
-                                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getEndPort", "MQJE071");
+                                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getEndPort", "MQJE071");
                                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                                 {
                                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getEndPort(String)", mqex, 2);
@@ -536,7 +536,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, ex.toString(), null);
                             }
-                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getEndPort", "MQJE071");
+                            com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getEndPort", "MQJE071");
                             if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                             {
                                 com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getEndPort(String)", mqex, 4);
@@ -585,7 +585,7 @@ namespace com.ibm.msg.client.wmq.v6.network
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.traceData(CLSNAME, ex.toString(), null);
                 }
-                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(2, 2059, "FWHelper getEndPort", "MQJE071");
+                com.ibm.mq.MQException mqex = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2059, "FWHelper getEndPort", "MQJE071");
                 if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.FWHelper", "getEndPort(String)", mqex, 6);

@@ -182,7 +182,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 						// (34, 44, 59, 61); spaces and tabs before a key are skipped.
 						if (ch == 34 || ch == 44 || ch == 59 || ch == 61)
 						{
-							MQException ex = new MQException(2, 2399, this);
+							MQException ex = new MQException(MQException.MQCC_FAILED, 2399, this);
 							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "parseDN(String)", ex, 1);
@@ -201,7 +201,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 						// than read as key "CN".
 						if (ch == 32 || ch == 34)
 						{
-							MQException ex2 = new MQException(2, 2399, this);
+							MQException ex2 = new MQException(MQException.MQCC_FAILED, 2399, this);
 							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "parseDN(String)", ex2, 2);
@@ -273,7 +273,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 						}
 						else if (ch != 32 && ch != 9)
 						{
-							MQException ex3 = new MQException(2, 2399, this);
+							MQException ex3 = new MQException(MQException.MQCC_FAILED, 2399, this);
 							if (Trace.isOn)
 							{
 								Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "parseDN(String)", ex3, 3);
@@ -295,7 +295,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				{
 					// An unterminated quoted value ends in the quoted-value state and is rejected
 					// here as well.
-					MQException ex4 = new MQException(2, 2399, this);
+					MQException ex4 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "parseDN(String)", ex4, 4);
@@ -610,7 +610,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex = new MQException(2, 2399, this);
+					MQException ex = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex, 1);
@@ -626,7 +626,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex2 = new MQException(2, 2399, this);
+					MQException ex2 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex2, 2);
@@ -642,7 +642,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex3 = new MQException(2, 2399, this);
+					MQException ex3 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex3, 3);
@@ -658,7 +658,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex4 = new MQException(2, 2399, this);
+					MQException ex4 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex4, 4);
@@ -674,7 +674,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex5 = new MQException(2, 2399, this);
+					MQException ex5 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex5, 5);
@@ -690,7 +690,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				}
 				else
 				{
-					MQException ex6 = new MQException(2, 2399, this);
+					MQException ex6 = new MQException(MQException.MQCC_FAILED, 2399, this);
 					if (Trace.isOn)
 					{
 						Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex6, 6);
@@ -704,7 +704,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 			}
 			else if (matcher)
 			{
-				MQException ex7 = new MQException(2, 2399, this);
+				MQException ex7 = new MQException(MQException.MQCC_FAILED, 2399, this);
 				if (Trace.isOn)
 				{
 					Trace.throwing(this, "com.ibm.msg.client.wmq.v6.network.PeerName", "setValue(String,String)", ex7, 7);

@@ -51,7 +51,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "addCertStoreAsString(String,Collection)", mapped, 2);
 				}
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2195, URI);
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, com.ibm.mq.MQException.MQRC_UNEXPECTED_ERROR, URI);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "addCertStoreAsString(String,Collection)", mQException);
@@ -155,7 +155,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", ioException, 2);
 					}
-					com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2397, "static method in SSLCRL code", "MQJE013");
+					com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2397, "static method in SSLCRL code", "MQJE013");
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", mQException, 1);
@@ -226,7 +226,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", certificateException, 4);
 						}
-						com.ibm.mq.MQException mQException2 = new com.ibm.mq.MQException(2, 2195, cert);
+						com.ibm.mq.MQException mQException2 = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, com.ibm.mq.MQException.MQRC_UNEXPECTED_ERROR, cert);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", mQException2, 4);
@@ -239,7 +239,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", legacyCertificateException, 5);
 						}
-						com.ibm.mq.MQException mQException3 = new com.ibm.mq.MQException(2, 2195, cert);
+						com.ibm.mq.MQException mQException3 = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, com.ibm.mq.MQException.MQRC_UNEXPECTED_ERROR, cert);
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", mQException3, 5);
@@ -268,7 +268,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 							java.security.cert.CRL crl = (java.security.cert.CRL)crlIterator.next();
 							if (crl.isRevoked(certificate))
 							{
-								com.ibm.mq.MQException mQException4 = new com.ibm.mq.MQException(2, 2401, java.lang.Thread.currentThread(), "MQJE068");
+								com.ibm.mq.MQException mQException4 = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2401, java.lang.Thread.currentThread(), "MQJE068");
 								if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 								{
 									com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLCRLHelper", "check(X509Certificate,Collection)", mQException4, 6);
@@ -302,7 +302,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 			// the first recorded failure is attached as the cause so the real reason is not lost.
 			if (!accepted)
 			{
-				com.ibm.mq.MQException mQException5 = new com.ibm.mq.MQException(2, 2402, "static method in SSLCRL code", "MQJE069");
+				com.ibm.mq.MQException mQException5 = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2402, "static method in SSLCRL code", "MQJE069");
 				java.lang.Throwable.instancehelper_initCause(mQException5, firstException);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{

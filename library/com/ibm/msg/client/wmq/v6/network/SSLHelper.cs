@@ -59,7 +59,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 				{
 					com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLHelper", "createSSLSocket(String,int,String,String,Collection,Object,Socket,boolean,boolean)", mapped, 1);
 				}
-				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2397, "static method in SSLHelper", "MQJE013");
+				com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2397, "static method in SSLHelper", "MQJE013");
 				mQException.initCause(mapped);
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -80,7 +80,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock("com.ibm.msg.client.wmq.v6.network.SSLHelper", "createSSLSocket(String,int,String,String,Collection,Object,Socket,boolean,boolean)", ex, 2);
 					}
-					com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2398, "static method in SSLHelper"); // Value assigned here
+					com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2398, "static method in SSLHelper"); // Value assigned here
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLHelper", "createSSLSocket(String,int,String,String,Collection,Object,Socket,boolean,boolean)", mQException, 2);
@@ -94,7 +94,7 @@ namespace com.ibm.msg.client.wmq.v6.network
 					PeerName peer = new PeerName(peerCert.getSubjectDN().getName(), false);
 					if (!pattern.isMatchingPeerName(peer))
 					{
-						com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(2, 2398, "static method in SSLHelper"); // Value assigned here
+						com.ibm.mq.MQException mQException = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2398, "static method in SSLHelper"); // Value assigned here
 						if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing("com.ibm.msg.client.wmq.v6.network.SSLHelper", "createSSLSocket(String,int,String,String,Collection,Object,Socket,boolean,boolean)", mQException, 3);
