@@ -142,7 +142,7 @@ namespace com.ibm.msg.client.wmq.factories {
                 // Completion codes 0 and 1 both mean the control queue handle was obtained. Any
                 // other code is treated as suitable rather than failing, and only shows up in
                 // trace.
-                if ((cc.x == 0) || (cc.x == 1)) {
+                if ((cc.x == com.ibm.mq.constants.CMQC.MQCC_OK) || (cc.x == com.ibm.mq.constants.CMQC.MQCC_WARNING)) {
                     // get the mode attribute
                     com.ibm.mq.jmqi.MQOD odd = conEnv.newMQOD();
                     // object is a queue manager
@@ -153,7 +153,7 @@ namespace com.ibm.msg.client.wmq.factories {
                     Phobj qmAdminObj = conEnv.newPhobj();
 
                     JmqiMQ.MQOPEN(iConnHandle, odd, mqOpenVariant, qmAdminObj, cc, jrc);
-                    if ((cc.x == 0) || (cc.x == 1)) {
+                    if ((cc.x == com.ibm.mq.constants.CMQC.MQCC_OK) || (cc.x == com.ibm.mq.constants.CMQC.MQCC_WARNING)) {
                         Hobj Hobj = qmAdminObj.getHobj();
                         int[] Inselectors = { 187 };
                         int[] Intattrs = new int[1];

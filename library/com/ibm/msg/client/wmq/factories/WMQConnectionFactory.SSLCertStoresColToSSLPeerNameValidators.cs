@@ -329,7 +329,7 @@ namespace com.ibm.msg.client.wmq.factories
                             // Leading spaces and tabs are skipped without changing state.
                             if (ch == '"' || ch == ',' || ch == ';' || ch == '=')
                             {
-                                MQException error = new MQException(2, 2399, this);
+                                MQException error = new MQException(MQException.MQCC_FAILED, 2399, this);
                                 if (Trace.isOn)
                                 {
                                     Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQSSLPeerNamePropertyValidator", "checkPeerName(String)", error, 1);
@@ -349,7 +349,7 @@ namespace com.ibm.msg.client.wmq.factories
                             // while "CN= x" keeps the space as part of the value.
                             if (ch == ' ' || ch == '"')
                             {
-                                MQException error = new MQException(2, 2399, this);
+                                MQException error = new MQException(MQException.MQCC_FAILED, 2399, this);
                                 if (Trace.isOn)
                                 {
                                     Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQSSLPeerNamePropertyValidator", "checkPeerName(String)", error, 2);
@@ -422,7 +422,7 @@ namespace com.ibm.msg.client.wmq.factories
                             }
                             else if (ch != ' ' && ch != '\t')
                             {
-                                MQException error = new MQException(2, 2399, this);
+                                MQException error = new MQException(MQException.MQCC_FAILED, 2399, this);
                                 if (Trace.isOn)
                                 {
                                     Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQSSLPeerNamePropertyValidator", "checkPeerName(String)", error, 3);
@@ -438,7 +438,7 @@ namespace com.ibm.msg.client.wmq.factories
                     // state 3 and is accepted with an empty value.
                     if (state == 2 || state == 1)
                     {
-                        MQException error = new MQException(2, 2399, this);
+                        MQException error = new MQException(MQException.MQCC_FAILED, 2399, this);
                         if (Trace.isOn)
                         {
                             Trace.throwing(this, "com.ibm.msg.client.wmq.factories.WMQSSLPeerNamePropertyValidator", "checkPeerName(String)", error, 4);

@@ -307,7 +307,7 @@ namespace com.ibm.msg.client.wmq.factories
             {
                 if (connectionProps.getStringProperty("XMSC_WMQ_SSL_CIPHER_SUITE") != null)
                 {
-                    com.ibm.mq.MQException mqe = new com.ibm.mq.MQException(2, 2396, null);
+                    com.ibm.mq.MQException mqe = new com.ibm.mq.MQException(com.ibm.mq.MQException.MQCC_FAILED, 2396, null);
                     javax.jms.JMSException jmse = (javax.jms.JMSException)com.ibm.msg.client.commonservices.nls.NLSServices.createException("JMSFMQ6312", null);
                     jmse.setLinkedException(mqe);
                     if (com.ibm.msg.client.commonservices.trace.Trace.isOn)

@@ -132,7 +132,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				}
 			}
 			connectToQueueManager(out int compCode, out int reason);
-			if (compCode != 0)
+			if (compCode != com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				if (Reason.isImpossibleReason(reason, compCode))
 				{
@@ -170,31 +170,31 @@ namespace com.ibm.msg.client.wmq.@internal
 			Pint cc2 = jmqiEnvironment.newPint();
 			Pint rc2 = jmqiEnvironment.newPint();
 			((JmqiSP)jmqiMQ).jmqiConnect(queueManagerName, jmqiConnectOptions, connectOptions, null, phconn, cc, rc);
-			if (cc.x == 1)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_WARNING)
 			{
 				if (rc.x == 2267)
 				{
-					cc.x = 0;
-					rc.x = 0;
+					cc.x = com.ibm.mq.constants.CMQC.MQCC_OK;
+					rc.x = com.ibm.mq.constants.CMQC.MQRC_NONE;
 				}
 				else
 				{
 					jmqiMQ.MQDISC(phconn, cc2, rc2);
 				}
 			}
-			if (cc.x == 0)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				string userId = jmqiConnectOptions.getUserIdentifier();
 				if (userId != null && !"".Equals(userId.Trim()))
 				{
 					jmqiMQ.authenticate(phconn.getHconn(), userId, jmqiConnectOptions.getPassword(), cc, rc);
-					if (cc.x != 0)
+					if (cc.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 					{
 						jmqiMQ.MQDISC(phconn, cc2, rc2);
 					}
 				}
 			}
-			if (cc.x == 0)
+			if (cc.x == com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				hconn = phconn.getHconn();
 			}
@@ -341,7 +341,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			phconn.setHconn(hconn);
 			jmqiMQ.MQDISC(phconn, compCode, reason);
 			WMQFFSTInfo.removeConnection(this);
-			if (compCode.x != 0)
+			if (compCode.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				java.util.HashMap inserts = new java.util.HashMap();
 				inserts.put("XMSC_INSERT_QUEUE_MANAGER", queueManagerName);
@@ -413,7 +413,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				Pint reason = jmqiEnvironment.newPint();
 				// MQOO_INPUT_SHARED | MQOO_INQUIRE | MQOO_FAIL_IF_QUIESCING
 				jmqiMQ.MQOPEN(hconn, od, 0x2000 | 0x20 | 0x2, phobj, compCode, reason);
-				if (compCode.x == 2)
+				if (compCode.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 				{
 					java.util.HashMap inserts = new java.util.HashMap();
 					inserts.put("XMSC_DESTINATION_NAME", model);
@@ -486,7 +486,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			Pint compCode = jmqiEnvironment.newPint();
 			Pint reason = jmqiEnvironment.newPint();
 			jmqiMQ.MQCLOSE(hconn, phobj, 2, compCode, reason);
-			if (compCode.x == 2)
+			if (compCode.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				java.util.HashMap inserts = new java.util.HashMap();
 				inserts.put("XMSC_DESTINATION_NAME", name);
@@ -649,7 +649,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			{
 				jmqiMQ.MQBACK(hconn, compCode, reason);
 			}
-			if (compCode.x == 2)
+			if (compCode.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				JMSException ex = Reason.createException(commit ? "MQCMIT" : "MQBACK", reason.x, compCode.x, jmqiEnvironment);
 				if (Reason.isConnectionBroken(reason.x))

@@ -314,7 +314,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			Pint msgLength = env.newPint();
 			Pint dataLength = env.newPint();
 			java.nio.ByteBuffer buffer = ((JmqiSP)mq).jmqiGet(hconn, hobj, mqmd, gmo, (expectedLength > 0) ? expectedLength : 4096, MAX_MSG_LENGTH, pBuffer, msgLength, dataLength, compCode, reason);
-			if (compCode.x == 2)
+			if (compCode.x == com.ibm.mq.constants.CMQC.MQCC_FAILED)
 			{
 				java.util.HashMap inserts = new java.util.HashMap();
 				inserts.put("XMSC_DESTINATION_NAME", destination.getName());

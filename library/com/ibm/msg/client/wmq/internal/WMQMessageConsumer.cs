@@ -112,7 +112,7 @@ using global::java.util;
             }
             // A nonzero value in either code counts as failure. This includes a nonzero completion
             // code with a zero reason.
-            if (reason.x != 0 || compCode.x != 0)
+            if (reason.x != CMQC.MQRC_NONE || compCode.x != CMQC.MQCC_OK)
             {
                 // Combinations the reason table marks as impossible are recorded in an FFST first,
                 // and the exception is still thrown afterwards.

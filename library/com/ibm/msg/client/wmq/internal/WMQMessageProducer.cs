@@ -87,7 +87,7 @@ namespace com.ibm.msg.client.wmq.@internal
 			}
 			// Any nonzero completion code or reason code throws, including a warning completion
 			// with a zero reason.
-			if (rc.x != 0 || cc.x != 0)
+			if (rc.x != com.ibm.mq.constants.CMQC.MQRC_NONE || cc.x != com.ibm.mq.constants.CMQC.MQCC_OK)
 			{
 				// Reasons judged impossible for this call are first recorded through ffst with the
 				// call details, then still turned into the exception below.
@@ -1141,7 +1141,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				// A queue whose resolved object name differs from the requested name after a
 				// successful open is closed again and rejected. The returned name is trimmed
 				// before the exact, case-sensitive comparison.
-				if (this.outer.rc.x == 0 && this.outer.cc.x == 0 && this.destination.isQueue() && this.destination.getName() != null && !this.destination.getName().Equals(this.mqod.getObjectName().Trim()))
+				if (this.outer.rc.x == com.ibm.mq.constants.CMQC.MQRC_NONE && this.outer.cc.x == com.ibm.mq.constants.CMQC.MQCC_OK && this.destination.isQueue() && this.destination.getName() != null && !this.destination.getName().Equals(this.mqod.getObjectName().Trim()))
 				{
 					this.outer.mq.MQCLOSE(this.outer.hconn, phobj, 0, this.outer.cc, this.outer.rc);
 					HashMap hashMap = new HashMap();

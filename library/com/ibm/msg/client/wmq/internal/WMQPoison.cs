@@ -378,7 +378,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					exceptionInfoString
 				});
 			}
-			if (rc.x != 0 || cc.x != 0)
+			if (rc.x != CMQC.MQRC_NONE || cc.x != CMQC.MQCC_OK)
 			{
 				HashMap hashMap;
 				if (Reason.isImpossibleReason(rc.x, cc.x))
@@ -563,7 +563,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					MQException mqex = (MQException)linkedException;
 					int reason = mqex.getReason();
-					if (reason != 0)
+					if (reason != CMQC.MQRC_NONE)
 					{
 						try
 						{
@@ -1108,7 +1108,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				int[] array2 = new int[2];
 				byte[] array3 = new byte[48 * 2];
 				poison.mq.MQINQ(poison.hconn, hobj, array.Length, array, array2.Length, array2, array3.Length, array3, compCode, reasonCode);
-				if (reasonCode.x != 0 && reasonCode.x != 2068)
+				if (reasonCode.x != CMQC.MQRC_NONE && reasonCode.x != 2068)
 				{
 					poison.checkJmqiCallSuccess("MQINQ", "JMSWMQ0030", destName, compCode, reasonCode, "XN00S009");
 				}
@@ -1123,7 +1123,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					poison.checkJmqiCallSuccess("MQOPEN", "JMSWMQ0030", destName, compCode, reasonCode, "XN00S008");
 					hobj = phobj.getHobj();
 					poison.mq.MQINQ(poison.hconn, hobj, array.Length, array, array2.Length, array2, array3.Length, array3, compCode, reasonCode);
-					if (reasonCode.x != 0 && reasonCode.x != 2068)
+					if (reasonCode.x != CMQC.MQRC_NONE && reasonCode.x != 2068)
 					{
 						poison.checkJmqiCallSuccess("MQINQ", "JMSWMQ0030", destName, compCode, reasonCode, "XN00S009");
 					}

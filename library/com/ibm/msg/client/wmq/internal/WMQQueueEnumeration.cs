@@ -114,7 +114,7 @@ namespace com.ibm.msg.client.wmq.@internal
                     // Only this reason code on a linked MQException closes the browser. Any other
                     // JMSException is swallowed without closing, so a later call will try to read
                     // again.
-                    if (mqException.getReason() == 2033)
+                    if (mqException.getReason() == MQException.MQRC_NO_MSG_AVAILABLE)
                     {
                         // A failure while closing is traced and dropped so that the end-of-queue
                         // case still returns null rather than throwing.

@@ -843,7 +843,7 @@ namespace com
 								// any put failure or put warning throws JMSWMQ0028. A JMSWMQ0002
 								// MQException carrying the full status, including the success
 								// count, is linked to it. Successes alone never throw.
-								if (mqsts.getReason() != 0 || mqsts.getPutFailureCount() != 0 || mqsts.getPutWarningCount() != 0)
+								if (mqsts.getReason() != com.ibm.mq.constants.CMQC.MQRC_NONE || mqsts.getPutFailureCount() != 0 || mqsts.getPutWarningCount() != 0)
 								{
 									StringBuffer stringBuffer = new StringBuffer("JMSWMQ0002");
 									stringBuffer.append(": ");

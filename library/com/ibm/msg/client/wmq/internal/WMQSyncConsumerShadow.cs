@@ -161,7 +161,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					// Reason 2107 is the same code that setRunning posts through jmqiNotify when
 					// stopping, so an interrupted get is retried rather than thrown. The remaining
 					// wait is recomputed on the next pass.
-					if (reason.x == 2107 && compCode.x != 0)
+					if (reason.x == 2107 && compCode.x != CMQC.MQCC_OK)
 					{
 						resumeWait = true;
 						// timedOut is set only when the recomputed interval has already reached
@@ -179,7 +179,7 @@ namespace com.ibm.msg.client.wmq.@internal
 					else
 					{
 						// Reason 2033 ends the receive with null instead of an exception.
-						if (reason.x == 2033)
+						if (reason.x == CMQC.MQRC_NO_MSG_AVAILABLE)
 						{
 							if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 							{
@@ -362,7 +362,7 @@ namespace com.ibm.msg.client.wmq.@internal
 				((JmqiSP)mq).jmqiNotify(connectionHconn, hconn, 1, notifyDetails, compCode, reason);
 				// A 2107 reply is treated as success. Other failures either raise an FFST when the
 				// pair counts as an impossible reason, or are logged. Neither case throws.
-				if (reason.x != 2107 && compCode.x != 0)
+				if (reason.x != 2107 && compCode.x != CMQC.MQCC_OK)
 				{
 					java.util.HashMap inserts;
 					if (com.ibm.msg.client.wmq.common.@internal.Reason.isImpossibleReason(reason.x, compCode.x))

@@ -76,7 +76,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 		/// <summary>True when the pair can't come from a well-formed call; a warning (completion code 1) never counts.</summary>
 		public static bool isImpossibleReason(int reason, int compCode)
 		{
-			return compCode == 2 && Array.IndexOf(impossible, reason) >= 0;
+			return compCode == com.ibm.mq.constants.CMQC.MQCC_FAILED && Array.IndexOf(impossible, reason) >= 0;
 		}
 	}
 }

@@ -452,7 +452,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 			// An open that fails returns before the try block below, so MQCLOSE is never called
 			// for a handle that was not opened.
 			jmqiMQ.MQOPEN(hconn, od, options, objectHandle, cc, rc);
-			if (rc.x != 0 || cc.x != 0) {
+			if (rc.x != com.ibm.mq.constants.CMQC.MQRC_NONE || cc.x != com.ibm.mq.constants.CMQC.MQCC_OK) {
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQOPEN did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
 				if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -473,7 +473,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				intValue = new int[1];
 				// One selector and one int slot are used, with no character attribute buffer.
 				jmqiMQ.MQINQ(hconn, hobj, selectors.Length, selectors, intValue.Length, intValue, 0, null, cc, rc);
-				if (rc.x != 0 || cc.x != 0) {
+				if (rc.x != com.ibm.mq.constants.CMQC.MQRC_NONE || cc.x != com.ibm.mq.constants.CMQC.MQCC_OK) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQINQ did not succeed. cc=").append(cc).append(" and rc=").append(rc).append(", returning false").toString(), null);
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -500,7 +500,7 @@ namespace com.ibm.msg.client.wmq.common.@internal
 				objectHandle.setHobj(hobj);
 				jmqiMQ.MQCLOSE(hconn, objectHandle, closeOptions, cc, rc);
 				// A close failure is only traced. It does not change the value being returned.
-				if (rc.x != 0 || cc.x != 0) {
+				if (rc.x != com.ibm.mq.constants.CMQC.MQRC_NONE || cc.x != com.ibm.mq.constants.CMQC.MQCC_OK) {
 					if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
 						global::com.ibm.msg.client.commonservices.trace.Trace.data(CLASSNAME, "isNPMClassHigh(WMQSession,WMQDestination)", new global::java.lang.StringBuilder().append("MQCLOSE did not succeed. cc=").append(cc).append(" and rc=").append(rc).toString(), null);
 				}
