@@ -399,17 +399,17 @@ namespace com.ibm.msg.client.wmq.common.@internal
 
 				// The iterator walks live map keys, so entries added or removed during the walk
 				// may or may not be seen.
-				return new IteratorAnonymousInnerClassHelper(this);
+				return new ReferentIterator(this);
 			}
 
 			/// <summary>
 			/// Create the inner Iterator which will manipulate the underlying HashMap
 			/// </summary>
-			private class IteratorAnonymousInnerClassHelper : Iterator
+			private class ReferentIterator : Iterator
 			{
 				private readonly ConcurrentWeakHashSet<T> outerInstance;
 
-				public IteratorAnonymousInnerClassHelper(ConcurrentWeakHashSet<T> outerInstance)
+				public ReferentIterator(ConcurrentWeakHashSet<T> outerInstance)
 				{
 					this.outerInstance = outerInstance;
 					i = this.outerInstance.underlying.keySet().iterator();
