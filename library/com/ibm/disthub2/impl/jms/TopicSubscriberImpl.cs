@@ -75,8 +75,7 @@ namespace com.ibm.disthub2.impl.jms
 			// work is done.
 			if (schemaType == 2)
 			{
-				string arg_9F_0 = topic.toString();
-				throw new javax.jms.InvalidDestinationException(arg_9F_0);
+				throw new javax.jms.InvalidDestinationException(topic.toString());
 			}
 			ConnectionImpl connection;
 			// A subscriber cannot exist without a session, because the connection that registers
@@ -87,8 +86,7 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			else
 			{
-				string arg_BC_0 = "No session";
-				throw new javax.jms.JMSException(arg_BC_0);
+				throw new javax.jms.JMSException("No session");
 			}
 			this.subInfo = new SubscriptionInfo();
 			this.subInfo.topic = topic.toString();
@@ -125,24 +123,20 @@ namespace com.ibm.disthub2.impl.jms
 					// Error -15 means the topic was rejected.
 					if (errorCode == -15)
 					{
-						string arg_3ED_0 = ex5.toString();
-						throw new javax.jms.InvalidDestinationException(arg_3ED_0);
+						throw new javax.jms.InvalidDestinationException(ex5.toString());
 					}
 					// Error -16 means the selector was rejected.
 					if (errorCode == -16)
 					{
-						string arg_420_0 = ex5.toString();
-						throw new javax.jms.InvalidSelectorException(arg_420_0);
+						throw new javax.jms.InvalidSelectorException(ex5.toString());
 					}
 					// Errors -7 and -18 both surface as a security failure.
 					if (errorCode == -7 || errorCode == -18)
 					{
-						string arg_453_0 = ex5.toString();
-						throw new javax.jms.JMSSecurityException(arg_453_0);
+						throw new javax.jms.JMSSecurityException(ex5.toString());
 					}
 				}
-				string arg_457_0 = ex5.getMessage();
-				throw new javax.jms.JMSException(arg_457_0);
+				throw new javax.jms.JMSException(ex5.getMessage());
 			}
 			if (TopicSubscriberImpl.debug.debugIt(64))
 			{

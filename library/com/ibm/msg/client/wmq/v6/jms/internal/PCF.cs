@@ -178,8 +178,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
                 {
                     com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "<init>(MQMessage)", exception, 1);
                 }
-                global::System.Exception ___internP9 = exception;
-                throw ___internP9;
+                throw exception;
             }
 			{
 				try
@@ -204,8 +203,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 						{
 							com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "<init>(MQMessage)", exception2, 2);
 						}
-						global::System.Exception ___internP11 = exception2;
-						throw ___internP11;
+						throw exception2;
 					}
 					// A negative count from the reply is rejected before it is used to size the
 					// parameter arrays.
@@ -247,8 +245,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 									{
 										com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "<init>(MQMessage)", exception3, 3);
 									}
-									global::System.Exception ___internP13 = exception3;
-									throw ___internP13;
+									throw exception3;
 								}
 							}
 						}
@@ -284,15 +281,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					// Every parse failure, including the version and type checks above, reaches
 					// the caller as this one messaging exception, with the cause attached as the
 					// linked exception.
-					javax.jms.JMSException arg_2C4_0 = ConfigEnvironment.newException("MQJMS1086");
-					arg_2C4_0.setLinkedException(exception4);
-					javax.jms.JMSException exception5 = arg_2C4_0;
+					javax.jms.JMSException exception5 = ConfigEnvironment.newException("MQJMS1086");
+					exception5.setLinkedException(exception4);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "<init>(MQMessage)", exception5, 4);
 					}
-					global::System.Exception ___internP14 = exception5;
-					throw ___internP14;
+					throw exception5;
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
@@ -365,8 +360,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								{
 									com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "write(com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", exception, 1);
 								}
-								global::System.Exception ___internP7 = exception;
-								throw ___internP7;
+								throw exception;
 							}
 						}
 						i=i+1;
@@ -383,15 +377,13 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.catchBlock(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "write(com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", exception2);
 					}
-					javax.jms.JMSException arg_242_0 = ConfigEnvironment.newException("MQJMS1085");
-					arg_242_0.setLinkedException(exception2);
-					javax.jms.JMSException exception3 = arg_242_0;
+					javax.jms.JMSException exception3 = ConfigEnvironment.newException("MQJMS1085");
+					exception3.setLinkedException(exception2);
 					if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 					{
 						com.ibm.msg.client.commonservices.trace.Trace.throwing(this, "com.ibm.msg.client.wmq.v6.jms.internal.PCF", "write(com.ibm.msg.client.wmq.v6.base.internal.MQMessage)", exception3, 2);
 					}
-					global::System.Exception ___internP8 = exception3;
-					throw ___internP8;
+					throw exception3;
 				}
 				if (com.ibm.msg.client.commonservices.trace.Trace.isOn)
 				{
