@@ -107,3 +107,67 @@ public class MessagePropertiesTests
 		}
 	}
 }
+
+// Objects rebuilt from serialized data that came from outside (an object message's body, the linked exceptions of an
+// exception factory) only of the classes that travel there.
+public class SerializedDataTests
+{
+	public class Order : java.lang.Object, java.io.Serializable.__Interface { public int id = 7; }
+
+	static object Body(object body)
+	{
+		var ff = (com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl) com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("com.ibm.msg.client.wmq");
+		var m = new com.ibm.msg.client.jms.@internal.JmsObjectMessageImpl(ff.getProviderFactoryFactory().getMessageFactory().createObjectMessage(null), null, "com.ibm.msg.client.wmq");
+		m.setObject(java.io.Serializable.Cast(body));
+		return m.getObject().ToObject();
+	}
+
+	[Fact]
+	public void ObjectMessageBodyComesBackOnlyOfAllowedClasses()
+	{
+		var map = new java.util.HashMap();
+		map.put("n", java.lang.Integer.valueOf(1));
+		Assert.Equal(java.lang.Integer.valueOf(1), ((java.util.HashMap) Body(map)).get("n"));
+		Assert.Throws<javax.jms.JMSException>(() => Body(new Order()));
+		const string allowed = "com.ibm.msg.client.jms.objectMessage.allowedClasses";
+		java.lang.System.setProperty(allowed, "java.lang.*, java.util.*, SerializedDataTests$Order");
+		try { Assert.Equal(7, ((Order) Body(new Order())).id); }
+		finally { java.lang.System.setProperty(allowed, "java.lang.*,java.util.*,java.math.*"); }
+	}
+
+	// Serialized bytes of what an exception factory holds as a linked exception.
+	static byte[] Bytes(object o)
+	{
+		var bytes = new java.io.ByteArrayOutputStream();
+		var output = new java.io.ObjectOutputStream(bytes);
+		output.writeObject(o);
+		output.close();
+		return bytes.toByteArray();
+	}
+
+	static void Link(object factory, object linked)
+	{
+		var field = factory.GetType().GetField("linkedExceptions", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		((java.util.ArrayList) field.GetValue(factory)).add(Bytes(linked));
+	}
+
+	[Fact]
+	public void ExceptionFactoriesRebuildOnlyExceptionsAsLinkedExceptions()
+	{
+		var jmqi = new com.ibm.mq.jmqi.JmqiExceptionFactory(null, new com.ibm.mq.jmqi.JmqiException(null, 0, new[] { "a" }, 2, 2009, new java.io.IOException("broken")));
+		Assert.Equal("broken", java.lang.Throwable.instancehelper_getMessage(java.lang.Throwable.instancehelper_getCause(jmqi.createException())));
+		Link(jmqi, new java.util.ArrayList());
+		Assert.Equal(2009, ((com.ibm.mq.jmqi.JmqiException) jmqi.createException()).getReason());
+
+		var inserts = new java.util.HashMap();
+		inserts.put("k", "v");
+		var detailed = new com.ibm.msg.client.jms.DetailedJMSException("failed", "JMSCC0001", "why", "what", inserts);
+		java.lang.Throwable.instancehelper_initCause(detailed, new com.ibm.mq.jmqi.JmqiException(null, 0, new[] { "a" }, 2, 2009, null));
+		var jms = new com.ibm.msg.client.jms.JmsExceptionFactory(detailed);
+		var rebuilt = (com.ibm.msg.client.jms.DetailedJMSException) jms.createException();
+		Assert.Equal("v", rebuilt.getValue("k"));
+		Assert.Equal(2009, ((com.ibm.mq.jmqi.JmqiException) rebuilt.getLinkedException()).getReason());
+		Link(jms, new java.util.ArrayList());
+		Assert.Equal("JMSCC0001", ((javax.jms.JMSException) jms.createException()).getErrorCode());
+	}
+}

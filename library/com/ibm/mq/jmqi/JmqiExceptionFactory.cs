@@ -150,7 +150,7 @@ namespace com.ibm.mq.jmqi
 				try
 				{
 					java.io.ByteArrayInputStream bytesIn = new java.io.ByteArrayInputStream(data);
-					java.io.ObjectInputStream objectIn = new java.io.ObjectInputStream(bytesIn);
+					java.io.ObjectInputStream objectIn = new RestrictedObjectInputStream(bytesIn, true);
 					System.Exception linked = (System.Exception) objectIn.readObject();
 					objectIn.close();
 					bytesIn.close();
@@ -207,7 +207,7 @@ namespace com.ibm.mq.jmqi
 					bytes[i] = java.lang.Byte.parseByte(values[i]);
 				}
 				java.io.ByteArrayInputStream bytesIn = new java.io.ByteArrayInputStream(bytes);
-				java.io.ObjectInputStream objectIn = new RestrictedObjectInputStream(bytesIn);
+				java.io.ObjectInputStream objectIn = new RestrictedObjectInputStream(bytesIn, false);
 				result = objectIn.readObject();
 				objectIn.close();
 				bytesIn.close();
@@ -292,17 +292,21 @@ namespace com.ibm.mq.jmqi
 			return readResolve();
 		}
 
-		// Only lets the stack trace and insert types through when rebuilding them
+		// Only lets the stack trace and insert types through when rebuilding them, and throwables too when rebuilding a linked exception
 		private sealed class RestrictedObjectInputStream : java.io.ObjectInputStream
 		{
-			internal RestrictedObjectInputStream(java.io.InputStream input) : base(input)
+			private readonly bool throwables;
+
+			internal RestrictedObjectInputStream(java.io.InputStream input, bool throwables) : base(input)
 			{
+				this.throwables = throwables;
 			}
 
 			protected override java.lang.Class resolveClass(java.io.ObjectStreamClass desc)
 			{
 				string name = desc.getName();
-				if (name == "java.lang.StackTraceElement" || name == "[Ljava.lang.StackTraceElement;" || name == "java.lang.String" || name == "[Ljava.lang.String;")
+				if (name == "java.lang.StackTraceElement" || name == "[Ljava.lang.StackTraceElement;" || name == "java.lang.String" || name == "[Ljava.lang.String;"
+					|| (throwables && typeof(System.Exception).IsAssignableFrom(base.resolveClass(desc).getType())))
 				{
 					return base.resolveClass(desc);
 				}

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using com.ibm.msg.client.commonservices;
 using com.ibm.msg.client.commonservices.cssystem;
+using com.ibm.msg.client.commonservices.propertystore;
 using com.ibm.msg.client.commonservices.trace;
 using IKVM.Attributes;
 using java.io;
@@ -16,6 +17,12 @@ namespace com.ibm.msg.client.jms.@internal {
         public const string sccsid = "@(#) MQMBID sn=p750-006-160226 su=_TugkMNyhEeWwq9y6KvwQ0Q pn=com.ibm.msg.client.jms.internal/src/com/ibm/msg/client/jms/internal/JmsObjectInputStream.java";
 
         private static HashMap primitiveClasses;
+
+        /// <summary>The setting that lists the classes an object message's body may hold: class names, comma-separated,
+        /// "a.b.*" for every class of package a.b; by default those of java.lang, java.util and java.math.</summary>
+        public const string ALLOWED_CLASSES_PROPERTY = "com.ibm.msg.client.jms.objectMessage.allowedClasses";
+
+        private readonly string[] allowedClasses;
 
         [LineNumberTable(new byte[] { 159, 126, 101, 103, 249, 108, 170, 103, 143, 117, 117, 117, 117, 117, 117, 117, 117, 117, 103, 145 })]
         static JmsObjectInputStream() {
@@ -49,6 +56,9 @@ namespace com.ibm.msg.client.jms.@internal {
                             new object[1] { inputStream });
             }
 
+            PropertyStore.register(ALLOWED_CLASSES_PROPERTY, "java.lang.*,java.util.*,java.math.*");
+            allowedClasses = PropertyStore.getStringProperty(ALLOWED_CLASSES_PROPERTY).Split(',', StringSplitOptions.TrimEntries);
+
             if (Trace.isOn) {
                 Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream", "<init>(InputStream)");
             }
@@ -75,6 +85,21 @@ namespace com.ibm.msg.client.jms.@internal {
                 result = @class;
             }
             else {
+                // An array is allowed by its element class (an array of primitives always), a class by its name or its package,
+                // the wrapper that setObject writes around the body always.
+                string elementName = name.TrimStart('[');
+                if (elementName.StartsWith("L") && elementName.EndsWith(";")) {
+                    elementName = elementName.Substring(1, elementName.Length - 2);
+                }
+                if (!(elementName.Length == 1 && name.StartsWith("[")) && name != "java.io.Serializable" && Array.IndexOf(allowedClasses, elementName) < 0
+                    && Array.IndexOf(allowedClasses, elementName.Substring(0, elementName.LastIndexOf('.') + 1) + "*") < 0) {
+                    InvalidClassException ex = new InvalidClassException(name, "Class not allowed in an object message");
+                    if (Trace.isOn) {
+                        Trace.throwing(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream",
+                                       "resolveClass(ObjectStreamClass)", ex);
+                    }
+                    throw ex;
+                }
                 Class @class2 = CSSystem.dynamicLoadClass(name, ikvm.runtime.Util.getClassFromObject(this), false);
                 if (Trace.isOn) {
                     Trace.exit(this, "com.ibm.msg.client.jms.internal.JmsObjectInputStream",
