@@ -109,7 +109,7 @@ public class MessagePropertiesTests
 }
 
 // Objects rebuilt from serialized data that came from outside (an object message's body, the linked exceptions of an
-// exception factory) only of the classes that travel there.
+// exception factory) only of the classes that travel there; a provider that fails while its factory is made is not kept.
 public class SerializedDataTests
 {
 	public class Order : java.lang.Object, java.io.Serializable.__Interface { public int id = 7; }
@@ -169,5 +169,25 @@ public class SerializedDataTests
 		Assert.Equal(2009, ((com.ibm.mq.jmqi.JmqiException) rebuilt.getLinkedException()).getReason());
 		Link(jms, new java.util.ArrayList());
 		Assert.Equal("JMSCC0001", ((javax.jms.JMSException) jms.createException()).getErrorCode());
+	}
+
+	public class BrokenProvider : com.ibm.msg.client.commonservices.componentmanager.Component
+	{
+		public BrokenProvider() { name = "test.broken"; type = "MPI"; }
+		public override object getFactoryInstance() => new BrokenFactoryFactory();
+		public override java.lang.Class getFactoryClass() => java.lang.Class.forType(typeof(BrokenFactoryFactory));
+		public override bool isSuitable(java.util.HashMap hm) => "test.broken".Equals(hm.get("XMSC_PROVIDER_NAME"));
+	}
+
+	public class BrokenFactoryFactory : com.ibm.msg.client.wmq.factories.WMQFactoryFactory
+	{
+		public override com.ibm.msg.client.provider.ProviderJmsFactory getJmsFactory() => throw new java.lang.RuntimeException("no factory");
+	}
+
+	[Fact]
+	public void ProviderWhoseFactoryFailsIsNotKept()
+	{
+		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
+		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
 	}
 }

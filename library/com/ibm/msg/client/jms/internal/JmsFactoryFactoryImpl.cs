@@ -127,12 +127,12 @@ namespace com.ibm.msg.client.jms.@internal
 						//  Invoke  getFactoryInstance() on the returned object.
 						jffi.providerFactory = (ProviderFactoryFactory) component.getFactoryInstance();
     
-						// Store it in the table.
-						factories.put(connectionTypeName, jffi);
-    
 						// Now get the provider factory and save it so we can
 						// use it when the user tries to create instances.
 						jffi.providerJmsFactory = jffi.providerFactory.getJmsFactory();
+    
+						// Store it in the table.
+						factories.put(connectionTypeName, jffi);
     
 					}
 					catch (java.lang.Exception e)
@@ -153,8 +153,8 @@ namespace com.ibm.msg.client.jms.@internal
 						{
 							Trace.throwing(JMS_FACTORY_FACTORY_IMPL_CLASS, "getInstance(String)", saveEx);
 						}
-						// Nothing was added to the table when the failure came before the put
-						// above, so the next call for this name tries again.
+						// Nothing was added to the table, so the next call for this name tries
+						// again.
 						throw saveEx;
 					}
 				}
