@@ -109,7 +109,8 @@ public class MessagePropertiesTests
 }
 
 // Objects rebuilt from serialized data that came from outside (an object message's body, the linked exceptions of an
-// exception factory) only of the classes that travel there; a provider that fails while its factory is made is not kept.
+// exception factory) only of the classes that travel there; a provider that fails while its factory is made is not kept;
+// the extra pairs of a property's canonical mapping are kept.
 public class SerializedDataTests
 {
 	public class Order : java.lang.Object, java.io.Serializable.__Interface { public int id = 7; }
@@ -189,5 +190,26 @@ public class SerializedDataTests
 	{
 		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
 		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
+	}
+
+	public class ExtraPairDestination : com.ibm.msg.client.wmq.common.@internal.WMQDestination
+	{
+		public ExtraPairDestination(com.ibm.msg.client.jms.JmsPropertyContext props) : base(1, "Q1", props) { }
+
+		public override java.util.Vector mapToCanonical(string key, object value)
+		{
+			java.util.Vector pairs = base.mapToCanonical(key, value);
+			if (key == "priority") { pairs.add("derived"); pairs.add("yes"); }
+			return pairs;
+		}
+	}
+
+	[Fact]
+	public void ExtraMappedPairOfACachedPropertyIsKept()
+	{
+		var props = new com.ibm.msg.client.jms.@internal.JmsPropertyContextImpl();
+		new ExtraPairDestination(props);
+		props.setObjectProperty("priority", java.lang.Integer.valueOf(4));
+		Assert.Equal("yes", props.getObjectProperty("derived"));
 	}
 }

@@ -150,13 +150,13 @@ namespace com.ibm.msg.client.jms.@internal
 				providerCacheSynched = false;
 			} else {
 				base.getProperties().put(key, keyValue);
-				// Entries from index 2 onward come as extra key/value pairs. For example, a result
-				// of size 4 also stores element 3 under key element 2. These extra pairs are only
-				// written when the cache did not take the main value.
-				if (mapped != null && mapped.size() > 2) {
-					for (int index = 2; index < mapped.size(); index += 2) {
-						base.getProperties().put(mapped.get(index), mapped.get(index + 1));
-					}
+			}
+			// Entries from index 2 onward come as extra key/value pairs. For example, a result
+			// of size 4 also stores element 3 under key element 2. These extra pairs go to the
+			// local map whether or not the cache took the main value.
+			if (mapped != null && mapped.size() > 2) {
+				for (int index = 2; index < mapped.size(); index += 2) {
+					base.getProperties().put(mapped.get(index), mapped.get(index + 1));
 				}
 			}
 		}
