@@ -201,10 +201,10 @@ public partial class JmsSessionImpl : JmsPropertyContextImpl, com.ibm.msg.client
 							if (!transacted && !(this is com.ibm.msg.client.jms.JmsXASession) && acknowledgeMode != global::javax.jms.Session.__Fields
 								.CLIENT_ACKNOWLEDGE && !(providerSession.isInGlobalTransaction()))
 							{
-								// Zeroed before commit, so a failing commit is not followed by a
-								// rollback of the same receipt.
-								uncommittedReceiveCount = 0;
+								// Zeroed after commit, so a failing commit is followed by a rollback
+								// of the same receipt.
 								providerSession.commit();
+								uncommittedReceiveCount = 0;
 							}
 						}
 						else
