@@ -107,3 +107,109 @@ public class MessagePropertiesTests
 		}
 	}
 }
+
+// Objects rebuilt from serialized data that came from outside (an object message's body, the linked exceptions of an
+// exception factory) only of the classes that travel there; a provider that fails while its factory is made is not kept;
+// the extra pairs of a property's canonical mapping are kept.
+public class SerializedDataTests
+{
+	public class Order : java.lang.Object, java.io.Serializable.__Interface { public int id = 7; }
+
+	static object Body(object body)
+	{
+		var ff = (com.ibm.msg.client.jms.@internal.JmsFactoryFactoryImpl) com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("com.ibm.msg.client.wmq");
+		var m = new com.ibm.msg.client.jms.@internal.JmsObjectMessageImpl(ff.getProviderFactoryFactory().getMessageFactory().createObjectMessage(null), null, "com.ibm.msg.client.wmq");
+		m.setObject(java.io.Serializable.Cast(body));
+		return m.getObject().ToObject();
+	}
+
+	[Fact]
+	public void ObjectMessageBodyComesBackOnlyOfAllowedClasses()
+	{
+		var map = new java.util.HashMap();
+		map.put("n", java.lang.Integer.valueOf(1));
+		Assert.Equal(java.lang.Integer.valueOf(1), ((java.util.HashMap) Body(map)).get("n"));
+		Assert.Throws<javax.jms.JMSException>(() => Body(new Order()));
+		const string allowed = "com.ibm.msg.client.jms.objectMessage.allowedClasses";
+		java.lang.System.setProperty(allowed, "java.lang.*, java.util.*, SerializedDataTests$Order");
+		try { Assert.Equal(7, ((Order) Body(new Order())).id); }
+		finally { java.lang.System.setProperty(allowed, "java.lang.*,java.util.*,java.math.*"); }
+	}
+
+	// Serialized bytes of what an exception factory holds as a linked exception.
+	static byte[] Bytes(object o)
+	{
+		var bytes = new java.io.ByteArrayOutputStream();
+		var output = new java.io.ObjectOutputStream(bytes);
+		output.writeObject(o);
+		output.close();
+		return bytes.toByteArray();
+	}
+
+	static void Link(object factory, object linked)
+	{
+		var field = factory.GetType().GetField("linkedExceptions", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		((java.util.ArrayList) field.GetValue(factory)).add(Bytes(linked));
+	}
+
+	[Fact]
+	public void ExceptionFactoriesRebuildOnlyExceptionsAsLinkedExceptions()
+	{
+		var jmqi = new com.ibm.mq.jmqi.JmqiExceptionFactory(null, new com.ibm.mq.jmqi.JmqiException(null, 0, new[] { "a" }, 2, 2009, new java.io.IOException("broken")));
+		Assert.Equal("broken", java.lang.Throwable.instancehelper_getMessage(java.lang.Throwable.instancehelper_getCause(jmqi.createException())));
+		Link(jmqi, new java.util.ArrayList());
+		Assert.Equal(2009, ((com.ibm.mq.jmqi.JmqiException) jmqi.createException()).getReason());
+
+		var inserts = new java.util.HashMap();
+		inserts.put("k", "v");
+		var detailed = new com.ibm.msg.client.jms.DetailedJMSException("failed", "JMSCC0001", "why", "what", inserts);
+		java.lang.Throwable.instancehelper_initCause(detailed, new com.ibm.mq.jmqi.JmqiException(null, 0, new[] { "a" }, 2, 2009, null));
+		var jms = new com.ibm.msg.client.jms.JmsExceptionFactory(detailed);
+		var rebuilt = (com.ibm.msg.client.jms.DetailedJMSException) jms.createException();
+		Assert.Equal("v", rebuilt.getValue("k"));
+		Assert.Equal(2009, ((com.ibm.mq.jmqi.JmqiException) rebuilt.getLinkedException()).getReason());
+		Link(jms, new java.util.ArrayList());
+		Assert.Equal("JMSCC0001", ((javax.jms.JMSException) jms.createException()).getErrorCode());
+	}
+
+	public class BrokenProvider : com.ibm.msg.client.commonservices.componentmanager.Component
+	{
+		public BrokenProvider() { name = "test.broken"; type = "MPI"; }
+		public override object getFactoryInstance() => new BrokenFactoryFactory();
+		public override java.lang.Class getFactoryClass() => java.lang.Class.forType(typeof(BrokenFactoryFactory));
+		public override bool isSuitable(java.util.HashMap hm) => "test.broken".Equals(hm.get("XMSC_PROVIDER_NAME"));
+	}
+
+	public class BrokenFactoryFactory : com.ibm.msg.client.wmq.factories.WMQFactoryFactory
+	{
+		public override com.ibm.msg.client.provider.ProviderJmsFactory getJmsFactory() => throw new java.lang.RuntimeException("no factory");
+	}
+
+	[Fact]
+	public void ProviderWhoseFactoryFailsIsNotKept()
+	{
+		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
+		Assert.Throws<javax.jms.JMSException>(() => com.ibm.msg.client.jms.JmsFactoryFactory.getInstance("test.broken"));
+	}
+
+	public class ExtraPairDestination : com.ibm.msg.client.wmq.common.@internal.WMQDestination
+	{
+		public ExtraPairDestination(com.ibm.msg.client.jms.JmsPropertyContext props) : base(1, "Q1", props) { }
+
+		public override java.util.Vector mapToCanonical(string key, object value)
+		{
+			java.util.Vector pairs = base.mapToCanonical(key, value);
+			if (key == "priority") { pairs.add("derived"); pairs.add("yes"); }
+			return pairs;
+		}
+	}
+
+	[Fact]
+	public void ExtraMappedPairOfACachedPropertyIsKept()
+	{
+		var props = new com.ibm.msg.client.jms.@internal.JmsPropertyContextImpl();
+		new ExtraPairDestination(props);
+		props.setObjectProperty("priority", java.lang.Integer.valueOf(4));
+		Assert.Equal("yes", props.getObjectProperty("derived"));
+	}
+}
