@@ -191,4 +191,31 @@ public class ProgramsTests
 		Assert.Equal(0, code);
 		Assert.Equal("IBM-1047", output.Trim());
 	}
+
+	[Fact]
+	public void ReactivateAndReleaseReq_TimeTablesReadBackAsSet()
+	{
+		var times = new java.util.Hashtable();
+		times.put(new java.lang.Long(5), new java.lang.Long(10));
+		var reactivate = (com.ibm.disthub2.impl.formats.bridge.ReactivateReq) com.ibm.disthub2.impl.formats.bridge.ControlMessageBody.construct(22, Rows.New(), null);
+		reactivate.setStartTime(times);
+		Assert.Equal(new java.lang.Long(10), reactivate.getStartTime().get(new java.lang.Long(5)));
+		var release = (com.ibm.disthub2.impl.formats.bridge.ReleaseReq) com.ibm.disthub2.impl.formats.bridge.ControlMessageBody.construct(26, Rows.New(), null);
+		release.setReleaseTime(times);
+		Assert.Equal(new java.lang.Long(10), release.getReleaseTime().get(new java.lang.Long(5)));
+	}
+
+	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
+	public class Rows : System.Reflection.DispatchProxy
+	{
+		readonly System.Collections.Generic.Dictionary<int, object> values = new();
+		public static com.ibm.disthub2.impl.formats.MessageDataHandle New() => Create<com.ibm.disthub2.impl.formats.MessageDataHandle, Rows>();
+		protected override object Invoke(System.Reflection.MethodInfo m, object[] a) => m.Name switch
+		{
+			"newTableRow" => New(),
+			"setTable" or "setLong" => values[(int) a[0]] = a[1],
+			"getTable" or "getLong" => values[(int) a[0]],
+			_ => throw new NotSupportedException(m.Name)
+		};
+	}
 }

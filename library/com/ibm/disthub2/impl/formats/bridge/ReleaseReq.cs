@@ -124,6 +124,7 @@ namespace com.ibm.disthub2.impl.formats.bridge
                 {
                     java.lang.Long lngKey = (java.lang.Long) enk.nextElement();
                     long l = ((java.lang.Long)h.get(lngKey)).longValue();
+                    table[i] = this.cursor.newTableRow(RELSTOPTIMES_RELEASE);
                     table[i].setLong(TIMETBLKEY,lngKey.longValue());
                     table[i].setLong(TIMETBLVAL,l);
                 }
