@@ -205,6 +205,41 @@ public class ProgramsTests
 		Assert.Equal(new java.lang.Long(10), release.getReleaseTime().get(new java.lang.Long(5)));
 	}
 
+	[Fact]
+	public void TimerThreadPool_TimerThatFiresAsTheWorkerParksStillRunsItsCallback()
+	{
+		var pool = new LatePool();
+		var first = new Expiry();
+		pool.setTimer(0, first);
+		Assert.True(first.Fired.Wait(5000));
+		Assert.True(pool.Late.Fired.Wait(5000), "the late timer's callback was lost");
+	}
+
+	// The second timer fires while the worker, just parked on the idle queue, is returning from available().
+	public class LatePool : com.ibm.disthub2.impl.gd.HashedWheelTimerThreadPool
+	{
+		public Expiry Late = new Expiry();
+		int calls;
+		public LatePool() : base(null, 10, 16) { }
+		protected override BasicTimerHandleImpl available(DispatchThread t)
+		{
+			BasicTimerHandleImpl h = base.available(t);
+			if (++calls == 2)
+			{
+				var timer = new Thread(() => setTimer(0, Late));
+				timer.Start();
+				timer.Join(500);
+			}
+			return h;
+		}
+	}
+
+	public class Expiry : com.ibm.disthub2.impl.gd.ExpiryHandle
+	{
+		public readonly ManualResetEventSlim Fired = new ManualResetEventSlim();
+		public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th) => Fired.Set();
+	}
+
 	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
 	public class Rows : System.Reflection.DispatchProxy
 	{

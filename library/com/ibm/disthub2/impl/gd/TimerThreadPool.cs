@@ -70,8 +70,11 @@ namespace com.ibm.disthub2.impl.gd
 				try
 				{
 					// Either claims queued work or parks this thread on dthreadQ; a null result
-					// with alive cleared means the pool has shrunk and the loop ends.
-					this.thandle = this.tpool.available(this);
+					// with alive cleared means the pool has shrunk and the loop ends. This thread's
+					// lock is held until the result is stored, so a handle that timerExpired hands
+					// over once the thread is parked is not overwritten by that null.
+					lock (this)
+						this.thandle = this.tpool.available(this);
 					while (this.alive)
 					{
 						lock (this)
@@ -104,7 +107,8 @@ namespace com.ibm.disthub2.impl.gd
 							this.thandle.done = true;
 							System.Threading.Thread.MemoryBarrier();
 						}
-						this.thandle = this.tpool.available(this);
+						lock (this)
+							this.thandle = this.tpool.available(this);
 					}
 				}
 				catch (System.Exception ex)
