@@ -2568,7 +2568,6 @@ public partial class ConnectorImpl:PropagationContext, Connector, global::java.l
 		}
 		MessageImpl messageImpl = (MessageImpl)m;
 		messageImpl.prepareToSend(this);
-		messageImpl.setPersistent(false);
 		if (!messageImpl.getPersistent())
 		{
 			send(messageImpl.cursor);
