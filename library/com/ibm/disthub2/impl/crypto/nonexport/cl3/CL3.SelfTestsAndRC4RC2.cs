@@ -251,7 +251,7 @@ namespace com.ibm.disthub2.impl.crypto.nonexport.cl3
             index1 = 0;
             do
             {
-                index2 = index2 + (sbyte)barr2[index1] + (sbyte)barr[(index1 + i1) % i2] & 255;
+                index2 = index2 + (sbyte)barr2[index1] + (sbyte)barr[i1 + index1 % i2] & 255;
                 sbyte num = (sbyte)barr2[index1];
                 barr2[index1] = (byte)(sbyte)barr2[index2];
                 barr2[index2] = (byte)num;
