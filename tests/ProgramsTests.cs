@@ -191,4 +191,66 @@ public class ProgramsTests
 		Assert.Equal(0, code);
 		Assert.Equal("IBM-1047", output.Trim());
 	}
+
+	[Fact]
+	public void ReactivateAndReleaseReq_TimeTablesReadBackAsSet()
+	{
+		var times = new java.util.Hashtable();
+		times.put(new java.lang.Long(5), new java.lang.Long(10));
+		var reactivate = (com.ibm.disthub2.impl.formats.bridge.ReactivateReq) com.ibm.disthub2.impl.formats.bridge.ControlMessageBody.construct(22, Rows.New(), null);
+		reactivate.setStartTime(times);
+		Assert.Equal(new java.lang.Long(10), reactivate.getStartTime().get(new java.lang.Long(5)));
+		var release = (com.ibm.disthub2.impl.formats.bridge.ReleaseReq) com.ibm.disthub2.impl.formats.bridge.ControlMessageBody.construct(26, Rows.New(), null);
+		release.setReleaseTime(times);
+		Assert.Equal(new java.lang.Long(10), release.getReleaseTime().get(new java.lang.Long(5)));
+	}
+
+	[Fact]
+	public void TimerThreadPool_TimerThatFiresAsTheWorkerParksStillRunsItsCallback()
+	{
+		var pool = new LatePool();
+		var first = new Expiry();
+		pool.setTimer(0, first);
+		Assert.True(first.Fired.Wait(5000));
+		Assert.True(pool.Late.Fired.Wait(5000), "the late timer's callback was lost");
+	}
+
+	// The second timer fires while the worker, just parked on the idle queue, is returning from available().
+	public class LatePool : com.ibm.disthub2.impl.gd.HashedWheelTimerThreadPool
+	{
+		public Expiry Late = new Expiry();
+		int calls;
+		public LatePool() : base(null, 10, 16) { }
+		protected override BasicTimerHandleImpl available(DispatchThread t)
+		{
+			BasicTimerHandleImpl h = base.available(t);
+			if (++calls == 2)
+			{
+				var timer = new Thread(() => setTimer(0, Late));
+				timer.Start();
+				timer.Join(500);
+			}
+			return h;
+		}
+	}
+
+	public class Expiry : com.ibm.disthub2.impl.gd.ExpiryHandle
+	{
+		public readonly ManualResetEventSlim Fired = new ManualResetEventSlim();
+		public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th) => Fired.Set();
+	}
+
+	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
+	public class Rows : System.Reflection.DispatchProxy
+	{
+		readonly System.Collections.Generic.Dictionary<int, object> values = new();
+		public static com.ibm.disthub2.impl.formats.MessageDataHandle New() => Create<com.ibm.disthub2.impl.formats.MessageDataHandle, Rows>();
+		protected override object Invoke(System.Reflection.MethodInfo m, object[] a) => m.Name switch
+		{
+			"newTableRow" => New(),
+			"setTable" or "setLong" => values[(int) a[0]] = a[1],
+			"getTable" or "getLong" => values[(int) a[0]],
+			_ => throw new NotSupportedException(m.Name)
+		};
+	}
 }
