@@ -76,6 +76,40 @@ public class StructureTests
 		Assert.Equal("QM1", readOd.getObjectQMgrName().Trim());
 	}
 
+	// Fields come back as they went: a channel exit's user source; the user identifier of the
+	// user-id flow as given, blank when none is given; security and subscription ids read into fresh
+	// structures, while the shared none-values that other new structures start from stay zero.
+	[Fact]
+	public void FieldsReadBackAsWrittenWithoutTouchingSharedValues()
+	{
+		com.ibm.mq.exits.MQCXP cxp = new com.ibm.mq.exits.MQCXP(Env);
+		cxp.setVersion(8);
+		cxp.setUserSource(2);
+		Assert.Equal(2, RoundTrip(cxp, new com.ibm.mq.exits.MQCXP(Env), false, false).getUserSource());
+
+		com.ibm.mq.jmqi.remote.rfp.RfpUID uid = new com.ibm.mq.jmqi.remote.rfp.RfpUID(Env, new byte[com.ibm.mq.jmqi.remote.rfp.RfpUID.SIZE_CURRENT], 0);
+		uid.setUserIdentifier("alice", Cp, Tls);
+		Assert.Equal("alice", uid.getUserIdentifier(Cp, Tls).Trim());
+		uid.setUserIdentifier(null, Cp, Tls);
+		Assert.Equal("", uid.getUserIdentifier(Cp, Tls).Trim());
+
+		JmqiSystemEnvironment sysEnv = (JmqiSystemEnvironment) Env;
+		byte[] ids = new byte[40];
+		Array.Fill(ids, (byte) 7);
+		LpiSRD srd = sysEnv.newLpiSRD();
+		srd.setAlternateSecurityId(ids);
+		srd.setSubId(ids[..24]);
+		RoundTrip(srd, sysEnv.newLpiSRD(), false, false);
+		LpiCALLOPT callopt = sysEnv.newLpiCALLOPT();
+		callopt.setAlternateSecurityId(ids);
+		byte[] buffer = new byte[LpiCALLOPT.getSize(Env, 4)];
+		callopt.writeToBuffer(buffer, 0, 4, false, Cp, Tls);
+		sysEnv.newLpiCALLOPT().readFromBuffer(buffer, 0, 4, false, Cp, Tls);
+		Assert.Equal(new byte[40], sysEnv.newLpiCALLOPT().getAlternateSecurityId());
+		Assert.Equal(new byte[40], sysEnv.newLpiSRD().getAlternateSecurityId());
+		Assert.Equal(new byte[24], sysEnv.newLpiSRD().getSubId());
+	}
+
 	// The cipher suite a client names and the channel's cipher spec map both ways; FIPS mode refuses the specs
 	// that cannot connect in it.
 	[Fact]

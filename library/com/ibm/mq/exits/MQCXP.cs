@@ -1231,11 +1231,11 @@ public class MQCXP : AbstractMqiStructure
         1
     })]
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public virtual bool getUserSource() {
+    public virtual int getUserSource() {
         if (Trace.isOn) {
-            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getUserSource()", "getter", sharingConversations);
+            Trace.data(this, "com.ibm.mq.exits.MQCXP", "getUserSource()", "getter", userSource);
         }
-        return sharingConversations;
+        return userSource;
     }
 
     [LineNumberTable(new byte[] {

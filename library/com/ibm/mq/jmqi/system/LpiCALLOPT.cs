@@ -149,9 +149,8 @@ namespace com.ibm.mq.jmqi.system
             alternateUserId = dc.readField(buffer, pos, 20, cp, tls);
             pos += 20;
             // Copies into the existing alternateSecurityId array rather than replacing it, so the
-            // array must already hold at least 40 bytes. After construction it is the MQSID_NONE
-            // array itself, so a read writes into that shared array unless setAlternateSecurityId
-            // has supplied a separate one first.
+            // array must already hold at least 40 bytes. After construction it is this instance's
+            // own copy of MQSID_NONE, so the shared constant is never written.
             ByteCodeHelper.arraycopy_primitive_1(buffer, pos, alternateSecurityId, 0, 40);
             pos += 40;
             if (Trace.isOn)
@@ -175,9 +174,8 @@ namespace com.ibm.mq.jmqi.system
             this.length = 0;
             this.commandInfo = 0;
             this.alternateUserId = "";
-            // Assigns the shared MQSID_NONE array directly rather than a copy, which is what makes
-            // an unchecked readFromBuffer write into that shared value.
-            this.alternateSecurityId = com.ibm.mq.constants.CMQC.MQSID_NONE;
+            // A copy of the shared MQSID_NONE array, since readFromBuffer writes into it.
+            this.alternateSecurityId = (byte[]) com.ibm.mq.constants.CMQC.MQSID_NONE.Clone();
             // Entry and exit are both traced only after the fields are set, so the constructor
             // does no other work between them.
             if (Trace.isOn)

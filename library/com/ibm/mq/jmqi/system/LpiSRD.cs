@@ -233,13 +233,14 @@ namespace com.ibm.mq.jmqi.system
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected internal LpiSRD(JmqiEnvironment env) : base(env)
 		{
-			// Defaults: version 1, no options, empty alternate user id, and the none-values for
-			// the security and subscription ids.
+			// Defaults: version 1, no options, empty alternate user id, and copies of the
+			// none-values for the security and subscription ids, since readFromBuffer writes
+			// into them.
 			this.version = 1;
 			this.options = 0;
 			this.alternateUserId = "";
-			this.alternateSecurityId = CMQC.MQSID_NONE;
-			this.subId = CMQC.MQCI_NONE;
+			this.alternateSecurityId = (byte[]) CMQC.MQSID_NONE.Clone();
+			this.subId = (byte[]) CMQC.MQCI_NONE.Clone();
 			this.actionCounter = 0;
 			if (Trace.isOn)
 			{

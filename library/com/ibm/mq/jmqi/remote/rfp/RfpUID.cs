@@ -79,9 +79,9 @@ namespace com.ibm.mq.jmqi.remote.rfp
 			{
 				Trace.entry(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "setUserIdentifier(String,JmqiCodepage,JmqiTls)", userIdentifier, cp, tls);
 			}
-			// The user identifier is always stored upper-cased. A null value throws here, before
-			// writeField is called.
-			Int32Codec.writeField(userIdentifier.ToUpper(), buffer, offset + 4, 12, cp, tls);
+			// The user identifier is stored as given, like the long user id; a null value leaves
+			// the field blank.
+			Int32Codec.writeField(userIdentifier, buffer, offset + 4, 12, cp, tls);
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.mq.jmqi.remote.rfp.RfpUID", "setUserIdentifier(String,JmqiCodepage,JmqiTls)");
