@@ -497,15 +497,14 @@ namespace com.ibm.mq.jmqi.remote.api
 		          	  {
 		      			  try
 		      			  {
-		      			  	 // Unlike spiOpen, the queue manager name is replaced before the
-		      			  	 // reconnect, so it takes the name of the queue manager in use before
-		      			  	 // the reconnect, not the new one.
+		      			  	 // Attempt a re-connect
+		      			  	 hConn.reconnect(failedSession);
+		      			  	 // As in spiOpen, a queue manager name that was set is replaced only
+		      			  	 // after the reconnect, with the connection's queue manager name.
 		      			  	 if (pObjDesc.getObjectQMgrName() != null)
 		                     {
 		                          pObjDesc.setObjectQMgrName(hConn.getQmName());
 		                     }
-		      			  	 // Attempt a re-connect
-		      			  	 hConn.reconnect(failedSession);
 
 		      			  	 //Retry the MQPUT1
 		      			  	 jmqiPut1(hconn, pObjDesc, pMsgDesc, pPutMsgOpts, buffers, pCompCode, pReason);
