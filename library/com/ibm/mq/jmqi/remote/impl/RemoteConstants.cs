@@ -128,7 +128,7 @@ namespace com.ibm.mq.jmqi.remote.impl
 		public const int reqEV_Q_MGR_STOPPING = (1 << 4);
 		
 		/// <summary>Convert 'reqEV_' into JMQI 'JMQIEvent' values</summary>
-		public static readonly int[] events = new int[]{JMQIConstants.MQCNO_RECONNECT, JMQIEvent.JMQI_EVENT_QUIESCING, JMQIEvent.JMQI_EVENT_STOPPING, JMQIEvent.JMQI_EVENT_QUIESCING, JMQIEvent.JMQI_EVENT_STOPPING};
+		public static readonly int[] events = new int[]{JMQIEvent.JMQI_EVENT_BROKEN, JMQIEvent.JMQI_EVENT_QUIESCING, JMQIEvent.JMQI_EVENT_STOPPING, JMQIEvent.JMQI_EVENT_QUIESCING, JMQIEvent.JMQI_EVENT_STOPPING};
 
 		/// <summary>Raise a 'reconnecting' event for events which carry this flag</summary>
 		public static readonly bool[] raiseReconnecting = new bool[]{true, false, false, true, false, false};
