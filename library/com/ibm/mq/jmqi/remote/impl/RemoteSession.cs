@@ -647,9 +647,11 @@ namespace com.ibm.mq.jmqi.remote.impl
 		            // timeout.
 		            while (entry.getReply() == null)
 		            {
-		                Monitor.Wait(entry, rmtReqEntMaxPollTime > 0 ? rmtReqEntMaxPollTime : Timeout.Infinite);
-		                // A failure reported by asyncFailureNotify ends the wait even though no
-		                // reply will arrive. The original failure is carried as the cause.
+		                if (asyncFailure == null)
+		                    Monitor.Wait(entry, rmtReqEntMaxPollTime > 0 ? rmtReqEntMaxPollTime : Timeout.Infinite);
+		                // A failure reported by asyncFailureNotify, before or during the wait, ends
+		                // it even though no reply will arrive. The original failure is carried as the
+		                // cause.
 		                if (asyncFailure != null)
 		                {
 		                    JmqiException e = new JmqiException(env, JmqiException.NO_AMQ_MESSAGE, null,
@@ -1089,6 +1091,18 @@ namespace com.ibm.mq.jmqi.remote.impl
 		        // All waiters are woken because a failure must end every pending receive, not just
 		        // one.
 		        Monitor.PulseAll(asyncTshLock);
+		    }
+		    // A thread in exchangeTSH waits on its own request entry, not on asyncTshLock, so
+		    // each outstanding entry is woken too, to see the failure.
+		    lock(requestEntryMutex)
+		    {
+		        for (RemoteRequestEntry next = exchangeRequests; next != null; next = next.getNext())
+		        {
+		            lock(next)
+		            {
+		                Monitor.Pulse(next);
+		            }
+		        }
 		    }
 
 		    if (Trace.isOn)
