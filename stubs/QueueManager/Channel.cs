@@ -1035,7 +1035,7 @@ namespace QueueManager
 					byte[] token = new byte[16];
 					Array.Copy(BitConverter.GetBytes(m.Seq), token, 8);
 					a.setMsgToken(token);
-					a.setStatus(0, swap);
+					a.setStatus((m.Md.getMsgFlags() & 31) << 1, swap);   // segment and group flags, one bit up
 					b[hdr + RfpASYNC_MESSAGE.RESOLVEDQNAMELEN_OFFSET] = qNameLength;
 					DC().writeField(o.Name, b, hdr + RfpASYNC_MESSAGE.SIZE_TO_QNAME_SEG0, qNameLength, cp, tls);
 					m.Md.writeToBuffer(b, hdr + mdOffset, 4, swap, cp, tls);

@@ -394,9 +394,11 @@ namespace com.ibm.mq.jmqi.remote.impl {
                 if (arg_userGMO.getVersion() >= 2)
                 {
                     arg_userGMO.setGroupStatus(' ');
-                    // Mask 62 covers bits 2, 4, 8, 16 and 32. Later checks overwrite earlier ones,
-                    // so the precedence is 2, then 8, then 4, then 32, then 16. Example: 16 with
-                    // 32 gives 'L', and 16 with 2 gives 'A'.
+                    arg_userGMO.setSegmentStatus(' ');
+                    arg_userGMO.setSegmentation(' ');
+                    // Mask 62 covers bits 2, 4, 8, 16 and 32: 16 and 32 give the group status
+                    // ('L' winning over 'G'), 4 and 8 the segment status ('L' winning over 'S'),
+                    // and 2 the segmentation ('A').
                     if ((arg_rpm.getStatus() & 62) != 0)
                     {
                         if ((arg_rpm.getStatus() & 16) != 0)
@@ -409,15 +411,15 @@ namespace com.ibm.mq.jmqi.remote.impl {
                         }
                         if ((arg_rpm.getStatus() & 4) != 0)
                         {
-                            arg_userGMO.setGroupStatus('S');
+                            arg_userGMO.setSegmentStatus('S');
                         }
                         if ((arg_rpm.getStatus() & 8) != 0)
                         {
-                            arg_userGMO.setGroupStatus('L');
+                            arg_userGMO.setSegmentStatus('L');
                         }
                         if ((arg_rpm.getStatus() & 2) != 0)
                         {
-                            arg_userGMO.setGroupStatus('A');
+                            arg_userGMO.setSegmentation('A');
                         }
                     }
 
