@@ -253,6 +253,124 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void ASegmentGotFromTheProxyQueueReportsItsSegmentAndGroupStatus()
+		{
+			const int MQMF_SEGMENT = 2;
+			const int MQMF_LAST_SEGMENT = 4;
+			const int MQGMO_ACCEPT_TRUNCATED_MSG = 64;
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+				MQOD od = env.newMQOD();
+				od.setObjectName("SEG.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(phconn.getHconn(), od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				MQMD md = env.newMQMD();
+				md.setVersion(2);
+				md.setMsgFlags(MQMF_SEGMENT | MQMF_LAST_SEGMENT);
+				byte[] data = Encoding.UTF8.GetBytes("last segment");
+				mq.MQPUT(phconn.getHconn(), phobj.getHobj(), md, env.newMQPMO(), data.Length, java.nio.ByteBuffer.wrap(data), cc, rc);
+				Assert.Equal(0, rc.x);
+				MQGMO gmo = env.newMQGMO();
+				gmo.setVersion(2);
+				// A buffer too short for the message: it comes through the proxy queue, truncated.
+				gmo.setOptions(MQGMO_NO_SYNCPOINT | MQGMO_ACCEPT_TRUNCATED_MSG);
+				byte[] got = new byte[4];
+				mq.MQGET(phconn.getHconn(), phobj.getHobj(), env.newMQMD(), gmo, got.Length, java.nio.ByteBuffer.wrap(got), env.newPint(0), cc, rc);
+				Assert.Equal(2079, rc.x);
+				Assert.Equal('L', gmo.getSegmentStatus());
+				Assert.Equal(' ', gmo.getGroupStatus());
+				Assert.Equal(' ', gmo.getSegmentation());
+				mq.MQDISC(phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+			}
+			finally
+			{
+				listener.Stop();
+			}
+		}
+
+		// A connection that breaks while a get (finding no message) waits for the answer to its
+		// request for messages ends the get with 2009; the broken-connection event it raised is one that a reconnection clears.
+		[Fact]
+		public void AConnectionThatBreaksEndsAGetWaitingForItsExchange()
+		{
+			TcpListener listener = QueueManager.Server.Start("QMTEST", 0);
+			int port = ((IPEndPoint) listener.LocalEndpoint).Port;
+			// A relay between client and queue manager that can hold back the answers, then break.
+			TcpListener relay = new TcpListener(IPAddress.Loopback, 0);
+			relay.Start();
+			bool hold = false;
+			TcpClient toClient = null;
+			System.Threading.Tasks.Task.Run(() =>
+			{
+				toClient = relay.AcceptTcpClient();
+				TcpClient toServer = new TcpClient("127.0.0.1", port);
+				System.Threading.Tasks.Task.Run(() => Pump(toClient.GetStream(), toServer.GetStream(), () => false));
+				Pump(toServer.GetStream(), toClient.GetStream(), () => hold);
+			});
+			try
+			{
+				JmqiEnvironment env = Env();
+				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
+				Pint cc = env.newPint(0);
+				Pint rc = env.newPint(0);
+				Phconn phconn = env.newPhconn();
+				mq.MQCONNX("QMTEST", ClientOptions(env, ((IPEndPoint) relay.LocalEndpoint).Port), phconn, cc, rc);
+				Assert.Equal(0, rc.x);
+				MQOD od = env.newMQOD();
+				od.setObjectName("BROKEN.QUEUE");
+				Phobj phobj = env.newPhobj();
+				mq.MQOPEN(phconn.getHconn(), od, MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
+				Assert.Equal(0, rc.x);
+				hold = true;
+				System.Threading.Tasks.Task<string> get = System.Threading.Tasks.Task.Run(() => Get(env, mq, phconn.getHconn(), phobj.getHobj(), MQGMO_NO_SYNCPOINT, 0, cc, rc));
+				System.Threading.Thread.Sleep(500);
+				toClient.Close();
+				Assert.True(get.Wait(10000), "the get did not end");
+				Assert.Equal(2009, rc.x);
+
+				com.ibm.mq.jmqi.remote.api.RemoteHconn hconn = (com.ibm.mq.jmqi.remote.api.RemoteHconn) phconn.getHconn();
+				Assert.NotEqual(0, hconn.getEventsHad());
+				hconn.resetReconnectionEvents();
+				Assert.Equal(0, hconn.getEventsHad());
+			}
+			finally
+			{
+				relay.Stop();
+				listener.Stop();
+			}
+		}
+
+		private static void Pump(System.IO.Stream from, System.IO.Stream to, System.Func<bool> drop)
+		{
+			byte[] b = new byte[65536];
+			try
+			{
+				for (int n; (n = from.Read(b, 0, b.Length)) > 0;)
+				{
+					if (!drop())
+					{
+						to.Write(b, 0, n);
+					}
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			to.Close();
+		}
+
 		private static string Get(JmqiEnvironment env, JmqiMQ mq, Hconn hconn, Hobj hobj, int options, int wait, Pint cc, Pint rc)
 		{
 			MQGMO gmo = env.newMQGMO();
