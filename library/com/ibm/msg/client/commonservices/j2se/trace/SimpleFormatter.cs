@@ -28,7 +28,7 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 		protected internal const string finallyTag = "fin";
 		protected internal const string dataTag = "dat";
 		// Size limit passed to TraceUtils.formatObject for every parameter dump; the static
-		// constructor leaves it at -1.
+		// constructor sets it to DefaultTracer's limit.
 		internal static int maxTraceBytes;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,10 +119,9 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 			messageFormatAdapters.put("METHOD_EXIT", new ExitFormatAdapter());
 			messageFormatAdapters.put("FINALLY_BLOCK", new FinallyFormatAdapter());
 			messageFormatAdapters.put("THROWING", new ThrowFormatAdapter());
-			maxTraceBytes = DefaultTracer.getMaxTraceBytes();
-			// Overrides the value just read from DefaultTracer, so parameter dumps are always
-			// given -1; the call above still runs.
+			// -1 is the "no limit" value; the limit configured for DefaultTracer replaces it.
 			maxTraceBytes = -1;
+			maxTraceBytes = DefaultTracer.getMaxTraceBytes();
 		}
 
 		[InnerClass(null, Modifiers.Static)]
