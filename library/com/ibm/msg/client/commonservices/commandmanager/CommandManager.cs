@@ -83,10 +83,10 @@ namespace com.ibm.msg.client.commonservices.commandmanager{
 					if( Trace.isOn ){
 						Trace.catchBlock( "com.ibm.msg.client.commonservices.commandmanager.CommandManager", "initialize()", x );
 					}
+					// Replaces whatever getCommandManager returned, on every failed attempt, so callers
+					// never reach a service that failed to start and instead get JMSCS0002 from every call.
+					functionalCommandManager = new PICommandManager();
 					if( !listening ){
-						// Replaces whatever getCommandManager returned, so callers never reach a
-						// service that failed to start and instead get JMSCS0002 from every call.
-						functionalCommandManager = new PICommandManager();
 						CSIEventListener commonServicesEventListener = new ConfigurationListener();
 						CommonServices.addCSIListener( commonServicesEventListener );
 						listening = true;
