@@ -555,11 +555,11 @@ namespace com.ibm.msg.client.wmq.@internal
 				{
 					bool flag2 = this.helper.suspendAsyncService();
 					this.mq.MQCB(this.hconn, 256, mQCBD, this.hobj, this.mqmd, mQGMO, pint2, pint);
-					WMQMessageConsumer.checkJmqiCallSuccess("JMSWMQ0020", this.destination.getName(), "XMSC_DESTINATION_NAME", pint2, pint, this.env, "XN004001", this.helper.getConnection(), this.hconn);
 					if (flag2)
 					{
 						this.helper.resumeAsyncService();
 					}
+					WMQMessageConsumer.checkJmqiCallSuccess("JMSWMQ0020", this.destination.getName(), "XMSC_DESTINATION_NAME", pint2, pint, this.env, "XN004001", this.helper.getConnection(), this.hconn);
 					this.helper.addAsyncConsumer();
 				}
 			}
