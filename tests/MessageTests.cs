@@ -130,6 +130,13 @@ public class SerializedDataTests
 		map.put("n", java.lang.Integer.valueOf(1));
 		Assert.Equal(java.lang.Integer.valueOf(1), ((java.util.HashMap) Body(map)).get("n"));
 		Assert.Throws<javax.jms.JMSException>(() => Body(new Order()));
+		// The same body read by the v6 provider's message and by the direct transport's.
+		var v6 = new com.ibm.msg.client.wmq.v6.jms.@internal.JMSObjectMessage(new com.ibm.msg.client.wmq.v6.jms.@internal.MQJMSStringResources());
+		v6.setSerializedObject(Bytes(new Order()));
+		Assert.Throws<javax.jms.JMSException>(() => v6.getObject());
+		var direct = new com.ibm.disthub2.impl.client.MessageImpl();
+		direct.setObjectRaw(Bytes(new Order()));
+		Assert.Throws<java.io.InvalidClassException>(() => direct.getObjectBody());
 		const string allowed = "com.ibm.msg.client.jms.objectMessage.allowedClasses";
 		java.lang.System.setProperty(allowed, "java.lang.*, java.util.*, SerializedDataTests$Order");
 		try { Assert.Equal(7, ((Order) Body(new Order())).id); }

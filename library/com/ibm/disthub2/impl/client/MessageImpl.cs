@@ -304,7 +304,7 @@ namespace com.ibm.disthub2.impl.client
 			{
 				return default(java.io.Serializable);
 			}
-			java.io.ObjectInputStream ois = new java.io.ObjectInputStream(new java.io.ByteArrayInputStream(this.objectRaw));
+			java.io.ObjectInputStream ois = new com.ibm.msg.client.jms.@internal.JmsObjectInputStream(new java.io.ByteArrayInputStream(this.objectRaw));
 			try
 			{
 				return (java.io.Serializable)ois.readObject();

@@ -82,7 +82,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			{
 				try
 				{
-					global::java.io.ObjectInputStream ois = new global::java.io.ObjectInputStream(new global::java.io.ByteArrayInputStream(this.messageBytes));
+					global::java.io.ObjectInputStream ois = new global::com.ibm.msg.client.jms.@internal.JmsObjectInputStream(new global::java.io.ByteArrayInputStream(this.messageBytes));
 					result = ois.readObject();
 				}
 				catch (global::java.lang.Exception e)
