@@ -5,6 +5,11 @@ using System.IO;
 // Runs a library program through the Launcher (built beside the tests) as a child process.
 static class ProgramRunner
 {
+	// The library's common services and trace start here, once, before the test classes use them from several
+	// threads at once: two threads starting them together can wait on each other for ever.
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void StartCommonServices() => _ = com.ibm.msg.client.commonservices.trace.Trace.isOn;
+
 	public static string RepoRoot
 	{
 		get
