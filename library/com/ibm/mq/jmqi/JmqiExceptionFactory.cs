@@ -292,8 +292,9 @@ namespace com.ibm.mq.jmqi
 			return readResolve();
 		}
 
-		// Only lets the stack trace and insert types through when rebuilding them, and throwables too when rebuilding a linked exception
-		private sealed class RestrictedObjectInputStream : java.io.ObjectInputStream
+		// Only lets the stack trace and insert types (an insert map: java.util) through when rebuilding them, and throwables too when
+		// rebuilding a linked exception; JmsExceptionFactory reads its data through it too
+		internal sealed class RestrictedObjectInputStream : java.io.ObjectInputStream
 		{
 			private readonly bool throwables;
 
@@ -306,7 +307,7 @@ namespace com.ibm.mq.jmqi
 			{
 				string name = desc.getName();
 				if (name == "java.lang.StackTraceElement" || name == "[Ljava.lang.StackTraceElement;" || name == "java.lang.String" || name == "[Ljava.lang.String;"
-					|| (throwables && typeof(System.Exception).IsAssignableFrom(base.resolveClass(desc).getType())))
+					|| name.Substring(0, name.LastIndexOf('.') + 1) == "java.util." || (throwables && typeof(System.Exception).IsAssignableFrom(base.resolveClass(desc).getType())))
 				{
 					return base.resolveClass(desc);
 				}

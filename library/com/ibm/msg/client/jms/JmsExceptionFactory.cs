@@ -208,7 +208,7 @@ namespace com.ibm.msg.client.jms
 				try
 				{
 					global::java.io.ByteArrayInputStream byteArrayInputStream = new global::java.io.ByteArrayInputStream(array);
-					global::java.io.ObjectInputStream objectInputStream = new RestrictedObjectInputStream(byteArrayInputStream, true);
+					global::java.io.ObjectInputStream objectInputStream = new global::com.ibm.mq.jmqi.JmqiExceptionFactory.RestrictedObjectInputStream(byteArrayInputStream, true);
 					global::System.Exception ex3 = (global::System.Exception)objectInputStream.readObject();
 					objectInputStream.close();
 					byteArrayInputStream.close();
@@ -271,7 +271,7 @@ namespace com.ibm.msg.client.jms
 					array4[i] = global::java.lang.Byte.parseByte(array3[i]);
 				}
 				global::java.io.ByteArrayInputStream byteArrayInputStream = new global::java.io.ByteArrayInputStream(array4);
-				global::java.io.ObjectInputStream objectInputStream = new RestrictedObjectInputStream(byteArrayInputStream, false);
+				global::java.io.ObjectInputStream objectInputStream = new global::com.ibm.mq.jmqi.JmqiExceptionFactory.RestrictedObjectInputStream(byteArrayInputStream, false);
 				array = (global::java.lang.StackTraceElement[])objectInputStream.readObject();
 				objectInputStream.close();
 				byteArrayInputStream.close();
@@ -321,7 +321,7 @@ namespace com.ibm.msg.client.jms
 					array7[j] = global::java.lang.Byte.parseByte(array6[j]);
 				}
 				global::java.io.ByteArrayInputStream byteArrayInputStream2 = new global::java.io.ByteArrayInputStream(array7);
-				global::java.io.ObjectInputStream objectInputStream2 = new RestrictedObjectInputStream(byteArrayInputStream2, false);
+				global::java.io.ObjectInputStream objectInputStream2 = new global::com.ibm.mq.jmqi.JmqiExceptionFactory.RestrictedObjectInputStream(byteArrayInputStream2, false);
 				hashMap = (global::java.util.HashMap)objectInputStream2.readObject();
 				objectInputStream2.close();
 				byteArrayInputStream2.close();
@@ -500,27 +500,5 @@ namespace com.ibm.msg.client.jms
 		internal const string EQUALS = "</equals/>";
 
 		internal const string AMPERSAND = "</ampersand/>";
-
-		// Only lets the stack trace and insert types (the insert map: java.util) through when rebuilding them, and throwables too when rebuilding a linked exception
-		private sealed class RestrictedObjectInputStream : global::java.io.ObjectInputStream
-		{
-			private readonly bool throwables;
-
-			internal RestrictedObjectInputStream(global::java.io.InputStream input, bool throwables) : base(input)
-			{
-				this.throwables = throwables;
-			}
-
-			protected override global::java.lang.Class resolveClass(global::java.io.ObjectStreamClass desc)
-			{
-				string name = desc.getName();
-				if (name == "java.lang.StackTraceElement" || name == "[Ljava.lang.StackTraceElement;" || name == "java.lang.String" || name == "[Ljava.lang.String;" || name.Substring(0, name.LastIndexOf('.') + 1) == "java.util."
-					|| (throwables && typeof(global::System.Exception).IsAssignableFrom(base.resolveClass(desc).getType())))
-				{
-					return base.resolveClass(desc);
-				}
-				throw new global::java.io.InvalidClassException(name, "Class not allowed in exception data");
-			}
-		}
 	}
 }
