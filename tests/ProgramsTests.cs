@@ -240,6 +240,24 @@ public class ProgramsTests
 		public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th) => Fired.Set();
 	}
 
+	[Fact]
+	public void MessageQueue_CloseWakesTheReaderStillWaitingAfterATimedReaderLeft()
+	{
+		var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+		var t = typeof(com.ibm.disthub2.impl.jms.MessageQueue);
+		object queue = Activator.CreateInstance(t, flags, null, new object[] { 0 }, null);
+		Exception got = null;
+		var reader = new Thread(() => { try { t.GetMethod("dequeue", flags).Invoke(queue, null); } catch (Exception e) { got = e.InnerException; } }) { IsBackground = true };
+		reader.Start();
+		while (t.GetField("blockedThread", flags).GetValue(queue) == null) Thread.Sleep(10);
+		// A timed reader waits beside it, times out and leaves; then the connection closes with a cause.
+		Assert.Null(t.GetMethod("dequeueWait", flags).Invoke(queue, new object[] { 100L }));
+		var cause = new java.io.IOException("link down");
+		t.GetMethod("close", flags).Invoke(queue, new object[] { cause, false });
+		Assert.True(reader.Join(5000), "the waiting reader was never woken");
+		Assert.Same(cause, Assert.IsType<com.ibm.disthub2.impl.jms.JMSWrappedException>(got).getLinkedException());
+	}
+
 	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
 	public class Rows : System.Reflection.DispatchProxy
 	{

@@ -756,16 +756,13 @@ namespace com.ibm.disthub2.impl.jms
 			}
 			alive = false;
 			Thread.MemoryBarrier();
-			// appConnectionClosed and eConnectionClosed are only updated when a reader is blocked.
-			// With no waiter they keep their earlier values, which are true and null from the
-			// constructor.
-			if (blockedThread != null)
-			{
-				appConnectionClosed = notifyAppConnection;
-				eConnectionClosed = ex;
-				blockedThread = null;
-				java.lang.Object.instancehelper_notifyAll(this);
-			}
+			// The close reason is recorded and every waiter woken whether or not blockedThread is
+			// set: it names only the last reader to wait, and is cleared as soon as that one leaves
+			// even while others still wait.
+			appConnectionClosed = notifyAppConnection;
+			eConnectionClosed = ex;
+			blockedThread = null;
+			java.lang.Object.instancehelper_notifyAll(this);
 			if (debug.debugIt(64))
 			{
 				debug.debug(-142394261359015L, "close");
