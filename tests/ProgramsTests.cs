@@ -258,6 +258,48 @@ public class ProgramsTests
 		Assert.Same(cause, Assert.IsType<com.ibm.disthub2.impl.jms.JMSWrappedException>(got).getLinkedException());
 	}
 
+	[Fact]
+	public void PSUpdateThread_UnitWhoseExecuteThrowsIsToldItFailed()
+	{
+		var writer = new Writer();
+		new Thread(writer.run) { IsBackground = true }.Start();
+		var eager = new Unit(false);
+		var lazy = new Unit(true);
+		writer.enqueueWork(eager);
+		writer.enqueueWork(lazy);
+		Assert.True(eager.Failed.Wait(5000), "the non-lazy unit got no failure");
+		Assert.True(lazy.Failed.Wait(5000), "the lazy unit got no failure");
+	}
+
+	// Commits every batch, on a connection whose commit succeeds.
+	public class Writer : com.ibm.disthub2.impl.durable.PSUpdateThread
+	{
+		public Writer() : base(null, (Connection) System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(Connection))) { }
+		public override void updateCommitInfo(PSWorkUnit u) { }
+		public override void checkCommit() => commitAndNotify();
+	}
+
+	public class Connection : com.ibm.disthub2.impl.durable.pstore.PSConnection
+	{
+		Connection() : base(null, null, 0) { }
+		public override void commit() { }
+	}
+
+	// A unit whose execute fails with a runtime error.
+	public class Unit : com.ibm.disthub2.impl.durable.PSUpdateThread.PSWorkUnit
+	{
+		readonly bool lazy;
+		public readonly ManualResetEventSlim Failed = new ManualResetEventSlim();
+		public Unit(bool lazy) { this.lazy = lazy; }
+		public int execute() => throw new java.lang.IllegalStateException("no table");
+		public void committed() { }
+		public void commitFailed(java.io.IOException ioe) => Failed.Set();
+		public com.ibm.disthub2.impl.durable.PSUpdateThread.PSWorkUnit prevWork() => null;
+		public bool isLazy() => lazy;
+		public void setIndex(int i) { }
+		public int getIndex() => -1;
+	}
+
 	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
 	public class Rows : System.Reflection.DispatchProxy
 	{

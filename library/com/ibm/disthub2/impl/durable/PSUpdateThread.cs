@@ -227,12 +227,14 @@ namespace com.ibm.disthub2.impl.durable
 							{
 								unit.execute();
 							}
-							catch (System.Exception)
+							catch (System.Exception e)
 							{
-								// A unit whose execute throws is not added to a done vector, so it
-								// receives neither committed nor commitFailed.
+								// A unit whose execute throws is not added to a done vector; it is
+								// told of the failure here instead, as an IOException.
 								gotit = 0;
 								unit.setIndex(-1);
+								System.Exception x = ByteCodeHelper.MapException<System.Exception>(e, ByteCodeHelper.MapFlags.None);
+								unit.commitFailed(x as java.io.IOException ?? new java.io.IOException(new java.lang.StringBuffer().append("Execute failed due to exception").append(x).toString(), x));
 							}
 							if (gotit != 0)
 							{
@@ -263,8 +265,8 @@ namespace com.ibm.disthub2.impl.durable
 			}
 			int i = 0;
 			// Runs the deferred lazy units. Their index is reused as a status: 0 means executed,
-			// -1 means failed. This overwrites their slot position, which is no longer needed
-			// because lazyUnits is reset at the end.
+			// -1 means failed (the unit is told so here, as an IOException). This overwrites their
+			// slot position, which is no longer needed because lazyUnits is reset at the end.
 			while (i < lazyUnits.m_count)
 			{
 				PSUpdateThread.PSWorkUnit unit = (PSUpdateThread.PSWorkUnit) lazyUnits.m_data[i];
@@ -273,9 +275,11 @@ namespace com.ibm.disthub2.impl.durable
 					totalRows += unit.execute();
 					unit.setIndex(0);
 				}
-				catch (System.Exception)
+				catch (System.Exception e)
 				{
 					unit.setIndex(-1);
+					System.Exception x = ByteCodeHelper.MapException<System.Exception>(e, ByteCodeHelper.MapFlags.None);
+					unit.commitFailed(x as java.io.IOException ?? new java.io.IOException(new java.lang.StringBuffer().append("Execute failed due to exception").append(x).toString(), x));
 				}
 				i++;
 			}
@@ -325,8 +329,8 @@ namespace com.ibm.disthub2.impl.durable
 			}
 			doneUnits.reset();
 			i = 0;
-			// Only lazy units whose execute succeeded (index 0) are notified; failed ones get no
-			// callback.
+			// Only lazy units whose execute succeeded (index 0) are notified; failed ones were told
+			// of their failure when execute threw.
 			while (i < lazyUnits.m_count)
 			{
 				PSUpdateThread.PSWorkUnit unit = (PSUpdateThread.PSWorkUnit) lazyUnits.m_data[i];
