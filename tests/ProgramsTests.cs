@@ -240,6 +240,66 @@ public class ProgramsTests
 		public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th) => Fired.Set();
 	}
 
+	[Fact]
+	public void MessageQueue_CloseWakesTheReaderStillWaitingAfterATimedReaderLeft()
+	{
+		var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+		var t = typeof(com.ibm.disthub2.impl.jms.MessageQueue);
+		object queue = Activator.CreateInstance(t, flags, null, new object[] { 0 }, null);
+		Exception got = null;
+		var reader = new Thread(() => { try { t.GetMethod("dequeue", flags).Invoke(queue, null); } catch (Exception e) { got = e.InnerException; } }) { IsBackground = true };
+		reader.Start();
+		while (t.GetField("blockedThread", flags).GetValue(queue) == null) Thread.Sleep(10);
+		// A timed reader waits beside it, times out and leaves; then the connection closes with a cause.
+		Assert.Null(t.GetMethod("dequeueWait", flags).Invoke(queue, new object[] { 100L }));
+		var cause = new java.io.IOException("link down");
+		t.GetMethod("close", flags).Invoke(queue, new object[] { cause, false });
+		Assert.True(reader.Join(5000), "the waiting reader was never woken");
+		Assert.Same(cause, Assert.IsType<com.ibm.disthub2.impl.jms.JMSWrappedException>(got).getLinkedException());
+	}
+
+	[Fact]
+	public void PSUpdateThread_UnitWhoseExecuteThrowsIsToldItFailed()
+	{
+		var writer = new Writer();
+		new Thread(writer.run) { IsBackground = true }.Start();
+		var eager = new Unit(false);
+		var lazy = new Unit(true);
+		writer.enqueueWork(eager);
+		writer.enqueueWork(lazy);
+		Assert.True(eager.Failed.Wait(5000), "the non-lazy unit got no failure");
+		Assert.True(lazy.Failed.Wait(5000), "the lazy unit got no failure");
+	}
+
+	// Commits every batch, on a connection whose commit succeeds.
+	public class Writer : com.ibm.disthub2.impl.durable.PSUpdateThread
+	{
+		public Writer() : base(null, (Connection) System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(Connection))) { }
+		public override void updateCommitInfo(PSWorkUnit u) { }
+		public override void checkCommit() => commitAndNotify();
+	}
+
+	public class Connection : com.ibm.disthub2.impl.durable.pstore.PSConnection
+	{
+		Connection() : base(null, null, 0) { }
+		public override void commit() { }
+	}
+
+	// A unit whose execute fails with a runtime error.
+	public class Unit : com.ibm.disthub2.impl.durable.PSUpdateThread.PSWorkUnit
+	{
+		readonly bool lazy;
+		public readonly ManualResetEventSlim Failed = new ManualResetEventSlim();
+		public Unit(bool lazy) { this.lazy = lazy; }
+		public int execute() => throw new java.lang.IllegalStateException("no table");
+		public void committed() { }
+		public void commitFailed(java.io.IOException ioe) => Failed.Set();
+		public com.ibm.disthub2.impl.durable.PSUpdateThread.PSWorkUnit prevWork() => null;
+		public bool isLazy() => lazy;
+		public void setIndex(int i) { }
+		public int getIndex() => -1;
+	}
+
 	// A body cursor that keeps the tables and longs set on it (the envelope schema here has no control-body tables).
 	public class Rows : System.Reflection.DispatchProxy
 	{
