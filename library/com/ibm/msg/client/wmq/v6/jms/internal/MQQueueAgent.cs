@@ -936,9 +936,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								this.useSelectors++;
 							}
 							// A browser with a selector but a zero quantity hint forces quantity
-							// 2. Otherwise the browser's own hint is copied. So quantityRequired
-							// reflects the last browser processed, not the largest value. For
-							// example, hints 2 then 0 with no selector end at 0.
+							// 2. Otherwise quantityRequired rises to the browser's own hint, so it
+							// holds the largest value needed. For example, hints 2 then 0 with no
+							// selector end at 2.
 							if (mqConnectionBrowser.getQuantityHint() == 0 && mqConnectionBrowser.getSelectorString() != null && !global::java.lang.String.instancehelper_equals(mqConnectionBrowser.getSelectorString(), ""))
 							{
 								if (global::com.ibm.msg.client.commonservices.trace.Trace.isOn)
@@ -953,7 +953,7 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 								{
 									global::com.ibm.msg.client.commonservices.trace.Trace.traceData(this, "Using dataQuantityHint as specified. dq: " + mqConnectionBrowser.getQuantityHint(), null);
 								}
-								this.quantityRequired = mqConnectionBrowser.getQuantityHint();
+								this.quantityRequired = global::System.Math.Max(this.quantityRequired, mqConnectionBrowser.getQuantityHint());
 							}
 						}
 					}
