@@ -481,9 +481,9 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 			}
 
 			folders.addElement(folder);
-			// Each added folder grows strucLength by 4, the size of one length int. A later
-			// write() adds the name-value size on top of this value.
-			strucLength += 4;
+			// Each added folder grows strucLength by 4, the size of one length int, plus the
+			// folder's rendered text, as writeToMessage writes both.
+			strucLength += 4 + folder.render().Length;
 			if (Trace.isOn)
 			{
 				Trace.exit(this, "com.ibm.msg.client.wmq.v6.jms.internal.RFH2", "addFolder(RFH2Folder)");
@@ -902,13 +902,14 @@ namespace com.ibm.msg.client.wmq.v6.jms.@internal
 				java.util.Iterator foldersIter = folders.iterator();
 				RFH2Folder folder;
 				string folderData;
-				// Only each folder's rendered length is written, as an int; the rendered text
-				// itself is not appended here.
+				// Each folder is written as its rendered length, as an int, followed by the
+				// rendered text itself.
 				while (foldersIter.hasNext())
 				{
 					folder = (RFH2Folder)foldersIter.next();
 					folderData = folder.render();
 					message.writeInt(folderData.Length);
+					message.writeString(folderData);
 				}
 			}
 			catch (IOException ioe)
