@@ -220,3 +220,54 @@ public class SerializedDataTests
 		Assert.Equal("yes", props.getObjectProperty("derived"));
 	}
 }
+
+// The v6 provider's queue agent and RFH2 header: the data quantity its browsers need, and the folders written to a message.
+public class V6AgentAndHeaderTests
+{
+	const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
+	static com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser Browser(int quantityHint)
+	{
+		var type = typeof(com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser);
+		var b = (com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser) System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+		type.GetField("messageSelector", Any).SetValue(b, new com.ibm.msg.client.wmq.v6.jms.@internal.MQMessageSelector());
+		type.GetField("receiveFlag", Any).SetValue(b, System.Activator.CreateInstance(type.GetNestedType("ReceiverFlag", Any), Any, null, new object[] { b }, null));
+		type.GetField("quantityHint", Any).SetValue(b, quantityHint);
+		return b;
+	}
+
+	// A browser that needs full data, then one that needs none (no selector): the agent still fetches full data.
+	[Fact]
+	public void QueueAgentKeepsTheLargestQuantityItsBrowsersNeed()
+	{
+		var type = typeof(com.ibm.msg.client.wmq.v6.jms.@internal.MQConnectionBrowser).Assembly.GetType("com.ibm.msg.client.wmq.v6.jms.internal.MQQueueAgent");
+		object agent = System.Activator.CreateInstance(type, Any, null, new object[] { "QM1", "Q1", "id", 0, false }, null);
+		foreach (int hint in new[] { 2, 0 })
+		{
+			type.GetMethod("addBrowser", Any).Invoke(agent, new object[] { Browser(hint), false });
+		}
+		type.GetMethod("performConfigChange", Any).Invoke(agent, null);
+		Assert.Equal(2, type.GetMethod("getRequiredDataQuantity", Any).Invoke(agent, null));
+	}
+
+	static int Int(byte[] b, int at) => b[at] << 24 | b[at + 1] << 16 | b[at + 2] << 8 | b[at + 3];
+
+	// An RFH2 with folders written to a message: each folder's length and text, and a header length that covers them.
+	[Fact]
+	public void Rfh2WrittenToMessageCarriesItsFolders()
+	{
+		var rfh2 = new com.ibm.msg.client.wmq.v6.jms.@internal.RFH2();
+		rfh2.addFolder(new com.ibm.msg.client.wmq.v6.jms.@internal.RFH2Folder("<mcd><Msd>jms_text</Msd></mcd>"));
+		rfh2.addFolder(new com.ibm.msg.client.wmq.v6.jms.@internal.RFH2Folder("<usr><a>1</a></usr>"));
+		var m = new com.ibm.msg.client.wmq.v6.@base.@internal.MQMessage { characterSet = 819 };
+		rfh2.writeToMessage(m);
+		m.seek(0);
+		byte[] b = new byte[m.getMessageLength()];
+		m.readFully(b);
+		Assert.Equal(b.Length, Int(b, 8));
+		Assert.Equal(32, Int(b, 36));
+		Assert.Equal("<mcd><Msd>jms_text</Msd></mcd>  ", System.Text.Encoding.Latin1.GetString(b, 40, 32));
+		Assert.Equal(20, Int(b, 72));
+		Assert.Equal("<usr><a>1</a></usr> ", System.Text.Encoding.Latin1.GetString(b, 76, 20));
+	}
+}
