@@ -24,4 +24,22 @@ public class ServicesTests
 		new TraceOptions().Read();
 		Assert.EndsWith("#8#00000000##\n", line);
 	}
+
+	class Packageless { public override string ToString() => "p"; }
+
+	// A method entry line names each parameter's class once, also for a class outside any package.
+	// (SimpleFormatter reads the limit once, when first used: the same 4 as above, whichever test runs first.)
+	[Fact]
+	public void SimpleFormatterNamesEntryParameterClassesOnce()
+	{
+		PropertyStore.set(DefaultTracer.maxBytesProperty, "4");
+		new TraceOptions().Read();
+		var record = new LogRecord(Level.INFO, "METHOD_ENTRY");
+		record.setSourceMethodName("m");
+		record.setParameters(new object[] { "abc", new Packageless() });
+		string line = new com.ibm.msg.client.commonservices.j2se.trace.SimpleFormatter().format(record);
+		PropertyStore.set(DefaultTracer.maxBytesProperty, "-1");
+		new TraceOptions().Read();
+		Assert.EndsWith("==>#m#3#java.lang.String#abc#1#ServicesTests$Packageless#p##\n", line);
+	}
 }

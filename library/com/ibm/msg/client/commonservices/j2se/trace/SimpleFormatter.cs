@@ -254,13 +254,6 @@ namespace com.ibm.msg.client.commonservices.j2se.trace
 							b.append('#');
 							b.append(num);
 							b.append('#');
-							// getPackage may return null for some classes, which would make this
-							// throw; format then appends the problem text instead of the
-							// parameter.
-							b.append(Object.instancehelper_getClass(obj).getPackage().getName());
-							b.append('.');
-							// getName already includes the package, so the package part appears
-							// twice, e.g. "java.lang.java.lang.String".
 							b.append(Object.instancehelper_getClass(obj).getName());
 							b.append('#');
 							b.append(CharSequence.Cast(stringBuilder));
