@@ -431,6 +431,11 @@ namespace com.ibm.disthub2.impl.matching.selector {
 						throw new java.lang.IllegalArgumentException();
 					
 				}
+				// Multiplying or dividing by a negative constant reverses the comparison, so
+				// "x * -2 < 6" becomes "x > 6 / -2".
+				if ((y.op == Operator_Fields.MUL || y.op == Operator_Fields.DIV) && Evaluator.eval(varExpr) is NumericValue c && c.compareTo(new NumericValue(0)) < 0) {
+					kind = invertComparison(kind);
+				}
 				// Applies the inverse of y.op to both sides. For example "x - 3 >= 4" gives a1 = 4
 				// + 3, and "x / 2 < 5" gives a1 = 5 * 2.
 				a1 = new Operator(newkind, a1, varExpr);
