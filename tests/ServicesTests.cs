@@ -3,7 +3,7 @@ using com.ibm.msg.client.commonservices.propertystore;
 using java.util.logging;
 using Xunit;
 
-// Common services: trace formatting.
+// Common services: trace formatting; the AMS service's put to the error queue.
 public class ServicesTests
 {
 	class TraceOptions : DefaultTracer
@@ -41,5 +41,16 @@ public class ServicesTests
 		PropertyStore.set(DefaultTracer.maxBytesProperty, "-1");
 		new TraceOptions().Read();
 		Assert.EndsWith("==>#m#3#java.lang.String#abc#1#ServicesTests$Packageless#p##\n", line);
+	}
+
+	// When the put to the error queue fails (here: no connection, 2018) and no fallback queue is named, the caller hears of it.
+	[Fact]
+	public void AFailedErrorQueuePutWithoutFallbackThrows()
+	{
+		var env = com.ibm.mq.jmqi.JmqiFactory.getInstance(new com.ibm.mq.jmqi.samples.SampleThreadPoolFactory(), new com.ibm.mq.jmqi.samples.SamplePropertyHandler());
+		var service = new com.ibm.mq.ese.service.EseMQServiceImpl(env.getMQI(com.ibm.mq.jmqi.JmqiFactory.REMOTE, 0), env);
+		var e = Assert.Throws<com.ibm.mq.ese.service.EseMQException>(() =>
+			service.putInErrorq(null, "ERRQ", "", "QM", "Q", env.newMQMD(), false, java.nio.ByteBuffer.wrap(new byte[] { 1 }), 2063));
+		Assert.Equal(2018, e.getReason());
 	}
 }

@@ -1220,7 +1220,7 @@ namespace com.ibm.mq.ese.service
 		/// In the case of this failing it will then try and put the bad message onto the
 		/// queue manager's error queue, if one is given.
 		///  
-		/// Throws an EseMQException if both puts fail.
+		/// Throws an EseMQException if both puts fail, or the first when no queue manager error queue is given.
 		/// </summary>
 		/// <exception cref="EseMQException"> </exception>
 		public virtual void putInErrorq(Hconn hconn, string errorq, string qmgrErrorq,string qmgr, string queue, MQMD mqmd, bool inSyncpoint, java.nio.ByteBuffer message, int rc)
@@ -1317,8 +1317,8 @@ namespace com.ibm.mq.ese.service
 				logPutInErrorqFailure(pRC);
 
 				// The fallback put reuses the same descriptor, options and buffer with only the
-				// queue name changed. An empty qmgrErrorq skips it, and then the method returns
-				// without an exception even though the first put failed.
+				// queue name changed. An empty qmgrErrorq skips it, and then the first put's
+				// failure is thrown.
 				if (String.instancehelper_length(qmgrErrorq) > 0)
 				{
 					Pint pCC2 = env.newPint(0);
@@ -1342,6 +1342,14 @@ namespace com.ibm.mq.ese.service
 						throw ex;
 					}
 					logPutInErrorqSuccess(qmgrErrorq);
+				}
+				else
+				{
+					HashMap inserts = new HashMap();
+					inserts.put("AMS_INSERT_MQ_REASON_CODE", (new Integer(pRC.x)).ToString());
+					EseMQException ex = new EseMQException(AmsErrorMessages.AMS_I_COULD_NOT_PUT_Q, inserts);
+					ex.setReason(pRC.x);
+					throw ex;
 				}
 			}
 			else
