@@ -240,11 +240,12 @@ public class ProgramsTests
 		public void timerExpired(com.ibm.disthub2.impl.gd.TimerHandle th) => Fired.Set();
 	}
 
-	[Fact]
-	public void MessageQueue_CloseWakesTheReaderStillWaitingAfterATimedReaderLeft()
+	[Theory]
+	[InlineData(typeof(com.ibm.disthub2.impl.jms.MessageQueue))]
+	[InlineData(typeof(com.ibm.msg.client.wmq.v6.direct.@internal.MessageQueue))]
+	public void MessageQueue_CloseWakesTheReaderStillWaitingAfterATimedReaderLeft(Type t)
 	{
 		var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-		var t = typeof(com.ibm.disthub2.impl.jms.MessageQueue);
 		object queue = Activator.CreateInstance(t, flags, null, new object[] { 0 }, null);
 		Exception got = null;
 		var reader = new Thread(() => { try { t.GetMethod("dequeue", flags).Invoke(queue, null); } catch (Exception e) { got = e.InnerException; } }) { IsBackground = true };
@@ -255,7 +256,7 @@ public class ProgramsTests
 		var cause = new java.io.IOException("link down");
 		t.GetMethod("close", flags).Invoke(queue, new object[] { cause, false });
 		Assert.True(reader.Join(5000), "the waiting reader was never woken");
-		Assert.Same(cause, Assert.IsType<com.ibm.disthub2.impl.jms.JMSWrappedException>(got).getLinkedException());
+		Assert.Same(cause, Assert.IsAssignableFrom<javax.jms.JMSException>(got).getLinkedException());
 	}
 
 	[Fact]

@@ -561,8 +561,7 @@ namespace com.ibm.disthub2.impl.jms
 					java.lang.Exception linkedException = eConnectionClosed;
 					throw new JMSWrappedException(reasonString, linkedException);
 				}
-				// blockedThread is recorded so that close() knows a reader must be woken and given
-				// the close reason.
+				// blockedThread records the reader now waiting.
 				blockedThread = java.lang.Thread.currentThread();
 				try
 				{

@@ -262,9 +262,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             // stop() or moveTo that leave nothing to take, all go back to waiting.
             while (this.stopped || this.priorityQueue.isEmpty() && this.normalQueue.isEmpty())
             {
-                // If the queue was closed before this thread blocked, close() saw no blockedThread
-                // and left appConnectionClosed at its constructor value of true, so this path
-                // returns null.
+                // After close(), a consumer gets null when the application closed the connection,
+                // otherwise an exception linked to the cause passed to close().
                 if (!this.alive)
                 {
                     if (this.appConnectionClosed)
@@ -287,9 +286,8 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
                     }
                     throw jmse;
                 }
-                // Recorded so close() can tell that a consumer is waiting and give it the close
-                // reason. Only one thread is tracked; a second blocked consumer overwrites the
-                // first.
+                // Records the consumer now waiting. Only one thread is tracked; a second blocked
+                // consumer overwrites the first.
                 this.blockedThread = global::java.lang.Thread.currentThread();
                 try
                 {
@@ -512,13 +510,13 @@ namespace com.ibm.msg.client.wmq.v6.direct.@internal
             // alive is volatile, and the barrier mirrors the one at other writes of it. Waiters
             // also read it under this lock after notifyAll.
             System.Threading.Thread.MemoryBarrier();
-            if (this.blockedThread != null)
-            {
-                this.appConnectionClosed = appConnClosed;
-                this.eConnectionClosed = exception;
-                this.blockedThread = null;
-                global::java.lang.Object.instancehelper_notifyAll(this);
-            }
+            // The close reason is recorded and every waiter woken whether or not blockedThread is
+            // set: it names only the last consumer to wait, and is cleared as soon as that one
+            // leaves even while others still wait.
+            this.appConnectionClosed = appConnClosed;
+            this.eConnectionClosed = exception;
+            this.blockedThread = null;
+            global::java.lang.Object.instancehelper_notifyAll(this);
             if (debug.debugIt(64))
             {
                 debug.debug(-142394261359015L, "close");
