@@ -33,6 +33,24 @@ namespace Tests
 			return cno;
 		}
 
+		private static Phconn Connect(JmqiEnvironment env, JmqiMQ mq, int port, Pint cc, Pint rc)
+		{
+			Phconn phconn = env.newPhconn();
+			mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
+			Assert.Equal(0, rc.x);
+			return phconn;
+		}
+
+		private static Phobj Open(JmqiEnvironment env, JmqiMQ mq, Hconn hconn, string queue, int options, Pint cc, Pint rc)
+		{
+			MQOD od = env.newMQOD();
+			od.setObjectName(queue);
+			Phobj phobj = env.newPhobj();
+			mq.MQOPEN(hconn, od, options, phobj, cc, rc);
+			Assert.Equal(0, rc.x);
+			return phobj;
+		}
+
 		[Fact]
 		public void PutAndGetRoundTripOverTheClientTransport()
 		{
@@ -44,16 +62,10 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, port, cc, rc);
 				Hconn hconn = phconn.getHconn();
 
-				MQOD od = env.newMQOD();
-				od.setObjectName("TEST.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(hconn, od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phobj phobj = Open(env, mq, hconn, "TEST.QUEUE", MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, cc, rc);
 				Hobj hobj = phobj.getHobj();
 
 				byte[] body = Encoding.UTF8.GetBytes("hello from the client transport");
@@ -102,9 +114,7 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, port, cc, rc);
 				Hconn hconn = phconn.getHconn();
 
 				com.ibm.mq.jmqi.@internal.QueueManagerInfo info = com.ibm.mq.jmqi.@internal.JmqiTools.getQueueManagerInfo(env, mq, hconn);
@@ -121,11 +131,7 @@ namespace Tests
 					Assert.Equal(0, rc.x);
 				}
 
-				MQOD od = env.newMQOD();
-				od.setObjectName("PUT1.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(hconn, od, MQOO_INPUT_AS_Q_DEF | MQOO_BROWSE | MQOO_INQUIRE | MQOO_SET | MQOO_OUTPUT, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phobj phobj = Open(env, mq, hconn, "PUT1.QUEUE", MQOO_INPUT_AS_Q_DEF | MQOO_BROWSE | MQOO_INQUIRE | MQOO_SET | MQOO_OUTPUT, cc, rc);
 				Hobj hobj = phobj.getHobj();
 
 				int[] depth = new int[1];
@@ -176,16 +182,9 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
-				Phconn phconn2 = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn2, cc, rc);
-				Assert.Equal(0, rc.x);
-				MQOD od = env.newMQOD();
-				od.setObjectName("W.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(phconn.getHconn(), od, MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, port, cc, rc);
+				Phconn phconn2 = Connect(env, mq, port, cc, rc);
+				Phobj phobj = Open(env, mq, phconn.getHconn(), "W.QUEUE", MQOO_INPUT_AS_Q_DEF, cc, rc);
 				System.Threading.Tasks.Task later = System.Threading.Tasks.Task.Run(() =>
 				{
 					System.Threading.Thread.Sleep(300);
@@ -224,14 +223,8 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
-				Assert.Equal(0, rc.x);
-				MQOD od = env.newMQOD();
-				od.setObjectName("B.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(phconn.getHconn(), od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, port, cc, rc);
+				Phobj phobj = Open(env, mq, phconn.getHconn(), "B.QUEUE", MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, cc, rc);
 				// The data start 64 bytes into the array, so there is room for a header in front of them.
 				byte[] data = Encoding.UTF8.GetBytes("from a buffer with room before its data");
 				byte[] array = new byte[64 + data.Length];
@@ -267,14 +260,8 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, port), phconn, cc, rc);
-				Assert.Equal(0, rc.x);
-				MQOD od = env.newMQOD();
-				od.setObjectName("SEG.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(phconn.getHconn(), od, MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, port, cc, rc);
+				Phobj phobj = Open(env, mq, phconn.getHconn(), "SEG.QUEUE", MQOO_OUTPUT | MQOO_INPUT_AS_Q_DEF, cc, rc);
 				MQMD md = env.newMQMD();
 				md.setVersion(2);
 				md.setMsgFlags(MQMF_SEGMENT | MQMF_LAST_SEGMENT);
@@ -325,14 +312,8 @@ namespace Tests
 				JmqiMQ mq = env.getMQI(JmqiFactory.REMOTE, 0);
 				Pint cc = env.newPint(0);
 				Pint rc = env.newPint(0);
-				Phconn phconn = env.newPhconn();
-				mq.MQCONNX("QMTEST", ClientOptions(env, ((IPEndPoint) relay.LocalEndpoint).Port), phconn, cc, rc);
-				Assert.Equal(0, rc.x);
-				MQOD od = env.newMQOD();
-				od.setObjectName("BROKEN.QUEUE");
-				Phobj phobj = env.newPhobj();
-				mq.MQOPEN(phconn.getHconn(), od, MQOO_INPUT_AS_Q_DEF, phobj, cc, rc);
-				Assert.Equal(0, rc.x);
+				Phconn phconn = Connect(env, mq, ((IPEndPoint) relay.LocalEndpoint).Port, cc, rc);
+				Phobj phobj = Open(env, mq, phconn.getHconn(), "BROKEN.QUEUE", MQOO_INPUT_AS_Q_DEF, cc, rc);
 				hold = true;
 				System.Threading.Tasks.Task<string> get = System.Threading.Tasks.Task.Run(() => Get(env, mq, phconn.getHconn(), phobj.getHobj(), MQGMO_NO_SYNCPOINT, 0, cc, rc));
 				System.Threading.Thread.Sleep(500);
